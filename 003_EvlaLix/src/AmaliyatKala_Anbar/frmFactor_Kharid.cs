@@ -1,0 +1,485 @@
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using DorlaRex;
+
+namespace EvlaLix.AmaliyatKala_Anbar
+{
+    public partial class frmFactor_Kharid : Form
+    {
+        /// <summary>
+        /// Array fields start as null. Indexing one before it is assigned throws a
+        /// NullReferenceException.
+        /// </summary>
+        private double[] Tedad_Radif_Str;
+        private string[] arr_Vahed;
+
+        // ۱. فیلدهای کمکی برای نگهداری داده‌های قدیمی
+        private double[] Old_Takhfif_Radif_Megdar_Kala;
+
+        private double[] Old_Takhfif_Radif_Darsad_Kala;
+        private double[] Old_Takhfif_Radif_Megdar_Kala2;
+        private double[] Old_Takhfif_Radif_Darsad_Kala2;
+        private double[] Old_M_Haz_F;
+        private double[] Old_D_Maliyat_Radif;
+        private double[] Old_M_Maliyat_Radif;
+        private double[] Old_D_Avarez_Radif;
+        private double[] Old_M_Avarez_Radif;
+
+        /// <summary>
+        /// The Text of a MaskedTextBox follows its TextMaskFormat, so literal and prompt characters
+        /// may be included in what is read back. txtDt_Barname below behaves the same way.
+        /// </summary>
+        private MaskedTextBox txtDate_Factor;
+        private ComboBox cmbTarafHesab_Factor;
+        private Label label15;
+        private PictureBox pictureDel;
+        private Label label3;
+        private Label label2;
+        private DataGridViewX DgFactor;
+        private Label label5;
+        private CheckBox chkSave_TarafHesab;
+        private TextBox txtID_tbl_TarafHesab;
+        private ToolTip toolTip1;
+        private Label label4;
+        private Panel panel3;
+        private Button button8;
+        private Button btnSave_Nesye;
+        private Button btnBack;
+        private Label label10;
+        private Label label23;
+        private Button btnPeyvast;
+        private Button btnKardeks;
+        private Button btnNew;
+        private Label LState;
+        private Label label24;
+        private TextBox txtDate_Create;
+        private Label label28;
+        private Label label29;
+        private Label label30;
+        private TextBox txtUsername;
+        private Label label16;
+        private ComboBox cmbNumber_Factor;
+        private Label label27;
+        private GroupPanel groupPanel1;
+        private Button btnAdd;
+        private Label LblMain_Group;
+        /// <summary>
+        /// LabelX lives in DevComponents.DotNetBar, which has no using directive here, so it must
+        /// stay fully qualified.
+        /// </summary>
+        private DevComponents.DotNetBar.LabelX labelX1;
+        private CheckBox chkFactor_Controled;
+        private GroupPanel groupPanel2;
+        private TextBox TCount_Kol_Mablagh2;
+        private TextBox TBagimande;
+        private Label label20;
+        private TextBox TCount_Kol_Mablagh3;
+        private Label label32;
+        private TextBox txtHazine_Factor;
+        private Label label11;
+        private Label label26;
+        private Button btnGest;
+        private Button btnView_Sanad;
+        private Button btnPardakht;
+        private Button btnSuspend;
+        private Button btnNagd;
+        private TextBox TMablagh_Avarez;
+        private TextBox TMablagh_Maliyat;
+        private TextBox txtKala_Selected_Group;
+        private Button btnSelect_GroupKala;
+        private TextBox txtSelected_ID_tbl_G_Tee_Selected;
+        private DataGridViewX DGSearch;
+        private Button btnClean_Refresh_Search_Kala;
+        private Label label18;
+        private TextBoxX txtDev_Code_TarafHesab;
+        private TextBoxX txtDev_Group_TarafHesab;
+        private RadioButton rdoKharid_Varedaty;
+        private RadioButton rdoKharid_Dakheli;
+        private CheckBox chkHaz_Shekan;
+        private Label label31;
+        private Label label33;
+        private Label label12;
+        private Label label25;
+        private TextBox txtMablagh_Koll;
+        private Label label8;
+        private Label label21;
+        private Label label38;
+        private Label label36;
+        private Label label22;
+        private Label label35;
+        private Label label37;
+        private TextBox txtJam_Takhfifat;
+        private TextBox txtTedad_Sofaresh;
+        private Label label39;
+        private Label label13;
+        private TextBox T1;
+        private TextBox T4;
+        private Label L4;
+        private TextBox T3;
+        private Label L3;
+        private TextBox T2;
+        private Label L2;
+        private TextBox T7;
+        private Label L7;
+        private TextBox T6;
+        private Label L6;
+        private TextBox T5;
+        private Label L5;
+        private Cyvivan_TexBoxs txtTakhfif_Nagdi_Darsad_Factor;
+        private Cyvivan_TexBoxs txtTakhfif_Radif_Megdar_Kala;
+        private Cyvivan_TexBoxs txtTakhfif_Radif_Darsad_Kala;
+        private Cyvivan_TexBoxs txtAvarez;
+        private Cyvivan_TexBoxs txtMaliyat;
+        private Cyvivan_TexBoxs txtSearch;
+        private Cyvivan_TexBoxs txtDesc_Factor;
+        private Cyvivan_TexBoxs txtAtf_Sanad;
+        private Cyvivan_TexBoxs txtShomare_Factor_TarafHesab;
+        private Cyvivan_TexBoxs txtShomare_Rasid_Anbar;
+        private Cyvivan_TexBoxs txtShomare_Sofaresh;
+        private Cyvivan_TexBoxs txtTakhfif_Nagdi_Megdar_Factor;
+        private Cyvivan_TexBoxs txtMablagh_Khales_Radif;
+        private Label label14;
+        private ComboBox cmbTyp_Haz;
+        private DataGridViewTextBoxColumn Name_Kala_DGSearch;
+        private DataGridViewTextBoxColumn Code_Kala_DGSearch;
+        private DataGridViewTextBoxColumn ID_tbl_Kala_DGSearch;
+        private Label lblCode_Arz;
+        private TextBox txtID_tbl_Arz;
+        private CheckBox chkArz;
+        private Cyvivan_TexBoxs txtMbg_Arz;
+        private Label label1;
+        private ComboBox cmbName_Arz;
+        private Label label48;
+        private Cyvivan_TexBoxs txtMAm_Megdar;
+        private Cyvivan_TexBoxs txtMAm_Darsad;
+        private Label label9;
+        private Label label17;
+        private ToolStripMenuItem mnuPrint;
+        private ToolStripMenuItem p1;
+        private ToolStripMenuItem p2;
+        private ToolStripMenuItem p3;
+        private ToolStripMenuItem p4;
+        private ToolStripMenuItem p5;
+        private ToolStripMenuItem p6;
+        private ToolStripMenuItem p7;
+        private ToolStripComboBox toolStripComboBox2;
+        private ToolStripMenuItem toolStripMenuItem9;
+        private ToolStripMenuItem p8;
+        /// <summary>
+        /// An unqualified TabControl would bind to the Windows Forms control through the
+        /// System.Windows.Forms import. Keep the DevComponents.DotNetBar prefix on these three
+        /// fields.
+        /// </summary>
+        private DevComponents.DotNetBar.TabControl tabControl2;
+        private DevComponents.DotNetBar.TabControlPanel tabControlPanel1;
+        private DevComponents.DotNetBar.TabItem tabItem1;
+        private Label txtMbg_Bahaye_DarAmad_Barname;
+        private Label txtMbg_Maliyat_Bahaye_DarAmad_Barname;
+        private Label label66;
+        private Label label68;
+        private RichTextBox txtDc_Barname;
+        private DataGridViewX dataGridViewX1;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn23;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn24;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn25;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn26;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn27;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn28;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn29;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn30;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn31;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn32;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn33;
+        private DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn1;
+        private DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn2;
+        private Button button2;
+        private Button button1;
+        private Cyvivan_TexBoxs txtVz_MgK;
+        private Label label65;
+        private Cyvivan_TexBoxs txtVz_DsK;
+        private Label label63;
+        private Cyvivan_TexBoxs txtVz_Tozin;
+        private Label label62;
+        private Cyvivan_TexBoxs txtVz_Por;
+        private Label label44;
+        private Cyvivan_TexBoxs txtVz_Khali;
+        private Label label45;
+        private DataGridViewX dgHaml_Barname;
+        private Button btnPrint_Haml_Barname;
+        private ComboBox cmbtbl_Comp_Barbari;
+        private Button btnNew_Haml_Barname;
+        private Label label46;
+        private Label label47;
+        private Label label64;
+        private Label label49;
+        private Label label53;
+        private Label label56;
+        private Label label61;
+        private Label label57;
+        private Label label60;
+        private Label label58;
+        private Label label59;
+        private Label label72;
+        private Label label73;
+        private Label label74;
+        private Cyvivan_TexBoxs txtVz_Khales;
+        private Label label76;
+        private DateTimePicker timPicker_Tm_Barname;
+        private Button btnDel_Haml_Barname;
+        private Button btnAdd_Haml_Barname;
+        private Label label77;
+        private ComboBox cmbtbl_Khod;
+        private MaskedTextBox txtDt_Barname;
+        private Cyvivan_TexBoxs txtN_Barname;
+        private Cyvivan_TexBoxs txtNam_Taraf_Barname;
+        private Cyvivan_TexBoxs txtNationalid_Taraf_Barname;
+        private Cyvivan_TexBoxs txtAddress_Taraf_Barname;
+        private Cyvivan_TexBoxs txtTell_Taraf_Barname;
+        private DevComponents.DotNetBar.TabControlPanel tabControlPanel3;
+        private DevComponents.DotNetBar.TabItem tabItem3;
+        private Label TMablagh_Takhfif_RadifHaye_KalaHa;
+        private DataGridViewX DGHazine;
+        private Cyvivan_TexBoxs txtM_Avarez_Radif;
+        private Cyvivan_TexBoxs txtM_Maliyat_Radif;
+        private Cyvivan_TexBoxs txtAll_Avarez;
+        private Cyvivan_TexBoxs txtAll_Maliyat;
+        private Label label7;
+        private Label label19;
+        private Label label34;
+        private Label label40;
+        private Cyvivan_TexBoxs txtD_Maliyat_Radif;
+        private Cyvivan_TexBoxs txtD_Avarez_Radif;
+        private Label label41;
+        private Label label42;
+        private Button btnDel_Row;
+        private Button btnAdd_Row;
+        private Label label70;
+        /// <summary>
+        /// dgBahSayer, dgBahBascol, dgBahBim and dgBahKeraye each carry the same thirteen columns
+        /// in the same order, told apart only by suffix. Adding or reordering a column in one set
+        /// leaves the others out of step.
+        /// </summary>
+        private DataGridViewX dgBahSayer;
+        private DataGridViewTextBoxColumn Cd_Moen_dgBahSayer;
+        private DataGridViewTextBoxColumn Nam_Moen_dgBahSayer;
+        private DataGridViewTextBoxColumn Cd_Tafsl_dgBahSayer;
+        private DataGridViewTextBoxColumn Nam_Tafsl_dgBahSayer;
+        private DataGridViewTextBoxColumn Name_tbl_Hesab_dgBahSayer;
+        private DataGridViewTextBoxColumn ID_tbl_Hesab_dgBahSayer;
+        private DataGridViewTextBoxColumn Mbg_dgBahSayer;
+        private DataGridViewTextBoxColumn Mbg_Maliyat_dgBahSayer;
+        private DataGridViewTextBoxColumn Darsad_Maliyat_dgBahSayer;
+        private DataGridViewTextBoxColumn Name_TarafHesab_dgBahSayer;
+        private DataGridViewTextBoxColumn ID_tbl_TarafHesab_dgBahSayer;
+        private DataGridViewCheckBoxColumn P_User_dgBahSayer;
+        private DataGridViewCheckBoxColumn P_Sh_dgBahSayer;
+        private Label label54;
+        private DataGridViewX dgBahBascol;
+        private DataGridViewTextBoxColumn Cd_Moen_dgBahBascol;
+        private DataGridViewTextBoxColumn Nam_Moen_dgBahBascol;
+        private DataGridViewTextBoxColumn Cd_Tafsl_dgBahBascol;
+        private DataGridViewTextBoxColumn Nam_Tafsl_dgBahBascol;
+        private DataGridViewTextBoxColumn Name_tbl_Hesab_dgBahBascol;
+        private DataGridViewTextBoxColumn ID_tbl_Hesab_dgBahBascol;
+        private DataGridViewTextBoxColumn Mbg_dgBahBascol;
+        private DataGridViewTextBoxColumn Mbg_Maliyat_dgBahBascol;
+        private DataGridViewTextBoxColumn Darsad_Maliyat_dgBahBascol;
+        private DataGridViewTextBoxColumn Name_TarafHesab_dgBahBascol;
+        private DataGridViewTextBoxColumn ID_tbl_TarafHesab_dgBahBascol;
+        private DataGridViewCheckBoxColumn P_User_dgBahBascol;
+        private DataGridViewCheckBoxColumn P_Sh_dgBahBascol;
+        private Label label52;
+        private DataGridViewX dgBahBim;
+        private DataGridViewTextBoxColumn Cd_Moen_dgBahBim;
+        private DataGridViewTextBoxColumn Nam_Moen_dgBahBim;
+        private DataGridViewTextBoxColumn Cd_Tafsl_dgBahBim;
+        private DataGridViewTextBoxColumn Nam_Tafsl_dgBahBim;
+        private DataGridViewTextBoxColumn Name_tbl_Hesab_dgBahBim;
+        private DataGridViewTextBoxColumn ID_tbl_Hesab_dgBahBim;
+        private DataGridViewTextBoxColumn Mbg_dgBahBim;
+        private DataGridViewTextBoxColumn Mbg_Maliyat_dgBahBim;
+        private DataGridViewTextBoxColumn Darsad_Maliyat_dgBahBim;
+        private DataGridViewTextBoxColumn Name_TarafHesab_dgBahBim;
+        private DataGridViewTextBoxColumn ID_tbl_TarafHesab_dgBahBim;
+        private DataGridViewCheckBoxColumn P_User_dgBahBim;
+        private DataGridViewCheckBoxColumn P_Sh_dgBahBim;
+        private Label label50;
+        private DataGridViewX dgBahKeraye;
+        private DataGridViewTextBoxColumn Cd_Moen_dgBahKeraye;
+        private DataGridViewTextBoxColumn Nam_Moen_dgBahKeraye;
+        private DataGridViewTextBoxColumn Cd_Tafsl_dgBahKeraye;
+        private DataGridViewTextBoxColumn Nam_Tafsl_dgBahKeraye;
+        private DataGridViewTextBoxColumn Name_tbl_Hesab_dgBahKeraye;
+        private DataGridViewTextBoxColumn ID_tbl_Hesab_dgBahKeraye;
+        private DataGridViewTextBoxColumn Mbg_dgBahKeraye;
+        private DataGridViewTextBoxColumn Mbg_Maliyat_dgBahKeraye;
+        private DataGridViewTextBoxColumn Darsad_Maliyat_dgBahKeraye;
+        private DataGridViewTextBoxColumn Name_TarafHesab_dgBahKeraye;
+        private DataGridViewTextBoxColumn ID_tbl_TarafHesab_dgBahKeraye;
+        private DataGridViewCheckBoxColumn P_User_dgBahKeraye;
+        private DataGridViewCheckBoxColumn P_Sh_dgBahKeraye;
+        private ToolStripMenuItem p9;
+        private ToolStripMenuItem p10;
+        /// <summary>
+        /// Each waybill column from Nam_Comp_Barbari to Vz_Khales has a counterpart input declared
+        /// above: cmbtbl_Comp_Barbari, cmbtbl_Khod, txtN_Barname, txtDt_Barname,
+        /// timPicker_Tm_Barname, txtDc_Barname, the four Taraf_Barname boxes and the six txtVz_
+        /// boxes. The three trailing ID columns have no input.
+        /// </summary>
+        private DataGridViewTextBoxColumn Nam_Comp_Barbari;
+        private DataGridViewTextBoxColumn Nm_Khod;
+        private DataGridViewTextBoxColumn N_Barname;
+        private DataGridViewTextBoxColumn Dt_Barname;
+        private DataGridViewTextBoxColumn Tm_Barname;
+        private DataGridViewTextBoxColumn Dc_Barname;
+        private DataGridViewTextBoxColumn Nam_Taraf_Barname;
+        private DataGridViewTextBoxColumn Nationalid_Taraf_Barname;
+        private DataGridViewTextBoxColumn Tell_Taraf_Barname;
+        private DataGridViewTextBoxColumn Address_Taraf_Barname;
+        private DataGridViewTextBoxColumn Vz_Khali;
+        private DataGridViewTextBoxColumn Vz_Por;
+        private DataGridViewTextBoxColumn Vz_Tozin;
+        private DataGridViewTextBoxColumn Vz_DsK;
+        private DataGridViewTextBoxColumn Vz_MgK;
+        private DataGridViewTextBoxColumn Vz_Khales;
+        private DataGridViewTextBoxColumn ID_tbl_Comp_Barbari;
+        private DataGridViewTextBoxColumn ID_tbl_Khod;
+        private DataGridViewTextBoxColumn ID_tbl_Barname;
+        /// <summary>
+        /// These repeat the thirteen names of the dg-prefixed sets above, in the same order, with
+        /// suffixes that lack the dg part. Keep both layouts identical when either changes.
+        /// </summary>
+        private DataGridViewTextBoxColumn Cd_Moen_BahKeraye;
+        private DataGridViewTextBoxColumn Nam_Moen_BahKeraye;
+        private DataGridViewTextBoxColumn Cd_Tafsl_BahKeraye;
+        private DataGridViewTextBoxColumn Nam_Tafsl_BahKeraye;
+        private DataGridViewTextBoxColumn Name_tbl_Hesab_BahKeraye;
+        private DataGridViewTextBoxColumn ID_tbl_Hesab_BahKeraye;
+        private DataGridViewTextBoxColumn Mbg_BahKeraye;
+        private DataGridViewTextBoxColumn Mbg_Maliyat_BahKeraye;
+        private DataGridViewTextBoxColumn Darsad_Maliyat_BahKeraye;
+        private DataGridViewTextBoxColumn Name_TarafHesab_BahKeraye;
+        private DataGridViewTextBoxColumn ID_tbl_TarafHesab_BahKeraye;
+        private DataGridViewCheckBoxColumn P_User_BahKeraye;
+        private DataGridViewCheckBoxColumn P_Sh_BahKeraye;
+        private DataGridViewTextBoxColumn Cd_Moen_BahBim;
+        private DataGridViewTextBoxColumn Nam_Moen_BahBim;
+        private DataGridViewTextBoxColumn Cd_Tafsl_BahBim;
+        private DataGridViewTextBoxColumn Nam_Tafsl_BahBim;
+        private DataGridViewTextBoxColumn Name_tbl_Hesab_BahBim;
+        private DataGridViewTextBoxColumn ID_tbl_Hesab_BahBim;
+        private DataGridViewTextBoxColumn Mbg_BahBim;
+        private DataGridViewTextBoxColumn Mbg_Maliyat_BahBim;
+        private DataGridViewTextBoxColumn Darsad_Maliyat_BahBim;
+        private DataGridViewTextBoxColumn Name_TarafHesab_BahBim;
+        private DataGridViewTextBoxColumn ID_tbl_TarafHesab_BahBim;
+        private DataGridViewCheckBoxColumn P_User_BahBim;
+        private DataGridViewCheckBoxColumn P_Sh_BahBim;
+        private DataGridViewTextBoxColumn Cd_Moen_BahBascol;
+        private DataGridViewTextBoxColumn Nam_Moen_BahBascol;
+        private DataGridViewTextBoxColumn Cd_Tafsl_BahBascol;
+        private DataGridViewTextBoxColumn Nam_Tafsl_BahBascol;
+        private DataGridViewTextBoxColumn Name_tbl_Hesab_BahBascol;
+        private DataGridViewTextBoxColumn ID_tbl_Hesab_BahBascol;
+        private DataGridViewTextBoxColumn Mbg_BahBascol;
+        private DataGridViewTextBoxColumn Mbg_Maliyat_BahBascol;
+        private DataGridViewTextBoxColumn Darsad_Maliyat_BahBascol;
+        private DataGridViewTextBoxColumn Name_TarafHesab_BahBascol;
+        private DataGridViewTextBoxColumn ID_tbl_TarafHesab_BahBascol;
+        private DataGridViewCheckBoxColumn P_User_BahBascol;
+        private DataGridViewCheckBoxColumn P_Sh_BahBascol;
+        private DataGridViewTextBoxColumn Cd_Moen_BahSayer;
+        private DataGridViewTextBoxColumn Nam_Moen_BahSayer;
+        private DataGridViewTextBoxColumn Cd_Tafsl_BahSayer;
+        private DataGridViewTextBoxColumn Nam_Tafsl_BahSayer;
+        private DataGridViewTextBoxColumn Name_tbl_Hesab_BahSayer;
+        private DataGridViewTextBoxColumn ID_tbl_Hesab_BahSayer;
+        private DataGridViewTextBoxColumn Mbg_BahSayer;
+        private DataGridViewTextBoxColumn Mbg_Maliyat_BahSayer;
+        private DataGridViewTextBoxColumn Darsad_Maliyat_BahSayer;
+        private DataGridViewTextBoxColumn Name_TarafHesab_BahSayer;
+        private DataGridViewTextBoxColumn ID_tbl_TarafHesab_BahSayer;
+        private DataGridViewCheckBoxColumn P_User_BahSayer;
+        private DataGridViewCheckBoxColumn P_Sh_BahSayer;
+        private ToolStripMenuItem p11;
+        private ToolStripMenuItem p12;
+        private ToolStripMenuItem toolStripMenuItem3;
+        private ToolStripMenuItem SmsBoss;
+        private ToolStripSeparator toolStripMenuItem10;
+        private ToolStripMenuItem EmailBoss;
+        private ToolStripMenuItem EmailBoss1;
+        private ToolStripComboBox toolStripComboBox3;
+        private ToolStripMenuItem toolStripMenuItem8;
+        private Button BtnTakhfifat;
+        private Label label43;
+        private Button btnSayer_Vojoh;
+        private Label LblTakhfif_Radif_Darsad_Kala2;
+        private Label LblTakhfif_Radif_Megdar_Kala2;
+        private Cyvivan_TexBoxs txtTakhfif_Radif_Megdar_Kala2;
+        private Cyvivan_TexBoxs txtTakhfif_Radif_Darsad_Kala2;
+        private Label label6;
+        private Label label51;
+        private Cyvivan_TexBoxs txtKol_Tedad_Farei;
+        private Cyvivan_TexBoxs txtKol_Tedad_Asli;
+        private DataGridViewTextBoxColumn clmRadif;
+        private DataGridViewTextBoxColumn Name_Kala;
+        private DataGridViewTextBoxColumn Code_Kala;
+        /// <summary>
+        /// A combo-box cell whose value is not among its column's items makes the DataGridView
+        /// raise DataError. Load the items before setting values in Name_Anbar and Vahede_Name.
+        /// </summary>
+        private DataGridViewComboBoxColumn Name_Anbar;
+        private DataGridViewComboBoxColumn Vahede_Name;
+        private DataGridViewTextBoxColumn V_Asl;
+        private DataGridViewTextBoxColumn V_Fare;
+        private DataGridViewTextBoxColumn Tedad;
+        private DataGridViewTextBoxColumn Tedad1;
+        private DataGridViewTextBoxColumn Fi_Bed_Haz;
+        private DataGridViewTextBoxColumn Fi_Ba_Takh;
+        private DataGridViewTextBoxColumn Fi_Ba_Haz;
+        private DataGridViewTextBoxColumn Mablagh_Kol_Radif;
+        private DataGridViewTextBoxColumn Takhfif_Radif_Megdar_Kala;
+        private DataGridViewTextBoxColumn Takhfif_Radif_Darsad_Kala;
+        private DataGridViewTextBoxColumn Takhfif_Radif_Megdar_Kala2;
+        private DataGridViewTextBoxColumn Takhfif_Radif_Darsad_Kala2;
+        private DataGridViewTextBoxColumn M_P_AZ_TK_Haz;
+        private DataGridViewTextBoxColumn Mablagh_PasAz_Takhfif_Radif;
+        private DataGridViewTextBoxColumn M_AV_Radf_K;
+        private DataGridViewTextBoxColumn Mablagh_Khales_Radif;
+        private DataGridViewImageColumn ClmDel;
+        private DataGridViewTextBoxColumn ID_tbl_Anbar;
+        private DataGridViewTextBoxColumn ID_tbl_Kala;
+        private DataGridViewTextBoxColumn ID_tblVahede_Kala;
+        private DataGridViewTextBoxColumn MA_Radf_K;
+        private DataGridViewTextBoxColumn AV_Radf_K;
+        private DataGridViewTextBoxColumn MO_Az_KH_Kala;
+        private DataGridViewTextBoxColumn ID_tbl_F_Aglm;
+        private DataGridViewTextBoxColumn Mogayese_Shode_Ast;
+        /// <summary>
+        /// The six account columns appear twice, once suffixed _Bed_Haz_Fact and once
+        /// _Bes_Haz_Fact. The amount and the two check columns sit between the two sets, and the
+        /// tax and duty columns follow the second.
+        /// </summary>
+        private DataGridViewTextBoxColumn clmRadif_DGHazine;
+        private DataGridViewTextBoxColumn Cd_Moen_Bed_Haz_Fact;
+        private DataGridViewTextBoxColumn Nam_Moen_Bed_Haz_Fact;
+        private DataGridViewTextBoxColumn Cd_Tafsl_Bed_Haz_Fact;
+        private DataGridViewTextBoxColumn Nam_Tafsl_Bed_Haz_Fact;
+        private DataGridViewTextBoxColumn Name_tbl_Hesab_Bed_Haz_Fact;
+        private DataGridViewTextBoxColumn ID_tbl_Hesab_Bed_Haz_Fact;
+        private DataGridViewTextBoxColumn M_Haz_Fact;
+        private DataGridViewCheckBoxColumn P_User_Haz_Fact;
+        private DataGridViewCheckBoxColumn P_Sh_Haz_Fact;
+        private DataGridViewTextBoxColumn Cd_Moen_Bes_Haz_Fact;
+        private DataGridViewTextBoxColumn Nam_Moen_Bes_Haz_Fact;
+        private DataGridViewTextBoxColumn Cd_Tafsl_Bes_Haz_Fact;
+        private DataGridViewTextBoxColumn Nam_Tafsl_Bes_Haz_Fact;
+        private DataGridViewTextBoxColumn Name_tbl_Hesab_Bes_Haz_Fact;
+        private DataGridViewTextBoxColumn ID_tbl_Hesab_Bes_Haz_Fact;
+        private DataGridViewTextBoxColumn D_Maliyat_Radif;
+        private DataGridViewTextBoxColumn M_Maliyat_Radif;
+        private DataGridViewTextBoxColumn D_Avarez_Radif;
+        private DataGridViewTextBoxColumn M_Avarez_Radif;
+        private DataGridViewTextBoxColumn Desc_Haz_Fact;
+    }
+}

@@ -1,0 +1,18 @@
+using System.IO.Compression;
+using Newtonsoft.Json;
+using DevComponents.DotNetBar;
+using System.Windows.Forms;
+using EvlaLix.Classes;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using System.Security.Policy;
+using Deserialie;
+
+namespace EvlaLix.Amaliyat_Maly
+{
+    public partial class frmSamane_Moadayan : Form
+    {
+    }
+}

@@ -1,0 +1,560 @@
+namespace EvlaLix.Anbar_Gardany
+{
+    partial class frmList_Entegal_Beyn_Anbar
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmList_Entegal_Beyn_Anbar));
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.btnNew = new System.Windows.Forms.Button();
+            this.btnRefresh = new System.Windows.Forms.Button();
+            this.LCount_Entegl = new System.Windows.Forms.Label();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.LLCount_S1 = new System.Windows.Forms.Label();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.cmbUser = new System.Windows.Forms.ComboBox();
+            this.chkUser = new System.Windows.Forms.CheckBox();
+            this.cmbSearch = new System.Windows.Forms.ComboBox();
+            this.chkDate = new System.Windows.Forms.CheckBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.TDate2 = new System.Windows.Forms.MaskedTextBox();
+            this.TDate1 = new System.Windows.Forms.MaskedTextBox();
+            this.btnPrint_List = new System.Windows.Forms.Button();
+            this.btnEdit = new System.Windows.Forms.Button();
+            this.lblTotal_Search = new System.Windows.Forms.Label();
+            this.btnExport_Excel = new System.Windows.Forms.Button();
+            this.label11 = new System.Windows.Forms.Label();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.TSearch1 = new System.Windows.Forms.TextBox();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.btnView_Sanad_Zayeat = new System.Windows.Forms.Button();
+            this.clmRadif = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.N_EAnb = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_S1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Dt_EAnb = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Anbar_Mbda = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_TarafHesab_AnabarDar_Mbda = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Anbar_Mgsd = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_TarafHesab_AnabarDar_Mgsd = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Username = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmDel = new System.Windows.Forms.DataGridViewImageColumn();
+            this.ID_tbl_EAnb = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            this.groupBox3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnNew
+            // 
+            this.btnNew.Font = new System.Drawing.Font("2  Koodak", 9.5F, System.Drawing.FontStyle.Bold);
+            this.btnNew.ForeColor = System.Drawing.Color.FromArgb(35, 0, 0);
+            this.btnNew.Image = ((System.Drawing.Image)(resources.GetObject("btnNew.Image")));
+            this.btnNew.Location = new System.Drawing.Point(977, 502);
+            this.btnNew.Name = "btnNew";
+            this.btnNew.Size = new System.Drawing.Size(122, 33);
+            this.btnNew.TabIndex = 601;
+            this.btnNew.Text = "جدید (Ctrl+N)";
+            this.btnNew.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnNew.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnNew.UseVisualStyleBackColor = true;
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
+            // 
+            // btnRefresh
+            // 
+            this.btnRefresh.Image = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Image")));
+            this.btnRefresh.Location = new System.Drawing.Point(76, 502);
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new System.Drawing.Size(31, 33);
+            this.btnRefresh.TabIndex = 597;
+            this.btnRefresh.UseVisualStyleBackColor = true;
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.btnRefresh.MouseHover += new System.EventHandler(this.btnRefresh_MouseHover);
+            // 
+            // LCount_Entegl
+            // 
+            this.LCount_Entegl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.LCount_Entegl.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.LCount_Entegl.ForeColor = System.Drawing.Color.Maroon;
+            this.LCount_Entegl.Location = new System.Drawing.Point(175, 552);
+            this.LCount_Entegl.Name = "LCount_Entegl";
+            this.LCount_Entegl.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.LCount_Entegl.Size = new System.Drawing.Size(204, 14);
+            this.LCount_Entegl.TabIndex = 596;
+            this.LCount_Entegl.Text = "0";
+            // 
+            // toolTip1
+            // 
+            this.toolTip1.AutomaticDelay = 100;
+            this.toolTip1.AutoPopDelay = 3000;
+            this.toolTip1.InitialDelay = 100;
+            this.toolTip1.IsBalloon = true;
+            this.toolTip1.ReshowDelay = 20;
+            // 
+            // LLCount_S1
+            // 
+            this.LLCount_S1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.LLCount_S1.AutoSize = true;
+            this.LLCount_S1.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.LLCount_S1.Location = new System.Drawing.Point(380, 552);
+            this.LLCount_S1.Name = "LLCount_S1";
+            this.LLCount_S1.Size = new System.Drawing.Size(88, 14);
+            this.LLCount_S1.TabIndex = 595;
+            this.LLCount_S1.Text = "تعداد انتقال ها :";
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pictureBox1.Location = new System.Drawing.Point(0, 548);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(1107, 25);
+            this.pictureBox1.TabIndex = 594;
+            this.pictureBox1.TabStop = false;
+            // 
+            // label2
+            // 
+            this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.label2.ForeColor = System.Drawing.Color.Black;
+            this.label2.Location = new System.Drawing.Point(30, 51);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(283, 1);
+            this.label2.TabIndex = 491;
+            // 
+            // cmbUser
+            // 
+            this.cmbUser.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbUser.Enabled = false;
+            this.cmbUser.ForeColor = System.Drawing.Color.Black;
+            this.cmbUser.FormattingEnabled = true;
+            this.cmbUser.Items.AddRange(new object[] {
+            "جستجو بر اساس فرستنده",
+            "جستجو بر اساس گیرنده",
+            "جستجو بر اساس موضوع نامه",
+            "جستجو بر اساس متن نامه"});
+            this.cmbUser.Location = new System.Drawing.Point(30, 21);
+            this.cmbUser.Name = "cmbUser";
+            this.cmbUser.Size = new System.Drawing.Size(208, 22);
+            this.cmbUser.TabIndex = 490;
+            this.cmbUser.SelectedIndexChanged += new System.EventHandler(this.cmbUser_SelectedIndexChanged);
+            // 
+            // chkUser
+            // 
+            this.chkUser.AutoSize = true;
+            this.chkUser.ForeColor = System.Drawing.Color.Black;
+            this.chkUser.Location = new System.Drawing.Point(239, 23);
+            this.chkUser.Name = "chkUser";
+            this.chkUser.Size = new System.Drawing.Size(74, 18);
+            this.chkUser.TabIndex = 489;
+            this.chkUser.Text = "نام کاربر :";
+            this.chkUser.UseVisualStyleBackColor = true;
+            this.chkUser.CheckedChanged += new System.EventHandler(this.chkUser_CheckedChanged);
+            // 
+            // cmbSearch
+            // 
+            this.cmbSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmbSearch.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSearch.ForeColor = System.Drawing.Color.Black;
+            this.cmbSearch.FormattingEnabled = true;
+            this.cmbSearch.Items.AddRange(new object[] {
+            "جستجو بر اساس شماره انتقال بین انبار",
+            "جستجو بر اساس شرح انتقال بین انبار"});
+            this.cmbSearch.Location = new System.Drawing.Point(677, 28);
+            this.cmbSearch.Name = "cmbSearch";
+            this.cmbSearch.Size = new System.Drawing.Size(392, 22);
+            this.cmbSearch.TabIndex = 0;
+            this.cmbSearch.SelectedIndexChanged += new System.EventHandler(this.cmbSearch_SelectedIndexChanged);
+            // 
+            // chkDate
+            // 
+            this.chkDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.chkDate.AutoSize = true;
+            this.chkDate.ForeColor = System.Drawing.Color.Black;
+            this.chkDate.Location = new System.Drawing.Point(246, 58);
+            this.chkDate.Name = "chkDate";
+            this.chkDate.Size = new System.Drawing.Size(67, 18);
+            this.chkDate.TabIndex = 6;
+            this.chkDate.Text = "از تاریخ :";
+            this.chkDate.UseVisualStyleBackColor = true;
+            this.chkDate.CheckedChanged += new System.EventHandler(this.chkDate_CheckedChanged);
+            // 
+            // label9
+            // 
+            this.label9.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label9.AutoSize = true;
+            this.label9.ForeColor = System.Drawing.Color.Black;
+            this.label9.Location = new System.Drawing.Point(113, 59);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(14, 14);
+            this.label9.TabIndex = 8;
+            this.label9.Text = "تا";
+            // 
+            // TDate2
+            // 
+            this.TDate2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.TDate2.Enabled = false;
+            this.TDate2.ForeColor = System.Drawing.Color.Black;
+            this.TDate2.Location = new System.Drawing.Point(30, 56);
+            this.TDate2.Mask = "####/##/##";
+            this.TDate2.Name = "TDate2";
+            this.TDate2.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.TDate2.Size = new System.Drawing.Size(79, 22);
+            this.TDate2.TabIndex = 9;
+            this.TDate2.TextChanged += new System.EventHandler(this.TDate2_TextChanged);
+            // 
+            // TDate1
+            // 
+            this.TDate1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.TDate1.Enabled = false;
+            this.TDate1.ForeColor = System.Drawing.Color.Black;
+            this.TDate1.Location = new System.Drawing.Point(159, 56);
+            this.TDate1.Mask = "####/##/##";
+            this.TDate1.Name = "TDate1";
+            this.TDate1.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.TDate1.Size = new System.Drawing.Size(79, 22);
+            this.TDate1.TabIndex = 7;
+            this.TDate1.TextChanged += new System.EventHandler(this.TDate1_TextChanged);
+            // 
+            // btnPrint_List
+            // 
+            this.btnPrint_List.Enabled = false;
+            this.btnPrint_List.Image = ((System.Drawing.Image)(resources.GetObject("btnPrint_List.Image")));
+            this.btnPrint_List.Location = new System.Drawing.Point(7, 502);
+            this.btnPrint_List.Name = "btnPrint_List";
+            this.btnPrint_List.Size = new System.Drawing.Size(31, 33);
+            this.btnPrint_List.TabIndex = 591;
+            this.btnPrint_List.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnPrint_List.UseVisualStyleBackColor = true;
+            this.btnPrint_List.Click += new System.EventHandler(this.btnPrint_List_Click);
+            this.btnPrint_List.MouseHover += new System.EventHandler(this.btnPrint_List_MouseHover);
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.Font = new System.Drawing.Font("2  Koodak", 9.5F, System.Drawing.FontStyle.Bold);
+            this.btnEdit.ForeColor = System.Drawing.Color.FromArgb(35, 0, 0);
+            this.btnEdit.Image = ((System.Drawing.Image)(resources.GetObject("btnEdit.Image")));
+            this.btnEdit.Location = new System.Drawing.Point(850, 502);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new System.Drawing.Size(121, 33);
+            this.btnEdit.TabIndex = 590;
+            this.btnEdit.Text = "ویرایش (F6)";
+            this.btnEdit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnEdit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnEdit.UseVisualStyleBackColor = true;
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // lblTotal_Search
+            // 
+            this.lblTotal_Search.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblTotal_Search.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.lblTotal_Search.ForeColor = System.Drawing.Color.Maroon;
+            this.lblTotal_Search.Location = new System.Drawing.Point(808, 552);
+            this.lblTotal_Search.Name = "lblTotal_Search";
+            this.lblTotal_Search.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.lblTotal_Search.Size = new System.Drawing.Size(170, 14);
+            this.lblTotal_Search.TabIndex = 600;
+            this.lblTotal_Search.Text = "0";
+            // 
+            // btnExport_Excel
+            // 
+            this.btnExport_Excel.Enabled = false;
+            this.btnExport_Excel.Image = ((System.Drawing.Image)(resources.GetObject("btnExport_Excel.Image")));
+            this.btnExport_Excel.Location = new System.Drawing.Point(42, 502);
+            this.btnExport_Excel.Name = "btnExport_Excel";
+            this.btnExport_Excel.Size = new System.Drawing.Size(31, 33);
+            this.btnExport_Excel.TabIndex = 592;
+            this.btnExport_Excel.UseVisualStyleBackColor = true;
+            this.btnExport_Excel.Click += new System.EventHandler(this.btnExport_Excel_Click);
+            this.btnExport_Excel.MouseHover += new System.EventHandler(this.btnExport_Excel_MouseHover);
+            // 
+            // label11
+            // 
+            this.label11.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label11.AutoSize = true;
+            this.label11.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.label11.Location = new System.Drawing.Point(977, 552);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(112, 14);
+            this.label11.TabIndex = 599;
+            this.label11.Text = "تعداد نتیجه جستجو :";
+            // 
+            // groupBox3
+            // 
+            this.groupBox3.Controls.Add(this.label2);
+            this.groupBox3.Controls.Add(this.cmbUser);
+            this.groupBox3.Controls.Add(this.chkUser);
+            this.groupBox3.Controls.Add(this.cmbSearch);
+            this.groupBox3.Controls.Add(this.chkDate);
+            this.groupBox3.Controls.Add(this.label9);
+            this.groupBox3.Controls.Add(this.TDate2);
+            this.groupBox3.Controls.Add(this.TDate1);
+            this.groupBox3.Controls.Add(this.TSearch1);
+            this.groupBox3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.groupBox3.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
+            this.groupBox3.Location = new System.Drawing.Point(0, 0);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(1107, 100);
+            this.groupBox3.TabIndex = 598;
+            this.groupBox3.TabStop = false;
+            this.groupBox3.Text = "جستجو";
+            // 
+            // TSearch1
+            // 
+            this.TSearch1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.TSearch1.ForeColor = System.Drawing.Color.Black;
+            this.TSearch1.Location = new System.Drawing.Point(677, 56);
+            this.TSearch1.Name = "TSearch1";
+            this.TSearch1.Size = new System.Drawing.Size(392, 22);
+            this.TSearch1.TabIndex = 1;
+            this.TSearch1.TextChanged += new System.EventHandler(this.TSearch1_TextChanged);
+            // 
+            // dg
+            // 
+            this.dg.AllowUserToAddRows = false;
+            this.dg.BackgroundColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.Padding = new System.Windows.Forms.Padding(4);
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dg.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmRadif,
+            this.N_EAnb,
+            this.ID_tbl_S1,
+            this.Dt_EAnb,
+            this.Name_Anbar_Mbda,
+            this.Name_TarafHesab_AnabarDar_Mbda,
+            this.Name_Anbar_Mgsd,
+            this.Name_TarafHesab_AnabarDar_Mgsd,
+            this.Username,
+            this.clmDel,
+            this.ID_tbl_EAnb});
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dg.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dg.GridColor = System.Drawing.Color.FromArgb(208, 215, 229);
+            this.dg.Location = new System.Drawing.Point(7, 105);
+            this.dg.MultiSelect = false;
+            this.dg.Name = "dg";
+            this.dg.ReadOnly = true;
+            this.dg.RowHeadersVisible = false;
+            this.dg.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.dg.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.dg.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.dg.Size = new System.Drawing.Size(1092, 391);
+            this.dg.TabIndex = 593;
+            this.dg.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_CellClick);
+            this.dg.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_CellDoubleClick);
+            this.dg.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dg_CellFormatting);
+            // 
+            // btnView_Sanad_Zayeat
+            // 
+            this.btnView_Sanad_Zayeat.Font = new System.Drawing.Font("2  Koodak", 9.5F, System.Drawing.FontStyle.Bold);
+            this.btnView_Sanad_Zayeat.ForeColor = System.Drawing.Color.FromArgb(35, 0, 0);
+            this.btnView_Sanad_Zayeat.Image = ((System.Drawing.Image)(resources.GetObject("btnView_Sanad_Zayeat.Image")));
+            this.btnView_Sanad_Zayeat.Location = new System.Drawing.Point(730, 502);
+            this.btnView_Sanad_Zayeat.Name = "btnView_Sanad_Zayeat";
+            this.btnView_Sanad_Zayeat.Size = new System.Drawing.Size(114, 33);
+            this.btnView_Sanad_Zayeat.TabIndex = 602;
+            this.btnView_Sanad_Zayeat.Text = "نمایش سند (F3)";
+            this.btnView_Sanad_Zayeat.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnView_Sanad_Zayeat.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnView_Sanad_Zayeat.UseVisualStyleBackColor = true;
+            this.btnView_Sanad_Zayeat.Click += new System.EventHandler(this.btnView_Sanad_Zayeat_Click);
+            // 
+            // clmRadif
+            // 
+            this.clmRadif.DataPropertyName = "clmRadif";
+            this.clmRadif.HeaderText = "ردیف";
+            this.clmRadif.Name = "clmRadif";
+            this.clmRadif.ReadOnly = true;
+            this.clmRadif.Width = 50;
+            // 
+            // N_EAnb
+            // 
+            this.N_EAnb.DataPropertyName = "N_EAnb";
+            this.N_EAnb.HeaderText = "شماره انتقال بین  انبار";
+            this.N_EAnb.Name = "N_EAnb";
+            this.N_EAnb.ReadOnly = true;
+            this.N_EAnb.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.N_EAnb.Width = 130;
+            // 
+            // ID_tbl_S1
+            // 
+            this.ID_tbl_S1.DataPropertyName = "ID_tbl_S1";
+            this.ID_tbl_S1.HeaderText = "عطف سند";
+            this.ID_tbl_S1.Name = "ID_tbl_S1";
+            this.ID_tbl_S1.ReadOnly = true;
+            this.ID_tbl_S1.Visible = false;
+            // 
+            // Dt_EAnb
+            // 
+            this.Dt_EAnb.DataPropertyName = "Dt_EAnb";
+            this.Dt_EAnb.HeaderText = "تاریخ";
+            this.Dt_EAnb.Name = "Dt_EAnb";
+            this.Dt_EAnb.ReadOnly = true;
+            // 
+            // Name_Anbar_Mbda
+            // 
+            this.Name_Anbar_Mbda.DataPropertyName = "Name_Anbar_Mbda";
+            this.Name_Anbar_Mbda.HeaderText = "انبار مبدا";
+            this.Name_Anbar_Mbda.Name = "Name_Anbar_Mbda";
+            this.Name_Anbar_Mbda.ReadOnly = true;
+            this.Name_Anbar_Mbda.Width = 135;
+            // 
+            // Name_TarafHesab_AnabarDar_Mbda
+            // 
+            this.Name_TarafHesab_AnabarDar_Mbda.DataPropertyName = "Name_TarafHesab_AnabarDar_Mbda";
+            this.Name_TarafHesab_AnabarDar_Mbda.HeaderText = "انباردار مبدا";
+            this.Name_TarafHesab_AnabarDar_Mbda.Name = "Name_TarafHesab_AnabarDar_Mbda";
+            this.Name_TarafHesab_AnabarDar_Mbda.ReadOnly = true;
+            this.Name_TarafHesab_AnabarDar_Mbda.Width = 180;
+            // 
+            // Name_Anbar_Mgsd
+            // 
+            this.Name_Anbar_Mgsd.DataPropertyName = "Name_Anbar_Mgsd";
+            this.Name_Anbar_Mgsd.HeaderText = "انبار مقصد";
+            this.Name_Anbar_Mgsd.Name = "Name_Anbar_Mgsd";
+            this.Name_Anbar_Mgsd.ReadOnly = true;
+            this.Name_Anbar_Mgsd.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Name_Anbar_Mgsd.Width = 135;
+            // 
+            // Name_TarafHesab_AnabarDar_Mgsd
+            // 
+            this.Name_TarafHesab_AnabarDar_Mgsd.DataPropertyName = "Name_TarafHesab_AnabarDar_Mgsd";
+            this.Name_TarafHesab_AnabarDar_Mgsd.HeaderText = "انباردار مقصد";
+            this.Name_TarafHesab_AnabarDar_Mgsd.Name = "Name_TarafHesab_AnabarDar_Mgsd";
+            this.Name_TarafHesab_AnabarDar_Mgsd.ReadOnly = true;
+            this.Name_TarafHesab_AnabarDar_Mgsd.Width = 180;
+            // 
+            // Username
+            // 
+            this.Username.DataPropertyName = "Username";
+            this.Username.HeaderText = "کاربر سیستم";
+            this.Username.Name = "Username";
+            this.Username.ReadOnly = true;
+            this.Username.Width = 120;
+            // 
+            // clmDel
+            // 
+            this.clmDel.DataPropertyName = "clmDel";
+            this.clmDel.HeaderText = "حذف";
+            this.clmDel.Image = ((System.Drawing.Image)(resources.GetObject("clmDel.Image")));
+            this.clmDel.Name = "clmDel";
+            this.clmDel.ReadOnly = true;
+            this.clmDel.Width = 40;
+            // 
+            // ID_tbl_EAnb
+            // 
+            this.ID_tbl_EAnb.DataPropertyName = "ID_tbl_EAnb";
+            this.ID_tbl_EAnb.HeaderText = "کد جدول انتقال بین  انبار";
+            this.ID_tbl_EAnb.Name = "ID_tbl_EAnb";
+            this.ID_tbl_EAnb.ReadOnly = true;
+            this.ID_tbl_EAnb.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ID_tbl_EAnb.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.ID_tbl_EAnb.Visible = false;
+            // 
+            // frmList_Entegal_Beyn_Anbar
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1107, 573);
+            this.Controls.Add(this.btnView_Sanad_Zayeat);
+            this.Controls.Add(this.lblTotal_Search);
+            this.Controls.Add(this.label11);
+            this.Controls.Add(this.btnNew);
+            this.Controls.Add(this.btnRefresh);
+            this.Controls.Add(this.LCount_Entegl);
+            this.Controls.Add(this.LLCount_S1);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.btnPrint_List);
+            this.Controls.Add(this.btnEdit);
+            this.Controls.Add(this.btnExport_Excel);
+            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.dg);
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.Name = "frmList_Entegal_Beyn_Anbar";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "لیست انتقال بین انبارها";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmList_Entegal_Beyn_Anbar_FormClosed);
+            this.Load += new System.EventHandler(this.frmList_Entegal_Beyn_Anbar_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmList_Entegal_Beyn_Anbar_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            this.groupBox3.ResumeLayout(false);
+            this.groupBox3.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Button btnNew;
+        private System.Windows.Forms.Button btnRefresh;
+        private System.Windows.Forms.Label LCount_Entegl;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Label LLCount_S1;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ComboBox cmbUser;
+        private System.Windows.Forms.CheckBox chkUser;
+        private System.Windows.Forms.ComboBox cmbSearch;
+        private System.Windows.Forms.CheckBox chkDate;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.MaskedTextBox TDate2;
+        private System.Windows.Forms.MaskedTextBox TDate1;
+        private System.Windows.Forms.Button btnPrint_List;
+        private System.Windows.Forms.Button btnEdit;
+        private System.Windows.Forms.Label lblTotal_Search;
+        private System.Windows.Forms.Button btnExport_Excel;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.TextBox TSearch1;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
+        private System.Windows.Forms.Button btnView_Sanad_Zayeat;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmRadif;
+        private System.Windows.Forms.DataGridViewTextBoxColumn N_EAnb;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_S1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Dt_EAnb;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Anbar_Mbda;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_TarafHesab_AnabarDar_Mbda;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Anbar_Mgsd;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_TarafHesab_AnabarDar_Mgsd;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Username;
+        private System.Windows.Forms.DataGridViewImageColumn clmDel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_EAnb;
+    }
+}

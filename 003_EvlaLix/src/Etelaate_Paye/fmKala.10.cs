@@ -1,0 +1,38 @@
+using Cyvivan.Account.BasicData.Serializable;
+using Microsoft.Office.Interop.Excel;
+using DevComponents.DotNetBar.SuperGrid;
+using static System.Windows.Forms.LinkLabel;
+using EvlaLix.class_layer;
+using Telerik.WinControls;
+using System.Windows.Forms;
+using DevComponents.AdvTree;
+using EvlaLix.Factor_ha;
+using DorlaRex;
+using EvlaLix.Forms;
+using ClassLayer;
+using DataLayer.ViewObject;
+using System;
+using DataLayer;
+using Cyvivan.Account.TafzilData.Serializable;
+using CustomArguments;
+using Dropbox.Api.Team;
+using EvlaLix.Factor_ha.Fac_Sanad_Masraf;
+using static ClassLayer.Users.ModelUserBased;
+
+namespace EvlaLix.Etelaate_Paye
+{
+    public partial class fmKala : Form
+    {
+
+        /// <summary>
+        /// Handles the Cancel button for a product record: it drops the edit in progress and resets
+        /// the form for a fresh entry.
+        /// </summary>
+        private void btnCancel_Kala_Click(object sender, EventArgs e)
+        {
+           // The argument true is passed every time, so a cancel always takes the same clearing
+           // path.
+           Clear_Value_TextBoxs(true);
+        }
+    }
+}
