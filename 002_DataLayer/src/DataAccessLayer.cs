@@ -66,7 +66,6 @@ namespace DataLayer
             cmd_Stored_Procedure = new SqlCommand();
             da = new SqlDataAdapter();
             //Third Section--------------------------
-            Access_con = new OleDbConnection();
             Access_cmd = new OleDbCommand();
             Access_da = new OleDbDataAdapter();
         }
@@ -252,6 +251,7 @@ namespace DataLayer
         {
             try
             {
+                if (Access_con == null) Access_con = new OleDbConnection();
                 Access_con.Close();
                 // |DataDirectory| is expanded by ADO.NET to the application's data directory.
                 Access_con.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\Database\\Setting\\Cyvivan-setting.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
@@ -269,6 +269,7 @@ namespace DataLayer
         {
             try
             {
+                if (Access_con == null) Access_con = new OleDbConnection();
                 Access_con.Close();
                 // str is inserted into the connection string as is, so a path containing a
                 // semicolon breaks the string.
