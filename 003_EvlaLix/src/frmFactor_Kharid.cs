@@ -7,7 +7,6 @@ using FarsiMessageBox;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar.Rendering;
 
-using EvlaLix.FanniGroup.Data_BackUp;
 using Tools;
 using EvlaLix;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using EvlaLix.Etelaate_Paye;
 using System.Threading;
 using DevComponents.DotNetBar;
-using Telerik.WinControls.UI;
 using EvlaLix.Settings;
 using ClassLayer.Settings;
 namespace EvlaLix

@@ -8,7 +8,6 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 namespace EvlaLix
 {
     public partial class frmMain : Form

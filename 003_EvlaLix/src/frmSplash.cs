@@ -10,8 +10,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Collections.Generic;
 using System.Net.Http.Headers;
-using Telerik.WinControls.Enumerations;
-using Telerik.WinControls.Data;
 
 
 namespace EvlaLix

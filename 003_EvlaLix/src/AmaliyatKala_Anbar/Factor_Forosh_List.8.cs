@@ -1,11 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using EvlaLix.Class_Function;
 using DevComponents.DotNetBar;
 using ClassLayer.Factor;
 using ClassLayer.Amaliyat_Maly_Class;
-using Telerik.WinControls.GridView;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using FarsiLibrary.Win;
 using FarsiMessageBox;
 using MD.Dialog;
-using EvlaLix.Notification;
 using DorlaRex;
 
 namespace EvlaLix.AmaliyatKala_Anbar

@@ -5,7 +5,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
     using System.Windows.Forms;
     using ClassLayer;
     using FarsiMessageBox;
-    using Telerik.WinControls.UI;
 
     public partial class Factor_Forosh_List : Form
     {

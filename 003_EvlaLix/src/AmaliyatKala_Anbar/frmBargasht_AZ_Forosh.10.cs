@@ -7,15 +7,12 @@ using System.Data;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.Themes;
 using System.Security.Cryptography;
 using Encryptor_Decryptor;
 using DorlaRex;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.ListView;
-using Telerik.WinControls.UI.Localization;
 using System.Runtime.Remoting.Metadata;
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using FarsiMessageBox;
-using Telerik.WinControls;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

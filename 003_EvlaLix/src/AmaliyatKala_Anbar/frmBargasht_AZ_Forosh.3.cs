@@ -1,7 +1,5 @@
 using ClassLayer;
-using ClassLayer.Amaliyat_Anbar_Class;
 using ClassLayer.Amaliyat_Maly_Class;
-using EvlaLix.AmaliyatMaly;
 using DorlaRex;
 using System;
 using System.Linq;

@@ -1,14 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.UI;
 using ClassLayer;
-using ClassLayer.Amaliyat_Kala_Anbar;
 using ClassLayer.Amaliyat_Paye;
-using ClassLayer.Anbar;
 using ClassLayer.Factor;
-using ClassLayer.SarfasllAndsazmneGrooh;
 using Cyvivan.Toolbox;
 using System.Data.SqlClient;
 

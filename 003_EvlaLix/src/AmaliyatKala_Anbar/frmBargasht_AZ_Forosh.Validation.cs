@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
-using Telerik.WinControls;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -6,20 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 using static ClassLayer.GlobalVars;
 using FarsiMessageBox;
-using Telerik.WinControls;
 using ClassLayer.Amaliyat_Paye;
-using ClassLayer.Amaliyat_Kala_Khedmat;
-using ClassLayer.Amaliyat_Anbar;
-using ClassLayer.Ayandenegar;
 using EvlaLix.Amaliyat_Maly;
-using EvlaLix.Amaliyat_Paye;
-using EvlaLix.Amaliyat_Kala_Khedmat;
-using EvlaLix.Ayandenegar;
-using EvlaLix.Amaliyat_Anbar;
-using ClassLayer.Global_Tables;
 using DevComponents.DotNetBar.Controls;
 using ClassLayer;
-using EvlaLix.Global_Classes;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ClassLayer;
 using DataLayer;
-using Telerik.WinControls.UI;
 using DorlaRex;
 using EvlaLix.Search_Select;
 using System.Security.Cryptography;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -1,10 +1,8 @@
 using BehComponents;
-using ClassLayer.BaseInformation;
 using DataLayer;
 using FarsiMessageBox;
 using iTransliterator;
 using Microsoft.Win32.TaskScheduler;
-using EvlaLix.BaseInformation;
 using System;
 using System.Data.SqlClient;
 using System.IO.Compression;
@@ -12,10 +10,6 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Telerik.WinControls;
-using Telerik.WinControls.Enumerations;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Export.ExcelML;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

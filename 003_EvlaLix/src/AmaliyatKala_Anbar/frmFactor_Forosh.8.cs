@@ -3,7 +3,6 @@ using System.Linq;
 using System.Security.AccessControl;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using System.Security.Principal;
 using ClassLayer.Amaliyat_Paye;
 using static ClassLayer.GlobalVars;

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using DorlaRex;
-using Telerik.WinControls.UI.Localization;
 using System.Net.NetworkInformation;
 using System.Management;
 using DevComponents.DotNetBar;

@@ -1,5 +1,4 @@
 using DorlaRex;
-using DorlaRex.Tools;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +8,6 @@ using ReportEvents;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
 using ClassLayer.Factor;
-using EvlaLix.Factor;
 using ClassLayer.Amaliyat_Paye;
 
 namespace EvlaLix.AmaliyatKala_Anbar

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
 using System.Data.SqlClient;
-using Telerik.WinControls.Data;
 using System.Management;
 using Google.Apis.Auth.OAuth2;
 using Google.Apis.Drive.v3;
@@ -22,7 +21,6 @@ using Newtonsoft.Json;
 using System.Data.SqlTypes;
 using System.Runtime.Remoting.Messaging;
 using BehComponents;
-using Telerik.WinControls.Keyboard;
 using System.Net.Http;
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -9,7 +9,6 @@
  using ClassLayer.Amaliyat_Maly_Class;
  using static ClassLayer.GlobalVars;
  using Global_Vars = ClassLayer.GlobalVars;
- using ClassLayer.Report_Baratbefrush_Mahsoolat_Hamkaran_Class;
  using FarsiMessageBox;
  
  namespace EvlaLix.AmaliyatKala_Anbar

@@ -4,13 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.Win32;
-using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.Styles;
-using Telerik.WinControls.Themes;
-using Telerik.WinControls;
-using Telerik.WinControls.UI.Export;
-using Telerik.WinControls.Data;
 using ClassLayer;
 
 namespace EvlaLix.AmaliyatKala_Anbar

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
 using ClassLayer.Amaliyat_Paye;
-using EvlaLix.Paye;
 using DataLayer;
 using FarsiMessageBox;
-using Telerik.WinControls.UI;
 #endregion
 
 namespace EvlaLix.AmaliyatKala_Anbar

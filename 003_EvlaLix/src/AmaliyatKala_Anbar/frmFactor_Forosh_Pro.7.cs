@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ClassLayer;
-using ClassLayer.Amaliyat_Kala_Tolidy;
 using FarsiMessageBox;
 
 namespace EvlaLix.AmaliyatKala_Anbar;

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 using FarsiMessageBox;
 namespace EvlaLix.AmaliyatKala_Anbar
 {

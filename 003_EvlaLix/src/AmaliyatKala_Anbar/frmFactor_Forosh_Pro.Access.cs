@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

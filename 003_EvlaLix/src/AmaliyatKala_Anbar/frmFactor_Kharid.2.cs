@@ -8,7 +8,6 @@ using ClassLayer;
 using DorlaRex;
 using ClassLayer.Factor;
 using BehComponents.Reports.Print;
-using ClassLayer.Public_Voids;
 using ClassLayer.Amaliyat_Paye;
 using ClassLayer.Amaliyat_Maly_Class;
 using FarsiMessageBox;

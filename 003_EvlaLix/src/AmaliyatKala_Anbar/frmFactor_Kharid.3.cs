@@ -5,7 +5,6 @@ using ClassLayer;
 using DorlaRex;
 using System.Media;
 using ClassLayer.Amaliyat_Paye;
-using EvlaLix.Telerik_Controls;
 using static FarsiMessageBox.MsgBox;
 
 namespace EvlaLix.AmaliyatKala_Anbar

@@ -1,15 +1,10 @@
 using ClassLayer;
 using DataLayer;
 using FarsiMessageBox;
-using EvlaLix.K_Amaliyat;
-using EvlaLix.MultiBranchFormDetection;
-using EvlaLix.Registration;
-using EvlaLix.Tamprerar_Form;
 using EvlaLix.تغيير_فونت_نرم_افزار;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.Enumerations;
 
 
 namespace EvlaLix.AmaliyatKala_Anbar

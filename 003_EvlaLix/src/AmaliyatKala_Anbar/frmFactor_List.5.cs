@@ -2,14 +2,11 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using EvlaLix.Login;
-using Telerik.WinControls.UI;
 using ClassLayer;
 using ClassLayer.Factor;
 using ClassLayer.Amaliyat_Paye;
 using DataLayer;
 using Libraries;
-using EvlaLix.CFactor_Salt_Control;
 namespace EvlaLix.AmaliyatKala_Anbar
 {
     public partial class frmFactor_List : Form

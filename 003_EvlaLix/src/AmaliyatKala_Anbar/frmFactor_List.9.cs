@@ -1,7 +1,6 @@
 #region Region ...
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using System.Data;
 using System.Linq;
 using System.Drawing;
@@ -10,11 +9,9 @@ using System.IO;
 
 using ClassLayer;
 using DataLayer;
-using ClassLayer.BedBestankar_Class;
 using ClassLayer.Factor;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Amaliyat_Paye;
-using Telerik.WinControls.Data;
 using Encryptor_Decryptor_Text;
 using CyvivanGroup;
 using Microsoft.Win32.TaskScheduler;

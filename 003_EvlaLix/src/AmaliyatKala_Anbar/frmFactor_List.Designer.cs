@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data;
-using Telerik.WinControls.UI;
 
 
 using MessageBox = FarsiMessageBox.MsgBox;

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using ClassLayer;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Localization;
 using System.Linq;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;

@@ -2,14 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using FarsiMessageBox;
-using EvlaLix.CheckedComboBoxCboQty;
-using EvlaLix.ClassList;
-using EvlaLix.ContextMenu_Control;
-using EvlaLix.Form_List;
-using EvlaLix.General.ExcelFarsi;
-using EvlaLix.GlobalVars_Class;
-using Telerik.WinControls.Data;
-using Telerik.WinControls.UI;
 using Drawing = System.Drawing.Text;
 
 namespace EvlaLix.AmaliyatKala_Anbar

@@ -1,7 +1,6 @@
 using FarsiMessageBox;
 using ClassLayer;
 using ClassLayer.Amaliyat_Maly_Class;
-using ClassLayer.Setting;
 using System;
 using System.Windows.Forms;
 using ClassLayer.Amaliyat_Paye;

@@ -5,9 +5,6 @@ using HashLib;
 using Microsoft.Win32.TaskScheduler;
 using Cyvivan_Accounting_Save_Log_Exception;
 using Cyvivan_Accounting_ToolBox;
-using EvlaLix.Amaliat_Khademat_Grid;
-using EvlaLix.Class;
-using EvlaLix.Reports.KhedmatFactor;
 using System;
 using System.IO;
 using System.Data.OleDb;
@@ -25,14 +22,11 @@ using System.Linq;
 using System.Security.Cryptography;
 using RestSharp;
 using System.Net.NetworkInformation;
-using Telerik.WinControls.Data;
 using Cyvivan_Accounting_ToolBox.ReadPdfFile;
-using Telerik.WinControls.UI;
 using System.Xml .XPath;
 using System.Xml;
 using BehComponents;
 using DorlaRex;
-using Telerik.WinControls.Enumerations;
 using Newtonsoft.Json;
 using Google.Apis.Drive.v3;
 using Google.Apis.Upload;
@@ -43,8 +37,6 @@ using System.IO.Compression;
 using System.Net.Http;
 using Dropbox.Api;
 using Dropbox.Api.Files;
-using EvlaLix.Amaliat_Hesabdari;
-using EvlaLix.Amaliyat;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -5,7 +5,6 @@ using DevComponents.DotNetBar2.Controls;
 using ClassLayer;
 using FarsiMessageBox;
 using DorlaRex;
-using ClassLayer.Amaliyat_Forosh;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

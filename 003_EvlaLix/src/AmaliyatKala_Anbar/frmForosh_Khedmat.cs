@@ -10,7 +10,6 @@ using static ClassLayer.GlobalVars;
 using DevComponents.DotNetBar;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Amaliyat_Paye;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DataLayer;
-using EvlaLix.Froms;
 using ClassLayer.Amaliyat_Paye;
 
 namespace EvlaLix.AmaliyatKala_Anbar

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
 using DataLayer;
-using ClassLayer.Maliyat_Class;
 using ClassLayer.Amaliyat_Maly_Class;
 using EvlaLix.Search_Select;
 using FarsiMessageBox;

@@ -1,11 +1,9 @@
 using ClassLayer;
-using ClassLayer.Amaliyat_Darayihaye_Ashkhas;
 using ClassLayer.Amaliyat_Paye;
 using DataLayer;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -4,13 +4,9 @@ using System.Data;
 using System.Windows.Forms;
 using DataLayer;
 using static ClassLayer.GlobalVars;
-using ClassLayer.Aglam;
 using ClassLayer.Factor;
 using ClassLayer.Amaliyat_Paye;
 using FarsiMessageBox;
-using ClassLayer.sabt_account;
-using ClassLayer.Khadamat.Factor;
-using ClassLayer.Khadamat;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Linq;
 using System.Management;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

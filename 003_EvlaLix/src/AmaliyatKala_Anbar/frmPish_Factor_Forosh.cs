@@ -3,14 +3,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-using EvlaLix.Classes;
 using DevComponents.DotNetBar;
-using EvlaLix.GozareshNegar;
 using CrystalDecisions.Shared;
-using EvlaLix.AmaliyatKala_Anbar.Bazaryab;
-using EvlaLix.SanadHesabdari;
-using EvlaLix.AmaliyatKala_Anbar.Berform;
-using EvlaLix.GozareshNegar.Form1;
 using FarsiMessageBox;
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -10,11 +10,8 @@ using FarsiMessageBox;
 using Google.Apis.Auth.OAuth2;
 using Google.Apis.Drive.v3;
 using Google.Apis.Services;
-using EvlaLix.Apps;
-using EvlaLix.GlobalSubs;
 using DorlaRex;
 using Tarikh_Shamsi_Class;
-using Telerik.WinControls.UI;
 namespace EvlaLix.AmaliyatKala_Anbar
 {
     public partial class frmPish_Factor_Kharid : Form

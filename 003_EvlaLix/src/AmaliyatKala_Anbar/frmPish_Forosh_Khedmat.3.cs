@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using DataLayer;
 using DorlaRex;
 using EvlaLix.Search_Select;
-using ClassLayer.Hesabdari.Class_Search;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

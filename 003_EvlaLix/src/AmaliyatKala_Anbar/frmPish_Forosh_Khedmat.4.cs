@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DataLayer;
 using System.Data.SqlClient;
-using Telerik.WinControls.UI;
 using FarsiMessageBox;
 using ClassLayer;
 

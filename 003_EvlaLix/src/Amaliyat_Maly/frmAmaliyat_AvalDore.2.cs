@@ -2,12 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ClassLayer;
-using ClassLayer.Classes;
 using EvlaLix.Amaliyat_Maly;
-using EvlaLix.Forms;
 using DorlaRex;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Amaliyat_Maly
 {

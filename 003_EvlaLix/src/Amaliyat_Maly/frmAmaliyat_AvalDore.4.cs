@@ -6,7 +6,6 @@ using ClassLayer;
 using DataLayer;
 using System.Drawing.Drawing2D;
 using ClassLayer.Amaliyat_Paye;
-using ClassLayer.ClassForm;
 using System.Management;
 using System.Data.SqlClient;
 using Encryptor_Decryptor_Text;

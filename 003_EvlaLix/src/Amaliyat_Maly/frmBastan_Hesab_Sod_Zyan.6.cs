@@ -9,7 +9,6 @@ using System;
 using System.Windows.Forms;
 using System.Timers;
 using DorlaRex;
-using DorlaRex.PersianDate;
 using ClassLayer;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Amaliyat_Paye;

@@ -2,12 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using Telerik.WinControls;
-using Telerik.WinControls.Data;
-using Telerik.WinControls.Enumerations;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.UI.Localization;
 
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -9,7 +9,6 @@ namespace EvlaLix.Amaliyat_Maly
     using ClassLayer.GlobalVars;
     using DevComponents.DotNetBar.Controls;
     using EvlaLix.Search_Select;
-    using EvlaLix.Tools;
     using DorlaRex;
 
     public partial class frmBastan_Hesab_Sod_Zyan : Form

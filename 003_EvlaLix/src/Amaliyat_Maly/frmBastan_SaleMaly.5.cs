@@ -6,8 +6,6 @@ using DorlaRex;
 using System.Diagnostics.Eventing.Reader;
 using ClassLayer;
 
-using Telerik.WinControls.Data;
-using EvlaLix.Class_Coding_Style_Save;
 
 
 namespace EvlaLix.Amaliyat_Maly

@@ -9,7 +9,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using static System.Net.Mime.MediaTypeNames;
 using Application = System.Windows.Forms.Application;
 

@@ -4,7 +4,6 @@ using ClassLayer.Amaliyat_Paye;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 namespace EvlaLix.Amaliyat_Maly
 {
     public partial class frmBastan_SaleMaly : Form

@@ -8,9 +8,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using ClassLayer.Amaliyat_Maly_Class;
-using Telerik.WinControls;
 
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using ClassLayer;
-using ClassLayer.Cls_Hesabdari.Setting;
 using DataLayer;
 using System.Security.Cryptography;
 

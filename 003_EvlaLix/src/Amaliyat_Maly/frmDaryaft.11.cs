@@ -1,15 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Telerik.WinControls;
 using ClassLayer.Amaliyat_Paye;
 using ClassLayer;
-using ClassLayer.AddOn_Class;
 using DataLayer;
-using EvlaLix.Amaliyat_Maly.Code.Forms;
 using RestSharp;
-using Telerik.WinControls.UI;
-using EvlaLix.Amaliyat;
 using DevComponents.DotNetBar;
 
 namespace EvlaLix.Amaliyat_Maly

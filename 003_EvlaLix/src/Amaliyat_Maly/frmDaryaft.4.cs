@@ -7,7 +7,6 @@ using System.Linq;
 using System.Media;
 using System.Windows.Forms;
 using ClassLayer;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Amaliyat_Maly
 {

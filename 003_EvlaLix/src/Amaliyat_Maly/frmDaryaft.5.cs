@@ -9,17 +9,12 @@ using Google.Apis.Drive.v3;
 using Google.Apis.Drive.v3.Data;
 using static ClassLayer.GlobalVars;
 using BehComponents;
-using DataLayer.Tables;
-using DataLayer.Procedures;
 using DevComponents.DotNetBar;
-using Telerik.WinControls;
 using Google.Apis.Services;
 using Google.Apis.Upload;
 using System.Security.Policy;
 using RestSharp;
 using Newtonsoft.Json.Linq;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.Data;
 using System.Net.NetworkInformation;
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -1,13 +1,8 @@
 using ClassLayer;
 using static ClassLayer.GlobalVars;
-using ClassLayer.Permession_Classes;
 using DataLayer;
 using Microsoft.Win32;
 using EvlaLix.Amaliyat_Maly;
-using EvlaLix.Funcs;
-using EvlaLix.Rep_Amaliat_Maly;
-using EvlaLix.Registry_Path;
-using EvlaLix.Tadbir_Markazi.User_Managment;
 using System;
 using System.Data.SqlClient;
 using System.IO.Compression;

@@ -3,8 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Telerik.WinControls.UI;
-using Telerik.WinControls;
 namespace EvlaLix.Amaliyat_Maly
 {
     public partial class frmDaryaft : Form

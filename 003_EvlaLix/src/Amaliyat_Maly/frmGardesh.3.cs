@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using EvlaLix.Tolid;
 using DataLayer;
-using Telerik.WinControls.UI;
 using DevComponents.DotNetBar;
 
 namespace EvlaLix.Amaliyat_Maly

@@ -7,19 +7,9 @@ using System.Windows.Forms;
 using DataLayer;
 
 using EvlaLix.Amaliyat_Maly;
-using EvlaLix.Amaliyat_Marbot_Be_Maly;
-using EvlaLix.Amaliyat_Marbot_Be_Markazi;
-using EvlaLix.Amaliyat_Sanad;
-using EvlaLix.Arze;
-using EvlaLix.Bazargani;
  
 using System.IO.Compression;
 
-using EvlaLix.Anbar;
-using EvlaLix.Customer;
-using EvlaLix.GET_IP_Local_and_IP_Public;
-using EvlaLix.Sms;
-using EvlaLix.Telegram;
 
 using DorlaRex;
 using System.Net.Sockets;

@@ -6,8 +6,6 @@ using DataLayer;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Telerik.WinControls.Data;
-using Telerik.WinControls.UI;
 
 
 namespace EvlaLix.Amaliyat_Maly

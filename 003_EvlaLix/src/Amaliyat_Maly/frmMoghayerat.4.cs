@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Linq;
 using DorlaRex;
 using ClassLayer;
-using EvlaLix.Menu;
-using EvlaLix.Names;
-using EvlaLix.Codes;
 using EvlaLix.Amaliyat_Maly;
 
 namespace EvlaLix.Amaliyat_Maly

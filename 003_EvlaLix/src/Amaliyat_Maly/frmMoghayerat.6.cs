@@ -1,15 +1,10 @@
 using FarsiMessageBox;
 using mdb;
-using EvlaLix.Code;
-using EvlaLix.Code.Billing;
-using EvlaLix.Code.Billing.ClaimVariz;
-using EvlaLix.Code.VIZ;
 using System;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.IO.Compression;
 using System.Windows.Forms;
-using Telerik.WinControls;
 
 namespace EvlaLix.Amaliyat_Maly
 

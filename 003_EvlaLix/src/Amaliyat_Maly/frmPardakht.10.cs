@@ -1,17 +1,10 @@
 using System;
-using Telerik.WinControls;
 using System.Linq;
 using ClassLayer;
 using DataLayer;
 using System.Data;
-using ClassLayer.Amaliyat_Forosh;
-using ClassLayer.Amaliyat_Maly;
 using System.Windows.Forms;
 using ClassLayer.Amaliyat_Paye;
-using ClassLayer.Amaliyat_Kharid;
-using ClassLayer.Amaliyat_Bazargani;
-using ClassLayer.Amaliyat_Bank;
-using ClassLayer.Amaliyat_Anbar;
 using System.Linq.Expressions;
 using ToolBox;
 using FarsiMessageBox;
@@ -20,7 +13,6 @@ using Amaliyat_Maly.Amaliyat_Bazargani;
 using Amaliyat_Maly.Amaliyat_Bank;
 using Amaliyat_Maly.Amaliyat_Forosh;
 using Amaliyat_Maly.Amaliyat_Anbar.Haml;
-using ClassLayer.Amaliyat_Anbar.Haml;
 using Amaliyat_Maly.Amaliyat_Maly.Amaliyat_Paye;
 
 namespace EvlaLix.Amaliyat_Maly

@@ -5,7 +5,6 @@ using System.Data;
 using ClassLayer;
 using System.Data.Common;
 using System.Linq;
-using Telerik.WinControls.UI;
 using EvlaLix.Reports;
 
 using DataLayer;

@@ -3,8 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 using ClassLayer;
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -1,5 +1,4 @@
 using ClassLayer;
-using ClassLayer.ClassName;
 using FarsiMessageBox;
 using Encryptor_Decryptor_Text;
 using System;
@@ -7,7 +6,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI; using EvlaLix.Etelaate_Paye;
 
 
 namespace EvlaLix.Amaliyat_Maly

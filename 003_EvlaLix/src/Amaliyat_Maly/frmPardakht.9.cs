@@ -2,7 +2,6 @@ using static ClassLayer.GlobalVars;
 using DorlaRex;
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 
 namespace EvlaLix.Amaliyat_Maly

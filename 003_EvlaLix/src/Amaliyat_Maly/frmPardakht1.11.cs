@@ -3,14 +3,9 @@ using System.Linq;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using ClassLayer;
-using ClassLayer.Sanad_Moin_Hesab_Class;
-using ClassLayer.Maliyat_Class;
 using ClassLayer.Amaliyat_Maly_Class;
-using ClassLayer.Eslahiye_Hesab_Class;
 
 using System.IO.Compression;
-using EvlaLix.Common;
-using EvlaLix.Moin_Hesab;
 using DorlaRex;
 
 namespace EvlaLix.Amaliyat_Maly

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using ClassLayer.Amaliyat_Paye;
 using DorlaRex;
 using FarsiMessageBox;

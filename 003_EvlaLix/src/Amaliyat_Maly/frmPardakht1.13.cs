@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using DataLayer;
 using ClassLayer;
-using EvlaLix.Tanzim;
-using EvlaLix.Check;
 
 namespace EvlaLix.Amaliyat_Maly
 {

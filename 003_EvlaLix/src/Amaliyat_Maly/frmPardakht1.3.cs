@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
 using EvlaLix;
-using EvlaLix.Amaliyat_Havale_Chek;
 
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -1,5 +1,4 @@
 using DorlaRex;
-using DorlaRex.Codes;
 using System;
 using System.Data;
 using System.Drawing;
@@ -9,7 +8,6 @@ using System.Net.Mail;
 using System.Runtime.InteropServices.ComTypes;
 using System.Security.Policy;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -2,10 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
-using Telerik.WinControls;
-using Telerik.WinControls.Enumerations;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Amaliyat_Maly
 {

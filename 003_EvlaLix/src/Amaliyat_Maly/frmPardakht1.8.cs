@@ -3,16 +3,13 @@ using FarsiMessageBox;
 using System;
 using System.Windows.Forms;
 using DataGridView = System.Windows.Forms.DataGridView;
-using EvlaLix.Amaliyat_Maly.Classes_Amaliyat_Maly;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
-using EvlaLix.Classes;
 using System.Drawing;
 using System.Diagnostics.Eventing.Reader;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Amaliyat_Paye;
-using EvlaLix.Report;
 using static ClassLayer.GlobalVars;
 
 namespace EvlaLix.Amaliyat_Maly

@@ -11,13 +11,9 @@ using CrystalDecisions.Shared;
 using DataLayer;
 using FarsiMessageBox;
 using Microsoft.Win32;
-using EvlaLix.Options_Rpt;
 using EvlaLix.Search_Select;
-using EvlaLix.SearchForm;
 using EvlaLix.SarFasl;
-using EvlaLix.ShowForm;
 using DorlaRex;
-using Telerik.WinControls.UI;
 
 #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using static ClassLayer.GlobalVars;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Amaliyat_Maly
 {

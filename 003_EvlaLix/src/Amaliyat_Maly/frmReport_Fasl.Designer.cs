@@ -5,7 +5,6 @@ using DataLayer;
 using Cyvivan_Encryptor_Decryptor_Text;
 using DorlaRex;
 using static ClassLayer.Classes;
-using Telerik.WinControls;
 
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -2,7 +2,6 @@ using System.IO.Compression;
 using Newtonsoft.Json;
 using DevComponents.DotNetBar;
 using System.Windows.Forms;
-using EvlaLix.Classes;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using CrystalDecisions.CrystalReports.Engine;

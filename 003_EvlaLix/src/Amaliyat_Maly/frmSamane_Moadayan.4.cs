@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using Telerik.WinControls;
 using System.Data.SqlClient;
 using ClassLayer;
 using ClassLayer.Amaliyat_Paye;
@@ -14,20 +13,10 @@ using System.Net.NetworkInformation;
 using System.Data.OleDb;
 
 using FarsiMessageBox;
-using Telerik.WinControls.UI;
-using EvlaLix.Amaliyat_Maly.Excel_ToolBox;
 using DevComponents.DotNetBar;
-using EvlaLix.Amaiyat_Paye;
-using EvlaLix.Gozaresh;
 using CrystalDecisions.CrystalReports.Engine;
 
-using EvlaLix.Shared.Controls.DataGridView;
-using EvlaLix.Shared.UI;
-using EvlaLix.Shared.MessageExtensions;
-using EvlaLix.Shared.DynamicAssembly;
-using EvlaLix.Shared.Context;
 using Newtonsoft.Json;
-using EvlaLix.Tax;
 using RestSharp;
 using Newtonsoft.Json.Linq;
 

@@ -1,6 +1,4 @@
 using ClassLayer.Amaliyat_Maly_Class;
-using DataLayer.Amaliyat_Maly_Data;
-using EvlaLix.ORM.CTableCares;
 using System;
 using System.Windows.Forms;
 

@@ -5,14 +5,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
-using EvlaLix.BackupDatabaseLocalOnline;
 using ClassLayer.Amaliyat_Maly_Class;
 using FarsiMessageBox;
 using Samane_Moadayan;
-using Telerik.WinControls;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.Data;
 
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
 using System.IO.Ports;
-using Telerik.WinControls;
 using static ClassLayer.GlobalVars;
 
 namespace EvlaLix.Amaliyat_Maly

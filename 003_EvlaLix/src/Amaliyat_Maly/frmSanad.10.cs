@@ -1,17 +1,12 @@
 using System;
-using EvlaLix.Amaliyat_Paye;
 using System.Linq;
 using System.Windows.Forms;
-using ClassLayer.AppUpdaterr;
 using ClassLayer;
 using Microsoft.Win32.TaskScheduler;
 using DataLayer;
 using FarsiMessageBox;
 using System.Data;
-using EvlaLix.Taarif;
-using ClassLayer.Case_Info;
 using ClassLayer.Amaliyat_Maly_Class;
-using ClassLayer.Amaliyat_Paye_New_Restart;
 using DorlaRex;
 using EvlaLix.Etelaate_Paye;
 using EvlaLix.AmaliyatKala_Anbar;

@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using FarsiMessageBox;
 using BehComponents;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.Data;
 using ClassLayer;
 using DorlaRex;
 using System.Linq;

@@ -2,7 +2,6 @@ using ClassLayer;
 using DevComponents.DotNetBar;
 using FarsiMessageBox;
 using EvlaLix.Search_Select;
-using EvlaLix.VahedPool_Ijad;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
 using DataLayer;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Amaliyat_Maly
 {

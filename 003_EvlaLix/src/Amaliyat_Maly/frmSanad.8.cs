@@ -5,11 +5,8 @@ using RestSharp;
 using System.Data.SqlClient;
 
 
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 using System.Net.Mail;
 using System.Security.Cryptography.X509Certificates;
-using Telerik.WinControls.GridView;
 using System.Security.Cryptography;
 
 namespace EvlaLix.Amaliyat_Maly

@@ -9,10 +9,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls;
-using Telerik.WinControls.Data;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.UI;
 using GlobalVars = ClassLayer.GlobalVars;
 
 #endregion

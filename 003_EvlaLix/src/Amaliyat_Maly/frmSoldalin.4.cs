@@ -8,8 +8,6 @@ using DataLayer;
 using BehComponents;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 using Dropbox.Api;
 using Dropbox.Api.Files;
 using System.Threading.Tasks;

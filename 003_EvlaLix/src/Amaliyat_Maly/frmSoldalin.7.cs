@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using EvlaLix;
 using DorlaRex;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -4,7 +4,6 @@ using EvlaLix.Search_Select;
 using ClassLayer;
 using ClassLayer.Amaliyat_Maly_Class;
 using DorlaRex;
-using DorlaRex.DataBase_Layer;
 using FarsiMessageBox;
 using System.Linq;
 

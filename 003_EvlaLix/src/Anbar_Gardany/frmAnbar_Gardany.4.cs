@@ -7,8 +7,6 @@ using ClassLayer;
 using FarsiMessageBox;
 using DorlaRex;
 using DevComponents.DotNetBar;
-using Telerik.WinControls.UI;
-using Telerik.WinControls;
 using DevComponents.DotNetBar.Controls;
 
 #endregion

@@ -12,7 +12,6 @@ using ClassLayer.Factor;
 using ClassLayer.Anbar_Gardany;
 using ClassLayer.Amaliyat_Maly_Class;
 using EvlaLix.AmaliyatKala_Anbar;
-using EvlaLix.Kosoorat;
 
 namespace EvlaLix.Anbar_Gardany
 {

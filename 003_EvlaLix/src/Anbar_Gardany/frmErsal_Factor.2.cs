@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using ClassLayer;
 using System.Drawing.Printing;
-using EvlaLix.Praveshha;
-using EvlaLix.Shenaseha;
 
 namespace EvlaLix.Anbar_Gardany
 {

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
 using FarsiMessageBox;
 using ClassLayer;
-using ClassLayer.Kala_Classes;
 using DorlaRex;
 using ClassLayer.Anbar_Gardany;
 using ClassLayer.Factor;

@@ -1,4 +1,3 @@
-using Telerik.WinControls.UI;
 using FarsiMessageBox;
 using Microsoft.Win32;
 using System;

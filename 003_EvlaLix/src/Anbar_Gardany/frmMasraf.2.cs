@@ -6,7 +6,6 @@ using ClassLayer;
 using FarsiMessageBox;
 using Ts;
 using Tarikh;
-using Telerik.WinControls.UI;
 namespace EvlaLix.Anbar_Gardany
 {
     public partial class frmMasraf : Form

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
 using DorlaRex;
-using EvlaLix.Accountant;
 using FarsiMessageBox;
 
 namespace EvlaLix.Anbar_Gardany

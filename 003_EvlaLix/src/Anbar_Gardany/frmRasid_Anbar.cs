@@ -3,12 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
 using System.Data.OleDb;
-using EvlaLix.Forms;
-using Telerik.WinControls;
-using EvlaLix.Tafsily_Hesab;
 using System.Data.SqlClient;
-using EvlaLix.MoIn;
-using Telerik.WinControls.UI;
 using CrystalDecisions.CrystalReports.Engine;
 using FarsiMessageBox;
 

@@ -2,21 +2,15 @@ using Cyvivan.Account.BasicData.Serializable;
 using Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar.SuperGrid;
 using static System.Windows.Forms.LinkLabel;
-using EvlaLix.class_layer;
-using Telerik.WinControls;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
-using EvlaLix.Factor_ha;
 using DorlaRex;
-using EvlaLix.Forms;
 using ClassLayer;
-using DataLayer.ViewObject;
 using System;
 using DataLayer;
 using Cyvivan.Account.TafzilData.Serializable;
 using CustomArguments;
 using Dropbox.Api.Team;
-using EvlaLix.Factor_ha.Fac_Sanad_Masraf;
 using static ClassLayer.Users.ModelUserBased;
 
 namespace EvlaLix.Etelaate_Paye

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevComponents.AdvTree;
 using System.Linq;
 using System.Data;
-using Telerik.WinControls.Layouts;
 using ClassLayer.Amaliyat_Paye;
 using ClassLayer;
 using DorlaRex;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using ClassLayer;
 using EvlaLix.Etelaate_Paye;
 using System.IO;

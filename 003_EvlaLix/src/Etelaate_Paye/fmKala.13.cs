@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ClassLayer.Factor;
 using ClassLayer;
 using System.Data.SqlClient;
-using Telerik.WinControls.UI;
 using ClassLayer.Anbar_Gardany;
 
 namespace EvlaLix.Etelaate_Paye

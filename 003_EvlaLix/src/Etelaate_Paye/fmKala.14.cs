@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using FarsiMessageBox;
 using ClassLayer;
 using ClassLayer.Factor;
-using Telerik.WinControls.UI;
-using Telerik.WinControls;
 using EvlaLix.Search_Select;
 
 namespace EvlaLix.Etelaate_Paye

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using EvlaLix.Print;
 using FarsiMessageBox;
 using ClassLayer;
 using DataLayer;

@@ -9,7 +9,6 @@ using Encryptor_Decryptor_Text;
 using FarsiMessageBox;
 using EvlaLix.Reports;
 using DorlaRex;
-using Telerik.WinControls.UI;
 using BehComponents;
 
 namespace EvlaLix.Etelaate_Paye {

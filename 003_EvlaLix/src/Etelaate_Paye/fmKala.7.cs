@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DorlaRex;
 using ClassLayer;
-using EvlaLix.Forms.Class;
 using DevComponents.DotNetBar.Controls;
 using System.Runtime.CompilerServices;
 using FarsiMessageBox;

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DataLayer.RepositoryDB;
 
 namespace EvlaLix.Etelaate_Paye
 {

@@ -11,7 +11,6 @@ using System.IO;
 using System.Threading;
 using Application = System.Windows.Forms.Application;
 using ClassLayer;
-using ClassLayer.Amaliyat_Other;
 using ClassLayer.Amaliyat_Paye;
 using DataLayer;
 using Control = System.Windows.Forms.Control;
@@ -29,7 +28,6 @@ using Timer = System.Windows.Forms.Timer;
 using Point = System.Drawing.Point;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 using ToolTip = System.Windows.Forms.ToolTip;
-using ClassLayer.S___Forms;
 using ClassLayer.Amaliyat_Maly_Class;
 namespace EvlaLix.Etelaate_Paye
 {

@@ -3,10 +3,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using static ClassLayer.GlobalVars;
-using Telerik.WinControls.GridView;
 using ClassLayer.Factor;
 using FarsiMessageBox;
-using Telerik.WinControls.UI;
 using DevComponents.DotNetBar.SuperGrid.Style;
 
 namespace EvlaLix.Etelaate_Paye

@@ -6,7 +6,6 @@ using DorlaRex;
 
 using Google.Apis.Drive.v3;
 using Microsoft.Win32;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Etelaate_Paye
 {

@@ -5,7 +5,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Media;
-using ClassLayer.Amaliyat_Paye.Report_;
 using CrystalDecisions.Shared;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ClassLayer.Amaliyat_Paye;
-using Telerik.WinControls.UI;
 
 
 namespace EvlaLix.Etelaate_Paye

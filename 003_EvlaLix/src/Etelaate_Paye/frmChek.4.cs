@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Resources;
 
-using Telerik.WinControls.UI;
 using FarsiMessageBox;
 using EvlaLix.Amaliyat_Maly;
 using System.Linq;

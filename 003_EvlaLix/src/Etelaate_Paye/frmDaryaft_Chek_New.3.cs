@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using ClassLayer;
-using Telerik.WinControls.UI;
 using FarsiMessageBox;
 namespace EvlaLix.Etelaate_Paye
 {

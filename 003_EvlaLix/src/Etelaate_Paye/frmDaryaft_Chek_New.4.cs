@@ -4,7 +4,6 @@ using DevComponents.DotNetBar.Controls;
 using Encryptor_Decryptor_Text;
 using FarsiMessageBox;
 using DorlaRex;
-using DorlaRex.Code_Generator_Tools;
 using System;
 using System.Data.OleDb;
 using System.Windows.Forms;

@@ -2,15 +2,12 @@ using ClassLayer.Amaliyat_Paye;
 using FarsiMessageBox;
 using Microsoft.Win32.TaskScheduler;
 using RestSharp;
-using EvlaLix.Dataset;
 using EvlaLix.Search_Select;
-using EvlaLix.Tarif_Sanad_Amniyat;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using DataRow = System.Data.DataRow;
 
 namespace EvlaLix.Etelaate_Paye

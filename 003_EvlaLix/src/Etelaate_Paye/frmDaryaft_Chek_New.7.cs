@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using ClassLayer;
 using FarsiMessageBox;
 using static DataLayer.DataAccessLayer;
-using ClassLayer.pakage;
-using Telerik.WinControls;
 
 namespace EvlaLix.Etelaate_Paye
 {

@@ -9,9 +9,7 @@ using TT = System.DateTime;
 using MessageBox = FarsiMessageBox.MsgBox;
 using DataLayer;
 using DevComponents.DotNetBar;
-using Telerik.WinControls.UI;
 using System.Resources;
-using Telerik.WinControls.UI.Localization;
 using Microsoft.Win32;
 using System.Data.SqlClient;
 

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DataLayer;
 using ClassLayer;
-using Telerik.WinControls.UI;
 using ClassLayer.Amaliyat_Paye;
 using EvlaLix.AmaliyatKala_Anbar;
 using EvlaLix.Reports;

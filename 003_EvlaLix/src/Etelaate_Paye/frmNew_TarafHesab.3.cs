@@ -1,11 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls;
 using ClassLayer;
 using DataLayer;
 using ClassLayer.Amaliyat_Paye;
-using Telerik.WinControls.UI;
 using System.Data.SqlClient;
 
 namespace EvlaLix.Etelaate_Paye

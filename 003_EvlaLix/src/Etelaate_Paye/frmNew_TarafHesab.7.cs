@@ -2,15 +2,11 @@ using BehComponents;
 using ClassLayer;
 using DevComponents.DotNetBar;
 using FarsiMessageBox;
-using EvlaLix.DataSet;
-using EvlaLix.Func_Log_Action;
-using EvlaLix.Main;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Etelaate_Paye
 {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
-using EvlaLix.ETELAATPAYE;
 
 namespace EvlaLix.Etelaate_Paye
 {

@@ -4,20 +4,14 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ClassLayer.BaseClass;
-using EvlaLix.Class;
 using System.Data.SqlClient;
 using ClassLayer;
-using Telerik.WinControls.UI;
-using ClassLayer.StaticCheck;
-using Telerik.WinControls;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 
 using System.Net.Mail;
 using System.Net.Security;
 using FarsiMessageBox;
-using ClassLayer.Base;
 
 namespace EvlaLix.Etelaate_Paye
 {

@@ -1,4 +1,3 @@
-using EvlaLix.Amaliyat_Anbar;
 using ClassLayer;
 using ClassLayer.Amaliyat_Paye;
 using FarsiMessageBox;

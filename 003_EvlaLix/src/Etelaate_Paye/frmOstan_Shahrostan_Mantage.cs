@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using FarsiMessageBox;
-using DorlaRex.Zaman;
 using ClassLayer;
 using ClassLayer.Amaliyat_Paye;
 

@@ -7,24 +7,10 @@ using ClassLayer;
 using FarsiMessageBox;
 using StiSonRT_Cyvivan;
 using tarikh_shamsi;
-using Telerik.WinControls;
-using EvlaLix.Source;
 using static ClassLayer.GlobalVars;
 using Microsoft.VisualBasic;
-using EvlaLix.Gozaresh;
-using EvlaLix.Sabtedaftar;
-using EvlaLix.Etelaate_Paye.Cls_Stimul_Asnad;
-using ClassLayer.Class;
-using ClassLayer.Class.Tables.Asnad.Pardakhtani;
-using ClassLayer.Class.Tables.Asnad.Pardakhtani.Chek_Pardakhti;
-using EvlaLix.Etelaate_Paye.Asnad;
-using EvlaLix.Asnad;
-using EvlaLix.Etelaate_Paye.Asnad.Pardakht;
-using Telerik.WinControls.UI;
 using Tl_Chk;
-using EvlaLix.Source.Functions;
 using References;
-using Telerik.WinControls.UI.GridView;
 
 namespace EvlaLix.Etelaate_Paye
 {

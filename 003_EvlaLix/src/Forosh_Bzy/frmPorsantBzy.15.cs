@@ -18,11 +18,9 @@ namespace EvlaLix.Forosh_Bzy
 
     using ClassLayer.Forosh_Bzy;
 
-    using ClassLayer.Takhsis_Mansoobat;
 
     using EvlaLix.Amaliyat_Maly;
     using EvlaLix.Reports;
-    using Telerik.WinControls.UI;
 
     public partial class frmPorsantBzy : Form
     {

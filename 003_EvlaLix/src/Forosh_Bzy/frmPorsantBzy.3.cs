@@ -4,7 +4,6 @@ using DorlaRex;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Forosh_Bzy
 {

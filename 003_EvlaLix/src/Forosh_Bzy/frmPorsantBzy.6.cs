@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 
 using ClassLayer;
 using FarsiMessageBox;
-using Telerik.WinControls.UI;
 
 
 namespace EvlaLix.Forosh_Bzy

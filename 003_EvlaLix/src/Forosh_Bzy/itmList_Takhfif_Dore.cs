@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using EvlaLix.Reports.Datasets;
-using Telerik.WinControls.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using static System.Net.Mime.MediaTypeNames;
@@ -12,11 +10,8 @@ using DevComponents.DotNetBar.Controls;
 using CrystalDecisions.CrystalReports.Engine;
 using ClassLayer;
 using ClassLayer.Amaliyat_Maly_Class;
-using ClassLayer.Amaliyat_Anbar_Cls;
 using ClassLayer.Factor;
-using ClassLayer.Importer_Files;
 using ClassLayer.Amaliyat_Paye;
-using ClassLayer.Users_Managment_Class;
 
 namespace EvlaLix.Forosh_Bzy
 {

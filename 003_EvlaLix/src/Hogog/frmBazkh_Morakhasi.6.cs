@@ -4,7 +4,6 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.Windows.Forms;
-using EvlaLix.Services;
 
 #endregion
 

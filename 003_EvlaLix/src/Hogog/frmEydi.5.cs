@@ -1,14 +1,10 @@
 using FarsiLibrary.Win.Localization;
 using Microsoft.Win32;
-using EvlaLix.Forms.Process;
 using EvlaLix.Properties;
 using Cyvivan_Client_proxy.De_Serialize;
 using Cyvivan_Client_proxy.FormEditDGV;
 using Cyvivan_Client_proxy.Serialize;
 using Cyvivan_Encryptor_Decryptor;
-using DorlaRex.Lookup;
-using DorlaRex.Printing;
-using DorlaRex.Utility;
 using System;
 using System.IO.Compression;
 using System.Linq;

@@ -4,17 +4,13 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
 using DorlaRex;
-using DorlaRex.Methods;
 using FarsiMessageBox;
 using DataLayer;
 using ClassLayer;
 using ClassLayer.Amaliyat_Paye;
-using ClassLayer.User;
 using ClassLayer.GlobalVars;
 using ClassLayer.Amaliyat_Maly_Class;
-using ClassLayer.Tanzimat;
 using ClassLayer.Factor;
-using ClassLayer.GroupBY_L_Name;
 using ClassLayer.Hogog;
 
 namespace EvlaLix.Hogog

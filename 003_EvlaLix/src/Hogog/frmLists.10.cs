@@ -1,5 +1,4 @@
 using Accounting.Class;
-using ClassLayer.Amaliyat_Hogog;
 using ClassLayer.Amaliyat_Paye;
 using static ClassLayer.GlobalVars;
 using DataLayer;
@@ -7,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using ClassLayer.Forms;
 
 namespace EvlaLix.Hogog
 {

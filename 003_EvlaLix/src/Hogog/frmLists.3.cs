@@ -2,7 +2,6 @@ namespace EvlaLix.Hogog
 {
     using ClassLayer;
     using ClassLayer.Amaliyat_Paye;
-    using ClassLayer.Amaliyat_Sanavat;
     using DataLayer;
     using FarsiMessageBox;
     using Microsoft.Win32;

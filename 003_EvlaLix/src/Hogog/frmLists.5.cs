@@ -4,12 +4,8 @@ using System.Windows.Forms;
 using FarsiMessageBox;
 using System.Data.SqlClient;
 using ClassLayer;
-using ClassLayer.Saz_Dlg_Function;
 using ClassLayer.Amaliyat_Maly_Class;
-using ClassLayer.Amaliyat_Tolidy_Class;
-using ClassLayer.Amaliyat_Hogoghy_Class;
 using static ClassLayer.GlobalVars;
-using ClassLayer.ToolBox_Reports;
 namespace EvlaLix.Hogog
 {
     public partial class frmLists : Form

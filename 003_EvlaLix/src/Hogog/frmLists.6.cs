@@ -1,5 +1,4 @@
 using static ClassLayer.GlobalVars;
-using ClassLayer.ReportClasses;
 using DataLayer;
 using FarsiMessageBox;
 using EvlaLix.Reports;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using EvlaLix.Properties;
-using EvlaLix.OpenFormCls;
 using FarsiMessageBox;
 using System.Data.OleDb;
 using System.Management;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using FarsiMessageBox;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Hogog
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ClassLayer.Hogog;
 using DataLayer;
 using EvlaLix.Search_Select;
-using Telerik.WinControls.UI;
 using ClassLayer;
 
 namespace EvlaLix.Hogog

@@ -2,11 +2,6 @@
 using ClassLayer.Amaliyat_Paye;
 using static ClassLayer.GlobalVars;
 using ClassLayer.Hogog;
-using ClassLayer.Mali;
-using ClassLayer.Onomi;
-using ClassLayer.Tolidy;
-using DataLayer.Mali;
-using DataLayer.Onomi;
 #endregion
 // libraries
 using DevComponents.DotNetBar;

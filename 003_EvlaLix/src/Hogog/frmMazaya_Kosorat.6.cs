@@ -4,7 +4,6 @@ using ClassLayer.Hogog;
 using EvlaLix.Search_Select;
 using ClassLayer;
 using System.Linq;
-using Telerik.WinControls.UI;
 namespace EvlaLix.Hogog
 {
     public partial class frmMazaya_Kosorat : Form  

@@ -6,18 +6,12 @@ using FarsiMessageBox;
 using CrystalDecisions.CrystalReports.Engine;
 using DevComponents.DotNetBar;
 using EvlaLix.Search_Select;
-using EvlaLix.Search_RadGridView;
 using DevComponents.DotNetBar.Controls;
 using ClassLayer;
-using ClassLayer.General;
 using DataLayer;
-using ClassLayer.Accounting_Files;
-using ClassLayer.Costing_Files;
-using ClassLayer.Common_Files;
 using System.Security.Cryptography;
 using EvlaLix.Hogog;
 using ClassLayer.Hogog;
-using DataLayer.Hogog;
 
 namespace EvlaLix.Hogog
 {

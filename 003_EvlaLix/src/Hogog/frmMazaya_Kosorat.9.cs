@@ -1,7 +1,5 @@
 using ClassLayer;
-using ClassLayer.AccoundTitle;
 using ClassLayer.Hogog;
-using DataLayer.AccoundTitle;
 using DevComponents.DotNetBar.Controls;
 using FarsiMessageBox;
 using System;

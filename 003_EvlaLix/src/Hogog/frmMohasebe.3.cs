@@ -10,8 +10,6 @@ using DataLayer;
 
 using System.Linq;
 
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 
 using static ClassLayer.GlobalVars;
 

@@ -10,8 +10,6 @@ using System.Data.SqlClient;
 using System.Timers;
 using System.Net.Http;
 using System.Net.NetworkInformation;
-using Telerik.WinControls.Data;
-using Telerik.WinControls.UI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Dropbox.Api;

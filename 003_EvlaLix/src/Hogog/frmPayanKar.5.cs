@@ -2,16 +2,10 @@ using FarsiMessageBox;
 using System;
 using System.Windows.Forms;
 using ClassLayer.Amaliyat_Paye;
-using Telerik.WinControls.UI;
 using BehComponents;
-using Telerik.WinControls.Enumerations;
-using Telerik.WinControls;
 using DorlaRex;
-using Telerik.WinControls.UI.Localization;
 using ClassLayer;
-using EvlaLix.Dashborad;
 using System.Data.SqlClient;
-using EvlaLix.Dastmozd;
 using DataLayer;
 using Microsoft.Win32;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Linq;
-using Telerik.WinControls;
 using FarsiMessageBox;
 using DataLayer;
 using System.Management;

@@ -3,7 +3,6 @@ using System;
 using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using EvlaLix.Hogog;
 
 namespace EvlaLix.Hogog

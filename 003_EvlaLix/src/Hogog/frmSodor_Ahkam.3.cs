@@ -1,10 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using DorlaRex;
-using ClassLayer.AllClass.Hogog;
-using ClassLayer.AllClass;
 using System.Net.Http;
 
 namespace EvlaLix.Hogog

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls;
 using System.Data;
-using Telerik.WinControls.UI;
 using FarsiMessageBox;
 using EvlaLix;
-using EvlaLix.MyClasses_1;
 using DataLayer;
 using CrystalDecisions.CrystalReports.Engine;
 

@@ -3,33 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DorlaRex;
 using ClassLayer;
-using EvlaLix.PublicClass;
-using EvlaLix._1_0_user_control;
-using EvlaLix._1_1_user_info;
-using EvlaLix._1_2_settings;
-using EvlaLix._1_3_Setting_Hesabdari_Kol;
-using EvlaLix._1_Hesabdari._1_2_Group_Detail_Accounts;
-using EvlaLix._1_Hesabdari._1_3_Detail_Accounts_Tafzili;
-using EvlaLix._1_Hesabdari._1_4_Tafzili_Accounts_Detail;
-using EvlaLix._1_Hesabdari._1_5_Siiahe_Hesab_Detail;
-using EvlaLix._2_ARZ._2_1_tbl_ARZ;
-using EvlaLix._2_ARZ._2_2_Ramz_Arz;
-using EvlaLix._3_FacPish._3_1_tbl_fac_Detail;
-using EvlaLix._3_FacPish._3_2_tbl_fac_pish_Detail;
-using EvlaLix._4_0_fac_Ensheab;
-using EvlaLix._5_Sanad;
-using EvlaLix._6_Search_Person;
-using EvlaLix.Backup.Backup_Google_Drive;
-using EvlaLix.Backup.Backup_Sata_Sonati;
-using EvlaLix.Backup.Backup_Sata_Sonati_DotNetZip;
-using EvlaLix.Correction;
-using EvlaLix.FacPish._3_3_fac_Detail;
-using EvlaLix.Farsi_Messagebox;
-using EvlaLix.Forms_Sakht_Ezafe;
-using EvlaLix.Report_for_Tablo.Person;
-using EvlaLix.User_Info;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 
 
 namespace EvlaLix.Hogog

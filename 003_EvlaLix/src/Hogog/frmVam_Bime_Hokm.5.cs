@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ClassLayer.Amaliyat_Maly_Class;
 using EvlaLix.Search_Select;
 using Cyvivan_Accounting.DorlaRex;
-using EvlaLix.My_Reports;
 using ClassLayer;
 using DataLayer;
 

@@ -2,13 +2,9 @@ using ClassLayer;
 using static ClassLayer.GlobalVars;
 using CrystalDecisions.CrystalReports.Engine;
 using FarsiMessageBox;
-using EvlaLix.Sanad;
-using EvlaLix.Sanads;
 using DorlaRex;
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls.Data;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Hogog
 {

@@ -1,7 +1,6 @@
 using ClassLayer;
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Hogog
 {

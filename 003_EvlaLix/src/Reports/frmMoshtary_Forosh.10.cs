@@ -1,7 +1,6 @@
 using static ClassLayer.GlobalVars;
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Reports
 {

@@ -2,7 +2,6 @@ using DevComponents.DotNetBar2.Controls;
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using Telerik.WinControls;
 namespace EvlaLix.Reports
 {
     public partial class frmMoshtary_Forosh : Form

@@ -5,8 +5,6 @@ using ClassLayer;
 using DataLayer;
 using DorlaRex;
 using FarsiMessageBox;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 #endregion
 namespace EvlaLix.Reports

@@ -6,7 +6,6 @@ namespace EvlaLix.Reports
     using System.Data;
     using System.Globalization;
     using System.Windows.Forms;
-    using Telerik.WinControls.UI;
 
     public partial class frmMoshtary_Forosh : Form
     {

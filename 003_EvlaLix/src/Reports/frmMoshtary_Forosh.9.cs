@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using FarsiMessageBox;
 using DevComponents.DotNetBar;
-using Telerik.WinControls.UI;
 using static ClassLayer.GlobalVars;
 using EvlaLix.Reports;
 

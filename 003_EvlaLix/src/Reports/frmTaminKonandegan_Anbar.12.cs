@@ -9,7 +9,6 @@ namespace EvlaLix.Reports
     using System.Drawing.Drawing2D;
     using System.Data.SqlClient;
     using System.Data.OleDb;
-    using Telerik.WinControls.UI;
 
     public partial class frmTaminKonandegan_Anbar : Form
     {

@@ -2,9 +2,6 @@ using ClassLayer;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using DataLayer;
-using EvlaLix.DataSetGetData;
-using EvlaLix.Forms;
-using EvlaLix.Printing_Reports;
 using System;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 using System.IO.Compression;

@@ -1,12 +1,9 @@
 using ClassLayer;
 using DataLayer;
 using DorlaRex;
-using DorlaRex.StandardMethods_Phsn;
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 using static ClassLayer.GlobalVars;
 
 namespace EvlaLix.Reports

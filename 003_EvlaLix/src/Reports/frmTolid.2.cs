@@ -6,9 +6,7 @@ using Encryptor_Decryptor_Text;
 using DorlaRex;
 using System.Net.WebSockets;
 using DataLayer;
-using Telerik.WinControls.UI;
 using System.Net.NetworkInformation;
-using Telerik.WinControls;
 using FarsiMessageBox;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 

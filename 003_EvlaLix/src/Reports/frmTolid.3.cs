@@ -3,7 +3,6 @@
 using System;
 using System.Windows.Forms;
 using System.Globalization;
-using Telerik.WinControls.UI;
 using ClassLayer;
 using DorlaRex;
 using System.Data.SqlClient;

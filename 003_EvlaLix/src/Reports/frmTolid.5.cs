@@ -7,11 +7,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DorlaRex;
 using CrystalDecisions.CrystalReports.Engine;
-using Telerik.WinControls;
 using System.Data.OleDb;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.Data;
-using EvlaLix.GlobalClasses;
 namespace EvlaLix.Reports
 {
     public partial class frmTolid : Form

@@ -10,9 +10,6 @@ using System.Globalization;
 using System.IO;
 using System.Net.Http;
 using System.Windows.Forms;
-using Telerik.WinControls;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.UI;
 
 
 namespace EvlaLix.Reports

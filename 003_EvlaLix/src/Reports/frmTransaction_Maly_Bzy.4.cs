@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
 using ClassLayer.Amaliyat_Paye;
-using ClassLayer.Enums;
 using FarsiMessageBox;
 namespace EvlaLix.Reports
 {

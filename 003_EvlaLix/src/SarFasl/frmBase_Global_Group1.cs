@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telerik.WinControls;
 
 namespace EvlaLix.SarFasl
 {

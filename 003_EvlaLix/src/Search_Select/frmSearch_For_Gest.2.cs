@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Telerik.WinControls.Data;
-using Telerik.WinControls;
 using System.Linq;
 using ClassLayer;
 

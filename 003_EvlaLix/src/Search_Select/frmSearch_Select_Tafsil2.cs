@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls;
 using System.Data.SqlClient;
 using ClassLayer;
 using ClassLayer.Amaliyat_Paye;
-using DataLayer.Connection_Layer;
 
 namespace EvlaLix.Search_Select
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using FarsiMessageBox;
-using Telerik.WinControls.UI;
 using ClassLayer.Settings;
 using ClassLayer;
 using ClassLayer.Amaliyat_Paye;

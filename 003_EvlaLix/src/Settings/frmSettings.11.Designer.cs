@@ -1,4 +1,3 @@
-using Telerik.WinControls;
 using DevComponents.DotNetBar;
 namespace EvlaLix.Settings
 {

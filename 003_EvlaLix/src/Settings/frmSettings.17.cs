@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using EvlaLix.Functions;
 using DorlaRex;
 using ClassLayer;
 using BehComponents;

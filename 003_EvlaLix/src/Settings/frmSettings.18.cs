@@ -2,7 +2,6 @@ using ClassLayer.Settings;
 using FarsiMessageBox;
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using ClassLayer;
 using System.Data;
 using System.Linq;

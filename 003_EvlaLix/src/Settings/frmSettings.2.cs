@@ -5,9 +5,6 @@ using BehComponents;
 using ClassLayer.Settings;
 using DataLayer;
 using Encryptor_Decryptor_Text;
-using DorlaRex.Method_Class;
-using DorlaRex.ReportDesigner;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Settings
 {

@@ -7,7 +7,6 @@ using BehComponents;
 using EvlaLix.Search_Select;
 using ClassLayer;
 using FarsiMessageBox;
-using TabControl = Telerik.WinControls.UI.TabControl;
 
 namespace EvlaLix.Settings
 {

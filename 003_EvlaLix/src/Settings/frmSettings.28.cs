@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 using System.Linq;
 using System.Data.OleDb;
 using System.IO;
@@ -24,7 +22,6 @@ using DevComponents.DotNetBar.Controls;
 using System.Resources;
 using Encryptor_Decryptor_Text;
 using EvlaLix.Search_Select;
-using EvlaLix.Finance;
 using DataTable = System.Data.DataTable;
 
 namespace EvlaLix.Settings

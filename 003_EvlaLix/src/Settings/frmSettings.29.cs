@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 using FarsiMessageBox;
 using System.Net.Http;
 using System.Linq;

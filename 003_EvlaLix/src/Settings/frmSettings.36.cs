@@ -8,7 +8,6 @@ using ClassLayer.Settings;
 using EvlaLix.Search_Select;
 using System.Windows.Forms;
 using System.Net.Http;
-using ClassLayer.Soldalin;
 
 namespace EvlaLix.Settings
 {

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
 using System.Windows.Forms.ComponentModel;
-using Telerik.WinControls;
-using Telerik.WinControls.Primitives;
 using Microsoft.Win32;
 using ClassLayer;
 using DevComponents.DotNetBar.Controls;

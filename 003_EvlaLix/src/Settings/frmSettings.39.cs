@@ -3,11 +3,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ClassLayer.Settings;
-using ClassLayer.ClassThemePerformance;
 using ClassLayer;
 using DataLayer;
 using BehComponents;
-using DorlaRex.CurrencyControlVariables;
 using DorlaRex;
 using FarsiMessageBox;
 

@@ -3,7 +3,6 @@ using ClassLayer.Settings;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Settings
 {

@@ -1,12 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ClassLayer.Users;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.Data;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.UI.Localization;
-using Telerik.WinControls.Layouts;
 
 namespace EvlaLix.Settings
 {

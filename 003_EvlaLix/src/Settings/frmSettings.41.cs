@@ -4,9 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using EvlaLix.Search_Select;
 using ClassLayer.Settings;
-using EvlaLix.Accounting_Management;
-using EvlaLix.Purchase;
-using EvlaLix.Sales;
 using ClassLayer;
 
 namespace EvlaLix.Settings

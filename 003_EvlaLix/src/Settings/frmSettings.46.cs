@@ -1,5 +1,4 @@
 using FarsiMessageBox;
-using Telerik.WinControls.UI;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 using ClassLayer;
-using ClassLayer.Sanadar;
 using ClassLayer.Settings;
 using DevComponents.DotNetBar.Controls;
 using FarsiMessageBox;

@@ -7,7 +7,6 @@ using DorlaRex;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Settings
 {

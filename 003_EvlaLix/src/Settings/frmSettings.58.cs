@@ -5,30 +5,14 @@ using System.Data;
 using System.Windows.Forms;
 
 using ClassLayer;
-using ClassLayer.roll_Back;
 using ClassLayer.Settings;
-using ClassLayer.Static_Settings;
 using Encryptor_Decryptor;
-using ClassLayer.GeneralLedger;
-using ClassLayer.Sanad;
-using ClassLayer.Price_Site;
-using ClassLayer.Setting_Logo;
-using ClassLayer.Human_Resource;
-using Telerik.WinControls.UI;
-using ClassLayer.Salary;
-using ClassLayer.Backups;
-using ClassLayer.CustomersVendors;
-using ClassLayer.Transportation;
 using DataLayer;
-using ClassLayer.Transportation.Parent_Company;
-using ClassLayer.Transportation.BetweenDriversTransportation;
-using ClassLayer.CustomersVendors.CustomerDetails;
 
 using Base_Controls;
 using Base_Tools;
 using Base_Platform;
 using System.Management;
-using ClassLayer.Setting_API;
 
 using DevComponents.DotNetBar.Controls;
 using ExtendedDataGrid;

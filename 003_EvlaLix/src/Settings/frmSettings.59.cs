@@ -1,19 +1,14 @@
 using DataLayer;
-using DorlaRex.Database;
 using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Linq;
 
-using Telerik.WinControls.UI;
-using Telerik.WinControls.Data;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using System.Management;
 using Microsoft.Win32.TaskScheduler;
-using Telerik.WinControls.UI.Localization;
 using System.Net.NetworkInformation;
-using Telerik.WinControls.Enumerations;
 using DevComponents.DotNetBar;
 using ClassLayer.Settings;
 using ClassLayer;

@@ -2,10 +2,7 @@ using ClassLayer;
 using ClassLayer.Settings;
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 using System.Data;
-using ClassLayer.financial;
 
 namespace EvlaLix.Settings
 {

@@ -11,15 +11,12 @@ using FarsiMessageBox;
 using Google.Apis.Drive.v3;
 using Microsoft.Win32.TaskScheduler;
 using CrystalDecisions.CrystalReports.Engine;
-using Telerik.WinControls.UI;
 using System.Net.Http;
 using System.IO.Compression;
 using ClassLayer;
 using System.Security.Cryptography;
-using Telerik.WinControls.UI.Export;
 using System.Management;
 using CrystalDecisions.Windows.Forms;
-using Telerik.WinControls;
 namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form

@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Encryptor_Decryptor_Text;
 using DorlaRex;
-using Telerik.WinControls.Themes;
-using Telerik.WinControls;
 using EvlaLix.Search_Select;
 using ClassLayer;
 using ClassLayer.Settings;
-using EvlaLix.Financial;
 
 namespace EvlaLix.Settings
 {

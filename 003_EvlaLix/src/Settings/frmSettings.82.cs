@@ -8,7 +8,6 @@ using System.Data;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using ClassLayer.Settings;
-using Telerik.WinControls.UI;
 namespace EvlaLix.Settings
 {
 	public partial class frmSettings : Form

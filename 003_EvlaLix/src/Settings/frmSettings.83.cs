@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Telerik.WinControls.UI;
 using ClassLayer.Settings;
 using System.Net.NetworkInformation;
 using ClassLayer;
@@ -14,7 +13,6 @@ using Google.Apis.Services;
 using Google.Apis.Auth.OAuth2;
 using Google.Apis.Util.Store;
 using FarsiMessageBox;
-using ClassLayer.Environment;
 using DorlaRex;
 using EvlaLix.Search_Select;
 

@@ -5,7 +5,6 @@ using ClassLayer;
 using DataLayer;
 using System.Media;
 using System.Net.Mail;
-using Telerik.WinControls.UI;
 using EvlaLix.Properties;
 using DevComponents.DotNetBar.Controls;
 namespace EvlaLix.Settings

@@ -1,4 +1,3 @@
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Settings
 {

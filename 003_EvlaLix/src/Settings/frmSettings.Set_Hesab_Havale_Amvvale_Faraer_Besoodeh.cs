@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using ClassLayer;
 using FarsiMessageBox;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Settings
 {

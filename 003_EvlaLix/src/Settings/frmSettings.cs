@@ -1,14 +1,7 @@
-using ClassLayer.Item_LayerSpace;
-using ClassLayer.PubLayerSpace;
-using ClassLayer.SLCSpace;
-using DataLayer.Item_DataBaseSpace;
-using DataLayer.PubDataBaseSpace;
 using DevComponents.DotNetBar;
 using Dropbox.Api;
 using Encryptor_Decryptor_Text;
 using Microsoft.Win32.TaskScheduler;
-using EvlaLix.Factor_Forosh;
-using EvlaLix.Factor_Kharid;
 using DorlaRex;
 using System;
 using System.Data;

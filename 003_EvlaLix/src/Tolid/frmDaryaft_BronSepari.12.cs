@@ -2,14 +2,11 @@ using System;
 using System.Windows.Forms;
 using ClassLayer;
 using DataLayer;
-using ClassLayer.Amaliyat_Bank;
 using DevComponents.DotNetBar;
-using Telerik.WinControls.UI;
 using DorlaRex;
 using EvlaLix.AmaliyatKala_Anbar;
 using Encryptor_Decryptor_Text;
 using Timer = System.Windows.Forms.Timer;
-using Telerik.WinControls.Primitives;
 
 namespace EvlaLix.Tolid
 {

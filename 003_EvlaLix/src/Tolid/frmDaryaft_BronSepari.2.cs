@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using EvlaLix.Get_Form;
 
 namespace EvlaLix.Tolid
 {

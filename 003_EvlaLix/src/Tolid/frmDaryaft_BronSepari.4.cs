@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Management;
-using Telerik.WinControls.UI;
 using FarsiMessageBox;
 using ClassLayer;
 

@@ -2,8 +2,6 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 using ClassLayer;
 namespace EvlaLix.Tolid
 {

@@ -6,15 +6,10 @@ using ClassLayer;
 using DataLayer;
 using DevComponents.DotNetBar;
 using EvlaLix.AmaliyatKala_Anbar;
-using EvlaLix.Amaliyat_Hesabdary;
 using EvlaLix.Amaliyat_Maly;
-using EvlaLix.Fanni_Mohandesi;
-using EvlaLix.Gozareshat;
-using EvlaLix.Gozareshat.Maly_Hesabdary;
 using CrystalDecisions.Windows.Forms;
 using DorlaRex;
 using System.Drawing.Printing;
-using EvlaLix.Modiriyat;
 using FarsiMessageBox;
 using Encryptor_Decryptor_Text;
 namespace EvlaLix.Tolid

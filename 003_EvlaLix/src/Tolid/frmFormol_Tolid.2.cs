@@ -10,7 +10,6 @@ using ClassLayer.Tolid;
 using ClassLayer.Factor;
 using DataLayer;
 using DevComponents.DotNetBar.Controls;
-using ClassLayer.ShopSetting;
 using FarsiMessageBox;
 
 namespace EvlaLix.Tolid

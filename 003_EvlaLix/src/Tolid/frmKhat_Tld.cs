@@ -1,7 +1,5 @@
 using FarsiMessageBox;
 using DorlaRex;
-using EvlaLix.Farsigroup;
-using EvlaLix.Personel;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DorlaRex;
 using ClassLayer;
-using ClassLayer.Global_Control_Class;
 using static ClassLayer.GlobalVars;
 using DataLayer;
 using EvlaLix.Search_Select;

@@ -1,20 +1,14 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 
 using ClassLayer;
-using ClassLayer.Archive;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Factor;
 using ClassLayer.Tolid;
-using EvlaLix.Tolid.Reportforms;
 using EncryptorDecryptor;
-using EvlaLix.Archive;
 using FarsiMessageBox;
 using DorlaRex;
-using EvlaLix.Kharid;
 
 namespace EvlaLix.Tolid
 {

@@ -5,7 +5,6 @@ using Classes.Marsola;
 using ClassLayer;
 using DataLayer;
 using FarsiMessageBox;
-using Telerik.WinControls.UI;
 using Taransaction;
 using Cyvivan_Matn_Hsb;
 using Tol_SD;

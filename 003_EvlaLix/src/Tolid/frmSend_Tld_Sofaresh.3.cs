@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
-using EvlaLix.Print;
 using Newtonsoft.Json;
 using Encryptor_Decryptor_Text;
 

@@ -6,13 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows;
 using FarsiMessageBox;
-using EvlaLix.S1;
-using EvlaLix.Kala;
 using ClassLayer;
 using DataLayer;
-using EvlaLix.Aglam;
-using EvlaLix.Accounting.frmSetting;
-using EvlaLix.S1.frmData_Base;
 using Encryptor_Decryptor_Text;
 
 #endregion

@@ -1,16 +1,9 @@
 using ClassLayer;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Tolid;
-using DataLayer.Amaliyat_Maly_DB;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using FarsiMessageBox;
-using EvlaLix.General_Amaliyat_And_Reports;
-using EvlaLix.Sal_Maly;
 using EvlaLix.Tolid;
-using EvlaLix.Tolid.Kharid_Forums;
-using EvlaLix.Tolid.Reports;
-using EvlaLix.Tolid.Cyvivan_Treaty_Forms_Day_Management_and_Production;
-using EvlaLix.Tolid.Cyvivan_Treaty_Forms_Day_Management_and_Production.Reports;
 using System;
 using System.Data;
 using System.Data.OleDb;
@@ -21,8 +14,6 @@ using System.Management;
 using System.Media;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 
 namespace EvlaLix.Tolid
 {

@@ -2,13 +2,8 @@
 using System;
 using System.Windows.Forms;
 using ClassLayer;
-using DataLayer.Data;
 using EvlaLix.Search_Select;
 using DorlaRex;
-using Telerik.WinControls;
-using Telerik.WinControls.Data;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Localization;
 #endregion
 
 namespace EvlaLix.Tolid

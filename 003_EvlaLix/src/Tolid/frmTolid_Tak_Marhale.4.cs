@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DorlaRex;
-using EvlaLix.ReportViewer;
 using ClassLayer;
 using ClassLayer.Amaliyat_Maly_Class;
 
