@@ -1,5 +1,4 @@
 using DataLayer;
-using Encryption;
 using FarsiMessageBox;
 using System;
 using System.Data;

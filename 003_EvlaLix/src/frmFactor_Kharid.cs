@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using Encryptor_Decryptor_Text;
 using DorlaRex;
 using FarsiMessageBox;
 using System.Data.SqlClient;
@@ -36,7 +35,7 @@ namespace EvlaLix
                     {
 
 
-                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation, ".شرکت باربری انتخاب نشده است", "خطا");
+                        MsgBox.ShowMessage(0, ".شرکت باربری انتخاب نشده است", "خطا");
                         cmbtbl_Comp_Barbari.Focus();
                         return;
                     }
@@ -55,7 +54,7 @@ namespace EvlaLix
                     if (dtSearch.Rows.Count <= 0)
                     {
 
-                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation, " شرکت باربری انتخاب شده در سیستم موجود نمی باشد ", "خطا");
+                        MsgBox.ShowMessage(0, " شرکت باربری انتخاب شده در سیستم موجود نمی باشد ", "خطا");
                         cmbtbl_Comp_Barbari.Focus();
                         return;
                     }
@@ -64,7 +63,7 @@ namespace EvlaLix
                     // marked inactive is rejected.
                     if (Convert.ToBoolean(dtSearch.Rows[0]["State_Comp_Barbari"].ToString()) == false)
                     {
-                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation, " شرکت باربری انتخاب شده غیر فعال شده ", "خطا");
+                        MsgBox.ShowMessage(0, " شرکت باربری انتخاب شده غیر فعال شده ", "خطا");
                         cmbtbl_Comp_Barbari.Focus();
                         return;
                     }
@@ -78,7 +77,7 @@ namespace EvlaLix
                     {
 
 
-                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation, ".خودرو انتخاب نشده است", "خطا");
+                        MsgBox.ShowMessage(0, ".خودرو انتخاب نشده است", "خطا");
                         cmbtbl_Khod.Focus();
                         return;
                     }
@@ -93,14 +92,14 @@ namespace EvlaLix
                     if (dtSearch.Rows.Count <= 0)
                     {
 
-                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation, ".خودرو در سیستم موجود نمی باشد", "خطا");
+                        MsgBox.ShowMessage(0, ".خودرو در سیستم موجود نمی باشد", "خطا");
                         cmbtbl_Khod.Focus();
                         return;
                     }
 
                     if (Convert.ToBoolean(dtSearch.Rows[0]["State_Khod"].ToString()) == false)
                     {
-                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation, " خودرو انتخاب شده غیر فعال شده است ", "خطا");
+                        MsgBox.ShowMessage(0, " خودرو انتخاب شده غیر فعال شده است ", "خطا");
                         cmbtbl_Khod.Focus();
                         return;
                     }
@@ -113,7 +112,7 @@ namespace EvlaLix
                         if (double.Parse(txtVz_Khales.Text.Trim())
                             > double.Parse(dtSearch.Rows[0]["Had_Vz_Er_Khod"].ToString()))
                         {
-                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation, " وزن ارسالی بیشتر از سقف وزن خودرو وارد شده است ", "خطا");
+                            MsgBox.ShowMessage(0, " وزن ارسالی بیشتر از سقف وزن خودرو وارد شده است ", "خطا");
                             txtVz_Khales.Focus();
                             return;
                         }
@@ -126,7 +125,7 @@ namespace EvlaLix
                     if (txtN_Barname.Text.Trim() == "" || txtDt_Barname.Text.Trim() == "" ||
                         txtDt_Barname.Text.Trim() == "/  /" || txtNam_Taraf_Barname.Text.Trim() == "")
                     {
-                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation, ".موارد ستاره دار را تکمیل نمایید", "خطا");
+                        MsgBox.ShowMessage(0, ".موارد ستاره دار را تکمیل نمایید", "خطا");
                         return;
                     }
                     // The time text is split on ':' and each part is parsed as an int. A time
@@ -137,7 +136,7 @@ namespace EvlaLix
                     if ((int.Parse(arr_Vahed[0]) <= 0 && int.Parse(arr_Vahed[1]) <= 0)
                          || int.Parse(arr_Vahed[0]) > 59 || int.Parse(arr_Vahed[1]) > 59)
                     {
-                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation, ".ساعت بارنامه نامعتبر می باشد", "هشدار");
+                        MsgBox.ShowMessage(0, ".ساعت بارنامه نامعتبر می باشد", "هشدار");
                         timPicker_Tm_Barname.Focus();
                         return;
                     }
@@ -145,7 +144,7 @@ namespace EvlaLix
                     // Only negative weights are rejected. Zero passes.
                     if (double.Parse(txtVz_Tozin.Text.Trim()) < 0)
                     {
-                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation, ".وزن توزین نامعتبر می باشد", "هشدار");
+                        MsgBox.ShowMessage(0, ".وزن توزین نامعتبر می باشد", "هشدار");
                         txtVz_Tozin.Focus();
                         return;
 
@@ -153,7 +152,7 @@ namespace EvlaLix
 
                     if (double.Parse(txtVz_Khales.Text.Trim()) < 0)
                     {
-                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation, ".وزن خالص نامعتبر می باشد", "هشدار");
+                        MsgBox.ShowMessage(0, ".وزن خالص نامعتبر می باشد", "هشدار");
                         txtVz_Khales.Focus();
                         return;
                     }
@@ -174,7 +173,7 @@ namespace EvlaLix
                                 Convert.ToBoolean(dgBahKeraye["P_Sh_dgBahKeraye", i].Value.ToString()) == true
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                   " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -189,7 +188,7 @@ namespace EvlaLix
                                 dgBahKeraye["P_Sh_dgBahKeraye", i].Value == null
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                   " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -198,7 +197,7 @@ namespace EvlaLix
                                 Convert.ToBoolean(dgBahKeraye["P_Sh_dgBahKeraye", i].Value.ToString()) == false
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                  " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -206,7 +205,7 @@ namespace EvlaLix
                             if (Convert.ToBoolean(dgBahKeraye["P_User_dgBahKeraye", i].Value.ToString()) == true &&
                                Convert.ToBoolean(dgBahKeraye["P_Sh_dgBahKeraye", i].Value.ToString()) == true)
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -221,7 +220,7 @@ namespace EvlaLix
                                 if (dgBahKeraye["Cd_Moen_dgBahKeraye", i].Value.ToString().Trim() == "" ||
                                     dgBahKeraye["Nam_Moen_dgBahKeraye", i].Value.ToString().Trim() == "")
                                 {
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                      ".حساب معین برای مبلغ هزینه(بهای تمام شده) کرایه انتخاب نشده است ", "خطا");
                                     return;
                                 }
@@ -236,7 +235,7 @@ namespace EvlaLix
                                 if (dtSearch.Rows.Count <= 0)
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                                    ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا");
                                     return;
                                 }
@@ -253,7 +252,7 @@ namespace EvlaLix
                                     if (dgBahKeraye["Cd_Tafsl_dgBahKeraye", i].Value.ToString().Trim() == "" &&
                                              dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value.ToString().Trim() == "")
                                     {
-                                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                        MsgBox.ShowMessage(0,
                                           " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) کرایه وارد نشده است ", "خطا");
                                         return;
                                     }
@@ -263,7 +262,7 @@ namespace EvlaLix
                                         (dgBahKeraye["Cd_Tafsl_dgBahKeraye", i].Value.ToString().Trim() == "" &&
                                          dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value.ToString().Trim() != ""))
                                     {
-                                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                        MsgBox.ShowMessage(0,
                                           ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه نامعتبر می باشد ", "خطا");
                                         return;
                                     }
@@ -282,7 +281,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                            ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد"
                                                            , "خطا");
                                             return;
@@ -302,7 +301,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                        ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -321,7 +320,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                      ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -338,7 +337,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -355,7 +354,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -373,7 +372,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -393,7 +392,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -409,7 +408,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                               ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -421,7 +420,7 @@ namespace EvlaLix
                                     {
                                         if (dtSearch.Rows.Count <= 0)
                                         {
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه نامعتبر می باشد ", "خطا");
                                             return;
                                         }
@@ -445,7 +444,7 @@ namespace EvlaLix
                                     dgBahKeraye["ID_tbl_TarafHesab_dgBahKeraye", i].Value.ToString() == "")
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                         " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه انتخاب نشده است ", "خطا");
                                     return;
                                 }
@@ -456,7 +455,7 @@ namespace EvlaLix
                                 if (dtSearch.Rows.Count <= 0)
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                                     " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا");
                                     return;
                                 }
@@ -474,7 +473,7 @@ namespace EvlaLix
                                 Convert.ToBoolean(dgBahBim["P_Sh_dgBahBim", i].Value.ToString()) == true
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                   " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -486,7 +485,7 @@ namespace EvlaLix
                                 dgBahBim["P_Sh_dgBahBim", i].Value == null
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                   " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -495,7 +494,7 @@ namespace EvlaLix
                                 Convert.ToBoolean(dgBahBim["P_Sh_dgBahBim", i].Value.ToString()) == false
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                  " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -503,7 +502,7 @@ namespace EvlaLix
                             if (Convert.ToBoolean(dgBahBim["P_User_dgBahBim", i].Value.ToString()) == true &&
                                Convert.ToBoolean(dgBahBim["P_Sh_dgBahBim", i].Value.ToString()) == true)
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -515,7 +514,7 @@ namespace EvlaLix
                                 if (dgBahBim["Cd_Moen_dgBahBim", i].Value.ToString().Trim() == "" ||
                                     dgBahBim["Nam_Moen_dgBahBim", i].Value.ToString().Trim() == "")
                                 {
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                      ".حساب معین برای مبلغ هزینه(بهای تمام شده) بیمه انتخاب نشده است ", "خطا");
                                     return;
                                 }
@@ -527,7 +526,7 @@ namespace EvlaLix
                                 if (dtSearch.Rows.Count <= 0)
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                                    ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا");
                                     return;
                                 }
@@ -539,7 +538,7 @@ namespace EvlaLix
                                     if (dgBahBim["Cd_Tafsl_dgBahBim", i].Value.ToString().Trim() == "" &&
                                              dgBahBim["Nam_Tafsl_dgBahBim", i].Value.ToString().Trim() == "")
                                     {
-                                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                        MsgBox.ShowMessage(0,
                                           " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) بیمه وارد نشده است ", "خطا");
                                         return;
                                     }
@@ -549,7 +548,7 @@ namespace EvlaLix
                                         (dgBahBim["Cd_Tafsl_dgBahBim", i].Value.ToString().Trim() == "" &&
                                          dgBahBim["Nam_Tafsl_dgBahBim", i].Value.ToString().Trim() != ""))
                                     {
-                                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                        MsgBox.ShowMessage(0,
                                           ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه نامعتبر می باشد ", "خطا");
                                         return;
                                     }
@@ -565,7 +564,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                            ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد"
                                                            , "خطا");
                                             return;
@@ -585,7 +584,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                        ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -604,7 +603,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                      ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -621,7 +620,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -638,7 +637,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -655,7 +654,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -672,7 +671,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -688,7 +687,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                               ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -700,7 +699,7 @@ namespace EvlaLix
                                     {
                                         if (dtSearch.Rows.Count <= 0)
                                         {
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه نامعتبر می باشد ", "خطا");
                                             return;
                                         }
@@ -721,7 +720,7 @@ namespace EvlaLix
                                     dgBahBim["ID_tbl_TarafHesab_dgBahBim", i].Value.ToString() == "")
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                         " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه انتخاب نشده است ", "خطا");
                                     return;
                                 }
@@ -732,7 +731,7 @@ namespace EvlaLix
                                 if (dtSearch.Rows.Count <= 0)
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                                     " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا");
                                     return;
                                 }
@@ -750,7 +749,7 @@ namespace EvlaLix
                                 Convert.ToBoolean(dgBahBascol["P_Sh_dgBahBascol", i].Value.ToString()) == true
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                   " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -762,7 +761,7 @@ namespace EvlaLix
                                 dgBahBascol["P_Sh_dgBahBascol", i].Value == null
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                   " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -771,7 +770,7 @@ namespace EvlaLix
                                 Convert.ToBoolean(dgBahBascol["P_Sh_dgBahBascol", i].Value.ToString()) == false
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                  " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -779,7 +778,7 @@ namespace EvlaLix
                             if (Convert.ToBoolean(dgBahBascol["P_User_dgBahBascol", i].Value.ToString()) == true &&
                                Convert.ToBoolean(dgBahBascol["P_Sh_dgBahBascol", i].Value.ToString()) == true)
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -791,7 +790,7 @@ namespace EvlaLix
                                 if (dgBahBascol["Cd_Moen_dgBahBascol", i].Value.ToString().Trim() == "" ||
                                     dgBahBascol["Nam_Moen_dgBahBascol", i].Value.ToString().Trim() == "")
                                 {
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                      ".حساب معین برای مبلغ هزینه(بهای تمام شده) باسکول انتخاب نشده است ", "خطا");
                                     return;
                                 }
@@ -803,7 +802,7 @@ namespace EvlaLix
                                 if (dtSearch.Rows.Count <= 0)
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                                    ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا");
                                     return;
                                 }
@@ -815,7 +814,7 @@ namespace EvlaLix
                                     if (dgBahBascol["Cd_Tafsl_dgBahBascol", i].Value.ToString().Trim() == "" &&
                                              dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value.ToString().Trim() == "")
                                     {
-                                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                        MsgBox.ShowMessage(0,
                                           " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) باسکول وارد نشده است ", "خطا");
                                         return;
                                     }
@@ -825,7 +824,7 @@ namespace EvlaLix
                                         (dgBahBascol["Cd_Tafsl_dgBahBascol", i].Value.ToString().Trim() == "" &&
                                          dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value.ToString().Trim() != ""))
                                     {
-                                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                        MsgBox.ShowMessage(0,
                                           ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول نامعتبر می باشد ", "خطا");
                                         return;
                                     }
@@ -841,7 +840,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                            ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد"
                                                            , "خطا");
                                             return;
@@ -861,7 +860,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                        ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -880,7 +879,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                      ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -897,7 +896,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -914,7 +913,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -931,7 +930,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -948,7 +947,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -964,7 +963,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                               ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -976,7 +975,7 @@ namespace EvlaLix
                                     {
                                         if (dtSearch.Rows.Count <= 0)
                                         {
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول نامعتبر می باشد ", "خطا");
                                             return;
                                         }
@@ -995,7 +994,7 @@ namespace EvlaLix
                                     dgBahBascol["ID_tbl_TarafHesab_dgBahBascol", i].Value.ToString() == "")
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                         " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول انتخاب نشده است ", "خطا");
                                     return;
                                 }
@@ -1006,7 +1005,7 @@ namespace EvlaLix
                                 if (dtSearch.Rows.Count <= 0)
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                                     " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا");
                                     return;
                                 }
@@ -1024,7 +1023,7 @@ namespace EvlaLix
                                 Convert.ToBoolean(dgBahSayer["P_Sh_dgBahSayer", i].Value.ToString()) == true
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                   " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -1036,7 +1035,7 @@ namespace EvlaLix
                                 dgBahSayer["P_Sh_dgBahSayer", i].Value == null
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                   " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -1045,7 +1044,7 @@ namespace EvlaLix
                                 Convert.ToBoolean(dgBahSayer["P_Sh_dgBahSayer", i].Value.ToString()) == false
                                 )
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                  " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -1053,7 +1052,7 @@ namespace EvlaLix
                             if (Convert.ToBoolean(dgBahSayer["P_User_dgBahSayer", i].Value.ToString()) == true &&
                                Convert.ToBoolean(dgBahSayer["P_Sh_dgBahSayer", i].Value.ToString()) == true)
                             {
-                                MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                MsgBox.ShowMessage(0,
                                " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا");
                                 return;
                             }
@@ -1065,7 +1064,7 @@ namespace EvlaLix
                                 if (dgBahSayer["Cd_Moen_dgBahSayer", i].Value.ToString().Trim() == "" ||
                                     dgBahSayer["Nam_Moen_dgBahSayer", i].Value.ToString().Trim() == "")
                                 {
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                      ".حساب معین برای مبلغ هزینه(بهای تمام شده) سایر انتخاب نشده است ", "خطا");
                                     return;
                                 }
@@ -1077,7 +1076,7 @@ namespace EvlaLix
                                 if (dtSearch.Rows.Count <= 0)
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                                    ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا");
                                     return;
                                 }
@@ -1089,7 +1088,7 @@ namespace EvlaLix
                                     if (dgBahSayer["Cd_Tafsl_dgBahSayer", i].Value.ToString().Trim() == "" &&
                                              dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value.ToString().Trim() == "")
                                     {
-                                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                        MsgBox.ShowMessage(0,
                                           " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) سایر وارد نشده است ", "خطا");
                                         return;
                                     }
@@ -1099,7 +1098,7 @@ namespace EvlaLix
                                         (dgBahSayer["Cd_Tafsl_dgBahSayer", i].Value.ToString().Trim() == "" &&
                                          dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value.ToString().Trim() != ""))
                                     {
-                                        MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                        MsgBox.ShowMessage(0,
                                           ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر نامعتبر می باشد ", "خطا");
                                         return;
                                     }
@@ -1115,7 +1114,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                            ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد"
                                                            , "خطا");
                                             return;
@@ -1135,7 +1134,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                        ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -1154,7 +1153,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                      ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -1171,7 +1170,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -1188,7 +1187,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -1205,7 +1204,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -1222,7 +1221,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -1238,7 +1237,7 @@ namespace EvlaLix
                                         if (dtSearch.Rows.Count <= 0)
                                         {
 
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                               ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا");
                                             return;
                                         }
@@ -1250,7 +1249,7 @@ namespace EvlaLix
                                     {
                                         if (dtSearch.Rows.Count <= 0)
                                         {
-                                            MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                            MsgBox.ShowMessage(0,
                                                             ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر نامعتبر می باشد ", "خطا");
                                             return;
                                         }
@@ -1269,7 +1268,7 @@ namespace EvlaLix
                                     dgBahSayer["ID_tbl_TarafHesab_dgBahSayer", i].Value.ToString() == "")
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                         " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) سایر انتخاب نشده است ", "خطا");
                                     return;
                                 }
@@ -1280,7 +1279,7 @@ namespace EvlaLix
                                 if (dtSearch.Rows.Count <= 0)
                                 {
 
-                                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation,
+                                    MsgBox.ShowMessage(0,
                                                     " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا");
                                     return;
                                 }
@@ -1455,7 +1454,7 @@ namespace EvlaLix
                     Calculate_dgHaml_Barname_DgHazine();
                     // The exception text is shown as-is, so the user sees a framework message
                     // rather than one of the field-specific messages.
-                    MsgBox.ShowMessage(MsgBoxIcons.Exclamation, o.Message, "خطا");
+                    MsgBox.ShowMessage(0, o.Message, "خطا");
                     return;
 
                 }

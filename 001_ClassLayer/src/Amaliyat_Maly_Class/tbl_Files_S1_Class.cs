@@ -4,7 +4,6 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using DataLayer;
-using Encryptor_Decryptor_Text;
 
 namespace ClassLayer.Amaliyat_Maly_Class
 {

@@ -513,7 +513,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
                 }
                 else
                 {
-                    MsgBox.ShowMessage(Icons.Error, @".قسط مورد نظر توسط فرم دیگری حذف شده است", @"خطا", "تایید", "بله", "انصراف",
+                    MsgBox.ShowMessage(0, @".قسط مورد نظر توسط فرم دیگری حذف شده است", @"خطا", "تایید", "بله", "انصراف",
                   MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                   MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
@@ -534,7 +534,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
                     // happen to match.
                     if (dt_New.Rows[0]["ID_tbl_Users_Up"].ToString() != dt_Old.Rows[0]["ID_tbl_Users_Up"].ToString())
                     {
-                        MsgBox.ShowMessage(Icons.Error, @".قسط مورد نظر توسط فرم دیگری ویرایش شده است", @"خطا", "تایید", "بله", "انصراف",
+                        MsgBox.ShowMessage(0, @".قسط مورد نظر توسط فرم دیگری ویرایش شده است", @"خطا", "تایید", "بله", "انصراف",
                   MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                   MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
@@ -546,7 +546,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
                         // row counts as unchanged.
                         if (objshDate.Check_Date_IS_Equal_Or_No(dt_New.Rows[0]["Dt_Up"].ToString(), dt_Old.Rows[0]["Dt_Up"].ToString()) == false)
                         {
-                            MsgBox.ShowMessage(Icons.Error, @".قسط مورد نظر توسط فرم دیگری ویرایش شده است", @"خطا", "تایید", "بله", "انصراف",
+                            MsgBox.ShowMessage(0, @".قسط مورد نظر توسط فرم دیگری ویرایش شده است", @"خطا", "تایید", "بله", "انصراف",
                   MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                   MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
@@ -555,7 +555,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
                         {
                             if (objshDate.Check_Time(dt_New.Rows[0]["Tm_Up"].ToString(), dt_Old.Rows[0]["Tm_Up"].ToString()) == false)
                             {
-                                MsgBox.ShowMessage(Icons.Error, @".قسط مورد نظر توسط فرم دیگری ویرایش شده است", @"خطا", "تایید", "بله", "انصراف",
+                                MsgBox.ShowMessage(0, @".قسط مورد نظر توسط فرم دیگری ویرایش شده است", @"خطا", "تایید", "بله", "انصراف",
                   MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                   MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
@@ -568,7 +568,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
             }
             catch (Exception exp)
             {
-                MsgBox.ShowMessage(Icons.Error, exp.Message, @"خطا", "تایید", "بله", "انصراف",
+                MsgBox.ShowMessage(0, exp.Message, @"خطا", "تایید", "بله", "انصراف",
                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return false;

@@ -7,7 +7,6 @@ namespace ClassLayer.Amaliyat_Maly_Class
     using System.Windows.Forms;
     using DataLayer;
     using ClassLayer;
-    using Encryptor_Decryptor_Text;
 
     /// <summary>
     /// Reads and writes one payment slip row in tbl_PA. Every statement is limited to the current
@@ -185,7 +184,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
             // would be sent with these parameters too, and names already added would be added
             // twice.
             cmd.Parameters.Clear();
-            DataLayer.DataAccessLayer.disconnect();
+            disconnect();
         }
 
         /// <summary>
@@ -251,7 +250,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
             docommand(SSQL);
 
             cmd.Parameters.Clear();
-            DataLayer.DataAccessLayer.disconnect();
+            disconnect();
         }
 
         /// <summary>
@@ -276,7 +275,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
             docommand(SSQL);
 
             cmd.Parameters.Clear();
-            DataLayer.DataAccessLayer.disconnect();
+            disconnect();
         }
 
         /// <summary>
@@ -294,7 +293,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
             docommand(SSQL);
 
             cmd.Parameters.Clear();
-            DataLayer.DataAccessLayer.disconnect();
+            disconnect();
         }
 
         /// <summary>
@@ -315,7 +314,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
             docommand(SSQL);
 
             cmd.Parameters.Clear();
-            DataLayer.DataAccessLayer.disconnect();
+            disconnect();
         }
 
         /// <summary>
@@ -335,7 +334,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
             docommand(SSQL);
 
             cmd.Parameters.Clear();
-            DataLayer.DataAccessLayer.disconnect();
+            disconnect();
         }
 
         /// <summary>
@@ -354,7 +353,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
             docommand(SSQL);
 
             cmd.Parameters.Clear();
-            DataLayer.DataAccessLayer.disconnect();
+            disconnect();
         }
 
 
@@ -373,7 +372,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
             docommand(SSQL);
 
             cmd.Parameters.Clear();
-            DataLayer.DataAccessLayer.disconnect();
+            disconnect();
         }
 
         /// <summary>

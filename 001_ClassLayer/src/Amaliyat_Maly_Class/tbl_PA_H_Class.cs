@@ -3,7 +3,6 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using DataLayer;
-using Encryptor_Decryptor_Text;
 
 namespace ClassLayer.Amaliyat_Maly_Class
 {

@@ -337,7 +337,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
                 cmd1.Parameters.AddWithValue("_ID_tbl_Users_Up", SqlDbType.Int).Value = _ID_tbl_Users_Up;
 
 
-                if (docommand1(querr: querry))
+                if (docommand1(query: querry))
                 {
                     // Parameters are cleared on both paths, so the next statement in the same
                     // transaction starts with an empty cmd1.
@@ -379,7 +379,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
                 cmd1.Parameters.AddWithValue("_L_rdoPersian_V_P_Ch", SqlDbType.NVarChar).Value = _L_rdoPersian_V_P_Ch;
 
 
-                if (docommand1(querr: querry))
+                if (docommand1(query: querry))
                 {
                     cmd1.Parameters.Clear();
                     return true;
@@ -412,7 +412,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
                 cmd1.Parameters.AddWithValue("_Tm_Up", SqlDbType.NVarChar).Value = _Tm_Up;
                 cmd1.Parameters.AddWithValue("_ID_tbl_Users_Up", SqlDbType.Int).Value = int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
 
-                if (docommand1(querr: querry))
+                if (docommand1(query: querry))
                 {
                     cmd1.Parameters.Clear();
                     return true;
@@ -445,7 +445,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
                 cmd1.Parameters.AddWithValue("_ID_tbl_P_Ch1", SqlDbType.BigInt).Value = _ID_tbl_P_Ch1;
 
 
-                if (docommand1(querr: querry))
+                if (docommand1(query: querry))
                 {
                     cmd1.Parameters.Clear();
                     return true;
@@ -471,7 +471,7 @@ namespace ClassLayer.Amaliyat_Maly_Class
                 cmd1.Parameters.AddWithValue("_ID_tbl_PA1", SqlDbType.BigInt).Value = _ID_tbl_PA1;
                 cmd1.Parameters.AddWithValue("_ID_tbl_P_Ch1", SqlDbType.BigInt).Value = _ID_tbl_P_Ch1;
 
-                if (docommand1(querr: querry))
+                if (docommand1(query: querry))
                 {
                     cmd1.Parameters.Clear();
                     return true;

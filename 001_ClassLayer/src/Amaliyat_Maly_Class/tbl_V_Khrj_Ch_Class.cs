@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
 using System.Security.Cryptography.X509Certificates;
-using Encryptor_Decryptor_Text;
 
 namespace ClassLayer.Amaliyat_Maly_Class
 {

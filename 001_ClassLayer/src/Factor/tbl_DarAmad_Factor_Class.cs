@@ -4,7 +4,6 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
-using ClassLayer.Accounting_.Creating_variables.Receipt_and_payment;
 
 namespace ClassLayer.Factor
 {

@@ -454,7 +454,7 @@ namespace ClassLayer.Factor
                 dt = select(@"select ID_tbl_FF_KHed from tbl_FF_KHed where ID_tbl_FF_KHed=" + ID_tbl_FF_KHed1.ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                 if (dt.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.ButtonIntex.Taeed, @".فاکتور فروش خدمت توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, @".فاکتور فروش خدمت توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
                 // The row was just found, so row 0 exists here unless it is removed between the
@@ -470,7 +470,7 @@ namespace ClassLayer.Factor
                 // first mismatch stops the check.
                 if (dt.Rows[0]["ID_tbl_Users_Up"].ToString() != dt_Old.Rows[0]["ID_tbl_Users_Up"].ToString())
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.ButtonIntex.Taeed, @".فاکتور فروش خدمت توسط فرم دیگری ویرایش شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, @".فاکتور فروش خدمت توسط فرم دیگری ویرایش شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
 
@@ -478,20 +478,20 @@ namespace ClassLayer.Factor
                 // stored form and the loaded form only need to name the same date.
                 if (!Shamsi.Check_Date_IS_Equal_Or_No(dt.Rows[0]["Dt_Up"].ToString(), dt_Old.Rows[0]["Dt_Up"].ToString()))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.ButtonIntex.Taeed, @".فاکتور فروش خدمت توسط فرم دیگری ویرایش شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, @".فاکتور فروش خدمت توسط فرم دیگری ویرایش شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
 
                 if (!Shamsi.Check_Time(dt.Rows[0]["Tm_Up"].ToString(), dt_Old.Rows[0]["Tm_Up"].ToString()))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.ButtonIntex.Taeed, @".فاکتور فروش خدمت توسط فرم دیگری ویرایش شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, @".فاکتور فروش خدمت توسط فرم دیگری ویرایش شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
                 return true;
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.ButtonIntex.Taeed, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return false;
             }
         }

@@ -2,7 +2,6 @@ using System.Data;
 
 using DataLayer;
 
-using Encryptor_Decryptor_Text;
 
 using FarsiMessageBox;
 

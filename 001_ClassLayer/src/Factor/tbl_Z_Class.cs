@@ -1,5 +1,4 @@
 using System;
-using Encryptor_Decryptor_Text;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Data;

@@ -3,8 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
-using DateConvertor;
-using AllClasses;
 using System.Windows.Forms;
 
 namespace ClassLayer.Forosh_Bzy

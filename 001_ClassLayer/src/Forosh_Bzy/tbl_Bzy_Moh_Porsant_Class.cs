@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Data;
 using System.Data.SqlClient;
-using DateConvertor;
-using AllClasses;
 using System.Windows.Forms;
 
 namespace ClassLayer.Forosh_Bzy

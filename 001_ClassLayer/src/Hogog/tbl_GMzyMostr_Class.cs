@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Encryptor_Decryptor_Text_CS;
 using DataLayer;
 using ClassLayer;
 using FarsiMessageBox;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DataLayer;
 using System.Data;
-using Encryptor_Decryptor_Text;
 using System.Data.SqlClient;
 using FarsiMessageBox;
 

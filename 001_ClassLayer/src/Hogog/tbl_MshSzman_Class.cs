@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DataLayer;
 using System.Data;
 using System.Data.SqlClient;
-using Encryptor_Decryptor_Text;
 
 namespace ClassLayer.Hogog
 {

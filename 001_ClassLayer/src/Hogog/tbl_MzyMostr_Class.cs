@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using DataLayer;
 using System.Data.SqlClient;
-using GlobalVariable;
 using System.Windows.Forms;
 
 namespace ClassLayer.Hogog

@@ -1,5 +1,4 @@
 using DataLayer;
-using Encryptor_Decryptor_Text;
 using System;
 using System.Data.SqlClient;
 using System.Data;

@@ -1,4 +1,3 @@
-using ClassLayer.ClassEnum;
 using DataLayer;
 using System.Data;
 

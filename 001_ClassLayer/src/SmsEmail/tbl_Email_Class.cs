@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Data;
-using MyToolsVB6Migration;
 using FarsiMessageBox;
 using System.Windows.Forms;
 

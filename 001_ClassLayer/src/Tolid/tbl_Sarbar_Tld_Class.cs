@@ -184,7 +184,7 @@ namespace ClassLayer.Tolid
         {
             try
             {
-                Tolid.ShamsiDate objDate = new Tolid.ShamsiDate();
+                ShamsiDate objDate = new ShamsiDate();
                 DataTable dt = new DataTable();
                 // Both values are numeric types, so only digits and a sign can be concatenated
                 // into the text. The row must be in the current fiscal year to count as existing.

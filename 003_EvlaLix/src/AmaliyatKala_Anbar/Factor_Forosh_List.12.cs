@@ -30,7 +30,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     DataRow dr = userr_class.GetUserPermission("itmFactor_Forosh_Edit");
                     if (dr == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ".کاربر مجوز دسترسی ویرایش فاکتور فروش را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش فاکتور فروش را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     // Re-reads the id from the database within the current fiscal year before
@@ -39,7 +39,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     dtSearch = da_class.select("select ID_tbl_FF from tbl_FF where ID_tbl_FF=" + long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()).ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     // The editor is shown modeless, so Show returns at once and the refresh below
@@ -100,7 +100,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -127,7 +127,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -144,13 +144,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     DataRow dr = userr_class.GetUserPermission("itmFactor_Forosh_Edit");
                     if (dr == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ".کاربر مجوز دسترسی ویرایش فاکتور فروش را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش فاکتور فروش را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     dtSearch = da_class.select("select ID_tbl_FF from tbl_FF where ID_tbl_FF=" + long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()).ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     frmFactor_Forosh frm = new frmFactor_Forosh(long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()));
@@ -190,7 +190,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -212,7 +212,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors(SP_Name: "Proc_Asnad", JobName: "Call_Sanad_By_Type1", Global_ID_tbl_Factor: 0, Global_ID_tbl_SalMaly: GlobalVars.Global_ID_tbl_SalMaly, Search: "AND(Type_ES1=N'Ekhtetamye')", frmName: "Factor_Forosh_List");
                 if (dtSearch.Rows.Count > 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
@@ -220,19 +220,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors(SP_Name: "Proc_Asnad", JobName: "Call_Sanad_By_Type1", Global_ID_tbl_Factor: 0, Global_ID_tbl_SalMaly: GlobalVars.Global_ID_tbl_SalMaly, Search: "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", frmName: "Factor_Forosh_List");
                 if (dtSearch.Rows.Count > 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
                 DataRow dr = userr_class.GetUserPermission("itmFactor_Forosh_Del");
                 if (dr == null)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ".کاربر مجوز دسترسی حذف فاکتور فروش را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی حذف فاکتور فروش را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 // The custom box maps its first button caption to No. The first caption here is
                 // the "yes" word, so the deletion runs on DialogResult.No. The default is Button2.
-                DialogResult g = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, "فاکتور فروش تعلیق شده حذف می شود آیا مطمئن هستید", "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                DialogResult g = FarsiMessageBox.MsgBox.ShowMessage(0, "فاکتور فروش تعلیق شده حذف می شود آیا مطمئن هستید", "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (g == DialogResult.No)
                 {
                     #region Remove Row From DataGridView
@@ -350,7 +350,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -395,7 +395,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxShowType.Custom, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         private void p_Print_Tf1_Click(object sender, EventArgs e)

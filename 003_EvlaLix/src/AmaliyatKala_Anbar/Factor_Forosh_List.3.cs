@@ -23,7 +23,6 @@ using Akt;
 using Microsoft.Win32.TaskScheduler;
 using System.Data.OleDb;
 using CrystalDecisions.CrystalReports.Engine;
-using Encryptor_Decryptor_Text.Crypto;
 using NetWinFlex.Barcod;
 using NetWinFlex.NetForms.Lib;
 using EvlaLix.AmaliyatKala_Anbar;

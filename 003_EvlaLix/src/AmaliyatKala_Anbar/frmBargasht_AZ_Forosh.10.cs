@@ -8,7 +8,6 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using Encryptor_Decryptor;
 using DorlaRex;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;

@@ -148,7 +148,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 // One catch covers the whole load, so any failure ends it at that point and leaves
                 // later fields unfilled.
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "خطا");
+                MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -198,7 +198,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void DG_TarafHesab_Files_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -220,7 +220,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void dgD_Chek_PNashode_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -255,7 +255,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void dgD_Chek_Pshode_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -286,7 +286,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void dgD_Chek_Bargashty_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -317,7 +317,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void dgP_Chek_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -355,7 +355,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void txtSagf_Chech_Digaran_TarafHesab_TextChanged(object sender, EventArgs e)
@@ -366,7 +366,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
 
@@ -378,7 +378,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void txtJam_Kharid_TextChanged(object sender, EventArgs e)
@@ -389,7 +389,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
 
@@ -401,7 +401,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void txtjam_BKharid_TextChanged(object sender, EventArgs e)
@@ -412,7 +412,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
 
@@ -424,7 +424,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void txtJam_BForosh_Khedmat_TextChanged(object sender, EventArgs e)
@@ -435,7 +435,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
 
@@ -447,7 +447,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void txtJam_Pardakht_Be_Sherkat_TextChanged(object sender, EventArgs e)
@@ -458,7 +458,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
 
@@ -470,7 +470,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void txtMande_AvalDore_TaminKonande_TextChanged(object sender, EventArgs e)
@@ -481,7 +481,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void txtMande_AvalDore_Karmand_TextChanged(object sender, EventArgs e)
@@ -492,7 +492,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
 
@@ -504,7 +504,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void txtMnd_TaminKonande_TextChanged(object sender, EventArgs e)
@@ -515,7 +515,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void txtMnd_Karmand_TextChanged(object sender, EventArgs e)
@@ -526,7 +526,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         private void txtMnd_TarafHesab_TextChanged(object sender, EventArgs e)
@@ -537,7 +537,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eMessageButtons.OK, ex.Message, "!خطا");
+                MsgBox.ShowMessage(0, ex.Message, "!خطا");
             }
         }
         #endregion

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DataLayer;
 using ClassLayer.Factor;
 using FarsiMessageBox;
-using Encryptor_Decryptor_Text;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {
@@ -148,12 +147,12 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 }
                 // The success message appears only when at least one row was inserted.
                 if (bl==true)
-                MsgBox.ShowMessage(MsgButton.OK, ".اطلاعات با موفقیت ثبت گردید", "ثبت اطلاعات", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ".اطلاعات با موفقیت ثبت گردید", "ثبت اطلاعات", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 
             }
             catch (Exception EX)
             {
-                MsgBox.ShowMessage(MsgButton.OK, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -178,7 +177,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception EX)
             {
-                MsgBox.ShowMessage(MsgButton.OK, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -198,7 +197,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception EX)
             {
-                MsgBox.ShowMessage(MsgButton.OK, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -217,7 +216,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception EX)
             {
-                MsgBox.ShowMessage(MsgButton.OK, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         
@@ -237,7 +236,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception EX)
             {
-                MsgBox.ShowMessage(MsgButton.OK, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -256,7 +255,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception EX)
             {
-                MsgBox.ShowMessage(MsgButton.OK, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 

@@ -51,7 +51,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = anbar_class.select("select ID_tbl_Anbar from tbl_Anbar where Name_Anbar=N'" + DG["Name_Anbar", i].Value.ToString().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count == 0)
                             {
-                                MsgBox.ShowMessage(MsgBoxType.Ok, ".انبار انتخاب شده در ردیف " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".انبار انتخاب شده در ردیف " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
                             // The stored warehouse id follows the chosen warehouse name. A value
@@ -66,7 +66,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         dtSearch = anbar_class.select("select ID_tblVahede_Kala from tblVahede_Kala where Vahede_Name=N'" + DG["Vahede_Name", i].Value.ToString().Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count == 0)
                         {
-                            MsgBox.ShowMessage(MsgBoxType.Ok, ".واحد سنجش انتخاب شده در ردیف " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".واحد سنجش انتخاب شده در ردیف " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             // An unknown unit zeroes both quantities and moves to the next row
                             // without recomputing this row's prices.
                             DG["V_Asl", i].Value = "0"; DG["V_Fare", i].Value = "0"; DG["V_Fare", i].ReadOnly = true;
@@ -167,14 +167,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // is reset to zero and totals are recomputed before the message.
                 if (Convert_Result_Tedad == "Converting_Tedad")
                 {
-                    MsgBox.ShowMessage(MsgBoxType.Ok, ".مقدار وارد شده در قسمت تعداد در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".مقدار وارد شده در قسمت تعداد در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     DG["V_Asl", i].Value = "0";
                     Calculate_Factor();
                     return;
                 }
                 if (Convert_Result_Fi == "Converting_Fi")
                 {
-                    MsgBox.ShowMessage(MsgBoxType.Ok, ".مقدار وارد شده در قسمت فی کالا در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".مقدار وارد شده در قسمت فی کالا در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     DG["Fi_Bed_Haz", i].Value = "0";
                     DG["Fi_Ba_Haz", i].Value = "0";
                     Calculate_Factor();
@@ -183,7 +183,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // For any other error, totals are still recomputed from whatever the rows now
                 // hold.
                 Calculate_Factor();
-                MsgBox.ShowMessage(MsgBoxType.Ok, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -208,7 +208,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             // goes back to the invoice date.
                             if (!(Tarikh_Shamsi.Check_Date_IS_Lower_Or_No(txtDate_Factor.Text, dtSearch.Rows[0]["Dt"].ToString())))
                             {
-                                MsgBox.ShowMessage(MsgBoxType.Ok, "امکان ایجاد ردیف وجود ندارد، فاکتور جاری قبل از آخرین انبارگردانی به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, "امکان ایجاد ردیف وجود ندارد، فاکتور جاری قبل از آخرین انبارگردانی به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 txtDate_Factor.Focus(); txtDate_Factor.SelectAll();
                                 return;
                             }
@@ -287,7 +287,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxType.Ok, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 

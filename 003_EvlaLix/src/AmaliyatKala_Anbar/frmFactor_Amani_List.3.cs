@@ -26,18 +26,18 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // Any closing voucher in the current fiscal year means the year is closed.
                         // No invoice in it may be deleted.
                         dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "frmFactor_Amani_List");
-                        if (dtSearch.Rows.Count > 0) { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
+                        if (dtSearch.Rows.Count > 0) { FarsiMessageBox.MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
 
                         // Once the profit and loss accounts have been closed for this year,
                         // deletions are also blocked.
                         dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", "frmFactor_Amani_List");
-                        if (dtSearch.Rows.Count > 0) { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
+                        if (dtSearch.Rows.Count > 0) { FarsiMessageBox.MsgBox.ShowMessage(0, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
                         #endregion
 
                         #region Check_Permission_Delete
                         // A null row means the user lacks the delete right for these invoices.
                         DataRow drP = GlobalVars.userr_class.GetUserPermission("itmAm_D_Del");
-                        if (drP == null) { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ".کاربر مجوز دسترسی حذف فاکتور را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
+                        if (drP == null) { FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی حذف فاکتور را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
                         #endregion
 
                         #region Check Date
@@ -50,7 +50,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         {
                             if (!ChDt.Check_Date_IS_LowerEqual_Or_No(dg1["Dt_AM_dg1", dg1.CurrentRow.Index].Value.ToString(), dtSearch.Rows[0]["Dt"].ToString()))
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, "امکان حذف وجود ندارد، فاکتور انتخاب شده قبل از آخرین انبارگردانی به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, "امکان حذف وجود ندارد، فاکتور انتخاب شده قبل از آخرین انبارگردانی به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -61,7 +61,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         {
                             if (!ChDt.Check_Date_IS_LowerEqual_Or_No(dg1["Dt_AM_dg1", dg1.CurrentRow.Index].Value.ToString(), dtSearch.Rows[0]["End_Date"].ToString()))
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, "!امکان حذف فاکتور وجود ندارد، فاکتور قبل از آخرین اصلاح بهای تمام شده به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, "!امکان حذف فاکتور وجود ندارد، فاکتور قبل از آخرین اصلاح بهای تمام شده به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -69,22 +69,22 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         // This is the only point where the user confirms. Everything before it is
                         // a read-only check that can still refuse.
-                        DialogResult DR = FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, "ردیف مورد نظر حذف می شود آیا مطمئن هستید", "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                        DialogResult DR = FarsiMessageBox.MsgBox.ShowMessage(0, "ردیف مورد نظر حذف می شود آیا مطمئن هستید", "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                         if (DR == DialogResult.No)
                         {
                             #region CheckIsEqual_awalAmani
                             // The invoice is read again from the database, because another open
                             // form may have deleted it since the grid loaded.
                             dtSearch = Amani_Digaran_Nazd_Maclass.select("select ID_tbl_Am_D_Nz_Ma,ID_tbl_F_Kh from tbl_Am_D_Nz_Ma where ID_tbl_Am_D_Nz_Ma=" + long.Parse(dg1["ID_tbl_Am_D_Nz_Ma", dg1.CurrentRow.Index].Value.ToString()).ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
-                            if (dtSearch.Rows.Count <= 0) { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ".فاکتور توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
+                            if (dtSearch.Rows.Count <= 0) { FarsiMessageBox.MsgBox.ShowMessage(0, ".فاکتور توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
                             // A non-empty, non-zero purchase invoice id means this consignment has
                             // been converted into a purchase. The purchase still refers to it, so
                             // it must stay.
-                            if (dtSearch.Rows[0]["ID_tbl_F_Kh"].ToString() != "" && dtSearch.Rows[0]["ID_tbl_F_Kh"].ToString() != "0") { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ".فاکتور امانی به فاکتور خرید تبدیل شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
+                            if (dtSearch.Rows[0]["ID_tbl_F_Kh"].ToString() != "" && dtSearch.Rows[0]["ID_tbl_F_Kh"].ToString() != "0") { FarsiMessageBox.MsgBox.ShowMessage(0, ".فاکتور امانی به فاکتور خرید تبدیل شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
 
                             // A return record for this invoice also blocks the deletion.
                             dtSearch = s1_class.select("select ID_tbl_Am_D_Nz_Ma from tbl_BAm_D_Nz_Ma where ID_tbl_Am_D_Nz_Ma=" + long.Parse(dg1["ID_tbl_Am_D_Nz_Ma", dg1.CurrentRow.Index].Value.ToString()).ToString());
-                            if (dtSearch.Rows.Count > 0) { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ".فاکتور امانی قبلا برگشت داده شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
+                            if (dtSearch.Rows.Count > 0) { FarsiMessageBox.MsgBox.ShowMessage(0, ".فاکتور امانی قبلا برگشت داده شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
                             #endregion
 
                             DataTable dt = new DataTable();
@@ -110,14 +110,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select tbl_S1.ID_tbl_S1,tbl_S2.ID_tbl_S2,Bestankar_S2,\r\n                                                        Code_Hsmt_S2,Created_By_Tb_N_S2,Vazyat_S1 \r\n                                                        from tbl_S2\r\n                                                        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1=tbl_S2.ID_tbl_S1\r\n                                                        where Created_By_Tb_N_S2=N'tbl_Am_D_Nz_Ma' AND Created_By_Tb_I_S2=" + ID.ToString() + " AND tbl_S1.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " AND tbl_S2.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " order by ID_tbl_S2 asc");
                             // A permanent voucher can no longer be removed, so the whole deletion
                             // stops here, before any delete runs.
-                            if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم") { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ".سند فاکتور قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
+                            if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم") { FarsiMessageBox.MsgBox.ShowMessage(0, ".سند فاکتور قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
                             // Every voucher row must have been created by this invoice table. A
                             // row added by hand means the voucher holds more than this invoice, so
                             // deleting it would take that row too.
                             for (int i = 0; i < dtSearch.Rows.Count; i++)
                             {
                                 if (dtSearch.Rows[i]["Created_By_Tb_N_S2"].ToString() != "tbl_Am_D_Nz_Ma")
-                                { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, "امکان حذف سند فاکتور وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
+                                { FarsiMessageBox.MsgBox.ShowMessage(0, "امکان حذف سند فاکتور وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
                             }
                             #endregion
 
@@ -189,7 +189,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // The transaction is rolled back only if one is open, because failures in the
                 // checks above happen before any delete and leave it null. It is set to null
                 // afterwards so the next operation starts fresh.
@@ -209,7 +209,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     if (e.Value != null && e.Value.ToString() != string.Empty)
                         e.Value = double.Parse(e.Value.ToString()).ToString("#,##0");
             }
-            catch (Exception ex) { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
+            catch (Exception ex) { FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
         }
 
         private void dg1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -222,13 +222,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     #region Check_Permission_Edit
                     // Editing is gated by this permission key. A null row refuses it.
                     DataRow drP = GlobalVars.userr_class.GetUserPermission("itmFactor_Kharid_Edit");
-                    if (drP == null) { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ".کاربر مجوز دسترسی ویرایش فاکتور را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
+                    if (drP == null) { FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش فاکتور را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
                     #endregion
 
                     // Existence is checked again before the edit form opens, in case another form
                     // deleted the invoice.
                     dtSearch = s1_class.select("select ID_tbl_Am_D_Nz_Ma from tbl_Am_D_Nz_Ma where ID_tbl_Am_D_Nz_Ma=" + long.Parse(dg1["ID_tbl_Am_D_Nz_Ma", dg1.CurrentRow.Index].Value.ToString()).ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
-                    if (dtSearch.Rows.Count <= 0) { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ".فاکتور امانی دیگران نزد ما توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
+                    if (dtSearch.Rows.Count <= 0) { FarsiMessageBox.MsgBox.ShowMessage(0, ".فاکتور امانی دیگران نزد ما توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
                     frmFactor_Amani frm = new frmFactor_Amani(long.Parse(dg1["ID_tbl_Am_D_Nz_Ma", dg1.CurrentRow.Index].Value.ToString()), "tbl_Am_D_Nz_Ma");
                     frm.Owner = Class1.main_frm; frm.Show();
 
@@ -263,7 +263,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     dg1["Username_dg1", dg1.CurrentRow.Index].Value = dtSearch.Rows[0]["Username"].ToString();
                 }
             }
-            catch (Exception ex) { FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.WhatButton.OnlyOkButton, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
+            catch (Exception ex) { FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
         }
 
         private void btnNew1_Click(object sender, EventArgs e)

@@ -25,7 +25,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception R)
             {
-                MsgBox.ShowMessage(MsgBoxIcon.Critical, R.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, R.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -71,7 +71,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception R)
             {
-                MsgBox.ShowMessage(MsgBoxIcon.Critical, R.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, R.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void p_menuPrint_BAM1_Click(object sender, EventArgs e)

@@ -369,7 +369,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         // No sequence value was returned. The method shows the message and returns
                         // false from inside the try, so the finally block still closes con1.
-                        MsgBox.ShowMessage(MsgBoxSytle.OkOnly, ".خطا در تولید شماره عطف سند", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".خطا در تولید شماره عطف سند", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                 }
@@ -853,7 +853,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 txtAtf_Sanad.Text = "0";
                 Variable_ID_tbl_S1 = 0;
                 ID_FF1 = 0;
-                MsgBox.ShowMessage(MsgBoxSytle.OkOnly, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // The rollback runs only if the transaction still exists, for example when the
                 // failure happened after the commit.
                 if (DataAccessLayer.objTrans != null)

@@ -246,7 +246,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception f)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, f.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, f.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         /// <summary>
@@ -266,7 +266,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // Close so that closing does not try to write the invoice back.
                 if (dtOld_Factor.Rows.Count <= 0)
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     Close_This_Page_Without_Update = "Close_Without_Update";
                     Close();
                     return;
@@ -340,7 +340,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception cc)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, cc.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, cc.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         /// <summary>
@@ -368,7 +368,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                 if (dtSearch.Rows.Count <= 0 && dtSearch1.Rows.Count <= 0)
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".واحد سنجش برای کالای انتخاب شده، تعریف نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".واحد سنجش برای کالای انتخاب شده، تعریف نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
                 arr_Vahed = new string[dtSearch.Rows.Count + dtSearch1.Rows.Count];
@@ -397,7 +397,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ff)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ff.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ff.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
     }

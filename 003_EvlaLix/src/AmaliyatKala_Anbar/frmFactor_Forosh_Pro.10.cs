@@ -39,7 +39,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // non-blank text. Text typed into the box without a matching selection is refused.
                 if (cmbtbl_Comp_Barbari.ValueMember == null || cmbtbl_Comp_Barbari.SelectedValue == null || cmbtbl_Comp_Barbari.Text.Trim() == "")
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation,".شرکت باربری انتخاب نشده است", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0,".شرکت باربری انتخاب نشده است", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     cmbtbl_Comp_Barbari.Focus();
                     return;
                 }
@@ -50,7 +50,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // No rows means the selected carrier no longer exists in tbl_Comp_Barbari.
                 if (dtSearch.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " شرکت باربری انتخاب شده در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, " شرکت باربری انتخاب شده در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     cmbtbl_Comp_Barbari.Focus();
                     return;
                 }
@@ -60,7 +60,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // selected.
                 if (Convert.ToBoolean(dtSearch.Rows[0]["State_Comp_Barbari"].ToString()) == false)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " شرکت باربری انتخاب شده غیر فعال شده ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, " شرکت باربری انتخاب شده غیر فعال شده ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     cmbtbl_Comp_Barbari.Focus();
                     return;
                 }
@@ -68,7 +68,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // selected value and non-blank text are all required.
                 if (cmbtbl_Khod.ValueMember == null || cmbtbl_Khod.SelectedValue == null || cmbtbl_Khod.Text.Trim() == "")
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".خودرو انتخاب نشده است", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".خودرو انتخاب نشده است", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     cmbtbl_Khod.Focus();
                     return;
                 }
@@ -78,7 +78,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 dtSearch = Barname_Class.select("select State_Khod,Had_Vz_Er_Khod,Control_VKodro from tbl_Khod where ID_tbl_Khod=" + int.Parse(cmbtbl_Khod.SelectedValue.ToString()).ToString());
                 if (dtSearch.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".خودرو در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".خودرو در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     cmbtbl_Khod.Focus();
                     return;
                 }
@@ -86,7 +86,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // as for the carrier.
                 if (Convert.ToBoolean(dtSearch.Rows[0]["State_Khod"].ToString()) == false)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " خودرو انتخاب شده غیر فعال شده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, " خودرو انتخاب شده غیر فعال شده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     cmbtbl_Khod.Focus();
                     return;
                 }
@@ -99,7 +99,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // culture, and an empty net-weight box throws into the catch block.
                     if (double.Parse(txtVz_Khales.Text.Trim()) > double.Parse(dtSearch.Rows[0]["Had_Vz_Er_Khod"].ToString()))
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " وزن ارسالی بیشتر از سقف وزن خودرو وارد شده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, " وزن ارسالی بیشتر از سقف وزن خودرو وارد شده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                         txtVz_Khales.Focus();
                         return;
                     }
@@ -109,7 +109,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // when blank and when it reads "/  /", that is, only its separators.
                 if (txtN_Barname.Text.Trim() == "" || txtDt_Barname.Text.Trim() == "" || txtDt_Barname.Text.Trim() == "/  /" || txtNam_Taraf_Barname.Text.Trim() == "")
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".موارد ستاره دار را تکمیل نمایید", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".موارد ستاره دار را تکمیل نمایید", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     return;
                 }
 
@@ -119,7 +119,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 arr_Vahed = timPicker_Tm_Barname.Text.Split(':');
                 if ((int.Parse(arr_Vahed[0]) <= 0 && int.Parse(arr_Vahed[1]) <= 0) || (int.Parse(arr_Vahed[0]) > 59 || int.Parse(arr_Vahed[1]) > 59))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".ساعت خالی بارنامه نامعتبر می باشد", "هشدار", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".ساعت خالی بارنامه نامعتبر می باشد", "هشدار", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     timPicker_Tm_Barname.Focus();
                     return;
                 }
@@ -127,14 +127,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 arr_Vahed = timPicker_Tm_Barname1.Text.Split(':');
                 if ((int.Parse(arr_Vahed[0]) <= 0 && int.Parse(arr_Vahed[1]) <= 0) || (int.Parse(arr_Vahed[0]) > 59 || int.Parse(arr_Vahed[1]) > 59))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".ساعت پر بارنامه نامعتبر می باشد", "هشدار", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".ساعت پر بارنامه نامعتبر می باشد", "هشدار", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     timPicker_Tm_Barname1.Focus();
                     return;
                 }
                 // A negative weighed weight is refused; zero passes.
                 if (double.Parse(txtVz_Tozin.Text.Trim()) < 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".وزن توزین نامعتبر می باشد", "هشدار", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".وزن توزین نامعتبر می باشد", "هشدار", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     txtVz_Tozin.Focus();
                     return;
                 }
@@ -142,7 +142,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // enforced, this box has already been parsed by the limit check above.
                 if (double.Parse(txtVz_Khales.Text.Trim()) < 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".وزن خالص نامعتبر می باشد", "هشدار", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".وزن خالص نامعتبر می باشد", "هشدار", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     txtVz_Khales.Focus();
                     return;
                 }
@@ -161,7 +161,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // amount. An income line with a zero amount still has to carry a valid
                         // account, and the income amount itself is not checked anywhere in this
                         // handler.
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین برای مبلغ درآمد کرایه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای مبلغ درآمد کرایه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                         return;
                     }
                     // The ledger account is looked up by code. Single quotes are doubled so a code
@@ -171,7 +171,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // No rows means the typed code is not a ledger code in tbl_Sarfasl.
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                         return;
                     }
                     // The name cell is replaced by the name stored for the code. The row copied
@@ -187,7 +187,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // detail name together mean none was entered.
                         if ((dgDarAmadKeraye["Cd_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim() == "" && dgDarAmadKeraye["Nam_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim() == ""))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " حساب تفصیل برای مبلغ درآمد کرایه وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " حساب تفصیل برای مبلغ درآمد کرایه وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // Exactly one of detail code and detail name filled is refused as invalid.
@@ -195,7 +195,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // overwritten from the database.
                         if ((dgDarAmadKeraye["Cd_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim() != "" && dgDarAmadKeraye["Nam_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim() == "") || (dgDarAmadKeraye["Cd_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim() == "" && dgDarAmadKeraye["Nam_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim() != ""))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ درآمد کرایه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ درآمد کرایه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // Name_tbl_Hesab names the table that holds the detail account. Each
@@ -207,7 +207,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgDarAmadKeraye["Cd_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadKeraye["Nam_Tafsl_dgDarAmadKeraye", i].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
@@ -219,7 +219,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + dgDarAmadKeraye["Cd_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب انبار وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب انبار وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadKeraye["Nam_Tafsl_dgDarAmadKeraye", i].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
@@ -231,7 +231,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + dgDarAmadKeraye["Cd_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب صندوق وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب صندوق وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadKeraye["Nam_Tafsl_dgDarAmadKeraye", i].Value = dtSearch.Rows[0]["Name_Sandog"].ToString();
@@ -243,7 +243,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + dgDarAmadKeraye["Cd_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب بانکی وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب بانکی وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadKeraye["Nam_Tafsl_dgDarAmadKeraye", i].Value = dtSearch.Rows[0]["Number_Hesab"].ToString();
@@ -255,7 +255,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + dgDarAmadKeraye["Cd_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب سرمایه وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرمایه وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadKeraye["Nam_Tafsl_dgDarAmadKeraye", i].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
@@ -270,7 +270,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                               " where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + dgDarAmadKeraye["Cd_Tafsl_dgDarAmadKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تنخواه گردان وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تنخواه گردان وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadKeraye["Nam_Tafsl_dgDarAmadKeraye", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -283,7 +283,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgDarAmadKeraye["ID_tbl_Hesab_dgDarAmadKeraye", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".طرفحساب وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".طرفحساب وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadKeraye["Nam_Tafsl_dgDarAmadKeraye", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -295,7 +295,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + SqlNumber(dgDarAmadKeraye["ID_tbl_Hesab_dgDarAmadKeraye", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".سایر تفصیل وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".سایر تفصیل وارد شده برای مبلغ درآمد کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadKeraye["Nam_Tafsl_dgDarAmadKeraye", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
@@ -304,7 +304,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         {
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".تفصیل وارد شده برای مبلغ درآمد کرایه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ درآمد کرایه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -318,7 +318,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // ticked. An amount of 0 with either box set is refused.
                         if (Convert.ToBoolean(dgBahKeraye["P_User_dgBahKeraye", i].Value.ToString()) == true || Convert.ToBoolean(dgBahKeraye["P_Sh_dgBahKeraye", i].Value.ToString()) == true)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                     }
@@ -332,17 +332,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // false and both true.
                         if (dgBahKeraye["P_User_dgBahKeraye", i].Value == null && dgBahKeraye["P_Sh_dgBahKeraye", i].Value == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         if (Convert.ToBoolean(dgBahKeraye["P_User_dgBahKeraye", i].Value.ToString()) == false && Convert.ToBoolean(dgBahKeraye["P_Sh_dgBahKeraye", i].Value.ToString()) == false)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         if (Convert.ToBoolean(dgBahKeraye["P_User_dgBahKeraye", i].Value.ToString()) == true && Convert.ToBoolean(dgBahKeraye["P_Sh_dgBahKeraye", i].Value.ToString()) == true)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) کرایه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // A freight cost paid under P_Sh needs its own ledger account and, when
@@ -354,7 +354,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             if (dgBahKeraye["Cd_Moen_dgBahKeraye", i].Value.ToString().Trim() == "" || dgBahKeraye["Nam_Moen_dgBahKeraye", i].Value.ToString().Trim() == "")
                             {
                                 // The cost's ledger code and ledger name are both required.
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین برای مبلغ هزینه(بهای تمام شده) کرایه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای مبلغ هزینه(بهای تمام شده) کرایه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             // The ledger code lookup uses the same quote doubling and N'...'
@@ -362,7 +362,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgBahKeraye["Cd_Moen_dgBahKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             // The cost's ledger name is refreshed from tbl_Sarfasl before
@@ -376,14 +376,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 // detail cells empty means no detail account was entered.
                                 if ((dgBahKeraye["Cd_Tafsl_dgBahKeraye", i].Value.ToString().Trim() == "" && dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value.ToString().Trim() == ""))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) کرایه وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) کرایه وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 // Exactly one detail cell filled is refused; both filled continues
                                 // to the table lookup.
                                 if ((dgBahKeraye["Cd_Tafsl_dgBahKeraye", i].Value.ToString().Trim() != "" && dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value.ToString().Trim() == "") || (dgBahKeraye["Cd_Tafsl_dgBahKeraye", i].Value.ToString().Trim() == "" && dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value.ToString().Trim() != ""))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 // The detail table is chosen by Name_tbl_Hesab of the freight cost
@@ -393,7 +393,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgBahKeraye["Cd_Tafsl_dgBahKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
@@ -403,7 +403,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + dgBahKeraye["Cd_Tafsl_dgBahKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
@@ -413,7 +413,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + dgBahKeraye["Cd_Tafsl_dgBahKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value = dtSearch.Rows[0]["Name_Sandog"].ToString();
@@ -423,7 +423,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + dgBahKeraye["Cd_Tafsl_dgBahKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value = dtSearch.Rows[0]["Number_Hesab"].ToString();
@@ -433,7 +433,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + dgBahKeraye["Cd_Tafsl_dgBahKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
@@ -448,7 +448,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                                       " where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + dgBahKeraye["Cd_Tafsl_dgBahKeraye", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -460,7 +460,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgBahKeraye["ID_tbl_Hesab_dgBahKeraye", i].Value.ToString().Trim()));
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -470,7 +470,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + SqlNumber(dgBahKeraye["ID_tbl_Hesab_dgBahKeraye", i].Value.ToString().Trim()));
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahKeraye["Nam_Tafsl_dgBahKeraye", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
@@ -479,7 +479,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 {
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                 }
@@ -493,7 +493,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             //بررسی ترازی طرف حساب هزینه کرایه
                             if (dgBahKeraye["ID_tbl_TarafHesab_dgBahKeraye", i].Value.ToString() == "0" || dgBahKeraye["ID_tbl_TarafHesab_dgBahKeraye", i].Value.ToString() == "")
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             // Only the party's existence is checked here, by ID through SqlNumber.
@@ -501,7 +501,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgBahKeraye["ID_tbl_TarafHesab_dgBahKeraye", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -514,7 +514,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         // The insurance income line needs a ledger code and a ledger name even
                         // when its amount is zero.
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین برای مبلغ درآمد بیمه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای مبلغ درآمد بیمه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                         return;
                     }
                     // The insurance income ledger is looked up by code; its Tafsir_Pazir decides
@@ -522,7 +522,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgDarAmadBim["Cd_Moen_dgDarAmadBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                         return;
                     }
                     // The insurance income ledger name is overwritten with the stored name for the
@@ -535,14 +535,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // was entered.
                         if ((dgDarAmadBim["Cd_Tafsl_dgDarAmadBim", i].Value.ToString().Trim() == "" && dgDarAmadBim["Nam_Tafsl_dgDarAmadBim", i].Value.ToString().Trim() == ""))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " حساب تفصیل برای مبلغ درآمد بیمه وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " حساب تفصیل برای مبلغ درآمد بیمه وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // For insurance income, exactly one detail cell filled is refused; both
                         // filled goes on to the lookup.
                         if ((dgDarAmadBim["Cd_Tafsl_dgDarAmadBim", i].Value.ToString().Trim() != "" && dgDarAmadBim["Nam_Tafsl_dgDarAmadBim", i].Value.ToString().Trim() == "") || (dgDarAmadBim["Cd_Tafsl_dgDarAmadBim", i].Value.ToString().Trim() == "" && dgDarAmadBim["Nam_Tafsl_dgDarAmadBim", i].Value.ToString().Trim() != ""))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ درآمد بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ درآمد بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // The table named in Name_tbl_Hesab of the insurance income row decides
@@ -552,7 +552,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgDarAmadBim["Cd_Tafsl_dgDarAmadBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBim["Nam_Tafsl_dgDarAmadBim", i].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
@@ -562,7 +562,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + dgDarAmadBim["Cd_Tafsl_dgDarAmadBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب انبار وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب انبار وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBim["Nam_Tafsl_dgDarAmadBim", i].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
@@ -572,7 +572,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + dgDarAmadBim["Cd_Tafsl_dgDarAmadBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب صندوق وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب صندوق وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBim["Nam_Tafsl_dgDarAmadBim", i].Value = dtSearch.Rows[0]["Name_Sandog"].ToString();
@@ -582,7 +582,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + dgDarAmadBim["Cd_Tafsl_dgDarAmadBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب بانکی وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب بانکی وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBim["Nam_Tafsl_dgDarAmadBim", i].Value = dtSearch.Rows[0]["Number_Hesab"].ToString();
@@ -592,7 +592,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + dgDarAmadBim["Cd_Tafsl_dgDarAmadBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب سرمایه وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرمایه وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBim["Nam_Tafsl_dgDarAmadBim", i].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
@@ -606,7 +606,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                           " where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + dgDarAmadBim["Cd_Tafsl_dgDarAmadBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تنخواه گردان وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تنخواه گردان وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBim["Nam_Tafsl_dgDarAmadBim", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -618,7 +618,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgDarAmadBim["ID_tbl_Hesab_dgDarAmadBim", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".طرفحساب وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".طرفحساب وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBim["Nam_Tafsl_dgDarAmadBim", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -628,7 +628,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + SqlNumber(dgDarAmadBim["ID_tbl_Hesab_dgDarAmadBim", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".سایر تفصیل وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".سایر تفصیل وارد شده برای مبلغ درآمد بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBim["Nam_Tafsl_dgDarAmadBim", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
@@ -637,7 +637,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         {
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".تفصیل وارد شده برای مبلغ درآمد بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ درآمد بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -649,7 +649,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // ticked.
                         if (Convert.ToBoolean(dgBahBim["P_User_dgBahBim", i].Value.ToString()) == true || Convert.ToBoolean(dgBahBim["P_Sh_dgBahBim", i].Value.ToString()) == true)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                     }
@@ -659,17 +659,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         if (dgBahBim["P_User_dgBahBim", i].Value == null && dgBahBim["P_Sh_dgBahBim", i].Value == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         if (Convert.ToBoolean(dgBahBim["P_User_dgBahBim", i].Value.ToString()) == false && Convert.ToBoolean(dgBahBim["P_Sh_dgBahBim", i].Value.ToString()) == false)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         if (Convert.ToBoolean(dgBahBim["P_User_dgBahBim", i].Value.ToString()) == true && Convert.ToBoolean(dgBahBim["P_Sh_dgBahBim", i].Value.ToString()) == true)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) بیمه انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // With P_Sh set, the insurance cost must name a ledger account, and a
@@ -679,13 +679,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             //بررسی ترازی هزینه بیمه
                             if (dgBahBim["Cd_Moen_dgBahBim", i].Value.ToString().Trim() == "" || dgBahBim["Nam_Moen_dgBahBim", i].Value.ToString().Trim() == "")
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین برای مبلغ هزینه(بهای تمام شده) بیمه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای مبلغ هزینه(بهای تمام شده) بیمه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgBahBim["Cd_Moen_dgBahBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             // The insurance cost ledger name is refreshed from tbl_Sarfasl before
@@ -698,14 +698,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 // not entered.
                                 if ((dgBahBim["Cd_Tafsl_dgBahBim", i].Value.ToString().Trim() == "" && dgBahBim["Nam_Tafsl_dgBahBim", i].Value.ToString().Trim() == ""))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) بیمه وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) بیمه وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 // For the insurance cost, one detail cell without the other is
                                 // refused as invalid.
                                 if ((dgBahBim["Cd_Tafsl_dgBahBim", i].Value.ToString().Trim() != "" && dgBahBim["Nam_Tafsl_dgBahBim", i].Value.ToString().Trim() == "") || (dgBahBim["Cd_Tafsl_dgBahBim", i].Value.ToString().Trim() == "" && dgBahBim["Nam_Tafsl_dgBahBim", i].Value.ToString().Trim() != ""))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 // The detail table for the insurance cost comes from its own
@@ -715,7 +715,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgBahBim["Cd_Tafsl_dgBahBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBim["Nam_Tafsl_dgBahBim", i].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
@@ -725,7 +725,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + dgBahBim["Cd_Tafsl_dgBahBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBim["Nam_Tafsl_dgBahBim", i].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
@@ -735,7 +735,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + dgBahBim["Cd_Tafsl_dgBahBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBim["Nam_Tafsl_dgBahBim", i].Value = dtSearch.Rows[0]["Name_Sandog"].ToString();
@@ -745,7 +745,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + dgBahBim["Cd_Tafsl_dgBahBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBim["Nam_Tafsl_dgBahBim", i].Value = dtSearch.Rows[0]["Number_Hesab"].ToString();
@@ -755,7 +755,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + dgBahBim["Cd_Tafsl_dgBahBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBim["Nam_Tafsl_dgBahBim", i].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
@@ -769,7 +769,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                           " where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + dgBahBim["Cd_Tafsl_dgBahBim", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBim["Nam_Tafsl_dgBahBim", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -781,7 +781,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgBahBim["ID_tbl_Hesab_dgBahBim", i].Value.ToString().Trim()));
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBim["Nam_Tafsl_dgBahBim", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -791,7 +791,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + SqlNumber(dgBahBim["ID_tbl_Hesab_dgBahBim", i].Value.ToString().Trim()));
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBim["Nam_Tafsl_dgBahBim", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
@@ -800,7 +800,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 {
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                 }
@@ -813,7 +813,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             //بررسی ترازی طرف حساب هزینه بیمه
                             if (dgBahBim["ID_tbl_TarafHesab_dgBahBim", i].Value.ToString() == "0" || dgBahBim["ID_tbl_TarafHesab_dgBahBim", i].Value.ToString() == "")
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             // Only existence is checked for the insurance cost party; its name
@@ -821,7 +821,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgBahBim["ID_tbl_TarafHesab_dgBahBim", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -834,7 +834,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         // The weighbridge income line needs ledger code and name regardless of its
                         // amount.
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین برای مبلغ درآمد باسکول انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای مبلغ درآمد باسکول انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                         return;
                     }
                     // The weighbridge income ledger is looked up by code; its Tafsir_Pazir decides
@@ -842,7 +842,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgDarAmadBascol["Cd_Moen_dgDarAmadBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                         return;
                     }
                     // The weighbridge income ledger name is overwritten with the stored name.
@@ -853,14 +853,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // For weighbridge income, both detail cells empty means none was entered.
                         if ((dgDarAmadBascol["Cd_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim() == "" && dgDarAmadBascol["Nam_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim() == ""))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " حساب تفصیل برای مبلغ درآمد باسکول وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " حساب تفصیل برای مبلغ درآمد باسکول وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // For weighbridge income, exactly one detail cell filled is refused as
                         // invalid.
                         if ((dgDarAmadBascol["Cd_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim() != "" && dgDarAmadBascol["Nam_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim() == "") || (dgDarAmadBascol["Cd_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim() == "" && dgDarAmadBascol["Nam_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim() != ""))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ درآمد باسکول نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ درآمد باسکول نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // The table named in Name_tbl_Hesab of the weighbridge income row decides
@@ -870,7 +870,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgDarAmadBascol["Cd_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBascol["Nam_Tafsl_dgDarAmadBascol", i].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
@@ -880,7 +880,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + dgDarAmadBascol["Cd_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب انبار وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب انبار وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBascol["Nam_Tafsl_dgDarAmadBascol", i].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
@@ -890,7 +890,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + dgDarAmadBascol["Cd_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب صندوق وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب صندوق وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBascol["Nam_Tafsl_dgDarAmadBascol", i].Value = dtSearch.Rows[0]["Name_Sandog"].ToString();
@@ -900,7 +900,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + dgDarAmadBascol["Cd_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب بانکی وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب بانکی وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBascol["Nam_Tafsl_dgDarAmadBascol", i].Value = dtSearch.Rows[0]["Number_Hesab"].ToString();
@@ -910,7 +910,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + dgDarAmadBascol["Cd_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب سرمایه وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرمایه وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBascol["Nam_Tafsl_dgDarAmadBascol", i].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
@@ -924,7 +924,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                           " where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + dgDarAmadBascol["Cd_Tafsl_dgDarAmadBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تنخواه گردان وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تنخواه گردان وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBascol["Nam_Tafsl_dgDarAmadBascol", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -936,7 +936,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgDarAmadBascol["ID_tbl_Hesab_dgDarAmadBascol", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".طرفحساب وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".طرفحساب وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBascol["Nam_Tafsl_dgDarAmadBascol", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -946,7 +946,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + SqlNumber(dgDarAmadBascol["ID_tbl_Hesab_dgDarAmadBascol", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".سایر تفصیل وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".سایر تفصیل وارد شده برای مبلغ درآمد باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadBascol["Nam_Tafsl_dgDarAmadBascol", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
@@ -955,7 +955,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         {
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".تفصیل وارد شده برای مبلغ درآمد باسکول نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ درآمد باسکول نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -967,7 +967,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // ticked.
                         if (Convert.ToBoolean(dgBahBascol["P_User_dgBahBascol", i].Value.ToString()) == true || Convert.ToBoolean(dgBahBascol["P_Sh_dgBahBascol", i].Value.ToString()) == true)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                     }
@@ -977,17 +977,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         if (dgBahBascol["P_User_dgBahBascol", i].Value == null && dgBahBascol["P_Sh_dgBahBascol", i].Value == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         if (Convert.ToBoolean(dgBahBascol["P_User_dgBahBascol", i].Value.ToString()) == false && Convert.ToBoolean(dgBahBascol["P_Sh_dgBahBascol", i].Value.ToString()) == false)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         if (Convert.ToBoolean(dgBahBascol["P_User_dgBahBascol", i].Value.ToString()) == true && Convert.ToBoolean(dgBahBascol["P_Sh_dgBahBascol", i].Value.ToString()) == true)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) باسکول انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // With P_Sh set, the weighbridge cost must carry its own ledger account
@@ -997,13 +997,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             //بررسی ترازی هزینه باسکول
                             if (dgBahBascol["Cd_Moen_dgBahBascol", i].Value.ToString().Trim() == "" || dgBahBascol["Nam_Moen_dgBahBascol", i].Value.ToString().Trim() == "")
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین برای مبلغ هزینه(بهای تمام شده) باسکول انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای مبلغ هزینه(بهای تمام شده) باسکول انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgBahBascol["Cd_Moen_dgBahBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             // The weighbridge cost ledger name is refreshed before dtSearch is
@@ -1016,14 +1016,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 // not entered.
                                 if ((dgBahBascol["Cd_Tafsl_dgBahBascol", i].Value.ToString().Trim() == "" && dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value.ToString().Trim() == ""))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) باسکول وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) باسکول وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 // For the weighbridge cost, one detail cell without the other is
                                 // refused.
                                 if ((dgBahBascol["Cd_Tafsl_dgBahBascol", i].Value.ToString().Trim() != "" && dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value.ToString().Trim() == "") || (dgBahBascol["Cd_Tafsl_dgBahBascol", i].Value.ToString().Trim() == "" && dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value.ToString().Trim() != ""))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 // The detail table for the weighbridge cost comes from its own
@@ -1033,7 +1033,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgBahBascol["Cd_Tafsl_dgBahBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
@@ -1043,7 +1043,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + dgBahBascol["Cd_Tafsl_dgBahBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
@@ -1053,7 +1053,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + dgBahBascol["Cd_Tafsl_dgBahBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value = dtSearch.Rows[0]["Name_Sandog"].ToString();
@@ -1063,7 +1063,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + dgBahBascol["Cd_Tafsl_dgBahBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value = dtSearch.Rows[0]["Number_Hesab"].ToString();
@@ -1073,7 +1073,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + dgBahBascol["Cd_Tafsl_dgBahBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
@@ -1085,7 +1085,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                           " where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + dgBahBascol["Cd_Tafsl_dgBahBascol", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -1097,7 +1097,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgBahBascol["ID_tbl_Hesab_dgBahBascol", i].Value.ToString().Trim()));
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -1107,7 +1107,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + SqlNumber(dgBahBascol["ID_tbl_Hesab_dgBahBascol", i].Value.ToString().Trim()));
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahBascol["Nam_Tafsl_dgBahBascol", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
@@ -1116,7 +1116,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 {
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                 }
@@ -1129,14 +1129,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             //بررسی ترازی طرف حساب هزینه باسکول
                             if (dgBahBascol["ID_tbl_TarafHesab_dgBahBascol", i].Value.ToString() == "0" || dgBahBascol["ID_tbl_TarafHesab_dgBahBascol", i].Value.ToString() == "")
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             // Only existence is checked for the weighbridge cost party.
                             dtSearch = s1_class.select("select ID_tbl_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgBahBascol["ID_tbl_TarafHesab_dgBahBascol", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -1151,7 +1151,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         // The other-income line needs ledger code and name even when its amount is
                         // zero.
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین برای مبلغ درآمد سایر انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای مبلغ درآمد سایر انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                         return;
                     }
                     // The other-income ledger is looked up by code; its Tafsir_Pazir decides
@@ -1159,7 +1159,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgDarAmadSayer["Cd_Moen_dgDarAmadSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                         return;
                     }
                     // The other-income ledger name is overwritten with the stored name.
@@ -1171,13 +1171,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // entered.
                         if ((dgDarAmadSayer["Cd_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim() == "" && dgDarAmadSayer["Nam_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim() == ""))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " حساب تفصیل برای مبلغ درآمد سایر وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " حساب تفصیل برای مبلغ درآمد سایر وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // For other income, exactly one detail cell filled is refused as invalid.
                         if ((dgDarAmadSayer["Cd_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim() != "" && dgDarAmadSayer["Nam_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim() == "") || (dgDarAmadSayer["Cd_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim() == "" && dgDarAmadSayer["Nam_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim() != ""))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ درآمد سایر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ درآمد سایر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // The table named in Name_tbl_Hesab of the other-income row decides where
@@ -1187,7 +1187,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgDarAmadSayer["Cd_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadSayer["Nam_Tafsl_dgDarAmadSayer", i].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
@@ -1197,7 +1197,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + dgDarAmadSayer["Cd_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب انبار وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب انبار وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadSayer["Nam_Tafsl_dgDarAmadSayer", i].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
@@ -1207,7 +1207,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + dgDarAmadSayer["Cd_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب صندوق وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب صندوق وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadSayer["Nam_Tafsl_dgDarAmadSayer", i].Value = dtSearch.Rows[0]["Name_Sandog"].ToString();
@@ -1217,7 +1217,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + dgDarAmadSayer["Cd_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب بانکی وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب بانکی وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadSayer["Nam_Tafsl_dgDarAmadSayer", i].Value = dtSearch.Rows[0]["Number_Hesab"].ToString();
@@ -1227,7 +1227,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + dgDarAmadSayer["Cd_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب سرمایه وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرمایه وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadSayer["Nam_Tafsl_dgDarAmadSayer", i].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
@@ -1241,7 +1241,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                           " where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + dgDarAmadSayer["Cd_Tafsl_dgDarAmadSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تنخواه گردان وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تنخواه گردان وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadSayer["Nam_Tafsl_dgDarAmadSayer", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -1252,7 +1252,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgDarAmadSayer["ID_tbl_Hesab_dgDarAmadSayer", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".طرفحساب وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".طرفحساب وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadSayer["Nam_Tafsl_dgDarAmadSayer", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -1262,7 +1262,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + SqlNumber(dgDarAmadSayer["ID_tbl_Hesab_dgDarAmadSayer", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".سایر تفصیل وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".سایر تفصیل وارد شده برای مبلغ درآمد سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dgDarAmadSayer["Nam_Tafsl_dgDarAmadSayer", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
@@ -1271,7 +1271,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         {
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".تفصیل وارد شده برای مبلغ درآمد سایر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ درآمد سایر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -1283,7 +1283,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // ticked.
                         if (Convert.ToBoolean(dgBahSayer["P_User_dgBahSayer", i].Value.ToString()) == true || Convert.ToBoolean(dgBahSayer["P_Sh_dgBahSayer", i].Value.ToString()) == true)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                     }
@@ -1293,17 +1293,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         if (dgBahSayer["P_User_dgBahSayer", i].Value == null && dgBahSayer["P_Sh_dgBahSayer", i].Value == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         if (Convert.ToBoolean(dgBahSayer["P_User_dgBahSayer", i].Value.ToString()) == false && Convert.ToBoolean(dgBahSayer["P_Sh_dgBahSayer", i].Value.ToString()) == false)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         if (Convert.ToBoolean(dgBahSayer["P_User_dgBahSayer", i].Value.ToString()) == true && Convert.ToBoolean(dgBahSayer["P_Sh_dgBahSayer", i].Value.ToString()) == true)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " گزینه درستی جهت پرداخت مبلغ هزینه(بهای تمام شده) سایر انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         // With P_Sh set, the other cost must carry its own ledger account and, if
@@ -1313,13 +1313,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             //بررسی ترازی هزینه سایر
                             if (dgBahSayer["Cd_Moen_dgBahSayer", i].Value.ToString().Trim() == "" || dgBahSayer["Nam_Moen_dgBahSayer", i].Value.ToString().Trim() == "")
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین برای مبلغ هزینه(بهای تمام شده) سایر انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای مبلغ هزینه(بهای تمام شده) سایر انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgBahSayer["Cd_Moen_dgBahSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             // The other-cost ledger name is refreshed before dtSearch is reused.
@@ -1331,14 +1331,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 // entered.
                                 if ((dgBahSayer["Cd_Tafsl_dgBahSayer", i].Value.ToString().Trim() == "" && dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value.ToString().Trim() == ""))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) سایر وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, " حساب تفصیل برای مبلغ هزینه(بهای تمام شده) سایر وارد نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 // For the other cost, one detail cell without the other is
                                 // refused.
                                 if ((dgBahSayer["Cd_Tafsl_dgBahSayer", i].Value.ToString().Trim() != "" && dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value.ToString().Trim() == "") || (dgBahSayer["Cd_Tafsl_dgBahSayer", i].Value.ToString().Trim() == "" && dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value.ToString().Trim() != ""))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 // The detail table for the other cost comes from its own
@@ -1348,7 +1348,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgBahSayer["Cd_Tafsl_dgBahSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
@@ -1358,7 +1358,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + dgBahSayer["Cd_Tafsl_dgBahSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب انبار وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
@@ -1368,7 +1368,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + dgBahSayer["Cd_Tafsl_dgBahSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب صندوق وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value = dtSearch.Rows[0]["Name_Sandog"].ToString();
@@ -1378,7 +1378,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + dgBahSayer["Cd_Tafsl_dgBahSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب بانکی وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value = dtSearch.Rows[0]["Number_Hesab"].ToString();
@@ -1388,7 +1388,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + dgBahSayer["Cd_Tafsl_dgBahSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرمایه وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
@@ -1400,7 +1400,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                           " where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + dgBahSayer["Cd_Tafsl_dgBahSayer", i].Value.ToString().Trim().Replace("'", "''") + "'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تنخواه گردان وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -1412,7 +1412,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgBahSayer["ID_tbl_Hesab_dgBahSayer", i].Value.ToString().Trim()));
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".طرفحساب وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -1422,7 +1422,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch = s1_class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + SqlNumber(dgBahSayer["ID_tbl_Hesab_dgBahSayer", i].Value.ToString().Trim()));
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".سایر تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     dgBahSayer["Nam_Tafsl_dgBahSayer", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
@@ -1431,7 +1431,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 {
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                 }
@@ -1444,7 +1444,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             //بررسی ترازی طرف حساب هزینه سایر
                             if (dgBahSayer["ID_tbl_TarafHesab_dgBahSayer", i].Value.ToString() == "0" || dgBahSayer["ID_tbl_TarafHesab_dgBahSayer", i].Value.ToString() == "")
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) سایر انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) سایر انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                             // Only existence is checked for the other-cost party; its name cell is
@@ -1452,7 +1452,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + SqlNumber(dgBahSayer["ID_tbl_TarafHesab_dgBahSayer", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " طرف حساب هزینه وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -1647,7 +1647,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Calculate_dgHaml_Barname();
                 // The exception text is shown as it stands, and no field receives focus, unlike
                 // the validation messages.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxIcon.Exclamation, ex.Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
             }
         }
 

@@ -30,7 +30,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     this.txtMablagh_Khales_Radif.Text = "0";
                     this.TCount_Kol_Mablagh2.Text = "0";
                     this.TCount_Kol_Mablagh3.Text = "";
-                    FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ".هیچ کالایی انتخاب نشده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".هیچ کالایی انتخاب نشده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
                 while (this.i < this.DgFactor.Rows.Count)
@@ -47,7 +47,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         this.dtSearch = this.anbar_class.select("select ID_tbl_Anbar from tbl_Anbar where Name_Anbar=N'" + this.DgFactor["Name_Anbar", this.i].Value.ToString().Replace("'", "''") + "'");
                         if (this.dtSearch.Rows.Count <= 0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ".انبار انتخاب شده در ردیف " + (this.i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".انبار انتخاب شده در ردیف " + (this.i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                         // The resolved id is stored in the grid for the stock check, which parses
@@ -56,26 +56,26 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
                     else
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ".انبار انتخاب شده در ردیف " + (this.i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".انبار انتخاب شده در ردیف " + (this.i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     // An empty quantity is caught here, because double.Parse below would throw on
                     // it. A null value still throws and lands in the catch block.
                     if (this.DgFactor["Tedad", this.i].Value.ToString().Trim() == string.Empty)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ".مقدار وارد شده در قسمت تعداد در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".مقدار وارد شده در قسمت تعداد در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     if (double.Parse(this.DgFactor["Tedad", this.i].Value.ToString().Trim()) <= 0.0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ".مقدار وارد شده در قسمت تعداد در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".مقدار وارد شده در قسمت تعداد در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     if (this.DgFactor["Fi_Bed_Haz", this.i].Value.ToString().Trim() != string.Empty)
                     {
                         if (double.Parse(this.DgFactor["Fi_Bed_Haz", this.i].Value.ToString().Trim()) <= 0.0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ".مقدار وارد شده در قسمت فی کالا در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".مقدار وارد شده در قسمت فی کالا در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -83,7 +83,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         // A missing unit price is set to "0" and the row is still rejected.
                         this.DgFactor["Fi_Bed_Haz", this.i].Value = (object)"0";
-                        FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ".مقدار وارد شده در قسمت فی کالا در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".مقدار وارد شده در قسمت فی کالا در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     // Both discount pairs must be present. A null is replaced with "0" before
@@ -92,28 +92,28 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         this.DgFactor["Takhfif_Radif_Megdar_Kala", this.i].Value = (object)"0";
                         this.DgFactor["Takhfif_Radif_Darsad_Kala", this.i].Value = (object)"0";
-                        FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ".مقدار وارد شده در تخفیف کالا در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".مقدار وارد شده در تخفیف کالا در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     if (this.DgFactor["Takhfif_Radif_Megdar_Kala2", this.i].Value == null || this.DgFactor["Takhfif_Radif_Darsad_Kala2", this.i].Value == null)
                     {
                         this.DgFactor["Takhfif_Radif_Megdar_Kala2", this.i].Value = (object)"0";
                         this.DgFactor["Takhfif_Radif_Darsad_Kala2", this.i].Value = (object)"0";
-                        FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ".مقدار وارد شده در تخفیف کالا در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".مقدار وارد شده در تخفیف کالا در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     if (this.DgFactor["Mablagh_Kol_Radif", this.i].Value == null || this.DgFactor["Mablagh_Kol_Radif", this.i].Value.ToString().Trim() == string.Empty || this.DgFactor["Mablagh_Khales_Radif", this.i].Value == null || this.DgFactor["Mablagh_Khales_Radif", this.i].Value.ToString().Trim() == string.Empty)
                     {
                         this.DgFactor["Mablagh_Kol_Radif", this.i].Value = (object)"0";
                         this.DgFactor["Mablagh_Khales_Radif", this.i].Value = (object)"0";
-                        FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ".مبلغ کل/ناخالص در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".مبلغ کل/ناخالص در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     // Both the gross amount and the net amount of the row must be strictly
                     // positive.
                     if (double.Parse(this.DgFactor["Mablagh_Kol_Radif", this.i].Value.ToString().Trim()) <= 0.0 || double.Parse(this.DgFactor["Mablagh_Khales_Radif", this.i].Value.ToString().Trim()) <= 0.0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ".مبلغ کل/ناخالص در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".مبلغ کل/ناخالص در ردیف " + (this.i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     ++this.i;
@@ -128,7 +128,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.DgFactor["Takhfif_Radif_Darsad_Kala", this.i].Value = (object)"0";
                 this.DgFactor["Takhfif_Radif_Megdar_Kala2", this.i].Value = (object)"0";
                 this.DgFactor["Takhfif_Radif_Darsad_Kala2", this.i].Value = (object)"0";
-                FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return false;
             }
         }
@@ -210,7 +210,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             message = " موجودی کالای " + this.DgFactor["Name_Kala", this.i].Value.ToString().Trim() + Environment.NewLine;
                             message = message + " تا تاریخ فاکتور جاری : " + this.txtDate_Factor.Text + Environment.NewLine;
                             message = message + " جهت فروش و خروج از انبار کمتر می باشد " + Environment.NewLine;
-                            FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                         if (!Convert.ToBoolean(this.dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))
@@ -218,14 +218,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             message = " موجودی کالای " + this.DgFactor["Name_Kala", this.i].Value.ToString().Trim() + Environment.NewLine;
                             message = message + " تا تاریخ فاکتور جاری : " + this.txtDate_Factor.Text + Environment.NewLine;
                             message = message + " جهت فروش کمتر می باشد، کالا مجوز موجودی منفی ندارد " + Environment.NewLine;
-                            FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                         message = " موجودی کالای " + this.DgFactor["Name_Kala", this.i].Value.ToString().Trim() + Environment.NewLine;
                         message = message + " تا تاریخ فاکتور جاری : " + this.txtDate_Factor.Text + Environment.NewLine;
                         message = message + "،جهت فروش کمتر می باشد، کالا مجوز موجودی منفی دارد" + Environment.NewLine;
                         message = message + "آیا مایل به ادامه عملیات می باشید" + Environment.NewLine;
-                        DialogResult dialogResult = FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, message, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                        DialogResult dialogResult = FarsiMessageBox.MsgBox.ShowMessage(0, message, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                         // A Yes result stops validation with false and a No result continues. The
                         // button captions are passed to FarsiMessageBox, so the meaning of each
                         // result depends on how that class maps them. Any other result leaves
@@ -252,7 +252,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 message = " موجودی کالای " + this.DgFactor["Name_Kala", this.i].Value.ToString().Trim() + Environment.NewLine;
                                 message = message + "در حالت کلی" + Environment.NewLine;
                                 message = message + " جهت فروش و خروج از انبار کمتر می باشد " + Environment.NewLine;
-                                FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             if (!Convert.ToBoolean(this.dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))
@@ -260,14 +260,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 message = " موجودی کالای " + this.DgFactor["Name_Kala", this.i].Value.ToString().Trim() + Environment.NewLine;
                                 message = message + "در حالت کلی" + Environment.NewLine;
                                 message = message + " جهت فروش کمتر می باشد، کالا مجوز موجودی منفی ندارد " + Environment.NewLine;
-                                FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             message = " موجودی کالای " + this.DgFactor["Name_Kala", this.i].Value.ToString().Trim() + Environment.NewLine;
                             message = message + "در حالت کلی" + Environment.NewLine;
                             message = message + "،جهت فروش کمتر می باشد، کالا مجوز موجودی منفی دارد" + Environment.NewLine;
                             message = message + "آیا مایل به ادامه عملیات می باشید" + Environment.NewLine;
-                            DialogResult dialogResult = FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, message, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                            DialogResult dialogResult = FarsiMessageBox.MsgBox.ShowMessage(0, message, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                             if (dialogResult == DialogResult.Yes)
                                 return false;
                         }
@@ -278,7 +278,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((IWin32Window)null, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return false;
             }
         }

@@ -419,7 +419,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // If the sequence returns no row, a message is shown and the method
                         // returns false without throwing.
                         FarsiMessageBox.MsgBox.ShowMessage(
-                                    (int)FarsiMessageBox.MsgBox.IconType.None,
+                                    0,
                                     ".خطا در تولید شماره عطف سند",
                                     "خطا",
                                     "تایید",
@@ -2277,7 +2277,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 ID_FF1 = 0;
 
                 FarsiMessageBox.MsgBox.ShowMessage(
-                        (int)FarsiMessageBox.MsgBox.IconType.None,
+                        0,
                         ex.Message,
                         "خطا",
                         "تایید",

@@ -17,7 +17,6 @@ using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
 using Microsoft.Win32.TaskScheduler;
-using Code_Ramzgozari_And_Ramzgoshai_Text;
 using System.IO.Compression;
 using System.Media;
 using Google.Apis.Auth.OAuth2;

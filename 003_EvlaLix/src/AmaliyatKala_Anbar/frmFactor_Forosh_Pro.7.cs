@@ -473,7 +473,7 @@ public partial class frmFactor_Forosh_Pro : Form
                     {
                         // An empty result from the sequence shows the message and then throws. The
                         // catch shows a second message and rolls back.
-                        FarsiMessageBox.MsgBox.ShowMessage(MsgBoxStyle.MsgBoxRtlReading, ".خطا در تولید شماره عطف سند", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".خطا در تولید شماره عطف سند", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         throw new Exception();
                     }
                 }
@@ -2006,7 +2006,7 @@ public partial class frmFactor_Forosh_Pro : Form
             Cursor = Cursors.Default;
             LState.Text = "خطا در ویرایش اطلاعات.";
             Save_Final_Factor = "Not_Saved";
-            FarsiMessageBox.MsgBox.ShowMessage(MsgBoxStyle.MsgBoxRtlReading, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             // The early commit paths set the transaction to null, so an exception after a commit
             // skips the rollback instead of rolling back a finished transaction.
             if (DataLayer.DataAccessLayer.objTrans != null)

@@ -240,7 +240,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 // Any failure while loading a tab, such as a query error or a parse error, ends up
                 // here. The message is shown and the tab is left partly filled.
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxButtons.OK, ex.Message,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message,
                                           "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                                                   MessageBoxOptions.RightAlign);
@@ -267,7 +267,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxButtons.OK, ex.Message,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message,
                                           "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                                                   MessageBoxOptions.RightAlign);
@@ -607,7 +607,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 // A failure while loading leaves dtFactor_PKharid as it was before and the buttons
                 // unchanged. Only the message is shown.
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxButtons.OK, ex.Message,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message,
                                         "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                                MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                                                 MessageBoxOptions.RightAlign);

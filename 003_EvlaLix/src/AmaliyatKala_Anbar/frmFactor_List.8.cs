@@ -25,7 +25,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 					DataRow drPerm = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmFactor_Kharid_Edit");
 					if (drPerm == null)
 					{
-						MsgBox.ShowMessage(TypeOfMsg.General, ".کاربر مجوز دسترسی ویرایش فاکتور خرید را ندارد", "!خطا", "تایید",
+						MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش فاکتور خرید را ندارد", "!خطا", "تایید",
 							"بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
 							MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 						return;
@@ -40,7 +40,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
 					if (dtSearch.Rows.Count <= 0)
 					{
-						MsgBox.ShowMessage(TypeOfMsg.General, ".فاکتور خرید توسط فرم دیگری حذف شده است", "خطا", "تایید",
+						MsgBox.ShowMessage(0, ".فاکتور خرید توسط فرم دیگری حذف شده است", "خطا", "تایید",
 							"بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
 							MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 						return;
@@ -130,7 +130,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 			}
 			catch (Exception exc)
 			{
-				MsgBox.ShowMessage(TypeOfMsg.General, exc.Message, "خطا", "تایید",
+				MsgBox.ShowMessage(0, exc.Message, "خطا", "تایید",
 					"بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
 					MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 			}

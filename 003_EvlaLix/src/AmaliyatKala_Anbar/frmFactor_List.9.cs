@@ -12,7 +12,6 @@ using DataLayer;
 using ClassLayer.Factor;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Amaliyat_Paye;
-using Encryptor_Decryptor_Text;
 using CyvivanGroup;
 using Microsoft.Win32.TaskScheduler;
 using Google.Apis.Auth.OAuth2;

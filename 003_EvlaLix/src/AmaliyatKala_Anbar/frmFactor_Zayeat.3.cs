@@ -158,7 +158,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // Any parse, lookup or insert failure is shown as a message only. If the debit
                 // line was already inserted when a failure occurs, it stays without its matching
                 // credit.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.AppearanceStyle.Office2007, cc.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, cc.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
     }

@@ -21,7 +21,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 if (cmbTarafHesab_Factor.Text.Trim() == "")
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, ".طرف حساب فاکتور را مشخص نمایید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".طرف حساب فاکتور را مشخص نمایید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     cmbTarafHesab_Factor.Focus(); cmbTarafHesab_Factor.SelectAll(); return false;
                 }
                 // Rejects any character that is not a digit. Char.IsDigit accepts any Unicode
@@ -31,7 +31,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 {
                     if (!Char.IsDigit(cmbNumber_Factor.Text[i]))
                     {
-                        MsgBox.ShowMessage(MsgButtons.OK, ".شماره فاکتور وارد شده نامعتبر است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".شماره فاکتور وارد شده نامعتبر است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         cmbNumber_Factor.Focus(); cmbNumber_Factor.SelectAll(); return false;
                     }
                 }
@@ -40,7 +40,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // block.
                 if (cmbNumber_Factor.Text.Trim() == "" || !(long.Parse(cmbNumber_Factor.Text.Trim()) > 0))
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, ".شماره فاکتور وارد نشده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".شماره فاکتور وارد نشده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     cmbNumber_Factor.Focus(); cmbNumber_Factor.SelectAll(); return false;
                 }
                 // When Global_ID_tbl_S1 is 0, the limit is 12 digits (999999999999). A larger
@@ -54,7 +54,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // (999999999999999999). The user is warned before the number is regenerated.
                 if (long.Parse(cmbNumber_Factor.Text.Trim()) > 999999999999999999 && GlobalVars.Global_ID_tbl_S1 != 0)
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, ".شماره فاکتور تولید شده به حداکثر مقدار خودش رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".شماره فاکتور تولید شده به حداکثر مقدار خودش رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     Create_Number_Factor(); return false;
                 }
 
@@ -62,17 +62,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // receives a valid Shamsi date.
                 if (!Tarikh_Shamsi.Check_Date(txtDate_Factor.Text))
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, ".تاریخ فاکتور نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".تاریخ فاکتور نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDate_Factor.Focus(); txtDate_Factor.SelectAll(); return false;
                 }
                 if (!Tarikh_Shamsi.Check_Date_With_SalMaly(txtDate_Factor.Text))
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, "!تاریخ فاکتور در محدوده تاریخ سال مالی سیستم نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, "!تاریخ فاکتور در محدوده تاریخ سال مالی سیستم نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDate_Factor.Focus(); txtDate_Factor.SelectAll(); return false;
                 }
                 if (cmbAnbar.ValueMember == null && cmbAnbar.ValueMember == "" && cmbAnbar.Text.Trim() == "")
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, ".انبار انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".انبار انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
                 // SelectedValue must hold a numeric warehouse id. If it is null or not a number,
@@ -80,7 +80,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 dtSearch = kala_class.select("select ID_tbl_Anbar from tbl_Anbar where ID_tbl_Anbar=" + long.Parse(cmbAnbar.SelectedValue.ToString()).ToString());
                 if (!(dtSearch.Rows.Count > 0))
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, ".انبار وارد شده در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".انبار وارد شده در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
 
@@ -94,7 +94,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         if (!Tarikh_Shamsi.Check_Date_IS_LowerEqual_Or_No(txtDate_Factor.Text, dtSearch.Rows[0]["Dt"].ToString()))
                         {
-                            MsgBox.ShowMessage(MsgButtons.OK, "!تاریخ فاکتور نباید از تاریخ آخرین انبارگردانی کوچکتر باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, "!تاریخ فاکتور نباید از تاریخ آخرین انبارگردانی کوچکتر باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             txtDate_Factor.Focus(); txtDate_Factor.SelectAll(); return false;
                         }
                     }
@@ -116,7 +116,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         dtSearch = kala_class.select("select ID_tbl_Kala from tbl_Kala where ID_tbl_Kala=" + long.Parse(DG["ID_tbl_Kala", cc].Value.ToString()).ToString());
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            MsgBox.ShowMessage(MsgButtons.OK, ".کالای وارد شده در ردیف شماره " + (cc + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".کالای وارد شده در ردیف شماره " + (cc + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -136,7 +136,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
                     if (!Is_Found_Anbar)
                     {
-                        MsgBox.ShowMessage(MsgButtons.OK, " کالای وارد شده در ردیف " + (cc + 1).ToString() + " با انبار انتخاب شده، مرتبط نیست ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, " کالای وارد شده در ردیف " + (cc + 1).ToString() + " با انبار انتخاب شده، مرتبط نیست ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                 }
@@ -153,7 +153,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         if (!(long.Parse(txtID_tbl_TarafHesab.Text.Trim()) == long.Parse(dtOld_Factor.Rows[0]["ID_tbl_TarafHesab"].ToString())))
                         {
-                            MsgBox.ShowMessage(MsgButtons.OK, "پرداختی و یا قسطی برای فاکتور جاری صورت گرفته است، امکان تغییر طرفحساب وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, "پرداختی و یا قسطی برای فاکتور جاری صورت گرفته است، امکان تغییر طرفحساب وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             cmbTarafHesab_Factor.Focus(); cmbTarafHesab_Factor.SelectAll(); return false;
                         }
                     }
@@ -164,7 +164,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 dtSearch = Tarafhesab_class.select("select ID_tbl_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + long.Parse(txtID_tbl_TarafHesab.Text.Trim()).ToString());
                 if (!(dtSearch.Rows.Count > 0))
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, ".طرفحساب در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".طرفحساب در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
                 // The marketer is optional. It is looked up only when an id greater than zero is
@@ -174,7 +174,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     dtSearch = Tarafhesab_class.select("select ID_tbl_Bzy from tbl_Bzy where ID_tbl_Bzy=" + long.Parse(txtID_tbl_TarafHesab_Bzy.Text.Trim()).ToString());
                     if (!(dtSearch.Rows.Count > 0))
                     {
-                        MsgBox.ShowMessage(MsgButtons.OK, ".بازاریاب انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".بازاریاب انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                 }
@@ -197,7 +197,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 {
                     if (!Tarikh_Shamsi.Check_Date_IS_LowerEqual_Or_No(txtDate_Factor.Text, dtSearch.Rows[0]["End_Date"].ToString()))
                     {
-                        MsgBox.ShowMessage(MsgButtons.OK, ".تاریخ فاکتور قبل از محاسبه بهای تمام شده می باشد، امکان ثبت وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".تاریخ فاکتور قبل از محاسبه بهای تمام شده می باشد، امکان ثبت وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         // An invoice being edited closes the form with the "Close_With_Update"
                         // flag. A new invoice simply returns false and stays open.
                         if (ID_tbl_Z1 > 0)
@@ -213,7 +213,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "frmFactor_Zayeat");
                 if (dtSearch.Rows.Count > 0)
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, ".سال مالی بسته شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     if (ID_tbl_Z1 > 0)
                     {
                         Close_This_Page_Without_Update = "Close_With_Update"; Close(); return false;
@@ -225,7 +225,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", "frmFactor_Zayeat");
                 if (dtSearch.Rows.Count > 0)
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     if (ID_tbl_Z1 > 0)
                     {
                         Close_This_Page_Without_Update = "Close_With_Update"; Close(); return false;
@@ -249,7 +249,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             Mablagh -= double.Parse(dtSearch.Rows[0]["Mnd"].ToString()); if (Mablagh < 0) Mablagh *= -1;
                             if (Mablagh > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))
                             {
-                                DialogResult DR = MsgBox.ShowMessage(MsgButtons.OK, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                                DialogResult DR = MsgBox.ShowMessage(0, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                                 if (DR == DialogResult.No)
                                 {
                                     // On this answer, Jelogiri_Had_Etebar_TarafHesab decides the
@@ -257,7 +257,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     // is returned at once and the remaining checks are skipped.
                                     if (Convert.ToBoolean(dtSearch.Rows[0]["Jelogiri_Had_Etebar_TarafHesab"].ToString()))
                                     {
-                                        MsgBox.ShowMessage(MsgButtons.OK, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTarafHesab_Factor.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                        MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTarafHesab_Factor.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                         return false;
                                     }
                                     else { return true; }
@@ -276,12 +276,12 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             {
                                 if (Mablagh > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))
                                 {
-                                    DialogResult DR = MsgBox.ShowMessage(MsgButtons.OK, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                                    DialogResult DR = MsgBox.ShowMessage(0, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                                     if (DR == DialogResult.No)
                                     {
                                         if (Convert.ToBoolean(dtSearch.Rows[0]["Jelogiri_Had_Etebar_TarafHesab"].ToString()))
                                         {
-                                            MsgBox.ShowMessage(MsgButtons.OK, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTarafHesab_Factor.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                            MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTarafHesab_Factor.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                             return false;
                                         }
                                         else { return true; }
@@ -310,12 +310,12 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             if (Mablagh < 0) Mablagh *= -1;
                             if (Mablagh > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))
                             {
-                                DialogResult DR = MsgBox.ShowMessage(MsgButtons.OK, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                                DialogResult DR = MsgBox.ShowMessage(0, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                                 if (DR == DialogResult.No)
                                 {
                                     if (Convert.ToBoolean(dtSearch.Rows[0]["Jelogiri_Had_Etebar_TarafHesab"].ToString()))
                                     {
-                                        MsgBox.ShowMessage(MsgButtons.OK, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTarafHesab_Factor.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                        MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTarafHesab_Factor.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                         return false;
                                     }
                                     else { return true; }
@@ -333,12 +333,12 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             {
                                 if (Mablagh > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))
                                 {
-                                    DialogResult DR = MsgBox.ShowMessage(MsgButtons.OK, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                                    DialogResult DR = MsgBox.ShowMessage(0, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                                     if (DR == DialogResult.No)
                                     {
                                         if (Convert.ToBoolean(dtSearch.Rows[0]["Jelogiri_Had_Etebar_TarafHesab"].ToString()))
                                         {
-                                            MsgBox.ShowMessage(MsgButtons.OK, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTarafHesab_Factor.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                            MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTarafHesab_Factor.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                             return false;
                                         }
                                         else { return true; }
@@ -356,7 +356,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             catch (Exception ex)
             {
                 // Shows the exception text to the user, and the save is refused.
-                MsgBox.ShowMessage(MsgButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return false;
             }
         }

@@ -68,7 +68,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     if (dr_worker == null)
                     {
                         Cursor = Cursors.Default;
-                        FarsiMessageBox.MsgBox.ShowMessage(MsgButton.OK, ".کاربر مجوز ثبت و ویرایش رسید دریافت را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز ثبت و ویرایش رسید دریافت را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -139,7 +139,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                     }
                     else
-                        FarsiMessageBox.MsgBox.ShowMessage(MsgButton.OK, ".دریافتی برای فاکتور جاری قبلا صورت گرفته است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".دریافتی برای فاکتور جاری قبلا صورت گرفته است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
 
                     // Reloads the invoice so the form shows what is stored after the save and the
@@ -152,7 +152,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
-                FarsiMessageBox.MsgBox.ShowMessage(MsgButton.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -204,7 +204,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     if (dr_worker == null)
                     {
                         Cursor = Cursors.Default;
-                        FarsiMessageBox.MsgBox.ShowMessage(MsgButton.OK, ".کاربر مجوز ثبت و ویرایش رسید دریافت را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز ثبت و ویرایش رسید دریافت را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -306,7 +306,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     if (dr_worker == null)
                     {
                         Cursor = Cursors.Default;
-                        FarsiMessageBox.MsgBox.ShowMessage(MsgButton.OK, ".کاربر مجوز ثبت و ویرایش رسید پرداخت را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز ثبت و ویرایش رسید پرداخت را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -389,7 +389,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
-                FarsiMessageBox.MsgBox.ShowMessage(MsgButton.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -419,7 +419,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MsgButton.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
         }
@@ -767,7 +767,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MsgButton.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 

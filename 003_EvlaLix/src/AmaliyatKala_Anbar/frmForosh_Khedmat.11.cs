@@ -66,7 +66,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 !(dtOld_hazine.Rows.Count == dtSearch.Rows.Count))
                 {
                     FarsiMessageBox.MsgBox.ShowMessage(
-                    MessageBoxTemplate.TemplateMessageBox.OkHesabdari,
+                    0,
                     ".هزینه های مربوط به فاکتور تغییر یافته است. تغییرات فاکتور باید ثبت گردد", "خطا",
                     "تایید", "بله", "انصراف",
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
@@ -104,7 +104,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     )
                     {
                         FarsiMessageBox.MsgBox.ShowMessage(
-                        MessageBoxTemplate.TemplateMessageBox.OkHesabdari,
+                        0,
                         ".هزینه های مربوط به فاکتور تغییر یافته است. تغییرات فاکتور باید ثبت گردد", "خطا",
                         "تایید", "بله", "انصراف",
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
@@ -129,7 +129,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             // The row number shown to the user is one-based. For example, i = 2 is
                             // reported as row 3.
                             FarsiMessageBox.MsgBox.ShowMessage(
-                            MessageBoxTemplate.TemplateMessageBox.OkHesabdari,
+                            0,
                             ".خدمت قبلی وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا",
                             "تایید", "بله", "انصراف",
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
@@ -144,7 +144,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 if (!(dtSearch.Rows.Count > 0))
                 {
                     FarsiMessageBox.MsgBox.ShowMessage(
-                    MessageBoxTemplate.TemplateMessageBox.OkHesabdari,
+                    0,
                     ".طرفحساب قبلی در سیستم موجود نمی باشد", "خطا",
                     "تایید", "بله", "انصراف",
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
@@ -340,7 +340,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // The exception text is shown to the user. Exceptions raised from a false result
                 // carry only the default message.
                 FarsiMessageBox.MsgBox.ShowMessage(
-                MessageBoxTemplate.TemplateMessageBox.OkHesabdari,
+                0,
                 ex.Message, "خطا",
                 "تایید", "بله", "انصراف",
                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation,

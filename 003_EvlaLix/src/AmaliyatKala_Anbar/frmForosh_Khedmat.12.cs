@@ -18,7 +18,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // count inequality. For example, 2 saved rows against 3 current rows stops here.
                 if ((dtOld_hazine.Rows.Count == 0 && dtSearch.Rows.Count > 0) || (dtOld_hazine.Rows.Count > 0 && dtSearch.Rows.Count == 0) || dtOld_hazine.Rows.Count != dtSearch.Rows.Count)
                 {
-                    MsgBox.ShowMessage((int)MsgBox.MyGoalMsgBox.MyOK, ".هزینه های مربوط به فاکتور تغییر یافته است. تغییرات فاکتور باید ثبت گردد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".هزینه های مربوط به فاکتور تغییر یافته است. تغییرات فاکتور باید ثبت گردد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
                 // Rows are compared by position, so the same expenses in a different order also
@@ -33,7 +33,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         || dtOld_hazine.Rows[cc]["Type_TarafHesab_Haz_P"].ToString() != dtSearch.Rows[cc]["Type_TarafHesab_Haz_P"].ToString() || dtOld_hazine.Rows[cc]["Type_TarafHesab_Haz_E"].ToString() != dtSearch.Rows[cc]["Type_TarafHesab_Haz_E"].ToString()
                         || dtOld_hazine.Rows[cc]["Code_HsMt_S2_Haz"].ToString() != dtSearch.Rows[cc]["Code_HsMt_S2_Haz"].ToString())
                     {
-                        MsgBox.ShowMessage((int)MsgBox.MyGoalMsgBox.MyOK, ".هزینه های مربوط به فاکتور تغییر یافته است. تغییرات فاکتور باید ثبت گردد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".هزینه های مربوط به فاکتور تغییر یافته است. تغییرات فاکتور باید ثبت گردد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                 }
@@ -51,7 +51,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         {
                             // The row number shown to the user starts at 1, so cc = 0 is reported
                             // as row 1.
-                            MsgBox.ShowMessage((int)MsgBox.MyGoalMsgBox.MyOK, ".خدمت قبلی وارد شده در ردیف شماره " + (cc + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".خدمت قبلی وارد شده در ردیف شماره " + (cc + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -62,7 +62,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 dtSearch = Tarafhesab_class.select("select ID_tbl_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + long.Parse(dtOld_Factor_Khedmat.Rows[0]["ID_tbl_TarafHesab"].ToString()).ToString());
                 if (dtSearch.Rows.Count == 0)
                 {
-                    MsgBox.ShowMessage((int)MsgBox.MyGoalMsgBox.MyOK, ".طرفحساب قبلی در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".طرفحساب قبلی در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
                 //--------------------------------
@@ -254,7 +254,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 // Any exception, including the bare ones thrown after a failed write, is shown to
                 // the user before the rollback. A bare Exception shows only its default message.
-                MsgBox.ShowMessage((int)MsgBox.MyGoalMsgBox.MyOK, aa.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, aa.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // The null check covers failures before any transaction exists and failures after
                 // the commit has already cleared objTrans.
                 if (DataLayer.DataAccessLayer.objTrans != null)
@@ -295,7 +295,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception aa)
             {
-                MsgBox.ShowMessage((int)MsgBox.MyGoalMsgBox.MyOK, aa.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, aa.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
     }

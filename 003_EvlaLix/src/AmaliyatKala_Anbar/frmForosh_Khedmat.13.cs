@@ -4,7 +4,6 @@ using System.Management;
 using System.Windows.Forms;
 using DorlaRex;
 using ClassLayer;
-using Encryptor_Decryptor;
 using FarsiMessageBox;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
@@ -45,7 +44,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // skips the reset at the end of the branch.
                         if( 0 >= dtSearch1.Rows.Count )
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             System.Windows.Forms.Application.UseWaitCursor = false;
                             return;
                         }
@@ -103,7 +102,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // attempted.
                         if(s == "")
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             System.Windows.Forms.Application.UseWaitCursor = false;
                             System.Windows.Forms.Application.UseWaitCursor = false;
                             return;
@@ -121,7 +120,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         // SendEmail returns status text that is shown as an information message,
                         // so a failed send surfaces here rather than in the catch.
-                        FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, obj.SendEmail(), "وضعیت ایمیل", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, obj.SendEmail(), "وضعیت ایمیل", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
 
 
@@ -134,7 +133,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_FFB_KHed_To_Print", "Print_f", ID_tbl_FF_KHed1, GlobalVars.Global_ID_tbl_SalMaly, "AND tbl_F_Aglm_Khed.ID_tbl_F=" + ID_tbl_FF_KHed1, "frmForosh_Khedmat");
                         if (0 >= dtSearch1.Rows.Count)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             System.Windows.Forms.Application.UseWaitCursor = false;
                             return;
                         }
@@ -172,7 +171,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         s = rpt_BargashtAz_Khedmat.GetFileName_To_SendEmail().ToString();
                         if (s == "")
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             System.Windows.Forms.Application.UseWaitCursor = false;
                             return;
                         }
@@ -180,7 +179,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // The table name and subject text are those of the return, while the id is
                         // still taken from ID_tbl_FF_KHed1.
                         var obj = new ClassLayer.SmsEmail_Class(dtSearch1, "Boss", long.Parse(tID_tbl_TarafHesab.Text), cmbTarafHesab_Factor.Text.Trim(), ID_tbl_FF_KHed1, "tbl_FFB_KHed", "برگشت فروش خدمت", s);
-                        FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, obj.SendEmail(), "وضعیت ایمیل", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, obj.SendEmail(), "وضعیت ایمیل", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
 
 
@@ -198,7 +197,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // The wait cursor is cleared before the modal message so the user is not left with
                 // a busy cursor after any parse, query or report failure.
                 System.Windows.Forms.Application.UseWaitCursor = false;
-                FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
             }
         }
@@ -219,7 +218,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_FF_KHed_To_Print", "Print_f", ID_tbl_FF_KHed1, GlobalVars.Global_ID_tbl_SalMaly, "AND tbl_F_Aglm_Khed.ID_tbl_F=" + ID_tbl_FF_KHed1, "frmForosh_Khedmat");
                         if (0 >= dtSearch1.Rows.Count)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             System.Windows.Forms.Application.UseWaitCursor = false;
                             return;
                         }
@@ -254,13 +253,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         s = rpt_Kharid_Khedmat.GetFileName_To_SendEmail().ToString();
                         if (s == "")
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             System.Windows.Forms.Application.UseWaitCursor = false;
                             return;
                         }
                         var obj = new ClassLayer.SmsEmail_Class(dtSearch1, "Boss", long.Parse(tID_tbl_TarafHesab.Text), cmbTarafHesab_Factor.Text.Trim(), ID_tbl_FF_KHed1, "tbl_FF_KHed", "فاکتور فروش خدمت", s);
 
-                        FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, obj.SendEmail(), "وضعیت ایمیل", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, obj.SendEmail(), "وضعیت ایمیل", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         System.Windows.Forms.Application.UseWaitCursor = false;
                     }
                     if (Type_Call_This_Page == "frmBargashtAz_Forosh_Khedmat")
@@ -269,7 +268,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_FFB_KHed_To_Print", "Print_f", ID_tbl_FF_KHed1, GlobalVars.Global_ID_tbl_SalMaly, "AND tbl_F_Aglm_Khed.ID_tbl_F=" + ID_tbl_FF_KHed1, "frmForosh_Khedmat");
                         if (0 >= dtSearch1.Rows.Count)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".فاکتور فروش توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             System.Windows.Forms.Application.UseWaitCursor = false;
                             return;
                         }
@@ -304,12 +303,12 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         s = rpt_BargashtAz_Khedmat.GetFileName_To_SendEmail().ToString();
                         if (s == "")
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             System.Windows.Forms.Application.UseWaitCursor = false;
                             return;
                         }
                         var obj = new ClassLayer.SmsEmail_Class(dtSearch1, "Boss", long.Parse(tID_tbl_TarafHesab.Text), cmbTarafHesab_Factor.Text.Trim(), ID_tbl_FF_KHed1, "tbl_FFB_KHed", "برگشت فروش خدمت", s);
-                        FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, obj.SendEmail(), "وضعیت ایمیل", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, obj.SendEmail(), "وضعیت ایمیل", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         System.Windows.Forms.Application.UseWaitCursor = false;
 
                     }
@@ -321,7 +320,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             catch (Exception ex)
             {
                 System.Windows.Forms.Application.UseWaitCursor = false;
-                FarsiMessageBox.MsgBox.ShowMessage(MsgBox.Buttons.Ok, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
             }
         }

@@ -8,7 +8,6 @@ using DorlaRex;
 using ClassLayer;
 using DataLayer;
 using Application = System.Windows.Forms.Application;
-using Encryptor_Decryptor_Text;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

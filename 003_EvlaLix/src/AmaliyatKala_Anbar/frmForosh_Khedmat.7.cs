@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using Encryptor_Decryptor.TripleDes;
 using FarsiMessageBox;
 using HashLib;
 using Microsoft.Win32.TaskScheduler;

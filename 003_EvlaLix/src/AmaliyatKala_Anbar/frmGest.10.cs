@@ -96,7 +96,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 dg1["ID_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                             }
                             else
-                                MsgBox.ShowMessage(MsgIcon.Warning, ".حساب معین انتخاب شده برای حساب دیرکرد از سیستم حذف شده است", "خطا");
+                                MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب دیرکرد از سیستم حذف شده است", "خطا");
                         }
 
 
@@ -135,7 +135,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dg1["Name_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = "tbl_Sarfasl";
                             dg1["ID_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = "0";
 
-                            MsgBox.ShowMessage(MsgIcon.Warning, ".حساب معین برای حساب دیرکرد از سیستم حذف شده است", "خطا");
+                            MsgBox.ShowMessage(0, ".حساب معین برای حساب دیرکرد از سیستم حذف شده است", "خطا");
                             return;
                         }
                         // Tafsir_Pazir says whether the general-ledger account accepts sub-ledger
@@ -207,7 +207,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // Any failure shows a warning instead of propagating, and leaves the row in
                 // whatever partial state it had reached. Examples are a null cell value, no
                 // current row, or a bad Tafsir_Pazir value.
-                MsgBox.ShowMessage(MsgIcon.Warning, ex.Message, "خطا");
+                MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -280,7 +280,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dg1["ID_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                         }
                         else
-                            MsgBox.ShowMessage(MsgIcon.Warning, ".حساب معین انتخاب شده برای حساب دیرکرد از سیستم حذف شده است", "خطا");
+                            MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب دیرکرد از سیستم حذف شده است", "خطا");
                     }
 
                 }
@@ -309,7 +309,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         dg1["Name_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = "tbl_Sarfasl";
                         dg1["ID_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = "0";
 
-                        MsgBox.ShowMessage(MsgIcon.Warning, ".حساب معین دیرکرد از سیستم حذف شده است", "خطا");
+                        MsgBox.ShowMessage(0, ".حساب معین دیرکرد از سیستم حذف شده است", "خطا");
                         return;
                     }
                     // The account does not accept sub-ledger entries, so the sub-ledger is cleared
@@ -364,7 +364,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
 
                 // Errors are shown as a warning and the key press is otherwise ignored.
-                MsgBox.ShowMessage(MsgIcon.Warning, ex.Message, "خطا");
+                MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
         #endregion

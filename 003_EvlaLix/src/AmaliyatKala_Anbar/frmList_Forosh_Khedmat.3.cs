@@ -211,7 +211,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 // Parse errors, a missing current row and an empty print result all end up here as
                 // one message. Nothing is marked printed in those cases.
-                MsgBox.ShowMessage(MessageBoxButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -300,7 +300,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MessageBoxButtons.OK,
+                MsgBox.ShowMessage(0,
                      ex.Message, "خطا", "تایید", "بله", "انصراف",
                      MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
@@ -350,7 +350,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MessageBoxButtons.OK,
+                MsgBox.ShowMessage(0,
                  ex.Message, "خطا", "تایید", "بله", "انصراف",
                  MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
@@ -573,7 +573,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.lblTotal_Search_BForosh.Text = "0";
                 this.lblTotal_Mablagh_Search_BForosh.Text = "0";
                 this.lblTotal_BForosh.Text = "0";
-                MsgBox.ShowMessage(MessageBoxButtons.OK,
+                MsgBox.ShowMessage(0,
                  ex.Message, "خطا", "تایید", "بله", "انصراف",
                  MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
@@ -596,7 +596,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MessageBoxButtons.OK,
+                MsgBox.ShowMessage(0,
                ex.Message, "خطا", "تایید", "بله", "انصراف",
                MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
@@ -619,7 +619,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             System.Data.DataRow dr = GlobalVars.userr_class.GetUserPermission("itmBargashtAz_Forosh_Khedmat_Edit");
                             if (dr == null)
                             {
-                                MsgBox.ShowMessage(MessageBoxButtons.OK, ".کاربر مجوز دسترسی ویرایش فاکتور برگشت از فروش خدمت را ندارد", "!خطا", "تایید", "بله", "انصراف",
+                                MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش فاکتور برگشت از فروش خدمت را ندارد", "!خطا", "تایید", "بله", "انصراف",
                                       MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
@@ -631,7 +631,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                             if (this.dtSearch.Rows.Count <= 0)
                             {
-                                MsgBox.ShowMessage(MessageBoxButtons.OK, ".فاکتور برگشت از فروش خدمت توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف",
+                                MsgBox.ShowMessage(0, ".فاکتور برگشت از فروش خدمت توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف",
                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
@@ -645,7 +645,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MessageBoxButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف",
+                        MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف",
                              MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     }
                 }

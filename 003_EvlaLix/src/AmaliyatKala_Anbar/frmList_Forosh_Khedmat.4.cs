@@ -27,7 +27,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                     if (dr == null)
                     {
-                        MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, ".کاربر مجوز دسترسی ویرایش فاکتور برگشت از فروش خدمت را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش فاکتور برگشت از فروش خدمت را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -37,7 +37,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, ".فاکتور برگشت از فروش خدمت توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".فاکتور برگشت از فروش خدمت توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
                     frmForosh_Khedmat frm1 = new frmForosh_Khedmat(long.Parse(dgBForosh["ID_tbl_FFB_KHed", dgBForosh.CurrentRow.Index].Value.ToString()), "frmBargashtAz_Forosh_Khedmat");
@@ -52,7 +52,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception exp)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -93,7 +93,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                 if (dtSearch.Rows.Count > 0)
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
@@ -107,7 +107,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                 if (dtSearch.Rows.Count > 0)
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
                 #endregion
@@ -118,13 +118,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                 if (dr == null)
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, ".کاربر مجوز دسترسی حذف فاکتور برگشت از فروش خدمت را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی حذف فاکتور برگشت از فروش خدمت را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
                 // The deletion path runs only when the dialog returns DialogResult.No. Any other
                 // result leaves the invoice and all linked records untouched.
-                DialogResult rs = MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, "ردیف مورد نظر حذف می شود آیا مطمئن هستید", "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                DialogResult rs = MsgBox.ShowMessage(0, "ردیف مورد نظر حذف می شود آیا مطمئن هستید", "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                 if (rs == DialogResult.No)
                 {
                     // Re-reads the invoice inside the current fiscal year because the grid can be
@@ -133,7 +133,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, ".فاکتور برگشت از فروش خدمت توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".فاکتور برگشت از فروش خدمت توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -167,7 +167,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // document, so deletion stops before anything is written.
                         if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                         {
-                            MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, ".سند رسید پرداخت فاکتور انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".سند رسید پرداخت فاکتور انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                     }
@@ -222,7 +222,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // state is checked because every row joins to the same voucher.
                     if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                     {
-                        MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, ".سند فاکتور برگشت از فروش خدمت قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".سند فاکتور برگشت از فروش خدمت قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
                     #region ValidationSanad
@@ -234,7 +234,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         if (dtSearch.Rows[i]["Created_By_Tb_N_S2"].ToString() != "tbl_FFB_KHed")
                         {
-                            MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, "امکان حذف سند فاکتور برگشت از فروش خدمت وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, "امکان حذف سند فاکتور برگشت از فروش خدمت وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                     }
@@ -398,7 +398,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception exp)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.DefaultStyle, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // Rollback runs only if a transaction is still open. After a commit, objTrans is
                 // null and nothing is rolled back.
                 if (DataAccessLayer.objTrans != null)

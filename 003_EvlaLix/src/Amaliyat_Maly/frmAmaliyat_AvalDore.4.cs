@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using ClassLayer.Amaliyat_Paye;
 using System.Management;
 using System.Data.SqlClient;
-using Encryptor_Decryptor_Text;
 using DorlaRex;
 using BehComponents.Button;
 

@@ -2,7 +2,6 @@ using BehComponents;
 using ClassLayer;
 using DataLayer;
 using DevComponents.DotNetBar;
-using Encryptor_Decryptor_Text;
 using FarsiMessageBox;
 using System;
 using System.Data;

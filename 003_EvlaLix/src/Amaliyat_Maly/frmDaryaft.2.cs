@@ -645,7 +645,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                 // Any failure while loading is only shown as a message. Fields filled before the
                 // error stay in the form.
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Mode.WaitingForResponse, exx.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exx.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
 

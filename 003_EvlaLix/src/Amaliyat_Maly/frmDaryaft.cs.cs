@@ -175,7 +175,7 @@ namespace EvlaLix.Amaliyat_Maly
                                         dgS[ID_tbl_Self_Hesab_S2_DA_Sayer.Name, dgS.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                                     }
                                     else
-                                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icon.Error, ".حساب معین انتخاب شده در قسمت سایر از سیستم حذف شده است", "خطا",
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده در قسمت سایر از سیستم حذف شده است", "خطا",
                                             "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 }
                                 LState.Text = "";
@@ -203,7 +203,7 @@ namespace EvlaLix.Amaliyat_Maly
                                     dgS[Name_Hesab_Sarfasl.Name, dgS.CurrentRow.Index].Value = "";
                                     dgS[Name_tbl_Self_Hesab_S2_DA_Sayer.Name, dgS.CurrentRow.Index].Value = "tbl_Sarfasl";
                                     dgS[ID_tbl_Self_Hesab_S2_DA_Sayer.Name, dgS.CurrentRow.Index].Value = "0";
-                                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icon.Error, ".حساب معین در ردیف جاری در قسمت سایر از سیستم حذف شده است", "خطا",
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین در ردیف جاری در قسمت سایر از سیستم حذف شده است", "خطا",
                                             "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     break;
                                 }
@@ -267,7 +267,7 @@ namespace EvlaLix.Amaliyat_Maly
             {
                 // Any exception in the navigation or lookups is shown to the user instead of
                 // leaving the key handler unhandled.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icon.Error, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                         MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }

@@ -208,7 +208,7 @@ namespace EvlaLix.Amaliyat_Maly
                 txtAvalDore_Bestankar.Text = "";
                 txtFinal_Bedehkar.Text = "";
                 txtFinal_Bestankar.Text = "";
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -262,7 +262,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception exp)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -292,7 +292,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception exp)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -322,7 +322,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception exp)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -352,7 +352,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception exp)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -382,7 +382,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception exp)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -412,7 +412,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception exp)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -429,7 +429,7 @@ namespace EvlaLix.Amaliyat_Maly
                     SmsEmail_Class c1 = new SmsEmail_Class(dt, "Customer", long.Parse(txtID_tbl_TarafHesab.Text), cmbName_TarafHesab.Text.Trim(), 0, "GardeshHesab", "گردش حساب طرفحساب", FullNameHesab_To_Send_SmsEmail_Boss);
 
 
-                    FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, c1.SendSms(), "وضعیت پیامک", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, c1.SendSms(), "وضعیت پیامک", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     // The wait cursor is turned off only after the result box closes. The catch
                     // turns it off as well, so it does not stay on after an error.
                     Application.UseWaitCursor = false;
@@ -439,7 +439,7 @@ namespace EvlaLix.Amaliyat_Maly
             catch (Exception exp)
             {
                 Application.UseWaitCursor = false;
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
         }
@@ -462,7 +462,7 @@ namespace EvlaLix.Amaliyat_Maly
                     SmsEmail_Class c1 = new SmsEmail_Class(dt, "Boss", 0, "", 0, "GardeshHesab", "گردش حساب", FullNameHesab_To_Send_SmsEmail_Boss);
 
 
-                    FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, c1.SendSms(), "وضعیت پیامک", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, c1.SendSms(), "وضعیت پیامک", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     Application.UseWaitCursor = false;
 
                 }
@@ -470,7 +470,7 @@ namespace EvlaLix.Amaliyat_Maly
             catch (Exception exp)
             {
                 Application.UseWaitCursor = false;
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -492,7 +492,7 @@ namespace EvlaLix.Amaliyat_Maly
                     if (FileName_To_SendEmail == "")
                     {
 
-                        FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                         Application.UseWaitCursor = false;
                         return;
@@ -506,7 +506,7 @@ namespace EvlaLix.Amaliyat_Maly
                                     "گردش حساب طرفحساب", FileName_To_SendEmail);
 
 
-                    FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, s1.SendEmail(), "وضعیت پیامک", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, s1.SendEmail(), "وضعیت پیامک", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
 
 
@@ -517,7 +517,7 @@ namespace EvlaLix.Amaliyat_Maly
             catch (Exception exp)
             {
                 Application.UseWaitCursor = false;
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
         }
@@ -539,7 +539,7 @@ namespace EvlaLix.Amaliyat_Maly
                     if (FileName_To_SendEmail == "")
                     {
 
-                        FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".خطا در ایجاد فایل جهت ارسال ایمیل", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                         Application.UseWaitCursor = false;
                         return;
@@ -553,7 +553,7 @@ namespace EvlaLix.Amaliyat_Maly
                                     "گردش حساب", FileName_To_SendEmail);
 
 
-                    FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, s1.SendEmail(), "وضعیت پیامک", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, s1.SendEmail(), "وضعیت پیامک", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
 
 
@@ -564,7 +564,7 @@ namespace EvlaLix.Amaliyat_Maly
             catch (Exception exp)
             {
                 Application.UseWaitCursor = false;
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.STATIC, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
         }

@@ -18,7 +18,7 @@ namespace EvlaLix.Amaliyat_Maly
             {
                 if (dg2.Rows.Count <= 0)
                     return;
-                DialogResult mg = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.Error,
+                DialogResult mg = FarsiMessageBox.MsgBox.ShowMessage(0,
                                                                      "ردیف مورد نظر حذف می شود آیا مطمئن هستید؟",
                                                                      "پرســـش؟",
                                                                      "خیر",
@@ -34,7 +34,7 @@ namespace EvlaLix.Amaliyat_Maly
                     // link first.
                     if (dg2["Link2", dg2.CurrentRow.Index].Value.ToString() != "")
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.Error,
+                        FarsiMessageBox.MsgBox.ShowMessage(0,
                                                            "ردیف انتخاب شده لینک داده شده است. قبل از حذف از لینک بودن خارج نمایید",
                                                            "خطا",
                                                            "تایید",
@@ -111,7 +111,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception Error)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.Error,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                                                    Error.Message,
                                                    "خطا",
                                                    "تایید",
@@ -286,7 +286,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception exc)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.Error,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                                                    exc.Message,
                                                    "خطا",
                                                    "تایید",
@@ -340,7 +340,7 @@ namespace EvlaLix.Amaliyat_Maly
             {
                 // Any failure while filtering, such as an amount cell that cannot be converted, is
                 // reported to the user and leaves the remaining rows as they were.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.Error,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                                                    exc.Message,
                                                    "خطا",
                                                    "تایید",

@@ -277,7 +277,7 @@ namespace EvlaLix.Amaliyat_Maly
                         {
                             // If the sequence returns no row, the method stops here with the
                             // message shown and nothing inserted.
-                            MsgBox.ShowMessage(MsgBoxStyle.AbortRetryIgnore, ".خطا در تولید شماره  برگه پرداخت", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".خطا در تولید شماره  برگه پرداخت", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                     }
@@ -520,7 +520,7 @@ namespace EvlaLix.Amaliyat_Maly
                             {
                                 // This return comes after the payment row was inserted inside the
                                 // open transaction, without a commit or rollback call here.
-                                MsgBox.ShowMessage(MsgBoxStyle.AbortRetryIgnore, ".خطا در تولید شماره عطف سند", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".خطا در تولید شماره عطف سند", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -2286,7 +2286,7 @@ namespace EvlaLix.Amaliyat_Maly
                 // was never committed.
                 Save_PardaKht_And_Sanad = "Not_Saved";
                 Cursor = Cursors.Default;
-                MsgBox.ShowMessage(MsgBoxStyle.AbortRetryIgnore, x.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, x.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 if (dt_Old_PA == null || dt_Old_PA.Rows.Count <= 0) ID_tbl_PA1 = 0;
                 // The transaction is rolled back only while it is still open. After a commit it is
                 // null and the committed data stays.

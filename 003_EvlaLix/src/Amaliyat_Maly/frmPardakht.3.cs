@@ -1,6 +1,5 @@
 using ClassLayer;
 using FarsiMessageBox;
-using Encryptor_Decryptor_Text;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -25,7 +24,7 @@ namespace EvlaLix.Amaliyat_Maly
                 // down.
                 if (cmbType_Pardakht.SelectedIndex != 6 && (cmbTaraf_Hesab.Text.Trim() == "" || txtID_tbl_TarafHesab.Text == "0" || txtID_tbl_TarafHesab.Text == ""))
                 {
-                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".طرف حساب را انتخاب نمایید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".طرف حساب را انتخاب نمایید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     cmbTaraf_Hesab.Focus();
                     cmbTaraf_Hesab.SelectAll();
                     return;
@@ -39,7 +38,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".طرف حساب انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".طرف حساب انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         cmbTaraf_Hesab.Focus();
                         cmbTaraf_Hesab.SelectAll();
                         return;
@@ -53,7 +52,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".تنخواه گردان انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".تنخواه گردان انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         cmbTaraf_Hesab.Focus();
                         cmbTaraf_Hesab.SelectAll();
                         return;
@@ -67,7 +66,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".حساب بانکی انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".حساب بانکی انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         cmbTaraf_Hesab.Focus();
                         cmbTaraf_Hesab.SelectAll();
                         return;
@@ -81,7 +80,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".صندوق انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".صندوق انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         cmbTaraf_Hesab.Focus();
                         cmbTaraf_Hesab.SelectAll();
                         return;
@@ -98,7 +97,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".حساب معین انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".حساب معین انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         cmbMoein.Focus();
                         cmbMoein.SelectAll();
                         return;
@@ -112,7 +111,7 @@ namespace EvlaLix.Amaliyat_Maly
                         // Tafsir_Pazir. The user must clear the chosen subsidiary before going on.
                         if (Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()) == false && txtCode_TarafHesab.Text != "")
                         {
-                            MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".حساب معین انتخاب شده تفصیل پذیر نمی باشد، حساب تفصیل انتخاب شده را ریست(حذف) نمایید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".حساب معین انتخاب شده تفصیل پذیر نمی باشد، حساب تفصیل انتخاب شده را ریست(حذف) نمایید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                     }
@@ -132,7 +131,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                                 if (dtSearch.Rows.Count <= 0)
                                 {
-                                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".دریافت کننده(حساب سرفصل) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    MsgBox.ShowMessage(0, ".دریافت کننده(حساب سرفصل) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 else
@@ -145,7 +144,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                                 if (dtSearch.Rows.Count <= 0)
                                 {
-                                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".دریافت کننده(صندوق) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    MsgBox.ShowMessage(0, ".دریافت کننده(صندوق) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 else
@@ -158,7 +157,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                                 if (dtSearch.Rows.Count <= 0)
                                 {
-                                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".دریافت کننده(حساب بانکی) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    MsgBox.ShowMessage(0, ".دریافت کننده(حساب بانکی) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 else
@@ -173,7 +172,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                                 if (dtSearch.Rows.Count <= 0)
                                 {
-                                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".دریافت کننده(حساب صاحبان سرمایه) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    MsgBox.ShowMessage(0, ".دریافت کننده(حساب صاحبان سرمایه) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 else
@@ -191,7 +190,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                                 if (dtSearch.Rows.Count <= 0)
                                 {
-                                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".دریافت کننده(تنخواه گردان ریالی) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    MsgBox.ShowMessage(0, ".دریافت کننده(تنخواه گردان ریالی) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 else
@@ -205,7 +204,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                                 if (dtSearch.Rows.Count <= 0)
                                 {
-                                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".دریافت کننده(طرفحساب) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    MsgBox.ShowMessage(0, ".دریافت کننده(طرفحساب) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 else
@@ -219,7 +218,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                                 if (dtSearch.Rows.Count <= 0)
                                 {
-                                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".دریافت کننده(انبار) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    MsgBox.ShowMessage(0, ".دریافت کننده(انبار) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 else
@@ -233,7 +232,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                                 if (dtSearch.Rows.Count <= 0)
                                 {
-                                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".دریافت کننده(پروژه ارسال به تولید) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    MsgBox.ShowMessage(0, ".دریافت کننده(پروژه ارسال به تولید) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 else
@@ -247,7 +246,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                                 if (dtSearch.Rows.Count <= 0)
                                 {
-                                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".دریافت کننده(سایر تفصیل) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    MsgBox.ShowMessage(0, ".دریافت کننده(سایر تفصیل) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 else
@@ -264,7 +263,7 @@ namespace EvlaLix.Amaliyat_Maly
                 // below.
                 if (tarikh_shamsi.Check_Date(txtDate_PA.Text) == false)
                 {
-                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ".تاریخ پرداخت نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".تاریخ پرداخت نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDate_PA.Focus();
                     txtDate_PA.SelectAll();
                     return;
@@ -384,7 +383,7 @@ namespace EvlaLix.Amaliyat_Maly
                 Calculate_Ras_Check();
             }
             catch (Exception abc)
-            { MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, abc.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
+            { MsgBox.ShowMessage(0, abc.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
         }
 
         #region "پرداخت"
@@ -403,7 +402,7 @@ namespace EvlaLix.Amaliyat_Maly
                     if (DGChek["clmDel_DGChek", DGChek.CurrentRow.Index].Selected == true)
                     {
 
-                        DialogResult result = MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, "چک انتخاب شده به همراه تمامی وضعیت هایش و سند های مربوط به آنها حذف می شود، آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                        DialogResult result = MsgBox.ShowMessage(0, "چک انتخاب شده به همراه تمامی وضعیت هایش و سند های مربوط به آنها حذف می شود، آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
 
                         // The deletion path runs when the dialog result is No. Any other result
                         // only recalculates the totals.
@@ -413,7 +412,7 @@ namespace EvlaLix.Amaliyat_Maly
                             // deleted here.
                             if (Convert.ToBoolean(DGChek["Trans_Frm_Old_PCh", DGChek.CurrentRow.Index].Value.ToString()))
                             {
-                                MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, "امکان حذف چک وجود ندارد، چک از سال مالی گذشته انتقال یافته است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, "امکان حذف چک وجود ندارد، چک از سال مالی گذشته انتقال یافته است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
 
@@ -424,7 +423,7 @@ namespace EvlaLix.Amaliyat_Maly
                             dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Eftetahye')", "frmDaryaft");
                             if (dtSearch.Rows.Count > 0 && chkUse_AvalD.Checked)
                             {
-                                MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, "امکان حذف چک وجود ندارد، چک در سند افتتاحیه استفاده شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, "امکان حذف چک وجود ندارد، چک در سند افتتاحیه استفاده شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
 
@@ -455,7 +454,7 @@ namespace EvlaLix.Amaliyat_Maly
                                 // deleted.
                                 if (dtSearch1.Rows.Count > 0 && dtSearch1.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                                 {
-                                    MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, "سند وضعیت چک قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    MsgBox.ShowMessage(0, "سند وضعیت چک قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
 
@@ -465,7 +464,7 @@ namespace EvlaLix.Amaliyat_Maly
                                 {
                                     if (dtSearch1.Rows[aa]["Created_By_Tb_N_S2"].ToString() != "tbl_V_P_Ch")
                                     {
-                                        MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, "امکان حذف سند وضعیت چک وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                        MsgBox.ShowMessage(0, "امکان حذف سند وضعیت چک وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                 }
@@ -535,7 +534,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                 }
             }
-            catch (Exception ak) { MsgBox.ShowMessage((int)MessageBoxType.RightToLeftWith_Farsi_Number, ak.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
+            catch (Exception ak) { MsgBox.ShowMessage(0, ak.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
 
         }
         #endregion

@@ -423,7 +423,7 @@ namespace EvlaLix.Amaliyat_Maly
             {
                 // Any load failure is shown to the user and the form stays open with whatever was
                 // filled before the error.
-                FarsiMessageBox.MsgBox.ShowMessage(MsgBox.MessageIcon.Information, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
         }

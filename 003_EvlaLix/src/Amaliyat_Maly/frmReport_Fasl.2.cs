@@ -130,7 +130,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -226,7 +226,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -246,7 +246,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -277,7 +277,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -294,7 +294,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
         /// ================
@@ -311,7 +311,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -334,7 +334,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -348,7 +348,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -370,7 +370,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -391,7 +391,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -405,7 +405,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
         //****
@@ -421,7 +421,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -442,7 +442,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -456,7 +456,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ClassLayer;
 using DataLayer;
-using Cyvivan_Encryptor_Decryptor_Text;
 using DorlaRex;
 using static ClassLayer.Classes;
 

@@ -250,7 +250,7 @@ namespace EvlaLix.Amaliyat_Maly
                             if (data == null)
                             {
                                 this.Cursor = Cursors.Default;
-                                MsgBox.ShowMessage(eMessageBoxButtons.OK, ".حطا در برقراری ارتباط با سرور", "خطا", "تایید", "بله", "انصراف");
+                                MsgBox.ShowMessage(0, ".حطا در برقراری ارتباط با سرور", "خطا", "تایید", "بله", "انصراف");
                                 break;
                             }
                             // The stored state is 1 for an original, 2 for a corrective and 3 for
@@ -369,7 +369,7 @@ namespace EvlaLix.Amaliyat_Maly
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                MsgBox.ShowMessage(eMessageBoxButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف");
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف");
             }
         }
         /// <summary>
@@ -432,19 +432,19 @@ namespace EvlaLix.Amaliyat_Maly
 
                 if (dtompany.Rows[0]["WebService_Moadayan"].ToString() == "")
                 {
-                    MsgBox.ShowMessage(eMessageBoxButtons.OK, ".آدرس وب سرویس سامانه مودیان برای شرکت وارد نشده است", "خطا", "تایید", "بله", "انصراف");
+                    MsgBox.ShowMessage(0, ".آدرس وب سرویس سامانه مودیان برای شرکت وارد نشده است", "خطا", "تایید", "بله", "انصراف");
                     return;
                 }
 
                 if (dtompany.Rows[0]["Shenase_Yekta_Hafeze_Malyati_Moadayan"].ToString() == "")
                 {
-                    MsgBox.ShowMessage(eMessageBoxButtons.OK, ".شناسه یکتای حافظه مالیاتی برای شرکت وارد نشده است", "خطا", "تایید", "بله", "انصراف");
+                    MsgBox.ShowMessage(0, ".شناسه یکتای حافظه مالیاتی برای شرکت وارد نشده است", "خطا", "تایید", "بله", "انصراف");
                     return;
                 }
 
                 if (dtompany.Rows[0]["Private_Key_Moadayan"].ToString() == "")
                 {
-                    MsgBox.ShowMessage(eMessageBoxButtons.OK, ".کلید خصوصی برای شرکت وارد نشده است", "خطا", "تایید", "بله", "انصراف");
+                    MsgBox.ShowMessage(0, ".کلید خصوصی برای شرکت وارد نشده است", "خطا", "تایید", "بله", "انصراف");
                     return;
                 }
 
@@ -471,7 +471,7 @@ namespace EvlaLix.Amaliyat_Maly
                             // message. Later selected rows are not queried.
                             if (dtSearch.Rows[0]["TypeSend_MySelf_Sam"].ToString() == "Sam")
                             {
-                                MsgBox.ShowMessage(eMessageBoxButtons.OK, "فاکتور خدمت انتخاب شده با شرکت معتمد اول سام ارسال شده است. برای استعلام به صفحه مربوطه مراجعه نمایید", "خطا", "تایید", "بله", "انصراف");
+                                MsgBox.ShowMessage(0, "فاکتور خدمت انتخاب شده با شرکت معتمد اول سام ارسال شده است. برای استعلام به صفحه مربوطه مراجعه نمایید", "خطا", "تایید", "بله", "انصراف");
                                 return;
                             }
 
@@ -494,7 +494,7 @@ namespace EvlaLix.Amaliyat_Maly
                             TaxDetail data = JsonConvert.DeserializeObject<TaxDetail>(_result["detail"].ToString());
                             if (data == null)
                             {
-                                MsgBox.ShowMessage(eMessageBoxButtons.OK, ".فاکتور در حالت تعلیق قرار دارد", "استغلام وضعیت", "تایید", "بله", "انصراف");
+                                MsgBox.ShowMessage(0, ".فاکتور در حالت تعلیق قرار دارد", "استغلام وضعیت", "تایید", "بله", "انصراف");
                                 this.Cursor = Cursors.Default;
                                 return;
                             }
@@ -564,7 +564,7 @@ namespace EvlaLix.Amaliyat_Maly
 
 
 
-                                MsgBox.ShowMessage(eMessageBoxButtons.OK, error, "استغلام وضعیت", "تایید", "بله", "انصراف");
+                                MsgBox.ShowMessage(0, error, "استغلام وضعیت", "تایید", "بله", "انصراف");
                             }
                         }
                     }
@@ -573,14 +573,14 @@ namespace EvlaLix.Amaliyat_Maly
 
                 // The message is shown only when no row was selected. Selected rows without a
                 // stored submission are skipped silently.
-                if (OK_Invoice_Select == false) MsgBox.ShowMessage(eMessageBoxButtons.OK, ".فاکتور فروشی جهت استعلام انتخاب نشده است", "خطا", "تایید", "بله", "انصراف");
+                if (OK_Invoice_Select == false) MsgBox.ShowMessage(0, ".فاکتور فروشی جهت استعلام انتخاب نشده است", "خطا", "تایید", "بله", "انصراف");
 
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                MsgBox.ShowMessage(eMessageBoxButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف");
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف");
             }
         }
     }

@@ -43,7 +43,7 @@ namespace EvlaLix.Amaliyat_Maly
                 /////////<<  بررسی تاریخ صحیح برای سند  >>
                 if (Tarikh_Shamsi.Check_Date(TDate_S1.Text) == false)
                 {
-                    MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, "!تاریخ سند نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, "!تاریخ سند نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     TDate_S1.Focus();
                     TDate_S1.SelectAll();
                     return false;
@@ -51,7 +51,7 @@ namespace EvlaLix.Amaliyat_Maly
                 /////////<<   بررسی تاریخ سند در سال مالی    >>
                 if (Tarikh_Shamsi.Check_Date_With_SalMaly(TDate_S1.Text) == false)
                 {
-                    MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, "!تاریخ سند در محدوده تاریخ سال مالی سیستم نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, "!تاریخ سند در محدوده تاریخ سال مالی سیستم نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     TDate_S1.Focus();
                     TDate_S1.SelectAll();
                     return false;
@@ -66,7 +66,7 @@ namespace EvlaLix.Amaliyat_Maly
                     // overflows Int64.Parse and lands in the catch.
                     if (char.IsDigit(cmbNumber_S1.Text[Jam]) == false)
                     {
-                        MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".شماره سند وارد شده نامعتبر است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".شماره سند وارد شده نامعتبر است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         cmbNumber_S1.Focus();
                         cmbNumber_S1.SelectAll();
                         return false;
@@ -82,7 +82,7 @@ namespace EvlaLix.Amaliyat_Maly
                     // empty number.
                     if (cmbNumber_S1.Text.Trim() != "" && Int64.Parse(cmbNumber_S1.Text.Trim()) ==1)
                     {
-                        MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".سند شماره 1 برای سند افتتاحیه رزرو شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".سند شماره 1 برای سند افتتاحیه رزرو شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         cmbNumber_S1.Focus();
                         cmbNumber_S1.SelectAll();
                         return false;
@@ -92,7 +92,7 @@ namespace EvlaLix.Amaliyat_Maly
                 /////////<<         بررسی وجود شماره برای سند    >>
                 if ((cmbNumber_S1.Text.Trim() == "") || (Int64.Parse(cmbNumber_S1.Text.Trim()) <= 0))
                 {
-                    MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".شماره سند وارد نشده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".شماره سند وارد نشده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     cmbNumber_S1.Focus();
                     cmbNumber_S1.SelectAll();
                     return false;
@@ -112,7 +112,7 @@ namespace EvlaLix.Amaliyat_Maly
                     // Existing vouchers have a far higher ceiling of 18 digits
                     // (999999999999999999). Beyond that the user is told the generated number is
                     // at its limit, and a new number is generated as well.
-                    MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".شماره سند تولید شده به حداکثر مقدار خودش رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".شماره سند تولید شده به حداکثر مقدار خودش رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     Create_Number_S1();
                     cmbNumber_S1.Focus();
                     cmbNumber_S1.SelectAll();
@@ -126,7 +126,7 @@ namespace EvlaLix.Amaliyat_Maly
                     // "1,000" becomes "1000" and fails, and only an exact "0" passes.
                     if (LDiffrence.Text.Replace(",", "") != "0")
                     {
-                        MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".سند افتتاحیه تراز نمی باشد، می توانید ردیف های دیگری به سند اضافه نمایید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".سند افتتاحیه تراز نمی باشد، می توانید ردیف های دیگری به سند اضافه نمایید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                 }
@@ -134,7 +134,7 @@ namespace EvlaLix.Amaliyat_Maly
                 if (DGS2.Rows.Count <= 0)
                 {
                     // An empty grid cannot be saved.
-                    MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".هیچ موردی جهت ثبت سند وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".هیچ موردی جهت ثبت سند وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
                 ///////<<     آماده سازی برای بررسی صحت اطلاعات وارد شده در اقلام سند  >>
@@ -154,7 +154,7 @@ namespace EvlaLix.Amaliyat_Maly
                     // A row needs both a main account code and a main account name.
                     if (DGS2.Rows[Hossain].Cells["Code_HsMt_S2"].Value.ToString().Trim() == "" || DGS2.Rows[Hossain].Cells["Name_HsMt_S2"].Value.ToString().Trim() == "")
                     {
-                        MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".حساب معین برای اقلام سند در ردیف شماره " + (Hossain + 1).ToString() + " انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".حساب معین برای اقلام سند در ردیف شماره " + (Hossain + 1).ToString() + " انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     // Quotes are doubled before the code is placed into the SQL literal, and the N
@@ -162,7 +162,7 @@ namespace EvlaLix.Amaliyat_Maly
                     dtSearch = sarfasl_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + DGS2.Rows[Hossain].Cells["Code_HsMt_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".حساب معین وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".حساب معین وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     // The stored account name replaces whatever name the grid showed, so the saved
@@ -186,12 +186,12 @@ namespace EvlaLix.Amaliyat_Maly
                         // entirely" from "only half filled".
                         if (DGS2.Rows[Hossain].Cells["Code_Hst_S2"].Value.ToString().Trim() == "" && DGS2.Rows[Hossain].Cells["Name_Hst_S2"].Value.ToString().Trim() == "")
                         {
-                            MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".حساب تفصیل در ردیف شماره " + (Hossain + 1).ToString() + " وارد نشده است ", "خطا", "تایید", "بله", "وارد نشده است", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".حساب تفصیل در ردیف شماره " + (Hossain + 1).ToString() + " وارد نشده است ", "خطا", "تایید", "بله", "وارد نشده است", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                         if ((DGS2.Rows[Hossain].Cells["Code_Hst_S2"].Value.ToString().Trim() != "" && DGS2.Rows[Hossain].Cells["Name_Hst_S2"].Value.ToString().Trim() == "") || DGS2.Rows[Hossain].Cells["Code_Hst_S2"].Value.ToString().Trim() == "" && DGS2.Rows[Hossain].Cells["Name_Hst_S2"].Value.ToString().Trim() != "")
                         {
-                            MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".حساب تفصیل وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                         // Name_tbl_Self_Hesab_S2 tells which table the detail code belongs to.
@@ -203,7 +203,7 @@ namespace EvlaLix.Amaliyat_Maly
                             dtSearch = sarfasl_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + DGS2.Rows[Hossain].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".حساب تفصیل وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             DGS2.Rows[Hossain].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
@@ -213,7 +213,7 @@ namespace EvlaLix.Amaliyat_Maly
                             dtSearch = sarfasl_class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + DGS2.Rows[Hossain].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".انبار وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".انبار وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             DGS2.Rows[Hossain].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
@@ -223,7 +223,7 @@ namespace EvlaLix.Amaliyat_Maly
                             dtSearch = sarfasl_class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + DGS2.Rows[Hossain].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".حساب صندوق وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".حساب صندوق وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             DGS2.Rows[Hossain].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Sandog"].ToString();
@@ -233,7 +233,7 @@ namespace EvlaLix.Amaliyat_Maly
                             dtSearch = sarfasl_class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + DGS2.Rows[Hossain].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".حساب بانکی وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".حساب بانکی وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             // For bank accounts the displayed detail name is the account number,
@@ -245,7 +245,7 @@ namespace EvlaLix.Amaliyat_Maly
                             dtSearch = sarfasl_class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + DGS2.Rows[Hossain].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".حساب سرمایه وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".حساب سرمایه وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             DGS2.Rows[Hossain].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
@@ -259,7 +259,7 @@ namespace EvlaLix.Amaliyat_Maly
                              where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + DGS2.Rows[Hossain].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".حساب تنخواه گردان وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".حساب تنخواه گردان وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             DGS2.Rows[Hossain].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -269,7 +269,7 @@ namespace EvlaLix.Amaliyat_Maly
                             dtSearch = sarfasl_class.select("select Name_Tld_Prj from tbl_Tld_Prj where Code_Tld_Prj=N'" + DGS2.Rows[Hossain].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".پروژه وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".پروژه وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             DGS2.Rows[Hossain].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Tld_Prj"].ToString();
@@ -282,7 +282,7 @@ namespace EvlaLix.Amaliyat_Maly
                             dtSearch = sarfasl_class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + Int64.Parse(DGS2.Rows[Hossain].Cells["ID_tbl_Self_Hesab_S2"].Value.ToString().Trim()).ToString());
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".طرفحساب وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".طرفحساب وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             DGS2.Rows[Hossain].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -292,7 +292,7 @@ namespace EvlaLix.Amaliyat_Maly
                             dtSearch = sarfasl_class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + Int64.Parse(DGS2.Rows[Hossain].Cells["ID_tbl_Self_Hesab_S2"].Value.ToString().Trim()).ToString());
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".سایر تفصیل وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".سایر تفصیل وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             DGS2.Rows[Hossain].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
@@ -304,7 +304,7 @@ namespace EvlaLix.Amaliyat_Maly
                             // least one row at this point, so this branch does not reject the row.
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".تفصیل وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".تفصیل وارد شده در ردیف شماره " + (Hossain + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                         }
@@ -324,20 +324,20 @@ namespace EvlaLix.Amaliyat_Maly
                         // Zero-amount rows generated by other forms or tables are allowed through.
                         if (double.Parse(DGS2.Rows[Amir].Cells["Bedehkar_S2"].Value.ToString().Trim().Replace(",", "")) <= 0 && double.Parse(DGS2.Rows[Amir].Cells["Bestankar_S2"].Value.ToString().Trim().Replace(",", "")) <= 0 && DGS2.Rows[Amir].Cells["Create_By_Frm_P_s2"].Value.ToString().Trim().Replace(",", "") == "فرم سند" && DGS2.Rows[Amir].Cells["Created_By_Tb_N_S2"].Value.ToString().Trim().Replace(",", "") == "tbl_S1")
                         {
-                            MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".مقدار بدهکار در اقلام سند را در ردیف شماره " + (Amir + 1).ToString() + " تکمیل نمایید ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".مقدار بدهکار در اقلام سند را در ردیف شماره " + (Amir + 1).ToString() + " تکمیل نمایید ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                         // A single row cannot carry both a debit and a credit. For example, 500
                         // debit and 200 credit on one row is rejected.
                         if (double.Parse(DGS2.Rows[Amir].Cells["Bedehkar_S2"].Value.ToString().Trim().Replace(",", "")) > 0 && double.Parse(DGS2.Rows[Amir].Cells["Bestankar_S2"].Value.ToString().Trim().Replace(",", "")) > 0)
                         {
-                            MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".مقدار بدهکار و بستانکار در ردیف شماره " + (Amir + 1).ToString() + " را اصلاح نمایید ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".مقدار بدهکار و بستانکار در ردیف شماره " + (Amir + 1).ToString() + " را اصلاح نمایید ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
                     else
                     {
-                        MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".مقدار بدهکار در اقلام سند را در ردیف شماره " + (Amir + 1).ToString() + " تکمیل نمایید ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".مقدار بدهکار در اقلام سند را در ردیف شماره " + (Amir + 1).ToString() + " تکمیل نمایید ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     /////      رفع ارز  ////////
@@ -373,7 +373,7 @@ namespace EvlaLix.Amaliyat_Maly
                         dtSearch = s1_class.select("select ID_tbl_Arz from tbl_Arz where ID_tbl_Arz=" + Int64.Parse(DGS2.Rows[Amir].Cells["ID_tbl_Arz1"].Value.ToString().Trim()).ToString());
                         if (dtSearch.Rows.Count <= 0)
                         {
-                            MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".ارز وارد شده در ردیف شماره " + (Amir + 1).ToString() + " از سیستم حذف شده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".ارز وارد شده در ردیف شماره " + (Amir + 1).ToString() + " از سیستم حذف شده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -382,7 +382,7 @@ namespace EvlaLix.Amaliyat_Maly
                         dtSearch = s1_class.select("select ID_tbl_Arz from tbl_Arz where ID_tbl_Arz=" + Int64.Parse(DGS2.Rows[Amir].Cells["ID_tbl_Arz_Mabna"].Value.ToString().Trim()).ToString());
                         if (dtSearch.Rows.Count <= 0)
                         {
-                            MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".ارز مبنا وارد شده در ردیف شماره " + (Amir + 1).ToString() + " از سیستم حذف شده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".ارز مبنا وارد شده در ردیف شماره " + (Amir + 1).ToString() + " از سیستم حذف شده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -391,7 +391,7 @@ namespace EvlaLix.Amaliyat_Maly
                 ////////<<       بررسی تراز بودن سند برای ثبت تمام شده    >>
                 if ((Call_From_Page == "" || Call_From_Page == "frmSanad_List" || Call_From_Page == "frmAmaliyat_AvalDore") && LDiffrence.Text.Replace(",", "") != "0")
                 {
-                    MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".سند تراز نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".سند تراز نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     LDiffrence.Focus();
                     return false;
                 }
@@ -409,7 +409,7 @@ namespace EvlaLix.Amaliyat_Maly
                     {
                         if (Tarikh_Shamsi.Check_Date_IS_Lower_Or_No(TDate_S1.Text.Trim(), dtSearch.Rows[0]["Date_S1"].ToString()) == false)
                         {
-                            MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".تاریخ سند از اخرین تاریخ ثبت شده برای سند کوچکتر وارد شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".تاریخ سند از اخرین تاریخ ثبت شده برای سند کوچکتر وارد شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             TDate_S1.Focus();
                             TDate_S1.SelectAll();
                             return false;
@@ -433,7 +433,7 @@ namespace EvlaLix.Amaliyat_Maly
                         {
                             if (Tarikh_Shamsi.Check_Date_IS_Lower_Or_No(TDate_S1.Text.Trim(), dtSearch.Rows[0]["Date_S1"].ToString()) == false)
                             {
-                                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".تاریخ سند از اخرین تاریخ ثبت شده برای سند کوچکتر وارد شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".تاریخ سند از اخرین تاریخ ثبت شده برای سند کوچکتر وارد شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 TDate_S1.Focus();
                                 TDate_S1.SelectAll();
                                 return false;
@@ -454,7 +454,7 @@ namespace EvlaLix.Amaliyat_Maly
                 {
                     if (Tarikh_Shamsi.Check_Date_IS_LowerEqual_Or_No(TDate_S1.Text, dtSearch.Rows[0]["End_Date"].ToString()) == false)
                     {
-                        MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".تاریخ سند قبل از محاسبه بهای تمام شده می باشد، امکان ثبت وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".تاریخ سند قبل از محاسبه بهای تمام شده می باشد، امکان ثبت وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         if (_ID_tbl_S1>0)
                         {
                             Close_This_Page_Without_Update = "Close_With_Update";
@@ -472,7 +472,7 @@ namespace EvlaLix.Amaliyat_Maly
                 dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "frmSanad");
                 if (dtSearch.Rows.Count > 0)
                 {
-                    MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".سال مالی بسته شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     if (_ID_tbl_S1 > 0)
                     {
                         Close_This_Page_Without_Update = "Close_With_Update";
@@ -489,7 +489,7 @@ namespace EvlaLix.Amaliyat_Maly
                 dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", "frmSanad");
                 if (dtSearch.Rows.Count > 0)
                 {
-                    MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     if (_ID_tbl_S1 > 0)
                     {
                         Close_This_Page_Without_Update = "Close_With_Update";
@@ -505,7 +505,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Error, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return false;
             }
         }

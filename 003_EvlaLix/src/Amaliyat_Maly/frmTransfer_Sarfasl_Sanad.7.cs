@@ -78,7 +78,7 @@ namespace EvlaLix.Amaliyat_Maly
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxType.MessageBoxWithIconAndCaption,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                     ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
@@ -229,7 +229,7 @@ namespace EvlaLix.Amaliyat_Maly
                         Cursor = Cursors.Default;
 
                         PBar.Value = PBar.Maximum;
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxType.MessageBoxWithIconAndCaption
+                        FarsiMessageBox.MsgBox.ShowMessage(0
                     , ".انتقال حساب با موفقیت انجام پذیرفت", "انتقال", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
@@ -333,7 +333,7 @@ namespace EvlaLix.Amaliyat_Maly
                     Cursor = Cursors.Default;
 
                     PBar.Value = PBar.Maximum;
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxType.MessageBoxWithIconAndCaption
+                    FarsiMessageBox.MsgBox.ShowMessage(0
                 , ".انتقال حساب با موفقیت انجام پذیرفت", "انتقال", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information,
                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
@@ -344,7 +344,7 @@ namespace EvlaLix.Amaliyat_Maly
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxType.MessageBoxWithIconAndCaption,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                     ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
@@ -399,7 +399,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxType.MessageBoxWithIconAndCaption
+                FarsiMessageBox.MsgBox.ShowMessage(0
                     , ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }

@@ -43,7 +43,7 @@ namespace EvlaLix.Anbar_Gardany
                 // Another form may have issued the voucher since this one was loaded.
                 if (long.Parse(dtSearch.Rows[0]["ID_tbl_S1_Ezafi"].ToString()) > 0)
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, "سند اضافی انبار توسط فرم دیگری برای این انبار گردانی صادر شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, "سند اضافی انبار توسط فرم دیگری برای این انبار گردانی صادر شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     EvlaLix.Amaliyat_Maly.frmSanad frm_Sanad = new EvlaLix.Amaliyat_Maly.frmSanad(long.Parse(dtSearch.Rows[0]["ID_tbl_S1_Ezafi"].ToString()), "frmAnbar_Gardany", "");
                     frm_Sanad.ShowDialog();
                     return;
@@ -58,7 +58,7 @@ namespace EvlaLix.Anbar_Gardany
                 // voucher may be posted into it.
                 if (dtSearch.Rows.Count > 0)
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".سال مالی بسته شده است", "خطا",
+                    MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "خطا",
                   "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                   MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
@@ -70,7 +70,7 @@ namespace EvlaLix.Anbar_Gardany
                 // year itself is still open.
                 if (dtSearch.Rows.Count > 0)
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "خطا",
+                    MsgBox.ShowMessage(0, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "خطا",
                   "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                   MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
@@ -78,7 +78,7 @@ namespace EvlaLix.Anbar_Gardany
                 //***********
                 btnSave_Click(null, null);//**/ ذخیره سند اولیه
                 DialogResult result = new DialogResult();
-                result = MsgBox.ShowMessage(MsgBoxStyle.OkOnly, "?سند اضافی انبار صادر می شود آیا مطمئن هستید", "پرســـش", "خیر",
+                result = MsgBox.ShowMessage(0, "?سند اضافی انبار صادر می شود آیا مطمئن هستید", "پرســـش", "خیر",
                       "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                       MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
 
@@ -92,7 +92,7 @@ namespace EvlaLix.Anbar_Gardany
                 dtSetting_Hesab = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett_Anb", 1, GlobalVars.Global_ID_tbl_SalMaly, "", "frmSettings");
                 if (dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_Ez_Anb"].ToString() == "" || dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_Ez_Anb"].ToString() == "0")
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, "ثبت سند اضافی امکانپذیر نمی باشد، حساب اضافی انبار گردانی را از صفحه تنظیمات سیستم تنظیم نمایید", "خطا",
+                    MsgBox.ShowMessage(0, "ثبت سند اضافی امکانپذیر نمی باشد، حساب اضافی انبار گردانی را از صفحه تنظیمات سیستم تنظیم نمایید", "خطا",
                   "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                   MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
@@ -154,7 +154,7 @@ namespace EvlaLix.Anbar_Gardany
                                 // valued, so the whole operation stops at this row.
                                 if (dtSearch.Rows.Count <= 0 && dtSearch1.Rows.Count <= 0)
                                 {
-                                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, " برای کالای " + dg["Name_Kala", x].Value.ToString() + " در ردیف " + (x + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار",
+                                    MsgBox.ShowMessage(0, " برای کالای " + dg["Name_Kala", x].Value.ToString() + " در ردیف " + (x + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار",
                                      "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                                      MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
@@ -225,7 +225,7 @@ namespace EvlaLix.Anbar_Gardany
                                             0, 0, "", "frmAnbar_Gardany");
                                     if (dtSearch.Rows.Count <= 0 && dtSearch1.Rows.Count <= 0)
                                     {
-                                        MsgBox.ShowMessage(MsgBoxStyle.OkOnly, " برای کالای " + dg["Name_Kala", x].Value.ToString() + " در ردیف " + (x + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار",
+                                        MsgBox.ShowMessage(0, " برای کالای " + dg["Name_Kala", x].Value.ToString() + " در ردیف " + (x + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار",
                                    "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                                    MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                         return;
@@ -286,7 +286,7 @@ namespace EvlaLix.Anbar_Gardany
                                             0, 0, "", "frmAnbar_Gardany");
                                     if (dtSearch.Rows.Count <= 0 && dtSearch1.Rows.Count <= 0)
                                     {
-                                        MsgBox.ShowMessage(MsgBoxStyle.OkOnly, " برای کالای " + dg["Name_Kala", x].Value.ToString() + " در ردیف " + (x + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار",
+                                        MsgBox.ShowMessage(0, " برای کالای " + dg["Name_Kala", x].Value.ToString() + " در ردیف " + (x + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار",
                                      "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                                      MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                         return;
@@ -326,7 +326,7 @@ namespace EvlaLix.Anbar_Gardany
                         DataAccessLayer.objTrans = null;
                     }
                     DataAccessLayer.con1.Close();
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".امکان ثبت سند اضافی انبار وجود ندارد", "هشدار", "تایید", "بله",
+                    MsgBox.ShowMessage(0, ".امکان ثبت سند اضافی انبار وجود ندارد", "هشدار", "تایید", "بله",
                      "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                      MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
@@ -374,7 +374,7 @@ namespace EvlaLix.Anbar_Gardany
                     }
                     else
                     {
-                        MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".خطا در تولید شماره عطف سند", "خطا",
+                        MsgBox.ShowMessage(0, ".خطا در تولید شماره عطف سند", "خطا",
                        "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
@@ -495,7 +495,7 @@ namespace EvlaLix.Anbar_Gardany
             catch (Exception exp)
             {
                 LState.Text = "خطا در ثبت سند اضافی انبار.";
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, exp.Message, "خطا", "تایید", "بله",
+                MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله",
                     "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Error,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // The rollback runs only when a transaction exists, because a failure can happen

@@ -96,7 +96,7 @@ namespace EvlaLix.Anbar_Gardany
                                 dgHaz["Name_tbl_Self_Hesab_S2_Bed", dgHaz.CurrentRow.Index].Value = "tbl_Sarfasl";
                                 dgHaz["ID_tbl_Self_Hesab_S2_Bed", dgHaz.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                             }
-                            else MsgBox.ShowMessage(SHOW_TYPE.Exclamation, ".حساب معین(بدهکار) انتخاب شده برای هزینه ها از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            else MsgBox.ShowMessage(0, ".حساب معین(بدهکار) انتخاب شده برای هزینه ها از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                         }
 
@@ -128,7 +128,7 @@ namespace EvlaLix.Anbar_Gardany
                             dgHaz["Name_Hesab_Sarfasl_Bed", dgHaz.CurrentRow.Index].Value = "";
                             dgHaz["Name_tbl_Self_Hesab_S2_Bed", dgHaz.CurrentRow.Index].Value = "tbl_Sarfasl";
                             dgHaz["ID_tbl_Self_Hesab_S2_Bed", dgHaz.CurrentRow.Index].Value = "0";
-                            MsgBox.ShowMessage(SHOW_TYPE.Exclamation, ".حساب معین(بدهکار) در ردیف جاری برای هزینه ها از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".حساب معین(بدهکار) در ردیف جاری برای هزینه ها از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         // Tafsir_Pazir is read as text and passed to Convert.ToBoolean. It accepts
@@ -228,7 +228,7 @@ namespace EvlaLix.Anbar_Gardany
                                 dgHaz["Name_tbl_Self_Hesab_S2_Bes", dgHaz.CurrentRow.Index].Value = "tbl_Sarfasl";
                                 dgHaz["ID_tbl_Self_Hesab_S2_Bes", dgHaz.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                             }
-                            else MsgBox.ShowMessage(SHOW_TYPE.Exclamation, ".حساب معین(بستانکار) انتخاب شده برای هزینه ها از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            else MsgBox.ShowMessage(0, ".حساب معین(بستانکار) انتخاب شده برای هزینه ها از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                         }
 
@@ -256,7 +256,7 @@ namespace EvlaLix.Anbar_Gardany
                             dgHaz["Name_Hesab_Sarfasl_Bes", dgHaz.CurrentRow.Index].Value = "";
                             dgHaz["Name_tbl_Self_Hesab_S2_Bes", dgHaz.CurrentRow.Index].Value = "tbl_Sarfasl";
                             dgHaz["ID_tbl_Self_Hesab_S2_Bes", dgHaz.CurrentRow.Index].Value = "0";
-                            MsgBox.ShowMessage(SHOW_TYPE.Exclamation, ".حساب معین(بستانکار) در ردیف جاری برای هزینه ها از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".حساب معین(بستانکار) در ردیف جاری برای هزینه ها از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         // The credit general account takes no detail accounts, so its detail cells
@@ -306,7 +306,7 @@ namespace EvlaLix.Anbar_Gardany
                 // includes a null cell Value (.ToString() on null), a non-boolean Tafsir_Pazir, or
                 // a database error. Cells already changed earlier in this click keep their new
                 // values.
-                MsgBox.ShowMessage(SHOW_TYPE.Exclamation, abc.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, abc.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
         }

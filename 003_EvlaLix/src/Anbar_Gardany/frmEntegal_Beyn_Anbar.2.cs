@@ -38,7 +38,7 @@ namespace EvlaLix.Anbar_Gardany
                             // quantity fails.
                             if (Tedad_Radif_Str[i] > double.Parse(dtSearch.Rows[0]["Mnd_Kala"].ToString()))
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return false;
                             }
                         }
@@ -46,7 +46,7 @@ namespace EvlaLix.Anbar_Gardany
                         {
                             // If no stock row comes back, the item is treated as having nothing in
                             // the source warehouse, so any quantity fails.
-                            FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -67,7 +67,7 @@ namespace EvlaLix.Anbar_Gardany
                         // 4 already listed allow up to 14 on this row.
                         if (Tedad_Radif_Str[i] > double.Parse(dtSearch.Rows[0]["Mnd_Kala"].ToString()) + T_Aglam)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -79,7 +79,7 @@ namespace EvlaLix.Anbar_Gardany
             {
                 // Any parse or lookup failure shows the exception text and blocks saving by
                 // returning false. The check never lets a row through on error.
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                 return false;
             }
         }
@@ -103,13 +103,13 @@ namespace EvlaLix.Anbar_Gardany
                         {
                             if (Tedad_Radif_Str[i] > double.Parse(dtSearch.Rows[0]["Mnd_Kala"].ToString()))
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return false;
                             }
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -122,7 +122,7 @@ namespace EvlaLix.Anbar_Gardany
                         double T_Aglam = double.Parse(dtAglam_Search.Rows[0]["Tedad"].ToString());
                         if (Tedad_Radif_Str[i] > double.Parse(dtSearch.Rows[0]["Mnd_Kala"].ToString()) + T_Aglam)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " بیشتر از موجودی کالا در انبار مبدا تا تاریخ جاری می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -132,7 +132,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                 return false;
             }
         }
@@ -166,7 +166,7 @@ namespace EvlaLix.Anbar_Gardany
                                 // آغام لیست شده در انبار مقصد تعداد ورودی از آن کم شده است
                                 if (double.Parse(dtAglam_Search.Rows[0]["Tedad"].ToString()) - Tedad_Radif_Str[i] > double.Parse(dtSearch.Rows[0]["Mnd_Kala"].ToString()))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " را نمیتوانید کاهش دهید. زیرا موجودی کالا در انبار مقصد تا تاریخ جاری منفی می شود ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " را نمیتوانید کاهش دهید. زیرا موجودی کالا در انبار مقصد تا تاریخ جاری منفی می شود ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                     return false;
                                 }
                             }
@@ -177,7 +177,7 @@ namespace EvlaLix.Anbar_Gardany
                             // Keeping the same amount or raising it passes without a stock lookup.
                             if (Tedad_Radif_Str[i] < double.Parse(dtAglam_Search.Rows[0]["Tedad"].ToString()))
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " را نمیتوانید کاهش دهید. زیرا موجودی کالا در انبار مقصد تا تاریخ جاری منفی می شود ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " را نمیتوانید کاهش دهید. زیرا موجودی کالا در انبار مقصد تا تاریخ جاری منفی می شود ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return false;
                             }
                         }
@@ -189,7 +189,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                 return false;
             }
         }
@@ -220,7 +220,7 @@ namespace EvlaLix.Anbar_Gardany
                                 // آغام لیست شده در انبار مقصد تعداد ورودی از آن کم شده است
                                 if (double.Parse(dtAglam_Search.Rows[0]["Tedad"].ToString()) - Tedad_Radif_Str[i] > double.Parse(dtSearch.Rows[0]["Mnd_Kala"].ToString()))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " را نمیتوانید کاهش دهید. زیرا موجودی کالا در انبار مقصد تا تاریخ جاری منفی می شود ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " را نمیتوانید کاهش دهید. زیرا موجودی کالا در انبار مقصد تا تاریخ جاری منفی می شود ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                     return false;
                                 }
                             }
@@ -229,7 +229,7 @@ namespace EvlaLix.Anbar_Gardany
                         {
                             if (Tedad_Radif_Str[i] < double.Parse(dtAglam_Search.Rows[0]["Tedad"].ToString()))
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " را نمیتوانید کاهش دهید. زیرا موجودی کالا در انبار مقصد تا تاریخ جاری منفی می شود ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, "تعداد کالای وارد شده در ردیف " + (i + 1).ToString() + " را نمیتوانید کاهش دهید. زیرا موجودی کالا در انبار مقصد تا تاریخ جاری منفی می شود ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return false;
                             }
                         }
@@ -241,7 +241,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                 return false;
             }
         }

@@ -118,7 +118,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                     ex.Message, "خطا"
                 , "تایید", "بله", "انصراف"
                 , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -170,7 +170,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch(Exception Ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                                     Ex.Message, "خطا"
                                 , "تایید", "بله", "انصراف"
                                 , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -302,7 +302,7 @@ namespace EvlaLix.Anbar_Gardany
                 Check_Buttons_Enable();
                 dg.DataSource = dtAnbar_Gardany;
                 lblTotal_Search.Text = "0";
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                     ex.Message, "خطا"
                 , "تایید", "بله", "انصراف"
                 , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -393,7 +393,7 @@ namespace EvlaLix.Anbar_Gardany
                                     Msg = Msg + "،امکان حذف انبار گردانی انبار وجود ندارد" + Environment.NewLine;
                                     Msg = Msg + ".سند اضافی انبار برای انبار گردانی های بعد از این به ثبت رسیده است";
                                     Msg = Msg + ".جهت حذف باید به ترتیب از اخرین انبار گردانی حذف گردد";
-                                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                                    FarsiMessageBox.MsgBox.ShowMessage(0,
                                         Msg, "خطا"
                                      , "تایید", "بله", "انصراف"
                                      , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -405,7 +405,7 @@ namespace EvlaLix.Anbar_Gardany
                                     Msg = Msg + "،امکان حذف انبار گردانی انبار وجود ندارد" + Environment.NewLine;
                                     Msg = Msg + ".سند کسری انبار برای انبار گردانی های بعد از این به ثبت رسیده است";
                                     Msg = Msg + ".جهت حذف باید به ترتیب از اخرین انبار گردانی حذف گردد";
-                                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                                    FarsiMessageBox.MsgBox.ShowMessage(0,
                                         Msg, "خطا"
                                      , "تایید", "بله", "انصراف"
                                      , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -421,7 +421,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                       ex.Message, "خطا"
                    , "تایید", "بله", "انصراف"
                    , MessageBoxButtons.OK, MessageBoxIcon.Stop
@@ -454,7 +454,7 @@ namespace EvlaLix.Anbar_Gardany
                             , 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", Name);
                         if (dtSearch.Rows.Count > 0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                            FarsiMessageBox.MsgBox.ShowMessage(0,
                             ".سال مالی بسته شده است", "!خطا"
                          , "تایید", "بله", "انصراف"
                          , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -466,7 +466,7 @@ namespace EvlaLix.Anbar_Gardany
                             , 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", Name);
                         if (dtSearch.Rows.Count > 0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                            FarsiMessageBox.MsgBox.ShowMessage(0,
                                 ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!خطا"
                              , "تایید", "بله", "انصراف"
                              , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -479,7 +479,7 @@ namespace EvlaLix.Anbar_Gardany
                         DataRow drPermiss = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmAnbar_Gardany_Del");
                         if (drPermiss == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                            FarsiMessageBox.MsgBox.ShowMessage(0,
                                 ".کاربر مجوز دسترسی حذف انبار گردانی را ندارد", "!خطا"
                              , "تایید", "بله", "انصراف"
                              , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -487,7 +487,7 @@ namespace EvlaLix.Anbar_Gardany
                             return;
                         }
 
-                        DialogResult dlgResult = FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                        DialogResult dlgResult = FarsiMessageBox.MsgBox.ShowMessage(0,
                             "انبار گردانی مورد نظر حذف می شود آیا مطمئن هستید", "پرســـش"
                          , "خیر", "بله", "انصراف"
                          , MessageBoxButtons.YesNo, MessageBoxIcon.Question
@@ -499,7 +499,7 @@ namespace EvlaLix.Anbar_Gardany
                             dtSearch = anbar_gardany_class.select("select ID_tbl_Anb_G from tbl_Anb_G where ID_tbl_Anb_G=" + dg["ID_tbl_Anb_G", dg.CurrentRow.Index].Value.ToString() + " and ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString() + "");
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                                FarsiMessageBox.MsgBox.ShowMessage(0,
                                     ".انبار گردانی توسط فرم دیگری حذف شده است", "خطا"
                                  , "تایید", "بله", "انصراف"
                                  , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -517,7 +517,7 @@ namespace EvlaLix.Anbar_Gardany
                                     Msg = Msg + "،امکان حذف انبار گردانی انتخاب شده وجود ندارد" + Environment.NewLine;
                                     Msg = Msg + ".سند اضافی انبار برای این انبار گردانی به ثبت رسیده است" + Environment.NewLine;
                                     Msg = Msg + ".ابتدا سند اضافی انبار مربوطه را حذف نمایید" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                                    FarsiMessageBox.MsgBox.ShowMessage(0,
                                         Msg, "خطا"
                                        , "تایید", "بله", "انصراف"
                                        , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -530,7 +530,7 @@ namespace EvlaLix.Anbar_Gardany
                                     Msg = Msg + "،امکان حذف انبار گردانی انتخاب شده وجود ندارد" + Environment.NewLine;
                                     Msg = Msg + ".سند کسری انبار برای این انبار گردانی به ثبت رسیده است" + Environment.NewLine;
                                     Msg = Msg + ".ابتدا سند کسری انبار مربوطه را حذف نمایید" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                                    FarsiMessageBox.MsgBox.ShowMessage(0,
                                         Msg, "خطا"
                                        , "تایید", "بله", "انصراف"
                                        , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -590,7 +590,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                     ex.Message, "خطا"
                 , "تایید", "بله", "انصراف"
                 , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -613,7 +613,7 @@ namespace EvlaLix.Anbar_Gardany
                     DataRow drPermiss = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmAnbar_Gardany_Save_Edit");
                     if (drPermiss == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                        FarsiMessageBox.MsgBox.ShowMessage(0,
                             ".کاربر مجوز دسترسی ویرایش انبار گردانی را ندارد", "!خطا"
                          , "تایید", "بله", "انصراف"
                          , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -625,7 +625,7 @@ namespace EvlaLix.Anbar_Gardany
                     dtSearch = anbar_gardany_class.select("select ID_tbl_Anb_G from tbl_Anb_G where ID_tbl_Anb_G=" + dg["ID_tbl_Anb_G", dg.CurrentRow.Index].Value.ToString() + " and ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString() + "");
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                        FarsiMessageBox.MsgBox.ShowMessage(0,
                             ".انبار گردانی توسط فرم دیگری حذف شده است", "خطا"
                          , "تایید", "بله", "انصراف"
                          , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -658,7 +658,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                     ex.Message, "خطا"
                 , "تایید", "بله", "انصراف"
                 , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -694,7 +694,7 @@ namespace EvlaLix.Anbar_Gardany
                     DataRow drPermiss = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmAnbar_Gardany_Save_Edit");
                     if (drPermiss == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                        FarsiMessageBox.MsgBox.ShowMessage(0,
                             ".کاربر مجوز دسترسی ویرایش انبار گردانی را ندارد", "!خطا"
                          , "تایید", "بله", "انصراف"
                          , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -706,7 +706,7 @@ namespace EvlaLix.Anbar_Gardany
                     dtSearch = anbar_gardany_class.select("select ID_tbl_Anb_G from tbl_Anb_G where ID_tbl_Anb_G=" + dg["ID_tbl_Anb_G", dg.CurrentRow.Index].Value.ToString() + " and ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString() + "");
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                        FarsiMessageBox.MsgBox.ShowMessage(0,
                            ".انبار گردانی توسط فرم دیگری حذف شده است", "خطا"
                         , "تایید", "بله", "انصراف"
                         , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -738,7 +738,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                     ex.Message, "خطا"
                 , "تایید", "بله", "انصراف"
                 , MessageBoxButtons.OK, MessageBoxIcon.Warning
@@ -780,7 +780,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception Ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                             Ex.Message, "خطا"
                         , "تایید", "بله", "انصراف"
                         , MessageBoxButtons.OK, MessageBoxIcon.Error
@@ -830,7 +830,7 @@ namespace EvlaLix.Anbar_Gardany
             {
                 Ds_Kala.Dispose();
                 Ds_Kala.Clear();
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Iconn.warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                    ex.Message, "خطا"
                 , "تایید", "بله", "انصراف"
                 , MessageBoxButtons.OK, MessageBoxIcon.Warning

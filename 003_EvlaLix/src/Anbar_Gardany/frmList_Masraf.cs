@@ -111,7 +111,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                 MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
@@ -152,7 +152,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                 MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
@@ -268,7 +268,7 @@ namespace EvlaLix.Anbar_Gardany
                 dg.DataSource = dtMasraf;
 
                 lblTotal_Search.Text = "0";
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                 MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
@@ -342,7 +342,7 @@ namespace EvlaLix.Anbar_Gardany
                         dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "frmList_Masraf");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
@@ -350,11 +350,11 @@ namespace EvlaLix.Anbar_Gardany
                         DataRow dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmMasraf_Del");
                         if (dr == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ".کاربر مجوز دسترسی حذف برگه مصرف را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی حذف برگه مصرف را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
-                        DialogResult dlgResult = FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, "برگه مصرف مورد نظر حذف می شود آیا مطمئن هستید", "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo,
+                        DialogResult dlgResult = FarsiMessageBox.MsgBox.ShowMessage(0, "برگه مصرف مورد نظر حذف می شود آیا مطمئن هستید", "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo,
                                        MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
 
                         if (dlgResult == DialogResult.No)
@@ -362,7 +362,7 @@ namespace EvlaLix.Anbar_Gardany
                             dtSearch = masraf_class.select("select ID_tbl_Masraf from tbl_Masraf where ID_tbl_Masraf=" + dg["ID_tbl_Masraf", dg.CurrentRow.Index].Value.ToString() + " and ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString());
                             if (!(dtSearch.Rows.Count > 0))
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ".برگه مصرف توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".برگه مصرف توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                     MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
@@ -374,7 +374,7 @@ namespace EvlaLix.Anbar_Gardany
                                 if (!Shamsi_Date.Check_Date_IS_LowerEqual_Or_No(
                                     dg["Dt_Masraf", dg.CurrentRow.Index].Value.ToString(), dtSearch.Rows[0]["Dt"].ToString()))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ".تاریخ برگه مصرف قبل از آخرین انبار گردانی می باشد، امکان حذف وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, ".تاریخ برگه مصرف قبل از آخرین انبار گردانی می باشد، امکان حذف وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
@@ -387,7 +387,7 @@ namespace EvlaLix.Anbar_Gardany
                                 if (!Shamsi_Date.Check_Date_IS_LowerEqual_Or_No(
                                     dg["Dt_Masraf", dg.CurrentRow.Index].Value.ToString(), dtSearch.Rows[0]["End_Date"].ToString()))
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ".تاریخ برگه مصرف قبل از تولید بهای تمام شده می باشد، امکان حذف وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, ".تاریخ برگه مصرف قبل از تولید بهای تمام شده می باشد، امکان حذف وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
@@ -398,7 +398,7 @@ namespace EvlaLix.Anbar_Gardany
                                                            where tbl_S1.ID_tbl_S1=" + dg["ID_tbl_S1", dg.CurrentRow.Index].Value.ToString() + " AND tbl_S1.ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString() + " AND tbl_S2.ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString());
                             if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ".سند برگه مصرف انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".سند برگه مصرف انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
@@ -406,7 +406,7 @@ namespace EvlaLix.Anbar_Gardany
                             {
                                 if (dtSearch.Rows[i]["Created_By_Tb_N_S2"].ToString() != "tbl_Masraf")
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, "امکان حذف سند برگه مصرف وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, "امکان حذف سند برگه مصرف وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                            MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
@@ -470,7 +470,7 @@ namespace EvlaLix.Anbar_Gardany
                 }
                 catch (Exception ex)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     //نتيجه تراکنش کنسل مي گردد
                     if (DataLayer.DataAccessLayer.objTrans != null)
@@ -499,7 +499,7 @@ namespace EvlaLix.Anbar_Gardany
                         DataRow dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmMasraf_Save_Edit");
                         if (dr == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ".کاربر مجوز دسترسی ویرایش برگه مصرف را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش برگه مصرف را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
@@ -507,7 +507,7 @@ namespace EvlaLix.Anbar_Gardany
                         dtSearch = masraf_class.select("select ID_tbl_Masraf from tbl_Masraf where ID_tbl_Masraf=" + dg["ID_tbl_Masraf", dg.CurrentRow.Index].Value.ToString() + " and ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString());
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ".برگه مصرف توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".برگه مصرف توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
@@ -520,7 +520,7 @@ namespace EvlaLix.Anbar_Gardany
                 }
                 catch (Exception ex)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
             }
@@ -543,7 +543,7 @@ namespace EvlaLix.Anbar_Gardany
                     DataRow dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmMasraf_Save_Edit");
                     if (dr == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ".کاربر مجوز دسترسی ویرایش برگه مصرف را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش برگه مصرف را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                     MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
@@ -551,7 +551,7 @@ namespace EvlaLix.Anbar_Gardany
                     dtSearch = masraf_class.select("select ID_tbl_Masraf from tbl_Masraf where ID_tbl_Masraf=" + dg["ID_tbl_Masraf", dg.CurrentRow.Index].Value.ToString() + " and ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString());
                     if (!(dtSearch.Rows.Count > 0))
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ".برگه مصرف توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".برگه مصرف توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                             MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
@@ -564,7 +564,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
@@ -578,7 +578,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
@@ -677,7 +677,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.LangEnum.Persian, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ClassLayer;
 using ClassLayer.Factor;
 using ClassLayer.Anbar_Gardany;
-using Encryptor_Decryptor_Text;
 using FarsiMessageBox;
 using EvlaLix.Reports;
 using DorlaRex;

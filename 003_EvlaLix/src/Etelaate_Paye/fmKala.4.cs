@@ -236,7 +236,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgButton.OK, ex.Message, "خطا", "تاييد",
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تاييد",
                  "بله", "انصراف", MessageBoxButtons.OK,
                  MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                  MessageBoxOptions.RightAlign);

@@ -54,7 +54,7 @@ namespace EvlaLix.Etelaate_Paye
                         dtSearch = kala_class.select("select Name_Kala from tbl_Kala where " + st_Where);
                         if (dtSearch.Rows.Count > 0)
                         {
-                            MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد 1 وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, " بارکد 1 وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             txtBarCode_Kala1.Focus();
                             txtBarCode_Kala1.SelectAll();
                             return;
@@ -71,7 +71,7 @@ namespace EvlaLix.Etelaate_Paye
                         dtSearch = kala_class.select("select Name_Kala from tbl_Kala where " + st_Where);
                         if (dtSearch.Rows.Count > 0)
                         {
-                            MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد 2 وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, " بارکد 2 وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             txtBarCode_Kala2.Focus();
                             txtBarCode_Kala2.SelectAll();
                             return;
@@ -88,7 +88,7 @@ namespace EvlaLix.Etelaate_Paye
                         dtSearch = kala_class.select("select Name_Kala from tbl_Kala where " + st_Where);
                         if (dtSearch.Rows.Count > 0)
                         {
-                            MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد 3 وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, " بارکد 3 وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             txtBarCode_Kala3.Focus();
                             txtBarCode_Kala3.SelectAll();
                             return;
@@ -105,7 +105,7 @@ namespace EvlaLix.Etelaate_Paye
                         dtSearch = kala_class.select("select Name_Kala from tbl_Kala where " + st_Where);
                         if (dtSearch.Rows.Count > 0)
                         {
-                            MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد4  وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, " بارکد4  وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             txtBarCode_Kala4.Focus();
                             txtBarCode_Kala4.SelectAll();
                             return;
@@ -117,7 +117,7 @@ namespace EvlaLix.Etelaate_Paye
 
                     if (dtSearch.Rows.Count > 0)
                     {
-                        MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ".کالا در گروه انتخاب شده قبلا به ثبت رسیده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".کالا در گروه انتخاب شده قبلا به ثبت رسیده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         TName_Kala.Focus();
                         TName_Kala.SelectAll();
                         return;
@@ -125,14 +125,14 @@ namespace EvlaLix.Etelaate_Paye
 
                     if (TCode_Kala.Text.Trim() == "" || Double.Parse(TCode_Kala.Text.Trim()) <= 0)
                     {
-                        MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ".کد کالای وارد شده نامعتبر می باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".کد کالای وارد شده نامعتبر می باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         TCode_Kala.Focus();
                         TCode_Kala.SelectAll();
                         return;
                     }
                     if (Int64.Parse(TCode_Kala.Text.Trim()) > 99999999999999999)
                     {
-                        MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ".تعداد کد تولید شده برای کالا به حداکثر رسیده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".تعداد کد تولید شده برای کالا به حداکثر رسیده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
                     if (Convert.ToBoolean(GlobalVars.dtSettings.Rows[0]["chkTld_Cd_Kala"].ToString()) == false)
@@ -140,7 +140,7 @@ namespace EvlaLix.Etelaate_Paye
                         dtSearch = kala_class.select("select Code_Kala from tbl_Kala where Code_Kala=" + TCode_Kala.Text.Trim());
                         if (dtSearch.Rows.Count > 0)
                         {
-                            MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ".کد کالای وارد شده تکراری می باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".کد کالای وارد شده تکراری می باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             TCode_Kala.Focus();
                             TCode_Kala.SelectAll();
                             return;
@@ -307,7 +307,7 @@ namespace EvlaLix.Etelaate_Paye
                             st_NewText = st_NewText + "،سند افتتاحیه از تراز بودن خارج می شود" + Environment.NewLine;
                             st_NewText = st_NewText + "،و بایستی سند افتتاحیه را به صورت دستی تراز نمایید" + Environment.NewLine;
                             st_NewText = st_NewText + "آیا مایل به ادامه عملیات می باشید" + Environment.NewLine;
-                            DialogResult msgRes = MsgBox.ShowMessage(MsgBox.MessageBoxType.Question, st_NewText, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                            DialogResult msgRes = MsgBox.ShowMessage(0, st_NewText, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
 
                             if (msgRes == DialogResult.No)
                             {
@@ -389,7 +389,7 @@ namespace EvlaLix.Etelaate_Paye
                     DataAccessLayer.objTrans.Commit();
                     DataAccessLayer.objTrans.Dispose(); DataAccessLayer.objTrans = null;
 
-                    MsgBox.ShowMessage(MsgBox.MessageBoxType.Information, ".کالا با موفقیت ثبت گرديد", "ثبت کالا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".کالا با موفقیت ثبت گرديد", "ثبت کالا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     Load_Kala_List();
                 }
                 if (Action_Kala == "Edit")
@@ -398,7 +398,7 @@ namespace EvlaLix.Etelaate_Paye
                     dtSearch = kala_class.select("select ID_tbl_Kala from tbl_Kala where ID_tbl_Kala=" + DGKala["ID_tbl_Kala", DGKala.CurrentRow.Index].Value.ToString());
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ".کالا توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".کالا توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         Clear_Value_TextBoxs(true);
                         return;
                     }
@@ -424,7 +424,7 @@ namespace EvlaLix.Etelaate_Paye
                         if (dtSearch.Rows.Count > 1)
                         {
                             dtSearch.Dispose();
-                            MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ".نام کالاي وارد شده تکراري مي باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".نام کالاي وارد شده تکراري مي باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             TName_Kala.Focus();
                             TName_Kala.SelectAll();
                             return;
@@ -434,7 +434,7 @@ namespace EvlaLix.Etelaate_Paye
                             if (!(Int32.Parse(dtSearch.Rows[0]["ID_tbl_Kala"].ToString()) == Int32.Parse(dtOld_Kala.Rows[0]["ID_tbl_Kala"].ToString())))
                             {
                                 dtSearch.Dispose();
-                                MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ".نام کالاي وارد شده تکراري مي باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".نام کالاي وارد شده تکراري مي باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 TName_Kala.Focus();
                                 TName_Kala.SelectAll();
                                 return;
@@ -444,7 +444,7 @@ namespace EvlaLix.Etelaate_Paye
 
                     if (TCode_Kala.Text.Trim() == "" || Double.Parse(TCode_Kala.Text.Trim()) <= 0)
                     {
-                        MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ".کد کالای وارد شده نامعتبر می باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".کد کالای وارد شده نامعتبر می باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         TCode_Kala.Focus();
                         TCode_Kala.SelectAll();
                         return;
@@ -452,7 +452,7 @@ namespace EvlaLix.Etelaate_Paye
 
                     if (Int64.Parse(TCode_Kala.Text.Trim()) > 99999999999999999)
                     {
-                        MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ".تعداد کد تولید شده برای کالا به حداکثر رسیده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".تعداد کد تولید شده برای کالا به حداکثر رسیده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -462,7 +462,7 @@ namespace EvlaLix.Etelaate_Paye
                         if (dtSearch.Rows.Count > 1)
                         {
                             dtSearch.Dispose();
-                            MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ".کد کالاي وارد شده تکراري مي باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".کد کالاي وارد شده تکراري مي باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             TName_Kala.Focus();
                             TName_Kala.SelectAll();
                             return;
@@ -472,7 +472,7 @@ namespace EvlaLix.Etelaate_Paye
                             if (!(Int32.Parse(dtSearch.Rows[0]["ID_tbl_Kala"].ToString()) == Int32.Parse(dtOld_Kala.Rows[0]["ID_tbl_Kala"].ToString())))
                             {
                                 dtSearch.Dispose();
-                                MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ".کد کالاي وارد شده تکراري مي باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".کد کالاي وارد شده تکراري مي باشد", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 TName_Kala.Focus();
                                 TName_Kala.SelectAll();
                                 return;
@@ -490,7 +490,7 @@ namespace EvlaLix.Etelaate_Paye
                         dtSearch = kala_class.select("select ID_tbl_Kala,Name_Kala from tbl_Kala where " + st_Where);
                         if (dtSearch.Rows.Count > 1)
                         {
-                            MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             txtBarCode_Kala1.Focus();
                             txtBarCode_Kala1.SelectAll();
                             return;
@@ -500,7 +500,7 @@ namespace EvlaLix.Etelaate_Paye
                         {
                             if (!(Int32.Parse(dtSearch.Rows[0]["ID_tbl_Kala"].ToString()) == Int32.Parse(dtOld_Kala.Rows[0]["ID_tbl_Kala"].ToString())))
                             {
-                                MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 txtBarCode_Kala1.Focus();
                                 txtBarCode_Kala1.SelectAll();
                                 return;
@@ -518,7 +518,7 @@ namespace EvlaLix.Etelaate_Paye
                         dtSearch = kala_class.select("select ID_tbl_Kala,Name_Kala from tbl_Kala where " + st_Where);
                         if (dtSearch.Rows.Count > 1)
                         {
-                            MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             txtBarCode_Kala1.Focus();
                             txtBarCode_Kala1.SelectAll();
                             return;
@@ -528,7 +528,7 @@ namespace EvlaLix.Etelaate_Paye
                         {
                             if (!(Int32.Parse(dtSearch.Rows[0]["ID_tbl_Kala"].ToString()) == Int32.Parse(dtOld_Kala.Rows[0]["ID_tbl_Kala"].ToString())))
                             {
-                                MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 txtBarCode_Kala1.Focus();
                                 txtBarCode_Kala1.SelectAll();
                                 return;
@@ -546,7 +546,7 @@ namespace EvlaLix.Etelaate_Paye
                         dtSearch = kala_class.select("select ID_tbl_Kala,Name_Kala from tbl_Kala where " + st_Where);
                         if (dtSearch.Rows.Count > 1)
                         {
-                            MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             txtBarCode_Kala1.Focus();
                             txtBarCode_Kala1.SelectAll();
                             return;
@@ -556,7 +556,7 @@ namespace EvlaLix.Etelaate_Paye
                         {
                             if (!(Int32.Parse(dtSearch.Rows[0]["ID_tbl_Kala"].ToString()) == Int32.Parse(dtOld_Kala.Rows[0]["ID_tbl_Kala"].ToString())))
                             {
-                                MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 txtBarCode_Kala1.Focus();
                                 txtBarCode_Kala1.SelectAll();
                                 return;
@@ -574,7 +574,7 @@ namespace EvlaLix.Etelaate_Paye
                         dtSearch = kala_class.select("select ID_tbl_Kala,Name_Kala from tbl_Kala where " + st_Where);
                         if (dtSearch.Rows.Count > 1)
                         {
-                            MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             txtBarCode_Kala1.Focus();
                             txtBarCode_Kala1.SelectAll();
                             return;
@@ -584,7 +584,7 @@ namespace EvlaLix.Etelaate_Paye
                         {
                             if (!(Int32.Parse(dtSearch.Rows[0]["ID_tbl_Kala"].ToString()) == Int32.Parse(dtOld_Kala.Rows[0]["ID_tbl_Kala"].ToString())))
                             {
-                                MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, " بارکد وارد شده قبلا برای « " + dtSearch.Rows[0]["Name_Kala"].ToString() + " » استفاده شده است و تکراري مي باشد ", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 txtBarCode_Kala1.Focus();
                                 txtBarCode_Kala1.SelectAll();
                                 return;
@@ -748,7 +748,7 @@ namespace EvlaLix.Etelaate_Paye
                                 st_NewText = st_NewText + "،سند افتتاحیه از تراز بودن خارج می شود" + Environment.NewLine;
                                 st_NewText = st_NewText + "،و بایستی سند افتتاحیه را به صورت دستی تراز نمایید" + Environment.NewLine;
                                 st_NewText = st_NewText + "آیا مایل به ادامه عملیات می باشید" + Environment.NewLine;
-                                DialogResult msgRes = MsgBox.ShowMessage(MsgBox.MessageBoxType.Question, st_NewText, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                                DialogResult msgRes = MsgBox.ShowMessage(0, st_NewText, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                                 if (msgRes == DialogResult.No)
                                 {
                                     if (Check_Mojodi_Kala_When_Del_AvalDore() == false)
@@ -808,7 +808,7 @@ namespace EvlaLix.Etelaate_Paye
                                 st_NewText = st_NewText + "،سند افتتاحیه از تراز بودن خارج می شود" + Environment.NewLine;
                                 st_NewText = st_NewText + "،و بایستی سند افتتاحیه را به صورت دستی تراز نمایید" + Environment.NewLine;
                                 st_NewText = st_NewText + "آیا مایل به ادامه عملیات می باشید" + Environment.NewLine;
-                                DialogResult msgRes = MsgBox.ShowMessage(MsgBox.MessageBoxType.Question, st_NewText, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                                DialogResult msgRes = MsgBox.ShowMessage(0, st_NewText, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
 
                                 if (msgRes == DialogResult.No)
                                 {
@@ -878,7 +878,7 @@ namespace EvlaLix.Etelaate_Paye
                                 st_NewText = st_NewText + "،سند افتتاحیه از تراز بودن خارج می شود" + Environment.NewLine;
                                 st_NewText = st_NewText + "،و بایستی سند افتتاحیه را به صورت دستی تراز نمایید" + Environment.NewLine;
                                 st_NewText = st_NewText + "آیا مایل به ادامه عملیات می باشید" + Environment.NewLine;
-                                DialogResult msgRes = MsgBox.ShowMessage(MsgBox.MessageBoxType.Question, st_NewText, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                                DialogResult msgRes = MsgBox.ShowMessage(0, st_NewText, "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                                 if (msgRes == DialogResult.No)
                                 {
                                     if (Check_Mojodi_Kala_When_Edit_AvalDore() == false)
@@ -1020,7 +1020,7 @@ namespace EvlaLix.Etelaate_Paye
                     DataAccessLayer.objTrans.Commit();
                     DataAccessLayer.objTrans.Dispose(); DataAccessLayer.objTrans = null;
 
-                    MsgBox.ShowMessage(MsgBox.MessageBoxType.Information, ".کالا با موفقیت ويرايش گرديد", "ثبت کالا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".کالا با موفقیت ويرايش گرديد", "ثبت کالا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     
                     dtKala = kala_class.select("select ID_tbl_Kala,Name_Kala,Code_Kala,Shenase_Kala from tbl_Kala");
                     Clear_Value_TextBoxs(false);
@@ -1028,7 +1028,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBox.MessageBoxType.Warning, ex.Message, "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 if (DataAccessLayer.objTrans != null)
                 {
                     DataAccessLayer.objTrans.Rollback(); DataAccessLayer.objTrans.Dispose(); DataAccessLayer.objTrans = null;

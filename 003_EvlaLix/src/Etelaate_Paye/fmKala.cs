@@ -529,7 +529,7 @@ namespace EvlaLix.Etelaate_Paye
             {
                 // Any failure during load is only shown to the user, and the form still opens with
                 // whatever steps finished before the error.
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.none, exp1.Message,
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp1.Message,
                   "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                 return;
@@ -699,7 +699,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception exp1)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageType.none, exp1.Message,
+                FarsiMessageBox.MsgBox.ShowMessage(0, exp1.Message,
                   "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                 return;

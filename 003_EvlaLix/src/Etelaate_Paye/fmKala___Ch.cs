@@ -16,7 +16,7 @@ namespace EvlaLix.Etelaate_Paye
             DataRow dra = GlobalVars.userr_class.GetUserPermission("itmKala_Print");
             if (dra == null)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Critical, ".کاربر مجوز دسترسی چاپ کالا را ندارد", "!خطا", "تایید");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی چاپ کالا را ندارد", "!خطا", "تایید");
                 return;
             }
             else
@@ -537,7 +537,7 @@ outer apply
                         frmrpt.ShowDialog();
                     }
                     else
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Critical, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
                 }
                 else if (indexx == 77)//گزارش موجودی جمع آوری شده کالای موجود
                 {
@@ -552,7 +552,7 @@ outer apply
                         frmrpt.ShowDialog();
                     }
                     else
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Critical, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
                 }
                 else if (indexx == 777)//گزارش موجودی جمع آوری شده کالای ناموجود
                 {
@@ -567,7 +567,7 @@ outer apply
                         frmrpt.ShowDialog();
                     }
                     else
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Critical, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
                 }
                 else if (indexx == 8)//ریز وارده های کالا
                 {
@@ -586,7 +586,7 @@ outer apply
                         frmrpt.ShowDialog();
                     }
                     else
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Critical, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
                 }
                 else if (indexx == 9)//ریز صادره های کالا
                 {
@@ -605,7 +605,7 @@ outer apply
                         frmrpt.ShowDialog();
                     }
                     else
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Critical, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
                 }
                 else if (indexx == 10)//ریز وارده/صادره های کالا
                 {
@@ -625,7 +625,7 @@ outer apply
                         frmrpt.ShowDialog();
                     }
                     else
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Critical, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
                 }
                 else if (indexx == 11)//گزارش موجودی جمع آوری شده کالای تعدادی
                 {
@@ -640,7 +640,7 @@ outer apply
                         frmrpt.ShowDialog();
                     }
                     else
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Critical, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
                 }
                 else if (indexx == 111)//گزارش موجودی جمع آوری شده کالای موجود تعدادی
                 {
@@ -655,7 +655,7 @@ outer apply
                         frmrpt.ShowDialog();
                     }
                     else
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Critical, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
                 }
                 else if (indexx == 1111)//گزارش موجودی جمع آوری شده کالای ناموجود تعدادی
                 {
@@ -670,7 +670,7 @@ outer apply
                         frmrpt.ShowDialog();
                     }
                     else
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.Critical, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید");
                 }
             }
         }

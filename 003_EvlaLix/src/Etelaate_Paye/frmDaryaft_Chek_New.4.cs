@@ -1,7 +1,6 @@
 using ClassLayer;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Encryptor_Decryptor_Text;
 using FarsiMessageBox;
 using DorlaRex;
 using System;

@@ -20,7 +20,7 @@ namespace EvlaLix.Etelaate_Paye
                 {
                     txtName_Shahrostan.Focus();
                     txtName_Shahrostan.SelectAll();
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".نام استان و شهرستان را وارد نمایید", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".نام استان و شهرستان را وارد نمایید", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
@@ -29,7 +29,7 @@ namespace EvlaLix.Etelaate_Paye
                 {
                     txtCode_Shahrostan.Focus();
                     txtCode_Shahrostan.SelectAll();
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".کد شهرستان را وارد نمایید", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".کد شهرستان را وارد نمایید", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
@@ -38,7 +38,7 @@ namespace EvlaLix.Etelaate_Paye
 
                 if (dtSearch.Rows.Count <= 0)
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".استان انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".استان انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     cmbostan.Focus();
                     return;
                 }
@@ -49,7 +49,7 @@ namespace EvlaLix.Etelaate_Paye
                     // editing keeps the province the row already has.
                     if (int.Parse(cmbostan.SelectedValue.ToString()) == 1)
                     {
-                        MsgBox.ShowMessage(MsgBoxStyle.OkOnly, "!امکان تعریف شهرستان برای استان انتخاب شده وجود ندارد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, "!امکان تعریف شهرستان برای استان انتخاب شده وجود ندارد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -59,7 +59,7 @@ namespace EvlaLix.Etelaate_Paye
                     dtSearch = sahrostan_class.select("select * from tbl_SharOstan where Name_SharOstan=N'" + txtName_Shahrostan.Text.Trim().Replace("'", "''") + "' and ID_tbl_Ostan=" + int.Parse(cmbostan.SelectedValue.ToString()));
                     if (dtSearch.Rows.Count > 0)
                     {
-                        MsgBox.ShowMessage(MsgBoxStyle.OkOnly, "!نام شهرستان قبلا برای این استان تعریف شده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, "!نام شهرستان قبلا برای این استان تعریف شده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -93,7 +93,7 @@ namespace EvlaLix.Etelaate_Paye
 
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".شهرستان توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".شهرستان توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -106,7 +106,7 @@ namespace EvlaLix.Etelaate_Paye
                         // another county.
                         if (dtSearch.Rows.Count > 1)
                         {
-                            MsgBox.ShowMessage(MsgBoxStyle.OkOnly, "!نام شهرستان قبلا برای این استان تعریف شده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, "!نام شهرستان قبلا برای این استان تعریف شده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         else
@@ -117,7 +117,7 @@ namespace EvlaLix.Etelaate_Paye
                             // owned by another county.
                             if (int.Parse(dtSearch.Rows[0]["ID_tbl_SharOstan"].ToString()) != int.Parse(dgShahrostan["ID_tbl_SharOstan_dgShahrostan", dgShahrostan.CurrentRow.Index].Value.ToString()))
                             {
-                                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, "!نام شهرستان قبلا برای این استان تعریف شده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, "!نام شهرستان قبلا برای این استان تعریف شده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -146,7 +146,7 @@ namespace EvlaLix.Etelaate_Paye
 
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
 
@@ -176,7 +176,7 @@ namespace EvlaLix.Etelaate_Paye
                 //کنترل نمایش رديف اصلي شهرستان جهت محدود نكردن آن
                 if (int.Parse(dgShahrostan["ID_tbl_SharOstan_dgShahrostan", dgShahrostan.CurrentRow.Index].Value.ToString()) == 1)
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".مجاز به ویرایش یا حذف این گزینه نمی باشید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".مجاز به ویرایش یا حذف این گزینه نمی باشید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
@@ -185,7 +185,7 @@ namespace EvlaLix.Etelaate_Paye
 
                 if (dtSearch.Rows.Count <= 0)
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".شهرستان توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".شهرستان توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
@@ -194,14 +194,14 @@ namespace EvlaLix.Etelaate_Paye
                 if (dgShahrostan["clmDel_dgShahrostan", dgShahrostan.CurrentRow.Index].Selected == true)
                 {
 
-                    DialogResult result = MsgBox.ShowMessage(MsgBoxStyle.YesNo, "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                    DialogResult result = MsgBox.ShowMessage(0, "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                     if (result == DialogResult.No)
                     {
                         //کنترل حذف شهرستان جهت استفاده جزو اطلاعات دیگر
                         dtSearch = ostan_class.select("select * from tbl_Mant where ID_tbl_SharOstan=" + int.Parse(dgShahrostan["ID_tbl_SharOstan_dgShahrostan", dgShahrostan.CurrentRow.Index].Value.ToString()));
                         if (dtSearch.Rows.Count > 0)
                         {
-                            MsgBox.ShowMessage(MsgBoxStyle.OkOnly, "امکان حذف شهرستان انتخاب شده وجود ندارد، منطقه ای در زیر مجموعه این شهرستان تعریف شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, "امکان حذف شهرستان انتخاب شده وجود ندارد، منطقه ای در زیر مجموعه این شهرستان تعریف شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
 
@@ -213,7 +213,7 @@ namespace EvlaLix.Etelaate_Paye
                                                          +" or ID_tbl_SharOstan1=" + int.Parse(dgShahrostan["ID_tbl_SharOstan_dgShahrostan", dgShahrostan.CurrentRow.Index].Value.ToString()));
                         if (dtSearch.Rows.Count > 0)
                         {
-                            MsgBox.ShowMessage(MsgBoxStyle.OkOnly, "مجاز به حذف این شهرستان نمی باشید، از این شهرستان در تعریف طرفحساب  " + dtSearch.Rows[0]["Name_TarafHesab"].ToString() +" استفاده شده است","!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, "مجاز به حذف این شهرستان نمی باشید، از این شهرستان در تعریف طرفحساب  " + dtSearch.Rows[0]["Name_TarafHesab"].ToString() +" استفاده شده است","!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
 
@@ -253,7 +253,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -288,7 +288,7 @@ namespace EvlaLix.Etelaate_Paye
 
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
 
@@ -335,7 +335,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -371,7 +371,7 @@ namespace EvlaLix.Etelaate_Paye
 
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
 
@@ -412,7 +412,7 @@ namespace EvlaLix.Etelaate_Paye
 
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 

@@ -96,7 +96,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message,
+                MsgBox.ShowMessage(0, ex.Message,
                     "خطا", "تایید");
             }
         }
@@ -113,7 +113,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message,
+                MsgBox.ShowMessage(0, ex.Message,
                     "خطا", "تایید");
             }
         }
@@ -140,7 +140,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message,
+                MsgBox.ShowMessage(0, ex.Message,
                     "خطا", "تایید");
             }
         }
@@ -198,7 +198,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message,
+                MsgBox.ShowMessage(0, ex.Message,
                     "خطا", "تایید");
             }
         }
@@ -215,7 +215,7 @@ namespace EvlaLix.Etelaate_Paye
                 if (DGSabege_Chek["clmDel", DGSabege_Chek.CurrentRow.Index].Selected == true)
                 {
                     DialogResult Result_Of_Message_box = MsgBox.ShowMessage(
-                        MsgBoxStyle.OkOnly,
+                        0,
                         "ردیف مورد نظر حذف می شود، آیا مطمئن هستید؟", "پرســـش؟",
                         "خیر", "بله", "انصراف",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question
@@ -234,7 +234,7 @@ namespace EvlaLix.Etelaate_Paye
                             if (DGSabege_Chek.CurrentRow.Index !=
                                 (DGSabege_Chek.Rows.Count - 1))
                             {
-                                MsgBox.ShowMessage(MsgBoxStyle.OkOnly,
+                                MsgBox.ShowMessage(0,
                                     ".مجاز به حذف آخرین ردیف از سوابق چک می باشید",
                                     "خطا", "تایید");
                                 return;
@@ -247,7 +247,7 @@ namespace EvlaLix.Etelaate_Paye
                         if (Convert.ToBoolean(DGSabege_Chek["Trans_Frm_Old", 
                             DGSabege_Chek.CurrentRow.Index].Value.ToString()))
                         {
-                            MsgBox.ShowMessage(MsgBoxStyle.OkOnly,
+                            MsgBox.ShowMessage(0,
                                 "امکان حذف سابقه(وضعیت) انتخاب شده وجود ندارد، این سابقه از سال مالی گذشته انتقال یافته است",
                                 "خطا", "تایید");
                             return;
@@ -265,7 +265,7 @@ namespace EvlaLix.Etelaate_Paye
 
                             if (dtSearch.Rows.Count > 0)
                             {
-                                MsgBox.ShowMessage(MsgBoxStyle.OkOnly,
+                                MsgBox.ShowMessage(0,
                                     "امکان حذف سابقه(وضعیت) انتخاب شده وجود ندارد، این سابقه در سند افتتاحیه به ثبت رسیده است",
                                     "خطا", "تایید");
                                 return;
@@ -280,7 +280,7 @@ namespace EvlaLix.Etelaate_Paye
 
                         if (dtSearch.Rows.Count > 0)
                         {
-                            MsgBox.ShowMessage(MsgBoxStyle.OkOnly,
+                            MsgBox.ShowMessage(0,
                                 ".سال مالی بسته شده است",
                                 "!خطا", "تایید");
                             return;
@@ -295,7 +295,7 @@ namespace EvlaLix.Etelaate_Paye
 
                         if (dtSearch.Rows.Count > 0)
                         {
-                            MsgBox.ShowMessage(MsgBoxStyle.OkOnly,
+                            MsgBox.ShowMessage(0,
                                 ".عملیات بستن حساب های سود و زیانی صورت گرفته است",
                                 "!خطا", "تایید");
                             return;
@@ -309,7 +309,7 @@ namespace EvlaLix.Etelaate_Paye
                             // must stay. Removing it would leave the payment without a status.
                             if (DGSabege_Chek.CurrentRow.Index == 0)
                             {
-                                MsgBox.ShowMessage(MsgBoxStyle.OkOnly,
+                                MsgBox.ShowMessage(0,
                                     "چک پرداختنی از صفحه چک فراخوانی شده است. امکان حذف اولین وضعیت چک امکان پذیر نمی باشد",
                                     "!خطا", "تایید");
                                 return;
@@ -452,7 +452,7 @@ namespace EvlaLix.Etelaate_Paye
                                 // along with its status.
                                 if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                                 {
-                                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly,
+                                    MsgBox.ShowMessage(0,
                                         ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد",
                                         "!خطا", "تایید");
                                     return;
@@ -464,7 +464,7 @@ namespace EvlaLix.Etelaate_Paye
                                     if (dtSearch.Rows[i]["Created_By_Tb_N_S2"].ToString() !=
                                         "tbl_V_P_Ch")
                                     {
-                                        MsgBox.ShowMessage(MsgBoxStyle.OkOnly,
+                                        MsgBox.ShowMessage(0,
                                             "امکان حذف سند وضعیت چک وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است",
                                             "!خطا", "تایید");
                                         return;
@@ -589,7 +589,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message,
+                MsgBox.ShowMessage(0, ex.Message,
                     "خطا", "تایید");
 
                 // A rollback happens only if a transaction is still open. A failure before any
@@ -622,7 +622,7 @@ namespace EvlaLix.Etelaate_Paye
             {
                 if (!(dtOld_V_P_ch.Rows.Count > 0))
                 {
-                    MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".وضعیتی باید برای چک انتخاب شود",
+                    MsgBox.ShowMessage(0, ".وضعیتی باید برای چک انتخاب شود",
                         "خطا", "تایید");
                     e.Cancel = true;
                 }
@@ -698,7 +698,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message,
+                MsgBox.ShowMessage(0, ex.Message,
                     "خطا", "تایید");
             }
         }

@@ -29,7 +29,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -73,7 +73,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -83,7 +83,7 @@ namespace EvlaLix.Etelaate_Paye
             {  //=================================================================اطلاعات موجود در جعبه های متن را بررسی می کند
                 if (txtName_Kodro.Text.Trim() == "" || txtName_Ranande.Text.Trim() == "" || txtShomare_Pelak_Kodro.Text.Trim() == "")
                 {//---------------------نام خودرو و راننده و شماره پلاک خالی نباشد
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                    FarsiMessageBox.MsgBox.ShowMessage(0,
                         ".موارد ستاره دار را تکمیل نمایید", "هشدار ", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtName_Kodro.Focus(); txtName_Kodro.SelectAll();
                     return;
@@ -91,7 +91,7 @@ namespace EvlaLix.Etelaate_Paye
                 //-----------------کد تولید شده بیشتر از حداکثر عدد تعریف شده در سیستم نباشد
                 if (int.Parse(txtCode_Kodro.Text.Trim()) > 999999999)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                    FarsiMessageBox.MsgBox.ShowMessage(0,
                         ".تعداد کد تعریف شده برای خودرو به حداکثر رسیده است ", "هشدار جهت حداکثر کد تعریف شده", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
@@ -103,7 +103,7 @@ namespace EvlaLix.Etelaate_Paye
                     if (dtSearch.Rows.Count > 0)
                     {
                         dtSearch.Dispose();
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                        FarsiMessageBox.MsgBox.ShowMessage(0,
                             ".برای خودروی وارد شده و راننده انتخاب شده قبلا رکوردی ثبت شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         txtName_Kodro.Focus();
                         return;
@@ -161,7 +161,7 @@ namespace EvlaLix.Etelaate_Paye
                         dgKhodro["ID_tbl_Khod", dgKhodro.CurrentRow.Index].Value.ToString());
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                        FarsiMessageBox.MsgBox.ShowMessage(0,
                             ".خودرو توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
@@ -173,14 +173,14 @@ namespace EvlaLix.Etelaate_Paye
                         if (dtSearch.Rows.Count > 1)
                         {
                             dtSearch.Dispose();
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                            FarsiMessageBox.MsgBox.ShowMessage(0,
                                 ".برای خودروی وارد شده و راننده انتخاب شده قبلا رکوردی ثبت شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         if (int.Parse(dtSearch.Rows[0]["ID_tbl_Khod"].ToString()) != int.Parse(dtOld_Khodro.Rows[0]["ID_tbl_Khod"].ToString()))
                         {
                             dtSearch.Dispose();
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                            FarsiMessageBox.MsgBox.ShowMessage(0,
                                 ".برای خودروی وارد شده و راننده انتخاب شده قبلا رکوردی ثبت شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
@@ -230,7 +230,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -253,7 +253,7 @@ namespace EvlaLix.Etelaate_Paye
                 dtSearch = khodro_class.select("select ID_tbl_Khod from tbl_Khod where ID_tbl_Khod=" + dgKhodro["ID_tbl_Khod", dgKhodro.CurrentRow.Index].Value.ToString());
                 if (dtSearch.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                    FarsiMessageBox.MsgBox.ShowMessage(0,
                         ".خودرو توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
@@ -263,33 +263,33 @@ namespace EvlaLix.Etelaate_Paye
                     System.Data.DataRow perr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmKhodro_Del");
                     if (perr == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                        FarsiMessageBox.MsgBox.ShowMessage(0,
                             ".کاربر مجوز دسترسی حذف خودرو را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
                     //--------------------
-                    DialogResult dr = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                    DialogResult dr = FarsiMessageBox.MsgBox.ShowMessage(0,
                         "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                     if (dr == DialogResult.No)
                     {
                         dtSearch = khodro_class.select("select N_Barname from tbl_Barname where ID_tbl_Khod=" + dgKhodro["ID_tbl_Khod", dgKhodro.CurrentRow.Index].Value.ToString());
                         if (dtSearch.Rows.Count > 0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                            FarsiMessageBox.MsgBox.ShowMessage(0,
                                 " مجاز به حذف این گزینه نمی باشید، از این گزینه در بارنامه " + dtSearch.Rows[0]["N_Barname"].ToString() + " برای فاکتور استفاده شده است ", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         dtSearch = khodro_class.select("select ID_tbl_Khod from tbl_Ers where ID_tbl_Khod=" + dgKhodro["ID_tbl_Khod", dgKhodro.CurrentRow.Index].Value.ToString());
                         if (dtSearch.Rows.Count > 0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                            FarsiMessageBox.MsgBox.ShowMessage(0,
                                 "مجاز به حذف این گزینه نمی باشید، از این گزینه در ارسال فاکتور استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         dtSearch = khodro_class.select("select ID_tbl_Khod_Hml_Konande from tbl_Rsd where ID_tbl_Khod_Hml_Konande=" + dgKhodro["ID_tbl_Khod", dgKhodro.CurrentRow.Index].Value.ToString());
                         if (dtSearch.Rows.Count > 0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk,
+                            FarsiMessageBox.MsgBox.ShowMessage(0,
                                 "مجاز به حذف این گزینه نمی باشید، از این گزینه در رسید انبار استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
@@ -339,7 +339,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -377,7 +377,7 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxEx.enuMessageType.ErrorOk, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 

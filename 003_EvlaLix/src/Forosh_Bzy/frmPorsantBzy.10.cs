@@ -526,7 +526,7 @@ namespace EvlaLix.Forosh_Bzy
                 Cursor = Cursors.Default;
                 // Shows the exception text in a right-aligned Persian warning box. Nothing is
                 // rethrown, so the caller cannot tell that the calculation stopped.
-                MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                                   MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }

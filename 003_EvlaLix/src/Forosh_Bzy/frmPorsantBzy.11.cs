@@ -290,7 +290,7 @@ namespace EvlaLix.Forosh_Bzy
             catch (Exception Errors)
             {
                 Cursor = Cursors.Default;
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageBoxKindOption.ShowOkBotton, Errors.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, Errors.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
             }
         }

@@ -22,7 +22,7 @@ namespace EvlaLix.Forosh_Bzy
                     dtSearch = bazaryab_class.select("select ID_tbl_Bzy from tbl_Bzy where ID_tbl_Bzy=" + long.Parse(dgBazaryab["ID_tbl_Bzy", dgBazaryab.CurrentRow.Index].Value.ToString()).ToString());
                     if (dtSearch.Rows.Count == 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, ".بازاریاب توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".بازاریاب توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -35,11 +35,11 @@ namespace EvlaLix.Forosh_Bzy
                         DataRow kh = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmKhedmat_Del");
                         if (kh == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, ".کاربر مجوز دسترسی حذف بازاریاب را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی حذف بازاریاب را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
 
-                        DialogResult dg = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                        DialogResult dg = FarsiMessageBox.MsgBox.ShowMessage(0, "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                         // Deletion runs only when the dialog returns DialogResult.No. The
                         // row-delete handler below uses the same test, so changing one without the
                         // other would leave the two confirmations out of step.
@@ -53,28 +53,28 @@ namespace EvlaLix.Forosh_Bzy
                             dtSearch = Tarafhesab_class.select("select N_PF from tbl_PF where ID_tbl_Bzy=" + ID.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, "مجاز به حذف این بازاریاب نمی باشید، از این بازاریاب در پیش فاکتور فروش به شماره   " + dtSearch.Rows[0]["N_PF"].ToString() + " استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, "مجاز به حذف این بازاریاب نمی باشید، از این بازاریاب در پیش فاکتور فروش به شماره   " + dtSearch.Rows[0]["N_PF"].ToString() + " استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
 
                             dtSearch = Tarafhesab_class.select("select N_F from tbl_FF where ID_tbl_Bzy=" + ID.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, "مجاز به حذف این بازاریاب نمی باشید، از این بازاریاب در فاکتور فروش به شماره   " + dtSearch.Rows[0]["N_F"].ToString() + " استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, "مجاز به حذف این بازاریاب نمی باشید، از این بازاریاب در فاکتور فروش به شماره   " + dtSearch.Rows[0]["N_F"].ToString() + " استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
 
                             dtSearch = Tarafhesab_class.select("select N_FBB from tbl_FBB where ID_tbl_Bzy=" + ID.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, "مجاز به حذف این بازاریاب نمی باشید، از این بازاریاب در فاکتور برگشت از فروش به شماره   " + dtSearch.Rows[0]["N_FBB"].ToString() + " استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, "مجاز به حذف این بازاریاب نمی باشید، از این بازاریاب در فاکتور برگشت از فروش به شماره   " + dtSearch.Rows[0]["N_FBB"].ToString() + " استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
 
                             dtSearch = Porsant_Class.select("select NuSetMoh_Porsant_Bazaryab from tbl_SetMoh_Porsant_Bazaryab where ID_tbl_Bzy=" + ID.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, " ،مجاز به حذف این بازاریاب نمی باشید " +
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " ،مجاز به حذف این بازاریاب نمی باشید " +
                               Environment.NewLine + " از این بازاریاب در ست کردن پورسانت به بازاریاب " + Environment.NewLine + " به شماره " +
                               dtSearch.Rows[0]["NuSetMoh_Porsant_Bazaryab"].ToString() + Environment.NewLine + " .استفاده شده است " + Environment.NewLine, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
@@ -171,7 +171,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception w)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, w.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, w.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -226,7 +226,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -264,7 +264,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
 
@@ -343,7 +343,7 @@ namespace EvlaLix.Forosh_Bzy
             {
                 Cursor = Cursors.Default;
                 btnDel_Porsant.Enabled = false;
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -384,11 +384,11 @@ namespace EvlaLix.Forosh_Bzy
                     // ascending, non-overlapping order as enforced in CellEndEdit.
                     if (dgAglmPorsant.CurrentRow.Index != dgAglmPorsant.Rows.Count - 1)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, ".مجاز به حذف از آخرین ردیف می باشید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".مجاز به حذف از آخرین ردیف می باشید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
-                    DialogResult dg = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, "ردیف مورد نظر حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                    DialogResult dg = FarsiMessageBox.MsgBox.ShowMessage(0, "ردیف مورد نظر حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                     if (dg == System.Windows.Forms.DialogResult.No)
                     {
                         DataGridViewRow Delete_Well = dgAglmPorsant.Rows[dgAglmPorsant.CurrentRow.Index];
@@ -398,7 +398,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -487,7 +487,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Icn.Ok, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         #endregion

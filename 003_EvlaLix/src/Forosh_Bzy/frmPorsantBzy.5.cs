@@ -23,7 +23,7 @@ namespace EvlaLix.Forosh_Bzy
                 {
                     txtNaPorsant.Focus();
                     txtNaPorsant.SelectAll();
-                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, ".نام پورسانت را وارد نمایید", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".نام پورسانت را وارد نمایید", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
 
@@ -50,7 +50,7 @@ namespace EvlaLix.Forosh_Bzy
                 // comparison, since both of those need a valid date.
                 if (!tarikh_shamsi.Check_Date(txtDt1Porsant.Text))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, ".تاریخ نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".تاریخ نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDt1Porsant.Focus();
                     txtDt1Porsant.SelectAll();
                     return false;
@@ -58,7 +58,7 @@ namespace EvlaLix.Forosh_Bzy
 
                 if (!tarikh_shamsi.Check_Date_With_SalMaly(txtDt1Porsant.Text))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, ".تاریخ در محدوده سال مالی نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".تاریخ در محدوده سال مالی نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDt1Porsant.Focus();
                     txtDt1Porsant.SelectAll();
                     return false;
@@ -68,7 +68,7 @@ namespace EvlaLix.Forosh_Bzy
                 // for an unreadable start date, but focus goes to the end date box.
                 if (!tarikh_shamsi.Check_Date_IS_Lower_Or_No(txtDt2Porsant.Text, txtDt1Porsant.Text))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, ".تاریخ نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".تاریخ نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDt2Porsant.Focus();
                     txtDt2Porsant.SelectAll();
                     return false;
@@ -101,7 +101,7 @@ namespace EvlaLix.Forosh_Bzy
                                     Message = Message + " پورسانت به شماره " + dtSearch.Rows[s]["NuPorsant"].ToString() + " وارد شده است " + Environment.NewLine;
                                     Message = Message + "هر دو دارای تنظیمات محاسبه یکسانی می باشند" + Environment.NewLine;
                                     Message = Message + "'اساس محاسبه پورسانت بر اساس حجم فروش کالا در فاکتور'" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     txtDt1Porsant.Focus();
                                     txtDt1Porsant.SelectAll();
                                     return false;
@@ -112,7 +112,7 @@ namespace EvlaLix.Forosh_Bzy
                                     Message = Message + " پورسانت به شماره " + dtSearch.Rows[s]["NuPorsant"].ToString() + " وارد شده است " + Environment.NewLine;
                                     Message = Message + "هر دو دارای تنظیمات محاسبه یکسانی می باشند" + Environment.NewLine;
                                     Message = Message + "'اساس محاسبه پورسانت برای بازاریاب'" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     txtDt1Porsant.Focus();
                                     txtDt1Porsant.SelectAll();
                                     return false;
@@ -126,7 +126,7 @@ namespace EvlaLix.Forosh_Bzy
                                     Message = Message + " پورسانت به شماره " + dtSearch.Rows[s]["NuPorsant"].ToString() + " وارد شده است " + Environment.NewLine;
                                     Message = Message + "هر دو دارای تنظیمات محاسبه یکسانی می باشند" + Environment.NewLine;
                                     Message = Message + "'نحوه محاسبه این پورسانت'" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     txtDt1Porsant.Focus();
                                     txtDt1Porsant.SelectAll();
                                     return false;
@@ -139,7 +139,7 @@ namespace EvlaLix.Forosh_Bzy
                                     Message = Message + " پورسانت به شماره " + dtSearch.Rows[s]["NuPorsant"].ToString() + " وارد شده است " + Environment.NewLine;
                                     Message = Message + "هر دو دارای تنظیمات محاسبه یکسانی می باشند" + Environment.NewLine;
                                     Message = Message + "'محاسبه برای فاکتورهای'" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     txtDt1Porsant.Focus();
                                     txtDt1Porsant.SelectAll();
                                     return false;
@@ -150,7 +150,7 @@ namespace EvlaLix.Forosh_Bzy
                                     Message = Message + " پورسانت به شماره " + dtSearch.Rows[s]["NuPorsant"].ToString() + " وارد شده است " + Environment.NewLine;
                                     Message = Message + "هر دو دارای تنظیمات محاسبه یکسانی می باشند" + Environment.NewLine;
                                     Message = Message + "'نحوه محاسبه این پورسانت'" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     txtDt1Porsant.Focus();
                                     txtDt1Porsant.SelectAll();
                                     return false;
@@ -175,7 +175,7 @@ namespace EvlaLix.Forosh_Bzy
                                     Message = Message + " پورسانت به شماره " + dtSearch.Rows[s]["NuPorsant"].ToString() + " وارد شده است " + Environment.NewLine;
                                     Message = Message + "هر دو دارای تنظیمات محاسبه یکسانی می باشند" + Environment.NewLine;
                                     Message = Message + "'اساس محاسبه پورسانت بر اساس حجم فروش کالا در فاکتور'" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     txtDt1Porsant.Focus();
                                     txtDt1Porsant.SelectAll();
                                     return false;
@@ -186,7 +186,7 @@ namespace EvlaLix.Forosh_Bzy
                                     Message = Message + " پورسانت به شماره " + dtSearch.Rows[s]["NuPorsant"].ToString() + " وارد شده است " + Environment.NewLine;
                                     Message = Message + "هر دو دارای تنظیمات محاسبه یکسانی می باشند" + Environment.NewLine;
                                     Message = Message + "'اساس محاسبه پورسانت برای بازاریاب'" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     txtDt1Porsant.Focus();
                                     txtDt1Porsant.SelectAll();
                                     return false;
@@ -197,7 +197,7 @@ namespace EvlaLix.Forosh_Bzy
                                     Message = Message + " پورسانت به شماره " + dtSearch.Rows[s]["NuPorsant"].ToString() + " وارد شده است " + Environment.NewLine;
                                     Message = Message + "هر دو دارای تنظیمات محاسبه یکسانی می باشند" + Environment.NewLine;
                                     Message = Message + "'نحوه محاسبه این پورسانت'" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     txtDt1Porsant.Focus();
                                     txtDt1Porsant.SelectAll();
                                     return false;
@@ -208,7 +208,7 @@ namespace EvlaLix.Forosh_Bzy
                                     Message = Message + " پورسانت به شماره " + dtSearch.Rows[s]["NuPorsant"].ToString() + " وارد شده است " + Environment.NewLine;
                                     Message = Message + "هر دو دارای تنظیمات محاسبه یکسانی می باشند" + Environment.NewLine;
                                     Message = Message + "'محاسبه برای فاکتورهای'" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     txtDt1Porsant.Focus();
                                     txtDt1Porsant.SelectAll();
                                     return false;
@@ -219,7 +219,7 @@ namespace EvlaLix.Forosh_Bzy
                                     Message = Message + " پورسانت به شماره " + dtSearch.Rows[s]["NuPorsant"].ToString() + " وارد شده است " + Environment.NewLine;
                                     Message = Message + "هر دو دارای تنظیمات محاسبه یکسانی می باشند" + Environment.NewLine;
                                     Message = Message + "'نحوه محاسبه این پورسانت'" + Environment.NewLine;
-                                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     txtDt1Porsant.Focus();
                                     txtDt1Porsant.SelectAll();
                                     return false;
@@ -240,24 +240,24 @@ namespace EvlaLix.Forosh_Bzy
                 {
                     if (double.Parse((dgAglmPorsant["Az", i].Value.ToString()).Replace(",", "")) <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, " مقدار وارد شده 'از' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, " مقدار وارد شده 'از' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     if (double.Parse((dgAglmPorsant["Ta", i].Value.ToString()).Replace(",", "")) <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, " مقدار وارد شده 'تا' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, " مقدار وارد شده 'تا' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     if (double.Parse((dgAglmPorsant["Mg", i].Value.ToString()).Replace(",", "")) <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, " مقدار وارد شده 'مقدار / مبلغ' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, " مقدار وارد شده 'مقدار / مبلغ' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     // Each tier must be strictly increasing within itself: a row from 100 to 100
                     // is rejected.
                     if (double.Parse((dgAglmPorsant["Ta", i].Value.ToString()).Replace(",", "")) <= double.Parse((dgAglmPorsant["Az", i].Value.ToString()).Replace(",", "")))
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, " مقدار وارد شده 'تا' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, " مقدار وارد شده 'تا' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     // From the second row on, each tier must start after the previous one ends and
@@ -267,14 +267,14 @@ namespace EvlaLix.Forosh_Bzy
                     {
                         if (double.Parse((dgAglmPorsant["Az", i].Value.ToString()).Replace(",", "")) <= double.Parse((dgAglmPorsant["Ta", (i - 1)].Value.ToString()).Replace(",", "")))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, " مقدار وارد شده 'از' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " مقدار وارد شده 'از' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                         // Fractional starts inside that one-unit step, such as 1000.5, also pass,
                         // because only differences above 1 are rejected.
                         if ((double.Parse((dgAglmPorsant["Az", i].Value.ToString()).Replace(",", "")) - double.Parse((dgAglmPorsant["Ta", (i - 1)].Value.ToString()).Replace(",", ""))) > 1)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, " مقدار وارد شده 'از' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " مقدار وارد شده 'از' در ردیف شماره " + (i + 1).ToString() + " اقلام پورسانت نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -301,7 +301,7 @@ namespace EvlaLix.Forosh_Bzy
                             dtSearch = Porsant_Class.select("select ID_tbl_Kala from tbl_Kala where ID_tbl_Kala=" + long.Parse(dgKalaPorsant["ID_tbl_Kala_Khedmat", i].Value.ToString()).ToString());
                             if (!(dtSearch.Rows.Count > 0))
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, ".کالای وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".کالای وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             Check_Kala_Khedmat = true;
@@ -311,7 +311,7 @@ namespace EvlaLix.Forosh_Bzy
                             dtSearch = Porsant_Class.select("select ID_tbl_Khedmat from tbl_Khedmat where ID_tbl_Khedmat=" + long.Parse(dgKalaPorsant["ID_tbl_Kala_Khedmat", i].Value.ToString()).ToString());
                             if (!(dtSearch.Rows.Count > 0))
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, ".خدمت وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".خدمت وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                             Check_Kala_Khedmat = true;
@@ -329,7 +329,7 @@ namespace EvlaLix.Forosh_Bzy
                     string Message =  "در حالت انتخاب کردن" + Environment.NewLine;
                     Message = Message + "اساس محاسبه پورسانت بر اساس حجم فروش(تعدادی) کالا در فاکتور" + Environment.NewLine;
                     Message = Message + "باید کالا / خدمات را انتخاب کنید" + Environment.NewLine;
-                    FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }       
 
@@ -337,7 +337,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((FarsiMessageBox.MsgBoxStyle)FarsiMessageBox.MsgBoxStyle.OkOnly, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return false;
             }
         }

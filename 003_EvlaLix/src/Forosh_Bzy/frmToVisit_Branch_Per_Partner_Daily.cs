@@ -55,7 +55,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void cmbOld_ToVisit_Branch_SelectedIndexChanged(object sender, EventArgs e)
@@ -158,7 +158,7 @@ namespace EvlaLix.Forosh_Bzy
                 this.Cursor = Cursors.Default;
                 btnDel.Enabled = false;
                 cmbBazaryab.Enabled = false;
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void cmbBazaryab_KeyDown(object sender, KeyEventArgs e)
@@ -193,7 +193,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         /// <summary>
@@ -216,7 +216,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void cmbBazaryab_KeyPress(object sender, KeyPressEventArgs e)
@@ -311,7 +311,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -329,7 +329,7 @@ namespace EvlaLix.Forosh_Bzy
                     // Deletion runs when the dialog returns DialogResult.No. btnDel_Click and
                     // btndelSabt_Visit_Click test the same result, so a change to this dialog call
                     // must be made in all three.
-                    DialogResult action = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, "مسیر مورد نظر حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                    DialogResult action = FarsiMessageBox.MsgBox.ShowMessage(0, "مسیر مورد نظر حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                     if (action == DialogResult.No)
                     {
                         if (long.Parse(dg["ID_tbl_ToVisit_Branch_Per_Partner_Daily", dg.CurrentRow.Index].Value.ToString()) > 0)
@@ -339,7 +339,7 @@ namespace EvlaLix.Forosh_Bzy
                             dtSearch = Visit_class.select("select ID_tbl_ToVisit_Branch_Per_Partner_Daily from tbl_ToVisit_Branch_Per_Partner_Daily where ID_tbl_ToVisit_Branch_Per_Partner_Daily=" + long.Parse(dg["ID_tbl_ToVisit_Branch_Per_Partner_Daily", dg.CurrentRow.Index].Value.ToString()));
                             if (dtSearch.Rows.Count <= 0)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".مسیر ویزیت توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".مسیر ویزیت توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 row = (DataGridViewRow)dg.Rows[dg.CurrentRow.Index];
                                 dg.Rows.Remove(row);
                                 return;
@@ -382,7 +382,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 if (DataAccessLayer.objTrans != null)
                 {
                     DataAccessLayer.objTrans.Rollback();
@@ -408,20 +408,20 @@ namespace EvlaLix.Forosh_Bzy
             {
                 if (txtID_tbl_Bzy.Text.Trim() == "" || txtID_tbl_Bzy.Text.Trim() == "0")
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".بازاریاب انتخاب نشده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".بازاریاب انتخاب نشده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
                 dtSearch = Tarafhesab_class.select("select ID_tbl_Bzy from tbl_Bzy where ID_tbl_Bzy=" + long.Parse(txtID_tbl_Bzy.Text.Trim()));
                 if (dtSearch.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".بازاریاب انتخاب از سیستم حذف است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".بازاریاب انتخاب از سیستم حذف است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     cmbBazaryab.Focus();
                     cmbBazaryab.SelectAll();
                     return false;
                 }
                 if (!tarikh_shamsi.Check_Date(txtDate1_Defenition.Text))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".از تاریخ وارد شده نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".از تاریخ وارد شده نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDate1_Defenition.Focus();
                     txtDate1_Defenition.SelectAll();
                     return false;
@@ -431,28 +431,28 @@ namespace EvlaLix.Forosh_Bzy
                 // Check_Date_IS_Lower_Or_No.
                 if(!tarikh_shamsi.Check_Date_With_SalMaly(txtDate1_Defenition.Text))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".از تاریخ وارد شده در محدوده سال مالی نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".از تاریخ وارد شده در محدوده سال مالی نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDate1_Defenition.Focus();
                     txtDate1_Defenition.SelectAll();
                     return false;
                 }
                 if (!tarikh_shamsi.Check_Date(txtDate2_Defenition.Text))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".تا تاریخ وارد شده نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".تا تاریخ وارد شده نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDate2_Defenition.Focus();
                     txtDate2_Defenition.SelectAll();
                     return false;
                 }
                 if(!tarikh_shamsi.Check_Date_IS_Lower_Or_No(txtDate2_Defenition.Text, txtDate1_Defenition.Text))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".تا تاریخ وارد شده نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".تا تاریخ وارد شده نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDate2_Defenition.Focus();
                     txtDate2_Defenition.SelectAll();
                     return false;
                 }
                 if (dg.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".مسیری جهت ویزیت وارد نشده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".مسیری جهت ویزیت وارد نشده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
                 // Row numbers in messages are i + 1, so the first grid row is reported as row 1.
@@ -462,7 +462,7 @@ namespace EvlaLix.Forosh_Bzy
                     dtSearch = Tarafhesab_class.select("select State,ID_tbl_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab="+long.Parse(dg["ID_tbl_TarafHesab",i].Value.ToString()));
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, " طرفحساب وارد شده در ردیف شماره " + (i + 1).ToString() + " از سیستم حذف است ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, " طرفحساب وارد شده در ردیف شماره " + (i + 1).ToString() + " از سیستم حذف است ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                     // The active-state check applies only to new rows (visit ID 0 or less). A
@@ -474,7 +474,7 @@ namespace EvlaLix.Forosh_Bzy
                         // catch.
                         if (Convert.ToBoolean(dtSearch.Rows[0]["State"].ToString()) == false)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, " طرفحساب وارد شده در ردیف شماره " + (i + 1).ToString() + " غیر فعال شده است ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " طرفحساب وارد شده در ردیف شماره " + (i + 1).ToString() + " غیر فعال شده است ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -483,14 +483,14 @@ namespace EvlaLix.Forosh_Bzy
                         dtSearch = Tarafhesab_class.select("select State_Branch,ID_tbl_Partner_Branch from tbl_Partner_Branch where ID_tbl_Partner_Branch=" + long.Parse(dg["ID_tbl_Partner_Branch", i].Value.ToString()));
                         if (dtSearch.Rows.Count <= 0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, " شعبه وارد وارد شده در ردیف شماره " + (i + 1).ToString() + " از سیستم حذف است ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " شعبه وارد وارد شده در ردیف شماره " + (i + 1).ToString() + " از سیستم حذف است ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                         if (long.Parse(dg["ID_tbl_ToVisit_Branch_Per_Partner_Daily", i].Value.ToString()) <= 0)
                         {
                             if (Convert.ToBoolean(dtSearch.Rows[0]["State_Branch"].ToString()) == false)
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, " شعبه وارد شده در ردیف شماره " + (i + 1).ToString() + " غیر فعال شده است ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " شعبه وارد شده در ردیف شماره " + (i + 1).ToString() + " غیر فعال شده است ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                         }
@@ -505,7 +505,7 @@ namespace EvlaLix.Forosh_Bzy
                         {
                             if (dg["ID_tbl_Partner_Branch", i].Value.ToString() == dg["ID_tbl_Partner_Branch", j].Value.ToString())
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, " مسیر وارد وارد شده در ردیف شماره " + (i + 1).ToString() + " تکراری می باشد ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " مسیر وارد وارد شده در ردیف شماره " + (i + 1).ToString() + " تکراری می باشد ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                         }
@@ -515,7 +515,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return false;
             }
         }
@@ -562,11 +562,11 @@ namespace EvlaLix.Forosh_Bzy
                 // The form is reset before the success message. This also reloads the saved-route
                 // list, so the new route appears there.
                 btnNew_Click(null,null);
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".مسیرهای ویزیت با موفقیت ثبت گردید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ".مسیرهای ویزیت با موفقیت ثبت گردید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 if (DataAccessLayer.objTrans != null)
                 {
                     DataAccessLayer.objTrans.Rollback();
@@ -602,7 +602,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         /// <summary>
@@ -616,7 +616,7 @@ namespace EvlaLix.Forosh_Bzy
             {
                 if (dg.Rows.Count > 0 || cmbBazaryab.Enabled == false)
                 {
-                    DialogResult action = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, "مسیرهای مورد نظر بطور کلی حذف می شود، آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                    DialogResult action = FarsiMessageBox.MsgBox.ShowMessage(0, "مسیرهای مورد نظر بطور کلی حذف می شود، آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                     if (action == DialogResult.No)
                     {
                         // The log entry is written before the delete. A false result from either
@@ -641,7 +641,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 if (DataAccessLayer.objTrans != null)
                 {
                     DataAccessLayer.objTrans.Rollback();
@@ -677,7 +677,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void cmbBazaryab1_KeyDown(object sender, KeyEventArgs e)
@@ -703,7 +703,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void cmbBazaryab1_KeyPress(object sender, KeyPressEventArgs e)
@@ -744,7 +744,7 @@ namespace EvlaLix.Forosh_Bzy
                 // txtID_tbl_Bzy1 holds "0" until a marketer is picked through the dialog.
                 if (txtID_tbl_Bzy1.Text.Trim() == "" || txtID_tbl_Bzy1.Text.Trim() == "0")
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".بازاریاب انتخاب نشده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".بازاریاب انتخاب نشده است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     cmbBazaryab1.Focus();
                     cmbBazaryab1.SelectAll();
                     return;
@@ -752,14 +752,14 @@ namespace EvlaLix.Forosh_Bzy
                 dtSearch = Tarafhesab_class.select("select ID_tbl_Bzy from tbl_Bzy where ID_tbl_Bzy=" + long.Parse(txtID_tbl_Bzy1.Text.Trim()));
                 if (dtSearch.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".بازاریاب انتخاب از سیستم حذف است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".بازاریاب انتخاب از سیستم حذف است", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     cmbBazaryab1.Focus();
                     cmbBazaryab1.SelectAll();
                     return;
                 }
                 if (!tarikh_shamsi.Check_Date(txtDate_Visited.Text))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ".تاریخ وارد شده نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".تاریخ وارد شده نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDate_Visited.Focus();
                     txtDate_Visited.SelectAll();
                     return;
@@ -816,7 +816,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void btnPrint_List_Visited_Click(object sender, EventArgs e)
@@ -832,7 +832,7 @@ namespace EvlaLix.Forosh_Bzy
             {
                 if (dgVisited.Rows.Count > 0 || dtVisited.Rows.Count>0)
                 {
-                    DialogResult action = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, "توضیحات ثبت شده برای مسیرها بطور کلی حذف می شود، آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                    DialogResult action = FarsiMessageBox.MsgBox.ShowMessage(0, "توضیحات ثبت شده برای مسیرها بطور کلی حذف می شود، آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                     if (action == DialogResult.No)
                     {
                         // dtVisited.Rows[0] must exist. With an empty result it throws and the
@@ -860,7 +860,7 @@ namespace EvlaLix.Forosh_Bzy
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.ShowType.DialogYesNo, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 if (DataAccessLayer.objTrans != null)
                 {
                     DataAccessLayer.objTrans.Rollback();

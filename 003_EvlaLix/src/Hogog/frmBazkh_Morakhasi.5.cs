@@ -18,7 +18,7 @@ namespace EvlaLix.Hogog
                 if (ID_tbl_Bazkh_Morkhs1 > 0)
                 {
                     DialogResult result;
-                    result = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, "بازخرید مرخصی حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                    result = FarsiMessageBox.MsgBox.ShowMessage(0, "بازخرید مرخصی حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                     if (result == DialogResult.No)
                     {
                         // When the record was changed elsewhere since it was loaded, the form is
@@ -34,7 +34,7 @@ namespace EvlaLix.Hogog
                         dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "frmBazkh_Morakhasi");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             Change_Enable_Tools(false);
                             btnView_Sanad.Enabled = true;
                             return;
@@ -44,7 +44,7 @@ namespace EvlaLix.Hogog
                         dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", "frmBazkh_Morakhasi");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, "عملیات بستن حساب های سود و زیانی صورت گرفته است.", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, "عملیات بستن حساب های سود و زیانی صورت گرفته است.", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             Change_Enable_Tools(false);
                             btnView_Sanad.Enabled = true;
                             return;
@@ -54,7 +54,7 @@ namespace EvlaLix.Hogog
                         // the voucher is expected to exist.
                         if (dt_Old_S.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, ".سند بازخرید مرخصی انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".سند بازخرید مرخصی انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             Change_Enable_Tools(false);
                             btnView_Sanad.Enabled = true;
                             return;
@@ -74,7 +74,7 @@ namespace EvlaLix.Hogog
                                 msg += " برای پرسنل " + dtOld.Rows[i]["Name_TarafHesab"].ToString() + " انجام شده است " + Environment.NewLine;
                                 msg += ".امکان حذف ذخیره مرخصی، پرسنل برای ماه جاری وجود ندارد" + Environment.NewLine;
 
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, msg, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, msg, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 // These returns leave the tools enabled, unlike the year and
                                 // voucher checks above.
                                 return;
@@ -91,7 +91,7 @@ namespace EvlaLix.Hogog
                                 msg += " برای پرسنل " + dtOld.Rows[i]["Name_TarafHesab"].ToString() + " انجام شده است " + Environment.NewLine;
                                 msg += ".امکان حذف باز خرید مرخصی، پرسنل برای ماه جاری وجود ندارد" + Environment.NewLine;
 
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, msg, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, msg, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -114,7 +114,7 @@ namespace EvlaLix.Hogog
                             // The group payment voucher must not be final either.
                             if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                             {
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, ".سند پرداخت گروهی، برای بازخرید مرخصی انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".سند پرداخت گروهی، برای بازخرید مرخصی انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
                             // Every row of the group payment voucher must have been created by the
@@ -123,7 +123,7 @@ namespace EvlaLix.Hogog
                             for (int j = 0; j < dtSearch.Rows.Count; j++)
                                 if (dtSearch.Rows[j]["Created_By_Tb_N_S2"].ToString() != "tbl_PA1")
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, "امکان حذف سند پرداخت گروهی، برای بازخرید مرخصی انتخاب شده وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, "امکان حذف سند پرداخت گروهی، برای بازخرید مرخصی انتخاب شده وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
                             System.Data.DataTable DTA = new DataTable();
@@ -145,7 +145,7 @@ namespace EvlaLix.Hogog
                                     {
                                         if (dtSearch1.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                                         {
-                                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, "سند وضعیت چک در این پرداخت گروهی قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                            FarsiMessageBox.MsgBox.ShowMessage(0, "سند وضعیت چک در این پرداخت گروهی قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                             return;
                                         }
                                         // Same rule for each cheque-status voucher: every row must
@@ -153,7 +153,7 @@ namespace EvlaLix.Hogog
                                         for (int l = 0; l < dtSearch1.Rows.Count; l++)
                                             if (dtSearch1.Rows[l]["Created_By_Tb_N_S2"].ToString() != "tbl_V_P_Ch1")
                                             {
-                                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, "امکان حذف سند وضعیت چک در این پرداخت گروهی وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                                FarsiMessageBox.MsgBox.ShowMessage(0, "امکان حذف سند وضعیت چک در این پرداخت گروهی وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                                 return;
                                             }
                                     }
@@ -273,7 +273,7 @@ namespace EvlaLix.Hogog
                         // Cleared so the catch block and later code see that no transaction is
                         // open.
                         DataLayer.DataAccessLayer.objTrans = null;
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, ".بازخرید مرخصی با موفقیت حذف گردید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".بازخرید مرخصی با موفقیت حذف گردید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                         // After a delete the form resets to a new entry: the next number is
                         // generated, the grid is emptied and the ids are zeroed so other buttons
@@ -293,7 +293,7 @@ namespace EvlaLix.Hogog
             }
             catch (System.Exception i)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, i.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, i.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // Rollback only runs when a transaction is still open. A failure before one exists
                 // only shows the message.
                 if (DataLayer.DataAccessLayer.objTrans != null)
@@ -321,7 +321,7 @@ namespace EvlaLix.Hogog
             }
             catch (System.Exception i)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, i.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, i.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -371,7 +371,7 @@ namespace EvlaLix.Hogog
             }
             catch (System.Exception i)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxIcon.None, i.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, i.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 

@@ -166,7 +166,7 @@ namespace EvlaLix.Hogog
                         dg["Mbg", i].Value = "0";
 
                         Cursor = Cursors.Default;
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxUser.Custom, " مقدار وارد شده در قسمت مقدار ذخیره مرخصی در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, " مقدار وارد شده در قسمت مقدار ذخیره مرخصی در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         // Returning here leaves any later rows unprocessed until the next edit.
                         return;
                     }
@@ -185,7 +185,7 @@ namespace EvlaLix.Hogog
                             dg["Ted_Morks_Sat", i].Value = "0";
                             dg["Mbg", i].Value = "0";
                             Cursor = Cursors.Default;
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxUser.Custom, " مقدار وارد شده در قسمت مقدار ذخیره مرخصی در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, " مقدار وارد شده در قسمت مقدار ذخیره مرخصی در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                     }
@@ -222,7 +222,7 @@ namespace EvlaLix.Hogog
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxUser.Custom, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -255,12 +255,12 @@ namespace EvlaLix.Hogog
         {
             if (ID_tbl_Bazkh_Morkhs1 > 0 && !is_Save_Final)
             {
-                var ds = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxUser.Custom, "برای خروج از صفحه مطمئن هستید؟", "پرســـش؟", "انصراف", "خیر", "بله", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3, MessageBoxOptions.RightAlign);
+                var ds = FarsiMessageBox.MsgBox.ShowMessage(0, "برای خروج از صفحه مطمئن هستید؟", "پرســـش؟", "انصراف", "خیر", "بله", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3, MessageBoxOptions.RightAlign);
                 // Choosing Cancel shows a message asking the user to save again and keeps the form
                 // open.
                 if (ds == DialogResult.Cancel)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxUser.Custom, "اطلاعات را ثبت مجدد کنید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, "اطلاعات را ثبت مجدد کنید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     e.Cancel = true;
                 }
                 else if (ds == DialogResult.Yes)

@@ -31,7 +31,7 @@ namespace EvlaLix.Hogog
 
                     if (Current_Index_Mah < 0)
                     {
-                        MsgBox.ShowMessage(".ماه انتخاب نشده است", "خطا");
+                        MsgBox.ShowMessage(0, ".ماه انتخاب نشده است", "خطا");
                         return false;
                     }
 
@@ -55,7 +55,7 @@ namespace EvlaLix.Hogog
                     // locked except the voucher viewer.
                     if (dtSearch.Rows.Count > 0)
                     {
-                        MsgBox.ShowMessage(".سال مالی بسته شده است", "!خطا");
+                        MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا");
                         Change_Enable_Tools(false);
                         btnView_Sanad.Enabled = true;
                         return false;
@@ -68,7 +68,7 @@ namespace EvlaLix.Hogog
                     dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", "frmList_PayanKar");
                     if (dtSearch.Rows.Count > 0)
                     {
-                        MsgBox.ShowMessage("عملیات بستن حساب های سود و زیانی صورت گرفته است.", "!خطا");
+                        MsgBox.ShowMessage(0, "عملیات بستن حساب های سود و زیانی صورت گرفته است.", "!خطا");
                         Change_Enable_Tools(false);
                         btnView_Sanad.Enabled = true;
                         return false;
@@ -78,7 +78,7 @@ namespace EvlaLix.Hogog
 
                     if (!Tarikh_Shamsi.Check_Date(txtDt.Text))
                     {
-                        MsgBox.ShowMessage(".تاریخ نامعتبر می باشد", "خطا");
+                        MsgBox.ShowMessage(0, ".تاریخ نامعتبر می باشد", "خطا");
                         txtDt.Focus(); txtDt.SelectAll();
                         return false;
                     }
@@ -87,7 +87,7 @@ namespace EvlaLix.Hogog
                     // year. The format is checked first.
                     if (Tarikh_Shamsi.Check_Date_With_SalMaly(txtDt.Text) == false)
                     {
-                        MsgBox.ShowMessage(".تاریخ در محدوده سال مالی نمی باشد", "خطا");
+                        MsgBox.ShowMessage(0, ".تاریخ در محدوده سال مالی نمی باشد", "خطا");
                         txtDt.Focus(); txtDt.SelectAll();
                         return false;
                     }
@@ -98,7 +98,7 @@ namespace EvlaLix.Hogog
                     {
                         if (txtID_tbl_TarafHesab.Text == "" || txtID_tbl_TarafHesab.Text == "0")
                         {
-                            MsgBox.ShowMessage("جهت محاسبه عیدی پرسنل انتخاب نشده است", "خطا");
+                            MsgBox.ShowMessage(0, "جهت محاسبه عیدی پرسنل انتخاب نشده است", "خطا");
                             cmbName_TarafHesab.Focus(); cmbName_TarafHesab.SelectAll();
                             return false;
                         }
@@ -108,7 +108,7 @@ namespace EvlaLix.Hogog
                         dtSearch = Eydi_Class.select("select ID_tbl_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + long.Parse(txtID_tbl_TarafHesab.Text).ToString());
                         if (dtSearch.Rows.Count < 1)
                         {
-                            MsgBox.ShowMessage("پرسنل انتخاب شده جهت محاسبه عیدی از سیستم حذف شده است", "خطا");
+                            MsgBox.ShowMessage(0, "پرسنل انتخاب شده جهت محاسبه عیدی از سیستم حذف شده است", "خطا");
                             cmbName_TarafHesab.Focus(); cmbName_TarafHesab.SelectAll();
                             return false;
                         }
@@ -123,17 +123,17 @@ namespace EvlaLix.Hogog
                         dtSearch = Eydi_Class.select("select ID_tbl_TarafHesab,Karmand_TarafHesab,State from tbl_TarafHesab where ID_tbl_TarafHesab=" + long.Parse(dg["ID_tbl_TarafHesab", i].Value.ToString()).ToString());
                         if (dtSearch.Rows.Count < 1)
                         {
-                            MsgBox.ShowMessage(" پرسنل وارد شده در ردیف " + (i + 1).ToString() + " از سیستم حذف شده است ", "خطا");
+                            MsgBox.ShowMessage(0, " پرسنل وارد شده در ردیف " + (i + 1).ToString() + " از سیستم حذف شده است ", "خطا");
                             return false;
                         }
                         if (Convert.ToBoolean(dtSearch.Rows[0]["Karmand_TarafHesab"].ToString()) == false)
                         {
-                            MsgBox.ShowMessage(" پرسنل وارد شده در ردیف " + (i + 1).ToString() + " از لیست کارمندان سیستم خارج شده است ", "خطا");
+                            MsgBox.ShowMessage(0, " پرسنل وارد شده در ردیف " + (i + 1).ToString() + " از لیست کارمندان سیستم خارج شده است ", "خطا");
                             return false;
                         }
                         if (Convert.ToBoolean(dtSearch.Rows[0]["State"].ToString()) == false)
                         {
-                            MsgBox.ShowMessage(" پرسنل وارد شده در ردیف " + (i + 1).ToString() + " به لیست سیاه رفته است ", "خطا");
+                            MsgBox.ShowMessage(0, " پرسنل وارد شده در ردیف " + (i + 1).ToString() + " به لیست سیاه رفته است ", "خطا");
                             return false;
                         }
 
@@ -143,19 +143,19 @@ namespace EvlaLix.Hogog
                         // still exist in tbl_Sdr_Hkm.
                         if (long.Parse(dg["ID_tbl_Sdr_Hkm", i].Value.ToString()) <= 0)
                         {
-                            MsgBox.ShowMessage(" حکم پرسنلی برای پرسنل در ردیف " + (i + 1).ToString() + " وارد نشده است ", "خطا");
+                            MsgBox.ShowMessage(0, " حکم پرسنلی برای پرسنل در ردیف " + (i + 1).ToString() + " وارد نشده است ", "خطا");
                             return false;
 
                         }
                         dtSearch = S1_Class.select("select N_Sdr_Hkm from tbl_Sdr_Hkm where ID_tbl_Sdr_Hkm=" + long.Parse(dg["ID_tbl_Sdr_Hkm", i].Value.ToString()).ToString());
                         if (dtSearch.Rows.Count < 1)
                         {
-                            MsgBox.ShowMessage(" حکم پرسنلی برای پرسنل در ردیف " + (i + 1).ToString() + " از سیستم حذف شده است ", "خطا");
+                            MsgBox.ShowMessage(0, " حکم پرسنلی برای پرسنل در ردیف " + (i + 1).ToString() + " از سیستم حذف شده است ", "خطا");
                             return false;
                         }
                         if (Convert.ToDouble(dg["NoAuto_Karkard", i].Value.ToString()) <= 0)
                         {
-                            MsgBox.ShowMessage(" کارکرد نهایی پرسنل در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا");
+                            MsgBox.ShowMessage(0, " کارکرد نهایی پرسنل در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا");
                             return false;
 
                         }
@@ -165,7 +165,7 @@ namespace EvlaLix.Hogog
                         // parsing. Both Mbg and Mbg1 must be strictly positive.
                         if (Convert.ToDouble(dg["Mbg", i].Value.ToString().Replace(",", "")) <= 0 || Convert.ToDouble(dg["Mbg1", i].Value.ToString().Replace(",", "")) <= 0)
                         {
-                            MsgBox.ShowMessage(" مبلغ محاسبه شده برای پرسنل در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا");
+                            MsgBox.ShowMessage(0, " مبلغ محاسبه شده برای پرسنل در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا");
                             return false;
                         }
                         // Rows marked Is_Ml need the tax calculation table under Article 84 to
@@ -178,7 +178,7 @@ namespace EvlaLix.Hogog
                             dtSearch = S1_Class.select("select * from tbl_Calc_Malyat");
                             if (dtSearch.Rows.Count < 1)
                             {
-                                MsgBox.ShowMessage(".جدول محاسبه مالیاتی طبق ماده 84 قانون م.م تکمیل نشده است", "خطا");
+                                MsgBox.ShowMessage(0, ".جدول محاسبه مالیاتی طبق ماده 84 قانون م.م تکمیل نشده است", "خطا");
                                 return false;
                             }
                             #endregion
@@ -199,7 +199,7 @@ namespace EvlaLix.Hogog
                                 string s1 = " محاسبه عیدی به شماره " + dtSearch.Rows[0]["N_Eyd"].ToString() + Environment.NewLine;
                                 s1 += " برای پرسنل " + dg["Name_TarafHesab", i].Value.ToString() + " در ردیف " + (i + 1).ToString() + " انجام شده است " + Environment.NewLine;
                                 s1 += ".امکان ثبت/ویرایش عیدی برای ماه جاری وجود ندارد" + Environment.NewLine;
-                                MsgBox.ShowMessage(s1, "!خطا");
+                                MsgBox.ShowMessage(0, s1, "!خطا");
                                 dg.ReadOnly = true;
                                 btnSave.Enabled = false;
                                 return false;
@@ -219,7 +219,7 @@ namespace EvlaLix.Hogog
                             s1 += " به شماره " + dtSearch.Rows[0]["N_Moh"].ToString() + Environment.NewLine;
                             s1 += " برای پرسنل " + dtSearch.Rows[0]["Name_TarafHesab"].ToString() + " انجام شده است " + Environment.NewLine;
                             s1 += ".امکان ثبت/ویرایش عیدی برای ماه جاری وجود ندارد" + Environment.NewLine;
-                            MsgBox.ShowMessage(s1, "!خطا");
+                            MsgBox.ShowMessage(0, s1, "!خطا");
 
                             Change_Enable_Tools(false);
                             dg.ReadOnly = true;
@@ -240,7 +240,7 @@ namespace EvlaLix.Hogog
                             string s1 = " در آخرین حکم برای پرسنل ردیف " + (i + 1).ToString() + Environment.NewLine;
                             s1 += " از سازمان، " + dtSearch.Rows[0]["Nam_VSzman"].ToString() + " استفاده شده است " + Environment.NewLine;
                             s1 += ".و حساب ذخیره عیدی تکمیل نشده است" + Environment.NewLine;
-                            MsgBox.ShowMessage(s1, "!خطا");
+                            MsgBox.ShowMessage(0, s1, "!خطا");
                             dg.ReadOnly = true;
                             return false;
 
@@ -250,7 +250,7 @@ namespace EvlaLix.Hogog
                             string s1 = " در آخرین حکم برای پرسنل ردیف " + (i + 1).ToString() + Environment.NewLine;
                             s1 += " از سازمان، " + dtSearch.Rows[0]["Nam_VSzman"].ToString() + " استفاده شده است " + Environment.NewLine;
                             s1 += ".و حساب هزینه عیدی تکمیل نشده است" + Environment.NewLine;
-                            MsgBox.ShowMessage(s1, "!خطا");
+                            MsgBox.ShowMessage(0, s1, "!خطا");
                             dg.ReadOnly = true;
                             return false;
 
@@ -260,7 +260,7 @@ namespace EvlaLix.Hogog
                             string s1 = " در آخرین حکم برای پرسنل ردیف " + (i + 1).ToString() + Environment.NewLine;
                             s1 += " از سازمان، " + dtSearch.Rows[0]["Nam_VSzman"].ToString() + " استفاده شده است " + Environment.NewLine;
                             s1 += ".و حساب عیدی پرداختنی تکمیل نشده است" + Environment.NewLine;
-                            MsgBox.ShowMessage(s1, "!خطا");
+                            MsgBox.ShowMessage(0, s1, "!خطا");
                             dg.ReadOnly = true;
                             return false;
 
@@ -280,7 +280,7 @@ namespace EvlaLix.Hogog
                         string s1 = " پرداختی گروهی به شماره " + dtSearch.Rows[0]["N_PA1"].ToString() + Environment.NewLine;
                         s1 += " برای عیدی جاری انجام شده است " + Environment.NewLine;
                         s1 += ".امکان ثبت/ویرایش عیدی وجود ندارد" + Environment.NewLine;
-                        MsgBox.ShowMessage(s1, "!خطا");
+                        MsgBox.ShowMessage(0, s1, "!خطا");
                         Change_Enable_Tools(false);
                         dg.ReadOnly = true;
                         btnView_Sanad.Enabled = true;
@@ -302,7 +302,7 @@ namespace EvlaLix.Hogog
             {
                 // Any exception, such as a non-numeric cell or a null Value, is shown as a message
                 // and treated as a failed check.
-                MsgBox.ShowMessage(ex.Message, "خطا");
+                MsgBox.ShowMessage(0, ex.Message, "خطا");
                 return false;
             }
         }

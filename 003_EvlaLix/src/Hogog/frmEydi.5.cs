@@ -4,7 +4,6 @@ using EvlaLix.Properties;
 using Cyvivan_Client_proxy.De_Serialize;
 using Cyvivan_Client_proxy.FormEditDGV;
 using Cyvivan_Client_proxy.Serialize;
-using Cyvivan_Encryptor_Decryptor;
 using System;
 using System.IO.Compression;
 using System.Linq;

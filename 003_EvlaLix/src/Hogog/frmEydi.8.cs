@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
 
 using DorlaRex;
-using Encryptor_Decryptor_Text;
 using ClassLayer;
 
 namespace EvlaLix.Hogog

@@ -189,7 +189,7 @@ namespace EvlaLix.Hogog
                 dgEydi.DataSource = dtEydi;
                 lblTotal_Search_Eydi.Text = "0";
                 lblTotal_Mablagh_Search_Eydi.Text = "0";
-                MsgBox.ShowMessage(IconTypeFormEnum.ErrorForm, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         /// <summary>
@@ -210,7 +210,7 @@ namespace EvlaLix.Hogog
                         dtSearch = s1_class.select("select ID_tbl_Eyd from tbl_Eyd where ID_tbl_Eyd=" + dgEydi["ID_tbl_Eyd", dgEydi.CurrentRow.Index].Value.ToString() + " and ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly.ToString());
                         if (dtSearch.Rows.Count <= 0)
                         {
-                            MsgBox.ShowMessage(IconTypeFormEnum.ErrorForm, ".عیدی توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".عیدی توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         frmEydi frm = new frmEydi(Int64.Parse(dgEydi["ID_tbl_Eyd", dgEydi.CurrentRow.Index].Value.ToString()));
@@ -223,7 +223,7 @@ namespace EvlaLix.Hogog
                 }
                 catch (Exception ex)
                 {
-                    MsgBox.ShowMessage(IconTypeFormEnum.ErrorForm, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
             }
         }
@@ -261,7 +261,7 @@ namespace EvlaLix.Hogog
                         dtSearch = s1_class.select("select ID_tbl_Eyd from tbl_Eyd where ID_tbl_Eyd=" + dgEydi["ID_tbl_Eyd", dgEydi.CurrentRow.Index].Value.ToString() + " and ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly.ToString());
                         if (dtSearch.Rows.Count <= 0)
                         {
-                            MsgBox.ShowMessage(IconTypeFormEnum.ErrorForm, ".عیدی توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".عیدی توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         frmEydi frm = new frmEydi(Int64.Parse(dgEydi["ID_tbl_Eyd", dgEydi.CurrentRow.Index].Value.ToString()));
@@ -272,7 +272,7 @@ namespace EvlaLix.Hogog
                 }
                 catch (Exception ex)
                 {
-                    MsgBox.ShowMessage(IconTypeFormEnum.ErrorForm, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
             }
         }

@@ -58,7 +58,7 @@ namespace EvlaLix.Hogog
                             dgHaz_KosMostr["ID_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                         }
                         else
-                            MsgBox.ShowMessage(MessageType.Warning, ".حساب معین انتخاب شده برای حساب هزینه کسورات مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب هزینه کسورات مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     }
                 }
                 if (dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Selected || dgHaz_KosMostr["Cd_Tafsl_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Selected)
@@ -80,7 +80,7 @@ namespace EvlaLix.Hogog
                         dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = "";
                         dgHaz_KosMostr["Name_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
                         dgHaz_KosMostr["ID_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = "0";
-                        MsgBox.ShowMessage(MessageType.Warning, ".حساب معین برای حساب هزینه کسورات مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".حساب معین برای حساب هزینه کسورات مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
                     if (Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()) == false)
@@ -119,7 +119,7 @@ namespace EvlaLix.Hogog
                     dgHaz_KosMostr["ID_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = GlobalVars.Global_ID_tbl;
                 }
             }
-            catch (Exception dt) { MsgBox.ShowMessage(MessageType.Warning, dt.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
+            catch (Exception dt) { MsgBox.ShowMessage(0, dt.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
         }
     }
 }

@@ -40,7 +40,7 @@ namespace EvlaLix.Hogog
                         dtSearch = KosMostr_Class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + Sql_Safe_KosMostr(dgHaz_KosMostr["Cd_Moen_Haz_KosMostr", B].Value.ToString().Trim()) + @"'");
                         if (dtSearch.Rows.Count <= 0)
                         {
-                            MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".حساب معین وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
+                            MsgBox.ShowMessage(0, ".حساب معین وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
                             return false;
                         }
                         else
@@ -62,7 +62,7 @@ namespace EvlaLix.Hogog
                                 else if (dgHaz_KosMostr["Cd_Tafsl_Haz_KosMostr", B].Value.ToString().Trim() != "" && dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", B].Value.ToString().Trim() == "" ||
                                     (dgHaz_KosMostr["Cd_Tafsl_Haz_KosMostr", B].Value.ToString().Trim() == "" && dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", B].Value.ToString().Trim() != ""))
                                 {
-                                    MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".حساب تفصیل وارد شده برای هزینه کسورات مستمر نامعتبر می باشد ", "خطا");
+                                    MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای هزینه کسورات مستمر نامعتبر می باشد ", "خطا");
                                     return false;
                                 }
                                 else if (dgHaz_KosMostr["Name_tbl_Hesab_Haz_KosMostr", B].Value.ToString().Trim() == "tbl_Sarfasl")
@@ -70,7 +70,7 @@ namespace EvlaLix.Hogog
                                     dtSearch = KosMostr_Class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + Sql_Safe_KosMostr(dgHaz_KosMostr["Cd_Tafsl_Haz_KosMostr", B].Value.ToString().Trim()) + @"'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".حساب تفصیل وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد", "خطا");
+                                        MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد", "خطا");
                                         return false;
                                     }
                                     dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", B].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
@@ -80,7 +80,7 @@ namespace EvlaLix.Hogog
                                     dtSearch = KosMostr_Class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + Sql_Safe_KosMostr(dgHaz_KosMostr["Cd_Tafsl_Haz_KosMostr", B].Value.ToString().Trim()) + @"'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".حساب انبار وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
+                                        MsgBox.ShowMessage(0, ".حساب انبار وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
                                         return false;
                                     }
                                     dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", B].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
@@ -90,7 +90,7 @@ namespace EvlaLix.Hogog
                                     dtSearch = KosMostr_Class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + Sql_Safe_KosMostr(dgHaz_KosMostr["Cd_Tafsl_Haz_KosMostr", B].Value.ToString().Trim()) + @"'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".حساب صندوق وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
+                                        MsgBox.ShowMessage(0, ".حساب صندوق وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
                                         return false;
                                     }
                                     dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", B].Value = dtSearch.Rows[0]["Name_Sandog"].ToString();
@@ -100,7 +100,7 @@ namespace EvlaLix.Hogog
                                     dtSearch = KosMostr_Class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + Sql_Safe_KosMostr(dgHaz_KosMostr["Cd_Tafsl_Haz_KosMostr", B].Value.ToString().Trim()) + @"'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".حساب بانکی وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
+                                        MsgBox.ShowMessage(0, ".حساب بانکی وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
                                         return false;
                                     }
                                     dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", B].Value = dtSearch.Rows[0]["Number_Hesab"].ToString();
@@ -110,7 +110,7 @@ namespace EvlaLix.Hogog
                                     dtSearch = KosMostr_Class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + Sql_Safe_KosMostr(dgHaz_KosMostr["Cd_Tafsl_Haz_KosMostr", B].Value.ToString().Trim()) + @"'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".حساب سرمایه وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
+                                        MsgBox.ShowMessage(0, ".حساب سرمایه وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
                                         return false;
                                     }
                                     dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", B].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
@@ -125,7 +125,7 @@ namespace EvlaLix.Hogog
                                         "                                                              where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + Sql_Safe_KosMostr(dgHaz_KosMostr["Cd_Tafsl_Haz_KosMostr", B].Value.ToString().Trim()) + @"'");
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".حساب تنخواه گردان وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
+                                        MsgBox.ShowMessage(0, ".حساب تنخواه گردان وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
                                         return false;
                                     }
                                     dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", B].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -139,7 +139,7 @@ namespace EvlaLix.Hogog
                                     dtSearch = KosMostr_Class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + long.Parse(dgHaz_KosMostr["ID_tbl_Hesab_Haz_KosMostr", B].Value.ToString().Trim()).ToString());
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".طرفحساب وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
+                                        MsgBox.ShowMessage(0, ".طرفحساب وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
                                         return false;
                                     }
                                     dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", B].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
@@ -149,14 +149,14 @@ namespace EvlaLix.Hogog
                                     dtSearch = KosMostr_Class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + long.Parse(dgHaz_KosMostr["ID_tbl_Hesab_Haz_KosMostr", B].Value.ToString().Trim()).ToString());
                                     if (dtSearch.Rows.Count <= 0)
                                     {
-                                        MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".سایر تفصیل وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
+                                        MsgBox.ShowMessage(0, ".سایر تفصیل وارد شده برای هزینه کسورات مستمر در سیستم موجود نمی باشد ", "خطا");
                                         return false;
                                     }
                                     dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", B].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
                                 }
                                 else if (dtSearch.Rows.Count <= 0)
                                 {
-                                    MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".تفصیل وارد شده برای هزینه کسورات مستمر نامعتبر می باشد ", "خطا");
+                                    MsgBox.ShowMessage(0, ".تفصیل وارد شده برای هزینه کسورات مستمر نامعتبر می باشد ", "خطا");
                                     return false;
                                 }
                             }
@@ -168,7 +168,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception gt)
             {
-                MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, gt.Message, "خطا");
+                MsgBox.ShowMessage(0, gt.Message, "خطا");
                 return false;
             }
         }
@@ -199,7 +199,7 @@ namespace EvlaLix.Hogog
 
                     if (dtSearch.Rows.Count > 0)
                     {
-                        MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ".نام کسورات مستمر تکراری می باشد", "هشدار");
+                        MsgBox.ShowMessage(0, ".نام کسورات مستمر تکراری می باشد", "هشدار");
                         dtSearch.Dispose();
                         return;
                     }
@@ -353,7 +353,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception ii)
             {
-                MsgBox.ShowMessage(MsgBox.MsgIcon.Warning, ii.Message, "خطا");
+                MsgBox.ShowMessage(0, ii.Message, "خطا");
             }
         }
         #endregion

@@ -80,7 +80,7 @@ namespace EvlaLix.Hogog
                                 dgHaz_GMzyMostr["ID_tbl_Hesab_Haz_GMzyMostr", dgHaz_GMzyMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                             }
                             else
-                                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Buttons.OK, ".حساب معین انتخاب شده برای حساب هزینه مزایای غیر مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب هزینه مزایای غیر مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                     }
                 #endregion
@@ -156,7 +156,7 @@ namespace EvlaLix.Hogog
                                 dgHaz_GMzyMostr["Nam_Tafsl_Haz_GMzyMostr", dgHaz_GMzyMostr.CurrentRow.Index].Value = "";
                                 dgHaz_GMzyMostr["Name_tbl_Hesab_Haz_GMzyMostr", dgHaz_GMzyMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
                                 dgHaz_GMzyMostr["ID_tbl_Hesab_Haz_GMzyMostr", dgHaz_GMzyMostr.CurrentRow.Index].Value = "0";
-                                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Buttons.OK, ".حساب معین برای حساب هزینه مزایای غیر مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای حساب هزینه مزایای غیر مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -177,7 +177,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception exx)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Buttons.OK, exx.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, exx.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         #endregion

@@ -40,7 +40,7 @@ namespace EvlaLix.Hogog
                 dt_Calc_Mal = S1_Class.select("select * from tbl_Calc_Malyat");
                 if (dt_Calc_Mal.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.ButtonType.OK, ".جدول محاسبه مالیاتی طبق ماده 84 قانون م.م تکمیل نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".جدول محاسبه مالیاتی طبق ماده 84 قانون م.م تکمیل نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     Delete_Mohasebe_Hogog(ID_tbl_Moh_Hog1);
                     return;
                 }
@@ -129,7 +129,7 @@ namespace EvlaLix.Hogog
                                 string S = " برای پرسنل " + dg["Name_TarafHesab", j].Value.ToString() + System.Environment.NewLine;
                                 S += " جهت محاسبه حقوق ماه " + Current_Text_Mah + System.Environment.NewLine;
                                 S += "هیچ حکمی در این بازه وجود ندارد";
-                                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.ButtonType.OK, S, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, S, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             }
                             #endregion
                             if (f)
@@ -143,7 +143,7 @@ namespace EvlaLix.Hogog
                                 // at this employee.
                                 if (double.Parse(dtHokm.Rows[0]["Sat_Kar_Yek_Rz"].ToString()) <= 0 && double.Parse(dtHokm.Rows[0]["Sat_Kar_Yek_Rz1"].ToString()) <= 0)
                                 {
-                                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.ButtonType.OK, " برای حکم، " + dtHokm.Rows[0]["Nam_Hkm"].ToString() + " ساعت کار روزانه به ثبت نرسیده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, " برای حکم، " + dtHokm.Rows[0]["Nam_Hkm"].ToString() + " ساعت کار روزانه به ثبت نرسیده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
                                 // Full working-day hours, used to turn leave hours into days.
@@ -2734,13 +2734,13 @@ namespace EvlaLix.Hogog
                     Change_Enable_Tools(false);
                     btnDel_Mohasebe.Enabled = true;
                     btnSabt_Sanad.Enabled = true;
-                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.ButtonType.OK, ".محاسبه حقوق با موفقیت ثبت گردید", "ثبت", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".محاسبه حقوق با موفقیت ثبت گردید", "ثبت", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
                 else if (!u)
                 {
                     // Delete_Mohasebe_Hogog is given the header created for this run.
                     Delete_Mohasebe_Hogog(ID_tbl_Moh_Hog1);
-                    FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.ButtonType.OK, ".محاسبه حقوق انجام نشد. پرسنلی جهت ثبت کارکرد وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".محاسبه حقوق انجام نشد. پرسنلی جهت ثبت کارکرد وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
                 #endregion
                 this.Cursor = Cursors.Default;
@@ -2755,7 +2755,7 @@ namespace EvlaLix.Hogog
                 btnDel_Sanad.Enabled = false;
                 btnView_Sanad.Enabled = false;
                 btnView_Sanad.Enabled = false;
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.ButtonType.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // Rolls back only if a transaction is still open.
                 if (DataAccessLayer.objTrans != null)
                 {

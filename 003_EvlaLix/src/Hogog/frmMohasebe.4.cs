@@ -28,7 +28,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
@@ -42,7 +42,7 @@ namespace EvlaLix.Hogog
                 dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "Mohasebe");
                 if (dtSearch.Rows.Count > 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, ".سال مالی بسته شده است", "!هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
@@ -51,11 +51,11 @@ namespace EvlaLix.Hogog
                 dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", "Mohasebe");
                 if (dtSearch.Rows.Count > 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
-                DialogResult s1 = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, "سند محاسبه حقوق حذف می شود آیا مطمئن هستید", "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                DialogResult s1 = FarsiMessageBox.MsgBox.ShowMessage(0, "سند محاسبه حقوق حذف می شود آیا مطمئن هستید", "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                    MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                 if (s1 == DialogResult.Yes) return;
                 // The voucher link is read again after the confirmation, because another form may
@@ -64,7 +64,7 @@ namespace EvlaLix.Hogog
                 dtSearch = S1_Class.select("select N_Moh,ID_tbl_S1 from tbl_Moh_Hog where ID_tbl_Moh_Hog=" + ID_tbl_Moh_Hog1.ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                 if (dtSearch.Rows.Count <= 0 || long.Parse(dtSearch.Rows[0]["ID_tbl_S1"].ToString()) <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, " سند محاسبه حقوق به شماره " + dtSearch.Rows[0]["N_Moh"].ToString() + " توسط فرم دیگری حذف شده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                    FarsiMessageBox.MsgBox.ShowMessage(0, " سند محاسبه حقوق به شماره " + dtSearch.Rows[0]["N_Moh"].ToString() + " توسط فرم دیگری حذف شده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                                                            MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
@@ -75,7 +75,7 @@ namespace EvlaLix.Hogog
                 // so nothing needs rolling back.
                 if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, "سند محاسبه حقوق دائمی شده است، امکان حذف وجد ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                    FarsiMessageBox.MsgBox.ShowMessage(0, "سند محاسبه حقوق دائمی شده است، امکان حذف وجد ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     Cursor = Cursors.Default;
                     return;
@@ -137,13 +137,13 @@ namespace EvlaLix.Hogog
                 btnView_Sanad.Enabled = false;
                 chkKsr_Mos.Enabled = false;
                 chkSelect_TarafHesab.Enabled = false;
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, ".سند حسابداری حقوق با موفقیت حذف گردید", "حذف", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ".سند حسابداری حقوق با موفقیت حذف گردید", "حذف", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Information,
                    MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // The rollback runs only if a transaction is still open. Failures before the first
                 // delete, such as the checks above, leave it null.
@@ -221,7 +221,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 if (DataLayer.DataAccessLayer.objTrans != null)
                 {
@@ -246,7 +246,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
@@ -264,7 +264,7 @@ namespace EvlaLix.Hogog
         }
         private void frmMohasebe_FormClosing(object sender, FormClosingEventArgs e)
         {
-            DialogResult msg = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, "برای خروج از صفحه مطمئن هستید؟", "پرســـش؟", "انصراف", "خیر", "بله", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question,
+            DialogResult msg = FarsiMessageBox.MsgBox.ShowMessage(0, "برای خروج از صفحه مطمئن هستید؟", "پرســـش؟", "انصراف", "خیر", "بله", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button3, MessageBoxOptions.RightAlign);
             if (msg == DialogResult.Cancel)
             {
@@ -338,7 +338,7 @@ namespace EvlaLix.Hogog
             {
                 // The cursor is reset here too, so a failed query does not leave it busy.
                 Cursor = Cursors.Default;
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Icon.ArrowLeft, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }

@@ -185,7 +185,7 @@ namespace EvlaLix.Hogog
                     btnSave.Enabled = false;
                     btnDel.Enabled = false;
                     btnPardakht1.Enabled = false;
-                    MsgBox.ShowMessage(MsgButton.OK, ".سال مالی بسته شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
@@ -201,7 +201,7 @@ namespace EvlaLix.Hogog
                     btnSave.Enabled = false;
                     btnDel.Enabled = false;
                     btnPardakht1.Enabled = false;
-                    MsgBox.ShowMessage(MsgButton.OK, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MsgBox.ShowMessage(0, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
@@ -210,7 +210,7 @@ namespace EvlaLix.Hogog
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                MsgBox.ShowMessage(MsgButton.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -235,7 +235,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgButton.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -403,7 +403,7 @@ namespace EvlaLix.Hogog
                     ///////////////////////// تطابق سند حسابداری مرتبط با سند عملیاتی 
                     if (dt_Old_S.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                     {
-                        MsgBox.ShowMessage(MsgButton.OK, ".سند پایانکار انتخاب شده قطعی شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".سند پایانکار انتخاب شده قطعی شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         Change_Enable_Tools(false);
                         btnView_Sanad.Enabled = true;
                         // The grid is refreshed through the end-edit handler with null arguments,
@@ -416,7 +416,7 @@ namespace EvlaLix.Hogog
                     dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "frmList_PayanKar");
                     if (dtSearch.Rows.Count > 0)
                     {
-                        MsgBox.ShowMessage(MsgButton.OK, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         Change_Enable_Tools(false);
                         btnView_Sanad.Enabled = true;
                         dg_CellEndEdit(null, null);
@@ -426,7 +426,7 @@ namespace EvlaLix.Hogog
                     dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", "frmList_PayanKar");
                     if (dtSearch.Rows.Count > 0)
                     {
-                        MsgBox.ShowMessage(MsgButton.OK, "عملیات بستن حساب های سود و زیانی صورت گرفته است.", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, "عملیات بستن حساب های سود و زیانی صورت گرفته است.", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         Change_Enable_Tools(false);
                         btnView_Sanad.Enabled = true;
                         dg_CellEndEdit(null, null);
@@ -439,7 +439,7 @@ namespace EvlaLix.Hogog
                     // are locked.
                     if (dtOld.Rows[0]["ID_tbl_PA1"].ToString() != "0" && dtOld.Rows[0]["ID_tbl_PA1"].ToString().Trim() != "" && Convert.ToInt64(dtOld.Rows[0]["ID_tbl_PA1"].ToString()) > 0)
                     {
-                        MsgBox.ShowMessage(MsgButton.OK, ".پرداختی برای پایانکار صورت گرفته است. امکان ویرایش مبلغ ندارد", "!هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".پرداختی برای پایانکار صورت گرفته است. امکان ویرایش مبلغ ندارد", "!هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         Change_Enable_Tools(false);
                         dg.ReadOnly = true;
                         btnView_Sanad.Enabled = true;
@@ -470,7 +470,7 @@ namespace EvlaLix.Hogog
                 Change_Enable_Tools(false);
                 ID_tbl_Pyk1 = 0;
                 Close_This_Page_Without_Update = "Close_Without_Update";
-                MsgBox.ShowMessage(MsgButton.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 Close();
             }
         }

@@ -9,7 +9,6 @@ using FarsiMessageBox;
 using ParandCode;
 using Shared;
 using System.Data.SqlClient;
-using Encryptor_Decryptor_Text;
 using system_Extensions.System_Extensions;
 using DorlaRex;
 using System.Drawing.Drawing2D;

@@ -77,7 +77,7 @@ namespace EvlaLix.Hogog
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Icon.Warning, ".حساب معین انتخاب شده برای حساب حساب سازمان بیمه(سهم کارفرما) از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب حساب سازمان بیمه(سهم کارفرما) از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                     }
 
@@ -114,7 +114,7 @@ namespace EvlaLix.Hogog
                         dg1["Name_tbl_Hesab_Saz_Bime", dg1.CurrentRow.Index].Value = "tbl_Sarfasl";
                         dg1["ID_tbl_Hesab_Saz_Bime", dg1.CurrentRow.Index].Value = "0";
 
-                        FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Icon.Warning, ".حساب معین حساب سازمان بیمه(سهم کارفرما) از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین حساب سازمان بیمه(سهم کارفرما) از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -178,7 +178,7 @@ namespace EvlaLix.Hogog
                 // Any failure, such as a null cell value reaching ToString or an unparsable
                 // Tafsir_Pazir, ends up here and is only shown as a warning, so the row can be
                 // left partly updated.
-                FarsiMessageBox.MsgBox.ShowMessage((int)FarsiMessageBox.MsgBox.Icon.Warning, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
         } 

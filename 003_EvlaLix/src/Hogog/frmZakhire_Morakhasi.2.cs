@@ -111,7 +111,7 @@ namespace EvlaLix.Hogog
                         // The row number shown is 1-based, so grid index 4 is reported as row 5.
                         string message = " برای پرسنل وارد شده در ردیف " + (i + 1).ToString() + Environment.NewLine;
                         message += "هیچ حکمی در این بازه وجود ندارد";
-                        MsgBox.ShowMessage(eDialogButton.OK, message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     }
                     if (flag && dtsodor_Hokm.Rows.Count > 0)
                     {
@@ -133,7 +133,7 @@ namespace EvlaLix.Hogog
                 Group_Mah.Enabled = false;
                 dg_CellEndEdit(null, null);
                 this.Cursor = Cursors.Default;
-                MsgBox.ShowMessage(eDialogButton.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -145,7 +145,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(eDialogButton.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
     }

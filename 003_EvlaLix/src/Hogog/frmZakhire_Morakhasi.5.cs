@@ -22,7 +22,7 @@ namespace EvlaLix.Hogog
                 // The deletion below runs only when this dialog returns No, given the order in
                 // which the captions are passed to this message box. Any other result leaves the
                 // record and its voucher untouched.
-                var _result = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, "دخیره مرخصی حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                var _result = FarsiMessageBox.MsgBox.ShowMessage(0, "دخیره مرخصی حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (_result == DialogResult.No)
                 {
 
@@ -40,7 +40,7 @@ namespace EvlaLix.Hogog
                     // so nothing may be removed.
                     if (dtSearch.Rows.Count > 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         Change_Enable_Tools(false);
                         btnView_Sanad.Enabled = true;
                         return;
@@ -53,7 +53,7 @@ namespace EvlaLix.Hogog
                     // same way as a year-closing voucher.
                     if (dtSearch.Rows.Count > 0)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, "عملیات بستن حساب های سود و زیانی صورت گرفته است.", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, "عملیات بستن حساب های سود و زیانی صورت گرفته است.", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         Change_Enable_Tools(false);
                         btnView_Sanad.Enabled = true;
                         return;
@@ -67,7 +67,7 @@ namespace EvlaLix.Hogog
                         dt_Old_S = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Select_S11", this.Variable_ID_tbl_S1, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "", this.Name);
                         if (dt_Old_S.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, ".سند دخیره مرخصی انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".سند دخیره مرخصی انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             Change_Enable_Tools(false);
                             btnView_Sanad.Enabled = true;
                             return;
@@ -91,7 +91,7 @@ namespace EvlaLix.Hogog
                             Matn += " برای ماه های بعدی " + System.Environment.NewLine;
                             Matn += " برای پرسنل " + dtOld.Rows[i]["Name_TarafHesab"].ToString() + " انجام شده است " + System.Environment.NewLine;
                             Matn += ".امکان حذف ذخیره مرخصی، پرسنل برای ماه جاری وجود ندارد" + System.Environment.NewLine;
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, Matn, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, Matn, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             return;
                         }
                         
@@ -108,7 +108,7 @@ namespace EvlaLix.Hogog
                             Matn += " برای ماه های بعدی " + System.Environment.NewLine;
                             Matn += " برای پرسنل " + dtOld.Rows[i]["Name_TarafHesab"].ToString() + " انجام شده است " + System.Environment.NewLine;
                             Matn += ".امکان حذف ذخیره مرخصی، پرسنل برای ماه جاری وجود ندارد" + System.Environment.NewLine;
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, Matn, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, Matn, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             return;
                         }
                     }
@@ -154,7 +154,7 @@ namespace EvlaLix.Hogog
                     DataAccessLayer.objTrans.Commit();
                     DataAccessLayer.objTrans.Dispose();
                     DataAccessLayer.objTrans = null;
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, ".دخیره مرخصی با موفقیت حذف گردید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".دخیره مرخصی با موفقیت حذف گردید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     // After a successful delete the form returns to new-entry state. The IDs are
                     // zeroed so that closing the form no longer asks for confirmation.
                     create_Number();
@@ -170,7 +170,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception Ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, Ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                FarsiMessageBox.MsgBox.ShowMessage(0, Ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 // The transaction may be null if the failure came before any write, so rollback
                 // only runs when one is open.
                 if (DataAccessLayer.objTrans != null)
@@ -199,7 +199,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception Ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, Ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                FarsiMessageBox.MsgBox.ShowMessage(0, Ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -364,7 +364,7 @@ namespace EvlaLix.Hogog
                         dg["Ted_Morks_Sat", i].Value = "0";
                         dg["Mbg", i].Value = "0";
                         Cursor = Cursors.Default;
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, " مقدار وارد شده در قسمت مقدار ذخیره مرخصی در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, " مقدار وارد شده در قسمت مقدار ذخیره مرخصی در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         return;
                     }
                     if (Flag_IS_Not_Zeroo_Field)
@@ -381,7 +381,7 @@ namespace EvlaLix.Hogog
                                 dg["Ted_Morks_Sat", i].Value = "0";
                                 dg["Mbg", i].Value = "0";
                                 Cursor = Cursors.Default;
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, " مقدار وارد شده در قسمت مقدار ذخیره مرخصی در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, " مقدار وارد شده در قسمت مقدار ذخیره مرخصی در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 return;
                             }
                         }
@@ -409,7 +409,7 @@ namespace EvlaLix.Hogog
             catch (Exception Ex)
             {
                 Cursor = Cursors.Default;
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, Ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                FarsiMessageBox.MsgBox.ShowMessage(0, Ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
 
         }
@@ -435,10 +435,10 @@ namespace EvlaLix.Hogog
             // here, closing is cancelled.
             if (ID_tbl_Zkh_Morkhs1 > 0 && !this.is_Save_Final)
             {
-                var result = FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, "برای خروج از صفحه مطمئن هستید؟", "پرســـش؟", "انصراف", "خیر", "بله", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
+                var result = FarsiMessageBox.MsgBox.ShowMessage(0, "برای خروج از صفحه مطمئن هستید؟", "پرســـش؟", "انصراف", "خیر", "بله", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
                 if (result == DialogResult.Cancel)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxOptions.ShowInTaskBar, "اطلاعات را ثبت مجدد کنید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, "اطلاعات را ثبت مجدد کنید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     e.Cancel = true;
                 }
                 else if (result == DialogResult.Yes)

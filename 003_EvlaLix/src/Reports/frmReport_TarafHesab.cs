@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Encryptor_Decryptor_Text;
 
 namespace EvlaLix.Reports
 {
@@ -71,7 +70,7 @@ namespace EvlaLix.Reports
             }
             catch (Exception ex) 
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.FMB_IconType.Stop, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -130,7 +129,7 @@ namespace EvlaLix.Reports
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.FMB_IconType.Stop, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
         private void cmbTaraf_Hesab_KeyPress(object sender, KeyPressEventArgs e)
@@ -198,7 +197,7 @@ namespace EvlaLix.Reports
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.FMB_IconType.Stop, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
         private void cmbName_Kala_KeyPress(object sender, KeyPressEventArgs e)
@@ -253,7 +252,7 @@ namespace EvlaLix.Reports
             }
             catch (Exception ex) 
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.FMB_IconType.Stop, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -374,7 +373,7 @@ namespace EvlaLix.Reports
             {
                 if (this.PrintList.SelectedNode == null)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.FMB_IconType.Stop, ".نوع گزارش را لیست سمت راست انتخاب نمایید", "خطا");
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".نوع گزارش را لیست سمت راست انتخاب نمایید", "خطا");
                     return; 
                 }
                 string where = "";
@@ -703,7 +702,7 @@ namespace EvlaLix.Reports
             }
             catch (Exception ex) 
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.FMB_IconType.Stop, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
         private void btnEcell_Click(object sender, EventArgs e)

@@ -688,7 +688,7 @@ namespace EvlaLix.Reports
                 // Every failure, including the FormatException thrown for bad numbers or flags, is
                 // reported here and not rethrown, so the caller cannot tell that the search did
                 // not run.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.DialogType.OK, ex.Message,
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message,
                     "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }

@@ -224,7 +224,7 @@ namespace EvlaLix.Reports
                 dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_F_Kh", "Report_Print_F", 0L, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, Where, "frmTaminKonandegan_Anbar");
             }
             catch (Exception ex)
-            { FarsiMessageBox.MsgBox.ShowMessage(MsgBoxButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
+            { FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
         }
     }
 }

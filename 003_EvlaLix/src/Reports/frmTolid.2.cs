@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using System;
 using System.Windows.Forms;
 using ClassLayer;
-using Encryptor_Decryptor_Text;
 using DorlaRex;
 using System.Net.WebSockets;
 using DataLayer;
@@ -50,7 +49,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
 
@@ -67,7 +66,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -82,7 +81,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -95,7 +94,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -108,7 +107,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -121,7 +120,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -134,7 +133,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -149,7 +148,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -165,7 +164,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -180,7 +179,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -194,7 +193,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -210,7 +209,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -223,7 +222,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -238,7 +237,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
 
@@ -254,7 +253,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -267,7 +266,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -280,7 +279,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -293,7 +292,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -306,7 +305,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -319,7 +318,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -332,7 +331,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
 
@@ -348,7 +347,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -361,7 +360,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -376,7 +375,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
 
@@ -391,7 +390,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
 
@@ -407,7 +406,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -420,7 +419,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -434,7 +433,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -447,7 +446,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -462,7 +461,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
 
@@ -479,7 +478,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -492,7 +491,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -507,7 +506,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -520,7 +519,7 @@ namespace EvlaLix.Reports
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".اطلاعاتی جهت گزارش موجود نمی باشد", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                                 , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                         break;
@@ -531,7 +530,7 @@ namespace EvlaLix.Reports
             {
                 // Shows the exception text under the Persian "error" caption. No detail beyond
                 // ex.Message is kept.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiLibrary.Win.Controls.FADialogButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning
                     , MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }

@@ -271,7 +271,7 @@ namespace EvlaLix.Reports
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.DefaultStyle, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -333,7 +333,7 @@ namespace EvlaLix.Reports
             }
             catch(Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.DefaultStyle, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -403,7 +403,7 @@ namespace EvlaLix.Reports
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.DefaultStyle, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -449,7 +449,7 @@ namespace EvlaLix.Reports
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.DefaultStyle, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
         }
 
@@ -511,7 +511,7 @@ namespace EvlaLix.Reports
             catch (Exception ex)
             {
 
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.DefaultStyle, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
 
         }
@@ -586,7 +586,7 @@ namespace EvlaLix.Reports
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxStyle.DefaultStyle, ex.Message, "خطا");
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا");
             }
 
         }

@@ -153,7 +153,7 @@ namespace EvlaLix.SarFasl
             catch (Exception error)
             {
                 dtSearch.Dispose();
-                MsgBox.ShowMessage(MsgButtons.OK, error.Message, "خطا", "تایید", "بله", "انصراف");
+                MsgBox.ShowMessage(0, error.Message, "خطا", "تایید", "بله", "انصراف");
             }
         }
 
@@ -197,7 +197,7 @@ namespace EvlaLix.SarFasl
             }
             catch (Exception error)
             {
-                MsgBox.ShowMessage(MsgButtons.OK, error.Message, "خطا", "تایید", "بله", "انصراف");
+                MsgBox.ShowMessage(0, error.Message, "خطا", "تایید", "بله", "انصراف");
             }
         }
 
@@ -213,7 +213,7 @@ namespace EvlaLix.SarFasl
                 //###کنترل خالی نبودن نام حساب
                 if (TName_Hesab.Text.Trim() == "")
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, ".نام سرفصل را وارد نمایید", "خطا", "تایید", "بله", "انصراف");
+                    MsgBox.ShowMessage(0, ".نام سرفصل را وارد نمایید", "خطا", "تایید", "بله", "انصراف");
                     TName_Hesab.Focus();
                     TName_Hesab.SelectAll();
                     return;
@@ -224,7 +224,7 @@ namespace EvlaLix.SarFasl
                     //###کنترل تعیین کردن کد مجاز جدید
                     if (int.Parse(Self_Hesab_Sarfasl_Str) > 99)
                     {
-                        MsgBox.ShowMessage(MsgButtons.OK,
+                        MsgBox.ShowMessage(0,
                             ".تعداد کد کل تعریف شده برای سرفصل کل به حداکثر رسیده است ",
                             "هشدار جهت حداکثر کد تعریف شده", "تایید", "بله", "انصراف");
                         return;
@@ -239,7 +239,7 @@ namespace EvlaLix.SarFasl
                     if (dtSearch.Rows.Count > 0)
                     {
                         dtSearch.Dispose();
-                        MsgBox.ShowMessage(MsgButtons.OK, ".نام سرفصل تکراری می باشد", "خطا", "تایید", "بله", "انصراف");
+                        MsgBox.ShowMessage(0, ".نام سرفصل تکراری می باشد", "خطا", "تایید", "بله", "انصراف");
                         TName_Hesab.Focus();
                         TName_Hesab.SelectAll();
                         return;
@@ -295,7 +295,7 @@ namespace EvlaLix.SarFasl
                                                     dgSarfasl["ID_tbl_Sarfasl", DGIndex].Value);
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage(MsgButtons.OK, ".حساب سرفصل توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف");
+                        MsgBox.ShowMessage(0, ".حساب سرفصل توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف");
                         return;
                     }
 
@@ -313,7 +313,7 @@ namespace EvlaLix.SarFasl
                             if (dtSearch.Rows.Count > 1)
                             {
                                 dtSearch.Dispose();
-                                MsgBox.ShowMessage(MsgButtons.OK, ".نام سرفصل تکراری می باشد", "خطا", "تایید", "بله",
+                                MsgBox.ShowMessage(0, ".نام سرفصل تکراری می باشد", "خطا", "تایید", "بله",
                                     "انصراف");
                                 return;
                             }
@@ -323,7 +323,7 @@ namespace EvlaLix.SarFasl
                                     int.Parse(dgSarfasl["ID_tbl_Sarfasl", DGIndex].Value.ToString()))
                                 {
                                     dtSearch.Dispose();
-                                    MsgBox.ShowMessage(MsgButtons.OK, ".نام سرفصل تکراری می باشد", "خطا", "تایید", "بله",
+                                    MsgBox.ShowMessage(0, ".نام سرفصل تکراری می باشد", "خطا", "تایید", "بله",
                                         "انصراف");
                                     return;
                                 }
@@ -362,7 +362,7 @@ namespace EvlaLix.SarFasl
             }
             catch (Exception error)
             {
-                MsgBox.ShowMessage(MsgButtons.OK, error.Message, "خطا", "تایید", "بله", "انصراف");
+                MsgBox.ShowMessage(0, error.Message, "خطا", "تایید", "بله", "انصراف");
             }
         }
 
@@ -438,7 +438,7 @@ namespace EvlaLix.SarFasl
                                                 dgSarfasl["ID_tbl_Sarfasl", dgSarfasl.CurrentRow.Index].Value);
                 if (dtSearch.Rows.Count <= 0)
                 {
-                    MsgBox.ShowMessage(MsgButtons.OK, ".حساب سرفصل توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف");
+                    MsgBox.ShowMessage(0, ".حساب سرفصل توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف");
                     return;
                 }
                 if (dgSarfasl["clmDel", dgSarfasl.CurrentRow.Index].Selected)
@@ -447,7 +447,7 @@ namespace EvlaLix.SarFasl
                     // throw, which the catch below reports.
                     if (!(bool)dgSarfasl["User_Allow_ToDelete", dgSarfasl.CurrentRow.Index].Value)
                     {
-                        MsgBox.ShowMessage(MsgButtons.OK, ".امکان حذف حساب کل از پیش تعریف شده وجود ندارد", "!خطا", "تایید", "بله", "انصراف");
+                        MsgBox.ShowMessage(0, ".امکان حذف حساب کل از پیش تعریف شده وجود ندارد", "!خطا", "تایید", "بله", "انصراف");
                         return;
                     }
                     // An account that is the parent of any other row cannot be deleted. Its child
@@ -457,12 +457,12 @@ namespace EvlaLix.SarFasl
                                              dgSarfasl["ID_tbl_Sarfasl", dgSarfasl.CurrentRow.Index].Value + "'");
                     if (dtSearch.Rows.Count > 0)
                     {
-                        MsgBox.ShowMessage(MsgButtons.OK,
+                        MsgBox.ShowMessage(0,
                             "حساب کل انتخاب شده، دارای حساب معین می باشد. ابتدا حساب های معین این کل را حذف نمایید", "!خطا", "تایید",
                             "بله", "انصراف");
                         return;
                     }
-                    DialogResult msgResult = MsgBox.ShowMessage(MsgButtons.OK, "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟",
+                    DialogResult msgResult = MsgBox.ShowMessage(0, "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟",
                         "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                         MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     if (msgResult == DialogResult.Yes) return;
@@ -513,7 +513,7 @@ namespace EvlaLix.SarFasl
             }
             catch (Exception error)
             {
-                MsgBox.ShowMessage(MsgButtons.OK, error.Message, "خطا", "تایید", "بله", "انصراف");
+                MsgBox.ShowMessage(0, error.Message, "خطا", "تایید", "بله", "انصراف");
             }
         }
 
@@ -541,7 +541,7 @@ namespace EvlaLix.SarFasl
                                              dgSarfasl["ID_tbl_Sarfasl", dgSarfasl.CurrentRow.Index].Value);
                     if (dtSearch.Rows.Count <= 0)
                     {
-                        MsgBox.ShowMessage(MsgButtons.OK, ".حساب سرفصل توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف");
+                        MsgBox.ShowMessage(0, ".حساب سرفصل توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف");
                         return;
                     }
                     frmBase_Moein obj =
@@ -556,7 +556,7 @@ namespace EvlaLix.SarFasl
             }
             catch (Exception error)
             {
-                MsgBox.ShowMessage(MsgButtons.OK, error.Message, "!خطا", "تایید", "بله", "انصراف");
+                MsgBox.ShowMessage(0, error.Message, "!خطا", "تایید", "بله", "انصراف");
             }
         }
 
@@ -582,7 +582,7 @@ namespace EvlaLix.SarFasl
             }
             catch (Exception error)
             {
-                MsgBox.ShowMessage(MsgButtons.OK, error.Message, "!خطا", "تایید", "بله", "انصراف");
+                MsgBox.ShowMessage(0, error.Message, "!خطا", "تایید", "بله", "انصراف");
             }
         }
 
@@ -636,7 +636,7 @@ namespace EvlaLix.SarFasl
             }
             catch (Exception error)
             {
-                MsgBox.ShowMessage(MsgButtons.OK, error.Message, "!خطا", "تایید", "بله", "انصراف");
+                MsgBox.ShowMessage(0, error.Message, "!خطا", "تایید", "بله", "انصراف");
             }
         }
 

@@ -383,7 +383,7 @@ namespace EvlaLix.Search_Select
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MsgBoxStyle.MsgInformation, ex.Message, "خطا",
+                MsgBox.ShowMessage(0, ex.Message, "خطا",
                     "تایید", "بله", "انصراف",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

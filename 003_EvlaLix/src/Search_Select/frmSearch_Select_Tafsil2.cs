@@ -127,7 +127,7 @@ namespace EvlaLix.Search_Select
             {
                 // Errors from the link lookup or the first load are shown instead of thrown, so
                 // the dialog still opens.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void Load_DT()
@@ -236,7 +236,7 @@ namespace EvlaLix.Search_Select
             {
                 // On failure dtSarfasl keeps the previous table, which callers then rebind, so the
                 // grid shows the last good list.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void DG_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -262,7 +262,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_Anbar from tbl_Anbar where ID_tbl_Anbar=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".انبار انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".انبار انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -271,7 +271,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_Sandog from tbl_Sandog where ID_tbl_Sandog=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".صندوق انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".صندوق انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -280,7 +280,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_Hesab from tbl_Hesab where ID_tbl_Hesab=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".حساب بانکی انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب بانکی انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -289,7 +289,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_Tankhah from tbl_Tankhah where ID_tbl_Tankhah=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".تنخواه گردان انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".تنخواه گردان انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -298,7 +298,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_SA from tbl_SA where ID_tbl_SA=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".صاحب سرمایه انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".صاحب سرمایه انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -307,7 +307,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".طرفحساب انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".طرفحساب انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -316,7 +316,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_Sarfasl from tbl_Sarfasl where ID_tbl_Sarfasl=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".حساب سرفصل انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرفصل انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -325,7 +325,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".سایر تفصیل انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".سایر تفصیل انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -348,7 +348,7 @@ namespace EvlaLix.Search_Select
 
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void DG_KeyDown(object sender, KeyEventArgs e)
@@ -398,7 +398,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_Anbar from tbl_Anbar where ID_tbl_Anbar=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".انبار انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".انبار انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -407,7 +407,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_Sandog from tbl_Sandog where ID_tbl_Sandog=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".صندوق انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".صندوق انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -416,7 +416,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_Hesab from tbl_Hesab where ID_tbl_Hesab=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".حساب بانکی انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب بانکی انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -425,7 +425,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_Tankhah from tbl_Tankhah where ID_tbl_Tankhah=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".تنخواه گردان انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".تنخواه گردان انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -434,7 +434,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_SA from tbl_SA where ID_tbl_SA=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".صاحب سرمایه انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".صاحب سرمایه انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -443,7 +443,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".طرفحساب انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".طرفحساب انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -452,7 +452,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_Sarfasl from tbl_Sarfasl where ID_tbl_Sarfasl=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".حساب سرفصل انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرفصل انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -461,7 +461,7 @@ namespace EvlaLix.Search_Select
                         dtSearch = sarfasl_class.select("select ID_tbl_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + long.Parse(DG["ID_tbl", DG.CurrentRow.Index].Value.ToString()));
                         if (!(dtSearch.Rows.Count > 0))
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".سایر تفصیل انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".سایر تفصیل انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
                         break;
@@ -478,7 +478,7 @@ namespace EvlaLix.Search_Select
 
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void btnBlank_Click(object sender, EventArgs e)
@@ -517,7 +517,7 @@ namespace EvlaLix.Search_Select
                         dr = GlobalVars.userr_class.GetUserPermission("itmAnbar_Save_Edit");
                         if (dr == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش انبار را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش انبار را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
 
@@ -528,7 +528,7 @@ namespace EvlaLix.Search_Select
                         dr = GlobalVars.userr_class.GetUserPermission("itmSandog_Save_Edit");
                         if (dr == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش صندوق را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش صندوق را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
 
@@ -541,7 +541,7 @@ namespace EvlaLix.Search_Select
                         dr = GlobalVars.userr_class.GetUserPermission("itmHesab_Save_Edit");
                         if (dr == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش حساب بانکی را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش حساب بانکی را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
 
@@ -552,7 +552,7 @@ namespace EvlaLix.Search_Select
                         dr = GlobalVars.userr_class.GetUserPermission("itmtankhah_Save_Edit");
                         if (dr == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش تنخواه گردان را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش تنخواه گردان را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
 
@@ -563,7 +563,7 @@ namespace EvlaLix.Search_Select
                         dr = GlobalVars.userr_class.GetUserPermission("itmSaheban_Sarmaye_Save_Edit");
                         if (dr == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش صاحب سرمایه را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش صاحب سرمایه را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
 
@@ -574,7 +574,7 @@ namespace EvlaLix.Search_Select
                         dr = GlobalVars.userr_class.GetUserPermission("itmTarafHesab_Save_Edit");
                         if (dr == null)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش طرفحساب را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش طرفحساب را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
 
@@ -594,7 +594,7 @@ namespace EvlaLix.Search_Select
 
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         /// <summary>
@@ -617,7 +617,7 @@ namespace EvlaLix.Search_Select
                     dr = GlobalVars.userr_class.GetUserPermission("itmAnbar_Save_Edit");
                     if (dr == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش انبار را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش انبار را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -628,7 +628,7 @@ namespace EvlaLix.Search_Select
                     dr = GlobalVars.userr_class.GetUserPermission("itmSandog_Save_Edit");
                     if (dr == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش صندوق را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش صندوق را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -640,7 +640,7 @@ namespace EvlaLix.Search_Select
                     dr = GlobalVars.userr_class.GetUserPermission("itmHesab_Save_Edit");
                     if (dr == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش حساب بانکی را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش حساب بانکی را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -651,7 +651,7 @@ namespace EvlaLix.Search_Select
                     dr = GlobalVars.userr_class.GetUserPermission("itmtankhah_Save_Edit");
                     if (dr == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش تنخواه گردان را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش تنخواه گردان را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -662,7 +662,7 @@ namespace EvlaLix.Search_Select
                     dr = GlobalVars.userr_class.GetUserPermission("itmSaheban_Sarmaye_Save_Edit");
                     if (dr == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش صاحب سرمایه را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش صاحب سرمایه را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -673,7 +673,7 @@ namespace EvlaLix.Search_Select
                     dr = GlobalVars.userr_class.GetUserPermission("itmTarafHesab_Save_Edit");
                     if (dr == null)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBoxType.OK, ".کاربر مجوز دسترسی ویرایش طرفحساب را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش طرفحساب را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 

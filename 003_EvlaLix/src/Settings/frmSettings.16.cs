@@ -87,7 +87,7 @@ namespace EvlaLix.Settings
                                 dgTakhfif_Khedmat["ID_tbl_Hesab_Tkhf_Khed", dgTakhfif_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                             }
                             else
-                                MsgBox.ShowMessage(enmMessageKind.InformationMessage, ".حساب معین انتخاب شده برای حساب تخفیفات فاکتور های خدمت از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب تخفیفات فاکتور های خدمت از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                     }
 
@@ -120,7 +120,7 @@ namespace EvlaLix.Settings
                             dgTakhfif_Khedmat["Nam_Tafsl_Hesab_Tkhf_Khed", dgTakhfif_Khedmat.CurrentRow.Index].Value = "";
                             dgTakhfif_Khedmat["Name_tbl_Hesab_Tkhf_Khed", dgTakhfif_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
                             dgTakhfif_Khedmat["ID_tbl_Hesab_Tkhf_Khed", dgTakhfif_Khedmat.CurrentRow.Index].Value = "0";
-                            MsgBox.ShowMessage(enmMessageKind.InformationMessage, ".حساب معین حساب تخفیفات فاکتور های خدمت از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".حساب معین حساب تخفیفات فاکتور های خدمت از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                             return;
                         }
@@ -183,7 +183,7 @@ namespace EvlaLix.Settings
             {
                 // Any failure, such as a null cell value or no current row, is shown to the user
                 // instead of ending the handler unhandled.
-                MsgBox.ShowMessage(enmMessageKind.InformationMessage, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BehComponents;
 using ClassLayer.Settings;
 using DataLayer;
-using Encryptor_Decryptor_Text;
 
 namespace EvlaLix.Settings
 {

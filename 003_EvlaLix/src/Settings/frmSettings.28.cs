@@ -20,7 +20,6 @@ using System.Diagnostics.Eventing.Reader;
 using System.Data.SqlTypes;
 using DevComponents.DotNetBar.Controls;
 using System.Resources;
-using Encryptor_Decryptor_Text;
 using EvlaLix.Search_Select;
 using DataTable = System.Data.DataTable;
 

@@ -440,7 +440,7 @@ namespace EvlaLix.Settings
                 // The cursor is reset before the message so that it does not stay busy while the
                 // dialog waits for the user.
                 Cursor = Cursors.Default;
-                MsgBox.ShowMessage(MessageBoxType.tbIcon, ff.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, ff.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
     }

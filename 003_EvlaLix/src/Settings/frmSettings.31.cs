@@ -12,7 +12,6 @@ using Google.Apis.Upload;
 using DevComponents.DotNetBar;
 using DorlaRex;
 using FarsiMessageBox;
-using Encryptor_Decryptor_Text;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using ClassLayer;

@@ -92,7 +92,7 @@ namespace EvlaLix.Settings
                             {
                                 // The code was written into the row above even though no chart row
                                 // matched. Only the id columns keep their previous values.
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxType.OK, ".حساب معین انتخاب شده برای تخفیفات برگشت از خرید داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای تخفیفات برگشت از خرید داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             }
                         }
                     }
@@ -180,7 +180,7 @@ namespace EvlaLix.Settings
                                 dgTkh_BKh_D["Nam_Tafsl_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value = "";
                                 dgTkh_BKh_D["Name_tbl_Hesab_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
                                 dgTkh_BKh_D["ID_tbl_Hesab_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value = "0";
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxType.OK, ".حساب معین برای تخفیفات برگشت از خرید داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای تخفیفات برگشت از خرید داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             }
                         }
                     }
@@ -188,7 +188,7 @@ namespace EvlaLix.Settings
             }
             catch (Exception dt)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxType.OK, dt.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, dt.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
     }

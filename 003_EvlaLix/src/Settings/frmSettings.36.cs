@@ -1,4 +1,3 @@
-using Encryptor_Decryptor_Text;
 using FarsiMessageBox;
 using System;
 using System.Data;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
-using Encryptor_Decryptor_Text;
 using FarsiMessageBox;
 
 namespace EvlaLix.Settings

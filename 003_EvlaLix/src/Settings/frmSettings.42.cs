@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
 using ClassLayer.Settings;
-using Encryptor_Decryptor_Text;
 using System.Security.Cryptography;
 using EvlaLix.Search_Select;
 using static FarsiMessageBox.MsgBox;

@@ -2,7 +2,6 @@ using ClassLayer;
 using ClassLayer.Settings;
 using DevComponents.DotNetBar.Controls;
 using FarsiMessageBox;
-using FarsiMessageBox.Helpers;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using DorlaRex;

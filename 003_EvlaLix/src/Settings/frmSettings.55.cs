@@ -87,7 +87,7 @@ namespace EvlaLix.Settings
                         }
                         else
                         {
-                            MsgBox.ShowMessage(MsgBox.MessageIcons.msgFaild, ".حساب معین انتخاب شده برای هزینه بهای تمام شده فروش داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای هزینه بهای تمام شده فروش داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                     }
                 }
@@ -117,7 +117,7 @@ namespace EvlaLix.Settings
                         dgBah_F_D["Nam_Tafsl_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value = "";
                         dgBah_F_D["Name_tbl_Hesab_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
                         dgBah_F_D["ID_tbl_Hesab_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value = "0";
-                        MsgBox.ShowMessage(MsgBox.MessageIcons.msgFaild, ".حساب معین برای هزینه بهای تمام شده فروش داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        MsgBox.ShowMessage(0, ".حساب معین برای هزینه بهای تمام شده فروش داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
                     // Tafsir_Pazir must parse as a boolean string ("True"/"False"), or
@@ -170,7 +170,7 @@ namespace EvlaLix.Settings
 
             catch (Exception exp)
             {
-                MsgBox.ShowMessage(MsgBox.MessageIcons.msgFaild, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         #endregion

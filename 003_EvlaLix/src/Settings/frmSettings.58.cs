@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ClassLayer;
 using ClassLayer.Settings;
-using Encryptor_Decryptor;
 using DataLayer;
 
 using Base_Controls;

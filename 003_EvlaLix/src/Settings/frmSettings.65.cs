@@ -125,7 +125,7 @@ namespace EvlaLix.Settings
                                 // The subsidiary code and name have already been written to the
                                 // row at this point, but the table name and ID keep their previous
                                 // values.
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Language.English, ".حساب معین انتخاب شده برای عوارض فروش صادراتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای عوارض فروش صادراتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             }
                         }
                     }
@@ -257,7 +257,7 @@ namespace EvlaLix.Settings
                                 // tbl_Sarfasl but with no ID.
                                 dgAV_F_V["ID_tbl_Hesab_AV_F_V", dgAV_F_V.CurrentRow.Index].Value = "0";
 
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Language.English, ".حساب معین برای عوارض فروش صادراتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای عوارض فروش صادراتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             }
                         }
                     }
@@ -268,7 +268,7 @@ namespace EvlaLix.Settings
                 // Any failure is shown to the user and the handler simply returns. This includes a
                 // null cell Value, which throws on ToString. Grid changes made before the failure
                 // stay in place.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Language.English, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
     }

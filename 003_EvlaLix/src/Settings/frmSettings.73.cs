@@ -86,7 +86,7 @@ namespace EvlaLix.Settings
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxType.Custom,
+                            FarsiMessageBox.MsgBox.ShowMessage(0,
                                  ".حساب معین انتخاب شده برای جوایز جنسی فروش صادراتی از سیستم حذف شده است"
                                 , "خطا",
                                 "تایید",
@@ -173,7 +173,7 @@ namespace EvlaLix.Settings
                             dgJayeze_F_V["Nam_Tafsl_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value = "";
                             dgJayeze_F_V["Name_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
                             dgJayeze_F_V["ID_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value = "0";
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxType.Custom,
+                            FarsiMessageBox.MsgBox.ShowMessage(0,
                                 ".حساب معین برای جوایز جنسی فروش صادراتی از سیستم حذف شده است"
                                , "خطا",
                                "تایید",
@@ -199,7 +199,7 @@ namespace EvlaLix.Settings
                 // values were written before the exception. This includes a null cell Value or a
                 // null CurrentRow hitting ToString or Index, a database error, or a failed boolean
                 // parse.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MessageBoxType.Custom,
+                FarsiMessageBox.MsgBox.ShowMessage(0,
                                 h.Message
                             , "خطا",
                             "تایید",

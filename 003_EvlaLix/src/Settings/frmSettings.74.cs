@@ -79,7 +79,7 @@ namespace EvlaLix.Settings
                                 dgF_Am1["ID_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                             }
                             else
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.CautionMessage, ".حساب معین انتخاب شده برای حساب امانی دیگران نزد ما از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب امانی دیگران نزد ما از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                     }
                     if (dgF_Am1["Nam_Tafsl_F_Am1", dgF_Am1.CurrentRow.Index].Selected == true || dgF_Am1["Cd_Tafsl_F_Am1", dgF_Am1.CurrentRow.Index].Selected == true)
@@ -160,7 +160,7 @@ namespace EvlaLix.Settings
                                 dgF_Am1["Nam_Tafsl_F_Am1", dgF_Am1.CurrentRow.Index].Value = "";
                                 dgF_Am1["Name_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = "tbl_Sarfasl";
                                 dgF_Am1["ID_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = "0";
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.CautionMessage, ".حساب معین برای حساب امانی دیگران نزد ما از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای حساب امانی دیگران نزد ما از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             }
                         }
                     }
@@ -170,7 +170,7 @@ namespace EvlaLix.Settings
             {
                 // Any exception, including a null cell Value or a database failure, is shown as a
                 // warning. Cell changes made before the exception are left in place.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.MessageType.CautionMessage, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
         }

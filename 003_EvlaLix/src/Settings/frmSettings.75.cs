@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Encryptor_Decryptor_Text;
 using DorlaRex;
 using EvlaLix.Search_Select;
 using ClassLayer;
@@ -88,7 +87,7 @@ namespace EvlaLix.Settings
                                     dgF_Am1["ID_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                                 }
                                 else
-                                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Language.Persian, ".حساب معین انتخاب شده برای حساب امانی دیگران نزد ما از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب امانی دیگران نزد ما از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             }
                             #endregion
                         }
@@ -118,7 +117,7 @@ namespace EvlaLix.Settings
                                 dgF_Am1["Nam_Tafsl_F_Am1", dgF_Am1.CurrentRow.Index].Value = "";
                                 dgF_Am1["Name_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = "tbl_Sarfasl";
                                 dgF_Am1["ID_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = "0";
-                                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Language.Persian, ".حساب معین امانی دیگران نزد ما از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین امانی دیگران نزد ما از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
 
@@ -184,7 +183,7 @@ namespace EvlaLix.Settings
                     {
                         // Every failure in the handler ends here as a message, for example a row
                         // with no current row or a cell whose value is null.
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Language.Persian, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     }
 
         }

@@ -82,7 +82,7 @@ namespace EvlaLix.Settings
                         }
                         else
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Enum.enmViewType.btnOK, ".حساب معین انتخاب شده برای مالیات عملکردی و دستمزد تولید از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای مالیات عملکردی و دستمزد تولید از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                     }
                 }
@@ -112,7 +112,7 @@ namespace EvlaLix.Settings
                         dgHog_Tld["Nam_Tafsl_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value = "";
                         dgHog_Tld["Name_tbl_Hesab_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value = "tbl_Sarfasl";
                         dgHog_Tld["ID_tbl_Hesab_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value = "0";
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Enum.enmViewType.btnOK, ".حساب معین برای مالیات عملکردی و دستمزد تولید از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای مالیات عملکردی و دستمزد تولید از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
 
@@ -170,7 +170,7 @@ namespace EvlaLix.Settings
             {
                 // Any exception, such as a null cell value or no current row, is shown as a
                 // message, and the row is left however far the steps above had reached.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.Enum.enmViewType.btnOK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
     }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO.Compression;
 using System.Management;
 using System.Windows.Forms;
-using Encryptor_Decryptor_Text;
 using Microsoft.Win32.TaskScheduler;
 using RestSharp;
 using Cyvivan_Settings_Systems.EstelamVaziat;

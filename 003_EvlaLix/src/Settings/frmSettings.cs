@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using Dropbox.Api;
-using Encryptor_Decryptor_Text;
 using Microsoft.Win32.TaskScheduler;
 using DorlaRex;
 using System;

@@ -37,7 +37,7 @@ namespace EvlaLix.SmsEmail
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(farsi_msgbox.msgBox_MessageBoxButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف"
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف"
              , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
               MessageBoxOptions.RightAlign);
             }
@@ -54,7 +54,7 @@ namespace EvlaLix.SmsEmail
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(farsi_msgbox.msgBox_MessageBoxButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف"
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف"
              , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
               MessageBoxOptions.RightAlign);
             }
@@ -173,7 +173,7 @@ namespace EvlaLix.SmsEmail
                 Check_Buttons_Enable();
                 dg.DataSource = dtEmail;
                 lblTotal_Search.Text = "0";
-                FarsiMessageBox.MsgBox.ShowMessage(farsi_msgbox.msgBox_MessageBoxButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف"
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف"
              , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
               MessageBoxOptions.RightAlign);
             }
@@ -233,7 +233,7 @@ namespace EvlaLix.SmsEmail
             dtSearch = email_class.select("select ID_tbl_Email from tbl_Email where ID_tbl_Email=" + dg["ID_tbl_Email", dg.CurrentRow.Index].Value.ToString());
             if (dtSearch.Rows.Count <= 0)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(farsi_msgbox.msgBox_MessageBoxButtons.OK, ".ایمیل توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف"
+                FarsiMessageBox.MsgBox.ShowMessage(0, ".ایمیل توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف"
              , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
               MessageBoxOptions.RightAlign);
                 return;
@@ -256,7 +256,7 @@ namespace EvlaLix.SmsEmail
             dtSearch = email_class.select("select ID_tbl_Email from tbl_Email where ID_tbl_Email=" + dg["ID_tbl_Email", dg.CurrentRow.Index].Value.ToString());
             if (dtSearch.Rows.Count <= 0)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(farsi_msgbox.msgBox_MessageBoxButtons.OK, ".ایمیل توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف"
+                FarsiMessageBox.MsgBox.ShowMessage(0, ".ایمیل توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف"
              , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
               MessageBoxOptions.RightAlign);
                 return;
@@ -271,14 +271,14 @@ namespace EvlaLix.SmsEmail
             try
             {
                 if (dg.Rows.Count <= 0) return;
-                DialogResult dr = FarsiMessageBox.MsgBox.ShowMessage(farsi_msgbox.msgBox_MessageBoxButtons.OK, "ایمیل ارسال شده حذف می گردد، آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف"
+                DialogResult dr = FarsiMessageBox.MsgBox.ShowMessage(0, "ایمیل ارسال شده حذف می گردد، آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف"
                             , MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2,
                             MessageBoxOptions.RightAlign);
                 if (dr == DialogResult.Yes) return;
                 dtSearch = email_class.select("select ID_tbl_Email from tbl_Email where ID_tbl_Email=" + dg["ID_tbl_Email", dg.CurrentRow.Index].Value.ToString());
                 if (dtSearch.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(farsi_msgbox.msgBox_MessageBoxButtons.OK, ".ایمیل توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف"
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".ایمیل توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف"
                  , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                   MessageBoxOptions.RightAlign);
                     return;
@@ -293,7 +293,7 @@ namespace EvlaLix.SmsEmail
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(farsi_msgbox.msgBox_MessageBoxButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف"
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف"
                  , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                   MessageBoxOptions.RightAlign);
             }
@@ -316,7 +316,7 @@ namespace EvlaLix.SmsEmail
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(farsi_msgbox.msgBox_MessageBoxButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف"
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف"
                  , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                   MessageBoxOptions.RightAlign);
             }

@@ -5,7 +5,6 @@ using DataLayer;
 using DevComponents.DotNetBar;
 using DorlaRex;
 using EvlaLix.AmaliyatKala_Anbar;
-using Encryptor_Decryptor_Text;
 using Timer = System.Windows.Forms.Timer;
 
 namespace EvlaLix.Tolid
@@ -347,13 +346,13 @@ namespace EvlaLix.Tolid
                 DataLayer.DataAccessLayer.objTrans.Dispose();
                 DataLayer.DataAccessLayer.objTrans = null;
 
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxType.OK, ".دریافت برون سپاری با موفقیت ویرایش گردید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ".دریافت برون سپاری با موفقیت ویرایش گردید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 Save_Final_Factor = "Is_Saved";
                 Load_Dt();
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxType.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // The check for null keeps the rollback from running after a commit that already
                 // succeeded. It covers a case where the message or Load_Dt throws.
                 if (DataLayer.DataAccessLayer.objTrans != null)
@@ -400,7 +399,7 @@ namespace EvlaLix.Tolid
                 if (dtSetting_Hesab.Rows[0]["Name_tbl_Hesab_BS_Tld"].ToString() == "" || dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_BS_Tld"].ToString() == "" || dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_BS_Tld"].ToString() == "0")
                 {
                     Cursor = Cursors.Default;
-                    FarsiMessageBox.MsgBox.ShowMessage(MessageBoxType.OK, "ثبت برون سپاری امکانپذیر نمی باشد، حساب های برون سپاری را از صفحه تنظیمات سیستم تنظیم نمایید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, "ثبت برون سپاری امکانپذیر نمی باشد، حساب های برون سپاری را از صفحه تنظیمات سیستم تنظیم نمایید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
@@ -491,7 +490,7 @@ namespace EvlaLix.Tolid
             {
                 Cursor = Cursors.Default;
                 Save_Final_Factor = "Not_Saved";
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxType.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 

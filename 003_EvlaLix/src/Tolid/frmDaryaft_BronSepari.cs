@@ -200,7 +200,7 @@ namespace EvlaLix.Tolid
             catch (Exception vvvvvv)
             {
                 this.Cursor = Cursors.Default;
-                FarsiMessageBox.MsgBox.ShowMessage(System.Windows.Forms.MessageBoxButtons.OK, vvvvvv.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, vvvvvv.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void Create_Number()
@@ -220,7 +220,7 @@ namespace EvlaLix.Tolid
             }
             catch (Exception vvvvvv)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(System.Windows.Forms.MessageBoxButtons.OK, vvvvvv.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, vvvvvv.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         /// <summary>
@@ -389,7 +389,7 @@ namespace EvlaLix.Tolid
             }
             catch (Exception vvvvvv)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(System.Windows.Forms.MessageBoxButtons.OK, vvvvvv.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, vvvvvv.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         #endregion

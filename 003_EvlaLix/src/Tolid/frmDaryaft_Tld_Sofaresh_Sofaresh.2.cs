@@ -37,7 +37,7 @@ namespace EvlaLix.Tolid
                 // Text that is not a number throws here and ends in the catch block.
                 if (txtNumber_Daryaft_Tld_Sofaresh.Text.Trim() == "" || long.Parse(txtNumber_Daryaft_Tld_Sofaresh.Text.Trim())<=0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".شماره دریافت از تولید سفارشی وارد نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".شماره دریافت از تولید سفارشی وارد نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtNumber_Daryaft_Tld_Sofaresh.Focus();
                     txtNumber_Daryaft_Tld_Sofaresh.SelectAll();
                     return false;
@@ -47,7 +47,7 @@ namespace EvlaLix.Tolid
                 // the save.
                 if (long.Parse(txtNumber_Daryaft_Tld_Sofaresh.Text.Trim()) >= 999999999999999)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".شماره دریافت از تولید سفارشی به حداکثر مقدار خودش رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".شماره دریافت از تولید سفارشی به حداکثر مقدار خودش رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtNumber_Daryaft_Tld_Sofaresh.Focus();
                     txtNumber_Daryaft_Tld_Sofaresh.SelectAll();
                     return false;
@@ -61,7 +61,7 @@ namespace EvlaLix.Tolid
                 // own row is expected to match.
                 if (ID_tbl_Daryaft_Tld_Sofaresh1 <= 0 && dtSearch.Rows.Count > 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".شماره دریافت از تولید سفارشی تکراری می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".شماره دریافت از تولید سفارشی تکراری می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     // A fresh number is generated so the user can retry at once.
                     Create_Number();
                     txtNumber_Daryaft_Tld_Sofaresh.Focus();
@@ -73,7 +73,7 @@ namespace EvlaLix.Tolid
                 // date gets its own message.
                 if (tarikh_shamsi.Check_Date(txtDt_Daryaft_Tld_Sofaresh.Text) == false)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".تاریخ نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".تاریخ نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDt_Daryaft_Tld_Sofaresh.Focus();
                     txtDt_Daryaft_Tld_Sofaresh.SelectAll();
                     return false;
@@ -81,7 +81,7 @@ namespace EvlaLix.Tolid
 
                 if (tarikh_shamsi.Check_Date_With_SalMaly(txtDt_Daryaft_Tld_Sofaresh.Text) == false)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".تاریخ در محدوده سال مالی نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".تاریخ در محدوده سال مالی نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtDt_Daryaft_Tld_Sofaresh.Focus();
                     txtDt_Daryaft_Tld_Sofaresh.SelectAll();
                     return false;
@@ -90,7 +90,7 @@ namespace EvlaLix.Tolid
                 // Zero is treated the same as empty, meaning no dispatch has been chosen.
                 if (txtID_tbl_Send_Tld_Sofaresh.Text.Trim() == "" || txtID_tbl_Send_Tld_Sofaresh.Text.Trim() == "0")
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".دریافت از تولید سفارشی انتخاب نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".دریافت از تولید سفارشی انتخاب نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
 
@@ -100,7 +100,7 @@ namespace EvlaLix.Tolid
 
                 if (dtSearch.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".ارسال به تولید سفارشی انتخاب شده توسط کاربر دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".ارسال به تولید سفارشی انتخاب شده توسط کاربر دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
 
@@ -110,7 +110,7 @@ namespace EvlaLix.Tolid
 
                 if (dtSearch.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".انبار محصول انتخاب شده توسط کاربر دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".انبار محصول انتخاب شده توسط کاربر دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
 
@@ -129,7 +129,7 @@ namespace EvlaLix.Tolid
                     Str_Message_Star_Line_FactorDaroo += " در دریافت از تولید سفارشی به شماره " + dtSearch.Rows[0]["Number_Daryaft_Tld_Sofaresh"].ToString() + Environment.NewLine;
                     Str_Message_Star_Line_FactorDaroo += " در سال مالی " + dtSearch.Rows[0]["Title_SalMaly"].ToString() + " استفاده شده است ";
 
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, Str_Message_Star_Line_FactorDaroo, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, Str_Message_Star_Line_FactorDaroo, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
                 }
 
@@ -143,7 +143,7 @@ namespace EvlaLix.Tolid
                     // Check_Date_IS_LowerEqual_Or_No against the calculation's End_Date.
                     if (tarikh_shamsi.Check_Date_IS_LowerEqual_Or_No(txtDt_Daryaft_Tld_Sofaresh.Text, dtSearch.Rows[0]["End_Date"].ToString()) == false)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".تاریخ دریافت از تولید سفارشی قبل از محاسبه بهای تمام شده می باشد، امکان ثبت وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".تاریخ دریافت از تولید سفارشی قبل از محاسبه بهای تمام شده می باشد، امکان ثبت وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                         // When editing, the form closes without saving, since the record can no
                         // longer be changed.
@@ -166,7 +166,7 @@ namespace EvlaLix.Tolid
                 {
                     if (tarikh_shamsi.Check_Date_IS_LowerEqual_Or_No(txtDt_Daryaft_Tld_Sofaresh.Text, dtSearch.Rows[0]["Dt"].ToString()) == false)
                     {
-                        FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".تاریخ دریافت از تولید سفارشی قبل از آخرین انبار گردانی می باشد، امکان ثبت وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".تاریخ دریافت از تولید سفارشی قبل از آخرین انبار گردانی می باشد، امکان ثبت وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                         if (ID_tbl_Daryaft_Tld_Sofaresh1 > 0)
                         {
@@ -185,7 +185,7 @@ namespace EvlaLix.Tolid
 
                 if (dtSearch.Rows.Count > 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".سال مالی بسته شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                     if (ID_tbl_Daryaft_Tld_Sofaresh1 > 0)
                     {
@@ -203,7 +203,7 @@ namespace EvlaLix.Tolid
 
                 if (dtSearch.Rows.Count > 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                     if (ID_tbl_Daryaft_Tld_Sofaresh1 > 0)
                     {
@@ -219,7 +219,7 @@ namespace EvlaLix.Tolid
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.MsgBox.Mode.SingleButton, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return false;
             }
         }

@@ -214,7 +214,7 @@ namespace EvlaLix.Tolid
                             // neither commits nor rolls back; only the finally block runs and
                             // closes the connection, while the receipt and stock line inserted so
                             // far stay in the open transaction.
-                            FarsiMessageBox.MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ".خطا در تولید شماره عطف سند", "خطا",
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".خطا در تولید شماره عطف سند", "خطا",
                                 "تایید", "بله", "انصراف",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
@@ -657,7 +657,7 @@ namespace EvlaLix.Tolid
             catch (Exception ex)
             {
                 Save_Final_Factor = "Not_Saved";
-                FarsiMessageBox.MsgBox.ShowMessage(MsgBoxStyle.OkOnly, ex.Message, "خطا",
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا",
                     "تایید", "بله", "انصراف",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // A failed first save discards the IDs it assigned, so the next click inserts

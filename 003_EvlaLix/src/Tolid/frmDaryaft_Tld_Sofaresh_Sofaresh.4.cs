@@ -11,7 +11,6 @@ using CrystalDecisions.Windows.Forms;
 using DorlaRex;
 using System.Drawing.Printing;
 using FarsiMessageBox;
-using Encryptor_Decryptor_Text;
 namespace EvlaLix.Tolid
 {
     public partial class frmDaryaft_Tld_Sofaresh_Sofaresh : Form

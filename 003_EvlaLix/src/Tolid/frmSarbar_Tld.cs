@@ -122,7 +122,7 @@ namespace EvlaLix.Tolid
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)MsgButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         
@@ -147,7 +147,7 @@ namespace EvlaLix.Tolid
                 //اگر در دیتا بیس رکوردی وجود نداشته باشد
                 if (dtOld_Sarbar_Tolid.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((int)MsgButtons.OK, ".سربار تولید انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".سربار تولید انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
@@ -224,7 +224,7 @@ namespace EvlaLix.Tolid
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)MsgButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         /// <summary>
@@ -243,7 +243,7 @@ namespace EvlaLix.Tolid
                 //اگر در دیتا بیس رکوردی وجود نداشته باشد
                 if (dtOld_Sarbar_Tolid.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage((int)MsgButtons.OK, ".سربار تولید انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".سربار تولید انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
                 #region لایدگیری پیوست های فاکتور
@@ -275,7 +275,7 @@ namespace EvlaLix.Tolid
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)MsgButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         #endregion لود اطلاعات
@@ -335,7 +335,7 @@ namespace EvlaLix.Tolid
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.MsgBox.ShowMessage((int)MsgButtons.OK, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void cmbFormol_Tld_DropDown(object sender, EventArgs e)

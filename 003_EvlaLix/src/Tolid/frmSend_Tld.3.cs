@@ -6,7 +6,6 @@ using ClassLayer;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Factor;
 using ClassLayer.Tolid;
-using EncryptorDecryptor;
 using FarsiMessageBox;
 using DorlaRex;
 

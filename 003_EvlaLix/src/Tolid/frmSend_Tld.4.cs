@@ -11,7 +11,6 @@ using Tol_SD;
 using static ClassLayer.GlobalVars;
 using EvlaLix;
 using ClassLayer.Amaliyat_Paye;
-using Encryptor_Decryptor;
 namespace EvlaLix.Tolid
 {
     public partial class frmSend_Tld : Form

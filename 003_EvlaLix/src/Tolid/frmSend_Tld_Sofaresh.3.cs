@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
 using Newtonsoft.Json;
-using Encryptor_Decryptor_Text;
 
 namespace EvlaLix.Tolid
 {

@@ -8,7 +8,6 @@ using System.Windows;
 using FarsiMessageBox;
 using ClassLayer;
 using DataLayer;
-using Encryptor_Decryptor_Text;
 
 #endregion
 
