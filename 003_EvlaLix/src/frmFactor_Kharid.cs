@@ -4,9 +4,7 @@ using System.Linq;
 using DorlaRex;
 using FarsiMessageBox;
 using System.Data.SqlClient;
-using DevComponents.DotNetBar.Rendering;
 
-using Tools;
 using EvlaLix;
 
 namespace EvlaLix

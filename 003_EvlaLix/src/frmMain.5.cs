@@ -7,9 +7,7 @@ using System.Security.Cryptography;
 using System.Diagnostics;
 using Microsoft.Win32;
 using System.Net.Http;
-using Google.Apis.Drive.v3.Data;
 using Microsoft.Win32.TaskScheduler;
-using Cyvivan_Tools;
 using RestSharp;
 using RestSharp.Authenticators;
 using EvlaLix.Settings;
@@ -20,7 +18,6 @@ using EvlaLix.Hogog;
 using EvlaLix.SmsEmail;
 using System.Diagnostics.Eventing.Reader;
 
-using Cyvivan_Tools;
 namespace EvlaLix
 {
     public partial class frmMain : Form

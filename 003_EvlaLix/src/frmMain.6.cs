@@ -31,7 +31,7 @@ namespace EvlaLix
 
         private void itmUploadBackup_Click(object sender, EventArgs e)
         {
-            Settings.frmUploadBackup frm = new Settings.frmUploadBackup();
+            Settings.frmDropBox frm = new Settings.frmDropBox();
             frm.Owner = this;
             frm.Show();
         }
@@ -328,7 +328,7 @@ namespace EvlaLix
         /// </summary>
         private void toolbtnUploadBackup_Click(object sender, EventArgs e)
         {
-            Settings.frmUploadBackup frm = new Settings.frmUploadBackup();
+            Settings.frmDropBox frm = new Settings.frmDropBox();
             frm.Owner = this;
             frm.Show();
         }

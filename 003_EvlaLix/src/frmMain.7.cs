@@ -9,10 +9,6 @@ using System.Windows.Forms;
 using ClassLayer;
 using Microsoft.Win32;
 using DorlaRex;
-using Cyvivan_Barcode.Kala_Barcode;
-using Cyvivan_Barcode.Temp_Bar;
-using Cyvivan_Secure.Security;
-using DevComponents.Schedule.Model;
 using System.IO.Compression;
 using System.Threading;
 

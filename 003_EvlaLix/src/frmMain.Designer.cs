@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BehComponents;
 using EvlaLix.Amaliyat_Maly;
 using EvlaLix.AmaliyatKala_Anbar;
 using EvlaLix.Anbar_Gardany;

@@ -1,4 +1,3 @@
-using BehComponents;
 using ClassLayer;
 using ClassLayer.Settings;
 using DataLayer;

@@ -17,10 +17,10 @@ namespace EvlaLix
     public partial class frmSplash : Form
     {
         #region Class Define Object
-        Settings.tbl_Tiny_Locker_Class tiny_class = new Settings.tbl_Tiny_Locker_Class();
-        Settings.tbl_Settings_Class setting_class = new Settings.tbl_Settings_Class();
+        ClassLayer.Settings.tbl_Tiny_Locker_Class tiny_class = new ClassLayer.Settings.tbl_Tiny_Locker_Class();
+        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
         tbl_Users_Class users_class = new tbl_Users_Class();
-        Settings.tbl_Network_Setting_Class Network_setting = new Settings.tbl_Network_Setting_Class();
+        ClassLayer.Settings.tbl_Network_Setting_Class Network_setting = new ClassLayer.Settings.tbl_Network_Setting_Class();
         AZ_Encryptor_Decryptor Encrypt_Decrypt = new AZ_Encryptor_Decryptor();
         Tiny TN_Lock = new TinyClass();
         System.Data.DataTable dtNetwork_setting = new System.Data.DataTable();

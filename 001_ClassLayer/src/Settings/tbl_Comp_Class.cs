@@ -95,7 +95,7 @@ namespace ClassLayer.Settings
             string query = @"insert into tbl_Comp(Type_Comp,
                                                   Date_Comp,
                                                   Name_Comp,
-                                                  Name_ECom,
+                                                  Name_EComp,
                                                   NSabt_Comp,
                                                   Code_E_Comp,
                                                   Shenase_Comp,

@@ -55,7 +55,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     str = "@AND(ID_tbl_FF=" + long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()).ToString() + ")";
                     // The filter is passed to the procedure as text starting with "@AND(", so the
                     // id is put in through long.Parse and is always numeric.
-                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors(SP_Name: "Proc_tbl_FF", JobName: "List_TF", Global_ID_tbl_Factor: 0, Global_ID_tbl_SalMaly: GlobalVars.Global_ID_tbl_SalMaly, Search: str, frmName: "frmFactor_Forosh");
+                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_FF", "List_TF", 0, GlobalVars.Global_ID_tbl_SalMaly, str, "frmFactor_Forosh");
                     if (dtSearch.Rows.Count > 0)
                     {
                         lblTotal_Search_TForosh.Text = "0";
@@ -158,7 +158,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     frm.Show();
                     Temp = double.Parse(dgTForosh["J_F", dgTForosh.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));
                     str = "@AND(ID_tbl_FF=" + long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()).ToString() + ")";
-                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors(SP_Name: "Proc_tbl_FF", JobName: "List_TF", Global_ID_tbl_Factor: 0, Global_ID_tbl_SalMaly: GlobalVars.Global_ID_tbl_SalMaly, Search: str, frmName: "frmFactor_Forosh");
+                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_FF", "List_TF", 0, GlobalVars.Global_ID_tbl_SalMaly, str, "frmFactor_Forosh");
                     if (dtSearch.Rows.Count > 0)
                     {
                         if (!(bool)dtSearch.Rows[0]["Spnd_F"])
@@ -209,7 +209,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                 // Any closing voucher of type Ekhtetamye in the current fiscal year blocks
                 // deletion, because the year counts as closed.
-                dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors(SP_Name: "Proc_Asnad", JobName: "Call_Sanad_By_Type1", Global_ID_tbl_Factor: 0, Global_ID_tbl_SalMaly: GlobalVars.Global_ID_tbl_SalMaly, Search: "AND(Type_ES1=N'Ekhtetamye')", frmName: "Factor_Forosh_List");
+                dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "Factor_Forosh_List");
                 if (dtSearch.Rows.Count > 0)
                 {
                     FarsiMessageBox.MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -217,7 +217,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 }
 
                 // A profit-and-loss closing voucher blocks deletion in the same way.
-                dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors(SP_Name: "Proc_Asnad", JobName: "Call_Sanad_By_Type1", Global_ID_tbl_Factor: 0, Global_ID_tbl_SalMaly: GlobalVars.Global_ID_tbl_SalMaly, Search: "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", frmName: "Factor_Forosh_List");
+                dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", "Factor_Forosh_List");
                 if (dtSearch.Rows.Count > 0)
                 {
                     FarsiMessageBox.MsgBox.ShowMessage(0, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -367,7 +367,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 if (long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()) > 0)
                 {
 
-                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors(SP_Name: "Proc_tbl_FF", JobName: "Report_Print_F", Global_ID_tbl_Factor: 0, Global_ID_tbl_SalMaly: GlobalVars.Global_ID_tbl_SalMaly, Search: "and tbl_FF.ID_tbl_FF=" + dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString(), frmName: "frmFactor_Forosh");
+                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_FF", "Report_Print_F", 0, GlobalVars.Global_ID_tbl_SalMaly, "and tbl_FF.ID_tbl_FF=" + dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString(), "frmFactor_Forosh");
                     if (indexx == 1)
                     {
                         textBox1.Text = dgTForosh["J_F_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString();

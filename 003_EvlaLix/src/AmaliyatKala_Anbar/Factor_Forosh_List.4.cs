@@ -1,10 +1,8 @@
-using DevComponents.DotNetBar2;
-using DevComponents.DotNetBar2.Controls;
-using DevComponents.DotNetBar2.SuperGrid;
 using FarsiMessageBox;
 using EvlaLix.AmaliyatKala_Anbar;
 using DorlaRex;
 using System;
+using ClassLayer;
 using System.Data;
 using System.Linq;
 using System.Runtime.ConstrainedExecution;

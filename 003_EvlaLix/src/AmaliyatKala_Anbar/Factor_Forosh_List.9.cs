@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using FarsiLibrary.Win;
 using FarsiMessageBox;
-using MD.Dialog;
 using DorlaRex;
 
 namespace EvlaLix.AmaliyatKala_Anbar

@@ -17,20 +17,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
 {
     public partial class frmBargasht_AZ_Forosh : Form
     {
-        private System.Windows.Forms.DataGridViewComboBoxColumn Name_Anbar;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGDarAmad;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_DarAmad_Bed;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Moen_DarAmad_Bed;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_DarAmad_Bed;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Tafsl_DarAmad_Bed;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_DarAmad_Bed;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_DarAmad_Bed;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_DarAmad_Bes;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Moen_DarAmad_Bes;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_DarAmad_Bes;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Tafsl_DarAmad_Bes;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_DarAmad_Bes;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_DarAmad_Bes;
 
         #region //SuperClasses
 

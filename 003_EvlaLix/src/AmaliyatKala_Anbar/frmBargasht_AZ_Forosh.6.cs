@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ClassLayer;
 using ClassLayer.Amaliyat_Paye;
 using ClassLayer.Factor;
-using Cyvivan.Toolbox;
 using System.Data.SqlClient;
 
 namespace EvlaLix.AmaliyatKala_Anbar

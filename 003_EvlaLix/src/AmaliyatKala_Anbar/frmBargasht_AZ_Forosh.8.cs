@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using EvlaLix.Search_Select;
 using ClassLayer;
 using System.Data.SqlClient;
-using BehComponents;
 using FarsiMessageBox;
 using DevComponents.DotNetBar;
 using System.Drawing.Imaging;

@@ -219,7 +219,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // dialog opens.
                     GlobalVars.Global_Search_Str = "";
                     GlobalVars.Global_ID_tbl_Kala = long.Parse(DG["ID_tbl_Kala", DG.CurrentRow.Index].Value.ToString().Trim());
-                    Search_Select.frmSearch_Select_Kala1 frm = new Search_Select.frmSearch_Select_Kala1("tbl_Kala");
+                    Search_Select.frmSearch_Select_Kala frm = new Search_Select.frmSearch_Select_Kala("tbl_Kala");
                     frm.StartPosition = FormStartPosition.CenterParent;
                     frm.ShowDialog();
 

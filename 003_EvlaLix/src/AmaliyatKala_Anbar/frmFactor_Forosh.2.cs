@@ -82,7 +82,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // Seeding the picker with the row's current product; a blank cell makes
                         // long.Parse throw and the catch block reports it.
                         GlobalVars.Global_ID_tbl_Kala = long.Parse(DG["ID_tbl_Kala", DG.CurrentRow.Index].Value.ToString().Trim());
-                        Search_Select.frmSearch_Select_Kala1 f = new Search_Select.frmSearch_Select_Kala1("tbl_Kala");
+                        Search_Select.frmSearch_Select_Kala f = new Search_Select.frmSearch_Select_Kala("tbl_Kala");
                         f.StartPosition = FormStartPosition.CenterParent;
                         f.ShowDialog();
 

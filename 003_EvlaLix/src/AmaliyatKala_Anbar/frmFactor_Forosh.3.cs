@@ -89,7 +89,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             // Global_ID_tbl_Kala holds the chosen goods.
                             GlobalVars.Global_Search_Str = "";
                             GlobalVars.Global_ID_tbl_Kala = long.Parse(DG["ID_tbl_Kala", DG.CurrentRow.Index].Value.ToString().Trim());
-                            frmSearch_Select_Kala1 frm = new frmSearch_Select_Kala1("tbl_Kala");
+                            frmSearch_Select_Kala frm = new frmSearch_Select_Kala("tbl_Kala");
                             frm.StartPosition = FormStartPosition.CenterParent;
                             frm.ShowDialog();
 

@@ -1,7 +1,5 @@
-using BehComponents;
 using DataLayer;
 using FarsiMessageBox;
-using iTransliterator;
 using Microsoft.Win32.TaskScheduler;
 using System;
 using System.Data.SqlClient;

@@ -5,7 +5,6 @@ using System.Net.NetworkInformation;
 using System.Management;
 using DevComponents.DotNetBar;
 using System.Windows;
-using DevComponents.Editors.DateTimeAdv;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using FarsiMessageBox;
-using ReportEvents;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
 using ClassLayer.Factor;

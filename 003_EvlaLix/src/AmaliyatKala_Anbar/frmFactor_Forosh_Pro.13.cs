@@ -6,15 +6,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
     public partial class frmFactor_Forosh_Pro : Form
     {
         /// <summary>
-        /// Doubles each single quote so the value stays inside the N'...' literal it is pasted
-        /// into; O'Neil becomes O''Neil. It does nothing else to the text.
-        /// </summary>
-        private static string Sql_Text(string value)
-        {
-            return value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Checks the debit side, then the credit side, of the income grid. On each side the main
         /// account code and name must both be filled, and the code must exist in tbl_Sarfasl. If
         /// that account takes a sub-account, the sub-account must be either fully given or fully

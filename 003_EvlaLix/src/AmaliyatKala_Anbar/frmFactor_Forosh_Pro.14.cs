@@ -5,22 +5,13 @@ using System.Windows.Forms;
 using ClassLayer;
 using System.Data.SqlClient;
 using System.Management;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Drive.v3;
-using Google.Apis.Services;
-using Google.Apis.Drive.v3.Data;
-using Google.Apis.Download;
-using Google.Apis.Upload;
-using Google.Apis.Util.Store;
 using DorlaRex;
 using Microsoft.Win32.TaskScheduler;
 using CrystalDecisions.CrystalReports.Engine;
 using DevComponents.DotNetBar;
-using RestSharp;
 using Newtonsoft.Json;
 using System.Data.SqlTypes;
 using System.Runtime.Remoting.Messaging;
-using BehComponents;
 using System.Net.Http;
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -61,7 +61,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // new number is generated and the save stops, so the user can save again.
                 if (dtSearch.Rows.Count > 0)
                 {
-                    ShowMessage(MessageBoxDefaultButton.Button1, @".شماره فاکتور تکراری می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    ShowMessage(0, @".شماره فاکتور تکراری می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     Create_Number_Factor();
                     Save_Final_Factor = "Not_Saved";
                     return false;
@@ -77,7 +77,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // makes Rows[0] throw, and the error is shown by the catch block.
                     if (double.Parse(dtSearch.Rows[0]["J_PA"].ToString()) < double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", "")))
                     {
-                        ShowMessage(MessageBoxDefaultButton.Button1, @".مبلغ فاکتور نمی تواند کمتر از مبلغ پرداخت تعیین شده برای فاکتور باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        ShowMessage(0, @".مبلغ فاکتور نمی تواند کمتر از مبلغ پرداخت تعیین شده برای فاکتور باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                 }
@@ -90,7 +90,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // The same comparison applies to the total stored for ID_tbl_G1.
                     if (double.Parse(dtSearch.Rows[0]["J_G1"].ToString()) < double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", "")))
                     {
-                        ShowMessage(MessageBoxDefaultButton.Button1, @".مبلغ فاکتور نمی تواند کمتر از مبلغ اقساط تعیین شده برای فاکتور باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        ShowMessage(0, @".مبلغ فاکتور نمی تواند کمتر از مبلغ اقساط تعیین شده برای فاکتور باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
                     }
                 }
@@ -391,7 +391,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         // An empty result from the sequence stops the save with a message instead
                         // of an exception.
-                        ShowMessage(MessageBoxDefaultButton.Button1, @".خطا در تولید شماره عطف سند", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        ShowMessage(0, @".خطا در تولید شماره عطف سند", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                         return false;
                     }
@@ -1369,7 +1369,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Variable_ID_tbl_S1 = 0;
                 ID_tbl_F_Kh1 = 0;
 
-                ShowMessage(MessageBoxDefaultButton.Button1, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                 // The transaction may already be null, for example after a successful commit, and
                 // then there is nothing to roll back.

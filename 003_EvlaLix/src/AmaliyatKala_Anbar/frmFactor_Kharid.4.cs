@@ -1,7 +1,6 @@
 using ClassLayer;
 using DataLayer;
 using FarsiMessageBox;
-using EvlaLix.تغيير_فونت_نرم_افزار;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -9,7 +9,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
 {
     public partial class frmFactor_List : Form
     {
-        private DataGridViewTextBoxColumn ID_tbl_BB;
 
         #region تابع جستجو در فاکتور های برگشت از خرید
         void Search_BKharid()

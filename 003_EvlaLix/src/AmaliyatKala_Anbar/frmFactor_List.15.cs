@@ -258,8 +258,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         return;
                     }
 
-                    frmFactor_Kharid1 frm = new frmFactor_Kharid1(long.Parse(dgTKharid["ID_tbl_F_Kh_dgTKharid", dgTKharid.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = DorlaRex.Class1.main_frm;
+                    frmFactor_Kharid frm = new frmFactor_Kharid(long.Parse(dgTKharid["ID_tbl_F_Kh_dgTKharid", dgTKharid.CurrentRow.Index].Value.ToString()));
+                    frm.Owner = Class1.main_frm;
                     frm.Show();
 
                     Temp = double.Parse(dgTKharid["J_F_Kh_dgTKharid", dgTKharid.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));
@@ -329,8 +329,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         return;
                     }
 
-                    frmFactor_Kharid1 frm = new frmFactor_Kharid1(long.Parse(dgTKharid["ID_tbl_F_Kh_dgTKharid", dgTKharid.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = DorlaRex.Class1.main_frm;
+                    frmFactor_Kharid frm = new frmFactor_Kharid(long.Parse(dgTKharid["ID_tbl_F_Kh_dgTKharid", dgTKharid.CurrentRow.Index].Value.ToString()));
+                    frm.Owner = Class1.main_frm;
                     frm.Show();
 
                     Temp = double.Parse(dgTKharid["J_F_Kh_dgTKharid", dgTKharid.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));

@@ -14,7 +14,6 @@ using DataLayer;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using FarsiMessageBox;
-using DevComponents.Editors.DateTimeAdv;
 using System.Management;
 
 namespace EvlaLix.AmaliyatKala_Anbar

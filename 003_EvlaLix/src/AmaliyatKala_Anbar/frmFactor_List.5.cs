@@ -6,7 +6,6 @@ using ClassLayer;
 using ClassLayer.Factor;
 using ClassLayer.Amaliyat_Paye;
 using DataLayer;
-using Libraries;
 namespace EvlaLix.AmaliyatKala_Anbar
 {
     public partial class frmFactor_List : Form

@@ -12,9 +12,7 @@ using DataLayer;
 using ClassLayer.Factor;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Amaliyat_Paye;
-using CyvivanGroup;
 using Microsoft.Win32.TaskScheduler;
-using Google.Apis.Auth.OAuth2;
 using File = System.IO.File;
 #endregion
 namespace EvlaLix.AmaliyatKala_Anbar

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Tini32;
 using FarsiMessageBox;
 using System.IO.Compression;
 using System.Windows.Forms;
@@ -18,33 +17,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
 {
     public partial class frmForosh_Khedmat : Form
     {
-        private RadioButton rdo2;
-        private RadioButton rdo1;
-        private DataGridViewTextBoxColumn Tedad;
-        private DataGridViewTextBoxColumn Fi_Ba_Takh;
-        private DataGridViewTextBoxColumn ID_tbl_TarafHesab_Moj_Rdf;
-        private DataGridViewTextBoxColumn Pors_Dr_Rdf;
-        private DataGridViewTextBoxColumn Pors_Mbg_Rdf;
-        private DataGridViewTextBoxColumn ID_tbl_Khedmat;
-        private DataGridViewTextBoxColumn ID_tblVahede_Kala;
-        private DataGridViewTextBoxColumn MA_Radf_K;
-        private DataGridViewTextBoxColumn Mbg_MA_Radf_K;
-        private DataGridViewTextBoxColumn AV_Radf_K;
-        private DataGridViewTextBoxColumn Mbg_AV_Radf_K;
-        private DataGridViewTextBoxColumn ID_tbl_F_Aglm_Khed;
-        private long ID_tbl_FF_KHed1 = 0;
-        private ClassLayer.Factor.tbl_FF_KHed_Class Forosh_Khedmat_class = new ClassLayer.Factor.tbl_FF_KHed_Class();
-        private ClassLayer.Factor.tbl_F_Aglm_Khed_Khed_Class Aglam_Factor_class = new ClassLayer.Factor.tbl_F_Aglm_Khed_Khed_Class();
-        private ClassLayer.Amaliyat_Paye.tbl_TarafHesab_Class Tarafhesab_class = new ClassLayer.Amaliyat_Paye.tbl_TarafHesab_Class();
-        private ClassLayer.Amaliyat_Paye.tbl_Khedmat_Class khedmat_class = new ClassLayer.Amaliyat_Paye.tbl_Khedmat_Class();
-        private ClassLayer.ShamsiDate Tarikh_Shamsi = new ShamsiDate();
-        private ClassLayer.Factor.tbl_Files_F_Class files_F_class = new ClassLayer.Factor.tbl_Files_F_Class();
-        private ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class s1_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class();
-        private ClassLayer.Amaliyat_Maly_Class.tbl_S2_Class s2_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S2_Class();
-        private DataTable dtSearch = new DataTable();
-        private DataTable dtOld_hazine = new DataTable();
-        private DataTable dt_Old_S = new DataTable();
-        private DataTable dtOld_Factor_Khedmat = new DataTable();
         /// <summary>
         /// Rebuilds the service sales invoice, its lines, attachments and voucher from the stored
         /// copies, all through the shared transaction in DataLayer.DataAccessLayer.objTrans. It

@@ -6,10 +6,8 @@ using DorlaRex;
 using ClassLayer;
 using FarsiMessageBox;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
-using BehComponents;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

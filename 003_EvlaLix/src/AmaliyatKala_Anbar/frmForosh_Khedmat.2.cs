@@ -1,4 +1,3 @@
-using BehComponents;
 using DorlaRex;
 using System;
 using System.Data;

@@ -8,7 +8,6 @@ using ClassLayer;
 using static ClassLayer.GlobalVars;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using DevComponents.DotNetBar.SuperGrid;
 using EvlaLix;
 using EvlaLix.Search_Select;
 

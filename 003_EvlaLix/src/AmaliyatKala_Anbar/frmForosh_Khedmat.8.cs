@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DevComponents.DotNetBar2.Controls;
 using ClassLayer;
 using FarsiMessageBox;
 using DorlaRex;

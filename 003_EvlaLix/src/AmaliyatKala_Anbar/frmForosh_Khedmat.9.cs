@@ -8,7 +8,6 @@ using System.Data.OleDb;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using static DataLayer.DS_Mali;
 
 
 namespace EvlaLix.AmaliyatKala_Anbar

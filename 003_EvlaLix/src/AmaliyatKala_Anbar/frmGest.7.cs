@@ -26,7 +26,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // A plan with no installment rows is refused before any database work starts.
                 if (dgGest.Rows.Count <= 0)
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(0, ".هیچگونه قسط بندی صورت نگرفته است", txtWindowText: "خطا", txtTaeedText: "تایید", txtBaliText: "بله", txtKheirText: "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".هیچگونه قسط بندی صورت نگرفته است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     txtMablagh.Focus();
                     txtMablagh.SelectAll();
                     return;
@@ -36,7 +36,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // Commas are thousands separators and are stripped before parsing.
                 if (double.Parse(txtJam_Malagh_Gabel_Tasviye.Text.Replace(",", "")) != double.Parse(txtMablagh.Text.Replace(",", "")))
                 {
-                    FarsiMessageBox.MsgBox.ShowMessage(0, "!مبلغ کلی قسط با جمع مبالغ قابل تسویه ریز اقساط برابر نیست", txtWindowText: "خطا", txtTaeedText: "تایید", txtBaliText: "بله", txtKheirText: "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    FarsiMessageBox.MsgBox.ShowMessage(0, "!مبلغ کلی قسط با جمع مبالغ قابل تسویه ریز اقساط برابر نیست", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
@@ -277,7 +277,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // place.
                         if (txtN_G.Text.Trim() == "" || txtN_G.Text.Trim() == "0")
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(0, ".شماره قسط وارد نشده است", txtWindowText: "خطا", txtTaeedText: "تایید", txtBaliText: "بله", txtKheirText: "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".شماره قسط وارد نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             Create_Number_Gest();
                             return;
                         }
@@ -287,7 +287,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         dtSearch = gest1_class.select("select N_G from tbl_G1 where N_G=" + long.Parse(txtN_G.Text.Trim()) + " AND ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly);
                         if (dtSearch.Rows.Count > 0)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(0, ".شماره قسط تکراری می باشد", txtWindowText: "خطا", txtTaeedText: "تایید", txtBaliText: "بله", txtKheirText: "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, ".شماره قسط تکراری می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             Create_Number_Gest();
                             return;
                         }
@@ -517,7 +517,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 btnSave.Enabled = true;
                 btnDaryaft_Gest.Enabled = false;
                 btnDel.Enabled = false;
-                FarsiMessageBox.MsgBox.ShowMessage(0, EX.Message, txtWindowText: "خطا", txtTaeedText: "تایید", txtBaliText: "بله", txtKheirText: "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // Only a plan that was never loaded from the database is reset. An edited plan
                 // keeps its id.
                 if (dtOld_Gest == null || dtOld_Gest.Rows.Count <= 0) ID_tbl_G11 = 0;

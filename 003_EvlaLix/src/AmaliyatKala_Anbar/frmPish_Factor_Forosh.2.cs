@@ -199,8 +199,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // nothing was picked, so the row stays unchanged.
                     GlobalVars.Global_Search_Str = "";
                     GlobalVars.Global_ID_tbl_Kala = long.Parse(DG["ID_tbl_Kala", DG.CurrentRow.Index].Value.ToString().Trim());
-                    Search_Select.frmSearch_Select_Kala1 f =
-                        new Search_Select.frmSearch_Select_Kala1("tbl_Kala");
+                    Search_Select.frmSearch_Select_Kala f =
+                        new Search_Select.frmSearch_Select_Kala("tbl_Kala");
                     f.StartPosition = FormStartPosition.CenterParent;
                     f.ShowDialog();
                     if (GlobalVars.Global_ID_tbl_Kala == 0) return;

@@ -7,11 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using FarsiMessageBox;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Drive.v3;
-using Google.Apis.Services;
 using DorlaRex;
-using Tarikh_Shamsi_Class;
 namespace EvlaLix.AmaliyatKala_Anbar
 {
     public partial class frmPish_Factor_Kharid : Form

@@ -22,7 +22,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         {
                             GlobalVars.Global_Search_Str = "";
                             GlobalVars.Global_ID_tbl_Kala = long.Parse(DG["ID_tbl_Kala", DG.CurrentRow.Index].Value.ToString().Trim());
-                            Search_Select.frmSearch_Select_Kala1 frm8 = new Search_Select.frmSearch_Select_Kala1("tbl_Kala");
+                            Search_Select.frmSearch_Select_Kala frm8 = new Search_Select.frmSearch_Select_Kala("tbl_Kala");
                             frm8.StartPosition = FormStartPosition.CenterParent;
                             frm8.ShowDialog();
                             // The search form resets the global ID to 0 when nothing is picked, so

@@ -1,5 +1,4 @@
 using ClassLayer;
-using DevComponents.DotNetBar.Rendering;
 using FarsiMessageBox;
 using EvlaLix.Search_Select;
 using System;

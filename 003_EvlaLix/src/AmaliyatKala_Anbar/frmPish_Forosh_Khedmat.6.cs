@@ -5,14 +5,12 @@ using System.Windows.Forms;
 using ClassLayer.Amaliyat_Paye;
 using System.Drawing.Drawing2D;
 using FarsiMessageBox;
-using BehComponents;
 using static ClassLayer.GlobalVars;
 using Newtonsoft.Json.Linq;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Data.Common;
-using OfflineLicense;
 
 namespace EvlaLix.AmaliyatKala_Anbar
 {

@@ -9,7 +9,6 @@ using ClassLayer.Amaliyat_Paye;
 using System.Management;
 using System.Data.SqlClient;
 using DorlaRex;
-using BehComponents.Button;
 
 namespace EvlaLix.Amaliyat_Maly
 {

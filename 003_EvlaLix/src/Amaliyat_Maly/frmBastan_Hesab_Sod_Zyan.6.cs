@@ -2,9 +2,6 @@
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
-using DevComponents.Schedule.Model;
-using DevComponents.Tree.Package;
 using System;
 using System.Windows.Forms;
 using System.Timers;

@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
-using BehComponents;
 using DataLayer;
 using FarsiMessageBox;
 using DorlaRex;

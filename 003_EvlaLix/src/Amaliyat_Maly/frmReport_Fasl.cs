@@ -7,11 +7,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DataLayer;
 using ClassLayer.Factor;
-using BehComponents;
 using DevComponents.DotNetBar;
 using Microsoft.Win32;
 using FarsiMessageBox;
-using Google.Apis.Drive.v3;
 
 namespace EvlaLix.Amaliyat_Maly
 {

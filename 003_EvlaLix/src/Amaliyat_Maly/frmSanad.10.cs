@@ -341,7 +341,7 @@ namespace EvlaLix.Amaliyat_Maly
                 else if (DGS2.Rows[DGS2.CurrentRow.Index].Cells["Created_By_Tb_N_S2"].Value.ToString().Trim() == "tbl_F_Kh" && Call_From_Page != "frmFactor_Kharid")
                 {
                     _ID_tbl_S1 = long.Parse(TNumber_AtS1.Text.Trim());
-                    new AmaliyatKala_Anbar.frmFactor_Kharid1(long.Parse(DGS2.Rows[DGS2.CurrentRow.Index].Cells["Created_By_Tb_I_S2"].Value.ToString().Trim())).ShowDialog();
+                    new AmaliyatKala_Anbar.frmFactor_Kharid(long.Parse(DGS2.Rows[DGS2.CurrentRow.Index].Cells["Created_By_Tb_I_S2"].Value.ToString().Trim())).ShowDialog();
                     // The invoice branches reload unconditionally and do not look at
                     // Update_Action.
                     this.frmSanad_Load(null, null);

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using FarsiMessageBox;
-using BehComponents;
 using ClassLayer;
 using DorlaRex;
 using System.Linq;

@@ -10,7 +10,6 @@ using System.Linq.Expressions;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using EvlaLix.Reports;
-using BehComponents;
 using System.Timers;
 using System.Security.Cryptography;
 using RestSharp;

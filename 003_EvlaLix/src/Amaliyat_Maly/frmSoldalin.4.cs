@@ -5,7 +5,6 @@ using DevComponents.DotNetBar;
 using DorlaRex;
 using ClassLayer;
 using DataLayer;
-using BehComponents;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Dropbox.Api;
@@ -14,9 +13,6 @@ using System.Threading.Tasks;
 using Microsoft.Win32.TaskScheduler;
 using Task = System.Threading.Tasks.Task;
 using Message = System.Windows.Forms.Message;
-using Google.Apis.Upload;
-using File = Google.Apis.Drive.v3.Data.File;
-using Google.Apis.Download;
 namespace EvlaLix.Amaliyat_Maly
 {
     public partial class frmSoldalin : Form

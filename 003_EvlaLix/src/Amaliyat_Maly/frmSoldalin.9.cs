@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.Windows.Forms;
-using DevComponents.AdvTree;
 using EvlaLix;
 using ClassLayer;
 using DataLayer;

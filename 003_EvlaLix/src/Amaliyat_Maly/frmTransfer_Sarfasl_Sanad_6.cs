@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using DevComponents.DotNetBar.TabStrip.Style;
-using BehComponents;
 using System.Drawing.Drawing2D;
 
 namespace EvlaLix.Amaliyat_Maly

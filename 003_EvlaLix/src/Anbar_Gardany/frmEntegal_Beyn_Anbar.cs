@@ -52,7 +52,7 @@ namespace EvlaLix.Anbar_Gardany
                     // the picker writes its choice back to that same field. A value of 0 after the
                     // dialog means nothing was chosen.
                     ClassLayer.GlobalVars.Global_ID_tbl_Kala = Convert.ToInt64(dg["ID_tbl_Kala", dg.CurrentRow.Index].Value.ToString().Trim());
-                    Search_Select.frmSearch_Select_Kala1 SW = new Search_Select.frmSearch_Select_Kala1("tbl_Kala");
+                    Search_Select.frmSearch_Select_Kala SW = new Search_Select.frmSearch_Select_Kala("tbl_Kala");
                     SW.StartPosition = FormStartPosition.CenterParent;
                     SW.ShowDialog();
                     if (ClassLayer.GlobalVars.Global_ID_tbl_Kala == 0)

@@ -1,16 +1,13 @@
 using Cyvivan.Account.BasicData.Serializable;
 using Microsoft.Office.Interop.Excel;
-using DevComponents.DotNetBar.SuperGrid;
 using static System.Windows.Forms.LinkLabel;
 using System.Windows.Forms;
-using DevComponents.AdvTree;
 using DorlaRex;
 using ClassLayer;
 using System;
 using DataLayer;
 using Cyvivan.Account.TafzilData.Serializable;
 using CustomArguments;
-using Dropbox.Api.Team;
 using static ClassLayer.Users.ModelUserBased;
 
 namespace EvlaLix.Etelaate_Paye

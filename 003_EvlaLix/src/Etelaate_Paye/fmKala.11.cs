@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DevComponents.AdvTree;
 using System.Linq;
 using System.Data;
 using ClassLayer.Amaliyat_Paye;

@@ -8,7 +8,6 @@ using ClassLayer.Anbar_Gardany;
 using FarsiMessageBox;
 using EvlaLix.Reports;
 using DorlaRex;
-using BehComponents;
 
 namespace EvlaLix.Etelaate_Paye {
     public partial class fmKala : Form {

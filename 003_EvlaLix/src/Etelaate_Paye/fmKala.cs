@@ -1,11 +1,9 @@
-using BehComponents;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using static ClassLayer.GlobalVars;
 using ClassLayer.Factor;
 using FarsiMessageBox;
-using DevComponents.DotNetBar.SuperGrid.Style;
 
 namespace EvlaLix.Etelaate_Paye
 {

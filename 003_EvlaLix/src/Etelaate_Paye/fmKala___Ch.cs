@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ClassLayer;
 using DorlaRex;
 
-using Google.Apis.Drive.v3;
 using Microsoft.Win32;
 
 namespace EvlaLix.Etelaate_Paye

@@ -1,6 +1,5 @@
 using ClassLayer;
 using static ClassLayer.GlobalVars;
-using FarsiLibrary.Win.TaskDialog;
 using Microsoft.Win32.TaskScheduler;
 using DorlaRex;
 using System;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using ClassLayer;
 
-using DevComponents.DotNetBar.SuperGrid.Style;
 using FarsiMessageBox;
 using Image = System.Drawing.Image;
 

@@ -2,7 +2,6 @@ using ClassLayer;
 using System;
 using System.Windows.Forms;
 using DorlaRex;
-using BehComponents;
 using DataLayer;
 
 namespace EvlaLix.Etelaate_Paye

@@ -6,7 +6,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Microsoft.Win32.TaskScheduler;
-using BehComponents.DataGridView;
 using ClassLayer;
 using System.Security.Cryptography;
 using DataLayer;
@@ -15,7 +14,6 @@ using ClassLayer.Forosh_Bzy;
 using System.Security;
 using System.Windows;
 using FarsiMessageBox;
-using static BehComponents.DataGridView.behDataGridView;
 
 namespace EvlaLix.Forosh_Bzy
 {

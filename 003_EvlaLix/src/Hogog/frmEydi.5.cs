@@ -1,4 +1,3 @@
-using FarsiLibrary.Win.Localization;
 using Microsoft.Win32;
 using EvlaLix.Properties;
 using Cyvivan_Client_proxy.De_Serialize;

@@ -2,7 +2,6 @@ using FarsiMessageBox;
 using System;
 using System.Windows.Forms;
 using ClassLayer.Amaliyat_Paye;
-using BehComponents;
 using DorlaRex;
 using ClassLayer;
 using System.Data.SqlClient;

@@ -13,10 +13,6 @@ using system_Extensions.System_Extensions;
 using DorlaRex;
 using System.Drawing.Drawing2D;
 using CrystalDecisions.CrystalReports.Engine;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Drive.v3;
-using Google.Apis.Services;
-using Google.Apis.Download;
 namespace EvlaLix.Hogog
 {
     public partial class frmSabt_Karkard : Form

@@ -5,7 +5,6 @@ using ClassLayer;
 using ClassLayer.Amaliyat_Maly_Class;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
 using FarsiMessageBox;
 using EvlaLix.Search_Select;
 

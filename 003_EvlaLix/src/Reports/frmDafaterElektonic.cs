@@ -10,7 +10,7 @@ namespace EvlaLix.Reports
     public partial class frmDafaterElektonic : Form
     {
 
-        Amaliyat_Maly_Class.tbl_S1_Class s1_class = new Amaliyat_Maly_Class.tbl_S1_Class();
+        ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class s1_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class();
         ShamsiDate Shamsi_Date = new ShamsiDate();
 
         DataTable dtSearch = new DataTable();

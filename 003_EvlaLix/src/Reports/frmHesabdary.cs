@@ -12,8 +12,8 @@ namespace EvlaLix.Reports
 {
     public partial class frmHesabdary : Form
     {
-        Amaliyat_Maly_Class.tbl_S1_Class S1_class = new Amaliyat_Maly_Class.tbl_S1_Class();
-        Amaliyat_Paye.tbl_Log_Class log_class = new Amaliyat_Paye.tbl_Log_Class();
+        ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class S1_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class();
+        ClassLayer.Amaliyat_Paye.tbl_Log_Class log_class = new ClassLayer.Amaliyat_Paye.tbl_Log_Class();
         ShamsiDate Shamsi_Date = new ShamsiDate();
         Number_To_Harf_Class Number_To_Horof = new Number_To_Harf_Class();
         System.Data.DataTable dtUsers = new System.Data.DataTable();

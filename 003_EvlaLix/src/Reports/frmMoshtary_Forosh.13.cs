@@ -8,29 +8,7 @@ namespace EvlaLix.Reports
 {
     public partial class frmMoshtary_Forosh : Form
     {
-        /// <summary>
-        /// Trims the input and doubles single quotes so the value can sit inside an N'...' literal.
-        /// For example, O'Neil becomes O''Neil. The % and _ characters are not escaped, so in a
-        /// LIKE filter they still act as wildcards.
-        /// </summary>
-        private static string Sql_Text(string value)
-        {
-            return value.Trim().Replace("'", "''");
-        }
 
-        /// <summary>
-        /// Returns the trimmed text itself when it parses as an invariant-culture decimal, and
-        /// "NULL" otherwise. For example, "12.5" stays 12.5, while "1,000" and "abc" become NULL. A
-        /// comparison with NULL matches no rows, so a malformed amount empties the result instead
-        /// of raising an error. Exponents and thousands separators are rejected by the allowed
-        /// NumberStyles.
-        /// </summary>
-        private static string Sql_Number(string value)
-        {
-            decimal number;
-            string text = value.Trim();
-            return decimal.TryParse(text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number) ? text : "NULL";
-        }
 
         /// <summary>
         /// Builds the filter into the shared Where field, then loads monthly goods sales volume for

@@ -1,4 +1,3 @@
-using DevComponents.DotNetBar2.Controls;
 using System;
 using System.Globalization;
 using System.Windows.Forms;
@@ -713,26 +712,7 @@ namespace EvlaLix.Reports
             }
         }
 
-        /// <summary>
-        /// Doubles single quotes so the value cannot close the N'...' literal it is placed in. For
-        /// example, O'Neil becomes O''Neil. The % and _ characters are left as they are, so inside
-        /// LIKE they still act as wildcards.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value.Replace("'", "''");
-        }
 
-        /// <summary>
-        /// Parses the input with the invariant culture and writes it back out. NumberStyles.Number
-        /// allows a sign, a decimal point and thousands separators, so "1,250.5" becomes "1250.5".
-        /// Text that is not a number throws FormatException, and a value outside the decimal range
-        /// throws OverflowException.
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            return decimal.Parse(value, NumberStyles.Number, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
-        }
         #endregion
     }
 }

@@ -7,15 +7,6 @@ namespace EvlaLix.Reports
 {
     public partial class frmMoshtary_Forosh : Form
     {
-        /// <summary>
-        /// Trims the value and doubles each single quote so it can sit inside an N'...' literal.
-        /// For example, O'Neil becomes O''Neil. Every user value below passes through here before
-        /// it is concatenated.
-        /// </summary>
-        private static string Sql_Text(string value)
-        {
-            return value.Trim().Replace("'", "''");
-        }
 
         /// <summary>
         /// Builds the filter text for the best/worst customer report from the criteria listed in

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 
 using ClassLayer;
-using BehComponents;
 using DataLayer;
 using EvlaLix;
 
@@ -55,24 +54,6 @@ namespace EvlaLix.Reports
             return result;
         }
 
-        /// <summary>
-        /// Checks that the text parses as an invariant-culture decimal, then returns the text
-        /// unchanged, not the parsed number. NumberStyles.Float accepts surrounding spaces, a
-        /// leading sign, a dot and an exponent, so "12.5" and "-3" pass while "12,5" or "abc"
-        /// throw. That FormatException reaches the caller's catch and is shown to the user.
-        /// </summary>
-        private static string Sql_Number(string value)
-        {
-            decimal number;
-            if (!decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
-            {
-                throw new FormatException("مقدار عددی نامعتبر است: " + value);
-            }
-
-            // Returning the caller's string rather than number.ToString() keeps the user's exact
-            // digits in the query text, such as "1e3" or "007".
-            return value;
-        }
 
         /// <summary>
         /// Builds the invoice-level filter for the service sales invoice print and loads the rows

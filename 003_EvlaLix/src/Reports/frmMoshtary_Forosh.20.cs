@@ -22,16 +22,6 @@ namespace EvlaLix.Reports
             // in. For example, O'Neil becomes O''Neil, which SQL reads back as O'Neil.
             return Value.Replace("'", "''");
         }
-        //-------------------------------------------------------Sql_Number
-        string Sql_Number(string Value)
-        {
-            long Number;
-            // The value is emitted only after it parses as a long, so only digits and an optional
-            // sign reach the SQL. Anything else, including text beyond the long range, becomes the
-            // word NULL. For example, "0012" gives 12 and "12a" gives NULL, so the condition reads
-            // N_F=NULL.
-            return long.TryParse(Value, out Number) ? Number.ToString() : "NULL";
-        }
 
         //-------------------------------------------------------Create_Sod_Query
         void Create_Sod_Query()

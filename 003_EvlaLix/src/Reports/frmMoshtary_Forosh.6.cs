@@ -9,15 +9,6 @@ namespace EvlaLix.Reports
 
     public partial class frmMoshtary_Forosh : Form
     {
-        /// <summary>
-        /// Doubles each single quote so the value stays inside an N'...' literal, e.g. O'Neil
-        /// becomes O''Neil. Percent and underscore are not escaped, so in the LIKE branches they
-        /// still act as wildcards.
-        /// </summary>
-        private static string Sql_Text(string value)
-        {
-            return value.Replace("'", "''");
-        }
 
         /// <summary>
         /// Turns user text into a bare SQL numeric literal for the range and exact-value

@@ -9,37 +9,12 @@ using static ClassLayer.GlobalVars;
 
 namespace EvlaLix.Reports
 {
-    public class frmMoshtary_Forosh : Form
+    public partial class frmMoshtary_Forosh : Form
     {
-        private int i;
-        private ListBox ListForosh;
-        private DataTable dtSearch;
-        private string[][] JugArr;
-        private string Where;
 
         #region Methods
 
-        /// <summary>
-        /// Trims the value and doubles single quotes, so O'Neil becomes O''Neil and stays inside
-        /// the N'...' literal. LIKE wildcards such as % and _ are left untouched, so the
-        /// starts-with and contains cases still treat them as patterns.
-        /// </summary>
-        private static string Sql_Text(string value)
-        {
-            return value.Trim().Replace("'", "''");
-        }
 
-        /// <summary>
-        /// Parses with the invariant culture and writes it back out, so only digits, sign, group
-        /// separators and a decimal point are accepted. For example " 1,250.5 " becomes 1250.5.
-        /// Non-numeric or out-of-range input throws and is reported by the catch in
-        /// Create_TForosh_Query.
-        /// </summary>
-        private static string Sql_Number(string value)
-        {
-            return decimal.Parse(value.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture)
-                .ToString(CultureInfo.InvariantCulture);
-        }
 
         private void Create_TForosh_Query()
         {

@@ -10,13 +10,8 @@ namespace EvlaLix.Reports
     /// Report form for customer sales invoices. It turns the search items chosen in ListForosh and
     /// the values stored in JugArr into a SQL condition string, then loads the matching invoices.
     /// </summary>
-    public class frmMoshtary_Forosh : Form
+    public partial class frmMoshtary_Forosh : Form
     {
-        private ListBox ListForosh;
-        private System.Data.DataTable dtSearch;
-        private string[][] JugArr;
-        private string Where;
-        private int i;
         #region --------- SearchOption ---------
 
         ///<summary> Create Query For Search Options </summary>

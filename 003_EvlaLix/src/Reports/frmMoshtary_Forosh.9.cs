@@ -313,24 +313,6 @@ namespace EvlaLix.Reports
             }
         }
 
-        /// <summary>
-        /// Doubles every single quote so the value stays inside its N'...' literal. For example,
-        /// O'Neil becomes O''Neil. The LIKE wildcards % and _ pass through unchanged, so a user can
-        /// still type them into the pattern slots.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value.Replace("'", "''");
-        }
 
-        private static string SqlNumber(string value)
-        {
-            // Parses with the invariant culture and writes the value back out, so only text that
-            // reads as a decimal reaches the filter, always with a dot separator. For example,
-            // "1,250.5" becomes 1250.5. Text that does not parse throws a FormatException, which
-            // the catch in Create_Zayeat_Query shows as a message box.
-            return decimal.Parse(value, NumberStyles.Number, CultureInfo.InvariantCulture)
-                .ToString(CultureInfo.InvariantCulture);
-        }
     }
 }

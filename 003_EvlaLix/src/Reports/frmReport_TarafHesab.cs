@@ -150,7 +150,7 @@ namespace EvlaLix.Reports
             GlobalVars.Global_ID_tbl_Kala = long.Parse(this.txtID_tbl_Kala.Text);
             Point po = new Point(this.cmbName_Kala.Right - 432, this.cmbName_Kala.Bottom + 32);
             Point po1 = this.PointToScreen(po);
-            Search_Select.frmSearch_Select_Kala1 Frm = new Search_Select.frmSearch_Select_Kala1("tbl_Kala");
+            Search_Select.frmSearch_Select_Kala Frm = new Search_Select.frmSearch_Select_Kala("tbl_Kala");
             Frm.Location = po1;
             Frm.ShowDialog();
             
@@ -175,7 +175,7 @@ namespace EvlaLix.Reports
                     GlobalVars.Global_ID_tbl_Kala = long.Parse(this.txtID_tbl_Kala.Text);
                     Point po = new Point(this.cmbName_Kala.Right - 432, this.cmbName_Kala.Bottom + 32);
                     Point po1 = this.PointToScreen(po);
-                    Search_Select.frmSearch_Select_Kala1 Frm = new Search_Select.frmSearch_Select_Kala1("tbl_Kala");
+                    Search_Select.frmSearch_Select_Kala Frm = new Search_Select.frmSearch_Select_Kala("tbl_Kala");
                     Frm.Location = po1;
                     Frm.ShowDialog();
 

@@ -8,26 +8,7 @@ namespace EvlaLix.Reports
 {
     public partial class frmTaminKonandegan_Anbar : Form
     {
-        /// <summary>
-        /// Trims the value and doubles each single quote so it stays inside an N'...' literal, e.g.
-        /// " O'Neil " becomes O''Neil.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value.Trim().Replace("'", "''");
-        }
 
-        /// <summary>
-        /// Returns the trimmed text itself, not a reformatted number, if it parses under the
-        /// invariant culture. Anything else becomes NULL, so a comparison against it is never true
-        /// and that condition drops every row.
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            string number = value.Trim();
-            decimal parsed;
-            return decimal.TryParse(number, NumberStyles.Number, CultureInfo.InvariantCulture, out parsed) ? number : "NULL";
-        }
 
         /// <summary>
         /// Builds the search conditions in Where from the criteria listed in ListKharid, then loads

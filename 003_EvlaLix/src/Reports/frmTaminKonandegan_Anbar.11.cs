@@ -6,17 +6,8 @@ using static ClassLayer.GlobalVars;
 
 namespace EvlaLix.Reports
 {
-    public class frmTaminKonandegan_Anbar : Form
+    public partial class frmTaminKonandegan_Anbar : Form
     {
-        /// <summary>
-        /// Trims the value and doubles every single quote, so the text stays inside the N'...'
-        /// literal it is placed in. For example, O'Neil becomes O''Neil. A null value throws
-        /// NullReferenceException, which the catch in the query builder turns into a message.
-        /// </summary>
-        private static string Sql_Text(string value)
-        {
-            return value.Trim().Replace("'", "''");
-        }
 
         /// <summary>
         /// Returns the trimmed text only if it parses as a plain decimal in the invariant culture.
@@ -693,15 +684,5 @@ namespace EvlaLix.Reports
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
-        private string Type_Call_This_Page;
-        private ListBox ListKharid;
-        private DataTable dtSearch;
-        /// <summary>
-        /// A jagged array indexed by criterion row, then by input column, as read in the switch
-        /// above.
-        /// </summary>
-        private string[][] JugArr;
-        private string Where;
-        private int i;
     }
 }

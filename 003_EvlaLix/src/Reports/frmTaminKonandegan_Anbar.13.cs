@@ -8,26 +8,7 @@ namespace EvlaLix.Reports
     {
         #region GeneralWays
 
-        /// <summary>
-        /// Escapes text for a single-quoted SQL literal by doubling each quote after trimming, so
-        /// O'Brien becomes O''Brien. The LIKE wildcards % and _ pass through unchanged, so a user
-        /// who types them still matches by pattern.
-        /// </summary>
-        private static string Sql_Text(string value)
-        {
-            return value.Trim().Replace("'", "''");
-        }
 
-        /// <summary>
-        /// Turns a number typed by the user into SQL text. Anything long.TryParse rejects becomes
-        /// the keyword NULL, so " 42 " gives 42 and "4x" gives NULL, and the comparison against
-        /// NULL then matches no row.
-        /// </summary>
-        private static string Sql_Number(string value)
-        {
-            long number;
-            return long.TryParse(value.Trim(), out number) ? number.ToString() : "NULL";
-        }
 
         /// <summary>
         /// Builds the condition string for the supplier ranking report from the criteria listed in

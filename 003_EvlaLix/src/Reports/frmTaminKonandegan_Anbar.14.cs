@@ -18,15 +18,6 @@ namespace EvlaLix.Reports
             return value.Trim().Replace("'", "''");
         }
 
-        /// <summary>
-        /// Anything that does not parse as a long, including empty input, is turned into the
-        /// literal NULL rather than being inserted as text.
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            long number;
-            return long.TryParse(value.Trim(), out number) ? number.ToString() : "NULL";
-        }
 
         /// <summary>
         /// Builds and runs the stock summary for the current fiscal year and stores the result in

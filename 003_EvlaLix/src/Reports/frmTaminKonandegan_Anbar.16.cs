@@ -1,4 +1,3 @@
-using BehComponents;
 using ClassLayer;
 using System;
 using System.Collections.Generic;

@@ -8,28 +8,7 @@ namespace EvlaLix.Reports
 {
     public partial class frmTaminKonandegan_Anbar : Form
     {
-        /// <summary>
-        /// Doubles each single quote so the value stays inside its N'...' literal. For example,
-        /// O'Neil becomes O''Neil. Nothing else is escaped.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value.Replace("'", "''");
-        }
 
-        /// <summary>
-        /// Only checks that the text parses as a decimal in the invariant culture. It returns the
-        /// original trimmed text, not the parsed number. On failure it throws FormatException,
-        /// which the catch in Create_Kharid_Query shows to the user. Because NumberStyles.Float is
-        /// used, "12.5" and "1e3" pass, but "12,5" and thousands separators do not.
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            decimal number;
-            if (!decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
-            { throw new FormatException("مقدار عددی نامعتبر است: " + value); }
-            return value;
-        }
 
         private void Create_Kharid_Query()
         {

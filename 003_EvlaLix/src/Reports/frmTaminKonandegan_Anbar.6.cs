@@ -6,29 +6,7 @@ namespace EvlaLix.Reports
 {
     public partial class frmTaminKonandegan_Anbar : Form
     {
-        /// <summary>
-        /// Doubles every single quote so the value stays inside the N'...' literal it is pasted
-        /// into. For example, O'Neil becomes O''Neil. Null is passed through unchanged, and
-        /// concatenating null adds nothing to the condition.
-        /// </summary>
-        private static string Sql_Text(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
 
-        /// <summary>
-        /// Returns the text unchanged only if it parses as a decimal under the invariant culture,
-        /// and otherwise returns the SQL word NULL. For example, "12.5" and "-3" pass, while
-        /// "1,000" and "12/5" become NULL. Float allows surrounding spaces, a sign, a decimal point
-        /// and an exponent, but no thousands separator.
-        /// </summary>
-        private static string Sql_Number(string value)
-        {
-            decimal number;
-            // A comparison against NULL is never true in SQL, so a number that fails to parse
-            // makes the whole report return no rows, and no error is raised.
-            return decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? value : "NULL";
-        }
 
         /// <summary>
         /// Builds Where as a chain of "AND(...)" fragments, one per filter named in ListKharid,
@@ -632,7 +610,7 @@ namespace EvlaLix.Reports
                 // Any failure while building the condition or loading the rows ends up here. The
                 // message is shown in Persian with a single OK button, and dtSearch keeps whatever
                 // it held before this call.
-                FarsiMessageBox.MsgBox.ShowMessage(FarsiMessageBox.eMessageBoxPosition.Default, ex.Message, eMessagTitr: "خطا", btn1Text: "تایید", btn2Text: "بله", btn3Text: "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
     }

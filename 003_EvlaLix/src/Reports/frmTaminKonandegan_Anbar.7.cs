@@ -16,21 +16,6 @@ namespace EvlaLix.Reports
             return value.Trim().Replace("'", "''");
         }
 
-        /// <summary>
-        /// Returns the trimmed text rather than the parsed decimal, so the SQL gets exactly what
-        /// the user typed, with no culture formatting applied.
-        /// </summary>
-        static string Sql_Number(string value)
-        {
-            decimal number;
-            string trimmed = value.Trim();
-            // Only an optional sign and a decimal point are accepted under the invariant culture,
-            // so "1,000", "1e3" or a comma decimal separator fail; the trimmed text is then
-            // embedded as is, e.g. " -12.5 " becomes -12.5.
-            if (!decimal.TryParse(trimmed, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number))
-                throw new FormatException("مقدار عددی نامعتبر است: " + trimmed);
-            return trimmed;
-        }
 
         void Create_TKharid_Query()
         {

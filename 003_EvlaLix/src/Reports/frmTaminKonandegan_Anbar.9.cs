@@ -8,25 +8,7 @@ namespace EvlaLix.Reports
 {
     public partial class frmTaminKonandegan_Anbar : Form
     {
-        /// <summary>
-        /// Doubles every single quote so the value can sit inside an N'...' literal without ending
-        /// it early; e.g. O'Neil becomes O''Neil. Only used for text placed between quotes.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value.Replace("'", "''");
-        }
 
-        /// <summary>
-        /// Parses with the invariant culture and writes the number back out, so only a value that
-        /// reads as a decimal reaches the SQL text; "1,250.5" becomes 1250.5. A non-numeric or
-        /// empty value throws FormatException, which ends the whole build in the catch below.
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            return decimal.Parse(value, NumberStyles.Number, CultureInfo.InvariantCulture)
-                .ToString(CultureInfo.InvariantCulture);
-        }
 
         /// <summary>
         /// Rebuilds Where from the fields listed in ListKharid and runs the report procedure with

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using FarsiMessageBox;
-using EvlaLix.اطلاعات_حساب_ها;
 using ClassLayer;
 using ClassLayer.Factor;
 using ClassLayer.Amaliyat_Paye;

@@ -10,32 +10,7 @@ namespace EvlaLix.Reports
 {
     public partial class frmTaminKonandegan_Anbar : Form
     {
-        /// <summary>
-        /// آماده سازی متن برای قرار گرفتن بین دو کوتیشن
-        /// </summary>
-        private static string Sql_Text(string value)
-        {
-            // Doubles every single quote so the value stays inside its N'...' literal, for example
-            // O'Neil becomes O''Neil. A null value comes back as null.
-            return value == null ? value : value.Replace("'", "''");
-        }
 
-        /// <summary>
-        /// فقط مقدار عددی معتبر را برمی گرداند
-        /// </summary>
-        private static string Sql_Number(string value)
-        {
-            // Parses with the invariant culture and thousands separators allowed, so "1,250.50"
-            // gives "1250.50". The output always uses a dot as the decimal point, whatever the
-            // machine's regional settings are.
-            decimal number;
-            if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out number))
-                return number.ToString(CultureInfo.InvariantCulture);
-            // When the text is not a number, the literal NULL goes into the query instead. A
-            // comparison such as Sh_R_Anb=NULL matches no rows under standard SQL null rules, so
-            // that filter returns an empty result rather than raising an error.
-            return "NULL";
-        }
 
         /// <summary>
         /// روال ایجاد 'کوئری' پرس و جو ها

@@ -700,15 +700,7 @@ namespace EvlaLix.Reports
             }
         }
 
-        /// <summary>
-        /// Doubles single quotes so that a value stays inside its N'...' literal. For example,
-        /// O'Neil becomes O''Neil. A null value becomes an empty string, so the clause then
-        /// compares against an empty value. The LIKE characters % and _ are not escaped.
-        /// </summary>
-        string Sql_Text(string Value)
-        {
-            return Value == null ? "" : Value.Replace("'", "''");
-        }
+
 
         /// <summary>
         /// Accepts anything that decimal.TryParse reads with NumberStyles.Float under the invariant

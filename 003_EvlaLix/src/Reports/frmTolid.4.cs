@@ -20,16 +20,6 @@ namespace EvlaLix.Reports
             return value.Trim().Replace("'", "''");
         }
 
-        /// <summary>
-        /// Parses with the invariant culture and writes the number back out, so only a number ever
-        /// reaches the SQL text. For example, " 1,000 " becomes 1000 and "12.50" stays 12.50. Text
-        /// that is not a number throws FormatException, which the callers' catch blocks turn into
-        /// an error box.
-        /// </summary>
-        private static string Sql_Number(string value)
-        {
-            return decimal.Parse(value.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
-        }
 
         /// <summary>
         /// Builds two parallel condition strings from the filters listed in ListKala. this.Where

@@ -1137,24 +1137,6 @@ namespace EvlaLix.Reports
             }
         }
 
-        /// <summary>
-        /// Prepares text for a single-quoted N'...' literal. Each ' is doubled, so "it's" becomes
-        /// "it''s". % and _ are left as they are, so they keep their LIKE meaning. Every caller
-        /// passes a trimmed, non-null string.
-        /// </summary>
-        private static string Sql_Text(string value)
-        {
-            return value.Replace("'", "''");
-        }
 
-        /// <summary>
-        /// Keeps only digits and dots, because the result is written into the SQL without quotes.
-        /// Example: "1,250" becomes 1250 and "-5" becomes 5. The minus sign is dropped, so negative
-        /// bounds cannot be entered.
-        /// </summary>
-        private static string Sql_Number(string value)
-        {
-            return Regex.Replace(value, @"[^0-9.]", "");
-        }
     }
 }

@@ -112,7 +112,7 @@ namespace EvlaLix.Reports
                 System.Drawing.Point point = new Point(cmbName_Kala.Right - 432, cmbName_Kala.Bottom + 32);
                 Point newLocation = this.PointToScreen(point);
 
-                frmSearch_Select_Kala1 frmshe = new frmSearch_Select_Kala1("tbl_Kala");
+                frmSearch_Select_Kala frmshe = new frmSearch_Select_Kala("tbl_Kala");
                 frmshe.Location = newLocation;
                 frmshe.ShowDialog();
 
@@ -160,7 +160,7 @@ namespace EvlaLix.Reports
                     System.Drawing.Point point = new Point(cmbName_Kala.Right - 432, cmbName_Kala.Bottom + 32);
                     Point newLocation = this.PointToScreen(point);
 
-                    frmSearch_Select_Kala1 frmshe = new frmSearch_Select_Kala1("tbl_Kala");
+                    frmSearch_Select_Kala frmshe = new frmSearch_Select_Kala("tbl_Kala");
                     frmshe.Location = newLocation;
                     frmshe.ShowDialog();
 

@@ -476,29 +476,7 @@ namespace EvlaLix.Reports
             }
         }
 
-        /// <summary>
-        /// Doubles single quotes so the value stays inside an N'...' literal; for example ab'c
-        /// becomes ab''c. LIKE wildcards such as % and _ are not escaped, so they still act as
-        /// patterns.
-        /// </summary>
-        private static string Sql_Text(string value)
-        {
-            return value.Replace("'", "''");
-        }
 
-        /// <summary>
-        /// Parses with the invariant culture, so the decimal point is always '.'.
-        /// NumberStyles.Number accepts a sign and group separators; for example "1,250.50" becomes
-        /// 1250.50. Text that does not parse becomes NULL, and in SQL a comparison with NULL
-        /// matches no row, so that filter returns nothing rather than failing.
-        /// </summary>
-        private static string Sql_Number(string value)
-        {
-            decimal number;
-            if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out number))
-                return number.ToString(CultureInfo.InvariantCulture);
-            return "NULL";
-        }
 
         /// <summary>
         /// Builds the filter text from the JugArr rows for every field in ListSend_Anboh, in list

@@ -131,7 +131,7 @@ namespace EvlaLix.Search_Select
             if ((Type_Page_To_Show == "tbl_F_Kh" && Type_Page_To_Called == "Called_For_Create_Gest")
                 || (Type_Page_To_Show == "tbl_F_Kh" && Type_Page_To_Called == "Called_For_Send_Tld_Sofaresh"))
             {
-                new frmFactor_Kharid1(0).ShowDialog();
+                new frmFactor_Kharid(0).ShowDialog();
                 // The reload runs after ShowDialog returns, so the grid shows anything saved or
                 // deleted in the dialog.
                 frmSearch_For_Gest_Load(null, null);
@@ -141,7 +141,7 @@ namespace EvlaLix.Search_Select
             if ((Type_Page_To_Show == "tbl_F_Kh_Dakheli" && Type_Page_To_Called == "Called_For_Select_Rasid_Anbar_Frm")
                || (Type_Page_To_Show == "tbl_F_Kh_Varedati" && Type_Page_To_Called == "Called_For_Select_Rasid_Anbar_Frm"))
             {
-                new frmFactor_Kharid1(0).ShowDialog();
+                new frmFactor_Kharid(0).ShowDialog();
                 frmSearch_For_Gest_Load(null, null);
             }
 
@@ -278,7 +278,7 @@ namespace EvlaLix.Search_Select
 
                 // The grid id is parsed as a long to match the form constructors. Id 0 would mean
                 // "new", and real rows are never 0 after the existence check above passes.
-                new frmFactor_Kharid1(long.Parse(DG["ID_tbl_F_Kh", this.DG.CurrentRow.Index].Value.ToString())).ShowDialog();
+                new frmFactor_Kharid(long.Parse(DG["ID_tbl_F_Kh", this.DG.CurrentRow.Index].Value.ToString())).ShowDialog();
                 // After editing, the grid is reloaded so changed totals or numbers are visible
                 // before the user picks.
                 frmSearch_For_Gest_Load(null, null);
@@ -298,7 +298,7 @@ namespace EvlaLix.Search_Select
 
                 // Domestic and import purchase rows are still checked against tbl_F_Kh, the one
                 // table both views are drawn from.
-                new frmFactor_Kharid1(long.Parse(DG["ID_tbl_F_Kh", this.DG.CurrentRow.Index].Value.ToString())).ShowDialog();
+                new frmFactor_Kharid(long.Parse(DG["ID_tbl_F_Kh", this.DG.CurrentRow.Index].Value.ToString())).ShowDialog();
                 frmSearch_For_Gest_Load(null, null);
             }
 

@@ -12,8 +12,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        DataTable dtSearch;
 
         /// <summary>
         /// Handles a key press in the levy grid and acts on the selected cell of the current row.

@@ -34,7 +34,7 @@ namespace EvlaLix.Settings
         private System.ComponentModel.IContainer components = null;
 
         ShamsiDate Shamsi_Date = new ShamsiDate();
-        ClassLayer.Amaliyat_Paye.tbl_Log_Class log_class = new Amaliyat_Paye.tbl_Log_Class();
+        ClassLayer.Amaliyat_Paye.tbl_Log_Class log_class = new ClassLayer.Amaliyat_Paye.tbl_Log_Class();
         System.Data.DataTable dtUsers = new System.Data.DataTable();
         System.Data.DataTable dtSaleMaly = new System.Data.DataTable();
         public frmDelete_Log_Users()

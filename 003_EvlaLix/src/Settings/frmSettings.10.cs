@@ -8,16 +8,7 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgE_Anb;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_E_Anb;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Moen_E_Anb;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_E_Anb;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Tafsl_E_Anb;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_E_Anb;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_E_Anb;
-        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
 
-        DataTable dtSearch = new DataTable();
         /// <summary>
         /// On a key press in the transfer-account grid, this opens the search dialog that matches
         /// the selected cell, code or name, and then checks the choice against tbl_Sarfasl. The

@@ -15,8 +15,6 @@ namespace EvlaLix.Settings
     {
         #region variebale
 
-        private tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        private DataTable dtSearch = new DataTable();
 
         #endregion
 

@@ -17,20 +17,11 @@ namespace EvlaLix.Settings
     {
         #region Class
 
-        /// <summary>
-        /// Runs the SQL queries that check the chart of accounts.
-        /// </summary>
-        private tbl_Settings_Class setting_class;
 
         #endregion Class
 
         #region DataTable
 
-        /// <summary>
-        /// Shared result table. Each lookup in the key handler replaces it, so it only holds the
-        /// latest query.
-        /// </summary>
-        private DataTable dtSearch = new DataTable();
 
         #endregion DataTable
 

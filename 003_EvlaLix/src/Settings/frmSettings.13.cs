@@ -10,8 +10,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private tbl_Settings_Class setting_class=new tbl_Settings_Class();
-        private System.Data.DataTable dtSearch;
         /// <summary>
         /// Handles a double-click on the service-invoice tax row: a click on a subsidiary (Moen)
         /// cell picks that account, and a click on a detail (Tafsl) cell picks a detail account

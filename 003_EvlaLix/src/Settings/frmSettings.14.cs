@@ -9,8 +9,6 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
         #region [Property]
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        DataTable dtSearch;
         #endregion
 
         /// <summary>

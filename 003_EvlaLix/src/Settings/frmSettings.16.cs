@@ -10,8 +10,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
         /// <summary>
         /// Handles a double-click on the discount-on-service-invoices grid. The code pair and name

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DorlaRex;
 using ClassLayer;
-using BehComponents;
 using ClassLayer.Settings;
 
 
@@ -14,10 +13,6 @@ namespace EvlaLix.Settings
     {
         #region Define Variables
         //************ Define
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private System.Data.DataTable
-
-            dtSearch;
 
 
         #endregion

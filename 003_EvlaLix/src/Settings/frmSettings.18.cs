@@ -11,8 +11,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
         /// <summary>
         /// Handles double-clicks on the service-invoice commission grid. The first block picks the

@@ -8,8 +8,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        private System.Data.DataTable dtSearch;
 
         /// <summary>
         /// Key handler for the service-invoice commission grid. The pickers are modal and return

@@ -9,8 +9,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings
     {
-        private tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
         private void dgMal_BKh_D_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using BehComponents;
 using ClassLayer.Settings;
 using DataLayer;
 
@@ -17,7 +16,6 @@ namespace EvlaLix.Settings
         System.Data.DataTable dtSetting = new System.Data.DataTable();
         System.Data.DataTable dtSearch = new System.Data.DataTable();
         System.Data.DataTable dtTolid = new System.Data.DataTable();
-        private System.ComponentModel.IContainer components = null;
         public frmSettings()
         {
             // Must run first in the constructor, since the designer-built controls do not exist

@@ -10,8 +10,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : System.Windows.Forms.Form
     {
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        DataTable dtSearch;
         /// <summary>
         /// Double-click handler for the marketer commission (service invoice) grid. The subsidiary
         /// (Moen) block runs first, so a detail pick made in the same click sees the subsidiary

@@ -11,12 +11,6 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
         #region Fild+
-        private tbl_Settings_Class setting_class;
-        /// <summary>
-        /// Shared by both lookups in the handler and overwritten by each query. Nothing keeps it
-        /// between key presses.
-        /// </summary>
-        private DataTable dtSearch;
         #endregion
 
         #region List

@@ -11,17 +11,8 @@ namespace EvlaLix.Settings
     {
         // Columns
 
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgBargasht_Khedmat;
-        private DataGridViewTextBoxColumn Cd_Moen_Hesab_Bargasht_Khed;
-        private DataGridViewTextBoxColumn Nam_Moen_Hesab_Bargasht_Khed;
-        private DataGridViewTextBoxColumn Cd_Tafsl_Hesab_Bargasht_Khed;
-        private DataGridViewTextBoxColumn Nam_Tafsl_Hesab_Bargasht_Khed;
-        private DataGridViewTextBoxColumn Name_tbl_Hesab_Bargasht_Khed;
-        private DataGridViewTextBoxColumn ID_tbl_Hesab_Bargasht_Khed;
 
         // Variables
-        private tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        private DataTable dtSearch;
 
         /// <summary>
         /// Handles a key press in the returned-services grid. The first block handles the general

@@ -5,8 +5,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private System.Data.DataTable dtSearch;
 
         /// <summary>
         /// Handles a key press on the domestic purchase tax row: the ledger cells open the ledger

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Microsoft.Win32.TaskScheduler;
 using ClassLayer.Settings;
-using BehComponents;
 using EvlaLix.Search_Select;
 using ClassLayer;
 using FarsiMessageBox;
@@ -14,12 +13,7 @@ namespace EvlaLix.Settings
     {
         #region New Code Optimize
 
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
 
-        /// <summary>
-        /// Holds only the most recent lookup result, and each query replaces it.
-        /// </summary>
-        DataTable dtSearch;
 
         /// <summary>
         /// Doubles single quotes so a value can sit inside an N'...' literal; O'Neil becomes

@@ -8,15 +8,6 @@ namespace EvlaLix.Settings
     public partial class frmSettings : System.Windows.Forms.Form
     {
         #region عوارض خرید داخلی
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgAV_Kh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_AV_Kh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Moen_AV_Kh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_AV_Kh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Tafsl_AV_Kh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_AV_Kh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_AV_Kh_D;
-        private ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
-        private System.Data.DataTable dtSearch;
         #endregion
 
         private void dgAV_Kh_D_KeyDown(object sender, KeyEventArgs e)

@@ -8,16 +8,7 @@ namespace EvlaLix.Settings
 {
 	public partial class frmSettings : Form
 	{
-		/// <summary>
-		/// Typed access to the settings data; here it is used only to run the ad hoc lookups
-		/// against tbl_Sarfasl.
-		/// </summary>
-		private ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
 
-		/// <summary>
-		/// Reused by both lookups, so each query overwrites the previous result.
-		/// </summary>
-		private DataTable dtSearch = new DataTable();
 
 		private void dgTkh_Kh_D_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{

@@ -11,10 +11,8 @@ using Microsoft.Win32;
 using Microsoft.Win32.TaskScheduler;
 using System.Data;
 using System.Net.Http.Headers;
-using Google.Apis.Drive.v3;
 using FarsiMessageBox;
 using System.Security.Policy;
-using RestSharp;
 using File = System.IO.File;
 using System.Diagnostics.Eventing.Reader;
 using System.Data.SqlTypes;
@@ -28,8 +26,6 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
 
-        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
-        DataTable dtSearch = new DataTable();
         /// <summary>
         /// Handles a key press in the discount grid: on a subsidiary column it opens the subsidiary
         /// search dialog, on a detail column the detail search dialog, and it writes the chosen

@@ -15,8 +15,6 @@ namespace EvlaLix.Settings
     {
         #region Definition
 
-        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
-        private DataTable dtSearch;
 
         #region Key_Down
 

@@ -6,7 +6,6 @@ using FarsiMessageBox;
 using DevComponents.DotNetBar;
 using DataLayer;
 using ClassLayer;
-using BehComponents;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
 using Dropbox.Api;

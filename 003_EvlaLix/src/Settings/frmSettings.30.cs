@@ -199,16 +199,7 @@ namespace EvlaLix.Settings
         }
 
         #region Object
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgAV_BKh_D;
-        private DataGridViewTextBoxColumn Cd_Moen_AV_BKh_D;
-        private DataGridViewTextBoxColumn Nam_Moen_AV_BKh_D;
-        private DataGridViewTextBoxColumn Cd_Tafsl_AV_BKh_D;
-        private DataGridViewTextBoxColumn Nam_Tafsl_AV_BKh_D;
-        private DataGridViewTextBoxColumn Name_tbl_Hesab_AV_BKh_D;
-        private DataGridViewTextBoxColumn ID_tbl_Hesab_AV_BKh_D;
 
-        private tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
         #endregion
 

@@ -3,12 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Linq;
 using System.Data.SqlClient;
-using Google;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Drive.v3;
-using Google.Apis.Drive.v3.Data;
-using Google.Apis.Services;
-using Google.Apis.Upload;
 using DevComponents.DotNetBar;
 using DorlaRex;
 using FarsiMessageBox;
@@ -16,22 +10,11 @@ using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using ClassLayer;
 using ClassLayer.Settings;
-using Google.Apis.Util.Store;
-using Restart_Application;
-using ExtensionMethods_Library;
 
 namespace EvlaLix.Settings
 {
     public partial class frmSettings : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Used for the chart-of-accounts queries run from this form.
-        /// </summary>
-        tbl_Settings_Class setting_class;
-        /// <summary>
-        /// Reused by each lookup in the key handler and overwritten on every query.
-        /// </summary>
-        DataTable dtSearch;
 
         /// <summary>
         /// Handles a key press on the grid of accounts for duties on returned domestic purchases.

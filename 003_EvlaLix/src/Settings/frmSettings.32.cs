@@ -7,15 +7,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgTkh_BKh_D;
-        private DataGridViewTextBoxColumn Cd_Moen_Tkh_BKh_D;
-        private DataGridViewTextBoxColumn Nam_Moen_Tkh_BKh_D;
-        private DataGridViewTextBoxColumn Cd_Tafsl_Tkh_BKh_D;
-        private DataGridViewTextBoxColumn Nam_Tafsl_Tkh_BKh_D;
-        private DataGridViewTextBoxColumn Name_tbl_Hesab_Tkh_BKh_D;
-        private DataGridViewTextBoxColumn ID_tbl_Hesab_Tkh_BKh_D;
-        private tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
          /// <summary>
          /// Double-clicking a cell in the detail or general-ledger columns opens the matching

@@ -16,15 +16,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgTkh_BKh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Tkh_BKh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Moen_Tkh_BKh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Tkh_BKh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Tafsl_Tkh_BKh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Tkh_BKh_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Tkh_BKh_D;
-        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
-        DataTable dtSearch = new DataTable();
 
         /// <summary>
         /// Handles key presses on the discount grid for returns of domestic purchases. A selected

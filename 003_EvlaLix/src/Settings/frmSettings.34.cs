@@ -7,8 +7,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
         /// <summary>
         /// Lets the user pick the account for the current row, then optionally a sub-account under

@@ -8,8 +8,6 @@ namespace EvlaLix.Settings
     {
         #region Variable
 
-        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
-        System.Data.DataTable dtSearch = new System.Data.DataTable();
 
 
         #endregion

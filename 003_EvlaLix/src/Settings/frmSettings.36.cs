@@ -12,8 +12,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private DataTable dtSearch = new DataTable();
 
         /// <summary>
         /// Double-click handler for the import purchase duty row: picks the ledger (Moen) account

@@ -10,8 +10,6 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
         
-        tbl_Settings_Class setting_class;
-        System.Data.DataTable dtSearch;
         #region Sel Detail
 
         /// <summary>

@@ -15,7 +15,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
 
         /// <summary>
         /// Lets the user pick, per row, the ledger account and the optional detail account for
@@ -184,9 +183,5 @@ namespace EvlaLix.Settings
             }
         }
 
-        /// <summary>
-        /// One table is shared by every lookup in this form and is replaced on each query.
-        /// </summary>
-        DataTable dtSearch = new DataTable();
     }
 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ClassLayer.Settings;
 using ClassLayer;
 using DataLayer;
-using BehComponents;
 using DorlaRex;
 using FarsiMessageBox;
 
@@ -174,15 +173,6 @@ namespace EvlaLix.Settings
 
         #region Fields
 
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgTkh_Kh_V;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Tkh_Kh_V;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Moen_Tkh_Kh_V;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Tkh_Kh_V;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Tafsl_Tkh_Kh_V;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Tkh_Kh_V;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Tkh_Kh_V;
-        tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
         #endregion
     }

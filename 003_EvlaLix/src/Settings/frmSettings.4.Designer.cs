@@ -10,9 +10,7 @@ namespace EvlaLix.Settings
 	{
 		// Declarations
 
-		private tbl_Settings_Class setting_class;
 
-		private DataTable dtSearch;
 
 		private void dgTkh_BKh_V_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{

@@ -6,8 +6,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
-        DataTable dtSearch = new DataTable();
 
         /// <summary>
         /// Key handler for the performance-tax account row: a ledger cell opens the ledger search,

@@ -10,8 +10,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        DataTable dtSearch = new DataTable();
         //----------------------------- کد حسابداری مالیات برگشت از خرید وارداتی
         private void dgMal_BKh_V_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {

@@ -14,9 +14,7 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
 
-        DataTable dtSearch = new DataTable();
 
         private void dgMal_BKh_V_KeyDown(object sender, KeyEventArgs e)
         {

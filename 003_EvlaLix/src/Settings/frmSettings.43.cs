@@ -6,7 +6,6 @@ using ClassLayer;
 using DevComponents.DotNetBar;
 using DorlaRex;
 using ClassLayer.Settings;
-using FarsiLibrary.Win;
 using System.Data.SqlClient;
 using static ClassLayer.GlobalVars;
 
@@ -16,8 +15,6 @@ namespace EvlaLix.Settings
     {
         #region Define Class
 
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        DataTable dtSearch;
 
         #endregion
 

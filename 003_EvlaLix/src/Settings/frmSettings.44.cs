@@ -10,8 +10,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        private DataTable dtSearch = new DataTable();
         /// <summary>
         /// Handles keys in the duty-on-returns grid: a selected ledger cell opens the ledger search
         /// and a selected detail cell opens the detail search, and each pick is checked against

@@ -10,17 +10,7 @@ namespace EvlaLix.Settings
 
         #region کلاس مربوطه و توابع
 
-        /// <summary>
-        /// Data-access object; its select() runs the account lookups below and returns a DataTable
-        /// whose row count decides whether the chosen account still exists.
-        /// </summary>
-        ClassLayer.Settings.tbl_Settings_Class setting_class;
         #endregion
-        /// <summary>
-        /// Reused for each lookup result; only the current key press reads it, so its contents from
-        /// an earlier press are never relied on.
-        /// </summary>
-        DataTable dtSearch = null;
 
         #region تخفیفات برگشت از خرید وارداتی
 

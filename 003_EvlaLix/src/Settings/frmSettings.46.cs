@@ -12,10 +12,8 @@ namespace EvlaLix.Settings
     public partial class frmSettings : System.Windows.Forms.Form
     {
         #region CLASS
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
         #endregion
 
-        DataTable dtSearch = new DataTable();
        
         private void dgF_D_CellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {

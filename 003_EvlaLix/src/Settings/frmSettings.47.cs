@@ -9,9 +9,7 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private tbl_Settings_Class setting_class = new tbl_Settings_Class();
 
-        DataTable dtSearch = new DataTable();
 
         #region DGF_D
 

@@ -7,15 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
-using Save_Query = ClassLayer.Save_Query;
-using Select_Query = ClassLayer.Select_Query;
 using GlobalVars = ClassLayer.GlobalVars;
-using tbl_Sabt_Kol_Jari_Class = ClassLayer.tbl_Sabt_Kol_Jari_Class;
-using tbl_Sabt_Tafsili_Jari_Class = ClassLayer.tbl_Sabt_Tafsili_Jari_Class;
-using tbl_HesabTafsili_Class = ClassLayer.tbl_HesabTafsili_Class;
-using tbl_HesabMoein_Class = ClassLayer.tbl_HesabMoein_Class;
-using tbl_HesabKol_Class = ClassLayer.tbl_HesabKol_Class;
-using AccountingLayer;
 using System.CodeDom;
 using System.Net.NetworkInformation;
 using DorlaRex;
@@ -27,8 +19,6 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
         #region Fields and Properties
-        private tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        DataTable dtSearch = new DataTable();
         #endregion
         /// <summary>
         /// Double-click handler for the grid row. The subsidiary (Moen) cells and the detail

@@ -9,17 +9,8 @@ namespace EvlaLix.Settings
     /// Settings form whose dgBF_D grid row holds the ledger (Moen) and sub-ledger (Tafsl) accounts
     /// for returns of domestic sales, plus the record table name and id the row points to.
     /// </summary>
-    public class frmSettings : Form
+    public partial class frmSettings : Form
     {
-        private DataGridViewTextBoxColumn Cd_Moen_BF_D;
-        private DataGridViewTextBoxColumn Nam_Moen_BF_D;
-        private DataGridViewTextBoxColumn Cd_Tafsl_BF_D;
-        private DataGridViewTextBoxColumn Nam_Tafsl_BF_D;
-        private DataGridViewTextBoxColumn Name_tbl_Hesab_BF_D;
-        private DataGridViewTextBoxColumn ID_tbl_Hesab_BF_D;
-        private tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgBF_D;
 
         /// <summary>
         /// Any key press over a Moen or Tafsl cell opens the matching search dialog. Results come

@@ -11,8 +11,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        DataTable dtSearch = new DataTable();
 
         #region Other
 

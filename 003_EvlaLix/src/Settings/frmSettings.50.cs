@@ -11,13 +11,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private DataGridViewTextBoxColumn Cd_Moen_Mal_F_D;
-        private DataGridViewTextBoxColumn Nam_Moen_Mal_F_D;
-        private DataGridViewTextBoxColumn Cd_Tafsl_Mal_F_D;
-        private DataGridViewTextBoxColumn Nam_Tafsl_Mal_F_D;
-        private DataGridViewTextBoxColumn Name_tbl_Hesab_Mal_F_D;
-        private DataGridViewTextBoxColumn ID_tbl_Hesab_Mal_F_D;
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
 
         /// <summary>
         /// Handles double-clicks on the domestic sales tax row: the subsidiary (Moen) cells pick
@@ -182,7 +175,5 @@ namespace EvlaLix.Settings
                 MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
-        private DataGridViewX dgMal_F_D;
-        DataTable dtSearch;
     }
 }

@@ -174,11 +174,5 @@ namespace EvlaLix.Settings
             }
         }
 
-        /// <summary>
-        /// Runs the SQL text in select and returns a DataTable. The form keeps it in a field shared
-        /// by its handlers.
-        /// </summary>
-        private tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
     }
 }

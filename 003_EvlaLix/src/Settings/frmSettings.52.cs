@@ -9,20 +9,7 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        /// <summary>
-        /// Grid row layout: ledger (Moen) code and name, detail (Tafsl) code and name, then the
-        /// table name and database id of whichever account the row currently resolves to.
-        /// </summary>
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgAV_F_D;
-        private DataGridViewTextBoxColumn Cd_Moen_AV_F_D;
-        private DataGridViewTextBoxColumn Nam_Moen_AV_F_D;
-        private DataGridViewTextBoxColumn Cd_Tafsl_AV_F_D;
-        private DataGridViewTextBoxColumn Nam_Tafsl_AV_F_D;
-        private DataGridViewTextBoxColumn Name_tbl_Hesab_AV_F_D;
-        private DataGridViewTextBoxColumn ID_tbl_Hesab_AV_F_D;
 
-        private tbl_Settings_Class setting_class;
-        DataTable dtSearch;
 
         /// <summary>
         /// Any key pressed on a ledger or detail cell opens the matching search dialog; the dialogs

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BehComponents;
 using ClassLayer.Settings;
 using ClassLayer;
 using FarsiMessageBox;
@@ -9,8 +8,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
         private void dgTkh_F_D_KeyDown(object sender, KeyEventArgs e)
         {
             try

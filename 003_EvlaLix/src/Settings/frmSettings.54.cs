@@ -181,11 +181,6 @@ namespace EvlaLix.Settings
         }
 
         #region Class  ------------------------------------------------------------
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        /// <summary>
-        /// Reused by each query in this handler and replaced on every select call.
-        /// </summary>
-        DataTable dtSearch = new DataTable();
         #endregion
     }
 }

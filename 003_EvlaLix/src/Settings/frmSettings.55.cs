@@ -9,8 +9,6 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
         #region </Declare>
-        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
-        DataTable dtSearch = new DataTable();
         #endregion
 
 

@@ -5,21 +5,8 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : System.Windows.Forms.Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgPors_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Pors_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Moen_Pors_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Pors_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Tafsl_Pors_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Pors_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Pors_F_D;
 
-        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
 
-        /// <summary>
-        /// Shared by both lookups. Each query replaces the table, so only the latest result is
-        /// held.
-        /// </summary>
-        System.Data.DataTable dtSearch = new System.Data.DataTable();
         /// <summary>
         /// Handles a key press in the commission grid. The ledger cells open the ledger search and
         /// the detail cells open the detail search, both for the current row. Both blocks can run

@@ -10,14 +10,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Class serving as an intermediate between Form and Database. It is used to record and save items related to all Form controls.
-        /// </summary>
-        private tbl_Settings_Class setting_class;
-        /// <summary>
-        /// A local variable that can be used as a temporary/local table when needed
-        /// </summary>
-        private DataTable dtSearch;
 
         #region Events
 

@@ -8,13 +8,9 @@ using ClassLayer;
 using ClassLayer.Settings;
 using DataLayer;
 
-using Base_Controls;
-using Base_Tools;
-using Base_Platform;
 using System.Management;
 
 using DevComponents.DotNetBar.Controls;
-using ExtendedDataGrid;
 
 #endregion
 
@@ -24,8 +20,6 @@ namespace EvlaLix.Settings
     {
         #region AccessData
 
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        DataTable dtSearch = new DataTable();
 
         #endregion
 

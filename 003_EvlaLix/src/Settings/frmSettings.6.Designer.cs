@@ -5,8 +5,6 @@ namespace EvlaLix.Settings
 {
     partial class frmSettings
     {
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private System.Data.DataTable dtSearch;
 
         private void dgPors_F_D_CellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {

@@ -7,7 +7,6 @@ using FarsiMessageBox;
 using ClassLayer;
 using DataLayer;
 using EvlaLix.Search_Select;
-using static ClassLayer.Backup.tbl_SqlBackup_Class;
 using Microsoft.Win32.TaskScheduler;
 using System.Security.Cryptography;
 
@@ -17,8 +16,6 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
 
-        private tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
         private void dgKsr_Anb_KeyDown(object sender, KeyEventArgs e)
         {

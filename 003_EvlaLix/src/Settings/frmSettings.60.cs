@@ -170,11 +170,6 @@ namespace EvlaLix.Settings
         }
 
         #region Elemans
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        /// <summary>
-        /// Shared by both lookups in the handler; each call replaces the previous result.
-        /// </summary>
-        DataTable dtSearch = new DataTable();
         #endregion
     }
 }

@@ -10,11 +10,9 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
         #region Class Variables
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
         #endregion
  
         #region Variables Declaration Region
-        DataTable dtSearch;
         #endregion
 
         /// <summary>

@@ -7,8 +7,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private System.Data.DataTable dtSearch;
 
         private void dgBF_V_KeyDown(object sender, KeyEventArgs e)
         {

@@ -8,8 +8,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
         /// <summary>
         /// A double-click on the ledger columns runs the ledger region, and a double-click on the

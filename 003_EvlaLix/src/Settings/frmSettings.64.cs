@@ -1,4 +1,3 @@
-using BehComponents;
 using ClassLayer;
 using ClassLayer.Settings;
 using FarsiMessageBox;
@@ -14,8 +13,6 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
         #region Variables        
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        DataTable dtSearch = new DataTable();
         #endregion
 
         #region Methods

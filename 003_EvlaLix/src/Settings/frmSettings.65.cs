@@ -11,14 +11,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        /// <summary>
-        /// Data access object used for the chart-of-accounts lookups in this handler.
-        /// </summary>
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        /// <summary>
-        /// Scratch table reused by each lookup; its contents are replaced on every query.
-        /// </summary>
-        DataTable dtSearch;
 
         private void dgAV_F_V_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {

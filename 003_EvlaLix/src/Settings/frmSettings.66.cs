@@ -10,23 +10,14 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private DataGridViewX dgAV_F_V;
 
-        private DataGridViewTextBoxColumn Cd_Moen_AV_F_V;
 
-        private DataGridViewTextBoxColumn Nam_Moen_AV_F_V;
 
-        private DataGridViewTextBoxColumn Cd_Tafsl_AV_F_V;
 
-        private DataGridViewTextBoxColumn Nam_Tafsl_AV_F_V;
 
-        private DataGridViewTextBoxColumn Name_tbl_Hesab_AV_F_V;
 
-        private DataGridViewTextBoxColumn ID_tbl_Hesab_AV_F_V;
 
-        private tbl_Settings_Class setting_class = new tbl_Settings_Class();
 
-        private DataTable dtSearch;
 
         private void dgAV_F_V_KeyDown(object sender, KeyEventArgs e)
         {

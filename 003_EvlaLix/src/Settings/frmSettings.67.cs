@@ -20,17 +20,8 @@ namespace EvlaLix.Settings
 
 
 
-        private DataGridViewX dgTkh_F_V;
-        private DataGridViewTextBoxColumn Cd_Moen_Tkh_F_V;
-        private DataGridViewTextBoxColumn Nam_Moen_Tkh_F_V;
-        private DataGridViewTextBoxColumn Cd_Tafsl_Tkh_F_V;
-        private DataGridViewTextBoxColumn Nam_Tafsl_Tkh_F_V;
-        private DataGridViewTextBoxColumn Name_tbl_Hesab_Tkh_F_V;
-        private DataGridViewTextBoxColumn ID_tbl_Hesab_Tkh_F_V;
 
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
 
-        DataTable dtSearch;
 
 
         private void dgTkh_F_V_KeyDown(object sender, KeyEventArgs e)

@@ -9,8 +9,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        private DataTable dtSearch = new DataTable();
 
         private void dgBah_F_V_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {

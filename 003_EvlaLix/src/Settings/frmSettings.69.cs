@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Linq;
 using EvlaLix.Search_Select;
 using FarsiMessageBox;
-using Google.Apis.Drive.v3;
 using Microsoft.Win32.TaskScheduler;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Net.Http;
@@ -21,7 +20,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class(); DataTable dtSearch = new DataTable();
 
         private void dgBah_F_V_KeyDown(object sender, KeyEventArgs e)
         {

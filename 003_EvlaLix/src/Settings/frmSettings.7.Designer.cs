@@ -145,7 +145,5 @@ namespace EvlaLix.Settings
             }
         }
 
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private System.Data.DataTable dtSearch;
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DevComponents.DotNetBar.Metro;
 using System.Data.SqlClient;
 using EvlaLix.Search_Select;
 using System.Drawing.Printing;
@@ -14,11 +13,9 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
         #region----------->> create object
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
         #endregion
 
         #region----------->> Declare DataTable
-        DataTable dtSearch = new DataTable();
         #endregion
         /// <summary>
         /// Handles a double-click on the surplus stock grid. A click on either subsidiary column

@@ -8,15 +8,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgPors_F_V;
-        private DataGridViewTextBoxColumn Cd_Moen_Pors_F_V;
-        private DataGridViewTextBoxColumn Nam_Moen_Pors_F_V;
-        private DataGridViewTextBoxColumn Cd_Tafsl_Pors_F_V;
-        private DataGridViewTextBoxColumn Nam_Tafsl_Pors_F_V;
-        private DataGridViewTextBoxColumn Name_tbl_Hesab_Pors_F_V;
-        private DataGridViewTextBoxColumn ID_tbl_Hesab_Pors_F_V;
-        ClassLayer.Settings.tbl_Settings_Class setting_class;
-        DataTable dtSearch;
         /// <summary>
         /// Double-click handler for the export-sales marketer commission grid. The first block
         /// picks the ledger account from the code or name cells, the second picks the detail

@@ -8,8 +8,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings
     {
-        private tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
         private void dgPors_F_V_KeyDown(object sender, KeyEventArgs e)
         {

@@ -8,9 +8,7 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
         #region Fild
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
 
-        DataTable dtSearch; 
         
         #endregion 
 

@@ -11,8 +11,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
         /// <summary>
         /// Handles key presses on the export-sales in-kind prize grid. Any key while a main (moein)

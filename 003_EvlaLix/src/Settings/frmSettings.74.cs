@@ -5,8 +5,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private System.Data.DataTable dtSearch;
 
         /// <summary>
         /// Double-click handler for the deposit-accounts grid: the Moen cells pick the ledger

@@ -12,13 +12,7 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
         #region var
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
 
-        /// <summary>
-        /// One table is reused for every lookup, so each query replaces the result of the one
-        /// before.
-        /// </summary>
-        DataTable dtSearch = new DataTable();
         #endregion
 
         private void dgF_Am1_KeyDown(object sender, KeyEventArgs e)

@@ -8,8 +8,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        DataTable dtSearch;
 
         private void dgF_Am2_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {

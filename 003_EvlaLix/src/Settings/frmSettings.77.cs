@@ -9,8 +9,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private System.Data.DataTable dtSearch;
 
         /// <summary>
         /// Handles a key press on the deposits grid; only the current row is read or written. The

@@ -3,7 +3,6 @@ using ClassLayer.Settings;
 using DevComponents.DotNetBar;
 using FarsiMessageBox;
 using Newtonsoft.Json;
-using RestSharp;
 using DorlaRex;
 using System;
 using System.IO.Compression;
@@ -18,8 +17,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : System.Windows.Forms.Form
     {
-    private ClassLayer.Settings.tbl_Settings_Class setting_class;
-    private DataTable dtSearch;
 
 
     private void dgJaryan_Tld_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

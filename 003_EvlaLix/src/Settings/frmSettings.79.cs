@@ -10,17 +10,7 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        tbl_Settings_Class setting_class = new tbl_Settings_Class();
-        DataTable dtSearch;
 
-        /// <summary>
-        /// Doubles every single quote so the value can be placed inside an N'...' SQL literal. For
-        /// example, O'Neil becomes O''Neil. A null value gives an empty string.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
 
         private void dgJaryan_Tld_KeyDown(object sender, KeyEventArgs e)
         {

@@ -178,8 +178,6 @@ namespace EvlaLix.Settings
 			}
 		}
 
-		private ClassLayer.Settings.tbl_Settings_Class setting_class;
 
-		private DataTable dtSearch;
 	}
 }

@@ -7,7 +7,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
         /// <summary>
         /// Double-click handler for the ledger grid: a main-account cell opens the main-account
         /// search, a detail-account cell opens the detail search, and each pick is checked against
@@ -166,9 +165,5 @@ namespace EvlaLix.Settings
                 FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
-        /// <summary>
-        /// Shared by both queries; each query replaces the table the field holds.
-        /// </summary>
-        DataTable dtSearch = new DataTable();
     }
 }

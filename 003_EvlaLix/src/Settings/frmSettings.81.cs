@@ -9,8 +9,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        ClassLayer.Settings.tbl_Settings_Class setting_class = new ClassLayer.Settings.tbl_Settings_Class();
-        DataTable dtSearch;
 
         /// <summary>
         /// Key handler for the account grid. The first block handles the ledger-account columns and

@@ -12,8 +12,6 @@ namespace EvlaLix.Settings
 {
 	public partial class frmSettings : Form
 	{
-		private tbl_Settings_Class setting_class;
-		private DataTable dtSearch;
 		/// <summary>
 		/// Double-click handler for the outsourcing grid. The ledger-account columns are handled
 		/// first, then the detail-account columns, and the picker dialogs hand their results back

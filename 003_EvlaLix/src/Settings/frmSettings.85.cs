@@ -5,9 +5,6 @@ using System.IO.Compression;
 using System.Management;
 using System.Windows.Forms;
 using Microsoft.Win32.TaskScheduler;
-using RestSharp;
-using Cyvivan_Settings_Systems.EstelamVaziat;
-using Cyvivan_Tanzimat_Sanad.Classes;
 using DorlaRex;
 
 namespace EvlaLix.Settings

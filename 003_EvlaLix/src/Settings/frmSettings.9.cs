@@ -11,8 +11,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        private tbl_Settings_Class setting_class;
-        private DataTable dtSearch;
 
         /// <summary>
         /// Double-click handler for the transfer-account grid. The first block picks the subsidiary

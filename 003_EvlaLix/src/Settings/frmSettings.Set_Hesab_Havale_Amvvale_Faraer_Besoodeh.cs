@@ -10,11 +10,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : Form
     {
-        ClassLayer.Settings.tbl_Settings_Class setting_class;
-        /// <summary>
-        /// Shared query result, overwritten by each lookup in this handler.
-        /// </summary>
-        DataTable dtSearch;
 
         private void dgAV_F_D_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {

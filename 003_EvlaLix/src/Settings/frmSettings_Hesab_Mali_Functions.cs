@@ -5,7 +5,6 @@ using ClassLayer;
 using FarsiMessageBox;
 using System.Net.Http.Headers;
 using EvlaLix.Search_Select;
-using Mo_Ta;
 
 namespace EvlaLix.Settings
 {

@@ -2,8 +2,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings : System.Windows.Forms.Form
     {
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private System.Data.DataTable dtSearch;
 
         private void dgMMa_Kh_V_CellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {

@@ -5,15 +5,6 @@ namespace EvlaLix.Settings
 {
     public partial class frmSettings:Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgTkh_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Tkh_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Moen_Tkh_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Tkh_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Tafsl_Tkh_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Tkh_F_D;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Tkh_F_D;
-        private ClassLayer.Settings.tbl_Settings_Class setting_class;
-        private System.Data.DataTable dtSearch;
 
         private void dgTkh_F_D_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {

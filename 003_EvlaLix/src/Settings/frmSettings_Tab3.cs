@@ -8,8 +8,6 @@ using System;
 using System.Linq;
 using System.Security.Policy;
 using System.Windows.Forms;
-using static ClassLayer.Const_Class;
-using static ToolBox.Class1;
 
 namespace EvlaLix.Settings
 {

@@ -161,7 +161,7 @@ namespace EvlaLix.Tolid
                     Point pos1 = new Point(cmbName_Kala.Right - 432, cmbName_Kala.Bottom + 32);
                     Point pos2 = PointToScreen(pos1);
 
-                    frmSearch_Select_Kala1 frm = new frmSearch_Select_Kala1("tbl_Kala");
+                    frmSearch_Select_Kala frm = new frmSearch_Select_Kala("tbl_Kala");
                     frm.Location = pos2;
                     frm.ShowDialog();
                     txtID_tbl_Kala_Product.Text = GlobalVars.Global_ID_tbl_Kala.ToString();
@@ -196,7 +196,7 @@ namespace EvlaLix.Tolid
                 Point pos1 = new Point(cmbName_Kala.Right - 432, cmbName_Kala.Bottom + 32);
                 Point pos2 = PointToScreen(pos1);
 
-                frmSearch_Select_Kala1 frm = new frmSearch_Select_Kala1("tbl_Kala");
+                frmSearch_Select_Kala frm = new frmSearch_Select_Kala("tbl_Kala");
                 frm.Location = pos2;
                 frm.ShowDialog();
                 txtID_tbl_Kala_Product.Text = GlobalVars.Global_ID_tbl_Kala.ToString();

@@ -290,7 +290,7 @@ namespace EvlaLix.Tolid
                     // screen coordinates.
                     Point point = new Point(cmbName_Kala_Product.Right - 432, cmbName_Kala_Product.Bottom + 32);
                     Point client = this.PointToScreen(point);
-                    EvlaLix.Search_Select.frmSearch_Select_Kala1 frm = new Search_Select.frmSearch_Select_Kala1("tbl_Kala");
+                    EvlaLix.Search_Select.frmSearch_Select_Kala frm = new Search_Select.frmSearch_Select_Kala("tbl_Kala");
                     frm.Location = client;
                     frm.ShowDialog();
                     txtID_tbl_Kala_Product.Text = ClassLayer.GlobalVars.Global_ID_tbl_Kala.ToString();
@@ -341,7 +341,7 @@ namespace EvlaLix.Tolid
                 ClassLayer.GlobalVars.Global_Search_Str = "";
                 Point point = new Point(cmbName_Kala_Product.Right - 432, cmbName_Kala_Product.Bottom + 32);
                 Point client = this.PointToScreen(point);
-                EvlaLix.Search_Select.frmSearch_Select_Kala1 frm = new Search_Select.frmSearch_Select_Kala1("tbl_Kala");
+                EvlaLix.Search_Select.frmSearch_Select_Kala frm = new Search_Select.frmSearch_Select_Kala("tbl_Kala");
                 frm.Location = client;
                 frm.ShowDialog();
                 txtID_tbl_Kala_Product.Text = ClassLayer.GlobalVars.Global_ID_tbl_Kala.ToString();

@@ -1,4 +1,3 @@
-using BehComponents;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Tolid;
 using DevComponents.DotNetBar;

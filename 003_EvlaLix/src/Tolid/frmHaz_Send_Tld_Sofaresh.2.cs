@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using FarsiMessageBox;
 using System.Drawing.Printing;
-using BehComponents;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using ClassLayer.Amaliyat_Maly_Class;

@@ -5,7 +5,6 @@ using ClassLayer;
 using ClassLayer.Amaliyat_Maly_Class;
 using DevComponents.DotNetBar;
 using FarsiMessageBox;
-using BehComponents;
 
 namespace EvlaLix.Tolid
 {

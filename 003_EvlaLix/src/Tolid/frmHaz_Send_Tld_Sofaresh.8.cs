@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ClassLayer;
 using DataLayer;
 using System.Net.Http;
-using BehComponents;
 
 
 

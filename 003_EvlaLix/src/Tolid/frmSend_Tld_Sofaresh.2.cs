@@ -505,7 +505,7 @@ namespace EvlaLix.Tolid
 
                     Point screenPoint_Search = PointToScreen(point_Search);
 
-                    EvlaLix.Search_Select.frmSearch_Select_Kala1 frm = new EvlaLix.Search_Select.frmSearch_Select_Kala1("tbl_Kala");
+                    EvlaLix.Search_Select.frmSearch_Select_Kala frm = new EvlaLix.Search_Select.frmSearch_Select_Kala("tbl_Kala");
                     frm.Location = screenPoint_Search;
 
                     frm.ShowDialog();
@@ -568,7 +568,7 @@ namespace EvlaLix.Tolid
 
             Point screenPoint_Search = PointToScreen(point_Search);
 
-            EvlaLix.Search_Select.frmSearch_Select_Kala1 frm = new EvlaLix.Search_Select.frmSearch_Select_Kala1("tbl_Kala");
+            EvlaLix.Search_Select.frmSearch_Select_Kala frm = new EvlaLix.Search_Select.frmSearch_Select_Kala("tbl_Kala");
             frm.Location = screenPoint_Search;
 
             frm.ShowDialog();

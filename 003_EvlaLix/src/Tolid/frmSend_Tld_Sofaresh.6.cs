@@ -1,7 +1,6 @@
 using ClassLayer;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Tolid;
-using DevComponents.DotNetBar.SuperGrid.Style;
 using FarsiMessageBox;
 using EvlaLix.Tolid;
 using System;

@@ -1,4 +1,3 @@
-using BehComponents;
 using ClassLayer;
 using DataLayer;
 using DorlaRex;

@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Forms;
+
+namespace EvlaLix.AmaliyatKala_Anbar
+{
+    public partial class Factor_Forosh_List : Form
+    {
+        // Export buttons (and Ctrl+E): the grid of each tab goes to an Excel file.
+        private void btnExport_Excel_PForosh_Click(object sender, EventArgs e)
+        {
+            Export_Excel_Grid.Export(this, dgPForosh, "لیست پیش فاکتورهای فروش", "PForosh");
+        }
+
+        private void btnExport_Excel_Forosh_Click(object sender, EventArgs e)
+        {
+            Export_Excel_Grid.Export(this, dgForosh, "لیست فاکتورهای فروش", "Forosh");
+        }
+
+        private void btnExport_Excel_BForosh_Click(object sender, EventArgs e)
+        {
+            Export_Excel_Grid.Export(this, dgBForosh, "لیست فاکتورهای برگشت از فروش", "BForosh");
+        }
+
+        private void btnExport_Excel_TForosh_Click(object sender, EventArgs e)
+        {
+            Export_Excel_Grid.Export(this, dgTForosh, "لیست فاکتورهای فروش تعلیقی", "TForosh");
+        }
+    }
+}

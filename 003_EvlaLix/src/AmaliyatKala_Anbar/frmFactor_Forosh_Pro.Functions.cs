@@ -1,0 +1,948 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using ClassLayer;
+using FarsiMessageBox;
+using static ClassLayer.GlobalVars;
+
+namespace EvlaLix.AmaliyatKala_Anbar
+{
+    public partial class frmFactor_Forosh_Pro : Form
+    {
+        private void DgFactor_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            DataTable dt = new DataTable();
+
+            // Any edit marks the invoice as unsaved, whichever cell changed.
+            Save_Final_Factor = "Not_Saved";
+
+            LState.Text = "";
+            Mablagh = 0.0; double Mablagh_Maliyat = 0.0; double Mablagh_Avarez = 0.0;
+            i = 0;
+
+            TMablagh_Maliyat.Text = "0";
+            TMablagh_Avarez.Text = "0";
+            txtTakhfif_Radif_Darsad_Kala.Text = "0";
+            txtTakhfif_Radif_Megdar_Kala.Text = "0";
+            TBagimande.Text = "0";
+
+            try
+            {
+                // The old-discount arrays are resized to the row count so a newly added row gets a
+                // slot; existing slots keep their values, which lets the discount step tell
+                // whether the amount or the percent was the field that changed.
+                Array.Resize(ref Old_Takhfif_Radif_Megdar_Kala, DgFactor.Rows.Count);
+                Array.Resize(ref Old_Takhfif_Radif_Darsad_Kala, DgFactor.Rows.Count);
+                Array.Resize(ref Tedad_Radif_Str, DgFactor.Rows.Count);
+
+                // Row quantities are cleared on every pass; a row whose unit is empty or not found
+                // keeps quantity 0, so its line amount comes out as 0.
+                double Empty = 0.0;  Tedad_Radif_Str = Enumerable.Repeat<double>(Empty, Tedad_Radif_Str.Length).ToArray();
+
+                i = 0;
+                while (i < DgFactor.Rows.Count)
+                {
+                    #region WorkOnCell_3_  Inser_ID_tbl_Anbar_And_ID_tblVahede_Kala_IN_Table
+                    //--------------------------------------------------------Inser_ID_tbl_Anbar_And_ID_tblVahede_Kala_IN_Table-----------------------------------------------------
+
+                    if (DgFactor["Name_Anbar", i].Value != null && DgFactor["Name_Anbar", i].Value.ToString() != "0")
+                    {
+
+
+                        // Quotes are doubled so a warehouse name containing an apostrophe stays
+                        // inside the SQL string literal.
+                        dtSearch = anbar_class.select("select ID_tbl_Anbar from tbl_Anbar where Name_Anbar=N'" + DgFactor["Name_Anbar", i].Value.ToString().Replace("'", "''") + "'");
+                        if (dtSearch.Rows.Count > 0)
+                        {
+                            DgFactor["ID_tbl_Anbar", i].Value = dtSearch.Rows[0]["ID_tbl_Anbar"].ToString();
+                        }
+                        else
+                        {
+                            // An unknown warehouse stops the whole recalculation, so rows after
+                            // this one and the invoice totals are left as they were.
+                            MsgBox.ShowMessage(0, ".انبار انتخاب شده در ردیف " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            return;
+                        }
+                    }
+                    //--------------------------------------------------------Inser_ID_tbl_Anbar_And_ID_tblVahede_Kala_IN_Table-----------------------------------------------------
+                    #endregion
+
+
+                    #region WorkOnCell_5_ Upadte_Tedad_Amali_IN_Cell
+                    //--------------------------------------------------------------------------Upadte_Tedad_IN_Cell------------------------------------------------------------
+                    //If V_Asl=null or V_Asl=empty  so V_Asl = 0
+                    if (DgFactor["V_Asl", i].Value == null || DgFactor["V_Asl", i].Value.ToString().Trim() == String.Empty)
+                        DgFactor["V_Asl", i].Value = "0";
+
+
+
+                    //If value vahede_name exist vahede_name in kala
+                    if (DgFactor["Vahede_Name", i].Value != null && DgFactor["Vahede_Name", i].Value.ToString() != "")
+                    {
+                        // The unit name is matched across all units, not only the units of this
+                        // item.
+                        dtSearch = anbar_class.select("select ID_tblVahede_Kala from tblVahede_Kala where Vahede_Name=N'" + DgFactor["Vahede_Name", i].Value.ToString().Replace("'", "''") + "'");
+                        if (dtSearch.Rows.Count > 0)
+                            DgFactor["ID_tblVahede_Kala", i].Value = dtSearch.Rows[0]["ID_tblVahede_Kala"].ToString();
+                        else
+                        {
+                            // An unknown unit only skips this row: main and secondary counts are
+                            // zeroed and the loop moves on without computing its amounts.
+                            MsgBox.ShowMessage(0, ".واحد سنجش انتخاب شده در ردیف " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            DgFactor["V_Asl", i].Value = "0";
+                            DgFactor["V_Fare", i].Value = "0";
+                            DgFactor["V_Fare", i].ReadOnly = true;
+                            i += 1;
+                            continue;
+                        }
+
+
+                        //selecte vahede_fare and vahede_asli and zrib 
+                        dtSearch = kala_class.select("select ID_tblVahede_Farei,ID_tblVahede_Asli,Zarib from tbl_Zarayeb where ID_tbl_Kala=" + long.Parse(DgFactor["ID_tbl_Kala", i].Value.ToString()).ToString() + "");
+
+                        //if vahede_asli =vahede_name==>vahede_fare=0
+                        if (dtSearch.Rows[0]["ID_tblVahede_Asli"].ToString() == DgFactor["ID_tblVahede_Kala", i].Value.ToString())
+                        {
+                            // The main unit was chosen, so the quantity equals the main count and
+                            // any secondary count is discarded.
+                            DgFactor["Tedad", i].Value = DgFactor["V_Asl", i].Value.ToString().Trim();
+
+                            Tedad_Radif_Str[i] = double.Parse(DgFactor["V_Asl", i].Value.ToString().Trim());
+
+                            DgFactor["V_Fare", i].Value = "0";
+                            DgFactor["V_Fare", i].ReadOnly = true;
+                            //----------------------------------------Calculate_Tedad1-------------------------------------------------------
+                            DgFactor["Tedad1", i].Value = "0";
+                            // Tedad1 expresses the quantity in the first nonzero secondary unit.
+                            // Example: V_Asl 3 with Zarib 12 gives 36.
+                            dtSearch = kala_class.select("select top(1) ID_tblVahede_Farei,ID_tblVahede_Asli,Zarib from tbl_Zarayeb where ID_tblVahede_Farei!=0 AND ID_tbl_Kala=" + long.Parse(DgFactor["ID_tbl_Kala", i].Value.ToString()).ToString() + "");
+                            if (dtSearch.Rows.Count > 0)
+                            {
+                                //عدد بدست آمده در تعداد قبل از إعشار ضرب در ضریبی که عدد صحیح فرعی وجود26دارد
+                                DgFactor["Tedad1", i].Value = double.Parse(DgFactor["V_Asl", i].Value.ToString().Trim()) * double.Parse(dtSearch.Rows[0]["Zarib"].ToString())
+                                    //                         +
+                                    //.                       عدد صحیح فرعی
+                                    + double.Parse(DgFactor["V_Fare", i].Value.ToString().Trim());
+                            }
+                            //----------------------------------------Calculate_Tedad1-------------------------------------------------------
+
+                        }
+                        //if vahede_fare=vahede_name==> Tedad=(Vahede_fare/zarib+vahede_Asli)
+                        else
+                        {
+                            // A secondary unit was chosen, so the secondary count becomes editable
+                            // and is folded into the quantity.
+                            DgFactor["V_Fare", i].ReadOnly = false;
+                            for (int i1 = 0; i1 < dtSearch.Rows.Count; i1++)
+                            {
+                                if (dtSearch.Rows[i1]["ID_tblVahede_Farei"].ToString() == DgFactor["ID_tblVahede_Kala", i].Value.ToString())
+                                {
+                                    // Quantity in main units is the secondary count divided by the
+                                    // factor plus the main count. Example: V_Fare 6, Zarib 12,
+                                    // V_Asl 2 gives 2.5.
+                                    DgFactor["Tedad", i].Value = (double.Parse(DgFactor["V_Fare", i].Value.ToString().Trim()) / double.Parse(dtSearch.Rows[i1]["Zarib"].ToString()))
+                                                                                                                                                                            + double.Parse(DgFactor["V_Asl", i].Value.ToString().Trim());
+
+                                    //----------------------------------------Calculate_Tedad1-------------------------------------------------------
+                                    DgFactor["Tedad1", i].Value = (double.Parse(DgFactor["V_Asl", i].Value.ToString().Trim()) * double.Parse(dtSearch.Rows[i1]["Zarib"].ToString()))//عدد بدست آمده در تعداد قبل از إعشار ضرب در ضریبی که عدد صحیح فرعی وجود دارد
+                                                                + double.Parse(DgFactor["V_Fare", i].Value.ToString().Trim());//عدد صحیح فرعی
+                                    //----------------------------------------Calculate_Tedad1-------------------------------------------------------
+
+                                    Tedad_Radif_Str[i] = double.Parse(DgFactor["Tedad", i].Value.ToString().Trim());
+
+                                }
+                            }
+
+                        }
+
+                    }
+                    //--------------------------------------------------------------------------Upadte_Tedad_IN_Cell------------------------------------------------------------
+                    #endregion
+
+
+                    #region WorkOnCell_8_And_9_ Calcule_Mablagh_Kol_Radif_IN_Cell
+                    //-------------------------------------------------------Calcule_Hazineye_Kala_Be_dast_amade_IN_Cell-----------------------------------------------------------
+                    if (DgFactor["Fi_Bed_Haz", i].Value == null || DgFactor["Fi_Bed_Haz", i].Value.ToString().Trim() == String.Empty) DgFactor["Fi_Bed_Haz", i].Value = "0";
+                    // This line has no null check, unlike the line above, so it relies on
+                    // Fi_Ba_Haz always holding a value.
+                    if (DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim() == String.Empty) DgFactor["Fi_Ba_Haz", i].Value = "0";
+
+                    //cell list farosh kala
+                    DgFactor["Fi_Bed_Haz", i].Value = Math.Round(double.Parse(DgFactor["Fi_Bed_Haz", i].Value.ToString().Trim().Replace(",", "")));
+
+                    // Before any discount, the discounted unit price and the unit price with costs
+                    // both start equal to the rounded base price.
+                    DgFactor["Fi_Ba_Takh", i].Value = DgFactor["Fi_Bed_Haz", i].Value.ToString();
+                    DgFactor["Fi_Ba_Haz", i].Value = DgFactor["Fi_Ba_Takh", i].Value.ToString();
+                    //-------------------------------------------------------Calcule_Hazineye_Kala_Be_dast_amade_IN_Cell-----------------------------------------------------------
+                    //-------------------------------------------------------Calcule_Mablagh_Kol_Radif_In_Cell---------------------------------------------------------------------------set value
+                    DgFactor["Mablagh_Kol_Radif", i].Value = (Tedad_Radif_Str[i] * double.Parse(DgFactor["Fi_Ba_Takh", i].Value.ToString().Trim().Replace(",", ""))).ToString();
+
+
+
+                    #endregion
+
+
+                    #region WorkOnCell_11_ And_12_ And_13_ Calcule_Mablagh_PasAz_Takhfif_Radif
+                    //-----------------------------------------------Calcule_Mablagh_PasAz_Takhfif_Radif-----------------------------------------------------------------------
+                    if (DgFactor["Takhfif_Radif_Megdar_Kala", i].Value == null || DgFactor["Takhfif_Radif_Darsad_Kala", i].Value == null)
+                    {
+                        // If either discount cell is empty, both are reset and the line total
+                        // passes through with no discount.
+                        DgFactor["Takhfif_Radif_Megdar_Kala", i].Value = "0";
+                        DgFactor["Takhfif_Radif_Darsad_Kala", i].Value = "0";
+                        DgFactor["Mablagh_PasAz_Takhfif_Radif", i].Value = DgFactor["Mablagh_Kol_Radif", i].Value.ToString();
+                    }
+                    else
+                    {
+                        //---------------------------------------------------------Takhfif_Radif_Kala-----------------------------------------------------
+                        //---------------------------Initialize_Baraie_ehtiyat
+                        double MBKR = double.Parse(DgFactor["Mablagh_Kol_Radif", i].Value.ToString());
+                        // The amount may carry thousands separators, so commas are removed before
+                        // parsing; the percent is parsed as is.
+                        double Takhfif_Radif_Megdar_Kala = double.Parse(DgFactor["Takhfif_Radif_Megdar_Kala", i].Value.ToString().Trim().Replace(",", ""));
+                        double Takhfif_Radif_Darsad_Kala = double.Parse(DgFactor["Takhfif_Radif_Darsad_Kala", i].Value.ToString().Trim());
+                        //---------------------------Check_Vojood_Mablagh_or_Darsad
+                        if (Takhfif_Radif_Megdar_Kala <= 0 && Takhfif_Radif_Darsad_Kala <= 0)
+                        {
+                            //set vlaue zero
+                            DgFactor["Takhfif_Radif_Megdar_Kala", i].Value = "0";
+                            DgFactor["Takhfif_Radif_Darsad_Kala", i].Value = "0";
+                            // Execution carries on into the checks below, which compare against
+                            // the stored old values and may overwrite this result.
+                            DgFactor["Mablagh_PasAz_Takhfif_Radif", i].Value = MBKR.ToString();
+                        }
+                        //---------------------------_________________________________________________________________________
+                        //--------------Takhfife_Goftegoee_Kala_taghir_kard=>Takhfif_Radife_mablagh_Taghir_nakard
+                        if (Takhfif_Radif_Megdar_Kala != Old_Takhfif_Radif_Megdar_Kala[i])
+                        {
+                            // The discount amount was edited, so the percent is derived from it.
+                            // Example: 50 off a total of 1000 gives 5.
+                            DgFactor["Mablagh_PasAz_Takhfif_Radif", i].Value = (MBKR - Takhfif_Radif_Megdar_Kala).ToString();
+                            //Calc_Darsad_takhfif_radif_kala
+                            double sum = ((Takhfif_Radif_Megdar_Kala * 100) / MBKR);
+                            // A zero line total makes this division NaN or infinity; NaN fails
+                            // this test, so the percent cell keeps its old text.
+                            if (sum >= 0)
+                            {
+                                // The number text is split on '/' as the decimal mark, and at most
+                                // two decimal digits are kept by cutting off the rest without
+                                // rounding.
+                                String[] Output_Splitted = sum.ToString().Split('/');
+                                DgFactor["Takhfif_Radif_Darsad_Kala", i].Value = Output_Splitted[0];
+                                if (Output_Splitted.Length > 1)
+                                {
+                                    if (Output_Splitted[1].Length >= 2)
+                                    {
+
+                                        DgFactor["Takhfif_Radif_Darsad_Kala", i].Value += "/" + Output_Splitted[1].Substring(0, 2);
+                                    }
+                                    else
+                                    {
+                                        DgFactor["Takhfif_Radif_Darsad_Kala", i].Value += "/" + Output_Splitted[1];
+                                    }
+                                }
+
+
+                                // The side box mirrors the derived percent of the row being
+                                // processed, so after the loop it shows the last row that reached
+                                // here.
+                                txtTakhfif_Radif_Darsad_Kala.Text = DgFactor["Takhfif_Radif_Darsad_Kala", i].Value.ToString();
+                            }
+
+                        }
+                        //-------------Takhfif_Radif_darsad_Kala__Taghir_kard=>Takhfif_Radif_Megdar_Kala_Taghir_nakard
+                        else if (Takhfif_Radif_Darsad_Kala != Old_Takhfif_Radif_Darsad_Kala[i])
+                        {
+                            // The percent was edited, so the amount is derived from it. Example:
+                            // 10 percent of 1000 gives 100 off, leaving 900.
+                            double sum = ((Takhfif_Radif_Darsad_Kala * MBKR) / 100);
+                            DgFactor["Takhfif_Radif_Megdar_Kala", i].Value = sum.ToString();
+                            DgFactor["Mablagh_PasAz_Takhfif_Radif", i].Value = (MBKR - sum).ToString();
+                        }
+                        else//Takhfif_Radif_Megdar_Kala___Taghir_nakardan
+                        {
+
+                            // Neither discount changed, so the percent is rebuilt from the stored
+                            // amount; the zero check leaves the percent at 0 even when the total
+                            // is 0.
+                            DgFactor["Mablagh_PasAz_Takhfif_Radif", i].Value = (MBKR - Takhfif_Radif_Megdar_Kala).ToString();
+                            //Calculate_Takhfif_Radif_Darsad_Kala
+                            double sum;
+                            if (Takhfif_Radif_Megdar_Kala == 0) sum = 0;
+                            else sum = ((Takhfif_Radif_Megdar_Kala * 100) / MBKR);
+                            if (sum >= 0)
+                            {
+                                String[] Output_Splitted = sum.ToString().Split('/');
+                                DgFactor["Takhfif_Radif_Darsad_Kala", i].Value = Output_Splitted[0];
+                                if (Output_Splitted.Length > 1)
+                                {
+                                    if (Output_Splitted[1].Length >= 2)
+                                    {
+
+                                        DgFactor["Takhfif_Radif_Darsad_Kala", i].Value += "/" + Output_Splitted[1].Substring(0, 2);
+                                    }
+                                    else
+                                    {
+                                        DgFactor["Takhfif_Radif_Darsad_Kala", i].Value += "/" + Output_Splitted[1];
+                                    }
+                                }
+
+                                txtTakhfif_Radif_Darsad_Kala.Text = DgFactor["Takhfif_Radif_Darsad_Kala", i].Value.ToString();
+                            }
+                        }
+
+
+
+                        //---------------------------------------------------------_________________-----------------------------------------------------
+
+                        //---------------------------------------------------------Save_TakHfif_Radif_Megdar_Kala__And_TakHfif_Radif_Darsad_Kala_IN_Old_Valeu-----------------------------------------------------
+
+                        Old_Takhfif_Radif_Megdar_Kala[i] = double.Parse(DgFactor["Takhfif_Radif_Megdar_Kala", i].Value.ToString().Trim().Replace(",", ""));
+                        // The values shown now become the baseline for the next edit, and the next
+                        // edit's comparison depends on them.
+                        Old_Takhfif_Radif_Darsad_Kala[i] = double.Parse(DgFactor["Takhfif_Radif_Darsad_Kala", i].Value.ToString().Trim());
+
+
+                        //---------------------------------------------------------_________________-----------------------------------------------------
+                        //---------------------------------------------------------Calculate_Fi_Ba_Takh-----------------------------------------------------
+
+                        if (Tedad_Radif_Str[i] > 0)
+                        {
+                            //مبلغ تخفیف کالا تقسیم بر تعداد که عدد بدست آمده داخل فی بعد از تخفیف قرار داده می شود       
+                            Mablagh = Old_Takhfif_Radif_Megdar_Kala[i] / Tedad_Radif_Str[i];
+
+                            //---------------------------------------------------------Set_Value_Fi_Ba_Takh------------------------------------------------------
+                            DgFactor["Fi_Ba_Takh", i].Value = double.Parse(DgFactor["Fi_Bed_Haz", i].Value.ToString().Trim().Replace(",", "")) - Mablagh;
+                            DgFactor["Fi_Ba_Haz", i].Value = DgFactor["Fi_Ba_Takh", i].Value.ToString();
+                            //-------------------------------------------------------Calcule_Mablagh_Kol_Radif_In_Cell---------------------------------------------------
+
+                            DgFactor["Mablagh_Kol_Radif", i].Value = double.Parse(DgFactor["Fi_Ba_Takh", i].Value.ToString().Trim().Replace(",", "")) * Tedad_Radif_Str[i];
+                            DgFactor["Mablagh_PasAz_Takhfif_Radif", i].Value = DgFactor["Mablagh_Kol_Radif", i].Value.ToString();
+                            DgFactor["M_P_AZ_TK_Haz", i].Value = DgFactor["Mablagh_Kol_Radif", i].Value.ToString();
+                        }
+                        //---------------------------------------------------------_________________-----------------------------------------------------
+                    }
+                    #endregion
+
+                    i += 1;
+                }
+                // The second pass runs only after every row has its after-discount amount. Mablagh
+                // is now reused to hold the row's duty.
+                Mablagh = 0; double Mabna_Maliyat;
+                Mabna_Maliyat = 0; i = 0;
+
+                for (; i < DgFactor.Rows.Count; i++)
+                {
+
+                    //-----------------Calculate_Radif_Avarez_maliat
+                    Mabna_Maliyat = 0;
+                    Mablagh = 0;
+
+
+                    // Rows flagged MO_Az_FO_Kala get no tax and no duty, and they count toward
+                    // neither total.
+                    if (!Convert.ToBoolean(DgFactor["MO_Az_FO_Kala", i].Value))
+                    {
+
+                        // Tax and duty are percentages of the after-discount amount. Example: a
+                        // rate of 9 on 900 gives 81.
+                        Mabna_Maliyat = double.Parse(DgFactor["MA_Radf_K", i].Value.ToString().Trim()) * double.Parse(DgFactor["Mablagh_PasAz_Takhfif_Radif", i].Value.ToString().Replace(",", "").Trim()) / 100;
+                        Mablagh_Maliyat += Mabna_Maliyat;
+
+                        Mablagh = double.Parse(DgFactor["AV_Radf_K", i].Value.ToString().Trim()) * double.Parse(DgFactor["Mablagh_PasAz_Takhfif_Radif", i].Value.ToString().Replace(",", "").Trim()) / 100;
+                        Mablagh_Avarez += Mablagh;
+
+                    }
+                    //-------------------Calculate_Radif
+                    DgFactor["Mablagh_Khales_Radif", i].Value = (double.Parse(DgFactor["M_P_AZ_TK_Haz", i].Value.ToString().Replace(",", "").Trim()) + Mabna_Maliyat + Mablagh).ToString();
+                    DgFactor["M_AV_Radf_K", i].Value = (Mabna_Maliyat + Mablagh).ToString();
+
+                }
+                // Only the invoice totals are rounded; the per-row tax and duty keep their
+                // fractions.
+                TMablagh_Maliyat.Text = Math.Round(Mablagh_Maliyat).ToString();
+                TMablagh_Avarez.Text = Math.Round(Mablagh_Avarez).ToString();
+                // The invoice totals are recomputed only after every row is final.
+                Calculate_Factor();
+            }
+            catch (Exception ex)
+            {
+                // i points at the row being processed when the exception was raised. That row's
+                // discounts are reset so the totals can still be recomputed.
+                DgFactor["Takhfif_Radif_Megdar_Kala", i].Value = "0";
+                DgFactor["Takhfif_Radif_Darsad_Kala", i].Value = "0";
+                Calculate_Factor();
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+
+            }
+        
+    }
+
+        /// <summary>
+        /// محاسبه فاکتور 
+        /// </summary>
+        private void Calculate_Factor()
+        {
+            try
+            {
+                // Any recalculation makes the invoice count as unsaved until it is saved again.
+                Save_Final_Factor = "Not_Saved";
+
+                double MablaghKhales_Factor = 0;
+                Mablagh = 0;
+
+                //بازنشانی فاکتور
+                txtKol_Tedad_Farei.Text = "0";
+                txtKol_Tedad_Asli.Text = "0";
+                txtMablagh_Koll.Text = "0";
+                txtJam_Takhfifat.Text = "0";
+                TMablagh_Takhfif_RadifHaye_KalaHa.Text = "0";
+                txtMablagh_Khales_Radif.Text = "0";
+                TCount_Kol_Mablagh2.Text = "0";
+                TBagimande.Text = "0";
+                TCount_Kol_Mablagh3.Text = "";
+
+
+                // With no rows, the invoice keeps the zeroed totals set just above.
+                if (DgFactor.Rows.Count <= 0) return;
+
+                //محاسبه زیر فاکتور
+                txtKol_Tedad_Asli.Text = (from System.Windows.Forms.DataGridViewRow sum in DgFactor.Rows
+                                          select double.Parse(sum.Cells["V_Asl"].Value.ToString())).Sum().ToString();
+
+                txtKol_Tedad_Farei.Text = (from System.Windows.Forms.DataGridViewRow sum in DgFactor.Rows
+                                           select double.Parse(sum.Cells["Tedad"].Value.ToString())).Sum().ToString();
+
+                // This total is formatted with thousands separators, so commas are stripped before
+                // it is parsed again below.
+                TMablagh_Takhfif_RadifHaye_KalaHa.Text = (from System.Windows.Forms.DataGridViewRow sum in DgFactor.Rows
+                                                          select double.Parse(sum.Cells["Takhfif_Radif_Megdar_Kala"].Value.ToString())).Sum().ToString("N0");
+
+                Mablagh = (from System.Windows.Forms.DataGridViewRow sum in DgFactor.Rows
+                           select double.Parse(sum.Cells["Mablagh_Kol_Radif"].Value.ToString())).Sum();
+
+                MablaghKhales_Factor = (from System.Windows.Forms.DataGridViewRow sum in DgFactor.Rows
+                                        select double.Parse(sum.Cells["Mablagh_Khales_Radif"].Value.ToString())).Sum();
+
+                txtMablagh_Khales_Radif.Text = Math.Round(MablaghKhales_Factor).ToString();
+
+
+                txtMablagh_Koll.Text = Math.Round(Mablagh).ToString();
+
+                //محاسبه تخفیف نقدی به صورت درصدی
+                if (Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar == "Darsad" && Takhfif_Nagdi_Megdar > 0)
+                {
+                    // A percentage discount is turned into an amount, e.g. net 1,000,000 at 5
+                    // gives 50,000. That amount replaces Takhfif_Nagdi_Megdar.
+                    Mablagh = ((MablaghKhales_Factor * Takhfif_Nagdi_Megdar) / 100);
+                    Takhfif_Nagdi_Megdar = Math.Round(Mablagh);
+                    txtTakhfif_Nagdi_Megdar_Factor.Text = Math.Round(Mablagh).ToString();
+                    Old_Takhfif_Nagdi_Megdar = double.Parse(txtTakhfif_Nagdi_Megdar_Factor.Text.Trim().Replace(",", ""));
+                }
+
+                //محاسبه تخفیف نقدی به صورت مقداری
+                if (Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar == "Megdar")
+                {
+                    // A discount larger than the net total is cancelled and reported instead of
+                    // making the total negative.
+                    if (Takhfif_Nagdi_Megdar > MablaghKhales_Factor)
+                    {
+                        txtTakhfif_Nagdi_Darsad_Factor.Text = "0";
+                        txtTakhfif_Nagdi_Megdar_Factor.Text = "0";
+                        Takhfif_Nagdi_Megdar = 0;
+                        Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar = "";
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".تخفیف نقدی اعمال شده نباید بیشتر از مبلغ فاکتور باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    }
+                    else
+                    {
+                        // A discount exactly equal to the net total keeps the amount but leaves
+                        // the percent box unchanged.
+                        if (Takhfif_Nagdi_Megdar > 0 && Takhfif_Nagdi_Megdar < MablaghKhales_Factor)
+                        {
+                            Mablagh = (Takhfif_Nagdi_Megdar * 100) / MablaghKhales_Factor;
+                            // The percent is split on '/', the decimal separator used here. It is
+                            // truncated, not rounded, to two decimals, e.g. 12/3456 shows 12/34.
+                            // Old_Takhfif_Nagdi_Darsad changes only when there is a fractional
+                            // part.
+                            string[] Csplit = Mablagh.ToString().Split('/');
+                            txtTakhfif_Nagdi_Darsad_Factor.Text = Csplit[0];
+                            if (Csplit.Length > 1)
+                            {
+                                if (Csplit[1].Length >= 2) txtTakhfif_Nagdi_Darsad_Factor.Text += "/" + Csplit[1].Substring(0, 2);
+                                else txtTakhfif_Nagdi_Darsad_Factor.Text += "/" + Csplit[1];
+                                Old_Takhfif_Nagdi_Darsad = double.Parse(txtTakhfif_Nagdi_Darsad_Factor.Text.Trim().Replace(",", ""));
+                            }
+                        }
+                    }
+                }
+                // From here on the discount is held as an amount. A percentage is converted only
+                // once, and later recalculations keep the same amount even if line totals change.
+                Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar = "Megdar";
+
+                //محاسبه زیر فاکتور نهایی
+                MablaghKhales_Factor -= Takhfif_Nagdi_Megdar;
+                // Total discounts are the line discounts plus the cash discount amount.
+                txtJam_Takhfifat.Text = (double.Parse(TMablagh_Takhfif_RadifHaye_KalaHa.Text.Trim().Replace(",", "")) + double.Parse(txtTakhfif_Nagdi_Megdar_Factor.Text.Trim().Replace(",", ""))).ToString();
+                TCount_Kol_Mablagh2.Text = Math.Round(MablaghKhales_Factor).ToString();
+
+                // The remaining balance is the discounted net minus what was already paid, and it
+                // can go negative.
+                TBagimande.Text = Math.Round(MablaghKhales_Factor - Old_Mablagh_Pardakht_Factor).ToString();
+
+                // The amount in words comes from the rounded net shown in TCount_Kol_Mablagh2.
+                TCount_Kol_Mablagh3.Text = Number_To_Harf_class.num2str(Math.Round(double.Parse(TCount_Kol_Mablagh2.Text.Replace(",", "").Trim())).ToString());
+                TCount_Kol_Mablagh3.Text += " ریال";
+
+                //محاسبه پورسانت فروش بازاریاب
+                Mohasebe_Darsad_Forosh_Bazaryab();
+
+            }
+            catch (Exception exception)
+            {
+                // Mablagh is cleared so no partial sum from a failed calculation is left behind.
+                Mablagh = 0;
+                FarsiMessageBox.MsgBox.ShowMessage(0, exception.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return;
+            }
+        }
+
+         /// <summary>
+         /// Registers the typed name as a new counterparty and puts its generated code in
+         /// txtDev_Code_TarafHesab and its ID in txtID_tbl_TarafHesab. It returns false, and keeps
+         /// the name selected for correction, on any rejection.
+         /// </summary>
+         private bool Save_TarafHesab()
+        {
+            try
+            {
+                // The name must not already be a counterparty. Quotes are doubled so a name
+                // containing ' still forms a valid literal.
+                dtSearch = Tarafhesab_class.select("select Name_TarafHesab from tbl_TarafHesab where Name_TarafHesab=N'" + cmbTarafHesab_Factor.Text.Trim().Replace("'", "''") + "'");
+                if (dtSearch.Rows.Count > 0)
+                {
+                    FarsiMessageBox.MsgBox.ShowMessage(0, "نام طرف حساب قبلا در سیستم به ثبت رسیده است، از لیست طرف حساب ها انتخاب نمایید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    cmbTarafHesab_Factor.Focus();
+                    cmbTarafHesab_Factor.SelectAll();
+                    return false;
+                }
+
+                // The name must also not already exist as an accounting heading. The message shows
+                // that heading's code.
+                dtSearch = Tarafhesab_class.select("select Code_Hesab_Sarfasl from tbl_Sarfasl where Name_Hesab_Sarfasl=N'" + cmbTarafHesab_Factor.Text.Trim().Replace("'", "''") + "'");
+                if (dtSearch.Rows.Count > 0)
+                {
+                    FarsiMessageBox.MsgBox.ShowMessage(0, " نام طرف حساب قبلا در سرفصل های حسابداری با کد " + dtSearch.Rows[0]["Code_Hesab_Sarfasl"].ToString() + " به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    cmbTarafHesab_Factor.Focus();
+                    cmbTarafHesab_Factor.SelectAll();
+                    return false;
+                }
+
+                // The new code is the highest existing code plus one, or 1000 when the table is
+                // empty. The loop repeats only while the chosen code is already in use.
+                int Z = 1;
+                while (Z == 1)
+                {
+                    dtSearch = Tarafhesab_class.select("select MAX(Code_TarafHesab) as Last_Code_TarafHesab from tbl_TarafHesab");
+                    if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Last_Code_TarafHesab"].ToString() != "")
+                        txtDev_Code_TarafHesab.Text = (long.Parse(dtSearch.Rows[0]["Last_Code_TarafHesab"].ToString()) + 1).ToString();
+                    else
+                        txtDev_Code_TarafHesab.Text = "1000";
+
+                    dtSearch1 = s1_class.select("select Code_TarafHesab from tbl_TarafHesab where Code_TarafHesab=" + long.Parse(txtDev_Code_TarafHesab.Text.Trim()));
+                    if (dtSearch1.Rows.Count > 0)
+                        Z = 1;
+                    else
+                        Z = 0;
+                }
+
+                // Codes must stay within 1000 to 999999999999999. Past the top of that range the
+                // save is refused rather than issuing a longer code.
+                if (long.Parse(txtDev_Code_TarafHesab.Text.Trim()) > 999999999999999)
+                {
+                    FarsiMessageBox.MsgBox.ShowMessage(0, "کد تولید شده برای طرف حساب به حداکثر مقدار خودش رسیده است. محدوده کد طرف حساب 1000 - 999999999999999", "ثبت اطلاعات", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    cmbTarafHesab_Factor.Focus();
+                    cmbTarafHesab_Factor.SelectAll();
+                    return false;
+                }
+
+                // The code is checked once more through Tarafhesab_class right before saving.
+                dtSearch = Tarafhesab_class.select("select Code_TarafHesab from tbl_TarafHesab where Code_TarafHesab=" + long.Parse(txtDev_Code_TarafHesab.Text.Trim()));
+                if (dtSearch.Rows.Count > 0)
+                {
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".کد طرف حساب قبلا در سیستم به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    cmbTarafHesab_Factor.Focus();
+                    cmbTarafHesab_Factor.SelectAll();
+                    return false;
+                }
+
+                // The new counterparty is saved with the type "Moshtary".
+                if (Tarafhesab_class.Save_TarafHesab(cmbTarafHesab_Factor.Text.Trim(), long.Parse(txtDev_Code_TarafHesab.Text.Trim()), "Moshtary") == false) return false;
+
+                // The ID is found by name. This relies on the uniqueness check above, so the first
+                // row is the record just saved.
+                dtSearch = Tarafhesab_class.select(@"select ID_tbl_TarafHesab from tbl_TarafHesab where 
+                                                            Name_TarafHesab=N'" + cmbTarafHesab_Factor.Text.Trim().Replace("'", "''") + "'");
+                txtID_tbl_TarafHesab.Text = dtSearch.Rows[0]["ID_tbl_TarafHesab"].ToString();
+
+                // An empty ID or 0 means the save did not produce a usable record. The ID is left
+                // at "0" so callers see no counterparty.
+                if (txtID_tbl_TarafHesab.Text == "" || txtID_tbl_TarafHesab.Text == "0")
+                {
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".خطا در ثبت طرفحساب در سیستم", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    cmbTarafHesab_Factor.SelectAll();
+                    txtID_tbl_TarafHesab.Text = "0";
+                    return false;
+                }
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                // On any exception the ID falls back to "0", the same value used for a failed
+                // save.
+                txtID_tbl_TarafHesab.Text = "0";
+                LState.Text = "خطا در ثبت طرف حساب فاکتور.";
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Recomputes the marketer commission inside the open transaction and stores it on the
+        /// sales invoice. It then posts a balanced pair of journal lines, debiting the commission
+        /// expense account from settings and crediting the marketer. It returns false only on
+        /// failure. A marketer with commission turned off, or calculation type 1, returns true so
+        /// the caller's save continues with nothing posted.
+        /// </summary>
+        private bool Sabat_Darsad_Forosh_Bazaryab()
+        {
+            try
+            {
+                bool sabt = false;
+                double DarsadBazaryab = 0, Porsant = 0;
+
+                Mablagh = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", ""));
+                // This reads through the transaction connection, not the plain select used for
+                // display, so it sees the same transaction the invoice is being saved in.
+                dtSearch = s1_class.select_Taransaction(@"select chk_SGF1,A1_MB_S_Bzy,T1_MB_S_Bzy,D_F1_Bzy, 
+                                                            chk_SGF2,A2_MB_S_Bzy,T2_MB_S_Bzy,D_F2_Bzy, 
+                                                            chk_PAD,Mblgh_PAD_Bzy,State_Pors,Type_Mohasebe_Porsant_Bzy,
+                                                            Code_TarafHesab,tbl_TarafHesab.ID_tbl_TarafHesab
+                                                            from tbl_Bzy 
+                                                            inner join tbl_TarafHesab on tbl_Bzy.ID_tbl_TarafHesab=tbl_TarafHesab.ID_tbl_TarafHesab
+                                                            where ID_tbl_Bzy=" + long.Parse(txtID_tbl_TarafHesab_Bzy.Text.Trim()).ToString());
+                if (!Convert.ToBoolean(dtSearch.Rows[0]["State_Pors"].ToString()))
+                    return true;
+
+                if (int.Parse(dtSearch.Rows[0]["Type_Mohasebe_Porsant_Bzy"].ToString()) == 1)
+                    return true;
+
+                if (Convert.ToBoolean(dtSearch.Rows[0]["chk_SGF2"].ToString()))
+                {
+                    if (Mablagh > double.Parse(dtSearch.Rows[0]["A2_MB_S_Bzy"].ToString()) && Mablagh <= double.Parse(dtSearch.Rows[0]["T2_MB_S_Bzy"].ToString()))
+                    {
+                        DarsadBazaryab = (Mablagh * double.Parse(dtSearch.Rows[0]["D_F2_Bzy"].ToString())) / 100;
+                        Porsant += Math.Round(DarsadBazaryab);
+                        sabt = true;
+                    }
+                    else
+                    {
+                        if (Convert.ToBoolean(dtSearch.Rows[0]["chk_SGF1"].ToString()))
+                        {
+                            if (Mablagh > double.Parse(dtSearch.Rows[0]["A1_MB_S_Bzy"].ToString()) && Mablagh <= double.Parse(dtSearch.Rows[0]["T1_MB_S_Bzy"].ToString()))
+                            {
+                                DarsadBazaryab = (Mablagh * double.Parse(dtSearch.Rows[0]["D_F1_Bzy"].ToString())) / 100;
+                                Porsant += Math.Round(DarsadBazaryab);
+                                sabt = true;
+                            }
+                        }
+                    }
+                }
+                else
+                {
+
+                    if (Convert.ToBoolean(dtSearch.Rows[0]["chk_SGF1"].ToString()))
+                    {
+                        if (Mablagh > double.Parse(dtSearch.Rows[0]["A1_MB_S_Bzy"].ToString()) && Mablagh <= double.Parse(dtSearch.Rows[0]["T1_MB_S_Bzy"].ToString()))
+                        {
+                            DarsadBazaryab = (Mablagh * double.Parse(dtSearch.Rows[0]["D_F1_Bzy"].ToString())) / 100;
+                            Porsant += Math.Round(DarsadBazaryab);
+                            sabt = true;
+                        }
+                    }
+                }
+
+                if (!sabt)
+                {
+                    if (Mablagh > double.Parse(dtSearch.Rows[0]["T2_MB_S_Bzy"].ToString()) && Convert.ToBoolean(dtSearch.Rows[0]["chk_SGF2"].ToString()))
+                    {
+                        DarsadBazaryab = (Mablagh * double.Parse(dtSearch.Rows[0]["D_F2_Bzy"].ToString())) / 100;
+                        Porsant += Math.Round(DarsadBazaryab);
+                        sabt = true;
+                    }
+                }
+
+                Forosh_Khedmat_class._Pdsh_Bzy = 0;
+                if (Convert.ToBoolean(dtSearch.Rows[0]["chk_PAD"].ToString()))
+                {
+                    if (Mablagh > double.Parse(dtSearch.Rows[0]["T2_MB_S_Bzy"].ToString()))
+                    {
+                        Forosh_Khedmat_class._Pdsh_Bzy = double.Parse(dtSearch.Rows[0]["Mblgh_PAD_Bzy"].ToString());
+                    }
+                }
+
+                // The stored commission excludes the bonus, which is saved separately in
+                // _Pdsh_Bzy. Only the journal amount below combines the two.
+                Forosh_Khedmat_class._Prsnt_Bzy = Porsant;
+                Forosh_Khedmat_class._ID_tbl_FF_KHed = ID_tbl_FF_KHed1;
+                // An empty exception is thrown on any failed write so control jumps to the catch
+                // and the method returns false. This lets the caller abandon the whole
+                // transaction.
+                if (!Forosh_Khedmat_class.Update_Porsant_Padash_Bazaryab())
+                    throw new Exception();
+
+
+                Porsant += Forosh_Khedmat_class._Pdsh_Bzy;
+                // A zero total writes no journal lines at all. The debit line and the credit line
+                // are always written together with the same amount, so the voucher stays balanced.
+                if (Porsant > 0)
+                {
+                    //*** detail debitor ***//
+                    //*** commission expense account from settings ***//
+                    s2_class._Name_Hst_S2 = dtSetting_Hesab.Rows[0]["Nam_Tafsl_Hesab_PorsBzy_Khed"].ToString();
+                    s2_class._Code_Hst_S2 = dtSetting_Hesab.Rows[0]["Cd_Tafsl_Hesab_PorsBzy_Khed"].ToString();
+                    s2_class._Name_HsMt_S2 = dtSetting_Hesab.Rows[0]["Nam_Moen_Hesab_PorsBzy_Khed"].ToString();
+                    s2_class._Code_HsMt_S2 = dtSetting_Hesab.Rows[0]["Cd_Moen_Hesab_PorsBzy_Khed"].ToString();
+                    // The parent codes are the leading digits of the account code. A code of
+                    // 123456 gives 1234 and 12. The settings code must have at least four
+                    // characters or Substring throws.
+                    s2_class._Code_HsKt_S2 = dtSetting_Hesab.Rows[0]["Cd_Moen_Hesab_PorsBzy_Khed"].ToString().Substring(0, 4);
+                    s2_class._Code_HsGt_S2 = dtSetting_Hesab.Rows[0]["Cd_Moen_Hesab_PorsBzy_Khed"].ToString().Substring(0, 2);
+                    s2_class._Name_tbl_Self_Hesab_S2 = dtSetting_Hesab.Rows[0]["Name_tbl_Hesab_PorsBzy_Khed"].ToString();
+                    s2_class._Desc_S2 = " بابت فاکتور فروش خدمت به شماره" + cmbNumber_Factor.Text + " -ثبت هزینه پورسانت بازاریاب " + " -طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
+                    s2_class._Bedehkar_S2 = Porsant;
+                    s2_class._Bestankar_S2 = 0;
+                    s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
+                    s2_class._Create_By_Frm_P_s2 = "فرم فاکتور فروش خدمت";
+                    s2_class._Created_By_Tb_N_S2 = "tbl_FF_KHed";
+                    s2_class._Created_By_Tb_I_S2 = ID_tbl_FF_KHed1;
+                    if (!s2_class.Insert_Taransaction())
+                        throw new Exception();
+
+                    // The credit side uses a fixed account code. Its display name is read from the
+                    // chart of accounts, and its parent codes below are the same code's leading
+                    // four and two digits.
+                    dtSearch1 = s1_class.select_Taransaction(@"select Name_Hesab_Sarfasl,ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'210209'");
+                    //*** detail creditor ***//
+                    //*** bazaryab ***//
+                    s2_class._Name_Hst_S2 = cmbBazaryab.Text.Trim();
+                    s2_class._Code_Hst_S2 = dtSearch.Rows[0]["Code_TarafHesab"].ToString();
+                    s2_class._Name_HsMt_S2 = dtSearch1.Rows[0]["Name_Hesab_Sarfasl"].ToString();
+                    s2_class._Code_HsMt_S2 = "210209";
+                    s2_class._Code_HsKt_S2 = "2102";
+                    s2_class._Code_HsGt_S2 = "21";
+                    s2_class._Name_tbl_Self_Hesab_S2 = "tbl_Bzy";
+                    // The marketer's own row id is recorded on the line. This is the id from the
+                    // text box, not the joined account id.
+                    s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(txtID_tbl_TarafHesab_Bzy.Text);
+                    s2_class._Desc_S2 = " بابت فاکتور فروش خدمت به شماره" + cmbNumber_Factor.Text + " -ثبت هزینه پورسانت بازاریاب " + " -طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
+                    s2_class._Bedehkar_S2 = 0;
+                    s2_class._Bestankar_S2 = Porsant;
+                    s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
+                    s2_class._Create_By_Frm_P_s2 = "فرم فاکتور فروش خدمت";
+                    s2_class._Created_By_Tb_N_S2 = "tbl_FF_KHed";
+                    s2_class._Created_By_Tb_I_S2 = ID_tbl_FF_KHed1;
+                    if (!s2_class.Insert_Taransaction())
+                        throw new Exception();
+                }
+                return true;
+
+            }
+            catch (Exception exp)
+            {
+                MsgBox.ShowMessage(0, exp.Message, "خطا", "تایید", "بله", "انصراف",
+                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+                            MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Always returns true; the catch is never reached.
+        /// </summary>
+        private bool Alarm_Ke_Tedad_KamtarAz_Nogte_Sofaresh_Mibashad()
+        {
+            try
+            {
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Warns when a row's discounted unit price (Fi_Ba_Takh) is below the item's stored
+        /// sub-unit purchase price. If Fo_Payn_Kh_No is true the save is blocked outright;
+        /// otherwise the user is asked, and Yes stops the save.
+        /// </summary>
+        private bool Check_Gimat_Forosh_Az_Kharid_Payin_Ast()
+        {
+            try
+            {
+                for (int i = 0; i < DgFactor.Rows.Count; i++)
+                {
+                    // One lookup per row; an item ID missing from tbl_Kala makes Rows[0] throw and
+                    // the catch returns false.
+                    dtSearch = Aglam_Factor_class.select(@"select Fo_Payn_Kh_No,Price_Kharid_Kala,Price_Kharid_Kala_Farei
+                                                         from tbl_Kala  
+                                                         where ID_tbl_Kala=" + long.Parse(DgFactor["ID_tbl_Kala", i].Value.ToString().Trim()).ToString());
+                    if (double.Parse(dtSearch.Rows[0]["Price_Kharid_Kala_Farei"].ToString()) > double.Parse(DgFactor["Fi_Ba_Takh", i].Value.ToString().Trim().Replace(",", "")))
+                    {
+                        if (Convert.ToBoolean(dtSearch.Rows[0]["Fo_Payn_Kh_No"].ToString()))
+                        {
+                            MsgBox.ShowMessage(0, "در ردیف شماره  " + (i + 1).ToString() + " قیمت فروش کالا از قیمت خرید کالا کوچکتر وارد شده است و کالا اجازه این عملیات را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            return false;
+                        }
+                        DialogResult DR = MsgBox.ShowMessage(0, "در ردیف شماره  " + (i + 1).ToString() + " قیمت فروش کالا از قیمت خرید کالا کوچکتر وارد شده است. آیا مایل به ادامه عملیات می باشید؟", "پرســـش", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                        if (DR == DialogResult.Yes)
+                            return false;
+                    }
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the tax percentage and tax amount of each row in step, using the Old_* arrays as
+        /// the last values seen for each row to tell which cell the user changed.
+        /// </summary>
+        private void DGHazine_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                // Mablagh is also the fill value for the reset below, so it has to be zero here.
+                Mablagh = 0;
+                if (Old_M_Haz_F.Length != DGHazine.Rows.Count)
+                {
+                    Array.Resize(ref Old_M_Haz_F, DGHazine.Rows.Count);
+                    Array.Resize(ref Old_D_Maliyat_Radif, DGHazine.Rows.Count);
+                    Array.Resize(ref Old_M_Maliyat_Radif, DGHazine.Rows.Count);
+
+                    // After a row-count change every remembered value is zero, so any row with a
+                    // nonzero percentage is treated as changed and has its tax amount recomputed
+                    // from the percentage.
+                    Old_M_Haz_F = Enumerable.Repeat(Mablagh, Old_M_Haz_F.Length).ToArray();
+                    Old_D_Maliyat_Radif = Enumerable.Repeat(Mablagh, Old_D_Maliyat_Radif.Length).ToArray();
+                    Old_M_Maliyat_Radif = Enumerable.Repeat(Mablagh, Old_M_Maliyat_Radif.Length).ToArray();
+                }
+
+                for (i = 0; i < DGHazine.Rows.Count; i++)
+                {
+                    // A blank amount is stored as "0" so the parses below do not throw on it.
+                    if (DGHazine["M_Haz_Fact", i].Value == null || DGHazine["M_Haz_Fact", i].Value.ToString().Trim() == string.Empty)
+                        DGHazine["M_Haz_Fact", i].Value = "0";
+
+                    if (DGHazine["Desc_Haz_Fact", i].Value == null || DGHazine["Desc_Haz_Fact", i].Value.ToString().Trim() == "")
+                        DGHazine["Desc_Haz_Fact", i].Value = string.Empty;
+
+                    Old_M_Haz_F[i] = double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", ""));
+                    // A changed percentage takes priority over a changed tax amount in the same
+                    // pass.
+                    if (Old_D_Maliyat_Radif[i] != double.Parse(DGHazine["D_Maliyat_Radif", i].Value.ToString().Trim()))
+                    {
+                        // A zero percentage or a zero base amount clears both tax cells.
+                        if (double.Parse(DGHazine["D_Maliyat_Radif", i].Value.ToString().Trim()) == 0 || double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Replace(",", "").Trim()) == 0)
+                        {
+                            DGHazine["D_Maliyat_Radif", i].Value = "0";
+                            DGHazine["M_Maliyat_Radif", i].Value = "0";
+                            Old_D_Maliyat_Radif[i] = 0;
+                            Old_M_Maliyat_Radif[i] = 0;
+                        }
+                        else
+                        {
+                            // Tax amount = percentage × amount / 100; for example 15 × 2,000,000 /
+                            // 100 = 300,000.
+                            Mablagh = double.Parse(DGHazine["D_Maliyat_Radif", i].Value.ToString().Trim()) * double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Replace(",", "").Trim()) / 100;
+                            // Fractions are dropped: 9% of 1,555 is 139.95, which becomes 139.
+                            DGHazine["M_Maliyat_Radif", i].Value = Math.Floor(Mablagh).ToString();
+                            Old_D_Maliyat_Radif[i] = double.Parse(DGHazine["D_Maliyat_Radif", i].Value.ToString().Trim());
+                            Old_M_Maliyat_Radif[i] = double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim());
+                        }
+                    }
+                    else
+                    {
+                        // The percentage is unchanged, so an edited tax amount drives the
+                        // percentage instead.
+                        if (Old_M_Maliyat_Radif[i] != double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim()))
+                        {
+                            if (double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim()) == 0 || double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Replace(",", "").Trim()) == 0)
+                            {
+                                DGHazine["D_Maliyat_Radif", i].Value = "0";
+                                DGHazine["M_Maliyat_Radif", i].Value = "0";
+                                Old_D_Maliyat_Radif[i] = 0;
+                                Old_M_Maliyat_Radif[i] = 0;
+                            }
+                            else
+                            {
+                                Mablagh = double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim());
+                                // Percentage = tax × 100 / amount; for example 300,000 × 100 /
+                                // 2,000,000 = 15. The zero check above keeps the amount from being
+                                // zero here.
+                                Mablagh = Mablagh * 100 / double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Replace(",", "").Trim());
+                                // Floor keeps only whole percentages on this path: 250 on 3,000
+                                // gives 8.33, stored as 8.
+                                DGHazine["D_Maliyat_Radif", i].Value = Math.Floor(Mablagh).ToString();
+                                Old_D_Maliyat_Radif[i] = double.Parse(DGHazine["D_Maliyat_Radif", i].Value.ToString().Trim());
+                                Old_M_Maliyat_Radif[i] = double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim());
+                            }
+                        }
+                        else
+                        {
+                            if (Old_M_Haz_F[i] != double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", "")))
+                            {
+                                if (double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim()) == 0 || double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Replace(",", "").Trim()) == 0)
+                                {
+                                    DGHazine["D_Maliyat_Radif", i].Value = "0";
+                                    DGHazine["M_Maliyat_Radif", i].Value = "0";
+                                    Old_D_Maliyat_Radif[i] = 0;
+                                    Old_M_Maliyat_Radif[i] = 0;
+                                }
+                                else
+                                {
+                                    Mablagh = double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim());
+                                    Mablagh = Mablagh * 100 / double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Replace(",", "").Trim());
+                                    DGHazine["D_Maliyat_Radif", i].Value = Math.Floor(Mablagh).ToString();
+                                    Old_D_Maliyat_Radif[i] = double.Parse(DGHazine["D_Maliyat_Radif", i].Value.ToString().Trim());
+                                    Old_M_Maliyat_Radif[i] = double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim());
+                                }
+                            }
+                        }
+                    }
+                }
+                // Totals are refreshed only after every row has been brought into step.
+                Calculate_DGEzafat();
+            }
+            catch (Exception eDGEditHazinee)
+            {
+                // Any parse failure zeroes the row being edited, not necessarily the row that
+                // failed, then refreshes totals and shows the error.
+                DGHazine["M_Haz_Fact", DGHazine.CurrentRow.Index].Value = "0";
+                DGHazine["M_Maliyat_Radif", DGHazine.CurrentRow.Index].Value = "0";
+                DGHazine["D_Maliyat_Radif", DGHazine.CurrentRow.Index].Value = "0";
+                Calculate_DGEzafat();
+                FarsiMessageBox.MsgBox.ShowMessage(0, eDGEditHazinee.Message, "خطا", "تایید", "بله", "انصراف"
+                    , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+    }
+}

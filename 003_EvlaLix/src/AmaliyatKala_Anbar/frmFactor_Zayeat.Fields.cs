@@ -1,0 +1,58 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace EvlaLix.AmaliyatKala_Anbar
+{
+    public partial class frmFactor_Zayeat : Form
+    {
+        System.Data.DataTable dtSearch = new System.Data.DataTable();
+        DevComponents.DotNetBar.Controls.DataGridViewX DG;
+        double Mablagh = 0;
+        ClassLayer.Amaliyat_Maly_Class.tbl_S2_Class s2_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S2_Class();
+        System.Data.DataTable dtSearch1 = new System.Data.DataTable();
+        double[] Tedad_Radif_Str;
+        ClassLayer.Factor.tbl_Z_Class factor_Zayeat_class = new ClassLayer.Factor.tbl_Z_Class();
+        ClassLayer.ShamsiDate Tarikh_Shamsi = new ClassLayer.ShamsiDate();
+        DorlaRex.Cyvivan_TexBoxs txtPorsant_Bzy;
+        ClassLayer.Amaliyat_Paye.tbl_TarafHesab_Class Tarafhesab_class = new ClassLayer.Amaliyat_Paye.tbl_TarafHesab_Class();
+        string Close_This_Page_Without_Update = "Close_With_Update";
+        DorlaRex.Cyvivan_TexBoxs TBagimande;
+        ClassLayer.Factor.tbl_F_Aglm_Class Aglam_Factor_class = new ClassLayer.Factor.tbl_F_Aglm_Class();
+        ClassLayer.Factor.tbl_Kala_Class kala_class = new ClassLayer.Factor.tbl_Kala_Class();
+        DorlaRex.Cyvivan_TexBoxs txtMablagh_Khales_Radif;
+        DorlaRex.Cyvivan_TexBoxs txtMablagh_Koll;
+        long Variable_ID_tbl_S1 = 0;
+        ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class s1_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class();
+        DorlaRex.Cyvivan_TexBoxs txtKol_Tedad_Farei;
+        DorlaRex.Cyvivan_TexBoxs TMablagh_Maliyat;
+        DorlaRex.Cyvivan_TexBoxs TMablagh_Avarez;
+        DorlaRex.Cyvivan_TexBoxs TCount_Kol_Mablagh2;
+        long ID_tbl_DA = 0;
+        System.Data.DataTable dt_Old_Update = new System.Data.DataTable();
+        private System.Windows.Forms.MaskedTextBox txtDate_Factor;
+        private System.Windows.Forms.ComboBox cmbNumber_Factor;
+        private System.Windows.Forms.TextBox txtID_tbl_TarafHesab_Bzy;
+        private System.Windows.Forms.ComboBox cmbTarafHesab_Factor;
+        private System.Windows.Forms.ComboBox cmbAnbar;
+        private System.Windows.Forms.TextBox txtID_tbl_TarafHesab;
+        private System.Windows.Forms.ComboBox cmbBazaryab;
+        private System.Windows.Forms.CheckBox chkHaz_Shekan;
+        private System.Windows.Forms.Label TMablagh_Takhfif_RadifHaye_KalaHa;
+        private System.Windows.Forms.TextBox TCount_Kol_Mablagh3;
+        long ID_tbl_G1 = 0;
+        long ID_tbl_Z1 = 0;
+        string Error_Fi = "";
+        string Error_From_Tedad = "";
+        System.Data.DataTable dtOld_Factor = new System.Data.DataTable();
+        private DorlaRex.Cyvivan_TexBoxs THazine_Factor;
+        /// <summary>
+        /// Opens the waste invoice with this ID; 0 opens a new one.
+        /// </summary>
+        public frmFactor_Zayeat(long ID_tbl_Z2)
+        {
+            ID_tbl_Z1 = ID_tbl_Z2;
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,1387 @@
+namespace EvlaLix.AmaliyatKala_Anbar
+{
+    partial class frmList_Forosh_Khedmat
+    {
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.btnView_Sanad_Forosh = new System.Windows.Forms.Button();
+            this.btnRefresh_Forosh = new System.Windows.Forms.Button();
+            this.btnPrint_List_Forosh = new System.Windows.Forms.Button();
+            this.btnEdit_Forosh = new System.Windows.Forms.Button();
+            this.btnExport_Excel_Forosh = new System.Windows.Forms.Button();
+            this.btnNew_Forosh = new System.Windows.Forms.Button();
+            this.dgForosh = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.btnView_Sanad_BForosh = new System.Windows.Forms.Button();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.btnRefresh_BForosh = new System.Windows.Forms.Button();
+            this.btnPrint_List_BForosh = new System.Windows.Forms.Button();
+            this.btnEdit_BForosh = new System.Windows.Forms.Button();
+            this.btnExport_Excel_BForosh = new System.Windows.Forms.Button();
+            this.btnNew_BForosh = new System.Windows.Forms.Button();
+            this.dgBForosh = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.rdo2 = new System.Windows.Forms.RadioButton();
+            this.rdo1 = new System.Windows.Forms.RadioButton();
+            this.btnSearch = new System.Windows.Forms.Button();
+            this.txtKochektar = new System.Windows.Forms.TextBox();
+            this.rdoNaMosavi = new System.Windows.Forms.RadioButton();
+            this.txtNaMosavi = new System.Windows.Forms.TextBox();
+            this.rdoBozorgtar_Kochektar = new System.Windows.Forms.RadioButton();
+            this.txtBozorgtar = new System.Windows.Forms.TextBox();
+            this.rdoMosavi = new System.Windows.Forms.RadioButton();
+            this.rdoShamel = new System.Windows.Forms.RadioButton();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.cmbUser = new System.Windows.Forms.ComboBox();
+            this.chkUser = new System.Windows.Forms.CheckBox();
+            this.txtMosavi = new System.Windows.Forms.TextBox();
+            this.cmbSearch = new System.Windows.Forms.ComboBox();
+            this.chkDate = new System.Windows.Forms.CheckBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.txtDate2 = new System.Windows.Forms.MaskedTextBox();
+            this.txtDate1 = new System.Windows.Forms.MaskedTextBox();
+            this.txtShamel = new System.Windows.Forms.TextBox();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.dgPForosh = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.btnRefresh_PForosh = new System.Windows.Forms.Button();
+            this.btnPrint_List_PForosh = new System.Windows.Forms.Button();
+            this.btnEdit_PForosh = new System.Windows.Forms.Button();
+            this.btnExport_Excel_PForosh = new System.Windows.Forms.Button();
+            this.btnNew_PForosh = new System.Windows.Forms.Button();
+            this.lblPorsant_PForosh = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.lblTotal_Mablagh_Search_PForosh = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.lblTotal_Search_PForosh = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.lblMablagh_PForosh = new System.Windows.Forms.TextBox();
+            this.label20 = new System.Windows.Forms.Label();
+            this.lblTotal_PForosh = new System.Windows.Forms.Label();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.lblPorsant_Search_Forosh = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.lblTotal_Mablagh_Search_Forosh = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.lblTotal_Search_Forosh = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.lblMablagh_Forosh = new System.Windows.Forms.TextBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.lblTotal_Forosh = new System.Windows.Forms.Label();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.btnExport_Riz_Excel_PForosh = new System.Windows.Forms.Button();
+            this.btnExport_Riz_Excel_Forosh = new System.Windows.Forms.Button();
+            this.btnExport_Riz_Excel_BForosh = new System.Windows.Forms.Button();
+            this.lblPorsant_Forosh = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.lblPorsant_Search_PForosh = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.lblPorsant_BForosh = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.lblPorsant_Search_BForosh = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.lblTotal_Mablagh_Search_BForosh = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.lblTotal_Search_BForosh = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.lblMablagh_BForosh = new System.Windows.Forms.TextBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.lblTotal_BForosh = new System.Windows.Forms.Label();
+            this.btnDel_PForosh = new System.Windows.Forms.Button();
+            this.btnDel_Forosh = new System.Windows.Forms.Button();
+            this.btnDel_BForosh = new System.Windows.Forms.Button();
+            this.clmRadif = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.N_FF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Dt_FF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.J_FF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BG_FF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_TarafHesab_Moj = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Pors_Mbg = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_S1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_DA = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Dc_FF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Username = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.IS_PR = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_FF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmRadif_dgPForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.N_PFF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_TarafHesab_dgPForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Dt_PFF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Tkh_A_PFF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.J_PFF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_TarafHesab_Moj_dgPForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Pors_Mbg_P = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.N_FF_KHed_dgPForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Converted_To_F = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Dc_PFF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Username_dgPForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.IS_PR_dgPForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_PFF_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_TarafHesab_dgPForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmRadif_dgBForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.N_FFB_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_TarafHesab_dgBForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Dt_FFB_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.J_FFB_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BG_FFB_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_TarafHesab_Moj_dgBForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Pors_Mbg_B = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_S1_dgBForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_PA = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Dc_FFB_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Username_dgBForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.IS_PR_dgBForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_FFB_KHed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_TarafHesab_dgBForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.mnuPrint_PF = new System.Windows.Forms.ToolStripMenuItem();
+            this.p1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripComboBox2 = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPrint_F = new System.Windows.Forms.ToolStripMenuItem();
+            this.p_FKhedmat1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p_FKhedmat2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p_FKhedmat3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p_FKhedmat4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p_FKhedmat5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripComboBox1 = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPrint_BF = new System.Windows.Forms.ToolStripMenuItem();
+            this.p_BFKhedmat1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p_BFKhedmat2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p_BFKhedmat3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p_BFKhedmat4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p_BFKhedmat5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripComboBox3 = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p2 = new System.Windows.Forms.ToolStripMenuItem();
+            ((System.ComponentModel.ISupportInitialize)(this.dgForosh)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgBForosh)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPForosh)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // tabPage4
+            // 
+            this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Text = "tabPage4";
+            this.tabPage4.TabIndex = 0;
+            // 
+            // btnView_Sanad_Forosh
+            // 
+            this.btnView_Sanad_Forosh.Name = "btnView_Sanad_Forosh";
+            this.btnView_Sanad_Forosh.Location = new System.Drawing.Point(8, 8);
+            this.btnView_Sanad_Forosh.Size = new System.Drawing.Size(100, 22);
+            this.btnView_Sanad_Forosh.TabIndex = 1;
+            // 
+            // btnRefresh_Forosh
+            // 
+            this.btnRefresh_Forosh.Name = "btnRefresh_Forosh";
+            this.btnRefresh_Forosh.Location = new System.Drawing.Point(114, 8);
+            this.btnRefresh_Forosh.Size = new System.Drawing.Size(100, 22);
+            this.btnRefresh_Forosh.TabIndex = 2;
+            this.btnRefresh_Forosh.Click += new System.EventHandler(this.btnRefresh_Forosh_Click);
+            // 
+            // btnPrint_List_Forosh
+            // 
+            this.btnPrint_List_Forosh.Name = "btnPrint_List_Forosh";
+            this.btnPrint_List_Forosh.Location = new System.Drawing.Point(220, 8);
+            this.btnPrint_List_Forosh.Size = new System.Drawing.Size(100, 22);
+            this.btnPrint_List_Forosh.TabIndex = 3;
+            this.btnPrint_List_Forosh.Click += new System.EventHandler(this.btnPrint_List_Forosh_Click);
+            // 
+            // btnEdit_Forosh
+            // 
+            this.btnEdit_Forosh.Name = "btnEdit_Forosh";
+            this.btnEdit_Forosh.Location = new System.Drawing.Point(326, 8);
+            this.btnEdit_Forosh.Size = new System.Drawing.Size(100, 22);
+            this.btnEdit_Forosh.TabIndex = 4;
+            // 
+            // btnExport_Excel_Forosh
+            // 
+            this.btnExport_Excel_Forosh.Name = "btnExport_Excel_Forosh";
+            this.btnExport_Excel_Forosh.Location = new System.Drawing.Point(432, 8);
+            this.btnExport_Excel_Forosh.Size = new System.Drawing.Size(100, 22);
+            this.btnExport_Excel_Forosh.TabIndex = 5;
+            // 
+            // btnNew_Forosh
+            // 
+            this.btnNew_Forosh.Name = "btnNew_Forosh";
+            this.btnNew_Forosh.Location = new System.Drawing.Point(538, 8);
+            this.btnNew_Forosh.Size = new System.Drawing.Size(100, 22);
+            this.btnNew_Forosh.TabIndex = 6;
+            // 
+            // dgForosh
+            // 
+            this.dgForosh.Name = "dgForosh";
+            this.dgForosh.Location = new System.Drawing.Point(8, 36);
+            this.dgForosh.Size = new System.Drawing.Size(600, 200);
+            this.dgForosh.TabIndex = 7;
+            this.dgForosh.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.Dt_FF_KHed,
+                this.J_FF_KHed,
+                this.BG_FF_KHed,
+                this.Pors_Mbg,
+                this.ID_tbl_FF_KHed,
+                this.ID_tbl_TarafHesab});
+            this.dgForosh.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgForosh_CellFormatting);
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.Location = new System.Drawing.Point(8, 242);
+            this.tabControl2.Size = new System.Drawing.Size(600, 200);
+            this.tabControl2.TabIndex = 8;
+            this.tabControl2.Controls.Add(this.tabPage4);
+            this.tabControl2.Controls.Add(this.tabPage1);
+            this.tabControl2.Controls.Add(this.tabPage2);
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Text = "tabPage1";
+            this.tabPage1.TabIndex = 9;
+            // 
+            // btnView_Sanad_BForosh
+            // 
+            this.btnView_Sanad_BForosh.Name = "btnView_Sanad_BForosh";
+            this.btnView_Sanad_BForosh.Location = new System.Drawing.Point(614, 242);
+            this.btnView_Sanad_BForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnView_Sanad_BForosh.TabIndex = 10;
+            this.btnView_Sanad_BForosh.Click += new System.EventHandler(this.btnView_Sanad_BForosh_Click);
+            // 
+            // pictureBox4
+            // 
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Location = new System.Drawing.Point(720, 242);
+            this.pictureBox4.Size = new System.Drawing.Size(140, 22);
+            this.pictureBox4.TabIndex = 11;
+            // 
+            // btnRefresh_BForosh
+            // 
+            this.btnRefresh_BForosh.Name = "btnRefresh_BForosh";
+            this.btnRefresh_BForosh.Location = new System.Drawing.Point(866, 242);
+            this.btnRefresh_BForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnRefresh_BForosh.TabIndex = 12;
+            this.btnRefresh_BForosh.Click += new System.EventHandler(this.btnRefresh_BForosh_Click);
+            // 
+            // btnPrint_List_BForosh
+            // 
+            this.btnPrint_List_BForosh.Name = "btnPrint_List_BForosh";
+            this.btnPrint_List_BForosh.Location = new System.Drawing.Point(972, 242);
+            this.btnPrint_List_BForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnPrint_List_BForosh.TabIndex = 13;
+            this.btnPrint_List_BForosh.Click += new System.EventHandler(this.btnPrint_List_BForosh_Click);
+            // 
+            // btnEdit_BForosh
+            // 
+            this.btnEdit_BForosh.Name = "btnEdit_BForosh";
+            this.btnEdit_BForosh.Location = new System.Drawing.Point(1078, 242);
+            this.btnEdit_BForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnEdit_BForosh.TabIndex = 14;
+            this.btnEdit_BForosh.Click += new System.EventHandler(this.btnEdit_BForosh_Click);
+            // 
+            // btnExport_Excel_BForosh
+            // 
+            this.btnExport_Excel_BForosh.Name = "btnExport_Excel_BForosh";
+            this.btnExport_Excel_BForosh.Location = new System.Drawing.Point(8, 448);
+            this.btnExport_Excel_BForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnExport_Excel_BForosh.TabIndex = 15;
+            // 
+            // btnNew_BForosh
+            // 
+            this.btnNew_BForosh.Name = "btnNew_BForosh";
+            this.btnNew_BForosh.Location = new System.Drawing.Point(114, 448);
+            this.btnNew_BForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnNew_BForosh.TabIndex = 16;
+            this.btnNew_BForosh.Click += new System.EventHandler(this.btnNew_BForosh_Click);
+            // 
+            // dgBForosh
+            // 
+            this.dgBForosh.Name = "dgBForosh";
+            this.dgBForosh.Location = new System.Drawing.Point(220, 448);
+            this.dgBForosh.Size = new System.Drawing.Size(600, 200);
+            this.dgBForosh.TabIndex = 17;
+            this.dgBForosh.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.clmRadif_dgBForosh,
+                this.N_FFB_KHed,
+                this.Name_TarafHesab_dgBForosh,
+                this.Dt_FFB_KHed,
+                this.J_FFB_KHed,
+                this.BG_FFB_KHed,
+                this.Name_TarafHesab_Moj_dgBForosh,
+                this.Pors_Mbg_B,
+                this.ID_tbl_S1_dgBForosh,
+                this.Username_dgBForosh,
+                this.IS_PR_dgBForosh,
+                this.ID_tbl_FFB_KHed,
+                this.ID_tbl_TarafHesab_dgBForosh});
+            this.dgBForosh.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgBForosh_CellFormatting);
+            this.dgBForosh.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgBForosh_CellDoubleClick);
+            // 
+            // toolTip1
+            // 
+            // 
+            // groupBox3
+            // 
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Location = new System.Drawing.Point(8, 654);
+            this.groupBox3.Size = new System.Drawing.Size(600, 200);
+            this.groupBox3.TabIndex = 18;
+            // 
+            // rdo2
+            // 
+            this.rdo2.Name = "rdo2";
+            this.rdo2.Location = new System.Drawing.Point(614, 654);
+            this.rdo2.Size = new System.Drawing.Size(100, 22);
+            this.rdo2.TabIndex = 19;
+            // 
+            // rdo1
+            // 
+            this.rdo1.Name = "rdo1";
+            this.rdo1.Location = new System.Drawing.Point(720, 654);
+            this.rdo1.Size = new System.Drawing.Size(100, 22);
+            this.rdo1.TabIndex = 20;
+            // 
+            // btnSearch
+            // 
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Location = new System.Drawing.Point(826, 654);
+            this.btnSearch.Size = new System.Drawing.Size(100, 22);
+            this.btnSearch.TabIndex = 21;
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            // 
+            // txtKochektar
+            // 
+            this.txtKochektar.Name = "txtKochektar";
+            this.txtKochektar.Location = new System.Drawing.Point(932, 654);
+            this.txtKochektar.Size = new System.Drawing.Size(140, 22);
+            this.txtKochektar.TabIndex = 22;
+            // 
+            // rdoNaMosavi
+            // 
+            this.rdoNaMosavi.Name = "rdoNaMosavi";
+            this.rdoNaMosavi.Location = new System.Drawing.Point(1078, 654);
+            this.rdoNaMosavi.Size = new System.Drawing.Size(100, 22);
+            this.rdoNaMosavi.TabIndex = 23;
+            this.rdoNaMosavi.CheckedChanged += new System.EventHandler(this.rdoNaMosavi_CheckedChanged);
+            // 
+            // txtNaMosavi
+            // 
+            this.txtNaMosavi.Name = "txtNaMosavi";
+            this.txtNaMosavi.Location = new System.Drawing.Point(8, 860);
+            this.txtNaMosavi.Size = new System.Drawing.Size(140, 22);
+            this.txtNaMosavi.TabIndex = 24;
+            // 
+            // rdoBozorgtar_Kochektar
+            // 
+            this.rdoBozorgtar_Kochektar.Name = "rdoBozorgtar_Kochektar";
+            this.rdoBozorgtar_Kochektar.Location = new System.Drawing.Point(154, 860);
+            this.rdoBozorgtar_Kochektar.Size = new System.Drawing.Size(100, 22);
+            this.rdoBozorgtar_Kochektar.TabIndex = 25;
+            this.rdoBozorgtar_Kochektar.CheckedChanged += new System.EventHandler(this.rdoBozorgtar_Kochektar_CheckedChanged);
+            // 
+            // txtBozorgtar
+            // 
+            this.txtBozorgtar.Name = "txtBozorgtar";
+            this.txtBozorgtar.Location = new System.Drawing.Point(260, 860);
+            this.txtBozorgtar.Size = new System.Drawing.Size(140, 22);
+            this.txtBozorgtar.TabIndex = 26;
+            // 
+            // rdoMosavi
+            // 
+            this.rdoMosavi.Name = "rdoMosavi";
+            this.rdoMosavi.Location = new System.Drawing.Point(406, 860);
+            this.rdoMosavi.Size = new System.Drawing.Size(100, 22);
+            this.rdoMosavi.TabIndex = 27;
+            this.rdoMosavi.CheckedChanged += new System.EventHandler(this.rdoMosavi_CheckedChanged);
+            // 
+            // rdoShamel
+            // 
+            this.rdoShamel.Name = "rdoShamel";
+            this.rdoShamel.Location = new System.Drawing.Point(512, 860);
+            this.rdoShamel.Size = new System.Drawing.Size(100, 22);
+            this.rdoShamel.TabIndex = 28;
+            this.rdoShamel.CheckedChanged += new System.EventHandler(this.rdoShamel_CheckedChanged);
+            // 
+            // textBox1
+            // 
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Location = new System.Drawing.Point(618, 860);
+            this.textBox1.Size = new System.Drawing.Size(140, 22);
+            this.textBox1.TabIndex = 29;
+            // 
+            // label3
+            // 
+            this.label3.Name = "label3";
+            this.label3.Location = new System.Drawing.Point(764, 860);
+            this.label3.Size = new System.Drawing.Size(120, 22);
+            this.label3.TabIndex = 30;
+            // 
+            // cmbUser
+            // 
+            this.cmbUser.Name = "cmbUser";
+            this.cmbUser.Location = new System.Drawing.Point(890, 860);
+            this.cmbUser.Size = new System.Drawing.Size(140, 22);
+            this.cmbUser.TabIndex = 31;
+            // 
+            // chkUser
+            // 
+            this.chkUser.Name = "chkUser";
+            this.chkUser.Location = new System.Drawing.Point(1036, 860);
+            this.chkUser.Size = new System.Drawing.Size(100, 22);
+            this.chkUser.TabIndex = 32;
+            this.chkUser.CheckedChanged += new System.EventHandler(this.chkUser_CheckedChanged);
+            // 
+            // txtMosavi
+            // 
+            this.txtMosavi.Name = "txtMosavi";
+            this.txtMosavi.Location = new System.Drawing.Point(8, 888);
+            this.txtMosavi.Size = new System.Drawing.Size(140, 22);
+            this.txtMosavi.TabIndex = 33;
+            // 
+            // cmbSearch
+            // 
+            this.cmbSearch.Name = "cmbSearch";
+            this.cmbSearch.Location = new System.Drawing.Point(154, 888);
+            this.cmbSearch.Size = new System.Drawing.Size(140, 22);
+            this.cmbSearch.TabIndex = 34;
+            this.cmbSearch.SelectedIndexChanged += new System.EventHandler(this.cmbSearch_SelectedIndexChanged);
+            // 
+            // chkDate
+            // 
+            this.chkDate.Name = "chkDate";
+            this.chkDate.Location = new System.Drawing.Point(300, 888);
+            this.chkDate.Size = new System.Drawing.Size(100, 22);
+            this.chkDate.TabIndex = 35;
+            this.chkDate.CheckedChanged += new System.EventHandler(this.chkDate_CheckedChanged);
+            // 
+            // label9
+            // 
+            this.label9.Name = "label9";
+            this.label9.Location = new System.Drawing.Point(406, 888);
+            this.label9.Size = new System.Drawing.Size(120, 22);
+            this.label9.TabIndex = 36;
+            // 
+            // txtDate2
+            // 
+            this.txtDate2.Name = "txtDate2";
+            this.txtDate2.Location = new System.Drawing.Point(532, 888);
+            this.txtDate2.Size = new System.Drawing.Size(140, 22);
+            this.txtDate2.TabIndex = 37;
+            // 
+            // txtDate1
+            // 
+            this.txtDate1.Name = "txtDate1";
+            this.txtDate1.Location = new System.Drawing.Point(678, 888);
+            this.txtDate1.Size = new System.Drawing.Size(140, 22);
+            this.txtDate1.TabIndex = 38;
+            // 
+            // txtShamel
+            // 
+            this.txtShamel.Name = "txtShamel";
+            this.txtShamel.Location = new System.Drawing.Point(824, 888);
+            this.txtShamel.Size = new System.Drawing.Size(140, 22);
+            this.txtShamel.TabIndex = 39;
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Text = "tabPage2";
+            this.tabPage2.TabIndex = 40;
+            // 
+            // dgPForosh
+            // 
+            this.dgPForosh.Name = "dgPForosh";
+            this.dgPForosh.Location = new System.Drawing.Point(8, 916);
+            this.dgPForosh.Size = new System.Drawing.Size(600, 200);
+            this.dgPForosh.TabIndex = 41;
+            this.dgPForosh.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.clmRadif_dgPForosh,
+                this.N_PFF_KHed,
+                this.Name_TarafHesab_dgPForosh,
+                this.Dt_PFF_KHed,
+                this.Tkh_A_PFF_KHed,
+                this.J_PFF_KHed,
+                this.Name_TarafHesab_Moj_dgPForosh,
+                this.Pors_Mbg_P,
+                this.N_FF_KHed_dgPForosh,
+                this.Username_dgPForosh,
+                this.IS_PR_dgPForosh,
+                this.ID_tbl_PFF_KHed,
+                this.ID_tbl_TarafHesab_dgPForosh});
+            this.dgPForosh.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgPForosh_CellDoubleClick);
+            this.dgPForosh.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgPForosh_CellFormatting);
+            // 
+            // btnRefresh_PForosh
+            // 
+            this.btnRefresh_PForosh.Name = "btnRefresh_PForosh";
+            this.btnRefresh_PForosh.Location = new System.Drawing.Point(614, 916);
+            this.btnRefresh_PForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnRefresh_PForosh.TabIndex = 42;
+            this.btnRefresh_PForosh.Click += new System.EventHandler(this.btnRefresh_PForosh_Click);
+            // 
+            // btnPrint_List_PForosh
+            // 
+            this.btnPrint_List_PForosh.Name = "btnPrint_List_PForosh";
+            this.btnPrint_List_PForosh.Location = new System.Drawing.Point(720, 916);
+            this.btnPrint_List_PForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnPrint_List_PForosh.TabIndex = 43;
+            this.btnPrint_List_PForosh.Click += new System.EventHandler(this.btnPrint_List_PForosh_Click);
+            // 
+            // btnEdit_PForosh
+            // 
+            this.btnEdit_PForosh.Name = "btnEdit_PForosh";
+            this.btnEdit_PForosh.Location = new System.Drawing.Point(826, 916);
+            this.btnEdit_PForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnEdit_PForosh.TabIndex = 44;
+            this.btnEdit_PForosh.Click += new System.EventHandler(this.btnEdit_PForosh_Click);
+            // 
+            // btnExport_Excel_PForosh
+            // 
+            this.btnExport_Excel_PForosh.Name = "btnExport_Excel_PForosh";
+            this.btnExport_Excel_PForosh.Location = new System.Drawing.Point(932, 916);
+            this.btnExport_Excel_PForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnExport_Excel_PForosh.TabIndex = 45;
+            // 
+            // btnNew_PForosh
+            // 
+            this.btnNew_PForosh.Name = "btnNew_PForosh";
+            this.btnNew_PForosh.Location = new System.Drawing.Point(1038, 916);
+            this.btnNew_PForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnNew_PForosh.TabIndex = 46;
+            this.btnNew_PForosh.Click += new System.EventHandler(this.btnNew_PForosh_Click);
+            // 
+            // lblPorsant_PForosh
+            // 
+            this.lblPorsant_PForosh.Name = "lblPorsant_PForosh";
+            this.lblPorsant_PForosh.Location = new System.Drawing.Point(8, 1122);
+            this.lblPorsant_PForosh.Size = new System.Drawing.Size(120, 22);
+            this.lblPorsant_PForosh.TabIndex = 47;
+            // 
+            // label11
+            // 
+            this.label11.Name = "label11";
+            this.label11.Location = new System.Drawing.Point(134, 1122);
+            this.label11.Size = new System.Drawing.Size(120, 22);
+            this.label11.TabIndex = 48;
+            // 
+            // label15
+            // 
+            this.label15.Name = "label15";
+            this.label15.Location = new System.Drawing.Point(260, 1122);
+            this.label15.Size = new System.Drawing.Size(120, 22);
+            this.label15.TabIndex = 49;
+            // 
+            // lblTotal_Mablagh_Search_PForosh
+            // 
+            this.lblTotal_Mablagh_Search_PForosh.Name = "lblTotal_Mablagh_Search_PForosh";
+            this.lblTotal_Mablagh_Search_PForosh.Location = new System.Drawing.Point(386, 1122);
+            this.lblTotal_Mablagh_Search_PForosh.Size = new System.Drawing.Size(120, 22);
+            this.lblTotal_Mablagh_Search_PForosh.TabIndex = 50;
+            // 
+            // label17
+            // 
+            this.label17.Name = "label17";
+            this.label17.Location = new System.Drawing.Point(512, 1122);
+            this.label17.Size = new System.Drawing.Size(120, 22);
+            this.label17.TabIndex = 51;
+            // 
+            // lblTotal_Search_PForosh
+            // 
+            this.lblTotal_Search_PForosh.Name = "lblTotal_Search_PForosh";
+            this.lblTotal_Search_PForosh.Location = new System.Drawing.Point(638, 1122);
+            this.lblTotal_Search_PForosh.Size = new System.Drawing.Size(120, 22);
+            this.lblTotal_Search_PForosh.TabIndex = 52;
+            // 
+            // label19
+            // 
+            this.label19.Name = "label19";
+            this.label19.Location = new System.Drawing.Point(764, 1122);
+            this.label19.Size = new System.Drawing.Size(120, 22);
+            this.label19.TabIndex = 53;
+            // 
+            // lblMablagh_PForosh
+            // 
+            this.lblMablagh_PForosh.Name = "lblMablagh_PForosh";
+            this.lblMablagh_PForosh.Location = new System.Drawing.Point(890, 1122);
+            this.lblMablagh_PForosh.Size = new System.Drawing.Size(140, 22);
+            this.lblMablagh_PForosh.TabIndex = 54;
+            // 
+            // label20
+            // 
+            this.label20.Name = "label20";
+            this.label20.Location = new System.Drawing.Point(1036, 1122);
+            this.label20.Size = new System.Drawing.Size(120, 22);
+            this.label20.TabIndex = 55;
+            // 
+            // lblTotal_PForosh
+            // 
+            this.lblTotal_PForosh.Name = "lblTotal_PForosh";
+            this.lblTotal_PForosh.Location = new System.Drawing.Point(8, 1150);
+            this.lblTotal_PForosh.Size = new System.Drawing.Size(120, 22);
+            this.lblTotal_PForosh.TabIndex = 56;
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Location = new System.Drawing.Point(134, 1150);
+            this.pictureBox1.Size = new System.Drawing.Size(140, 22);
+            this.pictureBox1.TabIndex = 57;
+            // 
+            // lblPorsant_Search_Forosh
+            // 
+            this.lblPorsant_Search_Forosh.Name = "lblPorsant_Search_Forosh";
+            this.lblPorsant_Search_Forosh.Location = new System.Drawing.Point(280, 1150);
+            this.lblPorsant_Search_Forosh.Size = new System.Drawing.Size(120, 22);
+            this.lblPorsant_Search_Forosh.TabIndex = 58;
+            // 
+            // label2
+            // 
+            this.label2.Name = "label2";
+            this.label2.Location = new System.Drawing.Point(406, 1150);
+            this.label2.Size = new System.Drawing.Size(120, 22);
+            this.label2.TabIndex = 59;
+            // 
+            // label4
+            // 
+            this.label4.Name = "label4";
+            this.label4.Location = new System.Drawing.Point(532, 1150);
+            this.label4.Size = new System.Drawing.Size(120, 22);
+            this.label4.TabIndex = 60;
+            // 
+            // lblTotal_Mablagh_Search_Forosh
+            // 
+            this.lblTotal_Mablagh_Search_Forosh.Name = "lblTotal_Mablagh_Search_Forosh";
+            this.lblTotal_Mablagh_Search_Forosh.Location = new System.Drawing.Point(658, 1150);
+            this.lblTotal_Mablagh_Search_Forosh.Size = new System.Drawing.Size(120, 22);
+            this.lblTotal_Mablagh_Search_Forosh.TabIndex = 61;
+            // 
+            // label13
+            // 
+            this.label13.Name = "label13";
+            this.label13.Location = new System.Drawing.Point(784, 1150);
+            this.label13.Size = new System.Drawing.Size(120, 22);
+            this.label13.TabIndex = 62;
+            // 
+            // lblTotal_Search_Forosh
+            // 
+            this.lblTotal_Search_Forosh.Name = "lblTotal_Search_Forosh";
+            this.lblTotal_Search_Forosh.Location = new System.Drawing.Point(910, 1150);
+            this.lblTotal_Search_Forosh.Size = new System.Drawing.Size(120, 22);
+            this.lblTotal_Search_Forosh.TabIndex = 63;
+            // 
+            // label24
+            // 
+            this.label24.Name = "label24";
+            this.label24.Location = new System.Drawing.Point(1036, 1150);
+            this.label24.Size = new System.Drawing.Size(120, 22);
+            this.label24.TabIndex = 64;
+            // 
+            // lblMablagh_Forosh
+            // 
+            this.lblMablagh_Forosh.Name = "lblMablagh_Forosh";
+            this.lblMablagh_Forosh.Location = new System.Drawing.Point(8, 1178);
+            this.lblMablagh_Forosh.Size = new System.Drawing.Size(140, 22);
+            this.lblMablagh_Forosh.TabIndex = 65;
+            // 
+            // label25
+            // 
+            this.label25.Name = "label25";
+            this.label25.Location = new System.Drawing.Point(154, 1178);
+            this.label25.Size = new System.Drawing.Size(120, 22);
+            this.label25.TabIndex = 66;
+            // 
+            // lblTotal_Forosh
+            // 
+            this.lblTotal_Forosh.Name = "lblTotal_Forosh";
+            this.lblTotal_Forosh.Location = new System.Drawing.Point(280, 1178);
+            this.lblTotal_Forosh.Size = new System.Drawing.Size(120, 22);
+            this.lblTotal_Forosh.TabIndex = 67;
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Location = new System.Drawing.Point(406, 1178);
+            this.pictureBox2.Size = new System.Drawing.Size(140, 22);
+            this.pictureBox2.TabIndex = 68;
+            // 
+            // btnExport_Riz_Excel_PForosh
+            // 
+            this.btnExport_Riz_Excel_PForosh.Name = "btnExport_Riz_Excel_PForosh";
+            this.btnExport_Riz_Excel_PForosh.Location = new System.Drawing.Point(552, 1178);
+            this.btnExport_Riz_Excel_PForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnExport_Riz_Excel_PForosh.TabIndex = 69;
+            this.btnExport_Riz_Excel_PForosh.MouseHover += new System.EventHandler(this.btnExport_Riz_Excel_PForosh_MouseHover);
+            // 
+            // btnExport_Riz_Excel_Forosh
+            // 
+            this.btnExport_Riz_Excel_Forosh.Name = "btnExport_Riz_Excel_Forosh";
+            this.btnExport_Riz_Excel_Forosh.Location = new System.Drawing.Point(658, 1178);
+            this.btnExport_Riz_Excel_Forosh.Size = new System.Drawing.Size(100, 22);
+            this.btnExport_Riz_Excel_Forosh.TabIndex = 70;
+            this.btnExport_Riz_Excel_Forosh.MouseHover += new System.EventHandler(this.btnExport_Riz_Excel_Forosh_MouseHover);
+            // 
+            // btnExport_Riz_Excel_BForosh
+            // 
+            this.btnExport_Riz_Excel_BForosh.Name = "btnExport_Riz_Excel_BForosh";
+            this.btnExport_Riz_Excel_BForosh.Location = new System.Drawing.Point(764, 1178);
+            this.btnExport_Riz_Excel_BForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnExport_Riz_Excel_BForosh.TabIndex = 71;
+            this.btnExport_Riz_Excel_BForosh.MouseHover += new System.EventHandler(this.btnExport_Riz_Excel_BForosh_MouseHover);
+            // 
+            // lblPorsant_Forosh
+            // 
+            this.lblPorsant_Forosh.Name = "lblPorsant_Forosh";
+            this.lblPorsant_Forosh.Location = new System.Drawing.Point(870, 1178);
+            this.lblPorsant_Forosh.Size = new System.Drawing.Size(120, 22);
+            this.lblPorsant_Forosh.TabIndex = 72;
+            // 
+            // label5
+            // 
+            this.label5.Name = "label5";
+            this.label5.Location = new System.Drawing.Point(996, 1178);
+            this.label5.Size = new System.Drawing.Size(120, 22);
+            this.label5.TabIndex = 73;
+            // 
+            // lblPorsant_Search_PForosh
+            // 
+            this.lblPorsant_Search_PForosh.Name = "lblPorsant_Search_PForosh";
+            this.lblPorsant_Search_PForosh.Location = new System.Drawing.Point(8, 1206);
+            this.lblPorsant_Search_PForosh.Size = new System.Drawing.Size(120, 22);
+            this.lblPorsant_Search_PForosh.TabIndex = 74;
+            // 
+            // label7
+            // 
+            this.label7.Name = "label7";
+            this.label7.Location = new System.Drawing.Point(134, 1206);
+            this.label7.Size = new System.Drawing.Size(120, 22);
+            this.label7.TabIndex = 75;
+            // 
+            // lblPorsant_BForosh
+            // 
+            this.lblPorsant_BForosh.Name = "lblPorsant_BForosh";
+            this.lblPorsant_BForosh.Location = new System.Drawing.Point(260, 1206);
+            this.lblPorsant_BForosh.Size = new System.Drawing.Size(120, 22);
+            this.lblPorsant_BForosh.TabIndex = 76;
+            // 
+            // label6
+            // 
+            this.label6.Name = "label6";
+            this.label6.Location = new System.Drawing.Point(386, 1206);
+            this.label6.Size = new System.Drawing.Size(120, 22);
+            this.label6.TabIndex = 77;
+            // 
+            // lblPorsant_Search_BForosh
+            // 
+            this.lblPorsant_Search_BForosh.Name = "lblPorsant_Search_BForosh";
+            this.lblPorsant_Search_BForosh.Location = new System.Drawing.Point(512, 1206);
+            this.lblPorsant_Search_BForosh.Size = new System.Drawing.Size(120, 22);
+            this.lblPorsant_Search_BForosh.TabIndex = 78;
+            // 
+            // label10
+            // 
+            this.label10.Name = "label10";
+            this.label10.Location = new System.Drawing.Point(638, 1206);
+            this.label10.Size = new System.Drawing.Size(120, 22);
+            this.label10.TabIndex = 79;
+            // 
+            // label12
+            // 
+            this.label12.Name = "label12";
+            this.label12.Location = new System.Drawing.Point(764, 1206);
+            this.label12.Size = new System.Drawing.Size(120, 22);
+            this.label12.TabIndex = 80;
+            // 
+            // lblTotal_Mablagh_Search_BForosh
+            // 
+            this.lblTotal_Mablagh_Search_BForosh.Name = "lblTotal_Mablagh_Search_BForosh";
+            this.lblTotal_Mablagh_Search_BForosh.Location = new System.Drawing.Point(890, 1206);
+            this.lblTotal_Mablagh_Search_BForosh.Size = new System.Drawing.Size(120, 22);
+            this.lblTotal_Mablagh_Search_BForosh.TabIndex = 81;
+            // 
+            // label16
+            // 
+            this.label16.Name = "label16";
+            this.label16.Location = new System.Drawing.Point(1016, 1206);
+            this.label16.Size = new System.Drawing.Size(120, 22);
+            this.label16.TabIndex = 82;
+            // 
+            // lblTotal_Search_BForosh
+            // 
+            this.lblTotal_Search_BForosh.Name = "lblTotal_Search_BForosh";
+            this.lblTotal_Search_BForosh.Location = new System.Drawing.Point(8, 1234);
+            this.lblTotal_Search_BForosh.Size = new System.Drawing.Size(120, 22);
+            this.lblTotal_Search_BForosh.TabIndex = 83;
+            // 
+            // label21
+            // 
+            this.label21.Name = "label21";
+            this.label21.Location = new System.Drawing.Point(134, 1234);
+            this.label21.Size = new System.Drawing.Size(120, 22);
+            this.label21.TabIndex = 84;
+            // 
+            // lblMablagh_BForosh
+            // 
+            this.lblMablagh_BForosh.Name = "lblMablagh_BForosh";
+            this.lblMablagh_BForosh.Location = new System.Drawing.Point(260, 1234);
+            this.lblMablagh_BForosh.Size = new System.Drawing.Size(140, 22);
+            this.lblMablagh_BForosh.TabIndex = 85;
+            // 
+            // label22
+            // 
+            this.label22.Name = "label22";
+            this.label22.Location = new System.Drawing.Point(406, 1234);
+            this.label22.Size = new System.Drawing.Size(120, 22);
+            this.label22.TabIndex = 86;
+            // 
+            // lblTotal_BForosh
+            // 
+            this.lblTotal_BForosh.Name = "lblTotal_BForosh";
+            this.lblTotal_BForosh.Location = new System.Drawing.Point(532, 1234);
+            this.lblTotal_BForosh.Size = new System.Drawing.Size(120, 22);
+            this.lblTotal_BForosh.TabIndex = 87;
+            // 
+            // btnDel_PForosh
+            // 
+            this.btnDel_PForosh.Name = "btnDel_PForosh";
+            this.btnDel_PForosh.Location = new System.Drawing.Point(658, 1234);
+            this.btnDel_PForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnDel_PForosh.TabIndex = 88;
+            this.btnDel_PForosh.Click += new System.EventHandler(this.btnDel_PForosh_Click);
+            // 
+            // btnDel_Forosh
+            // 
+            this.btnDel_Forosh.Name = "btnDel_Forosh";
+            this.btnDel_Forosh.Location = new System.Drawing.Point(764, 1234);
+            this.btnDel_Forosh.Size = new System.Drawing.Size(100, 22);
+            this.btnDel_Forosh.TabIndex = 89;
+            // 
+            // btnDel_BForosh
+            // 
+            this.btnDel_BForosh.Name = "btnDel_BForosh";
+            this.btnDel_BForosh.Location = new System.Drawing.Point(870, 1234);
+            this.btnDel_BForosh.Size = new System.Drawing.Size(100, 22);
+            this.btnDel_BForosh.TabIndex = 90;
+            this.btnDel_BForosh.Click += new System.EventHandler(this.btnDel_BForosh_Click);
+            // 
+            // clmRadif
+            // 
+            this.clmRadif.Name = "clmRadif";
+            this.clmRadif.HeaderText = "clmRadif";
+            // 
+            // N_FF_KHed
+            // 
+            this.N_FF_KHed.Name = "N_FF_KHed";
+            this.N_FF_KHed.HeaderText = "N_FF_KHed";
+            this.N_FF_KHed.DataPropertyName = "N_FF_KHed";
+            // 
+            // Name_TarafHesab
+            // 
+            this.Name_TarafHesab.Name = "Name_TarafHesab";
+            this.Name_TarafHesab.HeaderText = "Name_TarafHesab";
+            this.Name_TarafHesab.DataPropertyName = "Name_TarafHesab";
+            // 
+            // Dt_FF_KHed
+            // 
+            this.Dt_FF_KHed.Name = "Dt_FF_KHed";
+            this.Dt_FF_KHed.HeaderText = "Dt_FF_KHed";
+            this.Dt_FF_KHed.DataPropertyName = "Dt_FF_KHed";
+            // 
+            // J_FF_KHed
+            // 
+            this.J_FF_KHed.Name = "J_FF_KHed";
+            this.J_FF_KHed.HeaderText = "J_FF_KHed";
+            this.J_FF_KHed.DataPropertyName = "J_FF_KHed";
+            // 
+            // BG_FF_KHed
+            // 
+            this.BG_FF_KHed.Name = "BG_FF_KHed";
+            this.BG_FF_KHed.HeaderText = "BG_FF_KHed";
+            this.BG_FF_KHed.DataPropertyName = "BG_FF_KHed";
+            // 
+            // Name_TarafHesab_Moj
+            // 
+            this.Name_TarafHesab_Moj.Name = "Name_TarafHesab_Moj";
+            this.Name_TarafHesab_Moj.HeaderText = "Name_TarafHesab_Moj";
+            this.Name_TarafHesab_Moj.DataPropertyName = "Name_TarafHesab_Moj";
+            // 
+            // Pors_Mbg
+            // 
+            this.Pors_Mbg.Name = "Pors_Mbg";
+            this.Pors_Mbg.HeaderText = "Pors_Mbg";
+            this.Pors_Mbg.DataPropertyName = "Pors_Mbg";
+            // 
+            // ID_tbl_S1
+            // 
+            this.ID_tbl_S1.Name = "ID_tbl_S1";
+            this.ID_tbl_S1.HeaderText = "ID_tbl_S1";
+            this.ID_tbl_S1.DataPropertyName = "ID_tbl_S1";
+            // 
+            // ID_tbl_DA
+            // 
+            this.ID_tbl_DA.Name = "ID_tbl_DA";
+            this.ID_tbl_DA.HeaderText = "ID_tbl_DA";
+            this.ID_tbl_DA.DataPropertyName = "ID_tbl_DA";
+            // 
+            // Dc_FF_KHed
+            // 
+            this.Dc_FF_KHed.Name = "Dc_FF_KHed";
+            this.Dc_FF_KHed.HeaderText = "Dc_FF_KHed";
+            this.Dc_FF_KHed.DataPropertyName = "Dc_FF_KHed";
+            // 
+            // Username
+            // 
+            this.Username.Name = "Username";
+            this.Username.HeaderText = "Username";
+            this.Username.DataPropertyName = "Username";
+            // 
+            // IS_PR
+            // 
+            this.IS_PR.Name = "IS_PR";
+            this.IS_PR.HeaderText = "IS_PR";
+            this.IS_PR.DataPropertyName = "IS_PR";
+            // 
+            // ID_tbl_FF_KHed
+            // 
+            this.ID_tbl_FF_KHed.Name = "ID_tbl_FF_KHed";
+            this.ID_tbl_FF_KHed.HeaderText = "ID_tbl_FF_KHed";
+            this.ID_tbl_FF_KHed.DataPropertyName = "ID_tbl_FF_KHed";
+            // 
+            // ID_tbl_TarafHesab
+            // 
+            this.ID_tbl_TarafHesab.Name = "ID_tbl_TarafHesab";
+            this.ID_tbl_TarafHesab.HeaderText = "ID_tbl_TarafHesab";
+            this.ID_tbl_TarafHesab.DataPropertyName = "ID_tbl_TarafHesab";
+            // 
+            // clmRadif_dgPForosh
+            // 
+            this.clmRadif_dgPForosh.Name = "clmRadif_dgPForosh";
+            this.clmRadif_dgPForosh.HeaderText = "clmRadif_dgPForosh";
+            // 
+            // N_PFF_KHed
+            // 
+            this.N_PFF_KHed.Name = "N_PFF_KHed";
+            this.N_PFF_KHed.HeaderText = "N_PFF_KHed";
+            this.N_PFF_KHed.DataPropertyName = "N_PFF_KHed";
+            // 
+            // Name_TarafHesab_dgPForosh
+            // 
+            this.Name_TarafHesab_dgPForosh.Name = "Name_TarafHesab_dgPForosh";
+            this.Name_TarafHesab_dgPForosh.HeaderText = "Name_TarafHesab_dgPForosh";
+            this.Name_TarafHesab_dgPForosh.DataPropertyName = "Name_TarafHesab_dgPForosh";
+            // 
+            // Dt_PFF_KHed
+            // 
+            this.Dt_PFF_KHed.Name = "Dt_PFF_KHed";
+            this.Dt_PFF_KHed.HeaderText = "Dt_PFF_KHed";
+            this.Dt_PFF_KHed.DataPropertyName = "Dt_PFF_KHed";
+            // 
+            // Tkh_A_PFF_KHed
+            // 
+            this.Tkh_A_PFF_KHed.Name = "Tkh_A_PFF_KHed";
+            this.Tkh_A_PFF_KHed.HeaderText = "Tkh_A_PFF_KHed";
+            this.Tkh_A_PFF_KHed.DataPropertyName = "Tkh_A_PFF_KHed";
+            // 
+            // J_PFF_KHed
+            // 
+            this.J_PFF_KHed.Name = "J_PFF_KHed";
+            this.J_PFF_KHed.HeaderText = "J_PFF_KHed";
+            this.J_PFF_KHed.DataPropertyName = "J_PFF_KHed";
+            // 
+            // Name_TarafHesab_Moj_dgPForosh
+            // 
+            this.Name_TarafHesab_Moj_dgPForosh.Name = "Name_TarafHesab_Moj_dgPForosh";
+            this.Name_TarafHesab_Moj_dgPForosh.HeaderText = "Name_TarafHesab_Moj_dgPForosh";
+            this.Name_TarafHesab_Moj_dgPForosh.DataPropertyName = "Name_TarafHesab_Moj_dgPForosh";
+            // 
+            // Pors_Mbg_P
+            // 
+            this.Pors_Mbg_P.Name = "Pors_Mbg_P";
+            this.Pors_Mbg_P.HeaderText = "Pors_Mbg_P";
+            this.Pors_Mbg_P.DataPropertyName = "Pors_Mbg_P";
+            // 
+            // N_FF_KHed_dgPForosh
+            // 
+            this.N_FF_KHed_dgPForosh.Name = "N_FF_KHed_dgPForosh";
+            this.N_FF_KHed_dgPForosh.HeaderText = "N_FF_KHed_dgPForosh";
+            this.N_FF_KHed_dgPForosh.DataPropertyName = "N_FF_KHed_dgPForosh";
+            // 
+            // Converted_To_F
+            // 
+            this.Converted_To_F.Name = "Converted_To_F";
+            this.Converted_To_F.HeaderText = "Converted_To_F";
+            this.Converted_To_F.DataPropertyName = "Converted_To_F";
+            // 
+            // Dc_PFF_KHed
+            // 
+            this.Dc_PFF_KHed.Name = "Dc_PFF_KHed";
+            this.Dc_PFF_KHed.HeaderText = "Dc_PFF_KHed";
+            this.Dc_PFF_KHed.DataPropertyName = "Dc_PFF_KHed";
+            // 
+            // Username_dgPForosh
+            // 
+            this.Username_dgPForosh.Name = "Username_dgPForosh";
+            this.Username_dgPForosh.HeaderText = "Username_dgPForosh";
+            this.Username_dgPForosh.DataPropertyName = "Username_dgPForosh";
+            // 
+            // IS_PR_dgPForosh
+            // 
+            this.IS_PR_dgPForosh.Name = "IS_PR_dgPForosh";
+            this.IS_PR_dgPForosh.HeaderText = "IS_PR_dgPForosh";
+            this.IS_PR_dgPForosh.DataPropertyName = "IS_PR_dgPForosh";
+            // 
+            // ID_tbl_PFF_KHed
+            // 
+            this.ID_tbl_PFF_KHed.Name = "ID_tbl_PFF_KHed";
+            this.ID_tbl_PFF_KHed.HeaderText = "ID_tbl_PFF_KHed";
+            this.ID_tbl_PFF_KHed.DataPropertyName = "ID_tbl_PFF_KHed";
+            // 
+            // ID_tbl_TarafHesab_dgPForosh
+            // 
+            this.ID_tbl_TarafHesab_dgPForosh.Name = "ID_tbl_TarafHesab_dgPForosh";
+            this.ID_tbl_TarafHesab_dgPForosh.HeaderText = "ID_tbl_TarafHesab_dgPForosh";
+            this.ID_tbl_TarafHesab_dgPForosh.DataPropertyName = "ID_tbl_TarafHesab_dgPForosh";
+            // 
+            // clmRadif_dgBForosh
+            // 
+            this.clmRadif_dgBForosh.Name = "clmRadif_dgBForosh";
+            this.clmRadif_dgBForosh.HeaderText = "clmRadif_dgBForosh";
+            // 
+            // N_FFB_KHed
+            // 
+            this.N_FFB_KHed.Name = "N_FFB_KHed";
+            this.N_FFB_KHed.HeaderText = "N_FFB_KHed";
+            this.N_FFB_KHed.DataPropertyName = "N_FFB_KHed";
+            // 
+            // Name_TarafHesab_dgBForosh
+            // 
+            this.Name_TarafHesab_dgBForosh.Name = "Name_TarafHesab_dgBForosh";
+            this.Name_TarafHesab_dgBForosh.HeaderText = "Name_TarafHesab_dgBForosh";
+            this.Name_TarafHesab_dgBForosh.DataPropertyName = "Name_TarafHesab_dgBForosh";
+            // 
+            // Dt_FFB_KHed
+            // 
+            this.Dt_FFB_KHed.Name = "Dt_FFB_KHed";
+            this.Dt_FFB_KHed.HeaderText = "Dt_FFB_KHed";
+            this.Dt_FFB_KHed.DataPropertyName = "Dt_FFB_KHed";
+            // 
+            // J_FFB_KHed
+            // 
+            this.J_FFB_KHed.Name = "J_FFB_KHed";
+            this.J_FFB_KHed.HeaderText = "J_FFB_KHed";
+            this.J_FFB_KHed.DataPropertyName = "J_FFB_KHed";
+            // 
+            // BG_FFB_KHed
+            // 
+            this.BG_FFB_KHed.Name = "BG_FFB_KHed";
+            this.BG_FFB_KHed.HeaderText = "BG_FFB_KHed";
+            this.BG_FFB_KHed.DataPropertyName = "BG_FFB_KHed";
+            // 
+            // Name_TarafHesab_Moj_dgBForosh
+            // 
+            this.Name_TarafHesab_Moj_dgBForosh.Name = "Name_TarafHesab_Moj_dgBForosh";
+            this.Name_TarafHesab_Moj_dgBForosh.HeaderText = "Name_TarafHesab_Moj_dgBForosh";
+            this.Name_TarafHesab_Moj_dgBForosh.DataPropertyName = "Name_TarafHesab_Moj_dgBForosh";
+            // 
+            // Pors_Mbg_B
+            // 
+            this.Pors_Mbg_B.Name = "Pors_Mbg_B";
+            this.Pors_Mbg_B.HeaderText = "Pors_Mbg_B";
+            this.Pors_Mbg_B.DataPropertyName = "Pors_Mbg_B";
+            // 
+            // ID_tbl_S1_dgBForosh
+            // 
+            this.ID_tbl_S1_dgBForosh.Name = "ID_tbl_S1_dgBForosh";
+            this.ID_tbl_S1_dgBForosh.HeaderText = "ID_tbl_S1_dgBForosh";
+            this.ID_tbl_S1_dgBForosh.DataPropertyName = "ID_tbl_S1_dgBForosh";
+            // 
+            // ID_tbl_PA
+            // 
+            this.ID_tbl_PA.Name = "ID_tbl_PA";
+            this.ID_tbl_PA.HeaderText = "ID_tbl_PA";
+            this.ID_tbl_PA.DataPropertyName = "ID_tbl_PA";
+            // 
+            // Dc_FFB_KHed
+            // 
+            this.Dc_FFB_KHed.Name = "Dc_FFB_KHed";
+            this.Dc_FFB_KHed.HeaderText = "Dc_FFB_KHed";
+            this.Dc_FFB_KHed.DataPropertyName = "Dc_FFB_KHed";
+            // 
+            // Username_dgBForosh
+            // 
+            this.Username_dgBForosh.Name = "Username_dgBForosh";
+            this.Username_dgBForosh.HeaderText = "Username_dgBForosh";
+            this.Username_dgBForosh.DataPropertyName = "Username_dgBForosh";
+            // 
+            // IS_PR_dgBForosh
+            // 
+            this.IS_PR_dgBForosh.Name = "IS_PR_dgBForosh";
+            this.IS_PR_dgBForosh.HeaderText = "IS_PR_dgBForosh";
+            this.IS_PR_dgBForosh.DataPropertyName = "IS_PR_dgBForosh";
+            // 
+            // ID_tbl_FFB_KHed
+            // 
+            this.ID_tbl_FFB_KHed.Name = "ID_tbl_FFB_KHed";
+            this.ID_tbl_FFB_KHed.HeaderText = "ID_tbl_FFB_KHed";
+            this.ID_tbl_FFB_KHed.DataPropertyName = "ID_tbl_FFB_KHed";
+            // 
+            // ID_tbl_TarafHesab_dgBForosh
+            // 
+            this.ID_tbl_TarafHesab_dgBForosh.Name = "ID_tbl_TarafHesab_dgBForosh";
+            this.ID_tbl_TarafHesab_dgBForosh.HeaderText = "ID_tbl_TarafHesab_dgBForosh";
+            this.ID_tbl_TarafHesab_dgBForosh.DataPropertyName = "ID_tbl_TarafHesab_dgBForosh";
+            // 
+            // mnuPrint_PF
+            // 
+            this.mnuPrint_PF.Name = "mnuPrint_PF";
+            this.mnuPrint_PF.Text = "mnuPrint_PF";
+            // 
+            // p1
+            // 
+            this.p1.Name = "p1";
+            this.p1.Text = "p1";
+            this.p1.Click += new System.EventHandler(this.p1_Click);
+            // 
+            // p3
+            // 
+            this.p3.Name = "p3";
+            this.p3.Text = "p3";
+            this.p3.Click += new System.EventHandler(this.p3_Click);
+            // 
+            // toolStripComboBox2
+            // 
+            this.toolStripComboBox2.Name = "toolStripComboBox2";
+            // 
+            // toolStripMenuItem9
+            // 
+            this.toolStripMenuItem9.Name = "toolStripMenuItem9";
+            this.toolStripMenuItem9.Text = "toolStripMenuItem9";
+            // 
+            // p4
+            // 
+            this.p4.Name = "p4";
+            this.p4.Text = "p4";
+            this.p4.Click += new System.EventHandler(this.p4_Click);
+            // 
+            // p5
+            // 
+            this.p5.Name = "p5";
+            this.p5.Text = "p5";
+            this.p5.Click += new System.EventHandler(this.p5_Click);
+            // 
+            // mnuPrint_F
+            // 
+            this.mnuPrint_F.Name = "mnuPrint_F";
+            this.mnuPrint_F.Text = "mnuPrint_F";
+            // 
+            // p_FKhedmat1
+            // 
+            this.p_FKhedmat1.Name = "p_FKhedmat1";
+            this.p_FKhedmat1.Text = "p_FKhedmat1";
+            this.p_FKhedmat1.Click += new System.EventHandler(this.p_FKhedmat1_Click);
+            // 
+            // p_FKhedmat2
+            // 
+            this.p_FKhedmat2.Name = "p_FKhedmat2";
+            this.p_FKhedmat2.Text = "p_FKhedmat2";
+            this.p_FKhedmat2.Click += new System.EventHandler(this.p_FKhedmat2_Click);
+            // 
+            // p_FKhedmat3
+            // 
+            this.p_FKhedmat3.Name = "p_FKhedmat3";
+            this.p_FKhedmat3.Text = "p_FKhedmat3";
+            this.p_FKhedmat3.Click += new System.EventHandler(this.p_FKhedmat3_Click);
+            // 
+            // p_FKhedmat4
+            // 
+            this.p_FKhedmat4.Name = "p_FKhedmat4";
+            this.p_FKhedmat4.Text = "p_FKhedmat4";
+            this.p_FKhedmat4.Click += new System.EventHandler(this.p_FKhedmat4_Click);
+            // 
+            // p_FKhedmat5
+            // 
+            this.p_FKhedmat5.Name = "p_FKhedmat5";
+            this.p_FKhedmat5.Text = "p_FKhedmat5";
+            this.p_FKhedmat5.Click += new System.EventHandler(this.p_FKhedmat5_Click);
+            // 
+            // toolStripComboBox1
+            // 
+            this.toolStripComboBox1.Name = "toolStripComboBox1";
+            // 
+            // toolStripMenuItem6
+            // 
+            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
+            this.toolStripMenuItem6.Text = "toolStripMenuItem6";
+            // 
+            // mnuPrint_BF
+            // 
+            this.mnuPrint_BF.Name = "mnuPrint_BF";
+            this.mnuPrint_BF.Text = "mnuPrint_BF";
+            // 
+            // p_BFKhedmat1
+            // 
+            this.p_BFKhedmat1.Name = "p_BFKhedmat1";
+            this.p_BFKhedmat1.Text = "p_BFKhedmat1";
+            this.p_BFKhedmat1.Click += new System.EventHandler(this.p_BFKhedmat1_Click);
+            // 
+            // p_BFKhedmat2
+            // 
+            this.p_BFKhedmat2.Name = "p_BFKhedmat2";
+            this.p_BFKhedmat2.Text = "p_BFKhedmat2";
+            this.p_BFKhedmat2.Click += new System.EventHandler(this.p_BFKhedmat2_Click);
+            // 
+            // p_BFKhedmat3
+            // 
+            this.p_BFKhedmat3.Name = "p_BFKhedmat3";
+            this.p_BFKhedmat3.Text = "p_BFKhedmat3";
+            this.p_BFKhedmat3.Click += new System.EventHandler(this.p_BFKhedmat3_Click);
+            // 
+            // p_BFKhedmat4
+            // 
+            this.p_BFKhedmat4.Name = "p_BFKhedmat4";
+            this.p_BFKhedmat4.Text = "p_BFKhedmat4";
+            this.p_BFKhedmat4.Click += new System.EventHandler(this.p_BFKhedmat4_Click);
+            // 
+            // p_BFKhedmat5
+            // 
+            this.p_BFKhedmat5.Name = "p_BFKhedmat5";
+            this.p_BFKhedmat5.Text = "p_BFKhedmat5";
+            this.p_BFKhedmat5.Click += new System.EventHandler(this.p_BFKhedmat5_Click);
+            // 
+            // toolStripComboBox3
+            // 
+            this.toolStripComboBox3.Name = "toolStripComboBox3";
+            // 
+            // toolStripMenuItem10
+            // 
+            this.toolStripMenuItem10.Name = "toolStripMenuItem10";
+            this.toolStripMenuItem10.Text = "toolStripMenuItem10";
+            // 
+            // p2
+            // 
+            this.p2.Name = "p2";
+            this.p2.Text = "p2";
+            this.p2.Click += new System.EventHandler(this.p2_Click);
+            // 
+            // frmList_Forosh_Khedmat
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(1220, 760);
+            this.Controls.Add(this.btnView_Sanad_Forosh);
+            this.Controls.Add(this.btnRefresh_Forosh);
+            this.Controls.Add(this.btnPrint_List_Forosh);
+            this.Controls.Add(this.btnEdit_Forosh);
+            this.Controls.Add(this.btnExport_Excel_Forosh);
+            this.Controls.Add(this.btnNew_Forosh);
+            this.Controls.Add(this.dgForosh);
+            this.Controls.Add(this.tabControl2);
+            this.Controls.Add(this.btnView_Sanad_BForosh);
+            this.Controls.Add(this.pictureBox4);
+            this.Controls.Add(this.btnRefresh_BForosh);
+            this.Controls.Add(this.btnPrint_List_BForosh);
+            this.Controls.Add(this.btnEdit_BForosh);
+            this.Controls.Add(this.btnExport_Excel_BForosh);
+            this.Controls.Add(this.btnNew_BForosh);
+            this.Controls.Add(this.dgBForosh);
+            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.rdo2);
+            this.Controls.Add(this.rdo1);
+            this.Controls.Add(this.btnSearch);
+            this.Controls.Add(this.txtKochektar);
+            this.Controls.Add(this.rdoNaMosavi);
+            this.Controls.Add(this.txtNaMosavi);
+            this.Controls.Add(this.rdoBozorgtar_Kochektar);
+            this.Controls.Add(this.txtBozorgtar);
+            this.Controls.Add(this.rdoMosavi);
+            this.Controls.Add(this.rdoShamel);
+            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.cmbUser);
+            this.Controls.Add(this.chkUser);
+            this.Controls.Add(this.txtMosavi);
+            this.Controls.Add(this.cmbSearch);
+            this.Controls.Add(this.chkDate);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.txtDate2);
+            this.Controls.Add(this.txtDate1);
+            this.Controls.Add(this.txtShamel);
+            this.Controls.Add(this.dgPForosh);
+            this.Controls.Add(this.btnRefresh_PForosh);
+            this.Controls.Add(this.btnPrint_List_PForosh);
+            this.Controls.Add(this.btnEdit_PForosh);
+            this.Controls.Add(this.btnExport_Excel_PForosh);
+            this.Controls.Add(this.btnNew_PForosh);
+            this.Controls.Add(this.lblPorsant_PForosh);
+            this.Controls.Add(this.label11);
+            this.Controls.Add(this.label15);
+            this.Controls.Add(this.lblTotal_Mablagh_Search_PForosh);
+            this.Controls.Add(this.label17);
+            this.Controls.Add(this.lblTotal_Search_PForosh);
+            this.Controls.Add(this.label19);
+            this.Controls.Add(this.lblMablagh_PForosh);
+            this.Controls.Add(this.label20);
+            this.Controls.Add(this.lblTotal_PForosh);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.lblPorsant_Search_Forosh);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.lblTotal_Mablagh_Search_Forosh);
+            this.Controls.Add(this.label13);
+            this.Controls.Add(this.lblTotal_Search_Forosh);
+            this.Controls.Add(this.label24);
+            this.Controls.Add(this.lblMablagh_Forosh);
+            this.Controls.Add(this.label25);
+            this.Controls.Add(this.lblTotal_Forosh);
+            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.btnExport_Riz_Excel_PForosh);
+            this.Controls.Add(this.btnExport_Riz_Excel_Forosh);
+            this.Controls.Add(this.btnExport_Riz_Excel_BForosh);
+            this.Controls.Add(this.lblPorsant_Forosh);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.lblPorsant_Search_PForosh);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.lblPorsant_BForosh);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.lblPorsant_Search_BForosh);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.label12);
+            this.Controls.Add(this.lblTotal_Mablagh_Search_BForosh);
+            this.Controls.Add(this.label16);
+            this.Controls.Add(this.lblTotal_Search_BForosh);
+            this.Controls.Add(this.label21);
+            this.Controls.Add(this.lblMablagh_BForosh);
+            this.Controls.Add(this.label22);
+            this.Controls.Add(this.lblTotal_BForosh);
+            this.Controls.Add(this.btnDel_PForosh);
+            this.Controls.Add(this.btnDel_Forosh);
+            this.Controls.Add(this.btnDel_BForosh);
+            this.KeyPreview = true;
+            this.Name = "frmList_Forosh_Khedmat";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "frmList_Forosh_Khedmat";
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmList_Forosh_Khedmat_KeyDown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmList_Forosh_Khedmat_FormClosed);
+            this.Load += new System.EventHandler(this.frmList_Forosh_Khedmat_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dgForosh)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgBForosh)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPForosh)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,664 @@
+namespace EvlaLix.AmaliyatKala_Anbar
+{
+    partial class frmPish_Factor_Forosh
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.txtMbg_Arz = new DorlaRex.Cyvivan_TexBoxs();
+            this.TMablagh_Avarez = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTakhfif_Nagdi_Megdar_Factor = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtMablagh_Koll = new DorlaRex.Cyvivan_TexBoxs();
+            this.TMablagh_Maliyat = new DorlaRex.Cyvivan_TexBoxs();
+            this.TCount_Kol_Mablagh2 = new DorlaRex.Cyvivan_TexBoxs();
+            this.TBagimande = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtPorsant_Bzy = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtDev_Code_TarafHesab = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.mnuPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.txtKol_Tedad_Asli = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtKol_Tedad_Farei = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtDesc_Factor = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtShomare_Sofaresh = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtShomare_Rasid_Anbar = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtPf_F = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtID_tbl_Arz = new System.Windows.Forms.TextBox();
+            this.chkArz = new System.Windows.Forms.CheckBox();
+            this.cmbNumber_Factor = new System.Windows.Forms.ComboBox();
+            this.chkHaz_Shekan = new System.Windows.Forms.CheckBox();
+            this.rdoForosh_Khareji = new System.Windows.Forms.RadioButton();
+            this.rdoForosh_Dakheli = new System.Windows.Forms.RadioButton();
+            this.txtID_tbl_TarafHesab_Bzy = new System.Windows.Forms.TextBox();
+            this.LState = new System.Windows.Forms.Label();
+            this.cmbTyp_Haz = new System.Windows.Forms.ComboBox();
+            this.TMablagh_Takhfif_RadifHaye_KalaHa = new System.Windows.Forms.Label();
+            this.btnDetail_TarafHesab = new System.Windows.Forms.Button();
+            this.btnBack = new System.Windows.Forms.Button();
+            this.btnNew = new System.Windows.Forms.Button();
+            this.txtDate_Create = new System.Windows.Forms.TextBox();
+            this.chkFactor_Controled = new System.Windows.Forms.CheckBox();
+            this.THazine_Factor = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtNumber_Factor_Forosh = new System.Windows.Forms.TextBox();
+            this.txtDate_Factor = new System.Windows.Forms.MaskedTextBox();
+            this.cmbTarafHesab_Factor = new System.Windows.Forms.ComboBox();
+            this.DG = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.txtID_tbl_TarafHesab = new System.Windows.Forms.TextBox();
+            this.T1 = new System.Windows.Forms.TextBox();
+            this.T4 = new System.Windows.Forms.TextBox();
+            this.T3 = new System.Windows.Forms.TextBox();
+            this.T2 = new System.Windows.Forms.TextBox();
+            this.T7 = new System.Windows.Forms.TextBox();
+            this.T6 = new System.Windows.Forms.TextBox();
+            this.T5 = new System.Windows.Forms.TextBox();
+            this.txtTakhfif_Radif_Megdar_Kala = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTakhfif_Radif_Darsad_Kala = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtAvarez = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtMaliyat = new DorlaRex.Cyvivan_TexBoxs();
+            this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Vahede_Name = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.V_Asl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Fi_Bed_Haz = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Fi_Ba_Takh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Fi_Ba_Haz = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Mablagh_Kol_Radif = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Takhfif_Radif_Megdar_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Takhfif_Radif_Darsad_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Takhfif_Radif_Megdar_Kala2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Takhfif_Radif_Darsad_Kala2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.M_P_AZ_TK_Haz = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Mablagh_PasAz_Takhfif_Radif = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.M_AV_Radf_K = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Mablagh_Khales_Radif = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ClmDel = new System.Windows.Forms.DataGridViewImageColumn();
+            this.ID_tbl_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.MA_Radf_K = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AV_Radf_K = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.MO_Az_FO_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_F_Aglm = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.txtTakhfif_Radif_Megdar_Kala2 = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTakhfif_Radif_Darsad_Kala2 = new DorlaRex.Cyvivan_TexBoxs();
+            ((System.ComponentModel.ISupportInitialize)(this.DG)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // txtMbg_Arz
+            // 
+            this.txtMbg_Arz.Name = "txtMbg_Arz";
+            this.txtMbg_Arz.Location = new System.Drawing.Point(8, 8);
+            this.txtMbg_Arz.Size = new System.Drawing.Size(140, 22);
+            this.txtMbg_Arz.TabIndex = 0;
+            // 
+            // TMablagh_Avarez
+            // 
+            this.TMablagh_Avarez.Name = "TMablagh_Avarez";
+            this.TMablagh_Avarez.Location = new System.Drawing.Point(154, 8);
+            this.TMablagh_Avarez.Size = new System.Drawing.Size(140, 22);
+            this.TMablagh_Avarez.TabIndex = 1;
+            // 
+            // txtTakhfif_Nagdi_Megdar_Factor
+            // 
+            this.txtTakhfif_Nagdi_Megdar_Factor.Name = "txtTakhfif_Nagdi_Megdar_Factor";
+            this.txtTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(300, 8);
+            this.txtTakhfif_Nagdi_Megdar_Factor.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Nagdi_Megdar_Factor.TabIndex = 2;
+            // 
+            // txtMablagh_Koll
+            // 
+            this.txtMablagh_Koll.Name = "txtMablagh_Koll";
+            this.txtMablagh_Koll.Location = new System.Drawing.Point(446, 8);
+            this.txtMablagh_Koll.Size = new System.Drawing.Size(140, 22);
+            this.txtMablagh_Koll.TabIndex = 3;
+            // 
+            // TMablagh_Maliyat
+            // 
+            this.TMablagh_Maliyat.Name = "TMablagh_Maliyat";
+            this.TMablagh_Maliyat.Location = new System.Drawing.Point(592, 8);
+            this.TMablagh_Maliyat.Size = new System.Drawing.Size(140, 22);
+            this.TMablagh_Maliyat.TabIndex = 4;
+            // 
+            // TCount_Kol_Mablagh2
+            // 
+            this.TCount_Kol_Mablagh2.Name = "TCount_Kol_Mablagh2";
+            this.TCount_Kol_Mablagh2.Location = new System.Drawing.Point(738, 8);
+            this.TCount_Kol_Mablagh2.Size = new System.Drawing.Size(140, 22);
+            this.TCount_Kol_Mablagh2.TabIndex = 5;
+            // 
+            // TBagimande
+            // 
+            this.TBagimande.Name = "TBagimande";
+            this.TBagimande.Location = new System.Drawing.Point(884, 8);
+            this.TBagimande.Size = new System.Drawing.Size(140, 22);
+            this.TBagimande.TabIndex = 6;
+            // 
+            // txtPorsant_Bzy
+            // 
+            this.txtPorsant_Bzy.Name = "txtPorsant_Bzy";
+            this.txtPorsant_Bzy.Location = new System.Drawing.Point(1030, 8);
+            this.txtPorsant_Bzy.Size = new System.Drawing.Size(140, 22);
+            this.txtPorsant_Bzy.TabIndex = 7;
+            // 
+            // txtDev_Code_TarafHesab
+            // 
+            this.txtDev_Code_TarafHesab.Name = "txtDev_Code_TarafHesab";
+            this.txtDev_Code_TarafHesab.Location = new System.Drawing.Point(8, 36);
+            this.txtDev_Code_TarafHesab.Size = new System.Drawing.Size(140, 22);
+            this.txtDev_Code_TarafHesab.TabIndex = 8;
+            // 
+            // mnuPrint
+            // 
+            this.mnuPrint.Name = "mnuPrint";
+            this.mnuPrint.Text = "mnuPrint";
+            // 
+            // txtKol_Tedad_Asli
+            // 
+            this.txtKol_Tedad_Asli.Name = "txtKol_Tedad_Asli";
+            this.txtKol_Tedad_Asli.Location = new System.Drawing.Point(154, 36);
+            this.txtKol_Tedad_Asli.Size = new System.Drawing.Size(140, 22);
+            this.txtKol_Tedad_Asli.TabIndex = 9;
+            // 
+            // txtKol_Tedad_Farei
+            // 
+            this.txtKol_Tedad_Farei.Name = "txtKol_Tedad_Farei";
+            this.txtKol_Tedad_Farei.Location = new System.Drawing.Point(300, 36);
+            this.txtKol_Tedad_Farei.Size = new System.Drawing.Size(140, 22);
+            this.txtKol_Tedad_Farei.TabIndex = 10;
+            // 
+            // txtDesc_Factor
+            // 
+            this.txtDesc_Factor.Name = "txtDesc_Factor";
+            this.txtDesc_Factor.Location = new System.Drawing.Point(446, 36);
+            this.txtDesc_Factor.Size = new System.Drawing.Size(140, 22);
+            this.txtDesc_Factor.TabIndex = 11;
+            // 
+            // txtShomare_Sofaresh
+            // 
+            this.txtShomare_Sofaresh.Name = "txtShomare_Sofaresh";
+            this.txtShomare_Sofaresh.Location = new System.Drawing.Point(592, 36);
+            this.txtShomare_Sofaresh.Size = new System.Drawing.Size(140, 22);
+            this.txtShomare_Sofaresh.TabIndex = 12;
+            // 
+            // txtShomare_Rasid_Anbar
+            // 
+            this.txtShomare_Rasid_Anbar.Name = "txtShomare_Rasid_Anbar";
+            this.txtShomare_Rasid_Anbar.Location = new System.Drawing.Point(738, 36);
+            this.txtShomare_Rasid_Anbar.Size = new System.Drawing.Size(140, 22);
+            this.txtShomare_Rasid_Anbar.TabIndex = 13;
+            // 
+            // txtPf_F
+            // 
+            this.txtPf_F.Name = "txtPf_F";
+            this.txtPf_F.Location = new System.Drawing.Point(884, 36);
+            this.txtPf_F.Size = new System.Drawing.Size(140, 22);
+            this.txtPf_F.TabIndex = 14;
+            // 
+            // txtID_tbl_Arz
+            // 
+            this.txtID_tbl_Arz.Name = "txtID_tbl_Arz";
+            this.txtID_tbl_Arz.Location = new System.Drawing.Point(1030, 36);
+            this.txtID_tbl_Arz.Size = new System.Drawing.Size(140, 22);
+            this.txtID_tbl_Arz.TabIndex = 15;
+            // 
+            // chkArz
+            // 
+            this.chkArz.Name = "chkArz";
+            this.chkArz.Location = new System.Drawing.Point(8, 64);
+            this.chkArz.Size = new System.Drawing.Size(100, 22);
+            this.chkArz.TabIndex = 16;
+            // 
+            // cmbNumber_Factor
+            // 
+            this.cmbNumber_Factor.Name = "cmbNumber_Factor";
+            this.cmbNumber_Factor.Location = new System.Drawing.Point(114, 64);
+            this.cmbNumber_Factor.Size = new System.Drawing.Size(140, 22);
+            this.cmbNumber_Factor.TabIndex = 17;
+            // 
+            // chkHaz_Shekan
+            // 
+            this.chkHaz_Shekan.Name = "chkHaz_Shekan";
+            this.chkHaz_Shekan.Location = new System.Drawing.Point(260, 64);
+            this.chkHaz_Shekan.Size = new System.Drawing.Size(100, 22);
+            this.chkHaz_Shekan.TabIndex = 18;
+            // 
+            // rdoForosh_Khareji
+            // 
+            this.rdoForosh_Khareji.Name = "rdoForosh_Khareji";
+            this.rdoForosh_Khareji.Location = new System.Drawing.Point(366, 64);
+            this.rdoForosh_Khareji.Size = new System.Drawing.Size(100, 22);
+            this.rdoForosh_Khareji.TabIndex = 19;
+            // 
+            // rdoForosh_Dakheli
+            // 
+            this.rdoForosh_Dakheli.Name = "rdoForosh_Dakheli";
+            this.rdoForosh_Dakheli.Location = new System.Drawing.Point(472, 64);
+            this.rdoForosh_Dakheli.Size = new System.Drawing.Size(100, 22);
+            this.rdoForosh_Dakheli.TabIndex = 20;
+            // 
+            // txtID_tbl_TarafHesab_Bzy
+            // 
+            this.txtID_tbl_TarafHesab_Bzy.Name = "txtID_tbl_TarafHesab_Bzy";
+            this.txtID_tbl_TarafHesab_Bzy.Location = new System.Drawing.Point(578, 64);
+            this.txtID_tbl_TarafHesab_Bzy.Size = new System.Drawing.Size(140, 22);
+            this.txtID_tbl_TarafHesab_Bzy.TabIndex = 21;
+            // 
+            // LState
+            // 
+            this.LState.Name = "LState";
+            this.LState.Location = new System.Drawing.Point(724, 64);
+            this.LState.Size = new System.Drawing.Size(120, 22);
+            this.LState.TabIndex = 22;
+            // 
+            // cmbTyp_Haz
+            // 
+            this.cmbTyp_Haz.Name = "cmbTyp_Haz";
+            this.cmbTyp_Haz.Location = new System.Drawing.Point(850, 64);
+            this.cmbTyp_Haz.Size = new System.Drawing.Size(140, 22);
+            this.cmbTyp_Haz.TabIndex = 23;
+            // 
+            // TMablagh_Takhfif_RadifHaye_KalaHa
+            // 
+            this.TMablagh_Takhfif_RadifHaye_KalaHa.Name = "TMablagh_Takhfif_RadifHaye_KalaHa";
+            this.TMablagh_Takhfif_RadifHaye_KalaHa.Location = new System.Drawing.Point(996, 64);
+            this.TMablagh_Takhfif_RadifHaye_KalaHa.Size = new System.Drawing.Size(120, 22);
+            this.TMablagh_Takhfif_RadifHaye_KalaHa.TabIndex = 24;
+            // 
+            // btnDetail_TarafHesab
+            // 
+            this.btnDetail_TarafHesab.Name = "btnDetail_TarafHesab";
+            this.btnDetail_TarafHesab.Location = new System.Drawing.Point(8, 92);
+            this.btnDetail_TarafHesab.Size = new System.Drawing.Size(100, 22);
+            this.btnDetail_TarafHesab.TabIndex = 25;
+            // 
+            // btnBack
+            // 
+            this.btnBack.Name = "btnBack";
+            this.btnBack.Location = new System.Drawing.Point(114, 92);
+            this.btnBack.Size = new System.Drawing.Size(100, 22);
+            this.btnBack.TabIndex = 26;
+            // 
+            // btnNew
+            // 
+            this.btnNew.Name = "btnNew";
+            this.btnNew.Location = new System.Drawing.Point(220, 92);
+            this.btnNew.Size = new System.Drawing.Size(100, 22);
+            this.btnNew.TabIndex = 27;
+            // 
+            // txtDate_Create
+            // 
+            this.txtDate_Create.Name = "txtDate_Create";
+            this.txtDate_Create.Location = new System.Drawing.Point(326, 92);
+            this.txtDate_Create.Size = new System.Drawing.Size(140, 22);
+            this.txtDate_Create.TabIndex = 28;
+            // 
+            // chkFactor_Controled
+            // 
+            this.chkFactor_Controled.Name = "chkFactor_Controled";
+            this.chkFactor_Controled.Location = new System.Drawing.Point(472, 92);
+            this.chkFactor_Controled.Size = new System.Drawing.Size(100, 22);
+            this.chkFactor_Controled.TabIndex = 29;
+            // 
+            // THazine_Factor
+            // 
+            this.THazine_Factor.Name = "THazine_Factor";
+            this.THazine_Factor.Location = new System.Drawing.Point(578, 92);
+            this.THazine_Factor.Size = new System.Drawing.Size(140, 22);
+            this.THazine_Factor.TabIndex = 30;
+            // 
+            // txtNumber_Factor_Forosh
+            // 
+            this.txtNumber_Factor_Forosh.Name = "txtNumber_Factor_Forosh";
+            this.txtNumber_Factor_Forosh.Location = new System.Drawing.Point(724, 92);
+            this.txtNumber_Factor_Forosh.Size = new System.Drawing.Size(140, 22);
+            this.txtNumber_Factor_Forosh.TabIndex = 31;
+            // 
+            // txtDate_Factor
+            // 
+            this.txtDate_Factor.Name = "txtDate_Factor";
+            this.txtDate_Factor.Location = new System.Drawing.Point(870, 92);
+            this.txtDate_Factor.Size = new System.Drawing.Size(140, 22);
+            this.txtDate_Factor.TabIndex = 32;
+            // 
+            // cmbTarafHesab_Factor
+            // 
+            this.cmbTarafHesab_Factor.Name = "cmbTarafHesab_Factor";
+            this.cmbTarafHesab_Factor.Location = new System.Drawing.Point(1016, 92);
+            this.cmbTarafHesab_Factor.Size = new System.Drawing.Size(140, 22);
+            this.cmbTarafHesab_Factor.TabIndex = 33;
+            // 
+            // DG
+            // 
+            this.DG.Name = "DG";
+            this.DG.Location = new System.Drawing.Point(8, 120);
+            this.DG.Size = new System.Drawing.Size(600, 200);
+            this.DG.TabIndex = 34;
+            this.DG.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.Name_Kala,
+                this.Code_Kala,
+                this.Vahede_Name,
+                this.V_Asl,
+                this.Fi_Bed_Haz,
+                this.Fi_Ba_Takh,
+                this.Fi_Ba_Haz,
+                this.Mablagh_Kol_Radif,
+                this.Takhfif_Radif_Megdar_Kala,
+                this.Takhfif_Radif_Darsad_Kala,
+                this.Takhfif_Radif_Megdar_Kala2,
+                this.Takhfif_Radif_Darsad_Kala2,
+                this.M_P_AZ_TK_Haz,
+                this.Mablagh_PasAz_Takhfif_Radif,
+                this.M_AV_Radf_K,
+                this.Mablagh_Khales_Radif,
+                this.ClmDel,
+                this.ID_tbl_Kala,
+                this.MA_Radf_K,
+                this.AV_Radf_K,
+                this.MO_Az_FO_Kala,
+                this.ID_tbl_F_Aglm});
+            this.DG.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DG_CellClick);
+            this.DG.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DG_CellMouseDoubleClick);
+            this.DG.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DG_CellEndEdit);
+            // 
+            // txtID_tbl_TarafHesab
+            // 
+            this.txtID_tbl_TarafHesab.Name = "txtID_tbl_TarafHesab";
+            this.txtID_tbl_TarafHesab.Location = new System.Drawing.Point(614, 120);
+            this.txtID_tbl_TarafHesab.Size = new System.Drawing.Size(140, 22);
+            this.txtID_tbl_TarafHesab.TabIndex = 35;
+            // 
+            // T1
+            // 
+            this.T1.Name = "T1";
+            this.T1.Location = new System.Drawing.Point(760, 120);
+            this.T1.Size = new System.Drawing.Size(140, 22);
+            this.T1.TabIndex = 36;
+            // 
+            // T4
+            // 
+            this.T4.Name = "T4";
+            this.T4.Location = new System.Drawing.Point(906, 120);
+            this.T4.Size = new System.Drawing.Size(140, 22);
+            this.T4.TabIndex = 37;
+            // 
+            // T3
+            // 
+            this.T3.Name = "T3";
+            this.T3.Location = new System.Drawing.Point(1052, 120);
+            this.T3.Size = new System.Drawing.Size(140, 22);
+            this.T3.TabIndex = 38;
+            // 
+            // T2
+            // 
+            this.T2.Name = "T2";
+            this.T2.Location = new System.Drawing.Point(8, 326);
+            this.T2.Size = new System.Drawing.Size(140, 22);
+            this.T2.TabIndex = 39;
+            // 
+            // T7
+            // 
+            this.T7.Name = "T7";
+            this.T7.Location = new System.Drawing.Point(154, 326);
+            this.T7.Size = new System.Drawing.Size(140, 22);
+            this.T7.TabIndex = 40;
+            // 
+            // T6
+            // 
+            this.T6.Name = "T6";
+            this.T6.Location = new System.Drawing.Point(300, 326);
+            this.T6.Size = new System.Drawing.Size(140, 22);
+            this.T6.TabIndex = 41;
+            // 
+            // T5
+            // 
+            this.T5.Name = "T5";
+            this.T5.Location = new System.Drawing.Point(446, 326);
+            this.T5.Size = new System.Drawing.Size(140, 22);
+            this.T5.TabIndex = 42;
+            // 
+            // txtTakhfif_Radif_Megdar_Kala
+            // 
+            this.txtTakhfif_Radif_Megdar_Kala.Name = "txtTakhfif_Radif_Megdar_Kala";
+            this.txtTakhfif_Radif_Megdar_Kala.Location = new System.Drawing.Point(592, 326);
+            this.txtTakhfif_Radif_Megdar_Kala.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Radif_Megdar_Kala.TabIndex = 43;
+            // 
+            // txtTakhfif_Radif_Darsad_Kala
+            // 
+            this.txtTakhfif_Radif_Darsad_Kala.Name = "txtTakhfif_Radif_Darsad_Kala";
+            this.txtTakhfif_Radif_Darsad_Kala.Location = new System.Drawing.Point(738, 326);
+            this.txtTakhfif_Radif_Darsad_Kala.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Radif_Darsad_Kala.TabIndex = 44;
+            // 
+            // txtAvarez
+            // 
+            this.txtAvarez.Name = "txtAvarez";
+            this.txtAvarez.Location = new System.Drawing.Point(884, 326);
+            this.txtAvarez.Size = new System.Drawing.Size(140, 22);
+            this.txtAvarez.TabIndex = 45;
+            // 
+            // txtMaliyat
+            // 
+            this.txtMaliyat.Name = "txtMaliyat";
+            this.txtMaliyat.Location = new System.Drawing.Point(1030, 326);
+            this.txtMaliyat.Size = new System.Drawing.Size(140, 22);
+            this.txtMaliyat.TabIndex = 46;
+            // 
+            // Name_Kala
+            // 
+            this.Name_Kala.Name = "Name_Kala";
+            this.Name_Kala.HeaderText = "Name_Kala";
+            this.Name_Kala.DataPropertyName = "Name_Kala";
+            // 
+            // Code_Kala
+            // 
+            this.Code_Kala.Name = "Code_Kala";
+            this.Code_Kala.HeaderText = "Code_Kala";
+            this.Code_Kala.DataPropertyName = "Code_Kala";
+            // 
+            // Vahede_Name
+            // 
+            this.Vahede_Name.Name = "Vahede_Name";
+            this.Vahede_Name.HeaderText = "Vahede_Name";
+            this.Vahede_Name.DataPropertyName = "Vahede_Name";
+            // 
+            // V_Asl
+            // 
+            this.V_Asl.Name = "V_Asl";
+            this.V_Asl.HeaderText = "V_Asl";
+            this.V_Asl.DataPropertyName = "V_Asl";
+            // 
+            // Fi_Bed_Haz
+            // 
+            this.Fi_Bed_Haz.Name = "Fi_Bed_Haz";
+            this.Fi_Bed_Haz.HeaderText = "Fi_Bed_Haz";
+            this.Fi_Bed_Haz.DataPropertyName = "Fi_Bed_Haz";
+            // 
+            // Fi_Ba_Takh
+            // 
+            this.Fi_Ba_Takh.Name = "Fi_Ba_Takh";
+            this.Fi_Ba_Takh.HeaderText = "Fi_Ba_Takh";
+            this.Fi_Ba_Takh.DataPropertyName = "Fi_Ba_Takh";
+            // 
+            // Fi_Ba_Haz
+            // 
+            this.Fi_Ba_Haz.Name = "Fi_Ba_Haz";
+            this.Fi_Ba_Haz.HeaderText = "Fi_Ba_Haz";
+            this.Fi_Ba_Haz.DataPropertyName = "Fi_Ba_Haz";
+            // 
+            // Mablagh_Kol_Radif
+            // 
+            this.Mablagh_Kol_Radif.Name = "Mablagh_Kol_Radif";
+            this.Mablagh_Kol_Radif.HeaderText = "Mablagh_Kol_Radif";
+            this.Mablagh_Kol_Radif.DataPropertyName = "Mablagh_Kol_Radif";
+            // 
+            // Takhfif_Radif_Megdar_Kala
+            // 
+            this.Takhfif_Radif_Megdar_Kala.Name = "Takhfif_Radif_Megdar_Kala";
+            this.Takhfif_Radif_Megdar_Kala.HeaderText = "Takhfif_Radif_Megdar_Kala";
+            this.Takhfif_Radif_Megdar_Kala.DataPropertyName = "Takhfif_Radif_Megdar_Kala";
+            // 
+            // Takhfif_Radif_Darsad_Kala
+            // 
+            this.Takhfif_Radif_Darsad_Kala.Name = "Takhfif_Radif_Darsad_Kala";
+            this.Takhfif_Radif_Darsad_Kala.HeaderText = "Takhfif_Radif_Darsad_Kala";
+            this.Takhfif_Radif_Darsad_Kala.DataPropertyName = "Takhfif_Radif_Darsad_Kala";
+            // 
+            // Takhfif_Radif_Megdar_Kala2
+            // 
+            this.Takhfif_Radif_Megdar_Kala2.Name = "Takhfif_Radif_Megdar_Kala2";
+            this.Takhfif_Radif_Megdar_Kala2.HeaderText = "Takhfif_Radif_Megdar_Kala2";
+            this.Takhfif_Radif_Megdar_Kala2.DataPropertyName = "Takhfif_Radif_Megdar_Kala2";
+            // 
+            // Takhfif_Radif_Darsad_Kala2
+            // 
+            this.Takhfif_Radif_Darsad_Kala2.Name = "Takhfif_Radif_Darsad_Kala2";
+            this.Takhfif_Radif_Darsad_Kala2.HeaderText = "Takhfif_Radif_Darsad_Kala2";
+            this.Takhfif_Radif_Darsad_Kala2.DataPropertyName = "Takhfif_Radif_Darsad_Kala2";
+            // 
+            // M_P_AZ_TK_Haz
+            // 
+            this.M_P_AZ_TK_Haz.Name = "M_P_AZ_TK_Haz";
+            this.M_P_AZ_TK_Haz.HeaderText = "M_P_AZ_TK_Haz";
+            this.M_P_AZ_TK_Haz.DataPropertyName = "M_P_AZ_TK_Haz";
+            // 
+            // Mablagh_PasAz_Takhfif_Radif
+            // 
+            this.Mablagh_PasAz_Takhfif_Radif.Name = "Mablagh_PasAz_Takhfif_Radif";
+            this.Mablagh_PasAz_Takhfif_Radif.HeaderText = "Mablagh_PasAz_Takhfif_Radif";
+            this.Mablagh_PasAz_Takhfif_Radif.DataPropertyName = "Mablagh_PasAz_Takhfif_Radif";
+            // 
+            // M_AV_Radf_K
+            // 
+            this.M_AV_Radf_K.Name = "M_AV_Radf_K";
+            this.M_AV_Radf_K.HeaderText = "M_AV_Radf_K";
+            this.M_AV_Radf_K.DataPropertyName = "M_AV_Radf_K";
+            // 
+            // Mablagh_Khales_Radif
+            // 
+            this.Mablagh_Khales_Radif.Name = "Mablagh_Khales_Radif";
+            this.Mablagh_Khales_Radif.HeaderText = "Mablagh_Khales_Radif";
+            this.Mablagh_Khales_Radif.DataPropertyName = "Mablagh_Khales_Radif";
+            // 
+            // ClmDel
+            // 
+            this.ClmDel.Name = "ClmDel";
+            this.ClmDel.HeaderText = "ClmDel";
+            // 
+            // ID_tbl_Kala
+            // 
+            this.ID_tbl_Kala.Name = "ID_tbl_Kala";
+            this.ID_tbl_Kala.HeaderText = "ID_tbl_Kala";
+            this.ID_tbl_Kala.DataPropertyName = "ID_tbl_Kala";
+            // 
+            // MA_Radf_K
+            // 
+            this.MA_Radf_K.Name = "MA_Radf_K";
+            this.MA_Radf_K.HeaderText = "MA_Radf_K";
+            this.MA_Radf_K.DataPropertyName = "MA_Radf_K";
+            // 
+            // AV_Radf_K
+            // 
+            this.AV_Radf_K.Name = "AV_Radf_K";
+            this.AV_Radf_K.HeaderText = "AV_Radf_K";
+            this.AV_Radf_K.DataPropertyName = "AV_Radf_K";
+            // 
+            // MO_Az_FO_Kala
+            // 
+            this.MO_Az_FO_Kala.Name = "MO_Az_FO_Kala";
+            this.MO_Az_FO_Kala.HeaderText = "MO_Az_FO_Kala";
+            this.MO_Az_FO_Kala.DataPropertyName = "MO_Az_FO_Kala";
+            // 
+            // ID_tbl_F_Aglm
+            // 
+            this.ID_tbl_F_Aglm.Name = "ID_tbl_F_Aglm";
+            this.ID_tbl_F_Aglm.HeaderText = "ID_tbl_F_Aglm";
+            this.ID_tbl_F_Aglm.DataPropertyName = "ID_tbl_F_Aglm";
+            // 
+            // txtTakhfif_Radif_Megdar_Kala2
+            // 
+            this.txtTakhfif_Radif_Megdar_Kala2.Name = "txtTakhfif_Radif_Megdar_Kala2";
+            this.txtTakhfif_Radif_Megdar_Kala2.Location = new System.Drawing.Point(8, 354);
+            this.txtTakhfif_Radif_Megdar_Kala2.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Radif_Megdar_Kala2.TabIndex = 47;
+            // 
+            // txtTakhfif_Radif_Darsad_Kala2
+            // 
+            this.txtTakhfif_Radif_Darsad_Kala2.Name = "txtTakhfif_Radif_Darsad_Kala2";
+            this.txtTakhfif_Radif_Darsad_Kala2.Location = new System.Drawing.Point(154, 354);
+            this.txtTakhfif_Radif_Darsad_Kala2.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Radif_Darsad_Kala2.TabIndex = 48;
+            // 
+            // frmPish_Factor_Forosh
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(1220, 400);
+            this.Controls.Add(this.txtMbg_Arz);
+            this.Controls.Add(this.TMablagh_Avarez);
+            this.Controls.Add(this.txtTakhfif_Nagdi_Megdar_Factor);
+            this.Controls.Add(this.txtMablagh_Koll);
+            this.Controls.Add(this.TMablagh_Maliyat);
+            this.Controls.Add(this.TCount_Kol_Mablagh2);
+            this.Controls.Add(this.TBagimande);
+            this.Controls.Add(this.txtPorsant_Bzy);
+            this.Controls.Add(this.txtDev_Code_TarafHesab);
+            this.Controls.Add(this.txtKol_Tedad_Asli);
+            this.Controls.Add(this.txtKol_Tedad_Farei);
+            this.Controls.Add(this.txtDesc_Factor);
+            this.Controls.Add(this.txtShomare_Sofaresh);
+            this.Controls.Add(this.txtShomare_Rasid_Anbar);
+            this.Controls.Add(this.txtPf_F);
+            this.Controls.Add(this.txtID_tbl_Arz);
+            this.Controls.Add(this.chkArz);
+            this.Controls.Add(this.cmbNumber_Factor);
+            this.Controls.Add(this.chkHaz_Shekan);
+            this.Controls.Add(this.rdoForosh_Khareji);
+            this.Controls.Add(this.rdoForosh_Dakheli);
+            this.Controls.Add(this.txtID_tbl_TarafHesab_Bzy);
+            this.Controls.Add(this.LState);
+            this.Controls.Add(this.cmbTyp_Haz);
+            this.Controls.Add(this.TMablagh_Takhfif_RadifHaye_KalaHa);
+            this.Controls.Add(this.btnDetail_TarafHesab);
+            this.Controls.Add(this.btnBack);
+            this.Controls.Add(this.btnNew);
+            this.Controls.Add(this.txtDate_Create);
+            this.Controls.Add(this.chkFactor_Controled);
+            this.Controls.Add(this.THazine_Factor);
+            this.Controls.Add(this.txtNumber_Factor_Forosh);
+            this.Controls.Add(this.txtDate_Factor);
+            this.Controls.Add(this.cmbTarafHesab_Factor);
+            this.Controls.Add(this.DG);
+            this.Controls.Add(this.txtID_tbl_TarafHesab);
+            this.Controls.Add(this.T1);
+            this.Controls.Add(this.T4);
+            this.Controls.Add(this.T3);
+            this.Controls.Add(this.T2);
+            this.Controls.Add(this.T7);
+            this.Controls.Add(this.T6);
+            this.Controls.Add(this.T5);
+            this.Controls.Add(this.txtTakhfif_Radif_Megdar_Kala);
+            this.Controls.Add(this.txtTakhfif_Radif_Darsad_Kala);
+            this.Controls.Add(this.txtAvarez);
+            this.Controls.Add(this.txtMaliyat);
+            this.Controls.Add(this.txtTakhfif_Radif_Megdar_Kala2);
+            this.Controls.Add(this.txtTakhfif_Radif_Darsad_Kala2);
+            this.KeyPreview = true;
+            this.Name = "frmPish_Factor_Forosh";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "frmPish_Factor_Forosh";
+            ((System.ComponentModel.ISupportInitialize)(this.DG)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

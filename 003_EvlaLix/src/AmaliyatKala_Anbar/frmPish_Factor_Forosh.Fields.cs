@@ -1,0 +1,72 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace EvlaLix.AmaliyatKala_Anbar
+{
+    public partial class frmPish_Factor_Forosh : Form
+    {
+        ClassLayer.Amaliyat_Maly_Class.tbl_S2_Class s2_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S2_Class();
+        System.Data.DataTable dtSetting_Hesab = new System.Data.DataTable();
+        ClassLayer.Factor.tbl_FF_Class factor_Forosh_class = new ClassLayer.Factor.tbl_FF_Class();
+        ClassLayer.Factor.tbl_F_Aglm_Class Aglam_Factor_class = new ClassLayer.Factor.tbl_F_Aglm_Class();
+        DorlaRex.Cyvivan_TexBoxs txtMbg_Arz;
+        double[] Tedad_Radif_Str;
+        ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class s1_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class();
+        ClassLayer.Factor.tbl_Haz_Forosh_Class hazine_class = new ClassLayer.Factor.tbl_Haz_Forosh_Class();
+        DorlaRex.Cyvivan_TexBoxs TMablagh_Avarez;
+        DorlaRex.Cyvivan_TexBoxs txtTakhfif_Nagdi_Megdar_Factor;
+        DorlaRex.Cyvivan_TexBoxs txtMablagh_Koll;
+        double Mablagh_Bahaye_Tamam_Shode = 0;
+        ClassLayer.Amaliyat_Paye.tbl_Log_Class log_class = new ClassLayer.Amaliyat_Paye.tbl_Log_Class();
+        string Save_Final_Factor = "Is_Saved";
+        DorlaRex.Cyvivan_TexBoxs TMablagh_Maliyat;
+        double[] Old_Takhfif_Radif_Megdar_Kala;
+        DorlaRex.Cyvivan_TexBoxs TCount_Kol_Mablagh2;
+        DorlaRex.Cyvivan_TexBoxs TBagimande;
+        double[] Old_Takhfif_Radif_Megdar_Kala2;
+        DorlaRex.Cyvivan_TexBoxs txtPorsant_Bzy;
+        ClassLayer.Factor.tbl_Files_F_Class files_F_class = new ClassLayer.Factor.tbl_Files_F_Class();
+        double[] Old_Takhfif_Radif_Darsad_Kala;
+        double[] Old_Takhfif_Radif_Darsad_Kala2;
+        DevComponents.DotNetBar.Controls.TextBoxX txtDev_Code_TarafHesab;
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class;
+        System.Windows.Forms.ToolStripMenuItem mnuPrint;
+        DorlaRex.Cyvivan_TexBoxs txtKol_Tedad_Asli;
+        DorlaRex.Cyvivan_TexBoxs txtKol_Tedad_Farei;
+        DorlaRex.Cyvivan_TexBoxs txtDesc_Factor;
+        DorlaRex.Cyvivan_TexBoxs txtShomare_Sofaresh;
+        DorlaRex.Cyvivan_TexBoxs txtShomare_Rasid_Anbar;
+        DorlaRex.Cyvivan_TexBoxs txtPf_F;
+        private System.Windows.Forms.TextBox txtID_tbl_Arz;
+        private System.Windows.Forms.CheckBox chkArz;
+        private System.Windows.Forms.ComboBox cmbNumber_Factor;
+        private System.Windows.Forms.CheckBox chkHaz_Shekan;
+        private System.Windows.Forms.RadioButton rdoForosh_Khareji;
+        private System.Windows.Forms.RadioButton rdoForosh_Dakheli;
+        private System.Windows.Forms.TextBox txtID_tbl_TarafHesab_Bzy;
+        private System.Windows.Forms.Label LState;
+        private System.Windows.Forms.ComboBox cmbTyp_Haz;
+        private System.Windows.Forms.Label TMablagh_Takhfif_RadifHaye_KalaHa;
+        private System.Windows.Forms.Button btnDetail_TarafHesab;
+        private System.Windows.Forms.Button btnBack;
+        private System.Windows.Forms.Button btnNew;
+        private System.Windows.Forms.TextBox txtDate_Create;
+        private System.Windows.Forms.CheckBox chkFactor_Controled;
+        System.Data.DataTable dthazine = new System.Data.DataTable();
+        long ID_tbl_S1_Factor_Forosh = 0;
+        private DorlaRex.Cyvivan_TexBoxs THazine_Factor;
+        double Profit_Factor = 0;
+        ClassLayer.Factor.tbl_PF_Class Pish_factor_Forosh_class = new ClassLayer.Factor.tbl_PF_Class();
+        System.Data.DataTable dtOld_Factor = new System.Data.DataTable();
+        private System.Windows.Forms.TextBox txtNumber_Factor_Forosh;
+        /// <summary>
+        /// Opens the sales pro-forma with this ID; 0 opens a new one. Load reads ID_FF1.
+        /// </summary>
+        public frmPish_Factor_Forosh(long ID_FF2)
+        {
+            ID_FF1 = ID_FF2;
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using FarsiMessageBox;
+using ClassLayer;
+using DataLayer;
+
+namespace EvlaLix.Amaliyat_Maly
+{
+    /// <summary>
+    /// List of the payments (tbl_PA) of the current fiscal year. A double click opens the payment in
+    /// frmPardakht, the new button opens an empty one.
+    /// </summary>
+    public partial class frmList_Pardakht : Form
+    {
+        DataAccessLayer dal = new DataAccessLayer();
+        DataTable dtList = new DataTable();
+
+        public frmList_Pardakht()
+        {
+            InitializeComponent();
+        }
+
+        private void frmList_Pardakht_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                Load_List();
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+
+        /// <summary>
+        /// Reads the rows again from the database and shows them in the grid.
+        /// </summary>
+        private void Load_List()
+        {
+            DataAccessLayer.connect();
+            dal.cmd.Parameters.AddWithValue("ID_tbl_SalMaly", GlobalVars.Global_ID_tbl_SalMaly);
+            dtList = dal.dataselect("select * from tbl_PA where ID_tbl_SalMaly=@ID_tbl_SalMaly order by ID_tbl_PA");
+            dal.cmd.Parameters.Clear();
+            dal.disconnect();
+            dg.DataSource = dtList;
+            if (dg.Columns.Contains("ID_tbl_PA")) dg.Columns["ID_tbl_PA"].ReadOnly = true;
+        }
+
+        /// <summary>
+        /// Opens the row under the cursor in its own form.
+        /// </summary>
+        private void dg_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dg.Rows.Count <= 0 || e.RowIndex < 0) return;
+            try
+            {
+                long ID = long.Parse(dg["ID_tbl_PA", e.RowIndex].Value.ToString());
+                Form frm = new frmPardakht(ID, 0, "", "");
+                frm.Owner = this.Owner;
+                frm.Show();
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            Form frm = new frmPardakht(0, 0, "", "");
+            frm.Owner = this.Owner;
+            frm.Show();
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Load_List();
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+
+        private void frmList_Pardakht_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+                Close();
+            else if (e.KeyCode == Keys.F5)
+                btnRefresh_Click(null, null);
+        }
+
+        private void frmList_Pardakht_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            dtList.Dispose();
+        }
+    }
+}
