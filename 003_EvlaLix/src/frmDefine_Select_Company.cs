@@ -153,8 +153,8 @@ namespace EvlaLix
         }
 
         /// <summary>
-        /// Creates the database of a new company from Database\Script\CyvivanT_Database.sql, names
-        /// its company row and lists it.
+        /// Creates the database of a new company from Database\Script\CyvivanT_Database.sql and then
+        /// the folder's other scripts in name order, names its company row and lists it.
         /// </summary>
         private void btnNew_Click(object sender, EventArgs e)
         {
@@ -192,7 +192,14 @@ namespace EvlaLix
 
                 DataAccessLayer.Main_ConnectionString = Company_ConnectionString(Database_Name);
                 DataAccessLayer.connect();
-                bool Script_Done = company_class.docommand_RunScript(Application.StartupPath + "\\Database\\Script\\CyvivanT_Database.sql");
+                string Script_Folder = Application.StartupPath + "\\Database\\Script\\";
+                bool Script_Done = company_class.docommand_RunScript(Script_Folder + "CyvivanT_Database.sql");
+                // Then the folder's other scripts (the modules' tables and procedures), in name order.
+                string[] Scripts = System.IO.Directory.GetFiles(Script_Folder, "*.sql");
+                Array.Sort(Scripts, StringComparer.OrdinalIgnoreCase);
+                foreach (string Script in Scripts)
+                    if (Script_Done && !Script.EndsWith("CyvivanT_Database.sql", StringComparison.OrdinalIgnoreCase))
+                        Script_Done = company_class.docommand_RunScript(Script);
                 if (Script_Done)
                 {
                     DataAccessLayer.connect();

@@ -18,6 +18,12 @@ namespace DorlaRex
 
         bool _IsTextChange_To_ThreePart = true; // 宣告 數字輸入  是否自動變成  千分位
 
+        /// <summary>Settings that shape the numbers the boxes show, set from the program's settings.</summary>
+        public static class Text_Maker
+        {
+            public static int Decimal_Place_Amount;
+        }
+
         public Cyvivan_TexBoxs() // 建構式
         {
             this.Enter += new System.EventHandler(Cyvivan_TexBoxs_Enter); // 註冊控制項的進入事件

@@ -31,7 +31,7 @@ namespace DevComponents.DotNetBar
         private eStyleTextAlignment textLineAlignment = eStyleTextAlignment.Center;
         private Color textColor = Color.Empty;
         private eColorSchemePart textColorSchemePart;
-        private int textShadowOffset;
+        private System.Drawing.Point textShadowOffset;
         private bool wordWrap;
         private string styleClass = "";
         private int paddingTop;
@@ -68,7 +68,7 @@ namespace DevComponents.DotNetBar
         public eStyleTextAlignment TextLineAlignment { get { return textLineAlignment; } set { textLineAlignment = value; OnStyleChanged(); } }
         public Color TextColor { get { return textColor; } set { textColor = value; OnStyleChanged(); } }
         public eColorSchemePart TextColorSchemePart { get { return textColorSchemePart; } set { textColorSchemePart = value; OnStyleChanged(); } }
-        public int TextShadowOffset { get { return textShadowOffset; } set { textShadowOffset = value; OnStyleChanged(); } }
+        public System.Drawing.Point TextShadowOffset { get { return textShadowOffset; } set { textShadowOffset = value; OnStyleChanged(); } }
         public bool WordWrap { get { return wordWrap; } set { wordWrap = value; OnStyleChanged(); } }
 
         public int PaddingTop { get { return paddingTop; } set { paddingTop = value; OnStyleChanged(); } }

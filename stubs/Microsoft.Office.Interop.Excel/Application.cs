@@ -1,6 +1,6 @@
 // Stand-in for the Excel object model (Microsoft.Office.Interop.Excel: _Application, Application,
-// Workbooks). No Excel runs here: a workbook is kept in memory, and Workbook.SaveAs writes it as
-// an .xlsx file.
+// Workbooks). No Excel runs here: a workbook is kept in memory, Workbook.SaveAs writes it as an
+// .xlsx file, and Workbooks.Open reads the plain cell values of an .xlsx file.
 namespace Microsoft.Office.Interop.Excel
 {
     public partial interface _Application
@@ -41,6 +41,14 @@ namespace Microsoft.Office.Interop.Excel
         public Workbook Add(object Template = null)
         {
             var workbook = new Workbook();
+            workbooks.Add(workbook);
+            return workbook;
+        }
+
+        /// <summary>Opens an .xlsx file: its sheets with their cell values.</summary>
+        public Workbook Open(string Filename)
+        {
+            var workbook = new Workbook(Filename);
             workbooks.Add(workbook);
             return workbook;
         }

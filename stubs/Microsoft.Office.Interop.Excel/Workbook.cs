@@ -1,12 +1,16 @@
 // Stand-in for the Excel object model (Microsoft.Office.Interop.Excel: _Workbook, Workbook,
-// XlSaveAsAccessMode). SaveAs writes the workbook's sheets as an Office Open XML (.xlsx) file.
+// XlSaveAsAccessMode). SaveAs writes the workbook's sheets as an Office Open XML (.xlsx) file;
+// Workbooks.Open reads the sheets' plain cell values (shared and inline strings, numbers, booleans)
+// from one.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Security;
 using System.Text;
+using System.Xml.Linq;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -25,14 +29,51 @@ namespace Microsoft.Office.Interop.Excel
 
     public partial class Workbook : _Workbook
     {
+        private static readonly XNamespace main = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
         private readonly List<Worksheet> sheets = new List<Worksheet>();
+        private readonly int activeSheet;
 
         internal Workbook()
         {
             sheets.Add(new Worksheet("Sheet1"));
         }
 
-        public Worksheet ActiveSheet => sheets[0];
+        /// <summary>Reads an .xlsx file: each sheet in the workbook's order, and the sheet it was left on.</summary>
+        internal Workbook(string fileName)
+        {
+            XNamespace relationship = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+            using (ZipArchive archive = ZipFile.OpenRead(fileName))
+            {
+                XDocument workbook = ReadEntry(archive, "xl/workbook.xml");
+                XDocument relationships = ReadEntry(archive, "xl/_rels/workbook.xml.rels");
+                XDocument sharedStringsXml = ReadEntry(archive, "xl/sharedStrings.xml");
+                List<string> sharedStrings = sharedStringsXml == null ? new List<string>()
+                    : sharedStringsXml.Root.Elements(main + "si").Select(Text).ToList();
+                foreach (XElement sheet in workbook.Root.Element(main + "sheets").Elements(main + "sheet"))
+                {
+                    string id = (string)sheet.Attribute(relationship + "id");
+                    string target = (string)relationships.Root.Elements().First(element => (string)element.Attribute("Id") == id).Attribute("Target");
+                    var worksheet = new Worksheet((string)sheet.Attribute("name"));
+                    int rowNumber = 0;
+                    foreach (XElement row in ReadEntry(archive, target.StartsWith("/") ? target.Substring(1) : "xl/" + target)
+                        .Root.Element(main + "sheetData").Elements(main + "row"))
+                    {
+                        rowNumber = (int?)row.Attribute("r") ?? rowNumber + 1;
+                        int columnNumber = 0;
+                        foreach (XElement cell in row.Elements(main + "c"))
+                        {
+                            string reference = (string)cell.Attribute("r");
+                            columnNumber = reference == null ? columnNumber + 1 : ColumnNumber(reference);
+                            worksheet.SetValue(rowNumber, columnNumber, CellValue(cell, sharedStrings));
+                        }
+                    }
+                    sheets.Add(worksheet);
+                }
+                activeSheet = (int?)workbook.Root.Element(main + "bookViews")?.Element(main + "workbookView")?.Attribute("activeTab") ?? 0;
+            }
+        }
+
+        public Worksheet ActiveSheet => sheets[activeSheet];
 
         public void SaveAs(object Filename, object FileFormat, object Password, object WriteResPassword, object ReadOnlyRecommended,
             object CreateBackup, XlSaveAsAccessMode AccessMode, object ConflictResolution, object AddToMru, object TextCodepage,
@@ -75,6 +116,50 @@ namespace Microsoft.Office.Interop.Excel
         {
             using (var writer = new StreamWriter(archive.CreateEntry(name).Open(), new UTF8Encoding(false)))
                 writer.Write("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>\n" + xml);
+        }
+
+        private static XDocument ReadEntry(ZipArchive archive, string name)
+        {
+            ZipArchiveEntry entry = archive.GetEntry(name);
+            if (entry == null)
+                return null;
+            using (Stream stream = entry.Open())
+                return XDocument.Load(stream);
+        }
+
+        /// <summary>A string item's text: its runs joined, without phonetic hints.</summary>
+        private static string Text(XElement item)
+        {
+            return string.Concat(item.Descendants(main + "t").Where(text => text.Parent.Name != main + "rPh").Select(text => text.Value));
+        }
+
+        /// <summary>A cell's value as Value2 gives it: text, a double, a bool, or null when it has none.</summary>
+        private static object CellValue(XElement cell, List<string> sharedStrings)
+        {
+            string type = (string)cell.Attribute("t");
+            if (type == "inlineStr")
+                return Text(cell.Element(main + "is"));
+            string value = (string)cell.Element(main + "v");
+            if (value == null)
+                return null;
+            switch (type)
+            {
+                case "s": return sharedStrings[int.Parse(value, CultureInfo.InvariantCulture)];
+                case "b": return value == "1";
+                case "str":
+                case "e":
+                case "d": return value;
+                default: return double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture);
+            }
+        }
+
+        /// <summary>The column of a cell reference: B12 → 2, AA3 → 27.</summary>
+        private static int ColumnNumber(string reference)
+        {
+            int column = 0;
+            foreach (char letter in reference.TakeWhile(char.IsLetter))
+                column = column * 26 + char.ToUpperInvariant(letter) - 'A' + 1;
+            return column;
         }
 
         /// <summary>The sheet's cells, row by row; numbers as numbers, everything else as text.</summary>

@@ -67,8 +67,10 @@ namespace EvlaLix.Tests
             "Data Source=127.0.0.1," + Port + ";Initial Catalog=" + database + ";User ID=sa;Password=stand-in;Connect Timeout=30";
 
         /// <summary>
-        /// Creates the database, runs the schema script in it batch by batch (split on GO, as the
-        /// program's script runner does) and points DataAccessLayer.Main_ConnectionString at it.
+        /// Creates the database, runs the schema script in it and then the other scripts of its
+        /// folder in name order (as frmDefine_Select_Company does for a new company), each batch by
+        /// batch (split on GO, as the program's script runner does), and points
+        /// DataAccessLayer.Main_ConnectionString at it.
         /// </summary>
         public string CreateDatabase(string database, string schemaScript)
         {
@@ -81,8 +83,11 @@ namespace EvlaLix.Tests
             using (var connection = new SqlConnection(connectionString))
             {
                 connection.Open();
-                foreach (string batch in Regex.Split(File.ReadAllText(schemaScript), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-                    if (batch.Trim().Length > 0) new SqlCommand(batch, connection).ExecuteNonQuery();
+                var scripts = new[] { schemaScript }.Concat(Directory.GetFiles(Path.GetDirectoryName(schemaScript), "*.sql")
+                    .Where(script => Path.GetFileName(script) != Path.GetFileName(schemaScript)).OrderBy(script => script, StringComparer.OrdinalIgnoreCase));
+                foreach (string script in scripts)
+                    foreach (string batch in Regex.Split(File.ReadAllText(script), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                        if (batch.Trim().Length > 0) new SqlCommand(batch, connection).ExecuteNonQuery();
             }
             DataAccessLayer.Main_ConnectionString = connectionString;
             return connectionString;

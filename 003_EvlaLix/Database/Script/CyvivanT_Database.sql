@@ -2951,9 +2951,18 @@ CREATE TABLE [tbl_Pyk]
     [ID_tbl_Pyk] bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Mh] int NULL,
     [ID_tbl_SalMaly] int NULL,
-    [N_Pyk] nvarchar(max) NULL,
+    [N_Pyk] int NULL,
     [ID_tbl_Users] int NULL,
-    [ID_tbl_PA1] bigint NULL
+    [ID_tbl_PA1] bigint NULL,
+    [rdoZkh] bit NULL,
+    [rdoPA] bit NULL,
+    [Dt] nvarchar(max) NULL,
+    [Dt_C] nvarchar(max) NULL,
+    [Tm_C] nvarchar(max) NULL,
+    [ID_tbl_S1] bigint NULL,
+    [Dt_Up] nvarchar(max) NULL,
+    [Tm_Up] nvarchar(max) NULL,
+    [ID_tbl_Users_Up] int NULL
 )
 GO
 
@@ -3210,11 +3219,12 @@ CREATE TABLE [tbl_Sarfasl]
     [Tafsir_Pazir] bit NULL DEFAULT 0,
     [Code_Hesab_Sarfasl] nvarchar(max) NULL,
     [Mahiyat_Hesab_Sarfasl] nvarchar(max) NULL,
-    [Code_Level_Sarfasl] nvarchar(max) NULL,
+    [Code_Level_Sarfasl] int NULL,
     [Code_Parent_Sarfasl] nvarchar(max) NULL,
     [chkArz] bit NULL DEFAULT 0,
     [ID_tbl_Tbg_Sarfasl] int NULL,
-    [Code_Self_Hesab_Sarfasl] nvarchar(max) NULL
+    [Code_Self_Hesab_Sarfasl] nvarchar(max) NULL,
+    [User_Allow_ToDelete] bit NULL
 )
 GO
 
@@ -4260,6 +4270,7 @@ GO
 -- Company and settings reads, called through Exec_Proc_Func_Sql_Class.Factors.
 -- 'Sett': the settings row @ID_tbl (frmSplash loads row 1 into GlobalVars.dtSettings) with the
 -- name of each ledger (Nam_Moen_*) and detail (Nam_Tafsl_*) account beside its code.
+-- 'Select1': every company row, for frmList_Company's list.
 CREATE PROCEDURE [Proc_Comp]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int,
@@ -4361,6 +4372,12 @@ BEGIN
             dbo.Func_Nam_Tafsl(tbl_Settings.Name_tbl_Hesab_BS_Tld, tbl_Settings.ID_tbl_Hesab_BS_Tld, tbl_Settings.Cd_Tafsl_BS_Tld) AS Nam_Tafsl_BS_Tld
         FROM tbl_Settings
         WHERE tbl_Settings.ID_tbl_Settings = @ID_tbl
+    END
+    IF @Type_Call_Proc = N'Select1'
+    BEGIN
+        SELECT Type_Comp, Name_Comp, Date_Comp, Code_E_Comp, NSabt_Comp, Tell1_Comp, Address1_Comp, Name_EComp, ID_tbl_Comp
+        FROM tbl_Comp
+        ORDER BY ID_tbl_Comp
     END
 END
 GO

@@ -39,6 +39,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
         System.Data.DataTable dtOld_Factor = new System.Data.DataTable();
         long ID_tbl_G1 = 0;
         double Old_Mablagh_Pardakht_Factor = 0;
+        private System.Windows.Forms.CheckBox chkIsHavale;
+        string Save_Factor_For_Suspending = "no";
         /// <summary>
         /// Opens the sales return with this ID; 0 opens a new one.
         /// </summary>

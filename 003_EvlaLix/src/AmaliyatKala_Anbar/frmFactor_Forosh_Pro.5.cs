@@ -110,7 +110,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                 factor_Forosh_class._Dt_Sar_F = "";
                 factor_Forosh_class._Dt_F = txtDate_Factor.Text;
-                factor_Forosh_class._Dt_C_F = DorlaRex.Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
+                factor_Forosh_class._Dt_C_F = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
                 factor_Forosh_class._Tm_C_F = DateTime.Now.ToString("HH:mm:ss");
                 factor_Forosh_class._Conred_F = chkFactor_Controled.Checked;
                 factor_Forosh_class._IsHavale = chkIsHavale.Checked;
@@ -447,7 +447,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 s1_class._Type_ES1 = "Sayer";
                 s1_class._Vazyat_S1 = "موقت";
                 s1_class._J_S1 = double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", ""));
-                s1_class._Date_C_S1 = DorlaRex.Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
+                s1_class._Date_C_S1 = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
                 s1_class._Time_C_S1 = DateTime.Now.ToString("HH:mm:ss");
                 s1_class._ID_tbl_Users = int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
 

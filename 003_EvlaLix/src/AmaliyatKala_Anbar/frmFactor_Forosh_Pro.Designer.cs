@@ -634,6 +634,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.V_Asl,
                 this.V_Fare,
                 this.Tedad,
+                this.Tedad1,
                 this.Fi_Bed_Haz,
                 this.Fi_Ba_Takh,
                 this.Fi_Ba_Haz,
@@ -643,6 +644,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Takhfif_Radif_Megdar_Kala2,
                 this.Takhfif_Radif_Darsad_Kala2,
                 this.M_P_AZ_TK_Haz,
+                this.Mablagh_PasAz_Takhfif_Radif,
                 this.M_AV_Radf_K,
                 this.Mablagh_Khales_Radif,
                 this.jj,
@@ -651,9 +653,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.ID_tblVahede_Kala,
                 this.MA_Radf_K,
                 this.AV_Radf_K,
+                this.MO_Az_FO_Kala,
                 this.ID_tbl_F_Aglm,
                 this.Mablagh_Bah_Radif,
                 this.Mogayese_Shode_Ast});
+            this.DgFactor.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgFactor_CellEndEdit);
             // 
             // chkSave_TarafHesab
             // 
@@ -2055,6 +2059,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Mbg_dgDarAmadKeraye,
                 this.Mbg_Maliyat_dgDarAmadKeraye,
                 this.Darsad_Maliyat_dgDarAmadKeraye});
+            this.dgDarAmadKeraye.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgDarAmadKeraye_CellEndEdit);
             // 
             // txtDc_Barname
             // 
@@ -2394,6 +2399,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Mbg_dgDarAmadBim,
                 this.Mbg_Maliyat_dgDarAmadBim,
                 this.Darsad_Maliyat_dgDarAmadBim});
+            this.dgDarAmadBim.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgDarAmadBim_CellEndEdit);
             // 
             // label51
             // 
@@ -2606,6 +2612,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Mbg_dgDarAmadBascol,
                 this.Mbg_Maliyat_dgDarAmadBascol,
                 this.Darsad_Maliyat_dgDarAmadBascol});
+            this.dgDarAmadBascol.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgDarAmadBascol_CellEndEdit);
             // 
             // label69
             // 
@@ -2790,6 +2797,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Mbg_dgDarAmadSayer,
                 this.Mbg_Maliyat_dgDarAmadSayer,
                 this.Darsad_Maliyat_dgDarAmadSayer});
+            this.dgDarAmadSayer.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgDarAmadSayer_CellEndEdit);
             // 
             // label71
             // 
@@ -2956,11 +2964,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.SmsCustomer.Name = "SmsCustomer";
             this.SmsCustomer.Text = "SmsCustomer";
+            this.SmsCustomer.Click += new System.EventHandler(this.SmsCustomer_Click);
             // 
             // SmsBoss
             // 
             this.SmsBoss.Name = "SmsBoss";
             this.SmsBoss.Text = "SmsBoss";
+            this.SmsBoss.Click += new System.EventHandler(this.SmsBoss_Click);
             // 
             // toolStripSeparator1
             // 
@@ -2989,6 +2999,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.EmailCustomer1.Name = "EmailCustomer1";
             this.EmailCustomer1.Text = "EmailCustomer1";
+            this.EmailCustomer1.Click += new System.EventHandler(this.EmailCustomer1_Click);
             // 
             // toolStripMenuItem10
             // 
@@ -2998,6 +3009,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.EmailBoss1.Name = "EmailBoss1";
             this.EmailBoss1.Text = "EmailBoss1";
+            this.EmailBoss1.Click += new System.EventHandler(this.EmailBoss1_Click);
             // 
             // label72
             // 
@@ -3950,6 +3962,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.ID_tbl_DarAmad_Factor});
             this.DGDarAmad.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGDarAmad_CellDoubleClick);
             this.DGDarAmad.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.DGDarAmad_EditingControlShowing);
+            this.DGDarAmad.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGDarAmad_CellEndEdit);
             // 
             // label25
             // 
@@ -4005,6 +4018,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Name_tbl_Hesab_Bes_Haz_Fact,
                 this.ID_tbl_Hesab_Bes_Haz_Fact,
                 this.Desc_Haz_Fact});
+            this.DGHazine.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGHazine_CellEndEdit);
             // 
             // btnDel_Row
             // 

@@ -684,50 +684,50 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
                 }
 
-                Forosh_Khedmat_class._Pdsh_Bzy = 0;
+                factor_Forosh_class._Pdsh_Bzy = 0;
                 if (Convert.ToBoolean(dtSearch.Rows[0]["chk_PAD"].ToString()))
                 {
                     if (Mablagh > double.Parse(dtSearch.Rows[0]["T2_MB_S_Bzy"].ToString()))
                     {
-                        Forosh_Khedmat_class._Pdsh_Bzy = double.Parse(dtSearch.Rows[0]["Mblgh_PAD_Bzy"].ToString());
+                        factor_Forosh_class._Pdsh_Bzy = double.Parse(dtSearch.Rows[0]["Mblgh_PAD_Bzy"].ToString());
                     }
                 }
 
                 // The stored commission excludes the bonus, which is saved separately in
                 // _Pdsh_Bzy. Only the journal amount below combines the two.
-                Forosh_Khedmat_class._Prsnt_Bzy = Porsant;
-                Forosh_Khedmat_class._ID_tbl_FF_KHed = ID_tbl_FF_KHed1;
+                factor_Forosh_class._Prsnt_Bzy = Porsant;
+                factor_Forosh_class._ID_tbl_FF = ID_FF1;
                 // An empty exception is thrown on any failed write so control jumps to the catch
                 // and the method returns false. This lets the caller abandon the whole
                 // transaction.
-                if (!Forosh_Khedmat_class.Update_Porsant_Padash_Bazaryab())
+                if (!factor_Forosh_class.Update_Porsant_Padash_Bazaryab_Taransaction())
                     throw new Exception();
 
 
-                Porsant += Forosh_Khedmat_class._Pdsh_Bzy;
+                Porsant += factor_Forosh_class._Pdsh_Bzy;
                 // A zero total writes no journal lines at all. The debit line and the credit line
                 // are always written together with the same amount, so the voucher stays balanced.
                 if (Porsant > 0)
                 {
                     //*** detail debitor ***//
                     //*** commission expense account from settings ***//
-                    s2_class._Name_Hst_S2 = dtSetting_Hesab.Rows[0]["Nam_Tafsl_Hesab_PorsBzy_Khed"].ToString();
-                    s2_class._Code_Hst_S2 = dtSetting_Hesab.Rows[0]["Cd_Tafsl_Hesab_PorsBzy_Khed"].ToString();
-                    s2_class._Name_HsMt_S2 = dtSetting_Hesab.Rows[0]["Nam_Moen_Hesab_PorsBzy_Khed"].ToString();
-                    s2_class._Code_HsMt_S2 = dtSetting_Hesab.Rows[0]["Cd_Moen_Hesab_PorsBzy_Khed"].ToString();
+                    s2_class._Name_Hst_S2 = dtSetting_Hesab.Rows[0]["Nam_Tafsl_Pors_F_D"].ToString();
+                    s2_class._Code_Hst_S2 = dtSetting_Hesab.Rows[0]["Cd_Tafsl_Pors_F_D"].ToString();
+                    s2_class._Name_HsMt_S2 = dtSetting_Hesab.Rows[0]["Nam_Moen_Pors_F_D"].ToString();
+                    s2_class._Code_HsMt_S2 = dtSetting_Hesab.Rows[0]["Cd_Moen_Pors_F_D"].ToString();
                     // The parent codes are the leading digits of the account code. A code of
                     // 123456 gives 1234 and 12. The settings code must have at least four
                     // characters or Substring throws.
-                    s2_class._Code_HsKt_S2 = dtSetting_Hesab.Rows[0]["Cd_Moen_Hesab_PorsBzy_Khed"].ToString().Substring(0, 4);
-                    s2_class._Code_HsGt_S2 = dtSetting_Hesab.Rows[0]["Cd_Moen_Hesab_PorsBzy_Khed"].ToString().Substring(0, 2);
-                    s2_class._Name_tbl_Self_Hesab_S2 = dtSetting_Hesab.Rows[0]["Name_tbl_Hesab_PorsBzy_Khed"].ToString();
-                    s2_class._Desc_S2 = " بابت فاکتور فروش خدمت به شماره" + cmbNumber_Factor.Text + " -ثبت هزینه پورسانت بازاریاب " + " -طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
+                    s2_class._Code_HsKt_S2 = dtSetting_Hesab.Rows[0]["Cd_Moen_Pors_F_D"].ToString().Substring(0, 4);
+                    s2_class._Code_HsGt_S2 = dtSetting_Hesab.Rows[0]["Cd_Moen_Pors_F_D"].ToString().Substring(0, 2);
+                    s2_class._Name_tbl_Self_Hesab_S2 = dtSetting_Hesab.Rows[0]["Name_tbl_Hesab_Pors_F_D"].ToString();
+                    s2_class._Desc_S2 = " بابت فاکتور فروش به شماره" + cmbNumber_Factor.Text + " -ثبت هزینه پورسانت بازاریاب " + " -طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
                     s2_class._Bedehkar_S2 = Porsant;
                     s2_class._Bestankar_S2 = 0;
                     s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
-                    s2_class._Create_By_Frm_P_s2 = "فرم فاکتور فروش خدمت";
-                    s2_class._Created_By_Tb_N_S2 = "tbl_FF_KHed";
-                    s2_class._Created_By_Tb_I_S2 = ID_tbl_FF_KHed1;
+                    s2_class._Create_By_Frm_P_s2 = "فرم فاکتور فروش";
+                    s2_class._Created_By_Tb_N_S2 = "tbl_FF";
+                    s2_class._Created_By_Tb_I_S2 = ID_FF1;
                     if (!s2_class.Insert_Taransaction())
                         throw new Exception();
 
@@ -747,13 +747,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // The marketer's own row id is recorded on the line. This is the id from the
                     // text box, not the joined account id.
                     s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(txtID_tbl_TarafHesab_Bzy.Text);
-                    s2_class._Desc_S2 = " بابت فاکتور فروش خدمت به شماره" + cmbNumber_Factor.Text + " -ثبت هزینه پورسانت بازاریاب " + " -طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
+                    s2_class._Desc_S2 = " بابت فاکتور فروش به شماره" + cmbNumber_Factor.Text + " -ثبت هزینه پورسانت بازاریاب " + " -طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
                     s2_class._Bedehkar_S2 = 0;
                     s2_class._Bestankar_S2 = Porsant;
                     s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
-                    s2_class._Create_By_Frm_P_s2 = "فرم فاکتور فروش خدمت";
-                    s2_class._Created_By_Tb_N_S2 = "tbl_FF_KHed";
-                    s2_class._Created_By_Tb_I_S2 = ID_tbl_FF_KHed1;
+                    s2_class._Create_By_Frm_P_s2 = "فرم فاکتور فروش";
+                    s2_class._Created_By_Tb_N_S2 = "tbl_FF";
+                    s2_class._Created_By_Tb_I_S2 = ID_FF1;
                     if (!s2_class.Insert_Taransaction())
                         throw new Exception();
                 }
@@ -943,6 +943,38 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 FarsiMessageBox.MsgBox.ShowMessage(0, eDGEditHazinee.Message, "خطا", "تایید", "بله", "انصراف"
                     , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
+        }
+
+        /// <summary>
+        /// Totals the cost grid by who pays: rows ticked P_Sh go to the company's cost and tax
+        /// labels, rows ticked P_User to the customer's, and a row with neither counts for no one.
+        /// The invoice totals are then refreshed, since the customer's share is charged on the
+        /// invoice.
+        /// </summary>
+        private void Calculate_DGEzafat()
+        {
+            double Hazine_ByCompany = 0, Maliyat_ByCompany = 0, Hazine_ByCustomer = 0, Maliyat_ByCustomer = 0;
+            for (int r = 0; r < DGHazine.Rows.Count; r++)
+            {
+                double Mbg = 0, Maliyat = 0;
+                if (DGHazine["M_Haz_Fact", r].Value != null) double.TryParse(DGHazine["M_Haz_Fact", r].Value.ToString().Trim().Replace(",", ""), out Mbg);
+                if (DGHazine["M_Maliyat_Radif", r].Value != null) double.TryParse(DGHazine["M_Maliyat_Radif", r].Value.ToString().Trim().Replace(",", ""), out Maliyat);
+                if (DGHazine["P_Sh_Haz_Fact", r].Value != null && Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", r].Value.ToString()))
+                {
+                    Hazine_ByCompany += Mbg;
+                    Maliyat_ByCompany += Maliyat;
+                }
+                else if (DGHazine["P_User_Haz_Fact", r].Value != null && Convert.ToBoolean(DGHazine["P_User_Haz_Fact", r].Value.ToString()))
+                {
+                    Hazine_ByCustomer += Mbg;
+                    Maliyat_ByCustomer += Maliyat;
+                }
+            }
+            txtHazine_ByCompany.Text = Hazine_ByCompany.ToString("N0");
+            txtMaliyat_Hazine_ByCompany.Text = Maliyat_ByCompany.ToString("N0");
+            txtHazine_ByCustomer.Text = Hazine_ByCustomer.ToString("N0");
+            txtMaliyat_Hazine_ByCustomer.Text = Maliyat_ByCustomer.ToString("N0");
+            DgFactor_CellEndEdit(null, null);
         }
     }
 }

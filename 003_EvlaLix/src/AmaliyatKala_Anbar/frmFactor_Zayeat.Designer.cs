@@ -36,6 +36,20 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.TMablagh_Takhfif_RadifHaye_KalaHa = new System.Windows.Forms.Label();
             this.TCount_Kol_Mablagh3 = new System.Windows.Forms.TextBox();
             this.THazine_Factor = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtDev_Code_TarafHesab = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTakhfif_Radif_Darsad_Kala = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTakhfif_Radif_Darsad_Kala2 = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTakhfif_Radif_Megdar_Kala = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTakhfif_Radif_Megdar_Kala2 = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTakhfif_Nagdi_Darsad_Factor = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTakhfif_Nagdi_Megdar_Factor = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtMaliyat = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtAvarez = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtKol_Tedad_Asli = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtJam_Takhfifat = new DorlaRex.Cyvivan_TexBoxs();
+            this.cmbTyp_Haz = new System.Windows.Forms.ComboBox();
+            this.chkArz = new System.Windows.Forms.CheckBox();
+            this.LState = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.DG)).BeginInit();
             this.SuspendLayout();
             // 
@@ -45,6 +59,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DG.Location = new System.Drawing.Point(8, 8);
             this.DG.Size = new System.Drawing.Size(600, 200);
             this.DG.TabIndex = 0;
+            this.DG.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DG_CellEndEdit);
             // 
             // txtPorsant_Bzy
             // 
@@ -179,6 +194,104 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.THazine_Factor.Size = new System.Drawing.Size(140, 22);
             this.THazine_Factor.TabIndex = 19;
             // 
+            // txtDev_Code_TarafHesab
+            // 
+            this.txtDev_Code_TarafHesab.Name = "txtDev_Code_TarafHesab";
+            this.txtDev_Code_TarafHesab.Location = new System.Drawing.Point(970, 242);
+            this.txtDev_Code_TarafHesab.Size = new System.Drawing.Size(140, 22);
+            this.txtDev_Code_TarafHesab.TabIndex = 20;
+            // 
+            // txtTakhfif_Radif_Darsad_Kala
+            // 
+            this.txtTakhfif_Radif_Darsad_Kala.Name = "txtTakhfif_Radif_Darsad_Kala";
+            this.txtTakhfif_Radif_Darsad_Kala.Location = new System.Drawing.Point(8, 270);
+            this.txtTakhfif_Radif_Darsad_Kala.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Radif_Darsad_Kala.TabIndex = 21;
+            // 
+            // txtTakhfif_Radif_Darsad_Kala2
+            // 
+            this.txtTakhfif_Radif_Darsad_Kala2.Name = "txtTakhfif_Radif_Darsad_Kala2";
+            this.txtTakhfif_Radif_Darsad_Kala2.Location = new System.Drawing.Point(154, 270);
+            this.txtTakhfif_Radif_Darsad_Kala2.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Radif_Darsad_Kala2.TabIndex = 22;
+            // 
+            // txtTakhfif_Radif_Megdar_Kala
+            // 
+            this.txtTakhfif_Radif_Megdar_Kala.Name = "txtTakhfif_Radif_Megdar_Kala";
+            this.txtTakhfif_Radif_Megdar_Kala.Location = new System.Drawing.Point(300, 270);
+            this.txtTakhfif_Radif_Megdar_Kala.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Radif_Megdar_Kala.TabIndex = 23;
+            // 
+            // txtTakhfif_Radif_Megdar_Kala2
+            // 
+            this.txtTakhfif_Radif_Megdar_Kala2.Name = "txtTakhfif_Radif_Megdar_Kala2";
+            this.txtTakhfif_Radif_Megdar_Kala2.Location = new System.Drawing.Point(446, 270);
+            this.txtTakhfif_Radif_Megdar_Kala2.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Radif_Megdar_Kala2.TabIndex = 24;
+            // 
+            // txtTakhfif_Nagdi_Darsad_Factor
+            // 
+            this.txtTakhfif_Nagdi_Darsad_Factor.Name = "txtTakhfif_Nagdi_Darsad_Factor";
+            this.txtTakhfif_Nagdi_Darsad_Factor.Location = new System.Drawing.Point(592, 270);
+            this.txtTakhfif_Nagdi_Darsad_Factor.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Nagdi_Darsad_Factor.TabIndex = 25;
+            // 
+            // txtTakhfif_Nagdi_Megdar_Factor
+            // 
+            this.txtTakhfif_Nagdi_Megdar_Factor.Name = "txtTakhfif_Nagdi_Megdar_Factor";
+            this.txtTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(738, 270);
+            this.txtTakhfif_Nagdi_Megdar_Factor.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Nagdi_Megdar_Factor.TabIndex = 26;
+            // 
+            // txtMaliyat
+            // 
+            this.txtMaliyat.Name = "txtMaliyat";
+            this.txtMaliyat.Location = new System.Drawing.Point(884, 270);
+            this.txtMaliyat.Size = new System.Drawing.Size(140, 22);
+            this.txtMaliyat.TabIndex = 27;
+            // 
+            // txtAvarez
+            // 
+            this.txtAvarez.Name = "txtAvarez";
+            this.txtAvarez.Location = new System.Drawing.Point(1030, 270);
+            this.txtAvarez.Size = new System.Drawing.Size(140, 22);
+            this.txtAvarez.TabIndex = 28;
+            // 
+            // txtKol_Tedad_Asli
+            // 
+            this.txtKol_Tedad_Asli.Name = "txtKol_Tedad_Asli";
+            this.txtKol_Tedad_Asli.Location = new System.Drawing.Point(8, 298);
+            this.txtKol_Tedad_Asli.Size = new System.Drawing.Size(140, 22);
+            this.txtKol_Tedad_Asli.TabIndex = 29;
+            // 
+            // txtJam_Takhfifat
+            // 
+            this.txtJam_Takhfifat.Name = "txtJam_Takhfifat";
+            this.txtJam_Takhfifat.Location = new System.Drawing.Point(154, 298);
+            this.txtJam_Takhfifat.Size = new System.Drawing.Size(140, 22);
+            this.txtJam_Takhfifat.TabIndex = 30;
+            // 
+            // cmbTyp_Haz
+            // 
+            this.cmbTyp_Haz.Name = "cmbTyp_Haz";
+            this.cmbTyp_Haz.Location = new System.Drawing.Point(300, 298);
+            this.cmbTyp_Haz.Size = new System.Drawing.Size(140, 22);
+            this.cmbTyp_Haz.TabIndex = 31;
+            // 
+            // chkArz
+            // 
+            this.chkArz.Name = "chkArz";
+            this.chkArz.Location = new System.Drawing.Point(446, 298);
+            this.chkArz.Size = new System.Drawing.Size(100, 22);
+            this.chkArz.TabIndex = 32;
+            // 
+            // LState
+            // 
+            this.LState.Name = "LState";
+            this.LState.Location = new System.Drawing.Point(552, 298);
+            this.LState.Size = new System.Drawing.Size(120, 22);
+            this.LState.TabIndex = 33;
+            // 
             // frmFactor_Zayeat
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -205,6 +318,20 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.Controls.Add(this.TMablagh_Takhfif_RadifHaye_KalaHa);
             this.Controls.Add(this.TCount_Kol_Mablagh3);
             this.Controls.Add(this.THazine_Factor);
+            this.Controls.Add(this.txtDev_Code_TarafHesab);
+            this.Controls.Add(this.txtTakhfif_Radif_Darsad_Kala);
+            this.Controls.Add(this.txtTakhfif_Radif_Darsad_Kala2);
+            this.Controls.Add(this.txtTakhfif_Radif_Megdar_Kala);
+            this.Controls.Add(this.txtTakhfif_Radif_Megdar_Kala2);
+            this.Controls.Add(this.txtTakhfif_Nagdi_Darsad_Factor);
+            this.Controls.Add(this.txtTakhfif_Nagdi_Megdar_Factor);
+            this.Controls.Add(this.txtMaliyat);
+            this.Controls.Add(this.txtAvarez);
+            this.Controls.Add(this.txtKol_Tedad_Asli);
+            this.Controls.Add(this.txtJam_Takhfifat);
+            this.Controls.Add(this.cmbTyp_Haz);
+            this.Controls.Add(this.chkArz);
+            this.Controls.Add(this.LState);
             this.KeyPreview = true;
             this.Name = "frmFactor_Zayeat";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;

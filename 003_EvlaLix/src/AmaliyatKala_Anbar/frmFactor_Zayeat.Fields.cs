@@ -46,6 +46,33 @@ namespace EvlaLix.AmaliyatKala_Anbar
         string Error_From_Tedad = "";
         System.Data.DataTable dtOld_Factor = new System.Data.DataTable();
         private DorlaRex.Cyvivan_TexBoxs THazine_Factor;
+        private DorlaRex.Cyvivan_TexBoxs txtDev_Code_TarafHesab;
+        private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Radif_Darsad_Kala;
+        private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Radif_Darsad_Kala2;
+        private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Radif_Megdar_Kala;
+        private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Radif_Megdar_Kala2;
+        private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Nagdi_Darsad_Factor;
+        private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Nagdi_Megdar_Factor;
+        private DorlaRex.Cyvivan_TexBoxs txtMaliyat;
+        private DorlaRex.Cyvivan_TexBoxs txtAvarez;
+        private DorlaRex.Cyvivan_TexBoxs txtKol_Tedad_Asli;
+        private DorlaRex.Cyvivan_TexBoxs txtJam_Takhfifat;
+        private System.Windows.Forms.ComboBox cmbTyp_Haz;
+        private System.Windows.Forms.CheckBox chkArz;
+        private System.Windows.Forms.Label LState;
+        double[] Old_Takhfif_Radif_Megdar_Kala;
+        double[] Old_Takhfif_Radif_Megdar_Kala2;
+        double[] Old_Takhfif_Radif_Darsad_Kala;
+        double[] Old_Takhfif_Radif_Darsad_Kala2;
+        double Takhfif_Nagdi_Megdar = 0;
+        string Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar = "";
+        double Old_Takhfif_Nagdi_Megdar = 0;
+        double Old_Takhfif_Nagdi_Darsad = 0;
+        double Old_Mablagh_Pardakht_Factor = 0;
+        System.Data.DataTable dthazine = new System.Data.DataTable();
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class = new ClassLayer.Factor.tbl_Anbar_Class();
+        string Save_Final_Factor = "Is_Saved";
+        ClassLayer.Number_To_Harf_Class Number_To_Harf_class = new ClassLayer.Number_To_Harf_Class();
         /// <summary>
         /// Opens the waste invoice with this ID; 0 opens a new one.
         /// </summary>

@@ -49,6 +49,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.chkFactor_Controled = new System.Windows.Forms.CheckBox();
             this.THazine_Factor = new DorlaRex.Cyvivan_TexBoxs();
             this.txtNumber_Factor_Forosh = new System.Windows.Forms.TextBox();
+            this.txtTakhfif_Nagdi_Darsad_Factor = new DorlaRex.Cyvivan_TexBoxs();
+            this.TCount_Kol_Mablagh3 = new System.Windows.Forms.TextBox();
+            this.txtMablagh_Khales_Radif = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtJam_Takhfifat = new DorlaRex.Cyvivan_TexBoxs();
+            this.chkIsHavale = new System.Windows.Forms.CheckBox();
             this.txtDate_Factor = new System.Windows.Forms.MaskedTextBox();
             this.cmbTarafHesab_Factor = new System.Windows.Forms.ComboBox();
             this.DG = new DevComponents.DotNetBar.Controls.DataGridViewX();
@@ -320,26 +325,61 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.txtNumber_Factor_Forosh.Size = new System.Drawing.Size(140, 22);
             this.txtNumber_Factor_Forosh.TabIndex = 31;
             // 
+            // txtTakhfif_Nagdi_Darsad_Factor
+            // 
+            this.txtTakhfif_Nagdi_Darsad_Factor.Name = "txtTakhfif_Nagdi_Darsad_Factor";
+            this.txtTakhfif_Nagdi_Darsad_Factor.Location = new System.Drawing.Point(870, 92);
+            this.txtTakhfif_Nagdi_Darsad_Factor.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Nagdi_Darsad_Factor.TabIndex = 32;
+            // 
+            // TCount_Kol_Mablagh3
+            // 
+            this.TCount_Kol_Mablagh3.Name = "TCount_Kol_Mablagh3";
+            this.TCount_Kol_Mablagh3.Location = new System.Drawing.Point(1016, 92);
+            this.TCount_Kol_Mablagh3.Size = new System.Drawing.Size(140, 22);
+            this.TCount_Kol_Mablagh3.TabIndex = 33;
+            // 
+            // txtMablagh_Khales_Radif
+            // 
+            this.txtMablagh_Khales_Radif.Name = "txtMablagh_Khales_Radif";
+            this.txtMablagh_Khales_Radif.Location = new System.Drawing.Point(8, 120);
+            this.txtMablagh_Khales_Radif.Size = new System.Drawing.Size(140, 22);
+            this.txtMablagh_Khales_Radif.TabIndex = 34;
+            // 
+            // txtJam_Takhfifat
+            // 
+            this.txtJam_Takhfifat.Name = "txtJam_Takhfifat";
+            this.txtJam_Takhfifat.Location = new System.Drawing.Point(154, 120);
+            this.txtJam_Takhfifat.Size = new System.Drawing.Size(140, 22);
+            this.txtJam_Takhfifat.TabIndex = 35;
+            // 
+            // chkIsHavale
+            // 
+            this.chkIsHavale.Name = "chkIsHavale";
+            this.chkIsHavale.Location = new System.Drawing.Point(300, 120);
+            this.chkIsHavale.Size = new System.Drawing.Size(100, 22);
+            this.chkIsHavale.TabIndex = 36;
+            // 
             // txtDate_Factor
             // 
             this.txtDate_Factor.Name = "txtDate_Factor";
-            this.txtDate_Factor.Location = new System.Drawing.Point(870, 92);
+            this.txtDate_Factor.Location = new System.Drawing.Point(406, 120);
             this.txtDate_Factor.Size = new System.Drawing.Size(140, 22);
-            this.txtDate_Factor.TabIndex = 32;
+            this.txtDate_Factor.TabIndex = 37;
             // 
             // cmbTarafHesab_Factor
             // 
             this.cmbTarafHesab_Factor.Name = "cmbTarafHesab_Factor";
-            this.cmbTarafHesab_Factor.Location = new System.Drawing.Point(1016, 92);
+            this.cmbTarafHesab_Factor.Location = new System.Drawing.Point(552, 120);
             this.cmbTarafHesab_Factor.Size = new System.Drawing.Size(140, 22);
-            this.cmbTarafHesab_Factor.TabIndex = 33;
+            this.cmbTarafHesab_Factor.TabIndex = 38;
             // 
             // DG
             // 
             this.DG.Name = "DG";
-            this.DG.Location = new System.Drawing.Point(8, 120);
+            this.DG.Location = new System.Drawing.Point(8, 148);
             this.DG.Size = new System.Drawing.Size(600, 200);
-            this.DG.TabIndex = 34;
+            this.DG.TabIndex = 39;
             this.DG.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.Name_Kala,
                 this.Code_Kala,
@@ -370,86 +410,86 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_TarafHesab
             // 
             this.txtID_tbl_TarafHesab.Name = "txtID_tbl_TarafHesab";
-            this.txtID_tbl_TarafHesab.Location = new System.Drawing.Point(614, 120);
+            this.txtID_tbl_TarafHesab.Location = new System.Drawing.Point(614, 148);
             this.txtID_tbl_TarafHesab.Size = new System.Drawing.Size(140, 22);
-            this.txtID_tbl_TarafHesab.TabIndex = 35;
+            this.txtID_tbl_TarafHesab.TabIndex = 40;
             // 
             // T1
             // 
             this.T1.Name = "T1";
-            this.T1.Location = new System.Drawing.Point(760, 120);
+            this.T1.Location = new System.Drawing.Point(760, 148);
             this.T1.Size = new System.Drawing.Size(140, 22);
-            this.T1.TabIndex = 36;
+            this.T1.TabIndex = 41;
             // 
             // T4
             // 
             this.T4.Name = "T4";
-            this.T4.Location = new System.Drawing.Point(906, 120);
+            this.T4.Location = new System.Drawing.Point(906, 148);
             this.T4.Size = new System.Drawing.Size(140, 22);
-            this.T4.TabIndex = 37;
+            this.T4.TabIndex = 42;
             // 
             // T3
             // 
             this.T3.Name = "T3";
-            this.T3.Location = new System.Drawing.Point(1052, 120);
+            this.T3.Location = new System.Drawing.Point(1052, 148);
             this.T3.Size = new System.Drawing.Size(140, 22);
-            this.T3.TabIndex = 38;
+            this.T3.TabIndex = 43;
             // 
             // T2
             // 
             this.T2.Name = "T2";
-            this.T2.Location = new System.Drawing.Point(8, 326);
+            this.T2.Location = new System.Drawing.Point(8, 354);
             this.T2.Size = new System.Drawing.Size(140, 22);
-            this.T2.TabIndex = 39;
+            this.T2.TabIndex = 44;
             // 
             // T7
             // 
             this.T7.Name = "T7";
-            this.T7.Location = new System.Drawing.Point(154, 326);
+            this.T7.Location = new System.Drawing.Point(154, 354);
             this.T7.Size = new System.Drawing.Size(140, 22);
-            this.T7.TabIndex = 40;
+            this.T7.TabIndex = 45;
             // 
             // T6
             // 
             this.T6.Name = "T6";
-            this.T6.Location = new System.Drawing.Point(300, 326);
+            this.T6.Location = new System.Drawing.Point(300, 354);
             this.T6.Size = new System.Drawing.Size(140, 22);
-            this.T6.TabIndex = 41;
+            this.T6.TabIndex = 46;
             // 
             // T5
             // 
             this.T5.Name = "T5";
-            this.T5.Location = new System.Drawing.Point(446, 326);
+            this.T5.Location = new System.Drawing.Point(446, 354);
             this.T5.Size = new System.Drawing.Size(140, 22);
-            this.T5.TabIndex = 42;
+            this.T5.TabIndex = 47;
             // 
             // txtTakhfif_Radif_Megdar_Kala
             // 
             this.txtTakhfif_Radif_Megdar_Kala.Name = "txtTakhfif_Radif_Megdar_Kala";
-            this.txtTakhfif_Radif_Megdar_Kala.Location = new System.Drawing.Point(592, 326);
+            this.txtTakhfif_Radif_Megdar_Kala.Location = new System.Drawing.Point(592, 354);
             this.txtTakhfif_Radif_Megdar_Kala.Size = new System.Drawing.Size(140, 22);
-            this.txtTakhfif_Radif_Megdar_Kala.TabIndex = 43;
+            this.txtTakhfif_Radif_Megdar_Kala.TabIndex = 48;
             // 
             // txtTakhfif_Radif_Darsad_Kala
             // 
             this.txtTakhfif_Radif_Darsad_Kala.Name = "txtTakhfif_Radif_Darsad_Kala";
-            this.txtTakhfif_Radif_Darsad_Kala.Location = new System.Drawing.Point(738, 326);
+            this.txtTakhfif_Radif_Darsad_Kala.Location = new System.Drawing.Point(738, 354);
             this.txtTakhfif_Radif_Darsad_Kala.Size = new System.Drawing.Size(140, 22);
-            this.txtTakhfif_Radif_Darsad_Kala.TabIndex = 44;
+            this.txtTakhfif_Radif_Darsad_Kala.TabIndex = 49;
             // 
             // txtAvarez
             // 
             this.txtAvarez.Name = "txtAvarez";
-            this.txtAvarez.Location = new System.Drawing.Point(884, 326);
+            this.txtAvarez.Location = new System.Drawing.Point(884, 354);
             this.txtAvarez.Size = new System.Drawing.Size(140, 22);
-            this.txtAvarez.TabIndex = 45;
+            this.txtAvarez.TabIndex = 50;
             // 
             // txtMaliyat
             // 
             this.txtMaliyat.Name = "txtMaliyat";
-            this.txtMaliyat.Location = new System.Drawing.Point(1030, 326);
+            this.txtMaliyat.Location = new System.Drawing.Point(1030, 354);
             this.txtMaliyat.Size = new System.Drawing.Size(140, 22);
-            this.txtMaliyat.TabIndex = 46;
+            this.txtMaliyat.TabIndex = 51;
             // 
             // Name_Kala
             // 
@@ -585,23 +625,23 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Radif_Megdar_Kala2
             // 
             this.txtTakhfif_Radif_Megdar_Kala2.Name = "txtTakhfif_Radif_Megdar_Kala2";
-            this.txtTakhfif_Radif_Megdar_Kala2.Location = new System.Drawing.Point(8, 354);
+            this.txtTakhfif_Radif_Megdar_Kala2.Location = new System.Drawing.Point(8, 382);
             this.txtTakhfif_Radif_Megdar_Kala2.Size = new System.Drawing.Size(140, 22);
-            this.txtTakhfif_Radif_Megdar_Kala2.TabIndex = 47;
+            this.txtTakhfif_Radif_Megdar_Kala2.TabIndex = 52;
             // 
             // txtTakhfif_Radif_Darsad_Kala2
             // 
             this.txtTakhfif_Radif_Darsad_Kala2.Name = "txtTakhfif_Radif_Darsad_Kala2";
-            this.txtTakhfif_Radif_Darsad_Kala2.Location = new System.Drawing.Point(154, 354);
+            this.txtTakhfif_Radif_Darsad_Kala2.Location = new System.Drawing.Point(154, 382);
             this.txtTakhfif_Radif_Darsad_Kala2.Size = new System.Drawing.Size(140, 22);
-            this.txtTakhfif_Radif_Darsad_Kala2.TabIndex = 48;
+            this.txtTakhfif_Radif_Darsad_Kala2.TabIndex = 53;
             // 
             // frmPish_Factor_Forosh
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1220, 400);
+            this.ClientSize = new System.Drawing.Size(1220, 424);
             this.Controls.Add(this.txtMbg_Arz);
             this.Controls.Add(this.TMablagh_Avarez);
             this.Controls.Add(this.txtTakhfif_Nagdi_Megdar_Factor);
@@ -634,6 +674,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.Controls.Add(this.chkFactor_Controled);
             this.Controls.Add(this.THazine_Factor);
             this.Controls.Add(this.txtNumber_Factor_Forosh);
+            this.Controls.Add(this.txtTakhfif_Nagdi_Darsad_Factor);
+            this.Controls.Add(this.TCount_Kol_Mablagh3);
+            this.Controls.Add(this.txtMablagh_Khales_Radif);
+            this.Controls.Add(this.txtJam_Takhfifat);
+            this.Controls.Add(this.chkIsHavale);
             this.Controls.Add(this.txtDate_Factor);
             this.Controls.Add(this.cmbTarafHesab_Factor);
             this.Controls.Add(this.DG);

@@ -60,6 +60,21 @@ namespace EvlaLix.AmaliyatKala_Anbar
         ClassLayer.Factor.tbl_PF_Class Pish_factor_Forosh_class = new ClassLayer.Factor.tbl_PF_Class();
         System.Data.DataTable dtOld_Factor = new System.Data.DataTable();
         private System.Windows.Forms.TextBox txtNumber_Factor_Forosh;
+        string[] arr_Vahed;
+        double Takhfif_Nagdi_Megdar = 0;
+        string Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar = "";
+        double Old_Takhfif_Nagdi_Megdar = 0;
+        double Old_Takhfif_Nagdi_Darsad = 0;
+        double Old_Mablagh_Pardakht_Factor = 0;
+        int i = 0;
+        ClassLayer.Amaliyat_Paye.tbl_TarafHesab_Class Tarafhesab_class = new ClassLayer.Amaliyat_Paye.tbl_TarafHesab_Class();
+        private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Nagdi_Darsad_Factor;
+        private System.Windows.Forms.TextBox TCount_Kol_Mablagh3;
+        private DorlaRex.Cyvivan_TexBoxs txtMablagh_Khales_Radif;
+        private DorlaRex.Cyvivan_TexBoxs txtJam_Takhfifat;
+        private System.Windows.Forms.CheckBox chkIsHavale;
+        string Save_Factor_For_Suspending = "no";
+        ClassLayer.Number_To_Harf_Class Number_To_Harf_class = new ClassLayer.Number_To_Harf_Class();
         /// <summary>
         /// Opens the sales pro-forma with this ID; 0 opens a new one. Load reads ID_FF1.
         /// </summary>

@@ -59,6 +59,16 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.txtNumber_Factor_Kharid = new System.Windows.Forms.TextBox();
             this.txtTakhfif_Koly_Megdar_Factor = new DorlaRex.Cyvivan_TexBoxs();
             this.btnConvert_To_Factor_Kharid = new System.Windows.Forms.Button();
+            this.txtTakhfif_Radif_Darsad_Kala2 = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTakhfif_Radif_Megdar_Kala2 = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtMaliyat = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtAvarez = new DorlaRex.Cyvivan_TexBoxs();
+            this.cmbTyp_Haz = new System.Windows.Forms.ComboBox();
+            this.chkHaz_Shekan = new System.Windows.Forms.CheckBox();
+            this.txtTakhfif_Nagdi_Darsad_Factor = new DorlaRex.Cyvivan_TexBoxs();
+            this.TCount_Kol_Mablagh3 = new System.Windows.Forms.TextBox();
+            this.txtMablagh_Khales_Radif = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtJam_Takhfifat = new DorlaRex.Cyvivan_TexBoxs();
             ((System.ComponentModel.ISupportInitialize)(this.DG)).BeginInit();
             this.SuspendLayout();
             // 
@@ -71,6 +81,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DG.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DG_KeyDown);
             this.DG.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DG_CellFormatting);
             this.DG.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.DG_EditingControlShowing);
+            this.DG.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DG_CellEndEdit);
             // 
             // txtMbg_Arz
             // 
@@ -367,6 +378,76 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnConvert_To_Factor_Kharid.TabIndex = 42;
             this.btnConvert_To_Factor_Kharid.Click += new System.EventHandler(this.btnConvert_To_Factor_Kharid_Click);
             // 
+            // txtTakhfif_Radif_Darsad_Kala2
+            // 
+            this.txtTakhfif_Radif_Darsad_Kala2.Name = "txtTakhfif_Radif_Darsad_Kala2";
+            this.txtTakhfif_Radif_Darsad_Kala2.Location = new System.Drawing.Point(552, 326);
+            this.txtTakhfif_Radif_Darsad_Kala2.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Radif_Darsad_Kala2.TabIndex = 43;
+            // 
+            // txtTakhfif_Radif_Megdar_Kala2
+            // 
+            this.txtTakhfif_Radif_Megdar_Kala2.Name = "txtTakhfif_Radif_Megdar_Kala2";
+            this.txtTakhfif_Radif_Megdar_Kala2.Location = new System.Drawing.Point(698, 326);
+            this.txtTakhfif_Radif_Megdar_Kala2.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Radif_Megdar_Kala2.TabIndex = 44;
+            // 
+            // txtMaliyat
+            // 
+            this.txtMaliyat.Name = "txtMaliyat";
+            this.txtMaliyat.Location = new System.Drawing.Point(844, 326);
+            this.txtMaliyat.Size = new System.Drawing.Size(140, 22);
+            this.txtMaliyat.TabIndex = 45;
+            // 
+            // txtAvarez
+            // 
+            this.txtAvarez.Name = "txtAvarez";
+            this.txtAvarez.Location = new System.Drawing.Point(990, 326);
+            this.txtAvarez.Size = new System.Drawing.Size(140, 22);
+            this.txtAvarez.TabIndex = 46;
+            // 
+            // cmbTyp_Haz
+            // 
+            this.cmbTyp_Haz.Name = "cmbTyp_Haz";
+            this.cmbTyp_Haz.Location = new System.Drawing.Point(8, 354);
+            this.cmbTyp_Haz.Size = new System.Drawing.Size(140, 22);
+            this.cmbTyp_Haz.TabIndex = 47;
+            // 
+            // chkHaz_Shekan
+            // 
+            this.chkHaz_Shekan.Name = "chkHaz_Shekan";
+            this.chkHaz_Shekan.Location = new System.Drawing.Point(154, 354);
+            this.chkHaz_Shekan.Size = new System.Drawing.Size(100, 22);
+            this.chkHaz_Shekan.TabIndex = 48;
+            // 
+            // txtTakhfif_Nagdi_Darsad_Factor
+            // 
+            this.txtTakhfif_Nagdi_Darsad_Factor.Name = "txtTakhfif_Nagdi_Darsad_Factor";
+            this.txtTakhfif_Nagdi_Darsad_Factor.Location = new System.Drawing.Point(260, 354);
+            this.txtTakhfif_Nagdi_Darsad_Factor.Size = new System.Drawing.Size(140, 22);
+            this.txtTakhfif_Nagdi_Darsad_Factor.TabIndex = 49;
+            // 
+            // TCount_Kol_Mablagh3
+            // 
+            this.TCount_Kol_Mablagh3.Name = "TCount_Kol_Mablagh3";
+            this.TCount_Kol_Mablagh3.Location = new System.Drawing.Point(406, 354);
+            this.TCount_Kol_Mablagh3.Size = new System.Drawing.Size(140, 22);
+            this.TCount_Kol_Mablagh3.TabIndex = 50;
+            // 
+            // txtMablagh_Khales_Radif
+            // 
+            this.txtMablagh_Khales_Radif.Name = "txtMablagh_Khales_Radif";
+            this.txtMablagh_Khales_Radif.Location = new System.Drawing.Point(552, 354);
+            this.txtMablagh_Khales_Radif.Size = new System.Drawing.Size(140, 22);
+            this.txtMablagh_Khales_Radif.TabIndex = 51;
+            // 
+            // txtJam_Takhfifat
+            // 
+            this.txtJam_Takhfifat.Name = "txtJam_Takhfifat";
+            this.txtJam_Takhfifat.Location = new System.Drawing.Point(698, 354);
+            this.txtJam_Takhfifat.Size = new System.Drawing.Size(140, 22);
+            this.txtJam_Takhfifat.TabIndex = 52;
+            // 
             // frmPish_Factor_Kharid
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -416,6 +497,16 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.Controls.Add(this.txtNumber_Factor_Kharid);
             this.Controls.Add(this.txtTakhfif_Koly_Megdar_Factor);
             this.Controls.Add(this.btnConvert_To_Factor_Kharid);
+            this.Controls.Add(this.txtTakhfif_Radif_Darsad_Kala2);
+            this.Controls.Add(this.txtTakhfif_Radif_Megdar_Kala2);
+            this.Controls.Add(this.txtMaliyat);
+            this.Controls.Add(this.txtAvarez);
+            this.Controls.Add(this.cmbTyp_Haz);
+            this.Controls.Add(this.chkHaz_Shekan);
+            this.Controls.Add(this.txtTakhfif_Nagdi_Darsad_Factor);
+            this.Controls.Add(this.TCount_Kol_Mablagh3);
+            this.Controls.Add(this.txtMablagh_Khales_Radif);
+            this.Controls.Add(this.txtJam_Takhfifat);
             this.KeyPreview = true;
             this.Name = "frmPish_Factor_Kharid";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;

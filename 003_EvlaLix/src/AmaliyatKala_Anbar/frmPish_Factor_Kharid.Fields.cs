@@ -67,6 +67,29 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private System.Windows.Forms.TextBox txtNumber_Factor_Kharid;
         private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Koly_Megdar_Factor;
         private System.Windows.Forms.Button btnConvert_To_Factor_Kharid;
+        string[] arr_Vahed;
+        double[] Old_Takhfif_Radif_Megdar_Kala;
+        double[] Old_Takhfif_Radif_Megdar_Kala2;
+        double[] Old_Takhfif_Radif_Darsad_Kala;
+        double[] Old_Takhfif_Radif_Darsad_Kala2;
+        private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Radif_Darsad_Kala2;
+        private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Radif_Megdar_Kala2;
+        private DorlaRex.Cyvivan_TexBoxs txtMaliyat;
+        private DorlaRex.Cyvivan_TexBoxs txtAvarez;
+        private System.Windows.Forms.ComboBox cmbTyp_Haz;
+        private System.Windows.Forms.CheckBox chkHaz_Shekan;
+        System.Data.DataTable dthazine = new System.Data.DataTable();
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class = new ClassLayer.Factor.tbl_Anbar_Class();
+        double Takhfif_Nagdi_Megdar = 0;
+        string Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar = "";
+        double Old_Takhfif_Nagdi_Megdar = 0;
+        double Old_Takhfif_Nagdi_Darsad = 0;
+        double Old_Mablagh_Pardakht_Factor = 0;
+        ClassLayer.Number_To_Harf_Class Number_To_Harf_class = new ClassLayer.Number_To_Harf_Class();
+        private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Nagdi_Darsad_Factor;
+        private System.Windows.Forms.TextBox TCount_Kol_Mablagh3;
+        private DorlaRex.Cyvivan_TexBoxs txtMablagh_Khales_Radif;
+        private DorlaRex.Cyvivan_TexBoxs txtJam_Takhfifat;
         /// <summary>
         /// Opens the purchase pro-forma with this ID; 0 opens a new one.
         /// </summary>

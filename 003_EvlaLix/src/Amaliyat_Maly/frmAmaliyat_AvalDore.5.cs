@@ -12,14 +12,6 @@ namespace EvlaLix.Amaliyat_Maly
     public partial class frmAmaliyat_AvalDore : Form
     {
 
-        #region Variables
-        /// <summary>
-        /// Id of the opening voucher shown on this form. Zero means there is none, so view and
-        /// delete do nothing.
-        /// </summary>
-        long ID_tbl_S1;
-        #endregion
-
         #region btnView_Click
         private void btnView_Click(object sender, EventArgs e)
         {

@@ -6,7 +6,7 @@ namespace EvlaLix.Amaliyat_Maly
     using System.Windows.Forms;
     using ClassLayer;
     using ClassLayer.Amaliyat_Maly_Class;
-    using ClassLayer.GlobalVars;
+    using static ClassLayer.GlobalVars;
     using DevComponents.DotNetBar.Controls;
     using EvlaLix.Search_Select;
     using DorlaRex;

@@ -38,9 +38,7 @@ namespace EvlaLix.Amaliyat_Maly
                         // the same shipment.
                         Msg = Msg + " و در دریافت از تولید به شماره: " + dtSearch.Rows[0]["Number_Daryaft_Tld"] + Environment.NewLine;
                         Msg = Msg + "استفاده شده است. امکان حذف وجود ندارد";
-                        FarsiMessageBox.MsgBox.ShowMessage(MessageBoxHeader: "خطا", text: Msg,
-                                                                              Buttons: MessageBoxButtons.OK, _Icon: MessageBoxIcon.Exclamation,
-                                                                              _DefaultButton: MessageBoxDefaultButton.Button1, _Options: MessageBoxOptions.RightAlign);
+                        FarsiMessageBox.MsgBox.ShowMessage(0, Msg, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                         return false;
                     }
@@ -52,9 +50,7 @@ namespace EvlaLix.Amaliyat_Maly
             {
                 // A query failure is treated like a blocked deletion. The user sees the error and
                 // the method returns false.
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxHeader: "خطا", text: ex.Message,
-                                                                      Buttons: MessageBoxButtons.OK, _Icon: MessageBoxIcon.Exclamation,
-                                                                      _DefaultButton: MessageBoxDefaultButton.Button1, _Options: MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                 return false;
             }
@@ -105,9 +101,7 @@ namespace EvlaLix.Amaliyat_Maly
             catch (Exception ex)
             {
                 // Deletes already done for earlier rows are not undone within this method.
-                FarsiMessageBox.MsgBox.ShowMessage(MessageBoxHeader: "خطا", text: ex.Message,
-                                                                      Buttons: MessageBoxButtons.OK, _Icon: MessageBoxIcon.Exclamation,
-                                                                      _DefaultButton: MessageBoxDefaultButton.Button1, _Options: MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                 return false;
             }

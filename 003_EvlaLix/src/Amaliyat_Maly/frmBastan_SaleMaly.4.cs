@@ -2,7 +2,6 @@ using ClassLayer;
 using ClassLayer.Amaliyat_Maly_Class;
 using static ClassLayer.GlobalVars;
 using ClassLayer.Factor;
-using EnglishPersianLanguageConvertor;
 using FarsiMessageBox;
 using System;
 using System.Data;

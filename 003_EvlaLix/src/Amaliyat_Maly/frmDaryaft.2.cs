@@ -1,5 +1,4 @@
 using static ClassLayer.GlobalVars;
-using LogUserAction_class;
 using Microsoft.Win32;
 using System;
 using System.Data;

@@ -1,5 +1,4 @@
 using FarsiMessageBox;
-using mdb;
 using System;
 using System.Data.OleDb;
 using System.Data.SqlClient;

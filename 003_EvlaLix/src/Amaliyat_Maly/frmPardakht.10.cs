@@ -6,14 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using ClassLayer.Amaliyat_Paye;
 using System.Linq.Expressions;
-using ToolBox;
 using FarsiMessageBox;
-using Amaliyat_Maly.Amaliyat_Kharid;
-using Amaliyat_Maly.Amaliyat_Bazargani;
-using Amaliyat_Maly.Amaliyat_Bank;
-using Amaliyat_Maly.Amaliyat_Forosh;
-using Amaliyat_Maly.Amaliyat_Anbar.Haml;
-using Amaliyat_Maly.Amaliyat_Maly.Amaliyat_Paye;
 
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -8,7 +8,7 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 
 using FarsiMessageBox;
-using ClassLayer.GlobalVars;
+using static ClassLayer.GlobalVars;
 namespace EvlaLix.Amaliyat_Maly
 {
     #region Default

@@ -524,7 +524,7 @@ namespace EvlaLix.Amaliyat_Maly
                 // The voucher viewer opens only for a stored payment. A new, unsaved entry has no
                 // voucher to show.
                 if (ID_tbl_PA11 != 0)
-                    new Check.frmSanad(ID_tbl_S1_Str, "frmPardakht1", "").ShowDialog();
+                    new frmSanad(ID_tbl_S1_Str, "frmPardakht1", "").ShowDialog();
             }
             catch (Exception f)
             {

@@ -179,7 +179,7 @@ namespace EvlaLix.Amaliyat_Maly
                 // Without save/edit permission the grids and buttons are disabled. The close flag
                 // is set to "Close_With_Update", and a later Change_Enable_tools call can
                 // overwrite that flag.
-                DataRow[] dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmPardakht_Save_Edit");
+                DataRow dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmPardakht_Save_Edit");
                 if (dr == null)
                 {
                     DGBardasht_Az_Hesab.Enabled = false;

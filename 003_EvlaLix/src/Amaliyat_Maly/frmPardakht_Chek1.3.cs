@@ -11,39 +11,6 @@ namespace EvlaLix.Amaliyat_Maly
 {
     public partial class frmPardakht_Chek1 : Form
     {
-        private TextBox TDesc_Chek;
-        private RadioButton rdoPas_Shode;
-        private RadioButton rdoNagdi;
-        private TextBox TMablagh_Chek;
-        private TextBox TCode_Hesab_Sarfasl_Tafsil_Pardakht_Chek;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGBlank_Chek;
-        private MaskedTextBox TDate_Saresid_Chek;
-        private MaskedTextBox TDate_Pardakht_Chek;
-        private DataGridViewTextBoxColumn ID_tbl_D_Ch_DGBlank_Chek;
-        private DataGridViewTextBoxColumn ID_tbl_Hesab;
-        private DataGridViewTextBoxColumn Code_Hesab_Sarfasl_Tafsil_Hesab;
-        private DataGridViewTextBoxColumn Name_Hesab_Sarfasl;
-        private DataGridViewTextBoxColumn Code_Hesab_Sarfasl;
-        private DataGridViewTextBoxColumn Tim_V_P_Ch;
-        private DataGridViewTextBoxColumn rdoPersian_V_P_Ch;
-        private DataGridViewTextBoxColumn Username;
-        private DataGridViewTextBoxColumn ID_tbl_V_P_Ch1;
-
-        tbl_P_Ch1_Class P_Ch_class = new tbl_P_Ch1_Class();
-        tbl_V_P_Ch1_Class V_P_Ch_class = new tbl_V_P_Ch1_Class();
-        tbl_S1_Class s1_class = new tbl_S1_Class();
-        ClassLayer.Amaliyat_Paye.tbl_Sarfasl_Class sarfasl_class = new ClassLayer.Amaliyat_Paye.tbl_Sarfasl_Class();
-        ClassLayer.Amaliyat_Paye.tbl_D_Ch_Class chek_class = new ClassLayer.Amaliyat_Paye.tbl_D_Ch_Class();
-
-        ShamsiDate tarikh_shamsi = new ShamsiDate();
-        DataTable dtPardakht_Chek, dtOld_V_P_ch, dtSearch, dt_Old_Update_Check, dt_Old_Update_PA;
-
-        private long ID_tbl_P_Ch11, Last_ID_tbl_V_P_Ch1, ID_tbl_PA11;
-        private int ID_tbl_Users1;
-        private bool chkUse_AvalD1;
-        private double Tempp;
-        string rdoEnglish_Chek_Text, rdoPersian_Chek_Text;
-
         void btnSave_Click(object sender, EventArgs e)
         {
             try

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DorlaRex;
-using ToolsClass;
 
 namespace EvlaLix.Amaliyat_Maly
 {

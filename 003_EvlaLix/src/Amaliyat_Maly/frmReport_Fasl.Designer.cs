@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ClassLayer;
 using DataLayer;
 using DorlaRex;
-using static ClassLayer.Classes;
 
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -7,7 +7,6 @@ using System.Net.Http.Headers;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Security.Policy;
-using Deserialie;
 
 namespace EvlaLix.Amaliyat_Maly
 {

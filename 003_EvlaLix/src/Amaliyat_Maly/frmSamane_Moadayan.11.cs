@@ -7,17 +7,6 @@ namespace EvlaLix.Amaliyat_Maly
     public partial class frmSamane_Moadayan : Form
     {
         #region DataTax
-        public class TaxDetail
-        {
-            /// <summary>
-            /// Lowercase property names match the field names in the authority's reply.
-            /// </summary>
-            public bool success { get; set; }                   //وضعیت توفیق
-            public TaxError[] error { get; set; }               //فهرست خطا
-            public TaxError[] warning { get; set; }             //فهرست هشدارها
-
-        }
-
         public class TaxError
         {
             public string code { get; set; }                    //کد خطا
@@ -26,12 +15,6 @@ namespace EvlaLix.Amaliyat_Maly
             /// Tells whether the error is temporary or permanent.
             /// </summary>
             public string errorType { get; set; }               //نوع خطا حافظه موقت - دائمی
-        }
-
-        public class Response
-        {
-            public List<SystemResponse> response { get; set; }
-
         }
 
         public class SystemResponse

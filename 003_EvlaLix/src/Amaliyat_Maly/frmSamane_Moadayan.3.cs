@@ -3,28 +3,9 @@ using System.Windows.Forms;
 
 namespace EvlaLix.Amaliyat_Maly
 {
-    public class frmSamane_Moadayan : System.Windows.Forms.Form
+    public partial class frmSamane_Moadayan : System.Windows.Forms.Form
     {
 
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgForosh;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn Select_Forosh;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Name_TarafHesab;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_FF;
-        private System.Windows.Forms.ComboBox cmbType_Sorathesab;
-        private System.Windows.Forms.ComboBox cmbSubject_Sorathesab;
-        private ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class s1_class;
-        private System.Data.DataTable dtompany;
-        private System.Data.DataTable dtSearch;
-        /// <summary>
-        /// The loop counter is a field, not a local. Each call overwrites it, and its value after
-        /// the loop is the grid row count.
-        /// </summary>
-        private int i;
-        /// <summary>
-        /// This is a shared message buffer. Every check rebuilds it from its first assignment or
-        /// appends to the current invoice's header, so text from earlier invoices is never kept.
-        /// </summary>
-        private string str;
 
 
         /// <summary>

@@ -19,6 +19,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using Newtonsoft.Json;
 using RestSharp;
 using Newtonsoft.Json.Linq;
+using EvlaLix.Amaliyat_Maly.Tax;
 
 
 

@@ -495,20 +495,5 @@ namespace EvlaLix.Amaliyat_Maly
         private void dgForosh_CellClick(object sender, DataGridViewCellEventArgs e)
         {
         }
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            // This is the standard designer pattern. Components are released only on an explicit
-            // dispose, never from the finalizer path.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

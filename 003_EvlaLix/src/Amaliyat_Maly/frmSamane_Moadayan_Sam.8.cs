@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer.Amaliyat_Maly_Class;
 using FarsiMessageBox;
-using Samane_Moadayan;
 
 namespace EvlaLix.Amaliyat_Maly
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.IO.Ports;
 using System.Windows.Forms;
 using DorlaRex;
+using ClassLayer;
 using System.Management;
 using System.Data.SqlClient;
 using System.Linq.Expressions;

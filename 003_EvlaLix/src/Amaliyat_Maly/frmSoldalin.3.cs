@@ -111,7 +111,7 @@ namespace EvlaLix.Amaliyat_Maly
             catch (Exception Ex)
             { 
                 this.Cursor = Cursors.Default;
-                FarsiMessageBox.MsgBox.ShowMessage(icon: MessageBoxIcon.Exclamation, message: Ex.Message, defaultButton: MessageBoxDefaultButton.Button1, PersianButtonText1: "تایید", PersianButtonText2: "بله", PersianButtonText3: "انصراف", PersianTitle: "خطا", right2left: MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, Ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         private void Load_dtTafsil() //'Tafsil'
@@ -226,7 +226,7 @@ namespace EvlaLix.Amaliyat_Maly
             catch (Exception Ex)
             { 
                 this.Cursor = Cursors.Default;
-                FarsiMessageBox.MsgBox.ShowMessage(icon: MessageBoxIcon.Exclamation, message: Ex.Message, defaultButton: MessageBoxDefaultButton.Button1, PersianButtonText1: "تایید", PersianButtonText2: "بله", PersianButtonText3: "انصراف", PersianTitle: "خطا", right2left: MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, Ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
     }

@@ -449,7 +449,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
+                DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
             }
         }
 
@@ -487,7 +487,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
+                DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
             }
         }
  
@@ -523,7 +523,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
+                DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
             }
         }
 
@@ -548,7 +548,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
+                DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
             }
         }
 
@@ -574,7 +574,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
+                DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
             }
         }
 
@@ -598,7 +598,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
+                DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
             }
         }
 
@@ -623,7 +623,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
-                FarsiMessageBox.DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
+                DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message);
             }
         }
 

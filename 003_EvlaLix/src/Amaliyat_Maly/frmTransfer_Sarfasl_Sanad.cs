@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using FarsiMessageBox;
 using System.Data;
-using Persian;
 using ClassLayer;
 using EvlaLix.Search_Select;
 

@@ -3,9 +3,7 @@ using Microsoft.Win32;
 using System;
 using System.Runtime;
 using System.Windows.Forms;
-using Tarikh_Shamsi;
 using ClassLayer;
-using AG_Select_Telerik;
 
 namespace EvlaLix.Anbar_Gardany
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DataLayer;
 using ClassLayer;
 using FarsiMessageBox;
-using Ts;
-using Tarikh;
 namespace EvlaLix.Anbar_Gardany
 {
     public partial class frmMasraf : Form

@@ -1,4 +1,3 @@
-using Cyvivan.Account.BasicData.Serializable;
 using Microsoft.Office.Interop.Excel;
 using static System.Windows.Forms.LinkLabel;
 using System.Windows.Forms;
@@ -6,9 +5,6 @@ using DorlaRex;
 using ClassLayer;
 using System;
 using DataLayer;
-using Cyvivan.Account.TafzilData.Serializable;
-using CustomArguments;
-using static ClassLayer.Users.ModelUserBased;
 
 namespace EvlaLix.Etelaate_Paye
 {

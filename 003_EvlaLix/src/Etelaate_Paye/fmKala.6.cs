@@ -4,15 +4,7 @@ using System.Collections.Generic;
 #endregion
 
 namespace EvlaLix.Etelaate_Paye {
-    public class fmKala : System.Windows.Forms.Form {
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGAnbar_Mortabet;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn clmSelect_Anbar;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Anbar1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Anbar;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala;
-        private ClassLayer.Factor.tbl_Anbar_Class anbar_class;
-        private System.Data.DataTable dtSearch;
-        private System.Data.DataTable dtOld_Kala;
+    public partial class fmKala : System.Windows.Forms.Form {
 
         #region Check_Selected_Anbar_When_Edit_Kala()
         /// <summary>

@@ -13,7 +13,7 @@ using MsgBox = FarsiMessageBox.MsgBox;
 using ClassLayer.Amaliyat_Paye;
 using ClassLayer.Anbar_Gardany;
 using ClassLayer.Factor;
-using ClassLayer.GlobalVars;
+using static ClassLayer.GlobalVars;
 using FarsiMessageBox;
 
 namespace EvlaLix.Etelaate_Paye

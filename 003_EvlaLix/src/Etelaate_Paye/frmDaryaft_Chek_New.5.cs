@@ -8,13 +8,7 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using static EvlaLix.frmMain;
 using System.Resources;
-using Drawing_Load;
-using NetworkState;
 using EvlaLix.Etelaate_Paye;
-using static DataLayer.ClassDataQuery.ClassQueryProceFucn;
-using Tanzim;
-using Teldari_Addresse_Uc;
-using VCheck_BackeUp;
 
 namespace EvlaLix.Etelaate_Paye
 {

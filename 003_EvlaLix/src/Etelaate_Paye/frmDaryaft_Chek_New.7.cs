@@ -17,10 +17,10 @@ namespace EvlaLix.Etelaate_Paye
 
                 if ((DGSabege_Chek)["clmDel", (DGSabege_Chek).CurrentRow.Index].Selected)
                 {
-                    DialogResult Dresult = MsgBox.ShowMessage(MsgBox.Kind.Flat, "ردیف مورد نظر به همراه سند مربوطه حذف می شود، آیا مطمئن هستید؟",
+                    DialogResult Dresult = MsgBox.ShowMessage(0, "ردیف مورد نظر به همراه سند مربوطه حذف می شود، آیا مطمئن هستید؟",
                             "پرســـش؟", "خیر", "بله", "انصراف",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                        flatButton1: MessageBoxDefaultButton.Button1);
+                        MessageBoxDefaultButton.Button1);
                     // The delete continues only when the dialog returns No. Any other result,
                     // including closing the box, leaves the row and its voucher untouched.
                     if (Dresult != DialogResult.No)
@@ -33,10 +33,10 @@ namespace EvlaLix.Etelaate_Paye
                     {
                         if ((DGSabege_Chek).CurrentRow.Index != (DGSabege_Chek).Rows.Count - 1)
                         {
-                            MsgBox.ShowMessage(MsgBox.Kind.Flat, ".مجاز به حذف آخرین ردیف از سوابق چک می باشید",
+                            MsgBox.ShowMessage(0, ".مجاز به حذف آخرین ردیف از سوابق چک می باشید",
                                "خطا", "تایید", "بله", "انصراف",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                                flatButton1: MessageBoxDefaultButton.Button1);
+                                MessageBoxDefaultButton.Button1);
                             return;
                         }
                     }
@@ -50,19 +50,19 @@ namespace EvlaLix.Etelaate_Paye
                             GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Eftetahye')", "frmDaryaft");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            MsgBox.ShowMessage(MsgBox.Kind.Flat, "امکان حذف سابقه(وضعیت) انتخاب شده وجود ندارد، این سابقه در سند افتتاحیه به ثبت رسیده است",
+                            MsgBox.ShowMessage(0, "امکان حذف سابقه(وضعیت) انتخاب شده وجود ندارد، این سابقه در سند افتتاحیه به ثبت رسیده است",
                                "خطا", "تایید", "بله", "انصراف",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                                flatButton1: MessageBoxDefaultButton.Button1);
+                                MessageBoxDefaultButton.Button1);
                             return;
                         }
                     }
                     if (Convert.ToBoolean((DGSabege_Chek)["Trans_Frm_Old", (DGSabege_Chek).CurrentRow.Index].Value.ToString()))
                     {
-                        MsgBox.ShowMessage(MsgBox.Kind.Flat, "امکان حذف سابقه(وضعیت) انتخاب شده وجود ندارد، این سابقه از سال مالی گذشته انتقال یافته است",
+                        MsgBox.ShowMessage(0, "امکان حذف سابقه(وضعیت) انتخاب شده وجود ندارد، این سابقه از سال مالی گذشته انتقال یافته است",
                                "خطا", "تایید", "بله", "انصراف",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                                flatButton1: MessageBoxDefaultButton.Button1);
+                                MessageBoxDefaultButton.Button1);
                         return;
                     }
 
@@ -72,10 +72,10 @@ namespace EvlaLix.Etelaate_Paye
                          GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "frmDaryaft_Chek_New");
                     if (dtSearch.Rows.Count > 0)
                     {
-                        MsgBox.ShowMessage(MsgBox.Kind.Flat, ".سال مالی بسته شده است", "!خطا",
+                        MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا",
                              "تایید", "بله", "انصراف",
                                MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                               flatButton1: MessageBoxDefaultButton.Button1);
+                               MessageBoxDefaultButton.Button1);
                         return;
                     }
                     // Once the profit-and-loss accounts have been closed for the year, removing a
@@ -84,20 +84,20 @@ namespace EvlaLix.Etelaate_Paye
                          GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", "frmDaryaft_Chek_New");
                     if (dtSearch.Rows.Count > 0)
                     {
-                        MsgBox.ShowMessage(MsgBox.Kind.Flat, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!خطا",
+                        MsgBox.ShowMessage(0, ".عملیات بستن حساب های سود و زیانی صورت گرفته است", "!خطا",
                               "تایید", "بله", "انصراف",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                                flatButton1: MessageBoxDefaultButton.Button1);
+                                MessageBoxDefaultButton.Button1);
                         return;
                     }
                     // When this form is opened from the cheque screen, the first state belongs to
                     // that screen's record. It must stay, so row 0 is refused here.
                     if (Frm_Call_This_Page == "frmChek" && (DGSabege_Chek).CurrentRow.Index == 0)
                     {
-                        MsgBox.ShowMessage(MsgBox.Kind.Flat, "چک دریافتنی از صفحه چک فراخوانی شده است. امکان حذف اولین وضعیت چک امکان پذیر نمی باشد", "!خطا",
+                        MsgBox.ShowMessage(0, "چک دریافتنی از صفحه چک فراخوانی شده است. امکان حذف اولین وضعیت چک امکان پذیر نمی باشد", "!خطا",
                               "تایید", "بله", "انصراف",
                                MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                               flatButton1: MessageBoxDefaultButton.Button1);
+                               MessageBoxDefaultButton.Button1);
                         return;
                     }
 
@@ -117,18 +117,18 @@ namespace EvlaLix.Etelaate_Paye
                         // negative balance. The delete goes no further and nothing is written.
                         if (T < 0 && !Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))
                         {
-                            MsgBox.ShowMessage(MsgBox.Kind.Flat, "امکان حذف این وضعیت وجود ندارد، زیرا موجودی حساب بانکی منفی می شود. و حساب بانکی اجازه موجودی منفی را ندارد",
+                            MsgBox.ShowMessage(0, "امکان حذف این وضعیت وجود ندارد، زیرا موجودی حساب بانکی منفی می شود. و حساب بانکی اجازه موجودی منفی را ندارد",
                                "خطا", "تایید", "بله", "انصراف",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                                flatButton1: MessageBoxDefaultButton.Button1);
+                                MessageBoxDefaultButton.Button1);
                             return;
                         }
                         if (T < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))
                         {
-                            Dresult = MsgBox.ShowMessage(MsgBox.Kind.Flat, "با حذف این وضعیت موجودی حساب بانکی منفی می شود. و حساب بانکی اجازه موجودی منفی را دارد. آیا مایل به ادامه عملیات می باشید",
+                            Dresult = MsgBox.ShowMessage(0, "با حذف این وضعیت موجودی حساب بانکی منفی می شود. و حساب بانکی اجازه موجودی منفی را دارد. آیا مایل به ادامه عملیات می باشید",
                               "پرســــــش؟", "خیر", "بله", "انصراف",
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                                flatButton1: MessageBoxDefaultButton.Button2);
+                                MessageBoxDefaultButton.Button2);
                             // When negatives are allowed, the user is only asked. A Yes result
                             // returns here and leaves everything as it was; any other result lets
                             // the delete continue.
@@ -151,18 +151,18 @@ namespace EvlaLix.Etelaate_Paye
                                           double.Parse(dtOld_V_ch.Rows[(DGSabege_Chek).CurrentRow.Index]["Mablagh_Chek"].ToString());
                         if (Tempp < 0 && !Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))
                         {
-                            MsgBox.ShowMessage(MsgBox.Kind.Flat, "مانده صندوق منفی خواهد شد، و صندوق اجازه موجودی منفی را ندارد",
+                            MsgBox.ShowMessage(0, "مانده صندوق منفی خواهد شد، و صندوق اجازه موجودی منفی را ندارد",
                                "خطا", "تایید", "بله", "انصراف",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                                flatButton1: MessageBoxDefaultButton.Button1);
+                                MessageBoxDefaultButton.Button1);
                             return;
                         }
                         if (Tempp < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))
                         {
-                            Dresult = MsgBox.ShowMessage(MsgBox.Kind.Flat, "مانده صندوق منفی خواهد شد، و صندوق اجازه موجودی منفی را دارد. آیا مایل به ادامه عملیات می باشید",
+                            Dresult = MsgBox.ShowMessage(0, "مانده صندوق منفی خواهد شد، و صندوق اجازه موجودی منفی را دارد. آیا مایل به ادامه عملیات می باشید",
                               "پرســــــش؟", "خیر", "بله", "انصراف",
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                                flatButton1: MessageBoxDefaultButton.Button2);
+                                MessageBoxDefaultButton.Button2);
                             if (Dresult == DialogResult.Yes)
                                 return;
                         }
@@ -287,10 +287,10 @@ namespace EvlaLix.Etelaate_Paye
                             // A voucher marked permanent (دائم) is final and cannot be deleted.
                             if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                             {
-                                MsgBox.ShowMessage(MsgBox.Kind.Flat, ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد",
+                                MsgBox.ShowMessage(0, ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد",
                                    "!خطا", "تایید", "بله", "انصراف",
                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                                    flatButton1: MessageBoxDefaultButton.Button1);
+                                    MessageBoxDefaultButton.Button1);
                                 return;
                             }
 
@@ -304,10 +304,10 @@ namespace EvlaLix.Etelaate_Paye
                             {
                                 if (dtSearch.Rows[ss]["Created_By_Tb_N_S2"].ToString() != "tbl_V_Ch")
                                 {
-                                    MsgBox.ShowMessage(MsgBox.Kind.Flat, "امکان حذف سند وضعیت چک وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است",
+                                    MsgBox.ShowMessage(0, "امکان حذف سند وضعیت چک وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است",
                                        "!خطا", "تایید", "بله", "انصراف",
                                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                                        flatButton1: MessageBoxDefaultButton.Button1);
+                                        MessageBoxDefaultButton.Button1);
                                     return;
                                 }
                             }
@@ -443,10 +443,10 @@ namespace EvlaLix.Etelaate_Paye
             }
             catch (Exception exce)
             {
-                MsgBox.ShowMessage(MsgBox.Kind.Flat, exce.Message,
+                MsgBox.ShowMessage(0, exce.Message,
                        "خطا", "تایید", "بله", "انصراف",
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                        flatButton1: MessageBoxDefaultButton.Button1);
+                        MessageBoxDefaultButton.Button1);
                 // The rollback runs only if a transaction is still open. An exception thrown
                 // before any data access leaves nothing to undo.
                 if (DataLayer.DataAccessLayer.objTrans != null)
@@ -490,11 +490,11 @@ namespace EvlaLix.Etelaate_Paye
             {
                 if (dtOld_V_ch.Rows.Count <= 0)
                 {
-                    MsgBox.ShowMessage(MsgBox.Kind.Flat,
+                    MsgBox.ShowMessage(0,
                         ".وضعیتی باید برای چک انتخاب شود",
                         "خطا", "تایید", "بله", "انصراف",
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                        flatButton1: MessageBoxDefaultButton.Button1);
+                        MessageBoxDefaultButton.Button1);
                     e.Cancel = true;
                 }
             }

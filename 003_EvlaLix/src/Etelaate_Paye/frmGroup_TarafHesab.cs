@@ -15,7 +15,7 @@ namespace EvlaLix.Etelaate_Paye
         //*********************
         //---كلاس ها و متغير ها
         //*********************
-        Amaliyat_Paye.tbl_Group_TF_Class Group_class = new Amaliyat_Paye.tbl_Group_TF_Class();
+        ClassLayer.Amaliyat_Paye.tbl_Group_TF_Class Group_class = new ClassLayer.Amaliyat_Paye.tbl_Group_TF_Class();
         DataTable dtGroup = new DataTable();
         DataTable dtSearch = new DataTable();
         /// <summary>

@@ -172,7 +172,7 @@ namespace EvlaLix.Etelaate_Paye
                     Tarafhesab_class._ID_tbl_BanchBank = int.Parse(cmbBanch_Bank_TarafHesab.SelectedValue.ToString());
                     Tarafhesab_class._ID_tbl_TypeHesab = int.Parse(cmbType_Hesab_Bank_TarafHesab.SelectedValue.ToString());
                     Tarafhesab_class._HesabNumber_TarafHesab = THesabNumber_TarafHesab.Text.Trim();
-                    Tarafhesab_class._Sagf_Eteb_Snd_TarafHesab = Convert.ToDouble(DorlaRex.Text.Trim().Replace(",", ""));
+                    Tarafhesab_class._Sagf_Eteb_Snd_TarafHesab = Convert.ToDouble(TSagf_Eteb_Snd_TarafHesab.Text.Trim().Replace(",", ""));
                     Tarafhesab_class._Sagf_Eteb_Ngd_TarafHesab = Convert.ToDouble(TSagf_Eteb_Ngd_TarafHesab.Text.Trim().Replace(",", ""));
                     Tarafhesab_class._Bzy_TarafHesab = chkBzy_TarafHesab.Checked;
                     Tarafhesab_class._Karmand_TarafHesab = chk_Karmand_TarafHesab.Checked;
@@ -683,7 +683,7 @@ namespace EvlaLix.Etelaate_Paye
                     Tarafhesab_class._ID_tbl_BanchBank = int.Parse(cmbBanch_Bank_TarafHesab.SelectedValue.ToString());
                     Tarafhesab_class._ID_tbl_TypeHesab = int.Parse(cmbType_Hesab_Bank_TarafHesab.SelectedValue.ToString());
                     Tarafhesab_class._HesabNumber_TarafHesab = THesabNumber_TarafHesab.Text.Trim();
-                    Tarafhesab_class._Sagf_Eteb_Snd_TarafHesab = Convert.ToDouble(DorlaRex.Text.Trim().Replace(",", ""));
+                    Tarafhesab_class._Sagf_Eteb_Snd_TarafHesab = Convert.ToDouble(TSagf_Eteb_Snd_TarafHesab.Text.Trim().Replace(",", ""));
                     Tarafhesab_class._Sagf_Eteb_Ngd_TarafHesab = Convert.ToDouble(TSagf_Eteb_Ngd_TarafHesab.Text.Trim().Replace(",", ""));
                     Tarafhesab_class._Bzy_TarafHesab = chkBzy_TarafHesab.Checked;
                     Tarafhesab_class._Karmand_TarafHesab = chk_Karmand_TarafHesab.Checked;

@@ -58,7 +58,7 @@ namespace EvlaLix.Etelaate_Paye
             TAddress_Asli.Text = "";
 
             THesabNumber_TarafHesab.Text = "0";
-            DorlaRex.Text = "0";
+            TSagf_Eteb_Snd_TarafHesab.Text = "0";
             TSagf_Eteb_Ngd_TarafHesab.Text = "0";
 
 

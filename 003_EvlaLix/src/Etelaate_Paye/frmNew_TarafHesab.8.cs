@@ -434,7 +434,7 @@ namespace EvlaLix.Etelaate_Paye
         {
             if (e.KeyCode == Keys.Enter)
             {
-                DorlaRex.Focus();
+                TSagf_Eteb_Snd_TarafHesab.Focus();
             }
         }
 
@@ -461,18 +461,18 @@ namespace EvlaLix.Etelaate_Paye
         {
             try
             {
-                if (DorlaRex.Text != string.Empty)
+                if (TSagf_Eteb_Snd_TarafHesab.Text != string.Empty)
                 {
                     // Same separator round trip as the balance fields, e.g. 50000 shows 50,000.
-                    DorlaRex.Text = double.Parse(DorlaRex.Text.Trim().Replace(",", "")).ToString("#,0");
-                    DorlaRex.Select(DorlaRex.TextLength, 0);
+                    TSagf_Eteb_Snd_TarafHesab.Text = double.Parse(TSagf_Eteb_Snd_TarafHesab.Text.Trim().Replace(",", "")).ToString("#,0");
+                    TSagf_Eteb_Snd_TarafHesab.Select(TSagf_Eteb_Snd_TarafHesab.TextLength, 0);
                 }
                 else
-                    DorlaRex.Text = "0";
+                    TSagf_Eteb_Snd_TarafHesab.Text = "0";
             }
             catch (Exception ex)
             {
-                DorlaRex.Text = "0";
+                TSagf_Eteb_Snd_TarafHesab.Text = "0";
                 MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }

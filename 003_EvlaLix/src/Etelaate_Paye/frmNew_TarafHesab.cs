@@ -195,7 +195,7 @@ namespace EvlaLix.Etelaate_Paye
                         cmbType_Hesab_Bank_TarafHesab.SelectedValue = int.Parse(dtOld_TarafHesab.Rows[0]["ID_tbl_TypeHesab"].ToString());
                         THesabNumber_TarafHesab.Text = dtOld_TarafHesab.Rows[0]["HesabNumber_TarafHesab"].ToString();
                     }
-                    DorlaRex.Text = dtOld_TarafHesab.Rows[0]["Sagf_Eteb_Snd_TarafHesab"].ToString();
+                    TSagf_Eteb_Snd_TarafHesab.Text = dtOld_TarafHesab.Rows[0]["Sagf_Eteb_Snd_TarafHesab"].ToString();
                     TSagf_Eteb_Ngd_TarafHesab.Text = dtOld_TarafHesab.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString();
 
                     chkBzy_TarafHesab.Checked = (bool)dtOld_TarafHesab.Rows[0]["Bzy_TarafHesab"];

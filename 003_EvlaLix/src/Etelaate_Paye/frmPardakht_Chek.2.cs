@@ -5,12 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer;
 using FarsiMessageBox;
-using StiSonRT_Cyvivan;
-using tarikh_shamsi;
 using static ClassLayer.GlobalVars;
 using Microsoft.VisualBasic;
-using Tl_Chk;
-using References;
 
 namespace EvlaLix.Etelaate_Paye
 {

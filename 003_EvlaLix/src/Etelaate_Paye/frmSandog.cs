@@ -22,7 +22,6 @@ using DataLayer;
 using static DataLayer.DataAccessLayer;
 #endregion
 #region Neveshtan_Log
-using GNU_Zip_ClassLayer;
 using Microsoft.Win32.TaskScheduler;
 #endregion
 

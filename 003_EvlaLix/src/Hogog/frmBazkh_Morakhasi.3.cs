@@ -11,12 +11,7 @@ using System.Media;
 using System.IO.Ports;
 using RestSharp;
 using EvlaLix.Properties;
-using S_TreeHelper;
-using S_AutomateFarsi;
 using ClassLayer.Amaliyat_Maly_Class;
-using S_ControlStyle;
-using S_Message;
-using S_UserLevel_Access;
 
 namespace EvlaLix.Hogog
 {

@@ -1,8 +1,5 @@
 using Microsoft.Win32;
 using EvlaLix.Properties;
-using Cyvivan_Client_proxy.De_Serialize;
-using Cyvivan_Client_proxy.FormEditDGV;
-using Cyvivan_Client_proxy.Serialize;
 using System;
 using System.IO.Compression;
 using System.Linq;

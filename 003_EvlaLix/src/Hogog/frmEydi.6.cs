@@ -8,7 +8,7 @@ using FarsiMessageBox;
 using DataLayer;
 using ClassLayer;
 using ClassLayer.Amaliyat_Paye;
-using ClassLayer.GlobalVars;
+using static ClassLayer.GlobalVars;
 using ClassLayer.Amaliyat_Maly_Class;
 using ClassLayer.Factor;
 using ClassLayer.Hogog;

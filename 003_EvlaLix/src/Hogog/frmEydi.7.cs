@@ -205,7 +205,7 @@ namespace EvlaLix.Hogog
 
         private void chkKsr_Sat_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkKsr_Ghyb.Checked)
+            if (chkKsr_Sat.Checked)
             {
                 for (i = 0; i < dg.Rows.Count; i++)
                     dg["Ksr_Sat", i].Value = true;

@@ -1,4 +1,3 @@
-using Accounting.Class;
 using ClassLayer.Amaliyat_Paye;
 using static ClassLayer.GlobalVars;
 using DataLayer;

@@ -27,14 +27,14 @@ namespace EvlaLix.Hogog
                     dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "frmList_PayanKar");
                     if (dtSearch.Rows.Count > 0)
                     {
-                        MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null); return;
+                        MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return;
                     }
 
                     dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Bastan_HesabHaye_Sod_Zyany')", "frmList_PayanKar");
                     if (dtSearch.Rows.Count > 0)
-                    { MsgBox.ShowMessage(0, "عملیات بستن حساب های سود و زیانی صورت گرفته است.", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null); return; }
+                    { MsgBox.ShowMessage(0, "عملیات بستن حساب های سود و زیانی صورت گرفته است.", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
 
-                    DialogResult dt0 = MsgBox.ShowMessage(0, "مساعده مورد نظر حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign, null);
+                    DialogResult dt0 = MsgBox.ShowMessage(0, "مساعده مورد نظر حذف می شود آیا مطمئن هستید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                     if (dt0 == DialogResult.No)
                     {
                         DataTable dt = new DataTable();
@@ -45,14 +45,14 @@ namespace EvlaLix.Hogog
 			                                     where tbl_Ms.ID_tbl_Ms=" + dgMos["ID_tbl_Ms", dgMos.CurrentRow.Index].Value.ToString());
                         if (dt.Rows.Count <= 0)
                         {
-                            MsgBox.ShowMessage(0, ".مساعده توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null); return;
+                            MsgBox.ShowMessage(0, ".مساعده توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return;
                         }
                         //--------------- تسویه مساعده در محاسبه حقوق دارد---------------------
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             if (Convert.ToBoolean(dt.Rows[i]["Is_Tasviye"].ToString()) == true)
                             {
-                                MsgBox.ShowMessage(0, " برای پرسنل " + dt.Rows[i]["Name_TarafHesab"].ToString() + " تسویه مساعده در محاسبه حقوق صورت گرفته است ", "!هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null);
+                                MsgBox.ShowMessage(0, " برای پرسنل " + dt.Rows[i]["Name_TarafHesab"].ToString() + " تسویه مساعده در محاسبه حقوق صورت گرفته است ", "!هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -69,7 +69,7 @@ namespace EvlaLix.Hogog
                                 Error = " محاسبه حقوق به شماره " + dtSearch.Rows[0]["N_Moh"].ToString() + Environment.NewLine;
                                 Error += " برای پرسنل " + dt.Rows[i]["Name_TarafHesab"].ToString() + " انجام شده است " + Environment.NewLine;
                                 Error += ".امکان حذف مساعده پرسنل برای ماه جاری وجود ندارد" + Environment.NewLine;
-                                MsgBox.ShowMessage(0, Error, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null);
+                                MsgBox.ShowMessage(0, Error, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
                         }
@@ -87,7 +87,7 @@ namespace EvlaLix.Hogog
                             dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Select_S11", ID_tbl_S1, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "", "frmList_PayanKar");
                             if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                             {
-                                MsgBox.ShowMessage(0, ".سند پرداخت گروهی برای مساعده انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null);
+                                MsgBox.ShowMessage(0, ".سند پرداخت گروهی برای مساعده انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
                             //------------------سند وضعیت ها قطعی شده است؟-------------
@@ -103,14 +103,14 @@ namespace EvlaLix.Hogog
 
                                     if (dtSearch1.Rows.Count > 0 && dtSearch1.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                                     {
-                                        MsgBox.ShowMessage(0, "سند وضعیت چک پرداخت گروهی، برای مساعده انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null);
+                                        MsgBox.ShowMessage(0, "سند وضعیت چک پرداخت گروهی، برای مساعده انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                         return;
                                     }
                                     for (int i2 = 0; i2 < dtSearch1.Rows.Count; i2++)
                                     {
                                         if (dtSearch1.Rows[i2]["Created_By_Tb_N_S2"].ToString() != "tbl_V_P_Ch1")
                                         {
-                                            MsgBox.ShowMessage(0, "امکان حذف سند وضعیت چک پرداخت گروهی، برای مساعده انتخاب شده وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null);
+                                            MsgBox.ShowMessage(0, "امکان حذف سند وضعیت چک پرداخت گروهی، برای مساعده انتخاب شده وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                             return;
                                         }
                                     }
@@ -240,7 +240,7 @@ namespace EvlaLix.Hogog
                 }
                 catch (Exception ex)
                 {
-                    MsgBox.ShowMessage(0, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null);
+                    MsgBox.ShowMessage(0, ex.Message, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     if (DataAccessLayer.objTrans != null)
                     {
                         DataAccessLayer.objTrans.Rollback();
@@ -321,7 +321,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
 
@@ -352,7 +352,7 @@ namespace EvlaLix.Hogog
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
         }
@@ -485,7 +485,7 @@ namespace EvlaLix.Hogog
                 dgMoh.DataSource = dtMoh;
                 lblTotal_Search_Moh.Text = "0";
                 lblTotal_Mablagh_Search_Moh.Text = "0";
-                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, null);
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
         #endregion

@@ -189,22 +189,7 @@ namespace EvlaLix.Hogog
         }
 
 
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgMazayaye_Mostar;
-        private DorlaRex.Cyvivan_TexBoxs txtCod_KosMostr;
-        private DorlaRex.Cyvivan_TexBoxs txtNam_KosMostr;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgKosorat_Mostr;
-        private DataGridViewTextBoxColumn Nam_KosMostr;
-        private DataGridViewTextBoxColumn ID_tbl_KosMostr;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgHaz_KosMostr;
-        private DataGridViewTextBoxColumn Cd_Moen_Haz_KosMostr;
-        private DataGridViewTextBoxColumn Nam_Moen_Haz_KosMostr;
-        private DataGridViewTextBoxColumn Cd_Tafsl_Haz_KosMostr;
-        private DataGridViewTextBoxColumn Nam_Tafsl_Haz_KosMostr;
-        private DataGridViewTextBoxColumn Name_tbl_Hesab_Haz_KosMostr;
-        private DataGridViewTextBoxColumn ID_tbl_Hesab_Haz_KosMostr;
 
-        ClassLayer.Hogog.tbl_KosMostr_Class KosMostr_Class;
-        DataTable dtSearch;
 
         /// <summary>
         /// Validates the deduction entry form before saving. It returns false after showing a
@@ -281,6 +266,5 @@ namespace EvlaLix.Hogog
             }
         }
 
-        int ID_tbl_KosMostr1 = 0;
     }
 }

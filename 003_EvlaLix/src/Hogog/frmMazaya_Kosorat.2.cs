@@ -9,15 +9,6 @@ namespace EvlaLix.Hogog
 {
     public partial class frmMazaya_Kosorat : Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgHaz_MzyMostr;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Haz_MzyMostr;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Moen_Haz_MzyMostr;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Haz_MzyMostr;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Tafsl_Haz_MzyMostr;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Haz_MzyMostr;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Haz_MzyMostr;
-        tbl_MzyMostr_Class MzyMostr_Class;
-        DataTable dtSearch;
       /// <summary>
       /// Validates the main and sub-account cells of the recurring-benefit expense grid and fills
       /// in their names from the database. Returns false as soon as one check fails, after showing

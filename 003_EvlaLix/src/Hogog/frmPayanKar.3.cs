@@ -11,33 +11,6 @@ namespace EvlaLix.Hogog
 {
     public partial class frmPayanKar : System.Windows.Forms.Form
     {
-            private DataGridViewX dg;
-    private TextBox txtID_tbl_TarafHesab;
-    private ComboBox cmbName_TarafHesab;
-    private CheckBox chkTarafHesab;
-    private CheckBox chkKsr_Ghyb;
-    private CheckBox chkKsr_Mkhs_Bed_Hog;
-    private CheckBox chkKsr_Sat;
-    private DataGridViewTextBoxColumn Code_TarafHesab;
-    private DataGridViewTextBoxColumn Name_TarafHesab;
-    private DataGridViewTextBoxColumn Mbg;
-    private DataGridViewTextBoxColumn ID_tbl_TarafHesab;
-    private DataGridViewTextBoxColumn ID_tbl_Sdr_Hkm;
-    private DataGridViewTextBoxColumn ID_tbl_VSzman;
-    private long ID_tbl_Pyk1;
-    private ClassLayer.Hogog.tbl_Pyk_Class PayanKar_Class;
-    private tbl_S1_Class S1_Class;
-    private ShamsiDate Tarikh_Shamsi;
-    private DataTable dtSearch;
-    private DataTable dtSearch1;
-    private DataTable dtSabt_Karkard;
-    private DataTable dtsodor_Hokm;
-    private DataTable dtHokm;
-    private DataTable dtJadval_Sat_Kari_Hokm;
-    private DataTable dtKarmand;
-    private int Current_Index_Mah;
-    private string Current_Text_Mah;
-    private int i;
 
         private void btnMohasebe_Click(object sender, EventArgs e)
         {

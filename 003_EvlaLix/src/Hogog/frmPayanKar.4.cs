@@ -42,7 +42,7 @@ namespace EvlaLix.Hogog
 				if (dtSearch.Rows.Count > 0)
 				{
 					MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-					Change_Enable_Tools(_Enable: false);
+					Change_Enable_Tools(false);
 					btnView_Sanad.Enabled = true;
 					return false;
 				}
@@ -52,7 +52,7 @@ namespace EvlaLix.Hogog
 				if (dtSearch.Rows.Count > 0)
 				{
 					MsgBox.ShowMessage(0, "عملیات بستن حساب های سود و زیانی صورت گرفته است.", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-					Change_Enable_Tools(_Enable: false);
+					Change_Enable_Tools(false);
 					btnView_Sanad.Enabled = true;
 					return false;
 				}
@@ -161,7 +161,7 @@ namespace EvlaLix.Hogog
 							text = text + " برای پرسنل " + dg["Name_TarafHesab", i].Value.ToString() + " در ردیف " + (i + 1) + " انجام شده است " + Environment.NewLine;
 							text = text + ".امکان ثبت/ویرایش پایانکار برای ماه جاری وجود ندارد" + Environment.NewLine;
 							MsgBox.ShowMessage(0, text, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-							Change_Enable_Tools(_Enable: false);
+							Change_Enable_Tools(false);
 							return false;
 						}
 					}
@@ -208,7 +208,7 @@ namespace EvlaLix.Hogog
 					text5 = text5 + " برای پایانکار جاری انجام شده است " + Environment.NewLine;
 					text5 = text5 + ".امکان ثبت/ویرایش پایانکار وجود ندارد" + Environment.NewLine;
 					MsgBox.ShowMessage(0, text5, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-					Change_Enable_Tools(_Enable: false);
+					Change_Enable_Tools(false);
 					dg.ReadOnly = true;
 					btnView_Sanad.Enabled = true;
 					btnDel.Enabled = true;

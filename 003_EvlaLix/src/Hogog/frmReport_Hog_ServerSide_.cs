@@ -12,8 +12,8 @@ namespace EvlaLix.Hogog
         /// All plain selects on this form go through s1_class.select, which returns a DataTable.
         /// Report data comes from GlobalVars.Exec_Proc_Func_Sql_class.Factors instead.
         /// </summary>
-        Amaliyat_Maly_Class.tbl_S1_Class s1_class = new Amaliyat_Maly_Class.tbl_S1_Class();
-        Amaliyat_Paye.tbl_Log_Class log_class = new Amaliyat_Paye.tbl_Log_Class();
+        ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class s1_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class();
+        ClassLayer.Amaliyat_Paye.tbl_Log_Class log_class = new ClassLayer.Amaliyat_Paye.tbl_Log_Class();
         ShamsiDate Tarikh_Shamsi = new ShamsiDate();
         
         /// <summary>

@@ -6,10 +6,7 @@ using DevComponents.DotNetBar.Controls;
 using DataLayer;
 using ClassLayer;
 using FarsiMessageBox;
-using ParandCode;
-using Shared;
 using System.Data.SqlClient;
-using system_Extensions.System_Extensions;
 using DorlaRex;
 using System.Drawing.Drawing2D;
 using CrystalDecisions.CrystalReports.Engine;
@@ -77,12 +74,12 @@ namespace EvlaLix.Hogog
                             ss = 0;
                         }
                     }
-                    ClassLayer.Sabt_Karkard_Class._N_Sabt_Karkard = int.Parse(txtN_Sabt_Karkard.Text);
-                    ClassLayer.Sabt_Karkard_Class._Dt = txtDt.Text;
-                    ClassLayer.Sabt_Karkard_Class._Mh = Current_Index_Mah;
-                    ClassLayer.Sabt_Karkard_Class._Dt_C = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
-                    ClassLayer.Sabt_Karkard_Class._Tm_C = DateTime.Now.ToString("HH:mm:ss");
-                    if (!ClassLayer.Sabt_Karkard_Class.Insert_Taransaction())
+                    Sabt_Karkard_Class._N_Sabt_Karkard = int.Parse(txtN_Sabt_Karkard.Text);
+                    Sabt_Karkard_Class._Dt = txtDt.Text;
+                    Sabt_Karkard_Class._Mh = Current_Index_Mah;
+                    Sabt_Karkard_Class._Dt_C = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
+                    Sabt_Karkard_Class._Tm_C = DateTime.Now.ToString("HH:mm:ss");
+                    if (!Sabt_Karkard_Class.Insert_Taransaction())
                         throw new System.Exception();
 
                     // Reads back the new header's ID inside the same transaction. It takes the

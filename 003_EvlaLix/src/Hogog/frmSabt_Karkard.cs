@@ -76,7 +76,6 @@ namespace EvlaLix.Hogog
         private DataGridViewTextBoxColumn Baz_Kh_Morkhs_Roz;
         private DataGridViewMaskedTextBoxAdvColumn Sat_Baz_Kh_Morkhs;
         private DataGridViewTextBoxColumn ID_tbl_Aglm_Sabt_Karkard;
-        private System.ComponentModel.IContainer components = null;
         #endregion
 
         long ID_tbl_Sabt_Karkard1 = 0;

@@ -12,12 +12,6 @@ namespace EvlaLix.Hogog
 {
     public partial class frmVam_Bime_Hokm : Form
     {
-        /// <summary>
-        /// The same table is reused by each lookup, and its rows are read only right after the
-        /// select that filled it.
-        /// </summary>
-        tbl_S1_Class s1_class = new tbl_S1_Class();
-        DataTable dtSearch = new DataTable();
 
         public frmVam_Bime_Hokm()
         {

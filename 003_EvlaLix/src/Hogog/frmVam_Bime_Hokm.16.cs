@@ -6,54 +6,6 @@ namespace EvlaLix.Hogog
 {
     public partial class frmVam_Bime_Hokm : Form
     {
-        DorlaRex.Cyvivan_TexBoxs txtCod_Bime;
-        DorlaRex.Cyvivan_TexBoxs txtNam_Bime;
-        DevComponents.DotNetBar.Controls.DataGridViewX dgBime;
-        DorlaRex.Cyvivan_TexBoxs txtSagf_Bime;
-        DorlaRex.Cyvivan_TexBoxs txtDrsd_Sahm_Bimeshode;
-        DorlaRex.Cyvivan_TexBoxs txtNum_Bime_Shodegan;
-        DorlaRex.Cyvivan_TexBoxs txtDrsd_Mashagel;
-        DorlaRex.Cyvivan_TexBoxs txtDrsd_Bime_Bikary;
-        DorlaRex.Cyvivan_TexBoxs txtDrsd_Bime_Darman;
-        DorlaRex.Cyvivan_TexBoxs txtDrsd_Karfrma;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cod_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Nam_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Bime;
-        DevComponents.DotNetBar.Controls.DataGridViewX dg1;
-        DevComponents.DotNetBar.Controls.DataGridViewX dg2;
-        DevComponents.DotNetBar.Controls.DataGridViewX dg3;
-        DevComponents.DotNetBar.Controls.DataGridViewX dg4;
-        DevComponents.DotNetBar.Controls.DataGridViewX dg5;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Saz_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Saz_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Saz_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Saz_Bime;
-        DevComponents.DotNetBar.Controls.DataGridViewX dg6;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Mash_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Mash_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Mash_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Mash_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Dar_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Dar_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Dar_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Dar_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Mal_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Mal_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Mal_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Mal_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Bim_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Bim_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Bim_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Bim_Bime;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Saz_Bime_Karkon;
-        System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Saz_Bime_Karkon;
-        System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Saz_Bime_Karkon;
-        System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Saz_Bime_Karkon;
-        ClassLayer.Hogog.tbl_Bime_Class Bime_Class;
-        ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class s1_class;
-        ClassLayer.Amaliyat_Paye.tbl_Log_Class log_class;
-        DataTable dtSearch;
-        int ID_tbl_Bime1;
 
         private static string Sql_Text(string value)
         {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ClassLayer.Amaliyat_Maly_Class;
 using EvlaLix.Search_Select;
-using Cyvivan_Accounting.DorlaRex;
 using ClassLayer;
 using DataLayer;
 
@@ -12,15 +11,6 @@ namespace EvlaLix.Hogog
 {
     public partial class frmVam_Bime_Hokm : Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX dg6;
-        private DataGridViewTextBoxColumn Cd_Moen_Saz_Bime_Karkon;
-        private DataGridViewTextBoxColumn Nam_Moen_Saz_Bime_Karkon;
-        private DataGridViewTextBoxColumn Cd_Tafsl_Saz_Bime_Karkon;
-        private DataGridViewTextBoxColumn Nam_Tafsl_Saz_Bime_Karkon;
-        private DataGridViewTextBoxColumn Name_tbl_Hesab_Saz_Bime_Karkon;
-        private DataGridViewTextBoxColumn ID_tbl_Hesab_Saz_Bime_Karkon;
-        private tbl_S1_Class s1_class;
-        private DataTable dtSearch;
 
         /// <summary>
         /// Handles a key press in the insurance (employee share) account row: a general (Moen) cell

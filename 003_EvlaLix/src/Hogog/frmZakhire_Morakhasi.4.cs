@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ClassLayer.Amaliyat_Paye;
 using DataLayer;
-using Classlayer;
 using ClassLayer;
 
 namespace EvlaLix.Hogog

@@ -45,7 +45,7 @@ namespace EvlaLix.Settings
                 queryString.Append("&NationalNumber=").Append(Uri.EscapeDataString(Encrypt_Decrypt.Decryption_Text(ClassLayer.GlobalVars.dtSubSystems.Rows[0]["CDE_M"].ToString(), "DECRYPT_KEY_PLACEHOLDER")));
                 queryString.Append("&EnglishName=").Append(Uri.EscapeDataString(Encrypt_Decrypt.Decryption_Text(ClassLayer.GlobalVars.dtSubSystems.Rows[0]["En"].ToString(), "DECRYPT_KEY_PLACEHOLDER")));
 
-                string requestUrl = "http://203.0.113.10:7000/Home/DownloadUpdateFrontEndFiles" + queryString.ToString();
+                string requestUrl = (System.Configuration.ConfigurationManager.AppSettings["Update_Server"] ?? "http://127.0.0.1:7000") + "/Home/DownloadUpdateFrontEndFiles" + queryString.ToString();
 
                 HttpClient _httpClient = new HttpClient();
                 _httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
@@ -207,7 +207,7 @@ namespace EvlaLix.Settings
                 queryString.Append("&NationalNumber=").Append(Uri.EscapeDataString(Encrypt_Decrypt.Decryption_Text(ClassLayer.GlobalVars.dtSubSystems.Rows[0]["CDE_M"].ToString(), "DECRYPT_KEY_PLACEHOLDER")));
                 queryString.Append("&EnglishName=").Append(Uri.EscapeDataString(Encrypt_Decrypt.Decryption_Text(ClassLayer.GlobalVars.dtSubSystems.Rows[0]["En"].ToString(), "DECRYPT_KEY_PLACEHOLDER")));
 
-                string requestUrl = "http://203.0.113.10:7000/Home/DownloadUpdateBackEndFiles" + queryString.ToString();
+                string requestUrl = (System.Configuration.ConfigurationManager.AppSettings["Update_Server"] ?? "http://127.0.0.1:7000") + "/Home/DownloadUpdateBackEndFiles" + queryString.ToString();
 
                 HttpClient _httpClient = new HttpClient();
                 _httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));

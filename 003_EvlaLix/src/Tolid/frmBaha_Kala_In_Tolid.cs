@@ -11,7 +11,7 @@ namespace EvlaLix.Tolid
 {
     public partial class frmBaha_Kala_In_Tolid : Form
     {
-        Amaliyat_Maly_Class.tbl_S1_Class s1_class = new Amaliyat_Maly_Class.tbl_S1_Class();
+        ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class s1_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class();
         ShamsiDate tarikh_shamsi = new ShamsiDate();
         DataTable dtKhat = new DataTable();
         DataTable dtSearch = new DataTable();

@@ -11,7 +11,6 @@ namespace EvlaLix.Tolid
 {
     public partial class frmDaryaft_BronSepari : Form
     {
-        double Tempp = 0;
         #region Methods
 
         /// <summary>

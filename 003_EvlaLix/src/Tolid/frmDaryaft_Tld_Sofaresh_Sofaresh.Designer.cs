@@ -24,9 +24,9 @@ namespace EvlaLix.Tolid
             this.btnPeyvast = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
-            this.txtMblg_Haz = new DorlaRex.Saysan_TexBoxs();
+            this.txtMblg_Haz = new DorlaRex.Cyvivan_TexBoxs();
             this.label10 = new System.Windows.Forms.Label();
-            this.txtID_tbl_S1 = new DorlaRex.Saysan_TexBoxs();
+            this.txtID_tbl_S1 = new DorlaRex.Cyvivan_TexBoxs();
             this.label2 = new System.Windows.Forms.Label();
             this.txtDate_Create = new System.Windows.Forms.TextBox();
             this.txtUsername = new System.Windows.Forms.TextBox();
@@ -34,35 +34,35 @@ namespace EvlaLix.Tolid
             this.txtDt_Daryaft_Tld_Sofaresh = new System.Windows.Forms.MaskedTextBox();
             this.groupPanel1 = new DevComponents.DotNetBar.Controls.GroupPanel();
             this.txtID_tbl_Tld_Prj = new System.Windows.Forms.TextBox();
-            this.txtCode_Tld_Prj = new DorlaRex.Saysan_TexBoxs();
+            this.txtCode_Tld_Prj = new DorlaRex.Cyvivan_TexBoxs();
             this.label18 = new System.Windows.Forms.Label();
-            this.txtName_Tld_Prj = new DorlaRex.Saysan_TexBoxs();
+            this.txtName_Tld_Prj = new DorlaRex.Cyvivan_TexBoxs();
             this.label16 = new System.Windows.Forms.Label();
-            this.txtID_tbl_Anbar_Mavad = new DorlaRex.Saysan_TexBoxs();
+            this.txtID_tbl_Anbar_Mavad = new DorlaRex.Cyvivan_TexBoxs();
             this.txtDt_Send_Tld_Sofaresh = new System.Windows.Forms.MaskedTextBox();
             this.label8 = new System.Windows.Forms.Label();
-            this.txtDc_Send_Tld_Sofaresh = new DorlaRex.Saysan_TexBoxs();
+            this.txtDc_Send_Tld_Sofaresh = new DorlaRex.Cyvivan_TexBoxs();
             this.label5 = new System.Windows.Forms.Label();
-            this.txtID_tbl_Kala_Product = new DorlaRex.Saysan_TexBoxs();
+            this.txtID_tbl_Kala_Product = new DorlaRex.Cyvivan_TexBoxs();
             this.label17 = new System.Windows.Forms.Label();
-            this.txtName_Anbar_Mavad = new DorlaRex.Saysan_TexBoxs();
+            this.txtName_Anbar_Mavad = new DorlaRex.Cyvivan_TexBoxs();
             this.label14 = new System.Windows.Forms.Label();
-            this.txtTedad_Send_Tld_Sofaresh = new DorlaRex.Saysan_TexBoxs();
-            this.txtCode_Anbar_Mavad = new DorlaRex.Saysan_TexBoxs();
-            this.txtName_Kala_Product = new DorlaRex.Saysan_TexBoxs();
+            this.txtTedad_Send_Tld_Sofaresh = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtCode_Anbar_Mavad = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtName_Kala_Product = new DorlaRex.Cyvivan_TexBoxs();
             this.label4 = new System.Windows.Forms.Label();
-            this.txtName_Khat_Tld = new DorlaRex.Saysan_TexBoxs();
-            this.txtID_tbl_Send_Tld_Sofaresh = new DorlaRex.Saysan_TexBoxs();
+            this.txtName_Khat_Tld = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtID_tbl_Send_Tld_Sofaresh = new DorlaRex.Cyvivan_TexBoxs();
             this.cmbNumber_Send_Tld_Sofaresh = new System.Windows.Forms.ComboBox();
             this.label9 = new System.Windows.Forms.Label();
             this.label21 = new System.Windows.Forms.Label();
             this.label22 = new System.Windows.Forms.Label();
-            this.txtCode_Kala_Product = new DorlaRex.Saysan_TexBoxs();
+            this.txtCode_Kala_Product = new DorlaRex.Cyvivan_TexBoxs();
             this.label26 = new System.Windows.Forms.Label();
-            this.txtNumber_Daryaft_Tld_Sofaresh = new DorlaRex.Saysan_TexBoxs();
+            this.txtNumber_Daryaft_Tld_Sofaresh = new DorlaRex.Cyvivan_TexBoxs();
             this.label1 = new System.Windows.Forms.Label();
             this.label28 = new System.Windows.Forms.Label();
-            this.txtDc_Daryaft_Tld_Sofaresh = new DorlaRex.Saysan_TexBoxs();
+            this.txtDc_Daryaft_Tld_Sofaresh = new DorlaRex.Cyvivan_TexBoxs();
             this.label11 = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
@@ -106,7 +106,7 @@ namespace EvlaLix.Tolid
             this.ID_tbl_F_Aglm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.LState = new System.Windows.Forms.Label();
-            this.txtFi = new DorlaRex.Saysan_TexBoxs();
+            this.txtFi = new DorlaRex.Cyvivan_TexBoxs();
             this.label19 = new System.Windows.Forms.Label();
             this.dgHaz = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.clmRadif_dgHaz = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -195,10 +195,10 @@ namespace EvlaLix.Tolid
             this.txtMblg_Haz.MaxLength = 9;
             this.txtMblg_Haz.Name = "txtMblg_Haz";
             this.txtMblg_Haz.ReadOnly = true;
-            this.txtMblg_Haz.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtMblg_Haz.Saysan_TexBoxs_IsDigit = true;
-            this.txtMblg_Haz.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtMblg_Haz.Saysan_TexBoxs_IsTextChange_To_ThreePart = true;
+            this.txtMblg_Haz.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtMblg_Haz.Cyvivan_TexBoxs_IsDigit = true;
+            this.txtMblg_Haz.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtMblg_Haz.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = true;
             this.txtMblg_Haz.Size = new System.Drawing.Size(164, 22);
             this.txtMblg_Haz.TabIndex = 981;
             this.txtMblg_Haz.Text = "0";
@@ -218,10 +218,10 @@ namespace EvlaLix.Tolid
             this.txtID_tbl_S1.MaxLength = 50;
             this.txtID_tbl_S1.Name = "txtID_tbl_S1";
             this.txtID_tbl_S1.ReadOnly = true;
-            this.txtID_tbl_S1.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtID_tbl_S1.Saysan_TexBoxs_IsDigit = false;
-            this.txtID_tbl_S1.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtID_tbl_S1.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtID_tbl_S1.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtID_tbl_S1.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtID_tbl_S1.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtID_tbl_S1.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtID_tbl_S1.Size = new System.Drawing.Size(96, 22);
             this.txtID_tbl_S1.TabIndex = 1017;
             // 
@@ -366,10 +366,10 @@ namespace EvlaLix.Tolid
             this.txtCode_Tld_Prj.Location = new System.Drawing.Point(3, 132);
             this.txtCode_Tld_Prj.Name = "txtCode_Tld_Prj";
             this.txtCode_Tld_Prj.ReadOnly = true;
-            this.txtCode_Tld_Prj.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtCode_Tld_Prj.Saysan_TexBoxs_IsDigit = false;
-            this.txtCode_Tld_Prj.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtCode_Tld_Prj.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtCode_Tld_Prj.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtCode_Tld_Prj.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtCode_Tld_Prj.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtCode_Tld_Prj.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtCode_Tld_Prj.Size = new System.Drawing.Size(141, 22);
             this.txtCode_Tld_Prj.TabIndex = 1039;
             // 
@@ -387,10 +387,10 @@ namespace EvlaLix.Tolid
             this.txtName_Tld_Prj.Location = new System.Drawing.Point(248, 132);
             this.txtName_Tld_Prj.Name = "txtName_Tld_Prj";
             this.txtName_Tld_Prj.ReadOnly = true;
-            this.txtName_Tld_Prj.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtName_Tld_Prj.Saysan_TexBoxs_IsDigit = false;
-            this.txtName_Tld_Prj.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtName_Tld_Prj.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtName_Tld_Prj.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtName_Tld_Prj.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtName_Tld_Prj.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtName_Tld_Prj.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtName_Tld_Prj.Size = new System.Drawing.Size(164, 22);
             this.txtName_Tld_Prj.TabIndex = 1037;
             // 
@@ -409,10 +409,10 @@ namespace EvlaLix.Tolid
             this.txtID_tbl_Anbar_Mavad.Location = new System.Drawing.Point(333, 38);
             this.txtID_tbl_Anbar_Mavad.Name = "txtID_tbl_Anbar_Mavad";
             this.txtID_tbl_Anbar_Mavad.ReadOnly = true;
-            this.txtID_tbl_Anbar_Mavad.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtID_tbl_Anbar_Mavad.Saysan_TexBoxs_IsDigit = false;
-            this.txtID_tbl_Anbar_Mavad.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtID_tbl_Anbar_Mavad.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtID_tbl_Anbar_Mavad.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtID_tbl_Anbar_Mavad.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtID_tbl_Anbar_Mavad.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtID_tbl_Anbar_Mavad.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtID_tbl_Anbar_Mavad.Size = new System.Drawing.Size(20, 22);
             this.txtID_tbl_Anbar_Mavad.TabIndex = 1035;
             this.txtID_tbl_Anbar_Mavad.Text = "0";
@@ -443,10 +443,10 @@ namespace EvlaLix.Tolid
             this.txtDc_Send_Tld_Sofaresh.Location = new System.Drawing.Point(248, 164);
             this.txtDc_Send_Tld_Sofaresh.Name = "txtDc_Send_Tld_Sofaresh";
             this.txtDc_Send_Tld_Sofaresh.ReadOnly = true;
-            this.txtDc_Send_Tld_Sofaresh.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtDc_Send_Tld_Sofaresh.Saysan_TexBoxs_IsDigit = false;
-            this.txtDc_Send_Tld_Sofaresh.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtDc_Send_Tld_Sofaresh.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtDc_Send_Tld_Sofaresh.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtDc_Send_Tld_Sofaresh.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtDc_Send_Tld_Sofaresh.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtDc_Send_Tld_Sofaresh.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtDc_Send_Tld_Sofaresh.Size = new System.Drawing.Size(164, 22);
             this.txtDc_Send_Tld_Sofaresh.TabIndex = 1032;
             // 
@@ -465,10 +465,10 @@ namespace EvlaLix.Tolid
             this.txtID_tbl_Kala_Product.Location = new System.Drawing.Point(333, 69);
             this.txtID_tbl_Kala_Product.Name = "txtID_tbl_Kala_Product";
             this.txtID_tbl_Kala_Product.ReadOnly = true;
-            this.txtID_tbl_Kala_Product.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtID_tbl_Kala_Product.Saysan_TexBoxs_IsDigit = false;
-            this.txtID_tbl_Kala_Product.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtID_tbl_Kala_Product.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtID_tbl_Kala_Product.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtID_tbl_Kala_Product.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtID_tbl_Kala_Product.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtID_tbl_Kala_Product.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtID_tbl_Kala_Product.Size = new System.Drawing.Size(20, 22);
             this.txtID_tbl_Kala_Product.TabIndex = 1030;
             this.txtID_tbl_Kala_Product.Text = "0";
@@ -490,10 +490,10 @@ namespace EvlaLix.Tolid
             this.txtName_Anbar_Mavad.Location = new System.Drawing.Point(248, 38);
             this.txtName_Anbar_Mavad.Name = "txtName_Anbar_Mavad";
             this.txtName_Anbar_Mavad.ReadOnly = true;
-            this.txtName_Anbar_Mavad.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtName_Anbar_Mavad.Saysan_TexBoxs_IsDigit = false;
-            this.txtName_Anbar_Mavad.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtName_Anbar_Mavad.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtName_Anbar_Mavad.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtName_Anbar_Mavad.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtName_Anbar_Mavad.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtName_Anbar_Mavad.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtName_Anbar_Mavad.Size = new System.Drawing.Size(164, 22);
             this.txtName_Anbar_Mavad.TabIndex = 1028;
             // 
@@ -512,10 +512,10 @@ namespace EvlaLix.Tolid
             this.txtTedad_Send_Tld_Sofaresh.MaxLength = 9;
             this.txtTedad_Send_Tld_Sofaresh.Name = "txtTedad_Send_Tld_Sofaresh";
             this.txtTedad_Send_Tld_Sofaresh.ReadOnly = true;
-            this.txtTedad_Send_Tld_Sofaresh.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtTedad_Send_Tld_Sofaresh.Saysan_TexBoxs_IsDigit = false;
-            this.txtTedad_Send_Tld_Sofaresh.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtTedad_Send_Tld_Sofaresh.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtTedad_Send_Tld_Sofaresh.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtTedad_Send_Tld_Sofaresh.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtTedad_Send_Tld_Sofaresh.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtTedad_Send_Tld_Sofaresh.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtTedad_Send_Tld_Sofaresh.Size = new System.Drawing.Size(141, 22);
             this.txtTedad_Send_Tld_Sofaresh.TabIndex = 1025;
             this.txtTedad_Send_Tld_Sofaresh.Text = "0";
@@ -526,10 +526,10 @@ namespace EvlaLix.Tolid
             this.txtCode_Anbar_Mavad.Location = new System.Drawing.Point(3, 38);
             this.txtCode_Anbar_Mavad.Name = "txtCode_Anbar_Mavad";
             this.txtCode_Anbar_Mavad.ReadOnly = true;
-            this.txtCode_Anbar_Mavad.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtCode_Anbar_Mavad.Saysan_TexBoxs_IsDigit = false;
-            this.txtCode_Anbar_Mavad.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtCode_Anbar_Mavad.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtCode_Anbar_Mavad.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtCode_Anbar_Mavad.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtCode_Anbar_Mavad.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtCode_Anbar_Mavad.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtCode_Anbar_Mavad.Size = new System.Drawing.Size(141, 22);
             this.txtCode_Anbar_Mavad.TabIndex = 1024;
             // 
@@ -538,10 +538,10 @@ namespace EvlaLix.Tolid
             this.txtName_Kala_Product.Location = new System.Drawing.Point(248, 69);
             this.txtName_Kala_Product.Name = "txtName_Kala_Product";
             this.txtName_Kala_Product.ReadOnly = true;
-            this.txtName_Kala_Product.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtName_Kala_Product.Saysan_TexBoxs_IsDigit = false;
-            this.txtName_Kala_Product.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtName_Kala_Product.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtName_Kala_Product.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtName_Kala_Product.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtName_Kala_Product.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtName_Kala_Product.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtName_Kala_Product.Size = new System.Drawing.Size(164, 22);
             this.txtName_Kala_Product.TabIndex = 1023;
             // 
@@ -559,10 +559,10 @@ namespace EvlaLix.Tolid
             this.txtName_Khat_Tld.Location = new System.Drawing.Point(3, 164);
             this.txtName_Khat_Tld.Name = "txtName_Khat_Tld";
             this.txtName_Khat_Tld.ReadOnly = true;
-            this.txtName_Khat_Tld.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtName_Khat_Tld.Saysan_TexBoxs_IsDigit = false;
-            this.txtName_Khat_Tld.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtName_Khat_Tld.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtName_Khat_Tld.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtName_Khat_Tld.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtName_Khat_Tld.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtName_Khat_Tld.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtName_Khat_Tld.Size = new System.Drawing.Size(141, 22);
             this.txtName_Khat_Tld.TabIndex = 1017;
             // 
@@ -572,10 +572,10 @@ namespace EvlaLix.Tolid
             this.txtID_tbl_Send_Tld_Sofaresh.Location = new System.Drawing.Point(333, 7);
             this.txtID_tbl_Send_Tld_Sofaresh.Name = "txtID_tbl_Send_Tld_Sofaresh";
             this.txtID_tbl_Send_Tld_Sofaresh.ReadOnly = true;
-            this.txtID_tbl_Send_Tld_Sofaresh.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtID_tbl_Send_Tld_Sofaresh.Saysan_TexBoxs_IsDigit = false;
-            this.txtID_tbl_Send_Tld_Sofaresh.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtID_tbl_Send_Tld_Sofaresh.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtID_tbl_Send_Tld_Sofaresh.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtID_tbl_Send_Tld_Sofaresh.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtID_tbl_Send_Tld_Sofaresh.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtID_tbl_Send_Tld_Sofaresh.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtID_tbl_Send_Tld_Sofaresh.Size = new System.Drawing.Size(20, 22);
             this.txtID_tbl_Send_Tld_Sofaresh.TabIndex = 988;
             this.txtID_tbl_Send_Tld_Sofaresh.Text = "0";
@@ -626,10 +626,10 @@ namespace EvlaLix.Tolid
             this.txtCode_Kala_Product.Location = new System.Drawing.Point(3, 69);
             this.txtCode_Kala_Product.Name = "txtCode_Kala_Product";
             this.txtCode_Kala_Product.ReadOnly = true;
-            this.txtCode_Kala_Product.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtCode_Kala_Product.Saysan_TexBoxs_IsDigit = false;
-            this.txtCode_Kala_Product.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtCode_Kala_Product.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtCode_Kala_Product.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtCode_Kala_Product.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtCode_Kala_Product.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtCode_Kala_Product.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtCode_Kala_Product.Size = new System.Drawing.Size(141, 22);
             this.txtCode_Kala_Product.TabIndex = 959;
             // 
@@ -649,10 +649,10 @@ namespace EvlaLix.Tolid
             this.txtNumber_Daryaft_Tld_Sofaresh.MaxLength = 50;
             this.txtNumber_Daryaft_Tld_Sofaresh.Name = "txtNumber_Daryaft_Tld_Sofaresh";
             this.txtNumber_Daryaft_Tld_Sofaresh.ReadOnly = true;
-            this.txtNumber_Daryaft_Tld_Sofaresh.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtNumber_Daryaft_Tld_Sofaresh.Saysan_TexBoxs_IsDigit = false;
-            this.txtNumber_Daryaft_Tld_Sofaresh.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtNumber_Daryaft_Tld_Sofaresh.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtNumber_Daryaft_Tld_Sofaresh.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtNumber_Daryaft_Tld_Sofaresh.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtNumber_Daryaft_Tld_Sofaresh.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtNumber_Daryaft_Tld_Sofaresh.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtNumber_Daryaft_Tld_Sofaresh.Size = new System.Drawing.Size(150, 22);
             this.txtNumber_Daryaft_Tld_Sofaresh.TabIndex = 1007;
             // 
@@ -681,10 +681,10 @@ namespace EvlaLix.Tolid
             this.txtDc_Daryaft_Tld_Sofaresh.Location = new System.Drawing.Point(4, 123);
             this.txtDc_Daryaft_Tld_Sofaresh.MaxLength = 300;
             this.txtDc_Daryaft_Tld_Sofaresh.Name = "txtDc_Daryaft_Tld_Sofaresh";
-            this.txtDc_Daryaft_Tld_Sofaresh.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtDc_Daryaft_Tld_Sofaresh.Saysan_TexBoxs_IsDigit = false;
-            this.txtDc_Daryaft_Tld_Sofaresh.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtDc_Daryaft_Tld_Sofaresh.Saysan_TexBoxs_IsTextChange_To_ThreePart = false;
+            this.txtDc_Daryaft_Tld_Sofaresh.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtDc_Daryaft_Tld_Sofaresh.Cyvivan_TexBoxs_IsDigit = false;
+            this.txtDc_Daryaft_Tld_Sofaresh.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtDc_Daryaft_Tld_Sofaresh.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtDc_Daryaft_Tld_Sofaresh.Size = new System.Drawing.Size(365, 22);
             this.txtDc_Daryaft_Tld_Sofaresh.TabIndex = 999;
             // 
@@ -1186,10 +1186,10 @@ namespace EvlaLix.Tolid
             this.txtFi.MaxLength = 300;
             this.txtFi.Name = "txtFi";
             this.txtFi.ReadOnly = true;
-            this.txtFi.Saysan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtFi.Saysan_TexBoxs_IsDigit = true;
-            this.txtFi.Saysan_TexBoxs_IsDigit_Float = false;
-            this.txtFi.Saysan_TexBoxs_IsTextChange_To_ThreePart = true;
+            this.txtFi.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
+            this.txtFi.Cyvivan_TexBoxs_IsDigit = true;
+            this.txtFi.Cyvivan_TexBoxs_IsDigit_Float = false;
+            this.txtFi.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = true;
             this.txtFi.Size = new System.Drawing.Size(332, 22);
             this.txtFi.TabIndex = 1026;
             // 

@@ -110,7 +110,7 @@ namespace EvlaLix.Tolid
                         }
                     }
 
-                    Amaliyat_Maly_Class.tbl_Files_S1_Class files_S_class = new Amaliyat_Maly_Class.tbl_Files_S1_Class();
+                    ClassLayer.Amaliyat_Maly_Class.tbl_Files_S1_Class files_S_class = new ClassLayer.Amaliyat_Maly_Class.tbl_Files_S1_Class();
 
                     #region Update Taransaction tbl_Send_Tld_Sofaresh
                     // The shipment's new cost total is the sum of its other cost lines, leaving

@@ -1,4 +1,3 @@
-using FormsDesigner1;
 using System.Drawing;
 using System.Windows.Forms;
 using System;
@@ -24,7 +23,7 @@ namespace EvlaLix.Tolid
                     Save_Final_Factor = "Not_Saved"; return;
                 }
                 //--------------------------------------
-                if (Check_Mnd_Kala() == false)
+                if (Check_Mnd_Kala1() == false)
                 {
                     this.Cursor = Cursors.Default;
                     Save_Final_Factor = "Not_Saved";

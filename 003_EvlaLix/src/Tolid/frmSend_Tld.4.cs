@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Comp_Tools;
-using Classes.Marsola;
 using ClassLayer;
 using DataLayer;
 using FarsiMessageBox;
-using Taransaction;
-using Cyvivan_Matn_Hsb;
-using Tol_SD;
 using static ClassLayer.GlobalVars;
 using EvlaLix;
 using ClassLayer.Amaliyat_Paye;

@@ -158,8 +158,8 @@ namespace EvlaLix.Tolid
         tbl_Aglm_Haz_TK_Tld_Class Aglm_Haz_Tolid_class = new tbl_Aglm_Haz_TK_Tld_Class();
         tbl_Aglm_TK_Tld_Class Aglm_TK_Tld_class = new tbl_Aglm_TK_Tld_Class();
         tbl_Daryaft_Tld_Class Daryaft_class = new tbl_Daryaft_Tld_Class();
-        Amaliyat_Maly_Class.tbl_S1_Class s1_class = new Amaliyat_Maly_Class.tbl_S1_Class();
-        Amaliyat_Maly_Class.tbl_S2_Class s2_class = new Amaliyat_Maly_Class.tbl_S2_Class();
+        ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class s1_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class();
+        ClassLayer.Amaliyat_Maly_Class.tbl_S2_Class s2_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S2_Class();
         tbl_Log_Class log_class = new tbl_Log_Class();
 
         ClassLayer.ShamsiDate tarikh_shamsi = new ShamsiDate();

@@ -1,6 +1,7 @@
 -- The stored procedures that the Settings and SmsEmail screens call (frmSettings, frmSal_Maly,
--- frmList_SalMaly, frmShrink, frmSchedules_Backup, frmList_Email, frmSend_Sms). Plain T-SQL,
--- batches split on GO; every value comes in as a parameter.
+-- frmList_SalMaly, frmShrink, frmSchedules_Backup, frmList_Email, frmSend_Sms, and
+-- frmReport_TarafHesab beside frmSend_Sms). Plain T-SQL, batches split on GO; every value comes in
+-- as a parameter.
 
 -- frmSettings' load: the settings row @ID_tbl with the names of its accounts (the same row that
 -- Proc_Comp's 'Sett' branch gives).
@@ -106,6 +107,48 @@ BEGIN
         INNER JOIN tbl_Aglm_SendSms ON tbl_Aglm_SendSms.ID_tbl_SendSms = tbl_SendSms.ID_tbl_SendSms
         WHERE tbl_SendSms.ID_tbl_SendSms = @ID_tbl
         ORDER BY tbl_Aglm_SendSms.ID_tbl_Aglm_SendSms
+    END
+END
+GO
+
+-- frmSend_Sms and frmReport_TarafHesab ('Taraf_Mnd_Bed_Bes'): each party (tbl_TarafHesab) with
+-- voucher lines in fiscal year @ID_tbl_SalMaly, with its debit and credit totals, its balance
+-- (Mande_Hesab) and the balance's side (Type_Mande_Hesab: N'بد' debit, N'بس' credit, N'' settled),
+-- and the recipient columns of frmSend_Sms (NG name, TG mobile, Selectt, State_Send).
+-- @Where_Query is "<condition>@<where>": the condition (AND(...) on tbl_S1/tbl_S2 columns such as
+-- Date_S1, Bedehkar_S2, Created_By_Tb_N_S2) picks the voucher lines that are summed; the where (e.g.
+-- "where Type_Mande_Hesab=N'بد' order by Mande_Hesab desc") filters and orders the totals.
+CREATE PROCEDURE [Proc_Detail_TarafHesab1]
+    @Type_Call_Proc nvarchar(100),
+    @ID_tbl_SalMaly int,
+    @ID_tbl bigint,
+    @Where_Query nvarchar(max)
+AS
+BEGIN
+    IF @Type_Call_Proc = N'Taraf_Mnd_Bed_Bes'
+    BEGIN
+        DECLARE @Condition nvarchar(max)
+        DECLARE @Where nvarchar(max)
+        DECLARE @Sql nvarchar(max)
+        IF CHARINDEX(N'@', @Where_Query) = 0 SET @Where_Query = @Where_Query + N'@'
+        SET @Condition = SUBSTRING(@Where_Query, 1, CHARINDEX(N'@', @Where_Query) - 1)
+        SET @Where = SUBSTRING(@Where_Query, CHARINDEX(N'@', @Where_Query) + 1, LEN(@Where_Query))
+        SET @Sql = N'SELECT * FROM (
+            SELECT tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab,
+                   tbl_TarafHesab.Name_TarafHesab AS NG, tbl_TarafHesab.ChelPhone_TarafHesab AS TG,
+                   N''False'' AS Selectt, N'''' AS State_Send,
+                   SUM(tbl_S2.Bedehkar_S2) AS Bedehkar, SUM(tbl_S2.Bestankar_S2) AS Bestankar,
+                   ABS(SUM(tbl_S2.Bedehkar_S2) - SUM(tbl_S2.Bestankar_S2)) AS Mande_Hesab,
+                   CASE WHEN SUM(tbl_S2.Bedehkar_S2) > SUM(tbl_S2.Bestankar_S2) THEN N''بد''
+                        WHEN SUM(tbl_S2.Bedehkar_S2) < SUM(tbl_S2.Bestankar_S2) THEN N''بس''
+                        ELSE N'''' END AS Type_Mande_Hesab
+            FROM tbl_TarafHesab
+            INNER JOIN tbl_S2 ON tbl_S2.Name_tbl_Self_Hesab_S2 = N''tbl_TarafHesab'' AND tbl_S2.ID_tbl_Self_Hesab_S2 = tbl_TarafHesab.ID_tbl_TarafHesab
+            INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+            WHERE (tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly) ' + @Condition + N'
+            GROUP BY tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.ChelPhone_TarafHesab
+        ) AS Mande ' + @Where
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly
     END
 END
 GO

@@ -1,0 +1,159 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using ClassLayer;
+using FarsiMessageBox;
+
+namespace EvlaLix.AmaliyatKala_Anbar
+{
+    /// <summary>
+    /// Row handling shared by the item grids of the invoice forms of this folder: a new blank
+    /// line, removing a line, and the item's figures in the information boxes under the grid
+    /// (T1 name, T2 minimum, T3 maximum, T4 stock of the line's store, T5 stock of all stores,
+    /// T6 last sale price, T7 last purchase price).
+    /// </summary>
+    static class Factor_Grid
+    {
+        static readonly ClassLayer.Factor.tbl_Kala_Class kala_class = new ClassLayer.Factor.tbl_Kala_Class();
+
+        /// <summary>
+        /// Adds a blank line: text columns empty, ids and amounts "0", tick columns unticked, so
+        /// the code that reads each cell's ToString() finds a value.
+        /// </summary>
+        public static void Add_Row(DataGridView dg)
+        {
+            int r = dg.Rows.Add();
+            foreach (DataGridViewColumn clm in dg.Columns)
+            {
+                if (clm is DataGridViewImageColumn) continue;
+                if (clm is DataGridViewCheckBoxColumn) { dg[clm.Index, r].Value = false; continue; }
+                bool IsText = clm.Name.StartsWith("Name_") || clm.Name.StartsWith("Code_") || clm.Name.StartsWith("Cde_") || clm.Name.StartsWith("Vahede_Name") || clm.Name.StartsWith("clm") || clm.Name.StartsWith("Desc");
+                dg[clm.Index, r].Value = IsText ? "" : "0";
+            }
+        }
+
+        /// <summary>
+        /// Removes a line; the last remaining line is blanked instead, so the grid always keeps
+        /// one line to type into.
+        /// </summary>
+        public static void Delete_Row(DataGridView dg, int Row_Index)
+        {
+            if (Row_Index < 0 || Row_Index >= dg.Rows.Count) return;
+            if (dg.Rows.Count == 1)
+            {
+                dg.Rows.Clear();
+                Add_Row(dg);
+            }
+            else
+                dg.Rows.RemoveAt(Row_Index);
+        }
+
+        /// <summary>
+        /// Fills the information boxes with the item's name, minimum and maximum quantity, its
+        /// stock in the given store and in all stores up to the end of the fiscal year, and its
+        /// last sale and purchase prices. A box that is not given (null) is skipped.
+        /// </summary>
+        public static void Show_Kala_Information(long ID_tbl_Kala, int ID_tbl_Anbar, string Call_Frm, params TextBox[] T)
+        {
+            foreach (TextBox t in T) if (t != null) t.Text = "";
+            DataTable dt = kala_class.select("select Name_Kala,T_Hadg_Kala,T_Hadks_Kala,Price_Forosh_Kala,Price_Kharid_Kala from tbl_Kala where ID_tbl_Kala=" + ID_tbl_Kala);
+            if (dt.Rows.Count == 0) return;
+            Set(T, 0, dt.Rows[0]["Name_Kala"].ToString());
+            Set(T, 1, dt.Rows[0]["T_Hadg_Kala"].ToString());
+            Set(T, 2, dt.Rows[0]["T_Hadks_Kala"].ToString());
+            Set(T, 5, Money(dt.Rows[0]["Price_Forosh_Kala"].ToString()));
+            Set(T, 6, Money(dt.Rows[0]["Price_Kharid_Kala"].ToString()));
+            string Range = "'" + GlobalVars.Global_BeginDate_SalMaly + "' AND '" + GlobalVars.Global_EndDate_SalMaly + "'@" + Call_Frm;
+            double Mnd_All = 0;
+            DataTable dtAnbar = kala_class.select("select ID_tbl_Anbar from tbl_Anbar");
+            foreach (DataRow Anbar in dtAnbar.Rows)
+            {
+                int ID_Anbar = int.Parse(Anbar["ID_tbl_Anbar"].ToString());
+                DataTable dtMnd = GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", ID_tbl_Kala, ID_Anbar, GlobalVars.Global_ID_tbl_SalMaly, "One_To_Date", Range);
+                double Mnd = dtMnd.Rows.Count > 0 && dtMnd.Rows[0]["Mnd_Kala"].ToString() != "" ? double.Parse(dtMnd.Rows[0]["Mnd_Kala"].ToString()) : 0;
+                Mnd_All += Mnd;
+                if (ID_Anbar == ID_tbl_Anbar) Set(T, 3, Mnd.ToString());
+            }
+            Set(T, 4, Mnd_All.ToString());
+        }
+
+        /// <summary>
+        /// The same boxes for a service line: name, unit, tax and levy percentages, last sale
+        /// and purchase prices.
+        /// </summary>
+        public static void Show_Khedmat_Information(long ID_tbl_Khedmat, params TextBox[] T)
+        {
+            foreach (TextBox t in T) if (t != null) t.Text = "";
+            DataTable dt = kala_class.select(@"select Name_Khedmat,Vahede_Name,M_Khedmat,A_Khedmat,P_F_Khedmat,P_K_Khedmat from tbl_Khedmat
+                                               left join tblVahede_Kala on tbl_Khedmat.ID_tblVahede_Kala=tblVahede_Kala.ID_tblVahede_Kala
+                                               where ID_tbl_Khedmat=" + ID_tbl_Khedmat);
+            if (dt.Rows.Count == 0) return;
+            Set(T, 0, dt.Rows[0]["Name_Khedmat"].ToString());
+            Set(T, 1, dt.Rows[0]["Vahede_Name"].ToString());
+            Set(T, 2, dt.Rows[0]["M_Khedmat"].ToString() + " / " + dt.Rows[0]["A_Khedmat"].ToString());
+            Set(T, 3, Money(dt.Rows[0]["P_F_Khedmat"].ToString()));
+            Set(T, 4, Money(dt.Rows[0]["P_K_Khedmat"].ToString()));
+        }
+
+        static void Set(TextBox[] T, int i, string Value)
+        {
+            if (i < T.Length && T[i] != null) T[i].Text = Value;
+        }
+
+        static string Money(string Value)
+        {
+            double d;
+            return double.TryParse(Value, out d) ? d.ToString("N0") : Value;
+        }
+
+        /// <summary>
+        /// Keeps the amount, tax percentage and tax amount of one grid row in step. With a known
+        /// edited column: a changed percentage or amount sets the tax from the percentage, a
+        /// changed tax sets the percentage (floored, like the other grids). With no edited column
+        /// (a call with null arguments) every row's tax is set from its percentage. Blank cells
+        /// count as 0.
+        /// </summary>
+        public static void Tax_Row(DataGridView dg, int row, int editedColumn, string clmMbg, string clmDarsad, string clmMaliyat)
+        {
+            foreach (string clm in new[] { clmMbg, clmDarsad, clmMaliyat })
+                if (dg[clm, row].Value == null || dg[clm, row].Value.ToString().Trim() == "")
+                    dg[clm, row].Value = "0";
+            double Mbg = double.Parse(dg[clmMbg, row].Value.ToString().Trim().Replace(",", ""));
+            double Darsad = double.Parse(dg[clmDarsad, row].Value.ToString().Trim());
+            double Maliyat = double.Parse(dg[clmMaliyat, row].Value.ToString().Trim().Replace(",", ""));
+            if (Mbg == 0)
+            {
+                Darsad = 0;
+                Maliyat = 0;
+            }
+            else if (editedColumn >= 0 && editedColumn == dg.Columns[clmMaliyat].Index)
+                Darsad = Math.Floor(Maliyat * 100 / Mbg);
+            else
+                Maliyat = Math.Floor(Darsad * Mbg / 100);
+            dg[clmDarsad, row].Value = Darsad.ToString();
+            dg[clmMaliyat, row].Value = Maliyat.ToString();
+        }
+
+        public static void Tax_Grid(DataGridView dg, DataGridViewCellEventArgs e, string clmMbg, string clmDarsad, string clmMaliyat)
+        {
+            try
+            {
+                for (int r = 0; r < dg.Rows.Count; r++)
+                    Tax_Row(dg, r, (e != null && e.RowIndex == r) ? e.ColumnIndex : -1, clmMbg, clmDarsad, clmMaliyat);
+            }
+            catch (Exception ex)
+            {
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+
+        /// <summary>
+        /// A cell read as a number; blank or unreadable counts as 0.
+        /// </summary>
+        public static double Cell_Double(DataGridView dg, string clm, int row)
+        {
+            double Value;
+            return dg[clm, row].Value != null && double.TryParse(dg[clm, row].Value.ToString().Trim().Replace(",", ""), out Value) ? Value : 0;
+        }
+    }
+}

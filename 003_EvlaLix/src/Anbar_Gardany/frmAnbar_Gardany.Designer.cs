@@ -1,0 +1,398 @@
+namespace EvlaLix.Anbar_Gardany
+{
+    partial class frmAnbar_Gardany
+    {
+        #region Windows Form Designer generated code
+        // GENERATED-H12B
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.btnKardeks = new System.Windows.Forms.Button();
+            this.btnPeyvast = new System.Windows.Forms.Button();
+            this.btnBack = new System.Windows.Forms.Button();
+            this.btnNew = new System.Windows.Forms.Button();
+            this.pictureDel = new System.Windows.Forms.PictureBox();
+            this.LState = new System.Windows.Forms.Label();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.label17 = new System.Windows.Forms.Label();
+            this.txtDt = new System.Windows.Forms.MaskedTextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.txtDc = new System.Windows.Forms.TextBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.txtDt_C = new System.Windows.Forms.TextBox();
+            this.txtUsername = new System.Windows.Forms.TextBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.btnSabtSanad_Kasr = new System.Windows.Forms.Button();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.txtMin_Mojodi = new System.Windows.Forms.TextBox();
+            this.lbl2_Search_PKharid = new System.Windows.Forms.Label();
+            this.cmboGroup_Kala = new System.Windows.Forms.ComboBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.cmbSort = new System.Windows.Forms.ComboBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtID_tbl_TarafHesab = new System.Windows.Forms.TextBox();
+            this.txtCode_TarafHesab = new System.Windows.Forms.TextBox();
+            this.cmbTaraf_Hesab = new System.Windows.Forms.ComboBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txtID_tbl_G_Tee = new System.Windows.Forms.TextBox();
+            this.btnSabtSanad_Ezafi = new System.Windows.Forms.Button();
+            this.btnDelSanad_Kasr = new System.Windows.Forms.Button();
+            this.btnDelSanad_Ezafi = new System.Windows.Forms.Button();
+            this.txtID_tbl_Kala = new System.Windows.Forms.TextBox();
+            this.cmbKala = new System.Windows.Forms.ComboBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.cmbAnbar = new System.Windows.Forms.ComboBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.groupBox3 = new DevComponents.DotNetBar.Controls.GroupPanel();
+            this.btnTag = new System.Windows.Forms.Button();
+            this.cmbCheck_Sh_Kala = new System.Windows.Forms.ComboBox();
+            this.label19 = new System.Windows.Forms.Label();
+            this.btnDel = new System.Windows.Forms.Button();
+            this.clmRadif = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Tag = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Vahede_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Mnd_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Sh1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Sh2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Sh3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Diff_Mnd_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Check_Sh_Kala = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.ClmDel = new System.Windows.Forms.DataGridViewImageColumn();
+            this.ID_tbl_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tblVahede_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_F_Aglm_Anb_G = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewImageColumn1 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.mnuPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.p1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.p2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripComboBox2 = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
+            ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
+            this.SuspendLayout();
+            // btnKardeks
+            this.btnKardeks.Location = new System.Drawing.Point(830, 12);
+            this.btnKardeks.Name = "btnKardeks";
+            this.btnKardeks.Size = new System.Drawing.Size(150, 24);
+            this.btnKardeks.Text = "کاردکس";
+            // btnPeyvast
+            this.btnPeyvast.Location = new System.Drawing.Point(630, 12);
+            this.btnPeyvast.Name = "btnPeyvast";
+            this.btnPeyvast.Size = new System.Drawing.Size(150, 24);
+            this.btnPeyvast.Text = "پیوست";
+            // btnBack
+            this.btnBack.Location = new System.Drawing.Point(430, 12);
+            this.btnBack.Name = "btnBack";
+            this.btnBack.Size = new System.Drawing.Size(150, 24);
+            this.btnBack.Text = "بازگشت";
+            // btnNew
+            this.btnNew.Location = new System.Drawing.Point(230, 12);
+            this.btnNew.Name = "btnNew";
+            this.btnNew.Size = new System.Drawing.Size(150, 24);
+            this.btnNew.Text = "جدید";
+            // pictureDel
+            this.pictureDel.Location = new System.Drawing.Point(830, 42);
+            this.pictureDel.Name = "pictureDel";
+            this.pictureDel.Size = new System.Drawing.Size(150, 24);
+            // LState
+            this.LState.Location = new System.Drawing.Point(630, 42);
+            this.LState.Name = "LState";
+            this.LState.Size = new System.Drawing.Size(150, 24);
+            // dg
+            this.dg.AllowUserToAddRows = false;
+            this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Tag,
+            this.ID_tbl_Kala,
+            this.ID_tblVahede_Kala,
+            this.Mnd_Kala,
+            this.Sh1,
+            this.Sh2,
+            this.Sh3,
+            this.Diff_Mnd_Kala,
+            this.Check_Sh_Kala,
+            this.ID_tbl_F_Aglm_Anb_G,
+            this.Name_Kala,
+            this.clmRadif,
+            this.Code_Kala,
+            this.Vahede_Name,
+            this.ClmDel,
+            this.dataGridViewImageColumn1});
+            this.dg.Location = new System.Drawing.Point(12, 52);
+            this.dg.Name = "dg";
+            this.dg.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.dg.Size = new System.Drawing.Size(960, 240);
+            // label17
+            this.label17.Location = new System.Drawing.Point(430, 42);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(150, 24);
+            // txtDt
+            this.txtDt.Location = new System.Drawing.Point(230, 42);
+            this.txtDt.Name = "txtDt";
+            this.txtDt.Size = new System.Drawing.Size(150, 24);
+            // label9
+            this.label9.Location = new System.Drawing.Point(830, 72);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(150, 24);
+            // txtDc
+            this.txtDc.Location = new System.Drawing.Point(630, 72);
+            this.txtDc.Name = "txtDc";
+            this.txtDc.Size = new System.Drawing.Size(150, 24);
+            // label7
+            this.label7.Location = new System.Drawing.Point(430, 72);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(150, 24);
+            // label13
+            this.label13.Location = new System.Drawing.Point(230, 72);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(150, 24);
+            // txtDt_C
+            this.txtDt_C.Location = new System.Drawing.Point(830, 102);
+            this.txtDt_C.Name = "txtDt_C";
+            this.txtDt_C.Size = new System.Drawing.Size(150, 24);
+            // txtUsername
+            this.txtUsername.Location = new System.Drawing.Point(630, 102);
+            this.txtUsername.Name = "txtUsername";
+            this.txtUsername.Size = new System.Drawing.Size(150, 24);
+            // label16
+            this.label16.Location = new System.Drawing.Point(430, 102);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(150, 24);
+            // btnSabtSanad_Kasr
+            this.btnSabtSanad_Kasr.Location = new System.Drawing.Point(230, 102);
+            this.btnSabtSanad_Kasr.Name = "btnSabtSanad_Kasr";
+            this.btnSabtSanad_Kasr.Size = new System.Drawing.Size(150, 24);
+            this.btnSabtSanad_Kasr.Text = "btnSabtSanad_Kasr";
+            // btnSave
+            this.btnSave.Location = new System.Drawing.Point(830, 132);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(150, 24);
+            this.btnSave.Text = "ذخیره";
+            // txtMin_Mojodi
+            this.txtMin_Mojodi.Location = new System.Drawing.Point(630, 132);
+            this.txtMin_Mojodi.Name = "txtMin_Mojodi";
+            this.txtMin_Mojodi.Size = new System.Drawing.Size(150, 24);
+            // lbl2_Search_PKharid
+            this.lbl2_Search_PKharid.Location = new System.Drawing.Point(430, 132);
+            this.lbl2_Search_PKharid.Name = "lbl2_Search_PKharid";
+            this.lbl2_Search_PKharid.Size = new System.Drawing.Size(150, 24);
+            // cmboGroup_Kala
+            this.cmboGroup_Kala.Location = new System.Drawing.Point(230, 132);
+            this.cmboGroup_Kala.Name = "cmboGroup_Kala";
+            this.cmboGroup_Kala.Size = new System.Drawing.Size(150, 24);
+            // label1
+            this.label1.Location = new System.Drawing.Point(830, 162);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(150, 24);
+            // cmbSort
+            this.cmbSort.Location = new System.Drawing.Point(630, 162);
+            this.cmbSort.Name = "cmbSort";
+            this.cmbSort.Size = new System.Drawing.Size(150, 24);
+            // label3
+            this.label3.Location = new System.Drawing.Point(430, 162);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(150, 24);
+            // txtID_tbl_TarafHesab
+            this.txtID_tbl_TarafHesab.Location = new System.Drawing.Point(230, 162);
+            this.txtID_tbl_TarafHesab.Name = "txtID_tbl_TarafHesab";
+            this.txtID_tbl_TarafHesab.Size = new System.Drawing.Size(150, 24);
+            // txtCode_TarafHesab
+            this.txtCode_TarafHesab.Location = new System.Drawing.Point(830, 192);
+            this.txtCode_TarafHesab.Name = "txtCode_TarafHesab";
+            this.txtCode_TarafHesab.Size = new System.Drawing.Size(150, 24);
+            // cmbTaraf_Hesab
+            this.cmbTaraf_Hesab.Location = new System.Drawing.Point(630, 192);
+            this.cmbTaraf_Hesab.Name = "cmbTaraf_Hesab";
+            this.cmbTaraf_Hesab.Size = new System.Drawing.Size(150, 24);
+            // label28
+            this.label28.Location = new System.Drawing.Point(430, 192);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(150, 24);
+            // label2
+            this.label2.Location = new System.Drawing.Point(230, 192);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(150, 24);
+            // txtID_tbl_G_Tee
+            this.txtID_tbl_G_Tee.Location = new System.Drawing.Point(830, 222);
+            this.txtID_tbl_G_Tee.Name = "txtID_tbl_G_Tee";
+            this.txtID_tbl_G_Tee.Size = new System.Drawing.Size(150, 24);
+            // btnSabtSanad_Ezafi
+            this.btnSabtSanad_Ezafi.Location = new System.Drawing.Point(630, 222);
+            this.btnSabtSanad_Ezafi.Name = "btnSabtSanad_Ezafi";
+            this.btnSabtSanad_Ezafi.Size = new System.Drawing.Size(150, 24);
+            this.btnSabtSanad_Ezafi.Text = "btnSabtSanad_Ezafi";
+            // btnDelSanad_Kasr
+            this.btnDelSanad_Kasr.Location = new System.Drawing.Point(430, 222);
+            this.btnDelSanad_Kasr.Name = "btnDelSanad_Kasr";
+            this.btnDelSanad_Kasr.Size = new System.Drawing.Size(150, 24);
+            this.btnDelSanad_Kasr.Text = "btnDelSanad_Kasr";
+            // btnDelSanad_Ezafi
+            this.btnDelSanad_Ezafi.Location = new System.Drawing.Point(230, 222);
+            this.btnDelSanad_Ezafi.Name = "btnDelSanad_Ezafi";
+            this.btnDelSanad_Ezafi.Size = new System.Drawing.Size(150, 24);
+            this.btnDelSanad_Ezafi.Text = "btnDelSanad_Ezafi";
+            // txtID_tbl_Kala
+            this.txtID_tbl_Kala.Location = new System.Drawing.Point(830, 252);
+            this.txtID_tbl_Kala.Name = "txtID_tbl_Kala";
+            this.txtID_tbl_Kala.Size = new System.Drawing.Size(150, 24);
+            // cmbKala
+            this.cmbKala.Location = new System.Drawing.Point(630, 252);
+            this.cmbKala.Name = "cmbKala";
+            this.cmbKala.Size = new System.Drawing.Size(150, 24);
+            // label11
+            this.label11.Location = new System.Drawing.Point(430, 252);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(150, 24);
+            // label14
+            this.label14.Location = new System.Drawing.Point(230, 252);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(150, 24);
+            // cmbAnbar
+            this.cmbAnbar.Location = new System.Drawing.Point(830, 282);
+            this.cmbAnbar.Name = "cmbAnbar";
+            this.cmbAnbar.Size = new System.Drawing.Size(150, 24);
+            // label10
+            this.label10.Location = new System.Drawing.Point(630, 282);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(150, 24);
+            // groupBox3
+            this.groupBox3.Location = new System.Drawing.Point(430, 282);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(150, 24);
+            // btnTag
+            this.btnTag.Location = new System.Drawing.Point(230, 282);
+            this.btnTag.Name = "btnTag";
+            this.btnTag.Size = new System.Drawing.Size(150, 24);
+            this.btnTag.Text = "btnTag";
+            // cmbCheck_Sh_Kala
+            this.cmbCheck_Sh_Kala.Location = new System.Drawing.Point(830, 312);
+            this.cmbCheck_Sh_Kala.Name = "cmbCheck_Sh_Kala";
+            this.cmbCheck_Sh_Kala.Size = new System.Drawing.Size(150, 24);
+            // label19
+            this.label19.Location = new System.Drawing.Point(630, 312);
+            this.label19.Name = "label19";
+            this.label19.Size = new System.Drawing.Size(150, 24);
+            // btnDel
+            this.btnDel.Location = new System.Drawing.Point(430, 312);
+            this.btnDel.Name = "btnDel";
+            this.btnDel.Size = new System.Drawing.Size(150, 24);
+            this.btnDel.Text = "حذف";
+            // clmRadif
+            this.clmRadif.HeaderText = "clmRadif";
+            this.clmRadif.Name = "clmRadif";
+            // Tag
+            this.Tag.HeaderText = "Tag";
+            this.Tag.Name = "Tag";
+            // Name_Kala
+            this.Name_Kala.HeaderText = "Name_Kala";
+            this.Name_Kala.Name = "Name_Kala";
+            // Code_Kala
+            this.Code_Kala.HeaderText = "Code_Kala";
+            this.Code_Kala.Name = "Code_Kala";
+            // Vahede_Name
+            this.Vahede_Name.HeaderText = "Vahede_Name";
+            this.Vahede_Name.Name = "Vahede_Name";
+            // Mnd_Kala
+            this.Mnd_Kala.HeaderText = "Mnd_Kala";
+            this.Mnd_Kala.Name = "Mnd_Kala";
+            // Sh1
+            this.Sh1.HeaderText = "Sh1";
+            this.Sh1.Name = "Sh1";
+            // Sh2
+            this.Sh2.HeaderText = "Sh2";
+            this.Sh2.Name = "Sh2";
+            // Sh3
+            this.Sh3.HeaderText = "Sh3";
+            this.Sh3.Name = "Sh3";
+            // Diff_Mnd_Kala
+            this.Diff_Mnd_Kala.HeaderText = "Diff_Mnd_Kala";
+            this.Diff_Mnd_Kala.Name = "Diff_Mnd_Kala";
+            // Check_Sh_Kala
+            this.Check_Sh_Kala.HeaderText = "Check_Sh_Kala";
+            this.Check_Sh_Kala.Name = "Check_Sh_Kala";
+            // ClmDel
+            this.ClmDel.HeaderText = "ClmDel";
+            this.ClmDel.Name = "ClmDel";
+            // ID_tbl_Kala
+            this.ID_tbl_Kala.HeaderText = "ID_tbl_Kala";
+            this.ID_tbl_Kala.Name = "ID_tbl_Kala";
+            // ID_tblVahede_Kala
+            this.ID_tblVahede_Kala.HeaderText = "ID_tblVahede_Kala";
+            this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
+            // ID_tbl_F_Aglm_Anb_G
+            this.ID_tbl_F_Aglm_Anb_G.HeaderText = "ID_tbl_F_Aglm_Anb_G";
+            this.ID_tbl_F_Aglm_Anb_G.Name = "ID_tbl_F_Aglm_Anb_G";
+            // dataGridViewImageColumn1
+            this.dataGridViewImageColumn1.HeaderText = "dataGridViewImageColumn1";
+            this.dataGridViewImageColumn1.Name = "dataGridViewImageColumn1";
+            // frmAnbar_Gardany
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(984, 642);
+            this.Controls.Add(this.btnKardeks);
+            this.Controls.Add(this.btnPeyvast);
+            this.Controls.Add(this.btnBack);
+            this.Controls.Add(this.btnNew);
+            this.Controls.Add(this.pictureDel);
+            this.Controls.Add(this.LState);
+            this.Controls.Add(this.dg);
+            this.Controls.Add(this.label17);
+            this.Controls.Add(this.txtDt);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.txtDc);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.label13);
+            this.Controls.Add(this.txtDt_C);
+            this.Controls.Add(this.txtUsername);
+            this.Controls.Add(this.label16);
+            this.Controls.Add(this.btnSabtSanad_Kasr);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.txtMin_Mojodi);
+            this.Controls.Add(this.lbl2_Search_PKharid);
+            this.Controls.Add(this.cmboGroup_Kala);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.cmbSort);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.txtID_tbl_TarafHesab);
+            this.Controls.Add(this.txtCode_TarafHesab);
+            this.Controls.Add(this.cmbTaraf_Hesab);
+            this.Controls.Add(this.label28);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.txtID_tbl_G_Tee);
+            this.Controls.Add(this.btnSabtSanad_Ezafi);
+            this.Controls.Add(this.btnDelSanad_Kasr);
+            this.Controls.Add(this.btnDelSanad_Ezafi);
+            this.Controls.Add(this.txtID_tbl_Kala);
+            this.Controls.Add(this.cmbKala);
+            this.Controls.Add(this.label11);
+            this.Controls.Add(this.label14);
+            this.Controls.Add(this.cmbAnbar);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.btnTag);
+            this.Controls.Add(this.cmbCheck_Sh_Kala);
+            this.Controls.Add(this.label19);
+            this.Controls.Add(this.btnDel);
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.KeyPreview = true;
+            this.Name = "frmAnbar_Gardany";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "انبارگردانی";
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmAnbar_Gardany_KeyDown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmAnbar_Gardany_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAnbar_Gardany_FormClosing);
+            ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+    }
+}

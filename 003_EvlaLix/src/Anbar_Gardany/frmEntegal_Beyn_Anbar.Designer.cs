@@ -1,0 +1,194 @@
+namespace EvlaLix.Anbar_Gardany
+{
+    partial class frmEntegal_Beyn_Anbar
+    {
+        #region Windows Form Designer generated code
+        // GENERATED-H12B
+
+        private void InitializeComponent()
+        {
+            this.LState = new System.Windows.Forms.Label();
+            this.btnNew = new System.Windows.Forms.Button();
+            this.btnPeyvast = new System.Windows.Forms.Button();
+            this.btnPrint = new System.Windows.Forms.Button();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.btnView = new System.Windows.Forms.Button();
+            this.cmbAnbar_Mabda = new System.Windows.Forms.ComboBox();
+            this.cmbAnbar_Magsad = new System.Windows.Forms.ComboBox();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.txtAtf_Sanad = new System.Windows.Forms.TextBox();
+            this.txtDc_EAnb = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtDt_Cr_EAnb = new System.Windows.Forms.MaskedTextBox();
+            this.txtDt_EAnb = new System.Windows.Forms.MaskedTextBox();
+            this.txtN_EAnb = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTedad_Asli = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTedad_Farei = new DorlaRex.Cyvivan_TexBoxs();
+            this.ID_tbl_F_Aglm = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tblVahede_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.V_Asl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.V_Fare = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Vahede_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Tedad = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
+            this.SuspendLayout();
+            // LState
+            this.LState.Location = new System.Drawing.Point(830, 12);
+            this.LState.Name = "LState";
+            this.LState.Size = new System.Drawing.Size(150, 24);
+            // btnNew
+            this.btnNew.Location = new System.Drawing.Point(630, 12);
+            this.btnNew.Name = "btnNew";
+            this.btnNew.Size = new System.Drawing.Size(150, 24);
+            this.btnNew.Text = "جدید";
+            // btnPeyvast
+            this.btnPeyvast.Location = new System.Drawing.Point(430, 12);
+            this.btnPeyvast.Name = "btnPeyvast";
+            this.btnPeyvast.Size = new System.Drawing.Size(150, 24);
+            this.btnPeyvast.Text = "پیوست";
+            // btnPrint
+            this.btnPrint.Location = new System.Drawing.Point(230, 12);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(150, 24);
+            this.btnPrint.Text = "چاپ";
+            // btnSave
+            this.btnSave.Location = new System.Drawing.Point(830, 42);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(150, 24);
+            this.btnSave.Text = "ذخیره";
+            // btnView
+            this.btnView.Location = new System.Drawing.Point(630, 42);
+            this.btnView.Name = "btnView";
+            this.btnView.Size = new System.Drawing.Size(150, 24);
+            this.btnView.Text = "نمایش";
+            // cmbAnbar_Mabda
+            this.cmbAnbar_Mabda.Location = new System.Drawing.Point(430, 42);
+            this.cmbAnbar_Mabda.Name = "cmbAnbar_Mabda";
+            this.cmbAnbar_Mabda.Size = new System.Drawing.Size(150, 24);
+            // cmbAnbar_Magsad
+            this.cmbAnbar_Magsad.Location = new System.Drawing.Point(230, 42);
+            this.cmbAnbar_Magsad.Name = "cmbAnbar_Magsad";
+            this.cmbAnbar_Magsad.Size = new System.Drawing.Size(150, 24);
+            // dg
+            this.dg.AllowUserToAddRows = false;
+            this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ID_tbl_F_Aglm,
+            this.ID_tbl_Kala,
+            this.ID_tblVahede_Kala,
+            this.V_Asl,
+            this.V_Fare,
+            this.Name_Kala,
+            this.Code_Kala,
+            this.Vahede_Name,
+            this.Tedad});
+            this.dg.Location = new System.Drawing.Point(12, 52);
+            this.dg.Name = "dg";
+            this.dg.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.dg.Size = new System.Drawing.Size(960, 240);
+            this.dg.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_CellDoubleClick);
+            this.dg.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_CellEndEdit);
+            // txtAtf_Sanad
+            this.txtAtf_Sanad.Location = new System.Drawing.Point(830, 72);
+            this.txtAtf_Sanad.Name = "txtAtf_Sanad";
+            this.txtAtf_Sanad.Size = new System.Drawing.Size(150, 24);
+            // txtDc_EAnb
+            this.txtDc_EAnb.Location = new System.Drawing.Point(630, 72);
+            this.txtDc_EAnb.Name = "txtDc_EAnb";
+            this.txtDc_EAnb.Size = new System.Drawing.Size(150, 24);
+            // txtDt_Cr_EAnb
+            this.txtDt_Cr_EAnb.Location = new System.Drawing.Point(430, 72);
+            this.txtDt_Cr_EAnb.Name = "txtDt_Cr_EAnb";
+            this.txtDt_Cr_EAnb.Size = new System.Drawing.Size(150, 24);
+            // txtDt_EAnb
+            this.txtDt_EAnb.Location = new System.Drawing.Point(230, 72);
+            this.txtDt_EAnb.Name = "txtDt_EAnb";
+            this.txtDt_EAnb.Size = new System.Drawing.Size(150, 24);
+            // txtN_EAnb
+            this.txtN_EAnb.Location = new System.Drawing.Point(830, 102);
+            this.txtN_EAnb.Name = "txtN_EAnb";
+            this.txtN_EAnb.Size = new System.Drawing.Size(150, 24);
+            // txtTedad_Asli
+            this.txtTedad_Asli.Location = new System.Drawing.Point(630, 102);
+            this.txtTedad_Asli.Name = "txtTedad_Asli";
+            this.txtTedad_Asli.Size = new System.Drawing.Size(150, 24);
+            // txtTedad_Farei
+            this.txtTedad_Farei.Location = new System.Drawing.Point(430, 102);
+            this.txtTedad_Farei.Name = "txtTedad_Farei";
+            this.txtTedad_Farei.Size = new System.Drawing.Size(150, 24);
+            // ID_tbl_F_Aglm
+            this.ID_tbl_F_Aglm.HeaderText = "ID_tbl_F_Aglm";
+            this.ID_tbl_F_Aglm.Name = "ID_tbl_F_Aglm";
+            // ID_tbl_Kala
+            this.ID_tbl_Kala.HeaderText = "ID_tbl_Kala";
+            this.ID_tbl_Kala.Name = "ID_tbl_Kala";
+            // ID_tblVahede_Kala
+            this.ID_tblVahede_Kala.HeaderText = "ID_tblVahede_Kala";
+            this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
+            // V_Asl
+            this.V_Asl.HeaderText = "V_Asl";
+            this.V_Asl.Name = "V_Asl";
+            // V_Fare
+            this.V_Fare.HeaderText = "V_Fare";
+            this.V_Fare.Name = "V_Fare";
+            // Name_Kala
+            this.Name_Kala.HeaderText = "Name_Kala";
+            this.Name_Kala.Name = "Name_Kala";
+            // Code_Kala
+            this.Code_Kala.HeaderText = "Code_Kala";
+            this.Code_Kala.Name = "Code_Kala";
+            // Vahede_Name
+            this.Vahede_Name.HeaderText = "Vahede_Name";
+            this.Vahede_Name.Name = "Vahede_Name";
+            // Tedad
+            this.Tedad.HeaderText = "Tedad";
+            this.Tedad.Name = "Tedad";
+            // frmEntegal_Beyn_Anbar
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(984, 432);
+            this.Controls.Add(this.LState);
+            this.Controls.Add(this.btnNew);
+            this.Controls.Add(this.btnPeyvast);
+            this.Controls.Add(this.btnPrint);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnView);
+            this.Controls.Add(this.cmbAnbar_Mabda);
+            this.Controls.Add(this.cmbAnbar_Magsad);
+            this.Controls.Add(this.dg);
+            this.Controls.Add(this.txtAtf_Sanad);
+            this.Controls.Add(this.txtDc_EAnb);
+            this.Controls.Add(this.txtDt_Cr_EAnb);
+            this.Controls.Add(this.txtDt_EAnb);
+            this.Controls.Add(this.txtN_EAnb);
+            this.Controls.Add(this.txtTedad_Asli);
+            this.Controls.Add(this.txtTedad_Farei);
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.KeyPreview = true;
+            this.Name = "frmEntegal_Beyn_Anbar";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "انتقال بین انبارها";
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmEntegal_Beyn_Anbar_KeyDown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmEntegal_Beyn_Anbar_FormClosed);
+            ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_F_Aglm;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tblVahede_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn V_Asl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn V_Fare;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Code_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Vahede_Name;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Tedad;
+    }
+}

@@ -1,0 +1,217 @@
+namespace EvlaLix.Anbar_Gardany
+{
+    partial class frmMasraf
+    {
+        #region Windows Form Designer generated code
+        // GENERATED-H12B
+
+        private void InitializeComponent()
+        {
+            this.LState = new System.Windows.Forms.Label();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.dg1 = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.txtDc_Masraf = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtDt_Masraf = new System.Windows.Forms.MaskedTextBox();
+            this.txtN_Masraf = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTedad_Asli = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtTedad_Farei = new DorlaRex.Cyvivan_TexBoxs();
+            this.clmRadif = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Vahede_Name = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.Name_Anbar = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.V_Asl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.V_Fare = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Tedad = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Fi = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Mablagh_Bah_Radif = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tblVahede_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_Anbar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_F_Aglm = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Mogayese_Shode_Ast = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Cd_Moen_Masraf = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Cd_Tafsl_Masraf = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_tbl_Hesab_Masraf = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_Hesab_Masraf = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Nam_Tafsl_Masraf = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Nam_Moen_Masraf = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dg1)).BeginInit();
+            this.SuspendLayout();
+            // LState
+            this.LState.Location = new System.Drawing.Point(830, 12);
+            this.LState.Name = "LState";
+            this.LState.Size = new System.Drawing.Size(150, 24);
+            // dg
+            this.dg.AllowUserToAddRows = false;
+            this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmRadif,
+            this.Code_Kala,
+            this.Name_Kala,
+            this.Vahede_Name,
+            this.Name_Anbar,
+            this.V_Asl,
+            this.V_Fare,
+            this.Tedad,
+            this.Fi,
+            this.Mablagh_Bah_Radif,
+            this.ID_tbl_Kala,
+            this.ID_tblVahede_Kala,
+            this.ID_tbl_Anbar,
+            this.ID_tbl_F_Aglm,
+            this.Mogayese_Shode_Ast});
+            this.dg.Location = new System.Drawing.Point(12, 52);
+            this.dg.Name = "dg";
+            this.dg.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.dg.Size = new System.Drawing.Size(960, 240);
+            this.dg.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_CellEndEdit);
+            // dg1
+            this.dg1.AllowUserToAddRows = false;
+            this.dg1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dg1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Cd_Moen_Masraf,
+            this.Cd_Tafsl_Masraf,
+            this.Name_tbl_Hesab_Masraf,
+            this.ID_tbl_Hesab_Masraf,
+            this.Nam_Tafsl_Masraf,
+            this.Nam_Moen_Masraf});
+            this.dg1.Location = new System.Drawing.Point(12, 342);
+            this.dg1.Name = "dg1";
+            this.dg1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.dg1.Size = new System.Drawing.Size(960, 240);
+            this.dg1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg1_CellDoubleClick);
+            // txtDc_Masraf
+            this.txtDc_Masraf.Location = new System.Drawing.Point(630, 12);
+            this.txtDc_Masraf.Name = "txtDc_Masraf";
+            this.txtDc_Masraf.Size = new System.Drawing.Size(150, 24);
+            // txtDt_Masraf
+            this.txtDt_Masraf.Location = new System.Drawing.Point(430, 12);
+            this.txtDt_Masraf.Name = "txtDt_Masraf";
+            this.txtDt_Masraf.Size = new System.Drawing.Size(150, 24);
+            // txtN_Masraf
+            this.txtN_Masraf.Location = new System.Drawing.Point(230, 12);
+            this.txtN_Masraf.Name = "txtN_Masraf";
+            this.txtN_Masraf.Size = new System.Drawing.Size(150, 24);
+            // txtTedad_Asli
+            this.txtTedad_Asli.Location = new System.Drawing.Point(830, 42);
+            this.txtTedad_Asli.Name = "txtTedad_Asli";
+            this.txtTedad_Asli.Size = new System.Drawing.Size(150, 24);
+            // txtTedad_Farei
+            this.txtTedad_Farei.Location = new System.Drawing.Point(630, 42);
+            this.txtTedad_Farei.Name = "txtTedad_Farei";
+            this.txtTedad_Farei.Size = new System.Drawing.Size(150, 24);
+            // clmRadif
+            this.clmRadif.HeaderText = "clmRadif";
+            this.clmRadif.Name = "clmRadif";
+            // Code_Kala
+            this.Code_Kala.HeaderText = "Code_Kala";
+            this.Code_Kala.Name = "Code_Kala";
+            // Name_Kala
+            this.Name_Kala.HeaderText = "Name_Kala";
+            this.Name_Kala.Name = "Name_Kala";
+            // Vahede_Name
+            this.Vahede_Name.HeaderText = "Vahede_Name";
+            this.Vahede_Name.Name = "Vahede_Name";
+            // Name_Anbar
+            this.Name_Anbar.HeaderText = "Name_Anbar";
+            this.Name_Anbar.Name = "Name_Anbar";
+            // V_Asl
+            this.V_Asl.HeaderText = "V_Asl";
+            this.V_Asl.Name = "V_Asl";
+            // V_Fare
+            this.V_Fare.HeaderText = "V_Fare";
+            this.V_Fare.Name = "V_Fare";
+            // Tedad
+            this.Tedad.HeaderText = "Tedad";
+            this.Tedad.Name = "Tedad";
+            // Fi
+            this.Fi.HeaderText = "Fi";
+            this.Fi.Name = "Fi";
+            // Mablagh_Bah_Radif
+            this.Mablagh_Bah_Radif.HeaderText = "Mablagh_Bah_Radif";
+            this.Mablagh_Bah_Radif.Name = "Mablagh_Bah_Radif";
+            // ID_tbl_Kala
+            this.ID_tbl_Kala.HeaderText = "ID_tbl_Kala";
+            this.ID_tbl_Kala.Name = "ID_tbl_Kala";
+            // ID_tblVahede_Kala
+            this.ID_tblVahede_Kala.HeaderText = "ID_tblVahede_Kala";
+            this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
+            // ID_tbl_Anbar
+            this.ID_tbl_Anbar.HeaderText = "ID_tbl_Anbar";
+            this.ID_tbl_Anbar.Name = "ID_tbl_Anbar";
+            // ID_tbl_F_Aglm
+            this.ID_tbl_F_Aglm.HeaderText = "ID_tbl_F_Aglm";
+            this.ID_tbl_F_Aglm.Name = "ID_tbl_F_Aglm";
+            // Mogayese_Shode_Ast
+            this.Mogayese_Shode_Ast.HeaderText = "Mogayese_Shode_Ast";
+            this.Mogayese_Shode_Ast.Name = "Mogayese_Shode_Ast";
+            // Cd_Moen_Masraf
+            this.Cd_Moen_Masraf.HeaderText = "Cd_Moen_Masraf";
+            this.Cd_Moen_Masraf.Name = "Cd_Moen_Masraf";
+            // Cd_Tafsl_Masraf
+            this.Cd_Tafsl_Masraf.HeaderText = "Cd_Tafsl_Masraf";
+            this.Cd_Tafsl_Masraf.Name = "Cd_Tafsl_Masraf";
+            // Name_tbl_Hesab_Masraf
+            this.Name_tbl_Hesab_Masraf.HeaderText = "Name_tbl_Hesab_Masraf";
+            this.Name_tbl_Hesab_Masraf.Name = "Name_tbl_Hesab_Masraf";
+            // ID_tbl_Hesab_Masraf
+            this.ID_tbl_Hesab_Masraf.HeaderText = "ID_tbl_Hesab_Masraf";
+            this.ID_tbl_Hesab_Masraf.Name = "ID_tbl_Hesab_Masraf";
+            // Nam_Tafsl_Masraf
+            this.Nam_Tafsl_Masraf.HeaderText = "Nam_Tafsl_Masraf";
+            this.Nam_Tafsl_Masraf.Name = "Nam_Tafsl_Masraf";
+            // Nam_Moen_Masraf
+            this.Nam_Moen_Masraf.HeaderText = "Nam_Moen_Masraf";
+            this.Nam_Moen_Masraf.Name = "Nam_Moen_Masraf";
+            // frmMasraf
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(984, 652);
+            this.Controls.Add(this.LState);
+            this.Controls.Add(this.dg);
+            this.Controls.Add(this.dg1);
+            this.Controls.Add(this.txtDc_Masraf);
+            this.Controls.Add(this.txtDt_Masraf);
+            this.Controls.Add(this.txtN_Masraf);
+            this.Controls.Add(this.txtTedad_Asli);
+            this.Controls.Add(this.txtTedad_Farei);
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.KeyPreview = true;
+            this.Name = "frmMasraf";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "برگه مصرف";
+            ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dg1)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmRadif;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Code_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala;
+        private System.Windows.Forms.DataGridViewComboBoxColumn Vahede_Name;
+        private System.Windows.Forms.DataGridViewComboBoxColumn Name_Anbar;
+        private System.Windows.Forms.DataGridViewTextBoxColumn V_Asl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn V_Fare;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Tedad;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Fi;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Mablagh_Bah_Radif;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tblVahede_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Anbar;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_F_Aglm;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Mogayese_Shode_Ast;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen_Masraf;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Tafsl_Masraf;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_tbl_Hesab_Masraf;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Hesab_Masraf;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Tafsl_Masraf;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Moen_Masraf;
+    }
+}

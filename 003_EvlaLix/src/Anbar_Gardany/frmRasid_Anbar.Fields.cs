@@ -1,0 +1,113 @@
+namespace EvlaLix.Anbar_Gardany
+{
+    public partial class frmRasid_Anbar : System.Windows.Forms.Form
+    {
+        public frmRasid_Anbar(long ID_tbl_Rsd2)
+        {
+            ID_tbl_Rsd1 = ID_tbl_Rsd2;
+            InitializeComponent();
+        }
+        ClassLayer.Anbar_Gardany.tbl_F_Aglm_Rsd_HV_Class Aglam_class = new ClassLayer.Anbar_Gardany.tbl_F_Aglm_Rsd_HV_Class();
+        string Close_This_Page_Without_Update = "Close_With_Update";
+        long ID_tbl_Rsd1 = 0;
+        ClassLayer.Anbar_Gardany.tbl_Rsd_Class RasidAnbar_class = new ClassLayer.Anbar_Gardany.tbl_Rsd_Class();
+        string Save_Final_Factor = "Is_Saved";
+        ClassLayer.ShamsiDate Tarikh_Shamsi = new ClassLayer.ShamsiDate();
+        double[] Tedad_Radif_Str;
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class;
+        private System.ComponentModel.IContainer components = null;
+        System.Data.DataTable dtAnbar = new System.Data.DataTable();
+        System.Data.DataTable dtOld_Rasid = new System.Data.DataTable();
+        System.Data.DataTable dtSearch = new System.Data.DataTable();
+        System.Data.DataTable dtSearch1 = new System.Data.DataTable();
+        System.Data.DataTable dt_Old_Update = new System.Data.DataTable();
+        ClassLayer.Factor.tbl_Files_F_Class files_F_class = new ClassLayer.Factor.tbl_Files_F_Class();
+        ClassLayer.Factor.tbl_Kala_Class kala_class = new ClassLayer.Factor.tbl_Kala_Class();
+
+        private System.Windows.Forms.DataGridViewImageColumn ClmDel;
+        private System.Windows.Forms.ComboBox CmbTahvilDahande;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Code_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Code_Kala_DGSearch;
+        private DevComponents.DotNetBar.Controls.DataGridViewX DGSearch;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tblVahede_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_F_Aglm_Rsd_HV;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala_DGSearch;
+        private System.Windows.Forms.Label L2;
+        private System.Windows.Forms.Label L3;
+        private System.Windows.Forms.Label L4;
+        private System.Windows.Forms.Label L5;
+        private System.Windows.Forms.Label L6;
+        private System.Windows.Forms.Label L7;
+        private System.Windows.Forms.Label LState;
+        private System.Windows.Forms.Label LblMain_Group;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala_DGSearch;
+        private System.Windows.Forms.TextBox T1;
+        private System.Windows.Forms.TextBox T2;
+        private System.Windows.Forms.TextBox T3;
+        private System.Windows.Forms.TextBox T4;
+        private System.Windows.Forms.TextBox T5;
+        private System.Windows.Forms.TextBox T6;
+        private System.Windows.Forms.TextBox T7;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Tedad;
+        private System.Windows.Forms.DataGridViewTextBoxColumn V_Asl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn V_Fare;
+        private System.Windows.Forms.DataGridViewComboBoxColumn Vahede_Name;
+        private System.Windows.Forms.Button btnAdd;
+        private System.Windows.Forms.Button btnBack;
+        private System.Windows.Forms.Button btnClean_Refresh_Search_Kala;
+        private System.Windows.Forms.Button btnKardeks;
+        private System.Windows.Forms.Button btnNew;
+        private System.Windows.Forms.Button btnPeyvast;
+        private System.Windows.Forms.Button btnRefresh_Anbar;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnSelect_GroupKala;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmRadif;
+        private System.Windows.Forms.ComboBox cmbAnbar;
+        private System.Windows.Forms.ComboBox cmbHamlKonande;
+        private System.Windows.Forms.ComboBox cmbN_Typ_Rsd;
+        private System.Windows.Forms.ComboBox cmbTyp_Rsd;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
+        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label lblCode_Anbar;
+        private System.Windows.Forms.Label lblCode_TarafHesab_HamlKonande;
+        private System.Windows.Forms.Label lblCode_TarafHesab_TahvilDahande;
+        private System.Windows.Forms.ToolStripMenuItem mnuPrint;
+        private System.Windows.Forms.ToolStripMenuItem p1;
+        private System.Windows.Forms.ToolStripMenuItem p2;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.PictureBox pictureDel;
+        private System.Windows.Forms.ToolStripComboBox toolStripComboBox2;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem9;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private DorlaRex.Cyvivan_TexBoxs txtDc_Rsd;
+        private System.Windows.Forms.MaskedTextBox txtDt_Rsd;
+        private System.Windows.Forms.TextBox txtID_Typ_Rsd;
+        private System.Windows.Forms.TextBox txtID_tbl_Khod;
+        private System.Windows.Forms.TextBox txtID_tbl_TarafHesab_TahvilDahande;
+        private System.Windows.Forms.TextBox txtKala_Selected_Group;
+        private DorlaRex.Cyvivan_TexBoxs txtN_Rsd;
+        private DorlaRex.Cyvivan_TexBoxs txtSearch;
+        private System.Windows.Forms.TextBox txtSelected_ID_tbl_G_Tee_Selected;
+        private DorlaRex.Cyvivan_TexBoxs txtTedad_Asli;
+        private DorlaRex.Cyvivan_TexBoxs txtTedad_Farei;
+        private System.Windows.Forms.TextBox txtTedad_Sofaresh;
+    }
+}

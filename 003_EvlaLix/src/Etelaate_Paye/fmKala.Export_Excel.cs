@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+
+namespace EvlaLix.Etelaate_Paye
+{
+    public partial class fmKala : Form
+    {
+        // Export button (and Ctrl+E): the list in the grid goes to an Excel file.
+        private void btnExport_Kala_Excel_Click(object sender, EventArgs e)
+        {
+            Amaliyat_Maly.Export_Excel_Grid.Save(this, DGKala, "لیست کالا", "Kala");
+        }
+    }
+}

@@ -1,0 +1,179 @@
+namespace EvlaLix.Search_Select
+{
+    partial class frmSearch_Select_TarafHesab1
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.DG = new System.Windows.Forms.DataGridView();
+            this.Select_Row = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.Code_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Branch = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_Partner_Branch = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.txtSearch = new System.Windows.Forms.TextBox();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.btnBack = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.DG)).BeginInit();
+            this.panel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // txtSearch
+            // 
+            this.txtSearch.Location = new System.Drawing.Point(3, 3);
+            this.txtSearch.Name = "txtSearch";
+            this.txtSearch.Size = new System.Drawing.Size(594, 22);
+            this.txtSearch.TabIndex = 0;
+            this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
+            // 
+            // DG
+            // 
+            this.DG.AllowUserToAddRows = false;
+            this.DG.AllowUserToDeleteRows = false;
+            this.DG.AutoGenerateColumns = false;
+            this.DG.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.DG.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DG.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Select_Row,
+            this.Code_TarafHesab,
+            this.Name_TarafHesab,
+            this.Name_Branch,
+            this.ID_tbl_TarafHesab,
+            this.ID_tbl_Partner_Branch});
+            this.DG.Location = new System.Drawing.Point(3, 28);
+            this.DG.MultiSelect = false;
+            this.DG.Name = "DG";
+            this.DG.RowHeadersVisible = false;
+            this.DG.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.DG.Size = new System.Drawing.Size(594, 300);
+            this.DG.TabIndex = 1;
+            // 
+            // Select_Row
+            // 
+            this.Select_Row.DataPropertyName = "Select_Row";
+            this.Select_Row.HeaderText = "انتخاب";
+            this.Select_Row.Name = "Select_Row";
+            this.Select_Row.Width = 50;
+            // 
+            // Code_TarafHesab
+            // 
+            this.Code_TarafHesab.DataPropertyName = "Code_TarafHesab";
+            this.Code_TarafHesab.HeaderText = "کد مشتری";
+            this.Code_TarafHesab.Name = "Code_TarafHesab";
+            this.Code_TarafHesab.ReadOnly = true;
+            this.Code_TarafHesab.Width = 100;
+            // 
+            // Name_TarafHesab
+            // 
+            this.Name_TarafHesab.DataPropertyName = "Name_TarafHesab";
+            this.Name_TarafHesab.HeaderText = "نام مشتری";
+            this.Name_TarafHesab.Name = "Name_TarafHesab";
+            this.Name_TarafHesab.ReadOnly = true;
+            this.Name_TarafHesab.Width = 240;
+            // 
+            // Name_Branch
+            // 
+            this.Name_Branch.DataPropertyName = "Name_Branch";
+            this.Name_Branch.HeaderText = "شعبه";
+            this.Name_Branch.Name = "Name_Branch";
+            this.Name_Branch.ReadOnly = true;
+            this.Name_Branch.Width = 180;
+            // 
+            // ID_tbl_TarafHesab
+            // 
+            this.ID_tbl_TarafHesab.DataPropertyName = "ID_tbl_TarafHesab";
+            this.ID_tbl_TarafHesab.HeaderText = "ID";
+            this.ID_tbl_TarafHesab.Name = "ID_tbl_TarafHesab";
+            this.ID_tbl_TarafHesab.Visible = false;
+            // 
+            // ID_tbl_Partner_Branch
+            // 
+            this.ID_tbl_Partner_Branch.DataPropertyName = "ID_tbl_Partner_Branch";
+            this.ID_tbl_Partner_Branch.HeaderText = "ID_Branch";
+            this.ID_tbl_Partner_Branch.Name = "ID_tbl_Partner_Branch";
+            this.ID_tbl_Partner_Branch.Visible = false;
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.btnBack);
+            this.panel1.Controls.Add(this.btnSave);
+            this.panel1.Location = new System.Drawing.Point(3, 331);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(594, 32);
+            this.panel1.TabIndex = 2;
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(499, 3);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(90, 26);
+            this.btnSave.TabIndex = 0;
+            this.btnSave.Text = "تایید (Ctrl+S)";
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnBack
+            // 
+            this.btnBack.Location = new System.Drawing.Point(404, 3);
+            this.btnBack.Name = "btnBack";
+            this.btnBack.Size = new System.Drawing.Size(90, 26);
+            this.btnBack.TabIndex = 1;
+            this.btnBack.Text = "بازگشت (Esc)";
+            this.btnBack.UseVisualStyleBackColor = true;
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            // 
+            // frmSearch_Select_TarafHesab1
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(600, 366);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.DG);
+            this.Controls.Add(this.txtSearch);
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmSearch_Select_TarafHesab1";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "انتخاب مشتری و شعبه";
+            this.Load += new System.EventHandler(this.frmSearch_Select_TarafHesab1_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSearch_Select_TarafHesab1_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.DG)).EndInit();
+            this.panel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.DataGridView DG;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Select_Row;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Code_TarafHesab;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_TarafHesab;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Branch;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_TarafHesab;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Partner_Branch;
+        private System.Windows.Forms.TextBox txtSearch;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnBack;
+    }
+}

@@ -1,0 +1,173 @@
+namespace EvlaLix.Tolid
+{
+    partial class frmFormol_Tolid
+    {
+        #region Windows Form Designer generated code
+        // GENERATED-H12B
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.btnAdd_Row = new System.Windows.Forms.Button();
+            this.cmbAnbar_Product = new System.Windows.Forms.ComboBox();
+            this.cmbName_Kala = new System.Windows.Forms.ComboBox();
+            this.cmbUseReplace_Alarm_Prevent_IS_Less_Mavad = new System.Windows.Forms.ComboBox();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.dgFormol_Tld = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.rdoActive = new System.Windows.Forms.RadioButton();
+            this.rdoPassive = new System.Windows.Forms.RadioButton();
+            this.txtCode_Kala = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtDc_Formol_Tld = new System.Windows.Forms.TextBox();
+            this.txtDt_Formol_Tld = new System.Windows.Forms.MaskedTextBox();
+            this.txtID_tbl_Kala_Product = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtName_Formol_Tld = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtSearch = new System.Windows.Forms.TextBox();
+            this.txtTedad_Formol_Tld = new DorlaRex.Cyvivan_TexBoxs();
+            this.ID_tbl_Formol_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmDel_dg = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Number_Formol_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Formol_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Kala_dg = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Tedad_Formol_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgFormol_Tld)).BeginInit();
+            this.SuspendLayout();
+            // btnAdd_Row
+            this.btnAdd_Row.Location = new System.Drawing.Point(830, 12);
+            this.btnAdd_Row.Name = "btnAdd_Row";
+            this.btnAdd_Row.Size = new System.Drawing.Size(150, 24);
+            this.btnAdd_Row.Text = "افزودن ردیف";
+            // cmbAnbar_Product
+            this.cmbAnbar_Product.Location = new System.Drawing.Point(630, 12);
+            this.cmbAnbar_Product.Name = "cmbAnbar_Product";
+            this.cmbAnbar_Product.Size = new System.Drawing.Size(150, 24);
+            // cmbName_Kala
+            this.cmbName_Kala.Location = new System.Drawing.Point(430, 12);
+            this.cmbName_Kala.Name = "cmbName_Kala";
+            this.cmbName_Kala.Size = new System.Drawing.Size(150, 24);
+            // cmbUseReplace_Alarm_Prevent_IS_Less_Mavad
+            this.cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.Location = new System.Drawing.Point(230, 12);
+            this.cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.Name = "cmbUseReplace_Alarm_Prevent_IS_Less_Mavad";
+            this.cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.Size = new System.Drawing.Size(150, 24);
+            // dg
+            this.dg.AllowUserToAddRows = false;
+            this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ID_tbl_Formol_Tld,
+            this.clmDel_dg,
+            this.Number_Formol_Tld,
+            this.Name_Formol_Tld,
+            this.Name_Kala_dg,
+            this.Tedad_Formol_Tld});
+            this.dg.Location = new System.Drawing.Point(12, 52);
+            this.dg.Name = "dg";
+            this.dg.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.dg.Size = new System.Drawing.Size(960, 240);
+            this.dg.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_CellClick);
+            this.dg.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dg_CellFormatting);
+            // dgFormol_Tld
+            this.dgFormol_Tld.AllowUserToAddRows = false;
+            this.dgFormol_Tld.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgFormol_Tld.Location = new System.Drawing.Point(12, 342);
+            this.dgFormol_Tld.Name = "dgFormol_Tld";
+            this.dgFormol_Tld.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.dgFormol_Tld.Size = new System.Drawing.Size(960, 240);
+            // rdoActive
+            this.rdoActive.Location = new System.Drawing.Point(830, 42);
+            this.rdoActive.Name = "rdoActive";
+            this.rdoActive.Size = new System.Drawing.Size(150, 24);
+            this.rdoActive.Text = "rdoActive";
+            // rdoPassive
+            this.rdoPassive.Location = new System.Drawing.Point(630, 42);
+            this.rdoPassive.Name = "rdoPassive";
+            this.rdoPassive.Size = new System.Drawing.Size(150, 24);
+            this.rdoPassive.Text = "rdoPassive";
+            // txtCode_Kala
+            this.txtCode_Kala.Location = new System.Drawing.Point(430, 42);
+            this.txtCode_Kala.Name = "txtCode_Kala";
+            this.txtCode_Kala.Size = new System.Drawing.Size(150, 24);
+            // txtDc_Formol_Tld
+            this.txtDc_Formol_Tld.Location = new System.Drawing.Point(230, 42);
+            this.txtDc_Formol_Tld.Name = "txtDc_Formol_Tld";
+            this.txtDc_Formol_Tld.Size = new System.Drawing.Size(150, 24);
+            // txtDt_Formol_Tld
+            this.txtDt_Formol_Tld.Location = new System.Drawing.Point(830, 72);
+            this.txtDt_Formol_Tld.Name = "txtDt_Formol_Tld";
+            this.txtDt_Formol_Tld.Size = new System.Drawing.Size(150, 24);
+            // txtID_tbl_Kala_Product
+            this.txtID_tbl_Kala_Product.Location = new System.Drawing.Point(630, 72);
+            this.txtID_tbl_Kala_Product.Name = "txtID_tbl_Kala_Product";
+            this.txtID_tbl_Kala_Product.Size = new System.Drawing.Size(150, 24);
+            // txtName_Formol_Tld
+            this.txtName_Formol_Tld.Location = new System.Drawing.Point(430, 72);
+            this.txtName_Formol_Tld.Name = "txtName_Formol_Tld";
+            this.txtName_Formol_Tld.Size = new System.Drawing.Size(150, 24);
+            // txtSearch
+            this.txtSearch.Location = new System.Drawing.Point(230, 72);
+            this.txtSearch.Name = "txtSearch";
+            this.txtSearch.Size = new System.Drawing.Size(150, 24);
+            // txtTedad_Formol_Tld
+            this.txtTedad_Formol_Tld.Location = new System.Drawing.Point(830, 102);
+            this.txtTedad_Formol_Tld.Name = "txtTedad_Formol_Tld";
+            this.txtTedad_Formol_Tld.Size = new System.Drawing.Size(150, 24);
+            // ID_tbl_Formol_Tld
+            this.ID_tbl_Formol_Tld.HeaderText = "ID_tbl_Formol_Tld";
+            this.ID_tbl_Formol_Tld.Name = "ID_tbl_Formol_Tld";
+            // clmDel_dg
+            this.clmDel_dg.HeaderText = "clmDel_dg";
+            this.clmDel_dg.Name = "clmDel_dg";
+            // Number_Formol_Tld
+            this.Number_Formol_Tld.HeaderText = "Number_Formol_Tld";
+            this.Number_Formol_Tld.Name = "Number_Formol_Tld";
+            // Name_Formol_Tld
+            this.Name_Formol_Tld.HeaderText = "Name_Formol_Tld";
+            this.Name_Formol_Tld.Name = "Name_Formol_Tld";
+            // Name_Kala_dg
+            this.Name_Kala_dg.HeaderText = "Name_Kala_dg";
+            this.Name_Kala_dg.Name = "Name_Kala_dg";
+            // Tedad_Formol_Tld
+            this.Tedad_Formol_Tld.HeaderText = "Tedad_Formol_Tld";
+            this.Tedad_Formol_Tld.Name = "Tedad_Formol_Tld";
+            // frmFormol_Tolid
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(984, 652);
+            this.Controls.Add(this.btnAdd_Row);
+            this.Controls.Add(this.cmbAnbar_Product);
+            this.Controls.Add(this.cmbName_Kala);
+            this.Controls.Add(this.cmbUseReplace_Alarm_Prevent_IS_Less_Mavad);
+            this.Controls.Add(this.dg);
+            this.Controls.Add(this.dgFormol_Tld);
+            this.Controls.Add(this.rdoActive);
+            this.Controls.Add(this.rdoPassive);
+            this.Controls.Add(this.txtCode_Kala);
+            this.Controls.Add(this.txtDc_Formol_Tld);
+            this.Controls.Add(this.txtDt_Formol_Tld);
+            this.Controls.Add(this.txtID_tbl_Kala_Product);
+            this.Controls.Add(this.txtName_Formol_Tld);
+            this.Controls.Add(this.txtSearch);
+            this.Controls.Add(this.txtTedad_Formol_Tld);
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.KeyPreview = true;
+            this.Name = "frmFormol_Tolid";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "فرمول تولید";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmFormol_Tolid_FormClosing);
+            ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgFormol_Tld)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Formol_Tld;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmDel_dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Number_Formol_Tld;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Formol_Tld;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala_dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Tedad_Formol_Tld;
+    }
+}
