@@ -4278,7 +4278,7 @@ CREATE PROCEDURE [Proc_Comp]
     @Where_Query nvarchar(max)
 AS
 BEGIN
-    IF @Type_Call_Proc = N'Sett'
+    IF @Type_Call_Proc IN (N'Sett', N'Sett_F', N'Sett_F_khed', N'Sett_F_kh')
     BEGIN
         SELECT
             tbl_Settings.*,

@@ -130,6 +130,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.ID_tbl_TarafHesab_Bahaye_DarAmad});
             this.DGHazine.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGHazine_CellDoubleClick);
             this.DGHazine.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DGHazine_KeyDown);
+            this.DGHazine.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGHazine_CellEndEdit);
             this.DGHazine.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DGHazine_CellFormatting);
             // 
             // LLCount_S1

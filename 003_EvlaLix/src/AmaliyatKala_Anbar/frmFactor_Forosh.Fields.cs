@@ -222,6 +222,24 @@ namespace EvlaLix.AmaliyatKala_Anbar
         double Old_Mablagh_Daryaft_Factor = 0;
         ClassLayer.Factor.tbl_Anbar_Class anbar_class;
         string C_B_frm = "";
+        System.Data.DataTable dtBarname = new System.Data.DataTable();
+        System.Data.DataTable dtOld_Factor = new System.Data.DataTable();
+        System.Data.DataTable dthazine = new System.Data.DataTable();
+        string Save_Factor_For_Suspending = "no";
+        double Profit_Factor = 0;
+        double Mablagh_Kala_Javayez_Jensi = 0;
+        long ID_tbl_G1 = 0;
+        double Takhfif_Kolly_Megdar = 0;
+        string Mohasebe_TakhfifKoly_Be_Sort_Darsad_Megdar = "";
+        int i = 0;
+        private CheckBox chkIsHavale;
+        private System.ComponentModel.IContainer components = null;
+        double Old_Takhfif_Nagdi_Megdar = 0;
+        double Old_Takhfif_Nagdi_Darsad = 0;
+        double Old_Mablagh_Pardakht_Factor = 0;
+        ClassLayer.Number_To_Harf_Class Number_To_Harf_class = new ClassLayer.Number_To_Harf_Class();
+        char cforKeyDown;
+        bool First_Load_Page = true;
         /// <summary>
         /// Opens the sales invoice with this ID; 0 opens a new one. Load reads ID_FF1.
         /// </summary>

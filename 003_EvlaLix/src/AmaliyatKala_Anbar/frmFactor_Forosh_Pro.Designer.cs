@@ -628,7 +628,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DgFactor.Size = new System.Drawing.Size(600, 200);
             this.DgFactor.TabIndex = 6;
             this.DgFactor.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.clmRadif,
                 this.Name_Kala,
+                this.Code_Kala,
                 this.Name_Anbar,
                 this.Vahede_Name,
                 this.V_Asl,
@@ -648,6 +650,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.M_AV_Radf_K,
                 this.Mablagh_Khales_Radif,
                 this.jj,
+                this.ClmDel,
                 this.ID_tbl_Anbar,
                 this.ID_tbl_Kala,
                 this.ID_tblVahede_Kala,
@@ -1675,6 +1678,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.dgHaml_Barname.Size = new System.Drawing.Size(600, 200);
             this.dgHaml_Barname.TabIndex = 137;
             this.dgHaml_Barname.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.Nam_Comp_Barbari,
                 this.Nm_Khod,
                 this.N_Barname,
                 this.Dt_Barname,
@@ -2075,6 +2079,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.dgBahKeraye.Size = new System.Drawing.Size(600, 200);
             this.dgBahKeraye.TabIndex = 174;
             this.dgBahKeraye.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.dataGridViewImageColumn1,
                 this.Cd_Moen_dgBahKeraye,
                 this.Nam_Moen_dgBahKeraye,
                 this.Cd_Tafsl_dgBahKeraye,
@@ -2390,6 +2395,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.dgDarAmadBim.Size = new System.Drawing.Size(600, 200);
             this.dgDarAmadBim.TabIndex = 187;
             this.dgDarAmadBim.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.dataGridViewTextBoxColumn12,
+                this.dataGridViewTextBoxColumn13,
+                this.dataGridViewTextBoxColumn14,
+                this.dataGridViewTextBoxColumn15,
+                this.dataGridViewTextBoxColumn16,
+                this.dataGridViewTextBoxColumn17,
+                this.dataGridViewTextBoxColumn18,
+                this.dataGridViewTextBoxColumn19,
+                this.dataGridViewTextBoxColumn20,
+                this.dataGridViewTextBoxColumn21,
+                this.dataGridViewTextBoxColumn22,
+                this.dataGridViewCheckBoxColumn1,
+                this.dataGridViewCheckBoxColumn2,
                 this.Cd_Moen_dgDarAmadBim,
                 this.Nam_Moen_dgDarAmadBim,
                 this.Cd_Tafsl_dgDarAmadBim,
@@ -4017,7 +4035,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Nam_Tafsl_Bes_Haz_Fact,
                 this.Name_tbl_Hesab_Bes_Haz_Fact,
                 this.ID_tbl_Hesab_Bes_Haz_Fact,
-                this.Desc_Haz_Fact});
+                this.Desc_Haz_Fact,
+                this.ID_tbl_Haz_Fact});
             this.DGHazine.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGHazine_CellEndEdit);
             // 
             // btnDel_Row

@@ -495,10 +495,15 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DgFactor.Size = new System.Drawing.Size(600, 200);
             this.DgFactor.TabIndex = 6;
             this.DgFactor.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.clmRadif,
+                this.Name_Kala,
+                this.Code_Kala,
                 this.Name_Anbar,
+                this.Vahede_Name,
                 this.V_Asl,
                 this.V_Fare,
                 this.Tedad,
+                this.Tedad1,
                 this.Fi_Bed_Haz,
                 this.Fi_Ba_Takh,
                 this.Fi_Ba_Haz,
@@ -507,15 +512,20 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Takhfif_Radif_Darsad_Kala,
                 this.Takhfif_Radif_Megdar_Kala2,
                 this.Takhfif_Radif_Darsad_Kala2,
+                this.M_P_AZ_TK_Haz,
+                this.Mablagh_PasAz_Takhfif_Radif,
                 this.M_AV_Radf_K,
                 this.Mablagh_Khales_Radif,
+                this.ClmDel,
                 this.ID_tbl_Anbar,
                 this.ID_tbl_Kala,
                 this.ID_tblVahede_Kala,
                 this.MA_Radf_K,
                 this.AV_Radf_K,
+                this.MO_Az_KH_Kala,
                 this.ID_tbl_F_Aglm,
                 this.Mogayese_Shode_Ast});
+            this.DgFactor.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgFactor_CellEndEdit);
             // 
             // label5
             // 
@@ -1594,6 +1604,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.dgHaml_Barname.Size = new System.Drawing.Size(600, 200);
             this.dgHaml_Barname.TabIndex = 137;
             this.dgHaml_Barname.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.Nam_Comp_Barbari,
                 this.Nm_Khod,
                 this.N_Barname,
                 this.Dt_Barname,
@@ -1922,6 +1933,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.M_Avarez_Radif,
                 this.Desc_Haz_Fact});
             this.DGHazine.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGHazine_CellDoubleClick);
+            this.DGHazine.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGHazine_CellEndEdit);
             // 
             // txtM_Avarez_Radif
             // 
@@ -2035,6 +2047,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.dgBahSayer.Size = new System.Drawing.Size(600, 200);
             this.dgBahSayer.TabIndex = 186;
             this.dgBahSayer.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.dataGridViewTextBoxColumn23,
+                this.dataGridViewTextBoxColumn24,
+                this.dataGridViewTextBoxColumn25,
+                this.dataGridViewTextBoxColumn26,
+                this.dataGridViewTextBoxColumn27,
+                this.dataGridViewTextBoxColumn28,
+                this.dataGridViewTextBoxColumn29,
+                this.dataGridViewTextBoxColumn30,
+                this.dataGridViewTextBoxColumn31,
+                this.dataGridViewTextBoxColumn32,
+                this.dataGridViewTextBoxColumn33,
+                this.dataGridViewCheckBoxColumn1,
+                this.dataGridViewCheckBoxColumn2,
                 this.Cd_Moen_dgBahSayer,
                 this.Nam_Moen_dgBahSayer,
                 this.Cd_Tafsl_dgBahSayer,
@@ -2900,6 +2925,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.SmsBoss.Name = "SmsBoss";
             this.SmsBoss.Text = "SmsBoss";
+            this.SmsBoss.Click += new System.EventHandler(this.SmsBoss_Click);
             // 
             // toolStripMenuItem10
             // 
@@ -2914,6 +2940,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.EmailBoss1.Name = "EmailBoss1";
             this.EmailBoss1.Text = "EmailBoss1";
+            this.EmailBoss1.Click += new System.EventHandler(this.EmailBoss1_Click);
             // 
             // toolStripComboBox3
             // 

@@ -36,6 +36,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
         System.Data.DataTable dtOld_Factor = new System.Data.DataTable();
         long ID_tbl_G1 = 0;
         double Old_Mablagh_Pardakht_Factor = 0;
+        double Takhfif_Nagdi_Megdar = 0;
+        string Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar = "";
+        double Old_Takhfif_Nagdi_Megdar = 0;
+        double Old_Takhfif_Nagdi_Darsad = 0;
+        ClassLayer.Number_To_Harf_Class Number_To_Harf_class = new ClassLayer.Number_To_Harf_Class();
         /// <summary>
         /// Opens the purchase invoice with this ID; 0 opens a new one.
         /// </summary>

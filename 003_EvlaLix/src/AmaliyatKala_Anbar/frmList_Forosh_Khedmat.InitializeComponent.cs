@@ -183,6 +183,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnView_Sanad_Forosh.Location = new System.Drawing.Point(8, 8);
             this.btnView_Sanad_Forosh.Size = new System.Drawing.Size(100, 22);
             this.btnView_Sanad_Forosh.TabIndex = 1;
+            this.btnView_Sanad_Forosh.Click += new System.EventHandler(this.btnView_Sanad_Forosh_Click);
             // 
             // btnRefresh_Forosh
             // 
@@ -206,6 +207,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnEdit_Forosh.Location = new System.Drawing.Point(326, 8);
             this.btnEdit_Forosh.Size = new System.Drawing.Size(100, 22);
             this.btnEdit_Forosh.TabIndex = 4;
+            this.btnEdit_Forosh.Click += new System.EventHandler(this.btnEdit_Forosh_Click);
             // 
             // btnExport_Excel_Forosh
             // 
@@ -213,6 +215,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnExport_Excel_Forosh.Location = new System.Drawing.Point(432, 8);
             this.btnExport_Excel_Forosh.Size = new System.Drawing.Size(100, 22);
             this.btnExport_Excel_Forosh.TabIndex = 5;
+            this.btnExport_Excel_Forosh.Click += new System.EventHandler(this.btnExport_Excel_Forosh_Click);
             // 
             // btnNew_Forosh
             // 
@@ -220,6 +223,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnNew_Forosh.Location = new System.Drawing.Point(538, 8);
             this.btnNew_Forosh.Size = new System.Drawing.Size(100, 22);
             this.btnNew_Forosh.TabIndex = 6;
+            this.btnNew_Forosh.Click += new System.EventHandler(this.btnNew_Forosh_Click);
             // 
             // dgForosh
             // 
@@ -228,10 +232,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.dgForosh.Size = new System.Drawing.Size(600, 200);
             this.dgForosh.TabIndex = 7;
             this.dgForosh.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.clmRadif,
+                this.N_FF_KHed,
+                this.Name_TarafHesab,
                 this.Dt_FF_KHed,
                 this.J_FF_KHed,
                 this.BG_FF_KHed,
+                this.Name_TarafHesab_Moj,
                 this.Pors_Mbg,
+                this.ID_tbl_S1,
+                this.ID_tbl_DA,
+                this.Dc_FF_KHed,
+                this.Username,
+                this.IS_PR,
                 this.ID_tbl_FF_KHed,
                 this.ID_tbl_TarafHesab});
             this.dgForosh.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgForosh_CellFormatting);
@@ -298,6 +311,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnExport_Excel_BForosh.Location = new System.Drawing.Point(8, 448);
             this.btnExport_Excel_BForosh.Size = new System.Drawing.Size(100, 22);
             this.btnExport_Excel_BForosh.TabIndex = 15;
+            this.btnExport_Excel_BForosh.Click += new System.EventHandler(this.btnExport_Excel_BForosh_Click);
             // 
             // btnNew_BForosh
             // 
@@ -323,6 +337,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Name_TarafHesab_Moj_dgBForosh,
                 this.Pors_Mbg_B,
                 this.ID_tbl_S1_dgBForosh,
+                this.ID_tbl_PA,
+                this.Dc_FFB_KHed,
                 this.Username_dgBForosh,
                 this.IS_PR_dgBForosh,
                 this.ID_tbl_FFB_KHed,
@@ -517,6 +533,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Name_TarafHesab_Moj_dgPForosh,
                 this.Pors_Mbg_P,
                 this.N_FF_KHed_dgPForosh,
+                this.Converted_To_F,
+                this.Dc_PFF_KHed,
                 this.Username_dgPForosh,
                 this.IS_PR_dgPForosh,
                 this.ID_tbl_PFF_KHed,
@@ -554,6 +572,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnExport_Excel_PForosh.Location = new System.Drawing.Point(932, 916);
             this.btnExport_Excel_PForosh.Size = new System.Drawing.Size(100, 22);
             this.btnExport_Excel_PForosh.TabIndex = 45;
+            this.btnExport_Excel_PForosh.Click += new System.EventHandler(this.btnExport_Excel_PForosh_Click);
             // 
             // btnNew_PForosh
             // 
@@ -867,6 +886,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnDel_Forosh.Location = new System.Drawing.Point(764, 1234);
             this.btnDel_Forosh.Size = new System.Drawing.Size(100, 22);
             this.btnDel_Forosh.TabIndex = 89;
+            this.btnDel_Forosh.Click += new System.EventHandler(this.btnDel_Forosh_Click);
             // 
             // btnDel_BForosh
             // 

@@ -311,8 +311,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DGSearch.Size = new System.Drawing.Size(600, 200);
             this.DGSearch.TabIndex = 19;
             this.DGSearch.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.dataGridViewImageColumn1,
                 this.Name_Khedmat_DGSearch,
                 this.Cde_Khedmat_DGSearch,
+                this.Shenase_Khedmat,
                 this.ID_tbl_Khedmat_DGSearch});
             this.DGSearch.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGSearch_CellClick);
             // 
@@ -642,21 +644,33 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DG_F.Size = new System.Drawing.Size(600, 200);
             this.DG_F.TabIndex = 65;
             this.DG_F.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.clmRadif,
+                this.Name_Khedmat,
+                this.Cde_Khedmat,
+                this.Vahede_Name,
+                this.Tedad,
                 this.P_F_Khedmat,
                 this.Fi_Ba_Takh,
+                this.Mablagh_Kol_Radif,
                 this.Takhfif_Radif_Megdar_Khedmat,
                 this.Takhfif_Radif_Darsad_Khedmat,
+                this.Mablagh_PasAz_Takhfif_Radif,
                 this.Mablagh_Khales_Radif,
+                this.Name_TarafHesab_Moj_Rdf,
+                this.Code_TarafHesab_Moj_Rdf,
                 this.ID_tbl_TarafHesab_Moj_Rdf,
                 this.Pors_Dr_Rdf,
                 this.Pors_Mbg_Rdf,
+                this.ClmDel,
                 this.ID_tbl_Khedmat,
                 this.ID_tblVahede_Kala,
                 this.MA_Radf_K,
                 this.Mbg_MA_Radf_K,
                 this.AV_Radf_K,
                 this.Mbg_AV_Radf_K,
+                this.IS_A_M_Khedmat,
                 this.ID_tbl_F_Aglm_Khed});
+            this.DG_F.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DG_F_CellEndEdit);
             // 
             // label12
             // 
@@ -808,6 +822,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.txtPors_Mbg.Location = new System.Drawing.Point(8, 1234);
             this.txtPors_Mbg.Size = new System.Drawing.Size(140, 22);
             this.txtPors_Mbg.TabIndex = 86;
+            this.txtPors_Mbg.Leave += new System.EventHandler(this.txtPors_Mbg_Leave);
             // 
             // label14
             // 
@@ -822,6 +837,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.rdo1.Location = new System.Drawing.Point(280, 1234);
             this.rdo1.Size = new System.Drawing.Size(100, 22);
             this.rdo1.TabIndex = 88;
+            this.rdo1.CheckedChanged += new System.EventHandler(this.rdo1_CheckedChanged);
             // 
             // rdo2
             // 

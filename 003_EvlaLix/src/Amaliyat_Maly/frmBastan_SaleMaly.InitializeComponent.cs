@@ -199,6 +199,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.btnDel_Sanad_Eftetahye.Click += new System.EventHandler(this.btnDel_Sanad_Eftetahye_Click);
             this.Load += new System.EventHandler(this.frmBastan_SaleMaly_Load);
             this.Load += new System.EventHandler(this.frmBastan_SaleMaly_Load);
+            this.KeyPreview = true;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(784, 474);
             this.Controls.Add(this.pictureBox3);

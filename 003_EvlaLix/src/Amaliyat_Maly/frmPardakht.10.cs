@@ -535,7 +535,6 @@ namespace EvlaLix.Amaliyat_Maly
                         // In foreign-currency mode the voucher total is the rial amount, e.g. 100
                         // × 420,000 = 42,000,000.
                         if (chkArz.Checked == true) s1_class._J_S1 = Math.Round(J_PA * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")));
-                        string[] MyDate;
                         MyDate = TDate_Create.Text.Split('_');
                         s1_class._Date_C_S1 = MyDate[0];
                         s1_class._Time_C_S1 = MyDate[1];

@@ -389,30 +389,30 @@ namespace EvlaLix.Amaliyat_Maly
                 // The shared attachment table is rebuilt from scratch for this voucher. The rows
                 // below fill it by column position, so the order of these columns must stay as
                 // declared.
-                Global_variables.dtPeyvast = null;
-                Global_variables.dtPeyvast = new DataTable();
+                ClassLayer.GlobalVars.dtPeyvast = null;
+                ClassLayer.GlobalVars.dtPeyvast = new DataTable();
 
-                Global_variables.dtPeyvast.Columns.Add("Desc_Files_S1", typeof(string));
-                Global_variables.dtPeyvast.Columns.Add("Extention_Files_S1", typeof(string));
-                Global_variables.dtPeyvast.Columns.Add("Byte_Files_S1", typeof(byte[]));
-                Global_variables.dtPeyvast.Columns.Add("ID_tbl_Files_S1", typeof(string));
-                Global_variables.dtPeyvast.Columns.Add("ExistFile", typeof(string));
-                Global_variables.dtPeyvast.Columns.Add("Path_Files_S1", typeof(string));
+                ClassLayer.GlobalVars.dtPeyvast.Columns.Add("Desc_Files_S1", typeof(string));
+                ClassLayer.GlobalVars.dtPeyvast.Columns.Add("Extention_Files_S1", typeof(string));
+                ClassLayer.GlobalVars.dtPeyvast.Columns.Add("Byte_Files_S1", typeof(byte[]));
+                ClassLayer.GlobalVars.dtPeyvast.Columns.Add("ID_tbl_Files_S1", typeof(string));
+                ClassLayer.GlobalVars.dtPeyvast.Columns.Add("ExistFile", typeof(string));
+                ClassLayer.GlobalVars.dtPeyvast.Columns.Add("Path_Files_S1", typeof(string));
 
                 dtOld_files_S1 = Exec_Proc_Func_Sql_class.Factors("Proc_tbl_PA", "Call_Files", ID_tbl_PA1, Global_ID_tbl_SalMaly, "", "frmPardakht");
 
                 for (int t = 0; t < dtOld_files_S1.Rows.Count; t++)
                 {
-                    DataRow drNew = ClassLayer.GlobalVars.Global_variables.dtPeyvast.NewRow();
-                    ClassLayer.GlobalVars.Global_variables.dtPeyvast.Rows.Add(drNew);
-                    ClassLayer.GlobalVars.Global_variables.dtPeyvast.Rows[t][0] = dtOld_files_S1.Rows[t]["Desc_Files_S1"].ToString();
-                    ClassLayer.GlobalVars.Global_variables.dtPeyvast.Rows[t][1] = dtOld_files_S1.Rows[t]["Extention_Files_S1"].ToString();
-                    ClassLayer.GlobalVars.Global_variables.dtPeyvast.Rows[t][2] = (byte[])dtOld_files_S1.Rows[t]["Byte_Files_S1"];
-                    ClassLayer.GlobalVars.Global_variables.dtPeyvast.Rows[t][3] = dtOld_files_S1.Rows[t]["ID_tbl_Files_S1"].ToString();
+                    DataRow drNew = ClassLayer.GlobalVars.dtPeyvast.NewRow();
+                    ClassLayer.GlobalVars.dtPeyvast.Rows.Add(drNew);
+                    ClassLayer.GlobalVars.dtPeyvast.Rows[t][0] = dtOld_files_S1.Rows[t]["Desc_Files_S1"].ToString();
+                    ClassLayer.GlobalVars.dtPeyvast.Rows[t][1] = dtOld_files_S1.Rows[t]["Extention_Files_S1"].ToString();
+                    ClassLayer.GlobalVars.dtPeyvast.Rows[t][2] = (byte[])dtOld_files_S1.Rows[t]["Byte_Files_S1"];
+                    ClassLayer.GlobalVars.dtPeyvast.Rows[t][3] = dtOld_files_S1.Rows[t]["ID_tbl_Files_S1"].ToString();
                     // Marks each attachment as already stored. The path is left empty because the
                     // bytes come from the database, not a file.
-                    ClassLayer.GlobalVars.Global_variables.dtPeyvast.Rows[t][4] = "Yes";
-                    ClassLayer.GlobalVars.Global_variables.dtPeyvast.Rows[t][5] = "";
+                    ClassLayer.GlobalVars.dtPeyvast.Rows[t][4] = "Yes";
+                    ClassLayer.GlobalVars.dtPeyvast.Rows[t][5] = "";
                 };
 
                 // Totals are computed only after every grid is filled, since they add up the rows

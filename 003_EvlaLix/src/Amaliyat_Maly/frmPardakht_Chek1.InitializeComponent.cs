@@ -332,6 +332,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.Load += new System.EventHandler(this.frmPardakht_Chek1_Load);
             this.cmbHesab.SelectedIndexChanged += new System.EventHandler(this.cmbHesab_SelectedIndexChanged);
             this.btnAdd_Daste_Chek.Click += new System.EventHandler(this.btnAdd_Daste_Chek_Click);
+            this.KeyPreview = true;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(784, 700);
             this.Controls.Add(this.dgDaryaft_Konandegan);

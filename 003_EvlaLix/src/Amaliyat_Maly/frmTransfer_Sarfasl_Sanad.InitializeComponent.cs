@@ -302,6 +302,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.btnTransfer_Tafsil.Click += new System.EventHandler(this.btnTransfer_Tafsil_Click);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmTransfer_Sarfasl_Sanad_KeyDown);
             this.dg.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dg_CellFormatting);
+            this.KeyPreview = true;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(784, 700);
             this.Controls.Add(this.dg2);

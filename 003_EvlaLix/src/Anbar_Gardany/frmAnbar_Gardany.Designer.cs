@@ -80,21 +80,25 @@ namespace EvlaLix.Anbar_Gardany
             this.btnKardeks.Name = "btnKardeks";
             this.btnKardeks.Size = new System.Drawing.Size(150, 24);
             this.btnKardeks.Text = "کاردکس";
+            this.btnKardeks.Click += new System.EventHandler(this.btnKardeks_Click);
             // btnPeyvast
             this.btnPeyvast.Location = new System.Drawing.Point(630, 12);
             this.btnPeyvast.Name = "btnPeyvast";
             this.btnPeyvast.Size = new System.Drawing.Size(150, 24);
             this.btnPeyvast.Text = "پیوست";
+            this.btnPeyvast.Click += new System.EventHandler(this.btnPeyvast_Click);
             // btnBack
             this.btnBack.Location = new System.Drawing.Point(430, 12);
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(150, 24);
             this.btnBack.Text = "بازگشت";
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
             // btnNew
             this.btnNew.Location = new System.Drawing.Point(230, 12);
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(150, 24);
             this.btnNew.Text = "جدید";
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             // pictureDel
             this.pictureDel.Location = new System.Drawing.Point(830, 42);
             this.pictureDel.Name = "pictureDel";
@@ -107,22 +111,21 @@ namespace EvlaLix.Anbar_Gardany
             this.dg.AllowUserToAddRows = false;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmRadif,
             this.Tag,
-            this.ID_tbl_Kala,
-            this.ID_tblVahede_Kala,
+            this.Name_Kala,
+            this.Code_Kala,
+            this.Vahede_Name,
             this.Mnd_Kala,
             this.Sh1,
             this.Sh2,
             this.Sh3,
             this.Diff_Mnd_Kala,
             this.Check_Sh_Kala,
-            this.ID_tbl_F_Aglm_Anb_G,
-            this.Name_Kala,
-            this.clmRadif,
-            this.Code_Kala,
-            this.Vahede_Name,
             this.ClmDel,
-            this.dataGridViewImageColumn1});
+            this.ID_tbl_Kala,
+            this.ID_tblVahede_Kala,
+            this.ID_tbl_F_Aglm_Anb_G});
             this.dg.Location = new System.Drawing.Point(12, 52);
             this.dg.Name = "dg";
             this.dg.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -173,6 +176,7 @@ namespace EvlaLix.Anbar_Gardany
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(150, 24);
             this.btnSave.Text = "ذخیره";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // txtMin_Mojodi
             this.txtMin_Mojodi.Location = new System.Drawing.Point(630, 132);
             this.txtMin_Mojodi.Name = "txtMin_Mojodi";
@@ -185,6 +189,7 @@ namespace EvlaLix.Anbar_Gardany
             this.cmboGroup_Kala.Location = new System.Drawing.Point(230, 132);
             this.cmboGroup_Kala.Name = "cmboGroup_Kala";
             this.cmboGroup_Kala.Size = new System.Drawing.Size(150, 24);
+            this.cmboGroup_Kala.DropDown += new System.EventHandler(this.cmboGroup_Kala_DropDown);
             // label1
             this.label1.Location = new System.Drawing.Point(830, 162);
             this.label1.Name = "label1";
@@ -226,16 +231,19 @@ namespace EvlaLix.Anbar_Gardany
             this.btnSabtSanad_Ezafi.Name = "btnSabtSanad_Ezafi";
             this.btnSabtSanad_Ezafi.Size = new System.Drawing.Size(150, 24);
             this.btnSabtSanad_Ezafi.Text = "btnSabtSanad_Ezafi";
+            this.btnSabtSanad_Ezafi.Click += new System.EventHandler(this.btnSabtSanad_Ezafi_Click);
             // btnDelSanad_Kasr
             this.btnDelSanad_Kasr.Location = new System.Drawing.Point(430, 222);
             this.btnDelSanad_Kasr.Name = "btnDelSanad_Kasr";
             this.btnDelSanad_Kasr.Size = new System.Drawing.Size(150, 24);
             this.btnDelSanad_Kasr.Text = "btnDelSanad_Kasr";
+            this.btnDelSanad_Kasr.Click += new System.EventHandler(this.btnDelSanad_Kasr_Click);
             // btnDelSanad_Ezafi
             this.btnDelSanad_Ezafi.Location = new System.Drawing.Point(230, 222);
             this.btnDelSanad_Ezafi.Name = "btnDelSanad_Ezafi";
             this.btnDelSanad_Ezafi.Size = new System.Drawing.Size(150, 24);
             this.btnDelSanad_Ezafi.Text = "btnDelSanad_Ezafi";
+            this.btnDelSanad_Ezafi.Click += new System.EventHandler(this.btnDelSanad_Ezafi_Click);
             // txtID_tbl_Kala
             this.txtID_tbl_Kala.Location = new System.Drawing.Point(830, 252);
             this.txtID_tbl_Kala.Name = "txtID_tbl_Kala";
@@ -269,6 +277,7 @@ namespace EvlaLix.Anbar_Gardany
             this.btnTag.Name = "btnTag";
             this.btnTag.Size = new System.Drawing.Size(150, 24);
             this.btnTag.Text = "btnTag";
+            this.btnTag.Click += new System.EventHandler(this.btnTag_Click);
             // cmbCheck_Sh_Kala
             this.cmbCheck_Sh_Kala.Location = new System.Drawing.Point(830, 312);
             this.cmbCheck_Sh_Kala.Name = "cmbCheck_Sh_Kala";
@@ -282,52 +291,69 @@ namespace EvlaLix.Anbar_Gardany
             this.btnDel.Name = "btnDel";
             this.btnDel.Size = new System.Drawing.Size(150, 24);
             this.btnDel.Text = "حذف";
+            this.btnDel.Click += new System.EventHandler(this.btnDel_Click);
             // clmRadif
+            this.clmRadif.DataPropertyName = "clmRadif";
             this.clmRadif.HeaderText = "clmRadif";
             this.clmRadif.Name = "clmRadif";
             // Tag
+            this.Tag.DataPropertyName = "Tag";
             this.Tag.HeaderText = "Tag";
             this.Tag.Name = "Tag";
             // Name_Kala
+            this.Name_Kala.DataPropertyName = "Name_Kala";
             this.Name_Kala.HeaderText = "Name_Kala";
             this.Name_Kala.Name = "Name_Kala";
             // Code_Kala
+            this.Code_Kala.DataPropertyName = "Code_Kala";
             this.Code_Kala.HeaderText = "Code_Kala";
             this.Code_Kala.Name = "Code_Kala";
             // Vahede_Name
+            this.Vahede_Name.DataPropertyName = "Vahede_Name";
             this.Vahede_Name.HeaderText = "Vahede_Name";
             this.Vahede_Name.Name = "Vahede_Name";
             // Mnd_Kala
+            this.Mnd_Kala.DataPropertyName = "Mnd_Kala";
             this.Mnd_Kala.HeaderText = "Mnd_Kala";
             this.Mnd_Kala.Name = "Mnd_Kala";
             // Sh1
+            this.Sh1.DataPropertyName = "Sh1";
             this.Sh1.HeaderText = "Sh1";
             this.Sh1.Name = "Sh1";
             // Sh2
+            this.Sh2.DataPropertyName = "Sh2";
             this.Sh2.HeaderText = "Sh2";
             this.Sh2.Name = "Sh2";
             // Sh3
+            this.Sh3.DataPropertyName = "Sh3";
             this.Sh3.HeaderText = "Sh3";
             this.Sh3.Name = "Sh3";
             // Diff_Mnd_Kala
+            this.Diff_Mnd_Kala.DataPropertyName = "Diff_Mnd_Kala";
             this.Diff_Mnd_Kala.HeaderText = "Diff_Mnd_Kala";
             this.Diff_Mnd_Kala.Name = "Diff_Mnd_Kala";
             // Check_Sh_Kala
+            this.Check_Sh_Kala.DataPropertyName = "Check_Sh_Kala";
             this.Check_Sh_Kala.HeaderText = "Check_Sh_Kala";
             this.Check_Sh_Kala.Name = "Check_Sh_Kala";
             // ClmDel
+            this.ClmDel.DataPropertyName = "ClmDel";
             this.ClmDel.HeaderText = "ClmDel";
             this.ClmDel.Name = "ClmDel";
             // ID_tbl_Kala
+            this.ID_tbl_Kala.DataPropertyName = "ID_tbl_Kala";
             this.ID_tbl_Kala.HeaderText = "ID_tbl_Kala";
             this.ID_tbl_Kala.Name = "ID_tbl_Kala";
             // ID_tblVahede_Kala
+            this.ID_tblVahede_Kala.DataPropertyName = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.HeaderText = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
             // ID_tbl_F_Aglm_Anb_G
+            this.ID_tbl_F_Aglm_Anb_G.DataPropertyName = "ID_tbl_F_Aglm_Anb_G";
             this.ID_tbl_F_Aglm_Anb_G.HeaderText = "ID_tbl_F_Aglm_Anb_G";
             this.ID_tbl_F_Aglm_Anb_G.Name = "ID_tbl_F_Aglm_Anb_G";
             // dataGridViewImageColumn1
+            this.dataGridViewImageColumn1.DataPropertyName = "dataGridViewImageColumn1";
             this.dataGridViewImageColumn1.HeaderText = "dataGridViewImageColumn1";
             this.dataGridViewImageColumn1.Name = "dataGridViewImageColumn1";
             // frmAnbar_Gardany
@@ -388,6 +414,7 @@ namespace EvlaLix.Anbar_Gardany
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmAnbar_Gardany_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmAnbar_Gardany_FormClosed);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAnbar_Gardany_FormClosing);
+            this.Load += new System.EventHandler(this.frmAnbar_Gardany_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -23,15 +23,17 @@ namespace EvlaLix.Anbar_Gardany
             this.txtN_EAnb = new DorlaRex.Cyvivan_TexBoxs();
             this.txtTedad_Asli = new DorlaRex.Cyvivan_TexBoxs();
             this.txtTedad_Farei = new DorlaRex.Cyvivan_TexBoxs();
-            this.ID_tbl_F_Aglm = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ID_tbl_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ID_tblVahede_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnBack = new System.Windows.Forms.Button();
+            this.clmRadif = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Vahede_Name = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.V_Asl = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.V_Fare = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Vahede_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Tedad = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tblVahede_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_F_Aglm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
             // LState
@@ -43,26 +45,31 @@ namespace EvlaLix.Anbar_Gardany
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(150, 24);
             this.btnNew.Text = "جدید";
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             // btnPeyvast
             this.btnPeyvast.Location = new System.Drawing.Point(430, 12);
             this.btnPeyvast.Name = "btnPeyvast";
             this.btnPeyvast.Size = new System.Drawing.Size(150, 24);
             this.btnPeyvast.Text = "پیوست";
+            this.btnPeyvast.Click += new System.EventHandler(this.btnPeyvast_Click);
             // btnPrint
             this.btnPrint.Location = new System.Drawing.Point(230, 12);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(150, 24);
             this.btnPrint.Text = "چاپ";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             // btnSave
             this.btnSave.Location = new System.Drawing.Point(830, 42);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(150, 24);
             this.btnSave.Text = "ذخیره";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // btnView
             this.btnView.Location = new System.Drawing.Point(630, 42);
             this.btnView.Name = "btnView";
             this.btnView.Size = new System.Drawing.Size(150, 24);
             this.btnView.Text = "نمایش";
+            this.btnView.Click += new System.EventHandler(this.btnView_Click);
             // cmbAnbar_Mabda
             this.cmbAnbar_Mabda.Location = new System.Drawing.Point(430, 42);
             this.cmbAnbar_Mabda.Name = "cmbAnbar_Mabda";
@@ -75,15 +82,16 @@ namespace EvlaLix.Anbar_Gardany
             this.dg.AllowUserToAddRows = false;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.ID_tbl_F_Aglm,
-            this.ID_tbl_Kala,
-            this.ID_tblVahede_Kala,
+            this.clmRadif,
+            this.Code_Kala,
+            this.Name_Kala,
+            this.Vahede_Name,
             this.V_Asl,
             this.V_Fare,
-            this.Name_Kala,
-            this.Code_Kala,
-            this.Vahede_Name,
-            this.Tedad});
+            this.Tedad,
+            this.ID_tbl_Kala,
+            this.ID_tblVahede_Kala,
+            this.ID_tbl_F_Aglm});
             this.dg.Location = new System.Drawing.Point(12, 52);
             this.dg.Name = "dg";
             this.dg.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -118,37 +126,56 @@ namespace EvlaLix.Anbar_Gardany
             this.txtTedad_Farei.Location = new System.Drawing.Point(430, 102);
             this.txtTedad_Farei.Name = "txtTedad_Farei";
             this.txtTedad_Farei.Size = new System.Drawing.Size(150, 24);
-            // ID_tbl_F_Aglm
-            this.ID_tbl_F_Aglm.HeaderText = "ID_tbl_F_Aglm";
-            this.ID_tbl_F_Aglm.Name = "ID_tbl_F_Aglm";
-            // ID_tbl_Kala
-            this.ID_tbl_Kala.HeaderText = "ID_tbl_Kala";
-            this.ID_tbl_Kala.Name = "ID_tbl_Kala";
-            // ID_tblVahede_Kala
-            this.ID_tblVahede_Kala.HeaderText = "ID_tblVahede_Kala";
-            this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
+            // btnBack
+            this.btnBack.Location = new System.Drawing.Point(230, 102);
+            this.btnBack.Name = "btnBack";
+            this.btnBack.Size = new System.Drawing.Size(150, 24);
+            this.btnBack.Text = "بازگشت";
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            // clmRadif
+            this.clmRadif.DataPropertyName = "clmRadif";
+            this.clmRadif.HeaderText = "clmRadif";
+            this.clmRadif.Name = "clmRadif";
+            // Code_Kala
+            this.Code_Kala.DataPropertyName = "Code_Kala";
+            this.Code_Kala.HeaderText = "Code_Kala";
+            this.Code_Kala.Name = "Code_Kala";
+            // Name_Kala
+            this.Name_Kala.DataPropertyName = "Name_Kala";
+            this.Name_Kala.HeaderText = "Name_Kala";
+            this.Name_Kala.Name = "Name_Kala";
+            // Vahede_Name
+            this.Vahede_Name.DataPropertyName = "Vahede_Name";
+            this.Vahede_Name.HeaderText = "Vahede_Name";
+            this.Vahede_Name.Name = "Vahede_Name";
             // V_Asl
+            this.V_Asl.DataPropertyName = "V_Asl";
             this.V_Asl.HeaderText = "V_Asl";
             this.V_Asl.Name = "V_Asl";
             // V_Fare
+            this.V_Fare.DataPropertyName = "V_Fare";
             this.V_Fare.HeaderText = "V_Fare";
             this.V_Fare.Name = "V_Fare";
-            // Name_Kala
-            this.Name_Kala.HeaderText = "Name_Kala";
-            this.Name_Kala.Name = "Name_Kala";
-            // Code_Kala
-            this.Code_Kala.HeaderText = "Code_Kala";
-            this.Code_Kala.Name = "Code_Kala";
-            // Vahede_Name
-            this.Vahede_Name.HeaderText = "Vahede_Name";
-            this.Vahede_Name.Name = "Vahede_Name";
             // Tedad
+            this.Tedad.DataPropertyName = "Tedad";
             this.Tedad.HeaderText = "Tedad";
             this.Tedad.Name = "Tedad";
+            // ID_tbl_Kala
+            this.ID_tbl_Kala.DataPropertyName = "ID_tbl_Kala";
+            this.ID_tbl_Kala.HeaderText = "ID_tbl_Kala";
+            this.ID_tbl_Kala.Name = "ID_tbl_Kala";
+            // ID_tblVahede_Kala
+            this.ID_tblVahede_Kala.DataPropertyName = "ID_tblVahede_Kala";
+            this.ID_tblVahede_Kala.HeaderText = "ID_tblVahede_Kala";
+            this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
+            // ID_tbl_F_Aglm
+            this.ID_tbl_F_Aglm.DataPropertyName = "ID_tbl_F_Aglm";
+            this.ID_tbl_F_Aglm.HeaderText = "ID_tbl_F_Aglm";
+            this.ID_tbl_F_Aglm.Name = "ID_tbl_F_Aglm";
             // frmEntegal_Beyn_Anbar
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(984, 432);
+            this.ClientSize = new System.Drawing.Size(984, 462);
             this.Controls.Add(this.LState);
             this.Controls.Add(this.btnNew);
             this.Controls.Add(this.btnPeyvast);
@@ -165,6 +192,7 @@ namespace EvlaLix.Anbar_Gardany
             this.Controls.Add(this.txtN_EAnb);
             this.Controls.Add(this.txtTedad_Asli);
             this.Controls.Add(this.txtTedad_Farei);
+            this.Controls.Add(this.btnBack);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.KeyPreview = true;
             this.Name = "frmEntegal_Beyn_Anbar";
@@ -174,21 +202,24 @@ namespace EvlaLix.Anbar_Gardany
             this.Text = "انتقال بین انبارها";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmEntegal_Beyn_Anbar_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmEntegal_Beyn_Anbar_FormClosed);
+            this.Load += new System.EventHandler(this.frmEntegal_Beyn_Anbar_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         #endregion
+        private System.Windows.Forms.Button btnBack;
 
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_F_Aglm;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tblVahede_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmRadif;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Code_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala;
+        private System.Windows.Forms.DataGridViewComboBoxColumn Vahede_Name;
         private System.Windows.Forms.DataGridViewTextBoxColumn V_Asl;
         private System.Windows.Forms.DataGridViewTextBoxColumn V_Fare;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Code_Kala;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Vahede_Name;
         private System.Windows.Forms.DataGridViewTextBoxColumn Tedad;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tblVahede_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_F_Aglm;
     }
 }

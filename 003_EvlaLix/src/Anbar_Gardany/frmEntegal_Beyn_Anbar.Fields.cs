@@ -16,7 +16,7 @@ namespace EvlaLix.Anbar_Gardany
         ClassLayer.ShamsiDate Tarikh_Shamsi = new ClassLayer.ShamsiDate();
         double[] Tedad_Radif_Str;
         long Variable_ID_tbl_S1 = 0;
-        ClassLayer.Factor.tbl_Anbar_Class anbar_class;
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class = new ClassLayer.Factor.tbl_Anbar_Class();
         System.Data.DataTable dtAglam_Search = new System.Data.DataTable();
         System.Data.DataTable dtAnbar = new System.Data.DataTable();
         System.Data.DataTable dtOld_EAnb = new System.Data.DataTable();

@@ -37,6 +37,7 @@ namespace EvlaLix.Anbar_Gardany
             this.txtTime_Daryaft = new System.Windows.Forms.TextBox();
             this.txtTime_Ersal = new System.Windows.Forms.TextBox();
             this.txtVazn_Kodro = new DorlaRex.Cyvivan_TexBoxs();
+            this.btnBack = new System.Windows.Forms.Button();
             this.ID_tbl_F = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Type_Factor_EN = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Type_Factor_PA = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -59,11 +60,13 @@ namespace EvlaLix.Anbar_Gardany
             this.btnDel.Name = "btnDel";
             this.btnDel.Size = new System.Drawing.Size(150, 24);
             this.btnDel.Text = "حذف";
+            this.btnDel.Click += new System.EventHandler(this.btnDel_Click);
             // btnSave
             this.btnSave.Location = new System.Drawing.Point(630, 12);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(150, 24);
             this.btnSave.Text = "ذخیره";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // cmbKhodro
             this.cmbKhodro.Location = new System.Drawing.Point(430, 12);
             this.cmbKhodro.Name = "cmbKhodro";
@@ -201,46 +204,66 @@ namespace EvlaLix.Anbar_Gardany
             this.txtVazn_Kodro.Location = new System.Drawing.Point(430, 192);
             this.txtVazn_Kodro.Name = "txtVazn_Kodro";
             this.txtVazn_Kodro.Size = new System.Drawing.Size(150, 24);
+            // btnBack
+            this.btnBack.Location = new System.Drawing.Point(230, 192);
+            this.btnBack.Name = "btnBack";
+            this.btnBack.Size = new System.Drawing.Size(150, 24);
+            this.btnBack.Text = "بازگشت";
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
             // ID_tbl_F
+            this.ID_tbl_F.DataPropertyName = "ID_tbl_F";
             this.ID_tbl_F.HeaderText = "ID_tbl_F";
             this.ID_tbl_F.Name = "ID_tbl_F";
             // Type_Factor_EN
+            this.Type_Factor_EN.DataPropertyName = "Type_Factor_EN";
             this.Type_Factor_EN.HeaderText = "Type_Factor_EN";
             this.Type_Factor_EN.Name = "Type_Factor_EN";
             // Type_Factor_PA
+            this.Type_Factor_PA.DataPropertyName = "Type_Factor_PA";
             this.Type_Factor_PA.HeaderText = "Type_Factor_PA";
             this.Type_Factor_PA.Name = "Type_Factor_PA";
             // ID_tbl_Kala
+            this.ID_tbl_Kala.DataPropertyName = "ID_tbl_Kala";
             this.ID_tbl_Kala.HeaderText = "ID_tbl_Kala";
             this.ID_tbl_Kala.Name = "ID_tbl_Kala";
             // ID_tbl_Anbar
+            this.ID_tbl_Anbar.DataPropertyName = "ID_tbl_Anbar";
             this.ID_tbl_Anbar.HeaderText = "ID_tbl_Anbar";
             this.ID_tbl_Anbar.Name = "ID_tbl_Anbar";
             // ID_tblVahede_Kala
+            this.ID_tblVahede_Kala.DataPropertyName = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.HeaderText = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
             // V_Asl
+            this.V_Asl.DataPropertyName = "V_Asl";
             this.V_Asl.HeaderText = "V_Asl";
             this.V_Asl.Name = "V_Asl";
             // V_Fare
+            this.V_Fare.DataPropertyName = "V_Fare";
             this.V_Fare.HeaderText = "V_Fare";
             this.V_Fare.Name = "V_Fare";
             // Tedad
+            this.Tedad.DataPropertyName = "Tedad";
             this.Tedad.HeaderText = "Tedad";
             this.Tedad.Name = "Tedad";
             // Tedad_Ers
+            this.Tedad_Ers.DataPropertyName = "Tedad_Ers";
             this.Tedad_Ers.HeaderText = "Tedad_Ers";
             this.Tedad_Ers.Name = "Tedad_Ers";
             // Tedad_Bar
+            this.Tedad_Bar.DataPropertyName = "Tedad_Bar";
             this.Tedad_Bar.HeaderText = "Tedad_Bar";
             this.Tedad_Bar.Name = "Tedad_Bar";
             // ID_tbl_F_Aglm
+            this.ID_tbl_F_Aglm.DataPropertyName = "ID_tbl_F_Aglm";
             this.ID_tbl_F_Aglm.HeaderText = "ID_tbl_F_Aglm";
             this.ID_tbl_F_Aglm.Name = "ID_tbl_F_Aglm";
             // ID_tbl_Ers_Aglm
+            this.ID_tbl_Ers_Aglm.DataPropertyName = "ID_tbl_Ers_Aglm";
             this.ID_tbl_Ers_Aglm.HeaderText = "ID_tbl_Ers_Aglm";
             this.ID_tbl_Ers_Aglm.Name = "ID_tbl_Ers_Aglm";
             // Name_Anbar
+            this.Name_Anbar.DataPropertyName = "Name_Anbar";
             this.Name_Anbar.HeaderText = "Name_Anbar";
             this.Name_Anbar.Name = "Name_Anbar";
             // frmErsal_Factor
@@ -276,6 +299,7 @@ namespace EvlaLix.Anbar_Gardany
             this.Controls.Add(this.txtTime_Daryaft);
             this.Controls.Add(this.txtTime_Ersal);
             this.Controls.Add(this.txtVazn_Kodro);
+            this.Controls.Add(this.btnBack);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.KeyPreview = true;
             this.Name = "frmErsal_Factor";
@@ -293,6 +317,7 @@ namespace EvlaLix.Anbar_Gardany
         }
 
         #endregion
+        private System.Windows.Forms.Button btnBack;
 
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_F;
         private System.Windows.Forms.DataGridViewTextBoxColumn Type_Factor_EN;

@@ -26,6 +26,8 @@ namespace EvlaLix.Anbar_Gardany
             this.txtN_HV = new DorlaRex.Cyvivan_TexBoxs();
             this.txtTedad_Asli = new DorlaRex.Cyvivan_TexBoxs();
             this.txtTedad_Farei = new DorlaRex.Cyvivan_TexBoxs();
+            this.btnBack = new System.Windows.Forms.Button();
+            this.button1 = new System.Windows.Forms.Button();
             this.clmRadif = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -48,21 +50,25 @@ namespace EvlaLix.Anbar_Gardany
             this.btnKardeks.Name = "btnKardeks";
             this.btnKardeks.Size = new System.Drawing.Size(150, 24);
             this.btnKardeks.Text = "کاردکس";
+            this.btnKardeks.Click += new System.EventHandler(this.btnKardeks_Click);
             // btnNew
             this.btnNew.Location = new System.Drawing.Point(430, 12);
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(150, 24);
             this.btnNew.Text = "جدید";
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             // btnPeyvast
             this.btnPeyvast.Location = new System.Drawing.Point(230, 12);
             this.btnPeyvast.Name = "btnPeyvast";
             this.btnPeyvast.Size = new System.Drawing.Size(150, 24);
             this.btnPeyvast.Text = "پیوست";
+            this.btnPeyvast.Click += new System.EventHandler(this.btnPeyvast_Click);
             // btnSave
             this.btnSave.Location = new System.Drawing.Point(830, 42);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(150, 24);
             this.btnSave.Text = "ذخیره";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // cmbAnbar
             this.cmbAnbar.Location = new System.Drawing.Point(630, 42);
             this.cmbAnbar.Name = "cmbAnbar";
@@ -71,12 +77,16 @@ namespace EvlaLix.Anbar_Gardany
             this.cmbN_Typ_HV.Location = new System.Drawing.Point(430, 42);
             this.cmbN_Typ_HV.Name = "cmbN_Typ_HV";
             this.cmbN_Typ_HV.Size = new System.Drawing.Size(150, 24);
+            this.cmbN_Typ_HV.DropDown += new System.EventHandler(this.cmbN_Typ_HV_DropDown);
             this.cmbN_Typ_HV.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbN_Typ_HV_KeyDown);
             this.cmbN_Typ_HV.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbN_Typ_HV_KeyPress);
             // cmbTarafHesab_TahvilGirande
             this.cmbTarafHesab_TahvilGirande.Location = new System.Drawing.Point(230, 42);
             this.cmbTarafHesab_TahvilGirande.Name = "cmbTarafHesab_TahvilGirande";
             this.cmbTarafHesab_TahvilGirande.Size = new System.Drawing.Size(150, 24);
+            this.cmbTarafHesab_TahvilGirande.TextChanged += new System.EventHandler(this.CmbTahvilDahande_TextChanged);
+            this.cmbTarafHesab_TahvilGirande.DropDown += new System.EventHandler(this.CmbTahvilDahande_DropDown);
+            this.cmbTarafHesab_TahvilGirande.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CmbTahvilDahande_KeyDown);
             // cmbTyp_HV
             this.cmbTyp_HV.Location = new System.Drawing.Point(830, 72);
             this.cmbTyp_HV.Name = "cmbTyp_HV";
@@ -137,43 +147,66 @@ namespace EvlaLix.Anbar_Gardany
             this.txtTedad_Farei.Location = new System.Drawing.Point(630, 132);
             this.txtTedad_Farei.Name = "txtTedad_Farei";
             this.txtTedad_Farei.Size = new System.Drawing.Size(150, 24);
+            // btnBack
+            this.btnBack.Location = new System.Drawing.Point(430, 132);
+            this.btnBack.Name = "btnBack";
+            this.btnBack.Size = new System.Drawing.Size(150, 24);
+            this.btnBack.Text = "بازگشت";
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            // button1
+            this.button1.Location = new System.Drawing.Point(230, 132);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(150, 24);
+            this.button1.Text = "button1";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // clmRadif
+            this.clmRadif.DataPropertyName = "clmRadif";
             this.clmRadif.HeaderText = "clmRadif";
             this.clmRadif.Name = "clmRadif";
             // Name_Kala
+            this.Name_Kala.DataPropertyName = "Name_Kala";
             this.Name_Kala.HeaderText = "Name_Kala";
             this.Name_Kala.Name = "Name_Kala";
             // Code_Kala
+            this.Code_Kala.DataPropertyName = "Code_Kala";
             this.Code_Kala.HeaderText = "Code_Kala";
             this.Code_Kala.Name = "Code_Kala";
             // Vahede_Name
+            this.Vahede_Name.DataPropertyName = "Vahede_Name";
             this.Vahede_Name.HeaderText = "Vahede_Name";
             this.Vahede_Name.Name = "Vahede_Name";
             // V_Asl
+            this.V_Asl.DataPropertyName = "V_Asl";
             this.V_Asl.HeaderText = "V_Asl";
             this.V_Asl.Name = "V_Asl";
             // V_Fare
+            this.V_Fare.DataPropertyName = "V_Fare";
             this.V_Fare.HeaderText = "V_Fare";
             this.V_Fare.Name = "V_Fare";
             // Tedad
+            this.Tedad.DataPropertyName = "Tedad";
             this.Tedad.HeaderText = "Tedad";
             this.Tedad.Name = "Tedad";
             // ClmDel
+            this.ClmDel.DataPropertyName = "ClmDel";
             this.ClmDel.HeaderText = "ClmDel";
             this.ClmDel.Name = "ClmDel";
             // ID_tbl_Kala
+            this.ID_tbl_Kala.DataPropertyName = "ID_tbl_Kala";
             this.ID_tbl_Kala.HeaderText = "ID_tbl_Kala";
             this.ID_tbl_Kala.Name = "ID_tbl_Kala";
             // ID_tblVahede_Kala
+            this.ID_tblVahede_Kala.DataPropertyName = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.HeaderText = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
             // ID_tbl_F_Aglm_Rsd_HV
+            this.ID_tbl_F_Aglm_Rsd_HV.DataPropertyName = "ID_tbl_F_Aglm_Rsd_HV";
             this.ID_tbl_F_Aglm_Rsd_HV.HeaderText = "ID_tbl_F_Aglm_Rsd_HV";
             this.ID_tbl_F_Aglm_Rsd_HV.Name = "ID_tbl_F_Aglm_Rsd_HV";
             // frmHavale_Anbar
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(984, 462);
+            this.ClientSize = new System.Drawing.Size(984, 492);
             this.Controls.Add(this.LState);
             this.Controls.Add(this.btnKardeks);
             this.Controls.Add(this.btnNew);
@@ -193,6 +226,8 @@ namespace EvlaLix.Anbar_Gardany
             this.Controls.Add(this.txtN_HV);
             this.Controls.Add(this.txtTedad_Asli);
             this.Controls.Add(this.txtTedad_Farei);
+            this.Controls.Add(this.btnBack);
+            this.Controls.Add(this.button1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.KeyPreview = true;
             this.Name = "frmHavale_Anbar";
@@ -202,12 +237,15 @@ namespace EvlaLix.Anbar_Gardany
             this.Text = "حواله انبار";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmHavale_Anbar_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmHavale_Anbar_FormClosed);
+            this.Load += new System.EventHandler(this.frmHavale_Anbar_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         #endregion
+        private System.Windows.Forms.Button btnBack;
+        private System.Windows.Forms.Button button1;
 
         private System.Windows.Forms.DataGridViewTextBoxColumn clmRadif;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala;

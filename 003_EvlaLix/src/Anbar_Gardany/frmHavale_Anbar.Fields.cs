@@ -14,7 +14,7 @@ namespace EvlaLix.Anbar_Gardany
         string Save_Final_Factor = "Is_Saved";
         ClassLayer.ShamsiDate Tarikh_Shamsi = new ClassLayer.ShamsiDate();
         double[] Tedad_Radif_Str;
-        ClassLayer.Factor.tbl_Anbar_Class anbar_class;
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class = new ClassLayer.Factor.tbl_Anbar_Class();
         System.Data.DataTable dtAnbar = new System.Data.DataTable();
         System.Data.DataTable dtOld_Havale = new System.Data.DataTable();
         System.Data.DataTable dtSearch = new System.Data.DataTable();

@@ -169,5 +169,30 @@ namespace EvlaLix.Anbar_Gardany
                 MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
+
+        // Fills the warehouse list and the issue types; a new issue gets today's date and the
+        // next number, a saved one is loaded.
+        private void frmHavale_Anbar_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                dtAnbar = HavaleAnbar_class.select("select ID_tbl_Anbar,Name_Anbar from tbl_Anbar");
+                cmbAnbar.DataSource = dtAnbar;
+                cmbAnbar.DisplayMember = "Name_Anbar";
+                cmbAnbar.ValueMember = "ID_tbl_Anbar";
+                if (cmbTyp_HV.Items.Count == 0)
+                    cmbTyp_HV.Items.AddRange(new object[] { "فروش داخلی", "فروش خارجی", "ارسال به تولید", "ارسال به تولید سفارشی", "انتقال بین انبار" });
+                cmbTyp_HV.SelectedIndex = 0;
+                txtID_Typ_HV.Text = "0";
+                txtID_tbl_TarafHesab_TahvilGirande.Text = "0";
+                txtDt_HV.Text = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
+                if (ID_tbl_HV1 > 0) Load_Dt_Rasid();
+                else Create_Number_Rasid();
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
     }
 }

@@ -15,6 +15,7 @@ namespace EvlaLix.Anbar_Gardany
             this.txtN_Masraf = new DorlaRex.Cyvivan_TexBoxs();
             this.txtTedad_Asli = new DorlaRex.Cyvivan_TexBoxs();
             this.txtTedad_Farei = new DorlaRex.Cyvivan_TexBoxs();
+            this.btnSave = new System.Windows.Forms.Button();
             this.clmRadif = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -102,67 +103,94 @@ namespace EvlaLix.Anbar_Gardany
             this.txtTedad_Farei.Location = new System.Drawing.Point(630, 42);
             this.txtTedad_Farei.Name = "txtTedad_Farei";
             this.txtTedad_Farei.Size = new System.Drawing.Size(150, 24);
+            // btnSave
+            this.btnSave.Location = new System.Drawing.Point(430, 42);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(150, 24);
+            this.btnSave.Text = "ذخیره";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // clmRadif
+            this.clmRadif.DataPropertyName = "clmRadif";
             this.clmRadif.HeaderText = "clmRadif";
             this.clmRadif.Name = "clmRadif";
             // Code_Kala
+            this.Code_Kala.DataPropertyName = "Code_Kala";
             this.Code_Kala.HeaderText = "Code_Kala";
             this.Code_Kala.Name = "Code_Kala";
             // Name_Kala
+            this.Name_Kala.DataPropertyName = "Name_Kala";
             this.Name_Kala.HeaderText = "Name_Kala";
             this.Name_Kala.Name = "Name_Kala";
             // Vahede_Name
+            this.Vahede_Name.DataPropertyName = "Vahede_Name";
             this.Vahede_Name.HeaderText = "Vahede_Name";
             this.Vahede_Name.Name = "Vahede_Name";
             // Name_Anbar
+            this.Name_Anbar.DataPropertyName = "Name_Anbar";
             this.Name_Anbar.HeaderText = "Name_Anbar";
             this.Name_Anbar.Name = "Name_Anbar";
             // V_Asl
+            this.V_Asl.DataPropertyName = "V_Asl";
             this.V_Asl.HeaderText = "V_Asl";
             this.V_Asl.Name = "V_Asl";
             // V_Fare
+            this.V_Fare.DataPropertyName = "V_Fare";
             this.V_Fare.HeaderText = "V_Fare";
             this.V_Fare.Name = "V_Fare";
             // Tedad
+            this.Tedad.DataPropertyName = "Tedad";
             this.Tedad.HeaderText = "Tedad";
             this.Tedad.Name = "Tedad";
             // Fi
+            this.Fi.DataPropertyName = "Fi";
             this.Fi.HeaderText = "Fi";
             this.Fi.Name = "Fi";
             // Mablagh_Bah_Radif
+            this.Mablagh_Bah_Radif.DataPropertyName = "Mablagh_Bah_Radif";
             this.Mablagh_Bah_Radif.HeaderText = "Mablagh_Bah_Radif";
             this.Mablagh_Bah_Radif.Name = "Mablagh_Bah_Radif";
             // ID_tbl_Kala
+            this.ID_tbl_Kala.DataPropertyName = "ID_tbl_Kala";
             this.ID_tbl_Kala.HeaderText = "ID_tbl_Kala";
             this.ID_tbl_Kala.Name = "ID_tbl_Kala";
             // ID_tblVahede_Kala
+            this.ID_tblVahede_Kala.DataPropertyName = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.HeaderText = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
             // ID_tbl_Anbar
+            this.ID_tbl_Anbar.DataPropertyName = "ID_tbl_Anbar";
             this.ID_tbl_Anbar.HeaderText = "ID_tbl_Anbar";
             this.ID_tbl_Anbar.Name = "ID_tbl_Anbar";
             // ID_tbl_F_Aglm
+            this.ID_tbl_F_Aglm.DataPropertyName = "ID_tbl_F_Aglm";
             this.ID_tbl_F_Aglm.HeaderText = "ID_tbl_F_Aglm";
             this.ID_tbl_F_Aglm.Name = "ID_tbl_F_Aglm";
             // Mogayese_Shode_Ast
+            this.Mogayese_Shode_Ast.DataPropertyName = "Mogayese_Shode_Ast";
             this.Mogayese_Shode_Ast.HeaderText = "Mogayese_Shode_Ast";
             this.Mogayese_Shode_Ast.Name = "Mogayese_Shode_Ast";
             // Cd_Moen_Masraf
+            this.Cd_Moen_Masraf.DataPropertyName = "Cd_Moen_Masraf";
             this.Cd_Moen_Masraf.HeaderText = "Cd_Moen_Masraf";
             this.Cd_Moen_Masraf.Name = "Cd_Moen_Masraf";
             // Cd_Tafsl_Masraf
+            this.Cd_Tafsl_Masraf.DataPropertyName = "Cd_Tafsl_Masraf";
             this.Cd_Tafsl_Masraf.HeaderText = "Cd_Tafsl_Masraf";
             this.Cd_Tafsl_Masraf.Name = "Cd_Tafsl_Masraf";
             // Name_tbl_Hesab_Masraf
+            this.Name_tbl_Hesab_Masraf.DataPropertyName = "Name_tbl_Hesab_Masraf";
             this.Name_tbl_Hesab_Masraf.HeaderText = "Name_tbl_Hesab_Masraf";
             this.Name_tbl_Hesab_Masraf.Name = "Name_tbl_Hesab_Masraf";
             // ID_tbl_Hesab_Masraf
+            this.ID_tbl_Hesab_Masraf.DataPropertyName = "ID_tbl_Hesab_Masraf";
             this.ID_tbl_Hesab_Masraf.HeaderText = "ID_tbl_Hesab_Masraf";
             this.ID_tbl_Hesab_Masraf.Name = "ID_tbl_Hesab_Masraf";
             // Nam_Tafsl_Masraf
+            this.Nam_Tafsl_Masraf.DataPropertyName = "Nam_Tafsl_Masraf";
             this.Nam_Tafsl_Masraf.HeaderText = "Nam_Tafsl_Masraf";
             this.Nam_Tafsl_Masraf.Name = "Nam_Tafsl_Masraf";
             // Nam_Moen_Masraf
+            this.Nam_Moen_Masraf.DataPropertyName = "Nam_Moen_Masraf";
             this.Nam_Moen_Masraf.HeaderText = "Nam_Moen_Masraf";
             this.Nam_Moen_Masraf.Name = "Nam_Moen_Masraf";
             // frmMasraf
@@ -177,6 +205,7 @@ namespace EvlaLix.Anbar_Gardany
             this.Controls.Add(this.txtN_Masraf);
             this.Controls.Add(this.txtTedad_Asli);
             this.Controls.Add(this.txtTedad_Farei);
+            this.Controls.Add(this.btnSave);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.KeyPreview = true;
             this.Name = "frmMasraf";
@@ -184,6 +213,7 @@ namespace EvlaLix.Anbar_Gardany
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "برگه مصرف";
+            this.Load += new System.EventHandler(this.frmMasraf_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dg1)).EndInit();
             this.ResumeLayout(false);
@@ -191,6 +221,7 @@ namespace EvlaLix.Anbar_Gardany
         }
 
         #endregion
+        private System.Windows.Forms.Button btnSave;
 
         private System.Windows.Forms.DataGridViewTextBoxColumn clmRadif;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_Kala;

@@ -205,5 +205,25 @@ namespace EvlaLix.Anbar_Gardany
                 MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
+
+        // A new slip gets today's date, the next number and an empty expense account row; a
+        // saved one is loaded.
+        private void frmMasraf_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                txtDt_Masraf.Text = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
+                dg1.Rows.Clear();
+                dg1.Rows.Add();
+                for (int c = 0; c < dg1.Columns.Count; c++) dg1[c, 0].Value = "";
+                dg1["ID_tbl_Hesab_Masraf", 0].Value = "0";
+                if (ID_tbl_Masraf1 > 0) Load_Dt_Rasid();
+                else Create_Number_Rasid();
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
     }
 }

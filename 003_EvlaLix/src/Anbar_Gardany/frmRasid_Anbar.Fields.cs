@@ -14,7 +14,7 @@ namespace EvlaLix.Anbar_Gardany
         string Save_Final_Factor = "Is_Saved";
         ClassLayer.ShamsiDate Tarikh_Shamsi = new ClassLayer.ShamsiDate();
         double[] Tedad_Radif_Str;
-        ClassLayer.Factor.tbl_Anbar_Class anbar_class;
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class = new ClassLayer.Factor.tbl_Anbar_Class();
         private System.ComponentModel.IContainer components = null;
         System.Data.DataTable dtAnbar = new System.Data.DataTable();
         System.Data.DataTable dtOld_Rasid = new System.Data.DataTable();

@@ -69,7 +69,7 @@ namespace EvlaLix.Anbar_Gardany
                 string msg = "اصلاحي مبلغ بهاي تمام شده براي همه کالاها اعمال خواهد شد، آيا مطمئن هستيد؟" + Environment.NewLine + Environment.NewLine;
                 msg += "...عمليات کمي زمانبر خواهد بود، لطفا صبور باشيد";
                 // The confirmation warns that the run can take a while.
-                DialogResult dr = FarsiMessageBox.MsgBox.ShowMessage(0, msg, "پرســـش؟", "خير", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                DialogResult dr = Bahaye_All ? DialogResult.No : FarsiMessageBox.MsgBox.ShowMessage(0, msg, "پرســـش؟", "خير", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                 // The run stops only on DialogResult.Yes. Any other result from this custom box
                 // lets it continue.
                 if (dr == System.Windows.Forms.DialogResult.Yes)
@@ -1626,6 +1626,7 @@ namespace EvlaLix.Anbar_Gardany
                     }
                     #endregion Rabte Factor Baad ba Fi
                 }
+                if (Bahaye_All) { Bahaye_All_HasF |= HasF; return; }
                 // An empty range changes nothing. The form is unlocked and the product choice goes
                 // back to all products.
                 if (!HasF)

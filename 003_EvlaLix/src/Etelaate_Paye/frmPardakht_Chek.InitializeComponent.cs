@@ -200,6 +200,10 @@ namespace EvlaLix.Etelaate_Paye
             this.groupPanel2.Name = "groupPanel2";
             this.DGBlank_Chek.AllowUserToAddRows = false;
             this.DGBlank_Chek.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGBlank_Chek.MultiSelect = false;
+            this.DGBlank_Chek.ReadOnly = true;
+            this.DGBlank_Chek.RowHeadersVisible = false;
+            this.DGBlank_Chek.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.DGBlank_Chek.Location = new System.Drawing.Point(12, 362);
             this.DGBlank_Chek.Size = new System.Drawing.Size(760, 180);
             this.DGBlank_Chek.Name = "DGBlank_Chek";
@@ -208,6 +212,10 @@ namespace EvlaLix.Etelaate_Paye
             this.pictureDel.Name = "pictureDel";
             this.DGSabege_Chek.AllowUserToAddRows = false;
             this.DGSabege_Chek.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGSabege_Chek.MultiSelect = false;
+            this.DGSabege_Chek.ReadOnly = true;
+            this.DGSabege_Chek.RowHeadersVisible = false;
+            this.DGSabege_Chek.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.DGSabege_Chek.Location = new System.Drawing.Point(12, 582);
             this.DGSabege_Chek.Size = new System.Drawing.Size(760, 180);
             this.DGSabege_Chek.Name = "DGSabege_Chek";

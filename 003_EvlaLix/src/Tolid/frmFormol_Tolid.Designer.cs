@@ -23,12 +23,23 @@ namespace EvlaLix.Tolid
             this.txtName_Formol_Tld = new DorlaRex.Cyvivan_TexBoxs();
             this.txtSearch = new System.Windows.Forms.TextBox();
             this.txtTedad_Formol_Tld = new DorlaRex.Cyvivan_TexBoxs();
+            this.btnSave = new System.Windows.Forms.Button();
             this.ID_tbl_Formol_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmDel_dg = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Number_Formol_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Formol_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Kala_dg = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Tedad_Formol_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_Kala_Mavad = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Kala_Mavad = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_Anbar_Mavad = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tblVahede_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ID_tbl_Kala_Replace = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.V_Asl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.V_Fare = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Tedad = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Drsd_Afzayesh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Drsd_Kahesh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgFormol_Tld)).BeginInit();
             this.SuspendLayout();
@@ -68,6 +79,17 @@ namespace EvlaLix.Tolid
             // dgFormol_Tld
             this.dgFormol_Tld.AllowUserToAddRows = false;
             this.dgFormol_Tld.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgFormol_Tld.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ID_tbl_Kala_Mavad,
+            this.Name_Kala_Mavad,
+            this.ID_tbl_Anbar_Mavad,
+            this.ID_tblVahede_Kala,
+            this.ID_tbl_Kala_Replace,
+            this.V_Asl,
+            this.V_Fare,
+            this.Tedad,
+            this.Drsd_Afzayesh,
+            this.Drsd_Kahesh});
             this.dgFormol_Tld.Location = new System.Drawing.Point(12, 342);
             this.dgFormol_Tld.Name = "dgFormol_Tld";
             this.dgFormol_Tld.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -110,24 +132,76 @@ namespace EvlaLix.Tolid
             this.txtTedad_Formol_Tld.Location = new System.Drawing.Point(830, 102);
             this.txtTedad_Formol_Tld.Name = "txtTedad_Formol_Tld";
             this.txtTedad_Formol_Tld.Size = new System.Drawing.Size(150, 24);
+            // btnSave
+            this.btnSave.Location = new System.Drawing.Point(630, 102);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(150, 24);
+            this.btnSave.Text = "ذخیره";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // ID_tbl_Formol_Tld
+            this.ID_tbl_Formol_Tld.DataPropertyName = "ID_tbl_Formol_Tld";
             this.ID_tbl_Formol_Tld.HeaderText = "ID_tbl_Formol_Tld";
             this.ID_tbl_Formol_Tld.Name = "ID_tbl_Formol_Tld";
             // clmDel_dg
+            this.clmDel_dg.DataPropertyName = "clmDel_dg";
             this.clmDel_dg.HeaderText = "clmDel_dg";
             this.clmDel_dg.Name = "clmDel_dg";
             // Number_Formol_Tld
+            this.Number_Formol_Tld.DataPropertyName = "Number_Formol_Tld";
             this.Number_Formol_Tld.HeaderText = "Number_Formol_Tld";
             this.Number_Formol_Tld.Name = "Number_Formol_Tld";
             // Name_Formol_Tld
+            this.Name_Formol_Tld.DataPropertyName = "Name_Formol_Tld";
             this.Name_Formol_Tld.HeaderText = "Name_Formol_Tld";
             this.Name_Formol_Tld.Name = "Name_Formol_Tld";
             // Name_Kala_dg
+            this.Name_Kala_dg.DataPropertyName = "Name_Kala_dg";
             this.Name_Kala_dg.HeaderText = "Name_Kala_dg";
             this.Name_Kala_dg.Name = "Name_Kala_dg";
             // Tedad_Formol_Tld
+            this.Tedad_Formol_Tld.DataPropertyName = "Tedad_Formol_Tld";
             this.Tedad_Formol_Tld.HeaderText = "Tedad_Formol_Tld";
             this.Tedad_Formol_Tld.Name = "Tedad_Formol_Tld";
+            // ID_tbl_Kala_Mavad
+            this.ID_tbl_Kala_Mavad.DataPropertyName = "ID_tbl_Kala_Mavad";
+            this.ID_tbl_Kala_Mavad.HeaderText = "ID_tbl_Kala_Mavad";
+            this.ID_tbl_Kala_Mavad.Name = "ID_tbl_Kala_Mavad";
+            // Name_Kala_Mavad
+            this.Name_Kala_Mavad.DataPropertyName = "Name_Kala_Mavad";
+            this.Name_Kala_Mavad.HeaderText = "Name_Kala_Mavad";
+            this.Name_Kala_Mavad.Name = "Name_Kala_Mavad";
+            // ID_tbl_Anbar_Mavad
+            this.ID_tbl_Anbar_Mavad.DataPropertyName = "ID_tbl_Anbar_Mavad";
+            this.ID_tbl_Anbar_Mavad.HeaderText = "ID_tbl_Anbar_Mavad";
+            this.ID_tbl_Anbar_Mavad.Name = "ID_tbl_Anbar_Mavad";
+            // ID_tblVahede_Kala
+            this.ID_tblVahede_Kala.DataPropertyName = "ID_tblVahede_Kala";
+            this.ID_tblVahede_Kala.HeaderText = "ID_tblVahede_Kala";
+            this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
+            // ID_tbl_Kala_Replace
+            this.ID_tbl_Kala_Replace.DataPropertyName = "ID_tbl_Kala_Replace";
+            this.ID_tbl_Kala_Replace.HeaderText = "ID_tbl_Kala_Replace";
+            this.ID_tbl_Kala_Replace.Name = "ID_tbl_Kala_Replace";
+            // V_Asl
+            this.V_Asl.DataPropertyName = "V_Asl";
+            this.V_Asl.HeaderText = "V_Asl";
+            this.V_Asl.Name = "V_Asl";
+            // V_Fare
+            this.V_Fare.DataPropertyName = "V_Fare";
+            this.V_Fare.HeaderText = "V_Fare";
+            this.V_Fare.Name = "V_Fare";
+            // Tedad
+            this.Tedad.DataPropertyName = "Tedad";
+            this.Tedad.HeaderText = "Tedad";
+            this.Tedad.Name = "Tedad";
+            // Drsd_Afzayesh
+            this.Drsd_Afzayesh.DataPropertyName = "Drsd_Afzayesh";
+            this.Drsd_Afzayesh.HeaderText = "Drsd_Afzayesh";
+            this.Drsd_Afzayesh.Name = "Drsd_Afzayesh";
+            // Drsd_Kahesh
+            this.Drsd_Kahesh.DataPropertyName = "Drsd_Kahesh";
+            this.Drsd_Kahesh.HeaderText = "Drsd_Kahesh";
+            this.Drsd_Kahesh.Name = "Drsd_Kahesh";
             // frmFormol_Tolid
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -147,6 +221,7 @@ namespace EvlaLix.Tolid
             this.Controls.Add(this.txtName_Formol_Tld);
             this.Controls.Add(this.txtSearch);
             this.Controls.Add(this.txtTedad_Formol_Tld);
+            this.Controls.Add(this.btnSave);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.KeyPreview = true;
             this.Name = "frmFormol_Tolid";
@@ -155,6 +230,7 @@ namespace EvlaLix.Tolid
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "فرمول تولید";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmFormol_Tolid_FormClosing);
+            this.Load += new System.EventHandler(this.frmFormol_Tolid_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgFormol_Tld)).EndInit();
             this.ResumeLayout(false);
@@ -162,6 +238,7 @@ namespace EvlaLix.Tolid
         }
 
         #endregion
+        private System.Windows.Forms.Button btnSave;
 
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Formol_Tld;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmDel_dg;
@@ -169,5 +246,15 @@ namespace EvlaLix.Tolid
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_Formol_Tld;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala_dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn Tedad_Formol_Tld;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala_Mavad;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala_Mavad;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Anbar_Mavad;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tblVahede_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala_Replace;
+        private System.Windows.Forms.DataGridViewTextBoxColumn V_Asl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn V_Fare;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Tedad;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Drsd_Afzayesh;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Drsd_Kahesh;
     }
 }

@@ -5,6 +5,7 @@ namespace EvlaLix.Tolid
         public frmFormol_Tolid()
         {
             InitializeComponent();
+            cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.Items.AddRange(new object[] { "استفاده از کالای جایگزین", "هشدار", "جلوگیری" });
         }
         ClassLayer.Tolid.tbl_F_Aglm_Formol_Tld_Class Aglam_Tolid_class = new ClassLayer.Tolid.tbl_F_Aglm_Formol_Tld_Class();
         string Close_This_Page_Without_Update = "Close_With_Update";

@@ -84,6 +84,7 @@ namespace EvlaLix.Tolid
             this.btnPeyvast.Name = "btnPeyvast";
             this.btnPeyvast.Size = new System.Drawing.Size(150, 24);
             this.btnPeyvast.Text = "پیوست";
+            this.btnPeyvast.Click += new System.EventHandler(this.btnPeyvast_Click);
             // btnCopy
             this.btnCopy.Location = new System.Drawing.Point(630, 12);
             this.btnCopy.Name = "btnCopy";
@@ -138,17 +139,15 @@ namespace EvlaLix.Tolid
             this.dg.AllowUserToAddRows = false;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmRadif,
             this.ID_tbl_Sarbar_Tld,
-            this.clmDel,
+            this.Dt_Formol_Tld,
             this.Number_Formol_Tld,
             this.Name_Formol_Tld,
-            this.dataGridViewImageColumn1,
-            this.dataGridViewImageColumn2,
-            this.clmRadif,
-            this.Dt_Formol_Tld,
             this.Code_Kala,
             this.Name_Kala,
             this.Name_Anbar,
+            this.clmDel,
             this.ID_tbl_Formol_Tld});
             this.dg.Location = new System.Drawing.Point(12, 52);
             this.dg.Name = "dg";
@@ -164,6 +163,7 @@ namespace EvlaLix.Tolid
             this.txtSearch.Location = new System.Drawing.Point(430, 102);
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(150, 24);
+            this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
             // label5
             this.label5.Location = new System.Drawing.Point(230, 102);
             this.label5.Name = "label5";
@@ -198,6 +198,7 @@ namespace EvlaLix.Tolid
             this.txtTedad_Formol_Tld.Location = new System.Drawing.Point(430, 162);
             this.txtTedad_Formol_Tld.Name = "txtTedad_Formol_Tld";
             this.txtTedad_Formol_Tld.Size = new System.Drawing.Size(150, 24);
+            this.txtTedad_Formol_Tld.TextChanged += new System.EventHandler(this.txtTedad_Formol_Tld_TextChanged);
             // label6
             this.label6.Location = new System.Drawing.Point(230, 162);
             this.label6.Name = "label6";
@@ -227,16 +228,20 @@ namespace EvlaLix.Tolid
             this.btnExport_Excel.Name = "btnExport_Excel";
             this.btnExport_Excel.Size = new System.Drawing.Size(150, 24);
             this.btnExport_Excel.Text = "اکسل";
+            this.btnExport_Excel.MouseHover += new System.EventHandler(this.btnExport_Excel_MouseHover);
+            this.btnExport_Excel.Click += new System.EventHandler(this.btnExport_Excel_Click);
             // btnSave
             this.btnSave.Location = new System.Drawing.Point(430, 222);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(150, 24);
             this.btnSave.Text = "ذخیره";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // btnCancel
             this.btnCancel.Location = new System.Drawing.Point(230, 222);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(150, 24);
             this.btnCancel.Text = "انصراف";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // groupPanel2
             this.groupPanel2.Location = new System.Drawing.Point(830, 252);
             this.groupPanel2.Name = "groupPanel2";
@@ -294,6 +299,7 @@ namespace EvlaLix.Tolid
             this.cmbFormol_Tld.Name = "cmbFormol_Tld";
             this.cmbFormol_Tld.Size = new System.Drawing.Size(150, 24);
             this.cmbFormol_Tld.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbFormol_Tld_KeyDown);
+            this.cmbFormol_Tld.DropDown += new System.EventHandler(this.cmbFormol_Tld_DropDown);
             this.cmbFormol_Tld.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbFormol_Tld_KeyPress);
             // txtID_tbl_Formol_Tld
             this.txtID_tbl_Formol_Tld.Location = new System.Drawing.Point(430, 342);
@@ -313,58 +319,78 @@ namespace EvlaLix.Tolid
             this.dgHesab_Sarbar.Name = "dgHesab_Sarbar";
             this.dgHesab_Sarbar.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.dgHesab_Sarbar.Size = new System.Drawing.Size(960, 240);
+            this.dgHesab_Sarbar.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgHaz_MzyMostr_CellDoubleClick);
+            this.dgHesab_Sarbar.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgHaz_MzyMostr_KeyDown);
             // dataGridViewImageColumn1
+            this.dataGridViewImageColumn1.DataPropertyName = "dataGridViewImageColumn1";
             this.dataGridViewImageColumn1.HeaderText = "dataGridViewImageColumn1";
             this.dataGridViewImageColumn1.Name = "dataGridViewImageColumn1";
             // dataGridViewImageColumn2
+            this.dataGridViewImageColumn2.DataPropertyName = "dataGridViewImageColumn2";
             this.dataGridViewImageColumn2.HeaderText = "dataGridViewImageColumn2";
             this.dataGridViewImageColumn2.Name = "dataGridViewImageColumn2";
             // clmRadif
+            this.clmRadif.DataPropertyName = "clmRadif";
             this.clmRadif.HeaderText = "clmRadif";
             this.clmRadif.Name = "clmRadif";
             // ID_tbl_Sarbar_Tld
+            this.ID_tbl_Sarbar_Tld.DataPropertyName = "ID_tbl_Sarbar_Tld";
             this.ID_tbl_Sarbar_Tld.HeaderText = "ID_tbl_Sarbar_Tld";
             this.ID_tbl_Sarbar_Tld.Name = "ID_tbl_Sarbar_Tld";
             // Dt_Formol_Tld
+            this.Dt_Formol_Tld.DataPropertyName = "Dt_Formol_Tld";
             this.Dt_Formol_Tld.HeaderText = "Dt_Formol_Tld";
             this.Dt_Formol_Tld.Name = "Dt_Formol_Tld";
             // Number_Formol_Tld
+            this.Number_Formol_Tld.DataPropertyName = "Number_Formol_Tld";
             this.Number_Formol_Tld.HeaderText = "Number_Formol_Tld";
             this.Number_Formol_Tld.Name = "Number_Formol_Tld";
             // Name_Formol_Tld
+            this.Name_Formol_Tld.DataPropertyName = "Name_Formol_Tld";
             this.Name_Formol_Tld.HeaderText = "Name_Formol_Tld";
             this.Name_Formol_Tld.Name = "Name_Formol_Tld";
             // Code_Kala
+            this.Code_Kala.DataPropertyName = "Code_Kala";
             this.Code_Kala.HeaderText = "Code_Kala";
             this.Code_Kala.Name = "Code_Kala";
             // Name_Kala
+            this.Name_Kala.DataPropertyName = "Name_Kala";
             this.Name_Kala.HeaderText = "Name_Kala";
             this.Name_Kala.Name = "Name_Kala";
             // Name_Anbar
+            this.Name_Anbar.DataPropertyName = "Name_Anbar";
             this.Name_Anbar.HeaderText = "Name_Anbar";
             this.Name_Anbar.Name = "Name_Anbar";
             // clmDel
+            this.clmDel.DataPropertyName = "clmDel";
             this.clmDel.HeaderText = "clmDel";
             this.clmDel.Name = "clmDel";
             // ID_tbl_Formol_Tld
+            this.ID_tbl_Formol_Tld.DataPropertyName = "ID_tbl_Formol_Tld";
             this.ID_tbl_Formol_Tld.HeaderText = "ID_tbl_Formol_Tld";
             this.ID_tbl_Formol_Tld.Name = "ID_tbl_Formol_Tld";
             // Cd_Moen_Sarbar
+            this.Cd_Moen_Sarbar.DataPropertyName = "Cd_Moen_Sarbar";
             this.Cd_Moen_Sarbar.HeaderText = "Cd_Moen_Sarbar";
             this.Cd_Moen_Sarbar.Name = "Cd_Moen_Sarbar";
             // Nam_Moen_Sarbar
+            this.Nam_Moen_Sarbar.DataPropertyName = "Nam_Moen_Sarbar";
             this.Nam_Moen_Sarbar.HeaderText = "Nam_Moen_Sarbar";
             this.Nam_Moen_Sarbar.Name = "Nam_Moen_Sarbar";
             // Cd_Tafsl_Sarbar
+            this.Cd_Tafsl_Sarbar.DataPropertyName = "Cd_Tafsl_Sarbar";
             this.Cd_Tafsl_Sarbar.HeaderText = "Cd_Tafsl_Sarbar";
             this.Cd_Tafsl_Sarbar.Name = "Cd_Tafsl_Sarbar";
             // Nam_Tafsl_Sarbar
+            this.Nam_Tafsl_Sarbar.DataPropertyName = "Nam_Tafsl_Sarbar";
             this.Nam_Tafsl_Sarbar.HeaderText = "Nam_Tafsl_Sarbar";
             this.Nam_Tafsl_Sarbar.Name = "Nam_Tafsl_Sarbar";
             // Name_tbl_Hesab_Sarbar
+            this.Name_tbl_Hesab_Sarbar.DataPropertyName = "Name_tbl_Hesab_Sarbar";
             this.Name_tbl_Hesab_Sarbar.HeaderText = "Name_tbl_Hesab_Sarbar";
             this.Name_tbl_Hesab_Sarbar.Name = "Name_tbl_Hesab_Sarbar";
             // ID_tbl_Hesab_Sarbar
+            this.ID_tbl_Hesab_Sarbar.DataPropertyName = "ID_tbl_Hesab_Sarbar";
             this.ID_tbl_Hesab_Sarbar.HeaderText = "ID_tbl_Hesab_Sarbar";
             this.ID_tbl_Hesab_Sarbar.Name = "ID_tbl_Hesab_Sarbar";
             // frmSarbar_Tld
@@ -430,6 +456,7 @@ namespace EvlaLix.Tolid
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSarbar_Tld_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmSarbar_Tld_FormClosed);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSarbar_Tld_FormClosing);
+            this.Load += new System.EventHandler(this.frmSarbar_Tld_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgHesab_Sarbar)).EndInit();
             this.ResumeLayout(false);

@@ -15,6 +15,7 @@ namespace EvlaLix.Tolid
             this.txtDt_BS_Tld = new System.Windows.Forms.MaskedTextBox();
             this.txtID_tbl_TarafHesab = new System.Windows.Forms.TextBox();
             this.txtNumber_BS_Tld = new System.Windows.Forms.TextBox();
+            this.btnSave = new System.Windows.Forms.Button();
             this.Mogayese_Shode_Ast = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Kala_Mavad = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Anbar_Mavad = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -84,52 +85,72 @@ namespace EvlaLix.Tolid
             this.txtNumber_BS_Tld.Location = new System.Drawing.Point(430, 42);
             this.txtNumber_BS_Tld.Name = "txtNumber_BS_Tld";
             this.txtNumber_BS_Tld.Size = new System.Drawing.Size(150, 24);
+            // btnSave
+            this.btnSave.Location = new System.Drawing.Point(230, 42);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(150, 24);
+            this.btnSave.Text = "ذخیره";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // Mogayese_Shode_Ast
+            this.Mogayese_Shode_Ast.DataPropertyName = "Mogayese_Shode_Ast";
             this.Mogayese_Shode_Ast.HeaderText = "Mogayese_Shode_Ast";
             this.Mogayese_Shode_Ast.Name = "Mogayese_Shode_Ast";
             // ID_tbl_Kala_Mavad
+            this.ID_tbl_Kala_Mavad.DataPropertyName = "ID_tbl_Kala_Mavad";
             this.ID_tbl_Kala_Mavad.HeaderText = "ID_tbl_Kala_Mavad";
             this.ID_tbl_Kala_Mavad.Name = "ID_tbl_Kala_Mavad";
             // ID_tbl_Anbar_Mavad
+            this.ID_tbl_Anbar_Mavad.DataPropertyName = "ID_tbl_Anbar_Mavad";
             this.ID_tbl_Anbar_Mavad.HeaderText = "ID_tbl_Anbar_Mavad";
             this.ID_tbl_Anbar_Mavad.Name = "ID_tbl_Anbar_Mavad";
             // ID_tblVahede_Kala
+            this.ID_tblVahede_Kala.DataPropertyName = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.HeaderText = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
             // V_Asl
+            this.V_Asl.DataPropertyName = "V_Asl";
             this.V_Asl.HeaderText = "V_Asl";
             this.V_Asl.Name = "V_Asl";
             // V_Fare
+            this.V_Fare.DataPropertyName = "V_Fare";
             this.V_Fare.HeaderText = "V_Fare";
             this.V_Fare.Name = "V_Fare";
             // Fi
+            this.Fi.DataPropertyName = "Fi";
             this.Fi.HeaderText = "Fi";
             this.Fi.Name = "Fi";
             // Mablagh_Koll
+            this.Mablagh_Koll.DataPropertyName = "Mablagh_Koll";
             this.Mablagh_Koll.HeaderText = "Mablagh_Koll";
             this.Mablagh_Koll.Name = "Mablagh_Koll";
             // ID_tbl_F_Aglm
+            this.ID_tbl_F_Aglm.DataPropertyName = "ID_tbl_F_Aglm";
             this.ID_tbl_F_Aglm.HeaderText = "ID_tbl_F_Aglm";
             this.ID_tbl_F_Aglm.Name = "ID_tbl_F_Aglm";
             // Vahede_Name
+            this.Vahede_Name.DataPropertyName = "Vahede_Name";
             this.Vahede_Name.HeaderText = "Vahede_Name";
             this.Vahede_Name.Name = "Vahede_Name";
             // Tedad
+            this.Tedad.DataPropertyName = "Tedad";
             this.Tedad.HeaderText = "Tedad";
             this.Tedad.Name = "Tedad";
             // Mnd_Kala_Ta_Tarikh_Jary
+            this.Mnd_Kala_Ta_Tarikh_Jary.DataPropertyName = "Mnd_Kala_Ta_Tarikh_Jary";
             this.Mnd_Kala_Ta_Tarikh_Jary.HeaderText = "Mnd_Kala_Ta_Tarikh_Jary";
             this.Mnd_Kala_Ta_Tarikh_Jary.Name = "Mnd_Kala_Ta_Tarikh_Jary";
             // Name_Kala_Mavad
+            this.Name_Kala_Mavad.DataPropertyName = "Name_Kala_Mavad";
             this.Name_Kala_Mavad.HeaderText = "Name_Kala_Mavad";
             this.Name_Kala_Mavad.Name = "Name_Kala_Mavad";
             // Name_Anbar_Mavad
+            this.Name_Anbar_Mavad.DataPropertyName = "Name_Anbar_Mavad";
             this.Name_Anbar_Mavad.HeaderText = "Name_Anbar_Mavad";
             this.Name_Anbar_Mavad.Name = "Name_Anbar_Mavad";
             // frmSend_BronSepari
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(984, 372);
+            this.ClientSize = new System.Drawing.Size(984, 402);
             this.Controls.Add(this.btnDel);
             this.Controls.Add(this.btnSanad);
             this.Controls.Add(this.cmbName_TarafHesab);
@@ -138,6 +159,7 @@ namespace EvlaLix.Tolid
             this.Controls.Add(this.txtDt_BS_Tld);
             this.Controls.Add(this.txtID_tbl_TarafHesab);
             this.Controls.Add(this.txtNumber_BS_Tld);
+            this.Controls.Add(this.btnSave);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.KeyPreview = true;
             this.Name = "frmSend_BronSepari";
@@ -145,12 +167,14 @@ namespace EvlaLix.Tolid
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ارسال برون سپاری";
+            this.Load += new System.EventHandler(this.frmSend_BronSepari_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         #endregion
+        private System.Windows.Forms.Button btnSave;
 
         private System.Windows.Forms.DataGridViewTextBoxColumn Mogayese_Shode_Ast;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala_Mavad;

@@ -132,5 +132,21 @@ namespace EvlaLix.Tolid
                 MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
+
+        // A new dispatch gets today's date and the next number; a saved one is loaded.
+        private void frmSend_BronSepari_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                txtDt_BS_Tld.Text = tarikh_shamsi.miladi_to_shamsi(DateTime.Now);
+                txtID_tbl_TarafHesab.Text = "0";
+                if (ID_tbl_BS_Tld1 > 0) Load_Dt();
+                else Create_Number();
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
     }
 }
