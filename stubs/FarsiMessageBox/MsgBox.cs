@@ -36,12 +36,13 @@ namespace FarsiMessageBox
             layout.Controls.Add(lblText, 1, 0);
 
             pnlButtons = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.LeftToRight, WrapContents = false, Anchor = AnchorStyles.None };
-            // The button texts come in the order the buttons stand on screen from left to right;
-            // laid out right to left, the buttons keep the usual order (Yes, No, Cancel; OK, Cancel ...).
+            // The button texts name the buttons in the order of their results (Yes, No, Cancel;
+            // OK, Cancel ...): callers that pass ("خیر", "بله") get "بله" on the No button and
+            // go ahead on DialogResult.No.
             DialogResult[] results = ResultsOf(buttons);
             for (int i = 0; i < results.Length; i++)
             {
-                int textIndex = results.Length - 1 - i;
+                int textIndex = i;
                 string buttonText = textIndex < buttonTexts.Length && !string.IsNullOrEmpty(buttonTexts[textIndex]) ? buttonTexts[textIndex] : results[i].ToString();
                 pnlButtons.Controls.Add(new Button { Text = buttonText, DialogResult = results[i], AutoSize = true, MinimumSize = new Size(75, 0) });
             }

@@ -349,6 +349,8 @@ namespace SqlServer
         {
             var r = new List<Tok>();
             List<Tok> limit = null;
+            int partStart = 0;
+            bool compound = false;
             for (int i = 0; i < t.Count; i++)
             {
                 if (t[i].Kind == TokKind.LParen)
@@ -373,15 +375,35 @@ namespace SqlServer
                     if (i + 2 < t.Count && t[i + 1].Is("WITH") && t[i + 2].Is("TIES")) i += 2;
                     continue;
                 }
-                if (limit != null && t[i].IsAny("UNION", "EXCEPT", "INTERSECT"))
+                if (t[i].IsAny("UNION", "EXCEPT", "INTERSECT"))
                 {
                     // A TOP before UNION limits only its own SELECT: wrap that part.
-                    r.Add(Tok.Word("LIMIT")); r.AddRange(limit); limit = null;
+                    if (limit != null) WrapLimited(r, partStart, limit);
+                    limit = null;
+                    compound = true;
+                    r.Add(t[i]);
+                    if (i + 1 < t.Count && t[i + 1].Is("ALL")) r.Add(t[++i]);
+                    partStart = r.Count;
+                    continue;
                 }
                 r.Add(t[i]);
             }
-            if (limit != null) { r.Add(Tok.Word("LIMIT")); r.AddRange(limit); }
+            if (limit != null && compound) WrapLimited(r, partStart, limit);
+            else if (limit != null) { r.Add(Tok.Word("LIMIT")); r.AddRange(limit); }
             return r;
+        }
+
+        /// <summary>r[start..] becomes SELECT * FROM (r[start..] LIMIT n), so that a part of a
+        /// compound SELECT keeps its own limit.</summary>
+        static void WrapLimited(List<Tok> r, int start, List<Tok> limit)
+        {
+            var part = r.GetRange(start, r.Count - start);
+            r.RemoveRange(start, r.Count - start);
+            r.Add(Tok.Word("SELECT")); r.Add(new Tok(TokKind.Op, "*")); r.Add(Tok.Word("FROM"));
+            r.Add(new Tok(TokKind.LParen, "("));
+            r.AddRange(part);
+            r.Add(Tok.Word("LIMIT")); r.AddRange(limit);
+            r.Add(new Tok(TokKind.RParen, ")"));
         }
 
         /// <summary>

@@ -55,6 +55,7 @@ namespace EvlaLix.Amaliyat_Maly
             try
             {
                 dg.EndEdit();
+                foreach (DataRow edited in dtList.Rows) edited.EndEdit();
                 DataTable dtChanges = dtList.GetChanges();
                 if (dtChanges == null) return;
                 DataAccessLayer.connect();

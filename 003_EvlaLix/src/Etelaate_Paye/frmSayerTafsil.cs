@@ -54,6 +54,7 @@ namespace EvlaLix.Etelaate_Paye
             try
             {
                 dg.EndEdit();
+                foreach (DataRow edited in dtList.Rows) edited.EndEdit();
                 DataTable dtChanges = dtList.GetChanges();
                 if (dtChanges == null) return;
                 DataAccessLayer.connect();

@@ -57,6 +57,7 @@ namespace EvlaLix.Hogog
             try
             {
                 dg.EndEdit();
+                foreach (DataRow edited in dtList.Rows) edited.EndEdit();
                 DataTable dtChanges = dtList.GetChanges();
                 if (dtChanges == null) return;
                 DataAccessLayer.connect();
