@@ -178,7 +178,9 @@ GO
 -- returns (tbl_BB), waste (tbl_Z), consignments returned (tbl_BAm_D_Nz_Ma), warehouse issues
 -- (tbl_EAnb_Down, Kasr_Anbar), sends to production (tbl_Send_Tld, tbl_Send_Tld_Sofaresh) and
 -- consumption (tbl_Masraf). Pro-forma rows (tbl_PF, tbl_P_Kh) do not move stock.
--- Proc_Mnd_Kala1 gives the same balance; Proc_Mnd_Kala_WhenEdit1 leaves out the rows of the
+-- Proc_Mnd_Kala1 (called when chkMnd_Kala_From_Rasid_Havale takes stock from the warehouse documents)
+-- gives the balance of the receipt (tbl_Rsd, in) and issue (tbl_HV, out) rows in tbl_F_Aglm_Rsd_HV,
+-- each dated by its header, with the same columns; Proc_Mnd_Kala_WhenEdit1 leaves out the rows of the
 -- invoice being edited (@ID_tbl: its row IDs, comma separated, or its ID; @What_Factor_editing:
 -- its table).
 CREATE PROCEDURE [Proc_Mnd_Kala]
@@ -228,7 +230,23 @@ CREATE PROCEDURE [Proc_Mnd_Kala1]
     @where nvarchar(max) = N''
 AS
 BEGIN
-    EXEC Proc_Mnd_Kala @ID_tbl_Kala = @ID_tbl_Kala, @ID_tbl_Anbar = @ID_tbl_Anbar, @ID_tbl_SalMaly = @ID_tbl_SalMaly, @Type_Call_Proc = @Type_Call_Proc, @where = @where
+    DECLARE @Sql nvarchar(max)
+    DECLARE @Date nvarchar(max)
+    SET @Date = N''
+    IF ISNULL(@where, N'') <> N''
+        SET @Date = N' AND (Dt IS NULL OR Dt BETWEEN ' + @where + N')'
+    SET @Sql = N'SELECT @ID_tbl_Kala AS ID_tbl_Kala, @ID_tbl_Anbar AS ID_tbl_Anbar, ISNULL(SUM(Vorod), 0) - ISNULL(SUM(Khoroj), 0) AS Mnd_Kala,
+        ISNULL(SUM(Vorod), 0) AS Vorod_Kala, ISNULL(SUM(Khoroj), 0) AS Khoroj_Kala
+        FROM (SELECT
+            CASE WHEN a.Type_tbl_F = N''tbl_Rsd'' THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Vorod,
+            CASE WHEN a.Type_tbl_F = N''tbl_HV'' THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Khoroj,
+            COALESCE(r.Dt_Rsd, h.Dt_HV) AS Dt
+            FROM tbl_F_Aglm_Rsd_HV a
+            LEFT JOIN tbl_Rsd r ON a.Type_tbl_F = N''tbl_Rsd'' AND r.ID_tbl_Rsd = a.ID_tbl_F
+            LEFT JOIN tbl_HV h ON a.Type_tbl_F = N''tbl_HV'' AND h.ID_tbl_HV = a.ID_tbl_F
+            WHERE a.ID_tbl_Kala = @ID_tbl_Kala AND (@ID_tbl_Anbar IS NULL OR a.ID_tbl_Anbar = @ID_tbl_Anbar)
+            AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly) m WHERE 1 = 1' + @Date
+    EXEC sp_executesql @Sql, N'@ID_tbl_Kala bigint, @ID_tbl_Anbar int, @ID_tbl_SalMaly int', @ID_tbl_Kala = @ID_tbl_Kala, @ID_tbl_Anbar = @ID_tbl_Anbar, @ID_tbl_SalMaly = @ID_tbl_SalMaly
 END
 GO
 

@@ -42,9 +42,9 @@ BEGIN
     -- One receipt: its header, the deliverer and carrier, and one row per item.
     IF @Type_Call_Proc = N'Load_Dt_Rsd'
     BEGIN
-        SELECT tbl_Rsd.ID_tbl_Rsd, N_Rsd, Typ_Rsd, ID_Typ_Rsd, tbl_Rsd.ID_tbl_Anbar AS ID_tbl_Anbar_Rsd, ID_tbl_Taraf_T_Dahande, ID_tbl_Khod_Hml_Konande,
+        SELECT tbl_Rsd.ID_tbl_Rsd, N_Rsd, Typ_Rsd, ID_Typ_Rsd, tbl_Rsd.ID_tbl_Anbar, ID_tbl_Taraf_T_Dahande, ID_tbl_Khod_Hml_Konande,
                Dc_Rsd, Dt_Rsd, J_Td_Rsd, tbl_Rsd.ID_tbl_Users, Name_TarafHesab, Code_TarafHesab, Nm_Khod,
-               tbl_F_Aglm_Rsd_HV.ID_tbl_F_Aglm_Rsd_HV, tbl_F_Aglm_Rsd_HV.ID_tbl_Kala, tbl_F_Aglm_Rsd_HV.ID_tblVahede_Kala, tbl_F_Aglm_Rsd_HV.ID_tbl_Anbar,
+               tbl_F_Aglm_Rsd_HV.ID_tbl_F_Aglm_Rsd_HV, tbl_F_Aglm_Rsd_HV.ID_tbl_Kala, tbl_F_Aglm_Rsd_HV.ID_tblVahede_Kala, tbl_F_Aglm_Rsd_HV.ID_tbl_Anbar AS ID_tbl_Anbar_Aglm,
                V_Asl, V_Fare, Tedad, ID_tbl_F, Name_Kala, Code_Kala
         FROM tbl_Rsd
         INNER JOIN tbl_F_Aglm_Rsd_HV ON tbl_F_Aglm_Rsd_HV.ID_tbl_F = tbl_Rsd.ID_tbl_Rsd AND tbl_F_Aglm_Rsd_HV.Type_tbl_F = N'tbl_Rsd'

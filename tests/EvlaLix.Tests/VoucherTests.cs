@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using EvlaLix.Amaliyat_Maly;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>frmSanad as frmMain opens it (new frmSanad(0, "", "")): a voucher typed line by line into DGS2 and saved.</summary>
+    [Collection("SqlServer")]
+    public class VoucherTests
+    {
+        public VoucherTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            // The splash reads the version lock's sub-systems before frmMain; a fresh company holds none.
+            ClassLayer.GlobalVars.dtSubSystems = Company.Read(@"select tbl_TK_Tld1.*,Typp from tbl_TK_Tld1
+                inner join tbl_TK_Tld2 on tbl_TK_Tld1.ID_tbl_TK_Tld1=tbl_TK_Tld2.ID_tbl_TK_Tld1");
+            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values(N'دارایی های جاری',N'11',1,N'',0,N'بدهکار');
+                           insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values(N'موجودی نقد',N'1101',2,N'11',0,N'بدهکار');
+                           insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values(N'صندوق مرکزی',N'110101',3,N'1101',0,N'بدهکار');
+                           insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values(N'تنخواه',N'110102',3,N'1101',0,N'بدهکار')");
+        }
+
+        private static DataGridView Lines(frmSanad form) => (DataGridView)form.Control<Control>("DGS2").Controls[0];
+
+        /// <summary>The account as the Moein picker (frmSearch_Select_Moein) hands it back into the line's read-only code and name cells.</summary>
+        private static void PickAccount(frmSanad form, int row, string code, string name)
+        {
+            Lines(form).Rows[row].Cells["Code_HsMt_S2"].Value = code;
+            Lines(form).Rows[row].Cells["Name_HsMt_S2"].Value = name;
+        }
+
+        /// <summary>Types the text into a cell of DGS2's row as a user does: the cell is edited and left, so the grid's CellEndEdit runs.</summary>
+        private static List<string> TypeCell(frmSanad form, int row, string column, string text) => Dialogs.Answer(() =>
+        {
+            DataGridView grid = Lines(form);
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        });
+
+        [Fact]
+        public void Two_balanced_lines_are_saved_as_a_voucher_with_its_header_and_lines()
+        {
+            using (var form = new frmSanad(0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                string number = form.Control<Control>("cmbNumber_S1").Text;
+                form.Type("txtDesc_S1", "تنخواه آذر");
+                PickAccount(form, 0, "110102", "تنخواه");
+                Assert.Empty(TypeCell(form, 0, "Bedehkar_S2", "2500000"));
+                Assert.Empty(form.Press("btnAdd_Row"));
+                PickAccount(form, 1, "110101", "صندوق مرکزی");
+                Assert.Equal("0", form.Control<Control>("LDiffrence").Text);
+                Assert.Equal(new[] { ".سند ثبت گردید" }, form.Press("btnSave"));
+                Assert.Equal(number, Company.Read("select Number_S1 from tbl_S1").Rows[0][0].ToString());
+            }
+            var voucher = Company.Read("select Vazyat_S1,J_S1,Desc_S1,ID_tbl_SalMaly,Type_ES1 from tbl_S1");
+            Assert.Single(voucher.Rows);
+            Assert.Equal(new object[] { "موقت", 2500000d, "تنخواه آذر", 1L, "Omomy" }, Array.ConvertAll(voucher.Rows[0].ItemArray, Plain));
+            var lines = Company.Read("select Code_HsMt_S2,Name_HsMt_S2,Code_HsKt_S2,Code_HsGt_S2,Name_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 order by Bedehkar_S2 desc");
+            Assert.Equal(new object[] { "110102", "تنخواه", "1101", "11", "tbl_Sarfasl", 2500000d, 0d }, Array.ConvertAll(lines.Rows[0].ItemArray, Plain));
+            Assert.Equal(new object[] { "110101", "صندوق مرکزی", "1101", "11", "tbl_Sarfasl", 0d, 2500000d }, Array.ConvertAll(lines.Rows[1].ItemArray, Plain));
+        }
+
+        [Fact]
+        public void A_voucher_whose_debits_and_credits_differ_is_refused_and_nothing_is_written()
+        {
+            using (var form = new frmSanad(0, "", ""))
+            {
+                Company.Show(form);
+                PickAccount(form, 0, "110102", "تنخواه");
+                TypeCell(form, 0, "Bedehkar_S2", "100");
+                form.Press("btnAdd_Row");
+                PickAccount(form, 1, "110101", "صندوق مرکزی");
+                Assert.Empty(TypeCell(form, 1, "Bestankar_S2", "90"));
+                Assert.Equal("10بس", form.Control<Control>("LDiffrence").Text);
+                Assert.Equal(new[] { ".سند تراز نمی باشد" }, form.Press("btnSave"));
+            }
+            Assert.Equal(0, Company.Read("select * from tbl_S1").Rows.Count);
+            Assert.Equal(0, Company.Read("select * from tbl_S2").Rows.Count);
+        }
+
+        private static object Plain(object value) => value is decimal number ? (object)(double)number : value is int || value is long ? (object)Convert.ToInt64(value) : value;
+    }
+}
