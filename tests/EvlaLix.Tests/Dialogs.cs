@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -18,6 +19,14 @@ namespace EvlaLix.Tests
     /// </summary>
     public static class Dialogs
     {
+        /// <summary>
+        /// Mono's file dialog opens in the folder it used last (kept in ~/.mono/mwf_config) and, when that
+        /// folder is gone, shows its error box without end: it starts in the temporary folder instead.
+        /// </summary>
+        static Dialogs() =>
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue")
+                ?.Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath().TrimEnd('/') });
+
         public static List<string> Answer(Action action, params string[] answers)
         {
             var texts = new List<string>();
