@@ -9,6 +9,8 @@
 -- Select_ID_F: the invoice whose number is @ID_tbl in the year.
 -- Select_ID_tbl_F_Aglm: the rows of invoice @ID_tbl, newest first.
 -- Spnd_F: the suspended flag of invoice @ID_tbl.
+-- Prof_F (frmReCreate_Bah_Kala): the profit of invoice @ID_tbl: its rows' amounts (Tedad x Fi_Ba_Haz)
+-- less their cost (Mablagh_Sadere).
 -- Files_F: the files attached to invoice @ID_tbl.
 -- Haz_F: the charges (tbl_Haz_Forosh) that @Where_Query picks ('and Type_tbl_F=N''tbl_FF'' and
 -- ID_tbl_F=<id>'), each with the totals of its invoice's charges (Jam_...), the names of its
@@ -66,6 +68,12 @@ BEGIN
     IF @Type_Call_Proc = N'Select_ID_tbl_F_Aglm'
     BEGIN
         SELECT ID_tbl_F_Aglm FROM tbl_F_Aglm WHERE ID_tbl_F = @ID_tbl AND Type_tbl_F = N'tbl_FF' ORDER BY ID_tbl_F_Aglm DESC
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Prof_F'
+    BEGIN
+        SELECT ISNULL(SUM(ISNULL(Tedad, 0) * ISNULL(Fi_Ba_Haz, 0) - ISNULL(Mablagh_Sadere, 0)), 0) AS Profit
+        FROM tbl_F_Aglm WHERE ID_tbl_F = @ID_tbl AND Type_tbl_F = N'tbl_FF'
         RETURN
     END
     IF @Type_Call_Proc = N'Spnd_F'
@@ -177,7 +185,8 @@ GO
 -- production receipts (tbl_Daryaft_Tld, tbl_Daryaft_Tld_Sofaresh). Out: sales (tbl_FF), purchase
 -- returns (tbl_BB), waste (tbl_Z), consignments returned (tbl_BAm_D_Nz_Ma), warehouse issues
 -- (tbl_EAnb_Down, Kasr_Anbar), sends to production (tbl_Send_Tld, tbl_Send_Tld_Sofaresh) and
--- consumption (tbl_Masraf). Pro-forma rows (tbl_PF, tbl_P_Kh) do not move stock.
+-- consumption (tbl_Masraf). Pro-forma rows (tbl_PF, tbl_P_Kh) do not move stock. Alw_To_Mnus is
+-- the goods' own setting (tbl_Kala) whether its stock may go below zero.
 -- Proc_Mnd_Kala1 (called when chkMnd_Kala_From_Rasid_Havale takes stock from the warehouse documents)
 -- gives the balance of the receipt (tbl_Rsd, in) and issue (tbl_HV, out) rows in tbl_F_Aglm_Rsd_HV,
 -- each dated by its header, with the same columns; Proc_Mnd_Kala_WhenEdit1 leaves out the rows of the
@@ -202,7 +211,7 @@ BEGIN
     SET @Edit = N''
     IF ISNULL(@ID_tbl, N'') <> N'' AND ISNULL(@What_Factor_editing, N'') <> N''
         SET @Edit = N' AND NOT (a.Type_tbl_F = N''' + REPLACE(@What_Factor_editing, N'''', N'''''') + N''' AND (a.ID_tbl_F_Aglm IN (' + @ID_tbl + N') OR a.ID_tbl_F IN (' + @ID_tbl + N')))'
-    SET @Sql = N'SELECT @ID_tbl_Kala AS ID_tbl_Kala, @ID_tbl_Anbar AS ID_tbl_Anbar, ISNULL(SUM(Vorod), 0) - ISNULL(SUM(Khoroj), 0) AS Mnd_Kala,
+    SET @Sql = N'SELECT s.*, tbl_Kala.Alw_To_Mnus FROM (SELECT @ID_tbl_Kala AS ID_tbl_Kala, @ID_tbl_Anbar AS ID_tbl_Anbar, ISNULL(SUM(Vorod), 0) - ISNULL(SUM(Khoroj), 0) AS Mnd_Kala,
         ISNULL(SUM(Vorod), 0) AS Vorod_Kala, ISNULL(SUM(Khoroj), 0) AS Khoroj_Kala
         FROM (SELECT
             CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Vorod,
@@ -217,7 +226,8 @@ BEGIN
             LEFT JOIN tbl_Am_D_Nz_Ma am ON a.Type_tbl_F = N''tbl_Am_D_Nz_Ma'' AND am.ID_tbl_Am_D_Nz_Ma = a.ID_tbl_F
             LEFT JOIN tbl_BAm_D_Nz_Ma bam ON a.Type_tbl_F = N''tbl_BAm_D_Nz_Ma'' AND bam.ID_tbl_BAm_D_Nz_Ma = a.ID_tbl_F
             WHERE a.ID_tbl_Kala = @ID_tbl_Kala AND (@ID_tbl_Anbar IS NULL OR a.ID_tbl_Anbar = @ID_tbl_Anbar)
-            AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly' + @Edit + N') m WHERE 1 = 1' + @Date
+            AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly' + @Edit + N') m WHERE 1 = 1' + @Date + N') s
+        LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = @ID_tbl_Kala'
     EXEC sp_executesql @Sql, N'@ID_tbl_Kala bigint, @ID_tbl_Anbar int, @ID_tbl_SalMaly int', @ID_tbl_Kala = @ID_tbl_Kala, @ID_tbl_Anbar = @ID_tbl_Anbar, @ID_tbl_SalMaly = @ID_tbl_SalMaly
 END
 GO
@@ -235,7 +245,7 @@ BEGIN
     SET @Date = N''
     IF ISNULL(@where, N'') <> N''
         SET @Date = N' AND (Dt IS NULL OR Dt BETWEEN ' + @where + N')'
-    SET @Sql = N'SELECT @ID_tbl_Kala AS ID_tbl_Kala, @ID_tbl_Anbar AS ID_tbl_Anbar, ISNULL(SUM(Vorod), 0) - ISNULL(SUM(Khoroj), 0) AS Mnd_Kala,
+    SET @Sql = N'SELECT s.*, tbl_Kala.Alw_To_Mnus FROM (SELECT @ID_tbl_Kala AS ID_tbl_Kala, @ID_tbl_Anbar AS ID_tbl_Anbar, ISNULL(SUM(Vorod), 0) - ISNULL(SUM(Khoroj), 0) AS Mnd_Kala,
         ISNULL(SUM(Vorod), 0) AS Vorod_Kala, ISNULL(SUM(Khoroj), 0) AS Khoroj_Kala
         FROM (SELECT
             CASE WHEN a.Type_tbl_F = N''tbl_Rsd'' THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Vorod,
@@ -245,7 +255,8 @@ BEGIN
             LEFT JOIN tbl_Rsd r ON a.Type_tbl_F = N''tbl_Rsd'' AND r.ID_tbl_Rsd = a.ID_tbl_F
             LEFT JOIN tbl_HV h ON a.Type_tbl_F = N''tbl_HV'' AND h.ID_tbl_HV = a.ID_tbl_F
             WHERE a.ID_tbl_Kala = @ID_tbl_Kala AND (@ID_tbl_Anbar IS NULL OR a.ID_tbl_Anbar = @ID_tbl_Anbar)
-            AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly) m WHERE 1 = 1' + @Date
+            AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly) m WHERE 1 = 1' + @Date + N') s
+        LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = @ID_tbl_Kala'
     EXEC sp_executesql @Sql, N'@ID_tbl_Kala bigint, @ID_tbl_Anbar int, @ID_tbl_SalMaly int', @ID_tbl_Kala = @ID_tbl_Kala, @ID_tbl_Anbar = @ID_tbl_Anbar, @ID_tbl_SalMaly = @ID_tbl_SalMaly
 END
 GO
@@ -343,6 +354,9 @@ GO
 -- Haz_F: the charges (tbl_Haz_Forosh) that @Where_Query picks, as in Proc_tbl_FF.
 -- List_PF: the pro-forma list; Load_PF / Print_PF: pro-forma @ID_tbl with its rows;
 -- Files_PF: the files attached to pro-forma @ID_tbl.
+-- Report_Print_PF (frmTaminKonandegan_Anbar): the pro-formas of the year that @Where_Query picks
+-- ('AND(...)' on the pro-forma, its party, the party's group (tbl_Group_TF), province and town
+-- (tbl_Ostan1, tbl_SharOstan1) and the voucher (tbl_S1) of the purchase invoice it became), with their rows.
 CREATE PROCEDURE [Proc_tbl_F_Kh]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -418,6 +432,26 @@ BEGIN
     BEGIN
         SELECT ID_tbl_Files_F, Desc_Files_F, Extention_Files_F, Byte_Files_F, ID_tbl_F, Type_tbl_F
         FROM tbl_Files_F WHERE ID_tbl_F = @ID_tbl AND Type_tbl_F = N'tbl_P_Kh' ORDER BY ID_tbl_Files_F
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Report_Print_PF'
+    BEGIN
+        SET @Sql = N'SELECT tbl_P_Kh.*,' + @Rows + N', tbl_Group_TF.Name_Group AS Name_Group_TF, tbl_Ostan1.Name_Ostan, tbl_SharOstan1.Name_SharOstan, tbl_S1.Number_S1
+            FROM tbl_P_Kh
+            LEFT JOIN tbl_F_Aglm ON tbl_F_Aglm.ID_tbl_F = tbl_P_Kh.ID_tbl_P_Kh AND tbl_F_Aglm.Type_tbl_F = N''tbl_P_Kh''
+            LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_P_Kh.ID_tbl_TarafHesab
+            LEFT JOIN tbl_Group_TF ON tbl_Group_TF.ID_tbl_Group_TF = tbl_TarafHesab.ID_tbl_Group_TF
+            LEFT JOIN tbl_Ostan tbl_Ostan1 ON tbl_Ostan1.ID_tbl_Ostan = tbl_TarafHesab.ID_tbl_Ostan1
+            LEFT JOIN tbl_SharOstan tbl_SharOstan1 ON tbl_SharOstan1.ID_tbl_SharOstan = tbl_TarafHesab.ID_tbl_SharOstan1
+            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = (SELECT k.ID_tbl_S1 FROM tbl_F_Kh k WHERE k.ID_tbl_F_Kh = tbl_P_Kh.ID_tbl_F_Kh)
+            LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_F_Aglm.ID_tbl_Kala
+            LEFT JOIN tbl_G_Tee ON tbl_G_Tee.ID_tbl_G_Tee = tbl_Kala.ID_tbl_G_Tee
+            LEFT JOIN tbl_Anbar ON tbl_Anbar.ID_tbl_Anbar = tbl_F_Aglm.ID_tbl_Anbar
+            LEFT JOIN tbl_Arz ON tbl_Arz.ID_tbl_Arz = tbl_P_Kh.ID_tbl_Arz
+            LEFT JOIN tblVahede_Kala ON tblVahede_Kala.ID_tblVahede_Kala = tbl_F_Aglm.ID_tblVahede_Kala
+            LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_P_Kh.ID_tbl_Users
+            WHERE tbl_P_Kh.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_P_Kh.N_P_Kh, tbl_F_Aglm.ID_tbl_F_Aglm'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
     IF @Type_Call_Proc = N'List_F' OR @Type_Call_Proc = N'List_TF' OR @Type_Call_Proc = N'List_PF'
@@ -1091,7 +1125,18 @@ GO
 -- (in warehouse @ID_tbl_Anbar when one is given), Last_Bah_Tam_Kala and Price being its unit cost.
 -- Select_Last_Bah_Kala11: the same, older than row @ID_tbl_Users (the row being saved again).
 -- Select_Last_Bah_Kala_From_Eftetahye: the goods' opening balance (tbl_Kala.Avl_Td_Kala at
--- Avl_Fi_Kala), when it has one, in the same columns.
+-- Avl_Fi_Kala), when it has one, in the same columns and as Avl_Td_Kala.
+-- Select_Last_Bah_Kala_In_ReCreate_Bah (frmReCreate_Bah_Kala): the snapshot of item row @ID_tbl_Users
+-- (the movement before the one being recalculated).
+-- Select_Last_Bah_Kala_to_next_year (year closing, warehouse transfers): the newest snapshot of the
+-- year's item rows that @where picks; @where is '<conditions on tbl_F_Aglm>@<where on the
+-- snapshot>' (e.g. 'AND ID_tbl_Kala = 5 AND ID_tbl_Anbar = 1@' or 'AND ID_tbl_Kala = 5@where
+-- Datee<=N''1405/02/10'''), Datee being the date of the row's document.
+-- Select_Kala_Aval_Mnd_Not_Zeroo (frmAmaliyat_AvalDore): the year's opening stock (tbl_TF_Kala)
+-- with a quantity, with item and warehouse codes and names, its amount (Bed) and the total of all
+-- (J_Bedehkar). Select_Kala_To_Del_S1_Eftetahye (deleting the opening voucher) and
+-- Select_Kala_Snd_T_Nxt_Yr (undoing the carry into this year): every opening-stock row of the year,
+-- the quantity also as Avl_Tedad_Kala.
 CREATE PROCEDURE [Proc_Kala]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -1114,13 +1159,61 @@ BEGIN
         ORDER BY ID_tbl_F_Aglm DESC
         RETURN
     END
+    DECLARE @Sql nvarchar(max)
+    DECLARE @Cond nvarchar(max)
+    DECLARE @Outer nvarchar(max)
+    IF @Type_Call_Proc = N'Select_Last_Bah_Kala_to_next_year'
+    BEGIN
+        SET @Cond = ISNULL(@where, N'')
+        SET @Outer = N''
+        IF CHARINDEX(N'@', @Cond) > 0
+        BEGIN
+            SET @Outer = SUBSTRING(@Cond, CHARINDEX(N'@', @Cond) + 1, LEN(@Cond))
+            SET @Cond = LEFT(@Cond, CHARINDEX(N'@', @Cond) - 1)
+        END
+        SET @Sql = N'SELECT TOP 1 * FROM (SELECT a.ID_tbl_F_Aglm, a.ID_tbl_Kala, a.ID_tbl_Anbar, a.Type_tbl_F, a.ID_tbl_F, a.Mnd_Megdar, a.Mnd_Fi, a.Mnd_Mablagh,
+                COALESCE(f.Dt_F, k.Date_F_Kh, r.Dt_FBB, b.Dte_BB, z.Dt_Z, am.Dt_AM, bam.Dt_AM) AS Datee
+            FROM tbl_F_Aglm a
+            LEFT JOIN tbl_FF f ON a.Type_tbl_F = N''tbl_FF'' AND f.ID_tbl_FF = a.ID_tbl_F
+            LEFT JOIN tbl_F_Kh k ON a.Type_tbl_F = N''tbl_F_Kh'' AND k.ID_tbl_F_Kh = a.ID_tbl_F
+            LEFT JOIN tbl_FBB r ON a.Type_tbl_F = N''tbl_FBB'' AND r.ID_tbl_FBB = a.ID_tbl_F
+            LEFT JOIN tbl_BB b ON a.Type_tbl_F = N''tbl_BB'' AND b.ID_tbl_BB = a.ID_tbl_F
+            LEFT JOIN tbl_Z z ON a.Type_tbl_F = N''tbl_Z'' AND z.ID_tbl_Z = a.ID_tbl_F
+            LEFT JOIN tbl_Am_D_Nz_Ma am ON a.Type_tbl_F = N''tbl_Am_D_Nz_Ma'' AND am.ID_tbl_Am_D_Nz_Ma = a.ID_tbl_F
+            LEFT JOIN tbl_BAm_D_Nz_Ma bam ON a.Type_tbl_F = N''tbl_BAm_D_Nz_Ma'' AND bam.ID_tbl_BAm_D_Nz_Ma = a.ID_tbl_F
+            WHERE a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Mnd_Fi IS NOT NULL ' + REPLACE(REPLACE(@Cond, N'ID_tbl_Kala', N'a.ID_tbl_Kala'), N'ID_tbl_Anbar', N'a.ID_tbl_Anbar') + N') AS T '
+            + @Outer + N' ORDER BY T.ID_tbl_F_Aglm DESC'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Select_Kala_Aval_Mnd_Not_Zeroo' OR @Type_Call_Proc = N'Select_Kala_To_Del_S1_Eftetahye' OR @Type_Call_Proc = N'Select_Kala_Snd_T_Nxt_Yr'
+    BEGIN
+        SELECT tbl_TF_Kala.ID_tbl_Kala, tbl_TF_Kala.ID_tbl_Anbar, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, tbl_Kala.ID_tbl_A_P, tbl_Anbar.Code_Anbar, tbl_Anbar.Name_Anbar,
+            tbl_TF_Kala.Avl_Td_Kala, tbl_TF_Kala.Avl_Td_Kala AS Avl_Tedad_Kala, tbl_TF_Kala.Avl_Fi_Kala, tbl_TF_Kala.Last_Bah_Tam_Kala,
+            ISNULL(tbl_TF_Kala.Avl_Td_Kala, 0) * ISNULL(tbl_TF_Kala.Avl_Fi_Kala, 0) AS Bed,
+            (SELECT ISNULL(SUM(ISNULL(t.Avl_Td_Kala, 0) * ISNULL(t.Avl_Fi_Kala, 0)), 0) FROM tbl_TF_Kala t WHERE t.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS J_Bedehkar,
+            N'False' AS Mogayese_Shode_Ast
+        FROM tbl_TF_Kala
+        INNER JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_TF_Kala.ID_tbl_Kala
+        LEFT JOIN tbl_Anbar ON tbl_Anbar.ID_tbl_Anbar = tbl_TF_Kala.ID_tbl_Anbar
+        WHERE tbl_TF_Kala.ID_tbl_SalMaly = @ID_tbl_SalMaly
+        AND (@Type_Call_Proc <> N'Select_Kala_Aval_Mnd_Not_Zeroo' OR ISNULL(tbl_TF_Kala.Avl_Td_Kala, 0) <> 0)
+        ORDER BY tbl_TF_Kala.ID_tbl_Kala, tbl_TF_Kala.ID_tbl_Anbar
+        RETURN
+    END
     IF @Type_Call_Proc = N'Select_Last_Bah_Kala_From_Eftetahye'
     BEGIN
-        SELECT ID_tbl_Kala, Avl_ID_tbl_Anbar AS ID_tbl_Anbar, Avl_Td_Kala AS Mnd_Megdar, Avl_Fi_Kala AS Mnd_Fi,
+        SELECT ID_tbl_Kala, Avl_ID_tbl_Anbar AS ID_tbl_Anbar, Avl_Td_Kala, Avl_Td_Kala AS Mnd_Megdar, Avl_Fi_Kala AS Mnd_Fi,
             ISNULL(Avl_Td_Kala, 0) * ISNULL(Avl_Fi_Kala, 0) AS Mnd_Mablagh, Avl_Fi_Kala AS Last_Bah_Tam_Kala, Avl_Fi_Kala AS Price
         FROM tbl_Kala
         WHERE ID_tbl_Kala = @ID_tbl_Kala AND (ISNULL(Avl_Td_Kala, 0) <> 0 OR ISNULL(Avl_Fi_Kala, 0) <> 0)
         AND (ISNULL(@ID_tbl_Anbar, 0) = 0 OR Avl_ID_tbl_Anbar = @ID_tbl_Anbar)
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Select_Last_Bah_Kala_In_ReCreate_Bah'
+    BEGIN
+        SELECT ID_tbl_F_Aglm, ID_tbl_Kala, ID_tbl_Anbar, Type_tbl_F, ID_tbl_F, Mnd_Megdar, Mnd_Fi, Mnd_Mablagh
+        FROM tbl_F_Aglm WHERE ID_tbl_F_Aglm = @ID_tbl_Users
         RETURN
     END
 END

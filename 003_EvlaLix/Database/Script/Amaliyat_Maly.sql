@@ -11,6 +11,10 @@
 -- Return_Sanad_Has_Diference: every unbalanced voucher of the year.
 -- select_Code_Name_Sarfasl: the chart account whose code is @Where_Query, with the codes and names
 -- of its moein, koll and group (Code_Parent_Sarfasl holds the parent's ID).
+-- Combination_Sanad / Combination_F_Kh / Combination_FF (frmCombination_Sanad): the voucher rows
+-- that @Where_Query picks ('where(...)AND(...)' on tbl_S1./tbl_S2. columns and, for the invoice
+-- forms, tbl_F_Kh. / tbl_FF. columns of the invoice that made the voucher), each with its
+-- voucher's header and the debit total of all of them (J_Bedehkar_S2).
 CREATE PROCEDURE [Proc_tbl_S1]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -71,6 +75,20 @@ BEGIN
         WHERE t.Code_Hesab_Sarfasl = @Where_Query
         RETURN
     END
+    IF @Type_Call_Proc = N'Combination_Sanad' OR @Type_Call_Proc = N'Combination_F_Kh' OR @Type_Call_Proc = N'Combination_FF'
+    BEGIN
+        SET @Sql = N'SELECT u.*, SUM(u.Bedehkar_S2) OVER () AS J_Bedehkar_S2 FROM (SELECT tbl_S1.ID_tbl_S1, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Vazyat_S1, tbl_S1.J_S1,
+            tbl_S2.ID_tbl_S2, tbl_S2.Create_By_Frm_P_s2, tbl_S2.Name_Hst_S2, tbl_S2.Code_Hst_S2, tbl_S2.Name_HsMt_S2, tbl_S2.Code_HsMt_S2, tbl_S2.Code_HsKt_S2,
+            tbl_S2.Code_HsGt_S2, tbl_S2.Name_tbl_Self_Hesab_S2, ISNULL(tbl_S2.ID_tbl_Self_Hesab_S2, 0) AS ID_tbl_Self_Hesab_S2, tbl_S2.Desc_S2,
+            ISNULL(tbl_S2.Bedehkar_S2, 0) AS Bedehkar_S2, ISNULL(tbl_S2.Bestankar_S2, 0) AS Bestankar_S2
+            FROM tbl_S2
+            INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 '
+            + CASE WHEN @Type_Call_Proc = N'Combination_F_Kh' THEN N'INNER JOIN tbl_F_Kh ON tbl_F_Kh.ID_tbl_S1 = tbl_S1.ID_tbl_S1 '
+                   WHEN @Type_Call_Proc = N'Combination_FF' THEN N'INNER JOIN tbl_FF ON tbl_FF.ID_tbl_S1 = tbl_S1.ID_tbl_S1 ' ELSE N'' END
+            + ISNULL(@Where_Query, N'') + N') AS u ORDER BY u.ID_tbl_S1, u.ID_tbl_S2'
+        EXEC sp_executesql @Sql
+        RETURN
+    END
 END
 GO
 
@@ -124,6 +142,14 @@ GO
 -- Payments (frmPardakht: tbl_PA), in the same shapes as Proc_tbl_DA: Loadt_DT_Pardakht
 -- ('where ID_tbl_PA=<id>'), Call_Files, Print_PA (payment @ID_tbl) and Print_PA1 (@ID_tbl 0,
 -- the payment picked by @Where_Query ' and ID_tbl_PA=<id>').
+-- Search_Pardakht_Check (frmChek's paid cheques): the year's cheques of payments (tbl_P_Ch) with
+-- their leaf number and bank account (tbl_D_Ch), party, payment and latest state (tbl_V_P_Ch); J_F
+-- is the sum of the listed amounts. @Where_Query is "AND(...)" conditions on these columns, then
+-- an optional "order by ...".
+-- Show_List_White_Check (frmChek's cheque leaves): every leaf of the cheque books (tbl_D_Ch), with
+-- the payment cheque written on it, if any (tbl_P_Ch, or tbl_P_Ch1 of a multi-payee payment), in
+-- columns named as frmChek's grid (..._DGSefid_Chek). @Where_Query is '<filter>@<filter and sort>'
+-- ("where(...) AND ID_tbl_Hesab=<id> order by ..."); the part after @ is applied.
 CREATE PROCEDURE [Proc_tbl_PA]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -133,6 +159,58 @@ AS
 BEGIN
     DECLARE @Sql nvarchar(max)
     DECLARE @Select nvarchar(max)
+    DECLARE @Inner nvarchar(max)
+    DECLARE @Cond nvarchar(max)
+    DECLARE @Order nvarchar(max)
+    IF @Type_Call_Proc = N'Search_Pardakht_Check'
+    BEGIN
+        SET @Cond = ISNULL(@Where_Query, N'')
+        SET @Order = N''
+        IF CHARINDEX(N'order by', @Cond) > 0
+        BEGIN
+            SET @Order = SUBSTRING(@Cond, CHARINDEX(N'order by', @Cond), LEN(@Cond))
+            SET @Cond = LEFT(@Cond, CHARINDEX(N'order by', @Cond) - 1)
+        END
+        SET @Inner = N'SELECT tbl_P_Ch.ID_tbl_P_Ch, tbl_P_Ch.ID_tbl_PA, tbl_P_Ch.ID_tbl_D_Ch, tbl_D_Ch.N_Ch, tbl_D_Ch.ID_tbl_Hesab, tbl_Hesab.Number_Hesab,
+                tbl_P_Ch.M_P_Ch, tbl_P_Ch.Dt_P_P_Ch, tbl_P_Ch.Dt_S_P_Ch, tbl_P_Ch.Desc_P_Ch, tbl_P_Ch.ID_tbl_TarafHesab, tbl_TarafHesab.Name_TarafHesab,
+                tbl_PA.Date_PA, tbl_PA.Typ_PA, tbl_PA.Use_AvalD, tbl_P_Ch.ID_tbl_SalMaly, tbl_Users.Username,
+                (SELECT TOP 1 v.rdoEnglish_V_P_Ch FROM tbl_V_P_Ch v WHERE v.ID_tbl_P_Ch = tbl_P_Ch.ID_tbl_P_Ch ORDER BY v.ID_tbl_V_P_Ch DESC) AS rdoEnglish_V_P_Ch,
+                (SELECT TOP 1 v.rdoPersian_V_P_Ch FROM tbl_V_P_Ch v WHERE v.ID_tbl_P_Ch = tbl_P_Ch.ID_tbl_P_Ch ORDER BY v.ID_tbl_V_P_Ch DESC) AS L_rdoPersian_V_P_Ch
+            FROM tbl_P_Ch
+            INNER JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_P_Ch.ID_tbl_PA
+            LEFT JOIN tbl_D_Ch ON tbl_D_Ch.ID_tbl_D_Ch = tbl_P_Ch.ID_tbl_D_Ch
+            LEFT JOIN tbl_Hesab ON tbl_Hesab.ID_tbl_Hesab = tbl_D_Ch.ID_tbl_Hesab
+            LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_P_Ch.ID_tbl_TarafHesab
+            LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_P_Ch.ID_tbl_Users
+            WHERE tbl_P_Ch.ID_tbl_SalMaly = @ID_tbl_SalMaly'
+        SET @Sql = N'SELECT T.*, (SELECT ISNULL(SUM(U.M_P_Ch), 0) FROM (' + @Inner + N') U WHERE 1 = 1 ' + @Cond + N') AS J_F
+            FROM (' + @Inner + N') T WHERE 1 = 1 ' + @Cond + N' ' + @Order
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Show_List_White_Check'
+    BEGIN
+        SET @Cond = ISNULL(@Where_Query, N'')
+        IF CHARINDEX(N'@', @Cond) > 0
+            SET @Cond = SUBSTRING(@Cond, CHARINDEX(N'@', @Cond) + 1, LEN(@Cond))
+        SET @Sql = N'SELECT * FROM (SELECT tbl_D_Ch.ID_tbl_D_Ch, tbl_D_Ch.ID_tbl_Hesab, tbl_D_Ch.S_Shoro, tbl_D_Ch.S_Payan, tbl_D_Ch.Used_N_Ch,
+                tbl_Hesab.Number_Hesab AS Number_Hesab_DGSefid_Chek, tbl_D_Ch.N_Ch AS N_Ch_DGSefid_Chek,
+                ISNULL(tbl_P_Ch.M_P_Ch, tbl_P_Ch1.M_P_Ch) AS M_P_Ch_DGSefid_Chek, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_DGSefid_Chek,
+                ISNULL(tbl_PA.Date_PA, tbl_PA1.Date_PA) AS Date_PA_DGSefid_Chek, ISNULL(tbl_P_Ch.Dt_S_P_Ch, tbl_P_Ch1.Dt_S_P_Ch) AS Dt_S_P_Ch_DGSefid_Chek,
+                tbl_P_Ch.ID_tbl_PA AS ID_tbl_PA_DGSefid_Chek, tbl_PA.Typ_PA, tbl_P_Ch1.ID_tbl_PA1,
+                ISNULL(tbl_P_Ch.L_rdoPersian_V_P_Ch, tbl_P_Ch1.L_rdoPersian_V_P_Ch) AS L_rdoPersian_V_P_Ch_DGSefid_Chek,
+                tbl_Users.Username AS Username_DGSefid_Chek
+            FROM tbl_D_Ch
+            LEFT JOIN tbl_Hesab ON tbl_Hesab.ID_tbl_Hesab = tbl_D_Ch.ID_tbl_Hesab
+            LEFT JOIN tbl_P_Ch ON tbl_P_Ch.ID_tbl_D_Ch = tbl_D_Ch.ID_tbl_D_Ch
+            LEFT JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_P_Ch.ID_tbl_PA
+            LEFT JOIN tbl_P_Ch1 ON tbl_P_Ch1.ID_tbl_D_Ch = tbl_D_Ch.ID_tbl_D_Ch
+            LEFT JOIN tbl_PA1 ON tbl_PA1.ID_tbl_PA1 = tbl_P_Ch1.ID_tbl_PA1
+            LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_P_Ch.ID_tbl_TarafHesab
+            LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = ISNULL(tbl_P_Ch.ID_tbl_Users, tbl_P_Ch1.ID_tbl_Users)) AS W ' + @Cond
+        EXEC sp_executesql @Sql
+        RETURN
+    END
     SET @Select = N'SELECT tbl_PA.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_Sandog.Name_Sandog, tbl_Sandog.State,
         tbl_Arz.Name_Arz, tbl_Arz.Code_Arz, tbl_Sarfasl.ID_tbl_Sarfasl, tbl_Sarfasl.Name_Hesab_Sarfasl, tbl_Users.Username
         FROM tbl_PA
@@ -176,6 +254,9 @@ GO
 -- account's name (Func_Nam_Tafsl over the table and row the payee row stores).
 -- Print_PA1: the payment picked by @Where_Query (' and ID_tbl_PA1=<id>'), one row per payee.
 -- Call_Files: the files attached to payment @ID_tbl.
+-- Search_Pardakht_Check1 (frmChek): the year's cheques of multi-payee payments (tbl_P_Ch1) in the
+-- shape of Proc_tbl_PA's Search_Pardakht_Check (latest state from tbl_V_P_Ch1, the payment's N_PA1);
+-- frmChek's "all states" choice sends AND(rdoEnglish_V_P_Ch=N'RdoAll'), which filters nothing.
 CREATE PROCEDURE [Proc_tbl_PA1]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -184,6 +265,33 @@ CREATE PROCEDURE [Proc_tbl_PA1]
 AS
 BEGIN
     DECLARE @Sql nvarchar(max)
+    DECLARE @Inner nvarchar(max)
+    DECLARE @Cond nvarchar(max)
+    DECLARE @Order nvarchar(max)
+    IF @Type_Call_Proc = N'Search_Pardakht_Check1'
+    BEGIN
+        SET @Cond = REPLACE(ISNULL(@Where_Query, N''), N'AND(rdoEnglish_V_P_Ch=N''RdoAll'')', N'')
+        SET @Order = N''
+        IF CHARINDEX(N'order by', @Cond) > 0
+        BEGIN
+            SET @Order = SUBSTRING(@Cond, CHARINDEX(N'order by', @Cond), LEN(@Cond))
+            SET @Cond = LEFT(@Cond, CHARINDEX(N'order by', @Cond) - 1)
+        END
+        SET @Inner = N'SELECT tbl_P_Ch1.ID_tbl_P_Ch1, tbl_P_Ch1.ID_tbl_PA1, tbl_PA1.N_PA1, tbl_P_Ch1.ID_tbl_D_Ch, tbl_D_Ch.N_Ch, tbl_D_Ch.ID_tbl_Hesab, tbl_Hesab.Number_Hesab,
+                tbl_P_Ch1.M_P_Ch, tbl_P_Ch1.Dt_P_P_Ch, tbl_P_Ch1.Dt_S_P_Ch, tbl_P_Ch1.Desc_P_Ch, tbl_PA1.Date_PA, tbl_PA1.Use_AvalD, tbl_P_Ch1.ID_tbl_SalMaly, tbl_Users.Username,
+                (SELECT TOP 1 v.rdoEnglish_V_P_Ch FROM tbl_V_P_Ch1 v WHERE v.ID_tbl_P_Ch1 = tbl_P_Ch1.ID_tbl_P_Ch1 ORDER BY v.ID_tbl_V_P_Ch1 DESC) AS rdoEnglish_V_P_Ch,
+                (SELECT TOP 1 v.rdoPersian_V_P_Ch FROM tbl_V_P_Ch1 v WHERE v.ID_tbl_P_Ch1 = tbl_P_Ch1.ID_tbl_P_Ch1 ORDER BY v.ID_tbl_V_P_Ch1 DESC) AS L_rdoPersian_V_P_Ch
+            FROM tbl_P_Ch1
+            INNER JOIN tbl_PA1 ON tbl_PA1.ID_tbl_PA1 = tbl_P_Ch1.ID_tbl_PA1
+            LEFT JOIN tbl_D_Ch ON tbl_D_Ch.ID_tbl_D_Ch = tbl_P_Ch1.ID_tbl_D_Ch
+            LEFT JOIN tbl_Hesab ON tbl_Hesab.ID_tbl_Hesab = tbl_D_Ch.ID_tbl_Hesab
+            LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_P_Ch1.ID_tbl_Users
+            WHERE tbl_P_Ch1.ID_tbl_SalMaly = @ID_tbl_SalMaly'
+        SET @Sql = N'SELECT T.*, (SELECT ISNULL(SUM(U.M_P_Ch), 0) FROM (' + @Inner + N') U WHERE 1 = 1 ' + @Cond + N') AS J_F
+            FROM (' + @Inner + N') T WHERE 1 = 1 ' + @Cond + N' ' + @Order
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
     IF @Type_Call_Proc = N'Loadt_DT'
     BEGIN
         SELECT tbl_PA1.*, tbl_Sandog.Name_Sandog, tbl_Sandog.State
@@ -233,6 +341,10 @@ GO
 -- Select_By_Code_Hesab_Tafsil_Sandog: the box whose detail-account code is @Where_Query.
 -- Select_By_DA (tbl_Sandog_Class's receipt delete check): receipt @ID_tbl's cash amount (M_to_S)
 -- with its box's Mnd and Alw_To_Mnus.
+-- Select_All (frmSandog's list, frmBastan_SaleMaly's negative-balance check): every box with its
+-- opening balance as entered (Aval_Mnd), the year's debits and credits outside the opening voucher
+-- (J_D_To_Sndg, J_P_Frm_Sndg) and Mnd. Select1: the same rows, picked by @Where_Query ('where
+-- ID_tbl_Sandog=<id>', 'where Name_Sandog LIKE ...', 'where Code_Hesab_Sarfasl_Tafsil_Sandog=...').
 CREATE PROCEDURE [Proc_tbl_Sandog]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -240,6 +352,25 @@ CREATE PROCEDURE [Proc_tbl_Sandog]
     @Where_Query nvarchar(max) = N''
 AS
 BEGIN
+    DECLARE @Sql nvarchar(max)
+    IF @Type_Call_Proc = N'Select_All' OR @Type_Call_Proc = N'Select1'
+    BEGIN
+        SET @Sql = N'SELECT * FROM (SELECT tbl_Sandog.*,
+            (SELECT ISNULL(SUM(ISNULL(s.Bedehkar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1
+             WHERE s.Name_tbl_Self_Hesab_S2 = N''tbl_Sandog'' AND s.ID_tbl_Self_Hesab_S2 = tbl_Sandog.ID_tbl_Sandog AND s.ID_tbl_SalMaly = @ID_tbl_SalMaly
+             AND ISNULL(tbl_S1.Type_ES1, N'''') <> N''Eftetahye'') AS J_D_To_Sndg,
+            (SELECT ISNULL(SUM(ISNULL(s.Bestankar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1
+             WHERE s.Name_tbl_Self_Hesab_S2 = N''tbl_Sandog'' AND s.ID_tbl_Self_Hesab_S2 = tbl_Sandog.ID_tbl_Sandog AND s.ID_tbl_SalMaly = @ID_tbl_SalMaly
+             AND ISNULL(tbl_S1.Type_ES1, N'''') <> N''Eftetahye'') AS J_P_Frm_Sndg,
+            (SELECT ISNULL(SUM(ISNULL(s.Bedehkar_S2, 0) - ISNULL(s.Bestankar_S2, 0)), 0) FROM tbl_S2 s
+             WHERE s.Name_tbl_Self_Hesab_S2 = N''tbl_Sandog'' AND s.ID_tbl_Self_Hesab_S2 = tbl_Sandog.ID_tbl_Sandog AND s.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS Mnd
+            FROM tbl_Sandog) AS tbl_Sandog '
+        IF @Type_Call_Proc = N'Select1'
+            SET @Sql = @Sql + ISNULL(@Where_Query, N'')
+        SET @Sql = @Sql + N' ORDER BY tbl_Sandog.ID_tbl_Sandog'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
     IF @Type_Call_Proc = N'Select2' OR @Type_Call_Proc = N'Select_By_Code_Hesab_Tafsil_Sandog'
     BEGIN
         SELECT tbl_Sandog.*, tbl_Sarfasl.Code_Hesab_Sarfasl, tbl_Sarfasl.Name_Hesab_Sarfasl,
@@ -272,6 +403,10 @@ GO
 -- code is @Where_Query. Each row carries its bank's name and its moein account's code and name.
 -- Select_By_DA_K / Select_By_DA_H (tbl_Hesab_Class's receipt delete check): the card-reader and
 -- transfer rows of receipts (tbl_DA_K, tbl_DA_H) that @Where_Query picks.
+-- Select_All_Hesab (frmBank_Shobe_Hesab's list, frmBastan_SaleMaly's negative-balance check): every
+-- account, with its branch, account type and user, the side of its opening balance (Aval_Type_Mnd),
+-- the year's debits and credits outside the opening voucher (J_D_To_Hesab, J_P_Frm_Hesab) and Mnd.
+-- The rows stand under the name tbl_Hesab, so a filter may also read 'where tbl_Hesab.ID_tbl_Hesab=<id>'.
 CREATE PROCEDURE [Proc_tbl_Hesab]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -280,18 +415,31 @@ CREATE PROCEDURE [Proc_tbl_Hesab]
 AS
 BEGIN
     DECLARE @Sql nvarchar(max)
-    SET @Sql = N'SELECT * FROM (SELECT tbl_Hesab.*, tbl_Bank.Name_Bank, tbl_Sarfasl.Code_Hesab_Sarfasl, tbl_Sarfasl.Name_Hesab_Sarfasl,
+    SET @Sql = N'SELECT * FROM (SELECT tbl_Hesab.*, tbl_Bank.Name_Bank, tbl_BanchBank.Name_BanchBank, tbl_TypeHesab.TypeHesab, tbl_Users.Username,
+        tbl_Sarfasl.Code_Hesab_Sarfasl, tbl_Sarfasl.Name_Hesab_Sarfasl,
+        CASE WHEN tbl_Hesab.Aval_Mnd > 0 THEN N''بدهکار'' WHEN tbl_Hesab.Aval_Mnd < 0 THEN N''بستانکار'' ELSE N''بی حساب'' END AS Aval_Type_Mnd,
+        (SELECT ISNULL(SUM(ISNULL(s.Bedehkar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1
+         WHERE s.Name_tbl_Self_Hesab_S2 = N''tbl_Hesab'' AND s.ID_tbl_Self_Hesab_S2 = tbl_Hesab.ID_tbl_Hesab AND s.ID_tbl_SalMaly = @ID_tbl_SalMaly
+         AND ISNULL(tbl_S1.Type_ES1, N'''') <> N''Eftetahye'') AS J_D_To_Hesab,
+        (SELECT ISNULL(SUM(ISNULL(s.Bestankar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1
+         WHERE s.Name_tbl_Self_Hesab_S2 = N''tbl_Hesab'' AND s.ID_tbl_Self_Hesab_S2 = tbl_Hesab.ID_tbl_Hesab AND s.ID_tbl_SalMaly = @ID_tbl_SalMaly
+         AND ISNULL(tbl_S1.Type_ES1, N'''') <> N''Eftetahye'') AS J_P_Frm_Hesab,
         (SELECT ISNULL(SUM(ISNULL(s.Bedehkar_S2, 0) - ISNULL(s.Bestankar_S2, 0)), 0) FROM tbl_S2 s
          WHERE s.Name_tbl_Self_Hesab_S2 = N''tbl_Hesab'' AND s.ID_tbl_Self_Hesab_S2 = tbl_Hesab.ID_tbl_Hesab AND s.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS Mnd
         FROM tbl_Hesab
         LEFT JOIN tbl_Bank ON tbl_Bank.ID_tbl_Bank = tbl_Hesab.ID_tbl_Bank
-        LEFT JOIN tbl_Sarfasl ON tbl_Sarfasl.ID_tbl_Sarfasl = tbl_Hesab.Parent_ID_tbl_Sarfasl) AS h '
+        LEFT JOIN tbl_BanchBank ON tbl_BanchBank.ID_tbl_BanchBank = tbl_Hesab.ID_tbl_BanchBank
+        LEFT JOIN tbl_TypeHesab ON tbl_TypeHesab.ID_tbl_TypeHesab = tbl_Hesab.ID_tbl_TypeHesab
+        LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_Hesab.ID_tbl_Users
+        LEFT JOIN tbl_Sarfasl ON tbl_Sarfasl.ID_tbl_Sarfasl = tbl_Hesab.Parent_ID_tbl_Sarfasl) AS tbl_Hesab '
     IF @Type_Call_Proc = N'Select1'
         SET @Sql = @Sql + ISNULL(@Where_Query, N'')
+    ELSE IF @Type_Call_Proc = N'Select_All_Hesab'
+        SET @Sql = @Sql + N'ORDER BY tbl_Hesab.ID_tbl_Hesab'
     ELSE IF @Type_Call_Proc = N'Select2'
-        SET @Sql = @Sql + N'WHERE h.ID_tbl_Hesab = @ID_tbl'
+        SET @Sql = @Sql + N'WHERE tbl_Hesab.ID_tbl_Hesab = @ID_tbl'
     ELSE IF @Type_Call_Proc = N'Select_By_Code_Hesab_Tafsil_Hesab'
-        SET @Sql = @Sql + N'WHERE h.Code_Hesab_Sarfasl_Tafsil_Hesab = @Where_Query'
+        SET @Sql = @Sql + N'WHERE tbl_Hesab.Code_Hesab_Sarfasl_Tafsil_Hesab = @Where_Query'
     ELSE IF @Type_Call_Proc = N'Select_By_DA_K'
         SET @Sql = N'SELECT tbl_DA_K.* FROM tbl_DA_K ' + ISNULL(@Where_Query, N'')
     ELSE IF @Type_Call_Proc = N'Select_By_DA_H'
@@ -414,7 +562,9 @@ GO
 -- are the ones called with a parent account in the conditions. Per account: Bed_Aval/Bes_Aval
 -- the opening voucher's debits and credits, Bed_Tey_Dore/Bes_Tey_Dore those of the other
 -- vouchers, Bed_Ta_Konon/Bes_Ta_Konon their sums, Bed_Mnd/Bes_Mnd the balance on its side.
--- Proc_Soldalin_Level does the work for all four (@Level G, K, M or T).
+-- Proc_Soldalin_Level does the work for all four (@Level G, K, M or T). The group, koll and
+-- moein levels join their chart account as s, so the search on Name_Hesab_Sarfasl /
+-- Code_Hesab_Sarfasl finds it.
 CREATE PROCEDURE [Proc_Soldalin_Level]
     @Level nvarchar(10),
     @Type_Call_Proc nvarchar(100),
@@ -458,6 +608,7 @@ BEGIN
     BEGIN
         SET @Keys = N'tbl_S2.Code_HsMt_S2'
         SET @Select = N'tbl_S2.Code_HsMt_S2 AS Code_Hesab_Sarfasl, MAX(tbl_S2.Name_HsMt_S2) AS Name_Hesab_Sarfasl'
+        SET @Join = N' LEFT JOIN tbl_Sarfasl s ON s.Code_Hesab_Sarfasl = tbl_S2.Code_HsMt_S2 AND s.Code_Level_Sarfasl = 3'
     END
     ELSE
     BEGIN
@@ -561,6 +712,9 @@ GO
 -- tbl_V_Ch row); @Where_Query may pick one (' AND ID_tbl_Daryaft_Chek=<id>').
 -- List_Khrj_Chek: the received cheques spent on payment @ID_tbl, with the same names and the
 -- spent cheque's last state (rdoPersian_V_Khrj_Ch of its newest tbl_V_Khrj_Ch row).
+-- G_D_Ch (frmChek's cheque turnover print): received cheque @ID_tbl, one row per state it went
+-- through (tbl_V_Ch, oldest first), with its party, bank and branch, the state's voucher number
+-- and user.
 CREATE PROCEDURE [Proc_Darayft_Ch]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -578,6 +732,25 @@ BEGIN
             WHERE tbl_Daryaft_Chek.ID_tbl_SalMaly = @ID_tbl_SalMaly AND ISNULL(tbl_Daryaft_Chek.Is_Khrj_Ch, 0) = 0) AS d
             WHERE 1=1 ' + ISNULL(@Where_Query, N'') + N' ORDER BY ID_tbl_Daryaft_Chek'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    IF @Type_Call_Proc = N'G_D_Ch'
+    BEGIN
+        SELECT tbl_Daryaft_Chek.ID_tbl_Daryaft_Chek, tbl_Daryaft_Chek.ID_tbl_DA, tbl_Daryaft_Chek.Shomare_Chek, tbl_Daryaft_Chek.Mablagh_Chek,
+               tbl_Daryaft_Chek.Serial_Chek, tbl_Daryaft_Chek.Dt_D_Chek, tbl_Daryaft_Chek.Dt_S_Chek, tbl_Daryaft_Chek.Number_Hesab_Chek,
+               tbl_Daryaft_Chek.PN, tbl_Daryaft_Chek.Desc_Chek, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab,
+               tbl_Bank.Name_Bank, tbl_BanchBank.Name_BanchBank, tbl_V_Ch.ID_tbl_V_Ch, tbl_V_Ch.rdoEnglish_V_Ch, tbl_V_Ch.rdoPersian_V_Ch,
+               tbl_V_Ch.Date_V_Ch, tbl_V_Ch.Time_V_Ch, tbl_V_Ch.Code_Hesab_Sarfasl_Tafsil_Kh_Chek, tbl_V_Ch.Name_Hesab_Sarfasl_Tafsil_Kh_Chek,
+               tbl_V_Ch.Shomare_Vagozari_Kh_Chek, tbl_V_Ch.ID_tbl_S1, tbl_S1.Number_S1, tbl_Users.Username
+        FROM tbl_Daryaft_Chek
+        INNER JOIN tbl_V_Ch ON tbl_V_Ch.ID_tbl_Daryaft_Chek = tbl_Daryaft_Chek.ID_tbl_Daryaft_Chek
+        LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_Daryaft_Chek.ID_tbl_TarafHesab
+        LEFT JOIN tbl_Bank ON tbl_Bank.ID_tbl_Bank = tbl_Daryaft_Chek.ID_tbl_Bank
+        LEFT JOIN tbl_BanchBank ON tbl_BanchBank.ID_tbl_BanchBank = tbl_Daryaft_Chek.ID_tbl_BanchBank
+        LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_V_Ch.ID_tbl_S1
+        LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_V_Ch.ID_tbl_Users
+        WHERE tbl_Daryaft_Chek.ID_tbl_Daryaft_Chek = @ID_tbl
+        ORDER BY tbl_V_Ch.ID_tbl_V_Ch
         RETURN
     END
     IF @Type_Call_Proc = N'List_Khrj_Chek'
@@ -802,6 +975,10 @@ GO
 -- List_F_NotSend: the invoices with no tax-system row, filtered by @Where_Query (conditions on
 -- the invoice side). List_F_Send: the invoices with one; @Where_Query is '<invoice conditions>@
 -- <conditions on the tax-system row>' (State_Sorathesab, Date_Send, inno, Sstid_Sorathesab).
+-- G_Tax: the tax-system rows of invoice @ID_tbl, oldest first, with its number, buyer and user.
+-- select_FF: the invoice that @Where_Query picks ('and tbl_FF.ID_tbl_FF=<id>'), one row per
+-- invoice row, with the buyer's tax-system fields, the item's (service's) name and tax ID, the
+-- unit and its tax-system unit, and the latest tax-system row's subject ('0' when never sent).
 CREATE PROCEDURE [Proc_tbl_Samane_Moadayan]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -837,6 +1014,34 @@ BEGIN
             WHERE tbl_FF.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond + N') AS f WHERE '
             + CASE WHEN @Type_Call_Proc = N'List_F_NotSend' THEN N'f.ID_tbl_Samane_Moadayan IS NULL ' ELSE N'f.ID_tbl_Samane_Moadayan IS NOT NULL ' + @Cond2 END
             + N' ORDER BY f.N_F'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    IF @Type_Call_Proc = N'G_Tax'
+    BEGIN
+        SELECT sm.*, tbl_FF.N_F, tbl_FF.Dt_F, tbl_TarafHesab.Name_TarafHesab, tbl_Users.Username
+        FROM tbl_Samane_Moadayan sm
+        INNER JOIN tbl_FF ON tbl_FF.ID_tbl_FF = sm.ID_tbl_F
+        LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF.ID_tbl_TarafHesab
+        LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = sm.ID_tbl_Users
+        WHERE sm.ID_tbl_F = @ID_tbl AND sm.Type_tbl_F = N'tbl_FF'
+        ORDER BY sm.ID_tbl_Samane_Moadayan
+        RETURN
+    END
+    IF @Type_Call_Proc = N'select_FF'
+    BEGIN
+        SET @Sql = N'SELECT tbl_FF.*, tbl_F_Aglm.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.CodeMelli_TarafHesab, tbl_TarafHesab.CodeEgtesad_TarafHesab,
+            ISNULL(tbl_TarafHesab.Type_TarafHesab_Samane_Moadyan, 0) AS Type_TarafHesab_Samane_Moadyan, tbl_TarafHesab.Address_Asli, tbl_TarafHesab.CodePosti_Asli,
+            tbl_TarafHesab.ID_tbl_Ostan_Asli, tbl_TarafHesab.ID_tbl_SharOstan_Asli, tbl_Kala.Name_Kala, tbl_Kala.Shenase_Kala, tbl_Kala.Desc_Shenase_Kala, tblVahede_Kala.Vahede_Name, tblVahede_Kala.ID_tblVahede_Kala_Moadyan,
+            ISNULL(sm.Subject_Sorathesab, N''0'') AS Subject_Sorathesab, ISNULL(sm.TypeSend_MySelf_Sam, N'''') AS TypeSend_MySelf_Sam, sm.State_Sorathesab
+            FROM tbl_FF
+            INNER JOIN tbl_F_Aglm ON tbl_F_Aglm.ID_tbl_F = tbl_FF.ID_tbl_FF AND tbl_F_Aglm.Type_tbl_F = N''tbl_FF''
+            LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF.ID_tbl_TarafHesab
+            LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_F_Aglm.ID_tbl_Kala
+            LEFT JOIN tblVahede_Kala ON tblVahede_Kala.ID_tblVahede_Kala = tbl_F_Aglm.ID_tblVahede_Kala
+            LEFT JOIN tbl_Samane_Moadayan sm ON sm.ID_tbl_Samane_Moadayan = (SELECT MAX(x.ID_tbl_Samane_Moadayan) FROM tbl_Samane_Moadayan x
+                WHERE x.ID_tbl_F = tbl_FF.ID_tbl_FF AND x.Type_tbl_F = N''tbl_FF'')
+            WHERE tbl_FF.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_F_Aglm.ID_tbl_F_Aglm'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
@@ -878,6 +1083,34 @@ BEGIN
             WHERE tbl_FF_KHed.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond + N') AS f WHERE '
             + CASE WHEN @Type_Call_Proc = N'List_F_NotSend' THEN N'f.ID_tbl_Samane_Moadayan IS NULL ' ELSE N'f.ID_tbl_Samane_Moadayan IS NOT NULL ' + @Cond2 END
             + N' ORDER BY f.N_FF_KHed'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    IF @Type_Call_Proc = N'G_Tax'
+    BEGIN
+        SELECT sm.*, tbl_FF_KHed.N_FF_KHed, tbl_FF_KHed.Dt_FF_KHed, tbl_TarafHesab.Name_TarafHesab, tbl_Users.Username
+        FROM tbl_Samane_Moadayan sm
+        INNER JOIN tbl_FF_KHed ON tbl_FF_KHed.ID_tbl_FF_KHed = sm.ID_tbl_F
+        LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF_KHed.ID_tbl_TarafHesab
+        LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = sm.ID_tbl_Users
+        WHERE sm.ID_tbl_F = @ID_tbl AND sm.Type_tbl_F = N'tbl_FF_KHed'
+        ORDER BY sm.ID_tbl_Samane_Moadayan
+        RETURN
+    END
+    IF @Type_Call_Proc = N'select_FF'
+    BEGIN
+        SET @Sql = N'SELECT tbl_FF_KHed.*, tbl_F_Aglm_Khed.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.CodeMelli_TarafHesab, tbl_TarafHesab.CodeEgtesad_TarafHesab,
+            ISNULL(tbl_TarafHesab.Type_TarafHesab_Samane_Moadyan, 0) AS Type_TarafHesab_Samane_Moadyan, tbl_TarafHesab.Address_Asli, tbl_TarafHesab.CodePosti_Asli,
+            tbl_TarafHesab.ID_tbl_Ostan_Asli, tbl_TarafHesab.ID_tbl_SharOstan_Asli, tbl_Khedmat.Name_Khedmat, tbl_Khedmat.Shenase_Khedmat, tbl_Khedmat.Desc_Shenase_Khedmat, tblVahede_Kala.Vahede_Name, tblVahede_Kala.ID_tblVahede_Kala_Moadyan,
+            ISNULL(sm.Subject_Sorathesab, N''0'') AS Subject_Sorathesab, ISNULL(sm.TypeSend_MySelf_Sam, N'''') AS TypeSend_MySelf_Sam, sm.State_Sorathesab
+            FROM tbl_FF_KHed
+            INNER JOIN tbl_F_Aglm_Khed ON tbl_F_Aglm_Khed.ID_tbl_F = tbl_FF_KHed.ID_tbl_FF_KHed AND tbl_F_Aglm_Khed.Type_tbl_F = N''tbl_FF_KHed''
+            LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF_KHed.ID_tbl_TarafHesab
+            LEFT JOIN tbl_Khedmat ON tbl_Khedmat.ID_tbl_Khedmat = tbl_F_Aglm_Khed.ID_tbl_Khedmat
+            LEFT JOIN tblVahede_Kala ON tblVahede_Kala.ID_tblVahede_Kala = tbl_F_Aglm_Khed.ID_tblVahede_Kala
+            LEFT JOIN tbl_Samane_Moadayan sm ON sm.ID_tbl_Samane_Moadayan = (SELECT MAX(x.ID_tbl_Samane_Moadayan) FROM tbl_Samane_Moadayan x
+                WHERE x.ID_tbl_F = tbl_FF_KHed.ID_tbl_FF_KHed AND x.Type_tbl_F = N''tbl_FF_KHed'')
+            WHERE tbl_FF_KHed.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_F_Aglm_Khed.ID_tbl_F_Aglm_Khed'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
@@ -980,5 +1213,320 @@ BEGIN
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
+END
+GO
+
+-- Legal books (frmGanony), over the voucher rows of the year summed per voucher and koll account
+-- (Code_Hesab_Sarfasl / Name_Hesab_Sarfasl: the koll account's code and name from the chart).
+-- @Where_Query holds the caller's conditions on those two columns ('AND(...)', for
+-- Dafater_Rozane_Ganony_Koll 'where(...)').
+-- Dafater_Rozane_Ganony_Rozname: the journal, one row per voucher and koll account (Bedehkar,
+-- Bestankar) in date and voucher order.
+-- Dafater_Rozane_Ganony_Koll: the ledger, the same rows per koll account with the running
+-- balance (Mande, its side in Type_Mande).
+-- Dafater_Mahane_Ganony_Rozname: the monthly journal, one row per month (Mah_S1 'yyyy/MM') and
+-- koll account.
+-- Dafater_Mahane_Ganony_Koll: the monthly ledger, those rows per koll account with the running
+-- balance.
+-- Dafater_Mahane_Ganony_Kholase_Asnad: the monthly summary of vouchers, the monthly rows with
+-- the first and last voucher number of the month (Az_Number_S1, Ta_Number_S1) and their count.
+CREATE PROCEDURE [Proc_Rport_Ganony]
+    @Type_Call_Proc nvarchar(100),
+    @ID_tbl_SalMaly int = 0,
+    @ID_tbl bigint = 0,
+    @Where_Query nvarchar(max) = N''
+AS
+BEGIN
+    DECLARE @Sql nvarchar(max)
+    DECLARE @Rows nvarchar(max)
+    DECLARE @Months nvarchar(max)
+    SET @Rows = N'SELECT tbl_S1.ID_tbl_S1, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S2.Code_HsKt_S2 AS Code_Hesab_Sarfasl, MAX(k.Name_Hesab_Sarfasl) AS Name_Hesab_Sarfasl,
+        SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) AS Bedehkar, SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) AS Bestankar
+        FROM tbl_S2
+        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
+        WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly
+        GROUP BY tbl_S1.ID_tbl_S1, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S2.Code_HsKt_S2'
+    SET @Months = N'SELECT SUBSTRING(r.Date_S1, 1, 7) AS Mah_S1, r.Code_Hesab_Sarfasl, MAX(r.Name_Hesab_Sarfasl) AS Name_Hesab_Sarfasl,
+        SUM(r.Bedehkar) AS Bedehkar, SUM(r.Bestankar) AS Bestankar, MIN(r.Number_S1) AS Az_Number_S1, MAX(r.Number_S1) AS Ta_Number_S1,
+        COUNT(r.ID_tbl_S1) AS Count_S1
+        FROM (' + @Rows + N') AS r GROUP BY SUBSTRING(r.Date_S1, 1, 7), r.Code_Hesab_Sarfasl'
+    IF @Type_Call_Proc = N'Dafater_Rozane_Ganony_Rozname'
+    BEGIN
+        SET @Sql = N'SELECT * FROM (' + @Rows + N') AS t WHERE 1=1 ' + ISNULL(@Where_Query, N'') + N'
+            ORDER BY t.Date_S1, t.Number_S1, CASE WHEN t.Bedehkar > 0 THEN 0 ELSE 1 END, t.Code_Hesab_Sarfasl'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Dafater_Rozane_Ganony_Koll'
+    BEGIN
+        SET @Sql = N'SELECT * FROM (SELECT r.*,
+            ABS(SUM(r.Bedehkar - r.Bestankar) OVER (PARTITION BY r.Code_Hesab_Sarfasl ORDER BY r.Date_S1, r.Number_S1 ROWS UNBOUNDED PRECEDING)) AS Mande,
+            CASE WHEN SUM(r.Bedehkar - r.Bestankar) OVER (PARTITION BY r.Code_Hesab_Sarfasl ORDER BY r.Date_S1, r.Number_S1 ROWS UNBOUNDED PRECEDING) > 0 THEN N''بدهکار''
+                 WHEN SUM(r.Bedehkar - r.Bestankar) OVER (PARTITION BY r.Code_Hesab_Sarfasl ORDER BY r.Date_S1, r.Number_S1 ROWS UNBOUNDED PRECEDING) < 0 THEN N''بستانکار'' ELSE N'''' END AS Type_Mande
+            FROM (' + @Rows + N') AS r) AS t ' + ISNULL(@Where_Query, N'') + N'
+            ORDER BY t.Code_Hesab_Sarfasl, t.Date_S1, t.Number_S1'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Dafater_Mahane_Ganony_Rozname' OR @Type_Call_Proc = N'Dafater_Mahane_Ganony_Kholase_Asnad'
+    BEGIN
+        SET @Sql = N'SELECT * FROM (' + @Months + N') AS t WHERE 1=1 ' + ISNULL(@Where_Query, N'') + N'
+            ORDER BY t.Mah_S1, CASE WHEN t.Bedehkar > 0 THEN 0 ELSE 1 END, t.Code_Hesab_Sarfasl'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Dafater_Mahane_Ganony_Koll'
+    BEGIN
+        SET @Sql = N'SELECT * FROM (SELECT m.*,
+            ABS(SUM(m.Bedehkar - m.Bestankar) OVER (PARTITION BY m.Code_Hesab_Sarfasl ORDER BY m.Mah_S1 ROWS UNBOUNDED PRECEDING)) AS Mande,
+            CASE WHEN SUM(m.Bedehkar - m.Bestankar) OVER (PARTITION BY m.Code_Hesab_Sarfasl ORDER BY m.Mah_S1 ROWS UNBOUNDED PRECEDING) > 0 THEN N''بدهکار''
+                 WHEN SUM(m.Bedehkar - m.Bestankar) OVER (PARTITION BY m.Code_Hesab_Sarfasl ORDER BY m.Mah_S1 ROWS UNBOUNDED PRECEDING) < 0 THEN N''بستانکار'' ELSE N'''' END AS Type_Mande
+            FROM (' + @Months + N') AS m) AS t WHERE 1=1 ' + ISNULL(@Where_Query, N'') + N'
+            ORDER BY t.Code_Hesab_Sarfasl, t.Mah_S1'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+END
+GO
+
+-- Electronic trade books: the voucher rows of the year summed per voucher and koll account
+-- (DafaterElektonic_Koll) or per voucher, koll and moein account (DafaterElektonic_KollMoein):
+-- ID_tbl_S1, Number_S1, Date_S1, Desc_S1, Type_ES1, Code_Hesab_Sarfasl / Name_Hesab_Sarfasl (the
+-- koll account), Code_Hesab_Sarfasl_Moein / Name_Hesab_Sarfasl_Moein, Bedehkar, Bestankar.
+-- frmDafaterElektonic sends '<koll code>@<moein code>@<15 flags 0/1>': the opening voucher,
+-- the twelve months (Farvardin..Esfand; an ordinary voucher is taken when its month is ticked),
+-- the profit-and-loss closing voucher and the closing voucher.
+-- frmGanony sends '<conditions on the result columns>@<voucher kinds>@...@<order by>': a kind
+-- given with '!=' is left out, one given with '=' stays in.
+CREATE PROCEDURE [Proc_DafaterElektonic]
+    @Type_Call_Proc nvarchar(100),
+    @ID_tbl_SalMaly int = 0,
+    @ID_tbl bigint = 0,
+    @Where_Query nvarchar(max) = N''
+AS
+BEGIN
+    DECLARE @Sql nvarchar(max)
+    DECLARE @Rest nvarchar(max)
+    DECLARE @Part nvarchar(max)
+    DECLARE @Cond nvarchar(max)
+    DECLARE @Kinds nvarchar(max)
+    DECLARE @Order nvarchar(max)
+    DECLARE @Koll nvarchar(max)
+    DECLARE @Moein nvarchar(max)
+    DECLARE @Flags nvarchar(max)
+    DECLARE @Keys nvarchar(max)
+    IF NOT (@Type_Call_Proc = N'DafaterElektonic_Koll' OR @Type_Call_Proc = N'DafaterElektonic_KollMoein')
+        RETURN
+    SET @Cond = N''
+    SET @Kinds = N''
+    SET @Order = N'ORDER BY t.Date_S1, t.Number_S1, t.Code_Hesab_Sarfasl, t.Code_Hesab_Sarfasl_Moein'
+    SET @Koll = N''
+    SET @Moein = N''
+    SET @Flags = N''
+    SET @Rest = ISNULL(@Where_Query, N'') + N'@'
+    IF CHARINDEX(N'AND(', @Rest) > 0 OR CHARINDEX(N'order by', @Rest) > 0 OR @Rest = N'@'
+    BEGIN
+        SET @Cond = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+        SET @Rest = SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest))
+        WHILE CHARINDEX(N'@', @Rest) > 0
+        BEGIN
+            SET @Part = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+            SET @Rest = SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest))
+            IF LEFT(LTRIM(@Part), 8) = N'order by'
+                SET @Order = @Part
+            ELSE IF CHARINDEX(N'!=', @Part) > 0
+                SET @Kinds = @Kinds + @Part
+        END
+    END
+    ELSE
+    BEGIN
+        SET @Koll = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+        SET @Rest = SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest))
+        IF CHARINDEX(N'@', @Rest) > 0
+        BEGIN
+            SET @Moein = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+            SET @Flags = REPLACE(SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest)), N'@', N'')
+        END
+        IF @Koll <> N''
+            SET @Kinds = @Kinds + N' AND tbl_S2.Code_HsKt_S2 = @Koll'
+        IF @Moein <> N''
+            SET @Kinds = @Kinds + N' AND tbl_S2.Code_HsMt_S2 = @Moein'
+        IF LEN(@Flags) >= 15
+            SET @Kinds = @Kinds + N' AND ((ISNULL(tbl_S1.Type_ES1, N'''') = N''Eftetahye'' AND SUBSTRING(@Flags, 1, 1) = N''1'')
+                OR (ISNULL(tbl_S1.Type_ES1, N'''') = N''Bastan_HesabHaye_Sod_Zyany'' AND SUBSTRING(@Flags, 14, 1) = N''1'')
+                OR (ISNULL(tbl_S1.Type_ES1, N'''') = N''Ekhtetamye'' AND SUBSTRING(@Flags, 15, 1) = N''1'')
+                OR (ISNULL(tbl_S1.Type_ES1, N'''') NOT IN (N''Eftetahye'', N''Bastan_HesabHaye_Sod_Zyany'', N''Ekhtetamye'')
+                    AND SUBSTRING(@Flags, CAST(SUBSTRING(tbl_S1.Date_S1, 6, 2) AS int) + 1, 1) = N''1''))'
+    END
+    SET @Keys = N'tbl_S1.ID_tbl_S1, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S1.Type_ES1, tbl_S2.Code_HsKt_S2'
+    IF @Type_Call_Proc = N'DafaterElektonic_KollMoein'
+        SET @Keys = @Keys + N', tbl_S2.Code_HsMt_S2'
+    SET @Sql = N'SELECT * FROM (SELECT tbl_S1.ID_tbl_S1, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S1.Type_ES1,
+            tbl_S2.Code_HsKt_S2 AS Code_Hesab_Sarfasl, MAX(k.Name_Hesab_Sarfasl) AS Name_Hesab_Sarfasl, '
+        + CASE WHEN @Type_Call_Proc = N'DafaterElektonic_KollMoein' THEN N'tbl_S2.Code_HsMt_S2' ELSE N'N''''' END + N' AS Code_Hesab_Sarfasl_Moein, '
+        + CASE WHEN @Type_Call_Proc = N'DafaterElektonic_KollMoein' THEN N'MAX(tbl_S2.Name_HsMt_S2)' ELSE N'N''''' END + N' AS Name_Hesab_Sarfasl_Moein,
+            SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) AS Bedehkar, SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) AS Bestankar
+            FROM tbl_S2
+            INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+            LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
+            WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Kinds + N'
+            GROUP BY ' + @Keys + N') AS t WHERE 1=1 ' + @Cond + N' ' + @Order
+    EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int, @Koll nvarchar(max), @Moein nvarchar(max), @Flags nvarchar(max)',
+        @ID_tbl_SalMaly = @ID_tbl_SalMaly, @Koll = @Koll, @Moein = @Moein, @Flags = @Flags
+END
+GO
+
+-- Profit and loss (frmHesabdary 'Sod_Ziyan'; Exec_Proc_Func_Sql_Class.Tarazname sends @Date1 and
+-- @Date2, either may be empty): one row per moein account under a profit-and-loss group (group
+-- Mahiyat_Hesab_Sarfasl 'سود و زیانی') with its group and koll (codes and names), its debits and
+-- credits from @Date1 to @Date2 (the profit-and-loss closing and the closing vouchers left out),
+-- Mande (credits less debits: income positive, cost negative), Type_Mande and the period's net
+-- profit on every row (Sod_Khales).
+CREATE PROCEDURE [Proc_Sod_Ziyan]
+    @Type_Call_Proc nvarchar(100),
+    @ID_tbl_SalMaly int = 0,
+    @Date1 nvarchar(50) = N'',
+    @Date2 nvarchar(50) = N''
+AS
+BEGIN
+    IF @Type_Call_Proc = N'Sod_Ziyan'
+    BEGIN
+        SELECT t.*, SUM(t.Mande) OVER () AS Sod_Khales
+        FROM (SELECT tbl_S2.Code_HsGt_S2 AS Code_Hesab_Sarfasl_Group, MAX(g.Name_Hesab_Sarfasl) AS Name_Hesab_Sarfasl_Group,
+                     tbl_S2.Code_HsKt_S2 AS Code_Hesab_Sarfasl_Koll, MAX(k.Name_Hesab_Sarfasl) AS Name_Hesab_Sarfasl_Koll,
+                     tbl_S2.Code_HsMt_S2 AS Code_Hesab_Sarfasl, MAX(tbl_S2.Name_HsMt_S2) AS Name_Hesab_Sarfasl,
+                     SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) AS Bedehkar, SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) AS Bestankar,
+                     SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) - SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) AS Mande,
+                     CASE WHEN SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) >= SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) THEN N'بستانکار' ELSE N'بدهکار' END AS Type_Mande
+              FROM tbl_S2
+              INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+              INNER JOIN tbl_Sarfasl g ON g.Code_Hesab_Sarfasl = tbl_S2.Code_HsGt_S2 AND g.Code_Level_Sarfasl = 1
+              LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
+              WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly AND g.Mahiyat_Hesab_Sarfasl = N'سود و زیانی'
+                AND ISNULL(tbl_S1.Type_ES1, N'') NOT IN (N'Bastan_HesabHaye_Sod_Zyany', N'Ekhtetamye')
+                AND (ISNULL(@Date1, N'') = N'' OR tbl_S1.Date_S1 >= @Date1)
+                AND (ISNULL(@Date2, N'') = N'' OR tbl_S1.Date_S1 <= @Date2)
+              GROUP BY tbl_S2.Code_HsGt_S2, tbl_S2.Code_HsKt_S2, tbl_S2.Code_HsMt_S2) AS t
+        ORDER BY t.Code_Hesab_Sarfasl
+        RETURN
+    END
+END
+GO
+
+-- Profit and loss against the year before (frmHesabdary 'Sod_Ziyan_Mogayesei'): @ID_tbl_SalMaly
+-- is the current year, @ID_tbl the one before (0 when there is none), @Where_Query
+-- '<from>@<to>@<year before from>@<year before to>'. The rows of Proc_Sod_Ziyan for both years,
+-- one per moein account: Mande and Mande_Old (credits less debits), with the net profit of
+-- each year (Sod_Khales, Sod_Khales_Old).
+CREATE PROCEDURE [Proc_Sod_Ziyan_Mogayesei]
+    @Type_Call_Proc nvarchar(100),
+    @ID_tbl_SalMaly int = 0,
+    @ID_tbl bigint = 0,
+    @Where_Query nvarchar(max) = N''
+AS
+BEGIN
+    DECLARE @Rest nvarchar(max)
+    DECLARE @Date1 nvarchar(max)
+    DECLARE @Date2 nvarchar(max)
+    DECLARE @Old_Date1 nvarchar(max)
+    DECLARE @Old_Date2 nvarchar(max)
+    IF @Type_Call_Proc = N'Sod_Ziyan_Mogayesei'
+    BEGIN
+        SET @Rest = ISNULL(@Where_Query, N'') + N'@@@@'
+        SET @Date1 = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+        SET @Rest = SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest))
+        SET @Date2 = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+        SET @Rest = SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest))
+        SET @Old_Date1 = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+        SET @Rest = SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest))
+        SET @Old_Date2 = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+        SELECT u.*, SUM(u.Mande) OVER () AS Sod_Khales, SUM(u.Mande_Old) OVER () AS Sod_Khales_Old
+        FROM (SELECT t.Code_Hesab_Sarfasl_Group, MAX(t.Name_Hesab_Sarfasl_Group) AS Name_Hesab_Sarfasl_Group,
+               t.Code_Hesab_Sarfasl_Koll, MAX(t.Name_Hesab_Sarfasl_Koll) AS Name_Hesab_Sarfasl_Koll,
+               t.Code_Hesab_Sarfasl, MAX(t.Name_Hesab_Sarfasl) AS Name_Hesab_Sarfasl,
+               SUM(CASE WHEN t.ID_tbl_SalMaly = @ID_tbl_SalMaly THEN t.Mande ELSE 0 END) AS Mande,
+               SUM(CASE WHEN t.ID_tbl_SalMaly = @ID_tbl THEN t.Mande ELSE 0 END) AS Mande_Old
+        FROM (SELECT tbl_S1.ID_tbl_SalMaly, tbl_S2.Code_HsGt_S2 AS Code_Hesab_Sarfasl_Group, g.Name_Hesab_Sarfasl AS Name_Hesab_Sarfasl_Group,
+                     tbl_S2.Code_HsKt_S2 AS Code_Hesab_Sarfasl_Koll, k.Name_Hesab_Sarfasl AS Name_Hesab_Sarfasl_Koll,
+                     tbl_S2.Code_HsMt_S2 AS Code_Hesab_Sarfasl, tbl_S2.Name_HsMt_S2 AS Name_Hesab_Sarfasl,
+                     ISNULL(tbl_S2.Bestankar_S2, 0) - ISNULL(tbl_S2.Bedehkar_S2, 0) AS Mande
+              FROM tbl_S2
+              INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+              INNER JOIN tbl_Sarfasl g ON g.Code_Hesab_Sarfasl = tbl_S2.Code_HsGt_S2 AND g.Code_Level_Sarfasl = 1
+              LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
+              WHERE g.Mahiyat_Hesab_Sarfasl = N'سود و زیانی'
+                AND ISNULL(tbl_S1.Type_ES1, N'') NOT IN (N'Bastan_HesabHaye_Sod_Zyany', N'Ekhtetamye')
+                AND ((tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly AND (@Date1 = N'' OR tbl_S1.Date_S1 >= @Date1) AND (@Date2 = N'' OR tbl_S1.Date_S1 <= @Date2))
+                  OR (tbl_S1.ID_tbl_SalMaly = @ID_tbl AND (@Old_Date1 = N'' OR tbl_S1.Date_S1 >= @Old_Date1) AND (@Old_Date2 = N'' OR tbl_S1.Date_S1 <= @Old_Date2)))) AS t
+        GROUP BY t.Code_Hesab_Sarfasl_Group, t.Code_Hesab_Sarfasl_Koll, t.Code_Hesab_Sarfasl) AS u
+        ORDER BY u.Code_Hesab_Sarfasl
+        RETURN
+    END
+END
+GO
+
+-- Balance sheet (frmHesabdary 'Tarazname' and 'SoldalinName_Mogayesei'): one row per moein account
+-- under a balance-sheet group (any group but 'سود و زیانی') with its group (code, name, nature
+-- Mahiyat_Hesab_Sarfasl_Group) and koll, its balance Bed_Mnd / Bes_Mnd (the closing voucher left
+-- out) and the period's net profit (Sod_Khales: credits less debits of the profit-and-loss
+-- accounts, the profit-and-loss closing voucher left out too).
+-- SoldalinName: @Where_Query '<from>@<to>@@' of the current year.
+-- SoldalinName_Mogayesei: @Where_Query '<from>@<to>@<year before from>@<year before to>', @ID_tbl
+-- the year before; the same columns for it end in _Old.
+CREATE PROCEDURE [Proc_SoldalinName]
+    @Type_Call_Proc nvarchar(100),
+    @ID_tbl_SalMaly int = 0,
+    @ID_tbl bigint = 0,
+    @Where_Query nvarchar(max) = N''
+AS
+BEGIN
+    DECLARE @Rest nvarchar(max)
+    DECLARE @Date1 nvarchar(max)
+    DECLARE @Date2 nvarchar(max)
+    DECLARE @Old_Date1 nvarchar(max)
+    DECLARE @Old_Date2 nvarchar(max)
+    DECLARE @Old_SalMaly bigint
+    IF NOT (@Type_Call_Proc = N'SoldalinName' OR @Type_Call_Proc = N'SoldalinName_Mogayesei')
+        RETURN
+    SET @Rest = ISNULL(@Where_Query, N'') + N'@@@@'
+    SET @Date1 = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+    SET @Rest = SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest))
+    SET @Date2 = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+    SET @Rest = SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest))
+    SET @Old_Date1 = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+    SET @Rest = SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest))
+    SET @Old_Date2 = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+    SET @Old_SalMaly = -1
+    IF @Type_Call_Proc = N'SoldalinName_Mogayesei'
+        SET @Old_SalMaly = @ID_tbl
+    SELECT * FROM (SELECT u.*,
+           CASE WHEN u.Mande > 0 THEN u.Mande ELSE 0 END AS Bed_Mnd, CASE WHEN u.Mande < 0 THEN -u.Mande ELSE 0 END AS Bes_Mnd,
+           CASE WHEN u.Mande_Old > 0 THEN u.Mande_Old ELSE 0 END AS Bed_Mnd_Old, CASE WHEN u.Mande_Old < 0 THEN -u.Mande_Old ELSE 0 END AS Bes_Mnd_Old,
+           SUM(u.Sod) OVER () AS Sod_Khales, SUM(u.Sod_Old) OVER () AS Sod_Khales_Old
+    FROM (SELECT t.Code_Hesab_Sarfasl_Group, MAX(t.Name_Hesab_Sarfasl_Group) AS Name_Hesab_Sarfasl_Group, MAX(t.Mahiyat_Hesab_Sarfasl_Group) AS Mahiyat_Hesab_Sarfasl_Group,
+                 t.Code_Hesab_Sarfasl_Koll, MAX(t.Name_Hesab_Sarfasl_Koll) AS Name_Hesab_Sarfasl_Koll,
+                 t.Code_Hesab_Sarfasl, MAX(t.Name_Hesab_Sarfasl) AS Name_Hesab_Sarfasl,
+                 SUM(CASE WHEN t.Sod_Ziyany = 0 AND t.ID_tbl_SalMaly = @ID_tbl_SalMaly THEN t.Mande ELSE 0 END) AS Mande,
+                 SUM(CASE WHEN t.Sod_Ziyany = 0 AND t.ID_tbl_SalMaly = @Old_SalMaly THEN t.Mande ELSE 0 END) AS Mande_Old,
+                 SUM(CASE WHEN t.Sod_Ziyany = 1 AND t.ID_tbl_SalMaly = @ID_tbl_SalMaly AND t.Type_ES1 <> N'Bastan_HesabHaye_Sod_Zyany' THEN -t.Mande ELSE 0 END) AS Sod,
+                 SUM(CASE WHEN t.Sod_Ziyany = 1 AND t.ID_tbl_SalMaly = @Old_SalMaly AND t.Type_ES1 <> N'Bastan_HesabHaye_Sod_Zyany' THEN -t.Mande ELSE 0 END) AS Sod_Old,
+                 MAX(t.Sod_Ziyany) AS Sod_Ziyany
+          FROM (SELECT tbl_S1.ID_tbl_SalMaly, ISNULL(tbl_S1.Type_ES1, N'') AS Type_ES1,
+                       CASE WHEN g.Mahiyat_Hesab_Sarfasl = N'سود و زیانی' THEN 1 ELSE 0 END AS Sod_Ziyany,
+                       tbl_S2.Code_HsGt_S2 AS Code_Hesab_Sarfasl_Group, g.Name_Hesab_Sarfasl AS Name_Hesab_Sarfasl_Group, g.Mahiyat_Hesab_Sarfasl AS Mahiyat_Hesab_Sarfasl_Group,
+                       tbl_S2.Code_HsKt_S2 AS Code_Hesab_Sarfasl_Koll, k.Name_Hesab_Sarfasl AS Name_Hesab_Sarfasl_Koll,
+                       tbl_S2.Code_HsMt_S2 AS Code_Hesab_Sarfasl, tbl_S2.Name_HsMt_S2 AS Name_Hesab_Sarfasl,
+                       ISNULL(tbl_S2.Bedehkar_S2, 0) - ISNULL(tbl_S2.Bestankar_S2, 0) AS Mande
+                FROM tbl_S2
+                INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+                LEFT JOIN tbl_Sarfasl g ON g.Code_Hesab_Sarfasl = tbl_S2.Code_HsGt_S2 AND g.Code_Level_Sarfasl = 1
+                LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
+                WHERE ISNULL(tbl_S1.Type_ES1, N'') <> N'Ekhtetamye'
+                  AND ((tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly AND (@Date1 = N'' OR tbl_S1.Date_S1 >= @Date1) AND (@Date2 = N'' OR tbl_S1.Date_S1 <= @Date2))
+                    OR (tbl_S1.ID_tbl_SalMaly = @Old_SalMaly AND (@Old_Date1 = N'' OR tbl_S1.Date_S1 >= @Old_Date1) AND (@Old_Date2 = N'' OR tbl_S1.Date_S1 <= @Old_Date2)))) AS t
+          GROUP BY t.Code_Hesab_Sarfasl_Group, t.Code_Hesab_Sarfasl_Koll, t.Code_Hesab_Sarfasl) AS u) AS w
+    WHERE w.Sod_Ziyany = 0
+    ORDER BY w.Code_Hesab_Sarfasl
 END
 GO

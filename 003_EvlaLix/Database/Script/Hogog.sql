@@ -1335,6 +1335,22 @@ BEGIN
         ORDER BY tbl_Aglm_Pardakht_Hog.ID_tbl_Aglm_Pardakht_Hog
         RETURN
     END
+    -- 'Load_With_Hsb_Sazm1' (frmPardakht1): the rows of the document the caller names (and
+    -- tbl_Pardakht_Hog.ID_tbl_Pardakht_Hog=...), one per employee with its amount (Mbg), and the
+    -- wages-payable account of the employee's unit (Cd_Moen_Dastm_PA and its name).
+    IF @Type_Call_Proc = N'Load_With_Hsb_Sazm1'
+    BEGIN
+        SET @Sql = N'SELECT tbl_Pardakht_Hog.*, tbl_Aglm_Pardakht_Hog.*, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_VSzman.Nam_VSzman,
+                tbl_VSzman.Cd_Moen_Dastm_PA, tbl_VSzman.Cd_Tafsl_Dastm_PA, tbl_VSzman.Name_tbl_Hesab_Dastm_PA, tbl_VSzman.ID_tbl_Hesab_Dastm_PA,
+                (SELECT MAX(Name_Hesab_Sarfasl) FROM tbl_Sarfasl WHERE tbl_Sarfasl.Code_Hesab_Sarfasl = tbl_VSzman.Cd_Moen_Dastm_PA) AS Nam_Moen_Dastm_PA
+            FROM tbl_Pardakht_Hog
+            INNER JOIN tbl_Aglm_Pardakht_Hog ON tbl_Aglm_Pardakht_Hog.ID_tbl_Pardakht_Hog = tbl_Pardakht_Hog.ID_tbl_Pardakht_Hog
+            LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_Aglm_Pardakht_Hog.ID_tbl_TarafHesab
+            LEFT JOIN tbl_VSzman ON tbl_VSzman.ID_tbl_VSzman = tbl_Aglm_Pardakht_Hog.ID_tbl_VSzman
+            WHERE 1 = 1 ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_Aglm_Pardakht_Hog.ID_tbl_Aglm_Pardakht_Hog'
+        EXEC sp_executesql @Sql
+        RETURN
+    END
     -- 'List1': the year's documents for frmLists, with their total (Mbg) and payment number.
     IF @Type_Call_Proc = N'List1'
     BEGIN
@@ -1902,6 +1918,39 @@ BEGIN
                     WHERE tbl_Moh_Hog.ID_tbl_SalMaly = @ID_tbl_SalMaly AND tbl_Moh_Hog.Mh = tbl_Ghyr_Mzy_Kos_Rialy.Mh
                         AND tbl_Aglm_Moh_Hog.ID_tbl_TarafHesab = tbl_Aglm_Ghyr_Mzy_Kos_Rialy.ID_tbl_TarafHesab ' + @Where + N')
             ORDER BY tbl_Ghyr_Mzy_Kos_Rialy.Mh, tbl_TarafHesab.Code_TarafHesab'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    -- 'Fish_Mzy_GMzy' / 'Fish_Kos_GKos': the pay slip's benefits / deductions, the recurring
+    -- ones the runs stored (first part of the filter) and the one-off ones of the pay runs' months
+    -- and employees (second part; later parts are left aside), as one list by month and employee
+    -- (Cod_Item, Nam_Item, Mablagh).
+    IF @Type_Call_Proc = N'Fish_Mzy_GMzy' OR @Type_Call_Proc = N'Fish_Kos_GKos'
+    BEGIN
+        IF CHARINDEX(N'@', @Where1) > 0
+            SET @Where1 = LEFT(@Where1, CHARINDEX(N'@', @Where1) - 1)
+        SET @Item = CASE WHEN @Type_Call_Proc = N'Fish_Mzy_GMzy' THEN N'MzyMostr' ELSE N'KosMostr' END
+        SET @Sql = N'SELECT * FROM (SELECT tbl_Moh_Hog.Mh, tbl_Aglm_Moh_Hog.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab,
+                tbl_' + @Item + N'.Cod_' + @Item + N' AS Cod_Item, tbl_' + @Item + N'.Nam_' + @Item + N' AS Nam_Item, ISNULL(tbl_Mbg_Mzy_Kos_In_MohHog.Mbg, 0) AS Mablagh
+            FROM tbl_Mbg_Mzy_Kos_In_MohHog
+            INNER JOIN tbl_Aglm_Moh_Hog ON tbl_Aglm_Moh_Hog.ID_tbl_Aglm_Moh_Hog = tbl_Mbg_Mzy_Kos_In_MohHog.ID_tbl_Aglm_Moh_Hog
+            INNER JOIN tbl_Moh_Hog ON tbl_Moh_Hog.ID_tbl_Moh_Hog = tbl_Aglm_Moh_Hog.ID_tbl_Moh_Hog
+            LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_Aglm_Moh_Hog.ID_tbl_TarafHesab
+            LEFT JOIN tbl_' + @Item + N' ON tbl_' + @Item + N'.ID_tbl_' + @Item + N' = tbl_Mbg_Mzy_Kos_In_MohHog.ID_tbl
+            WHERE tbl_Mbg_Mzy_Kos_In_MohHog.Typ_tbl = N''tbl_' + @Item + N''' AND tbl_Moh_Hog.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Where + N'
+            UNION ALL
+            SELECT tbl_Ghyr_Mzy_Kos_Rialy.Mh, tbl_Aglm_Ghyr_Mzy_Kos_Rialy.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab,
+                tbl_G' + @Item + N'.Cod_G' + @Item + N', tbl_G' + @Item + N'.Nam_G' + @Item + N', ISNULL(tbl_Aglm_Riz_Ghyr_Mzy_Kos_Rialy.Mbg, 0)
+            FROM tbl_Aglm_Riz_Ghyr_Mzy_Kos_Rialy
+            INNER JOIN tbl_Aglm_Ghyr_Mzy_Kos_Rialy ON tbl_Aglm_Ghyr_Mzy_Kos_Rialy.ID_tbl_Aglm_Ghyr_Mzy_Kos_Rialy = tbl_Aglm_Riz_Ghyr_Mzy_Kos_Rialy.ID_tbl_Aglm_Ghyr_Mzy_Kos_Rialy
+            INNER JOIN tbl_Ghyr_Mzy_Kos_Rialy ON tbl_Ghyr_Mzy_Kos_Rialy.ID_tbl_Ghyr_Mzy_Kos_Rialy = tbl_Aglm_Ghyr_Mzy_Kos_Rialy.ID_tbl_Ghyr_Mzy_Kos_Rialy
+            LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_Aglm_Ghyr_Mzy_Kos_Rialy.ID_tbl_TarafHesab
+            LEFT JOIN tbl_G' + @Item + N' ON tbl_G' + @Item + N'.ID_tbl_G' + @Item + N' = tbl_Aglm_Riz_Ghyr_Mzy_Kos_Rialy.ID_tbl
+            WHERE tbl_Aglm_Riz_Ghyr_Mzy_Kos_Rialy.Type_tbl = N''tbl_G' + @Item + N''' AND tbl_Ghyr_Mzy_Kos_Rialy.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Where1 + N'
+                AND EXISTS (SELECT 1 FROM tbl_Moh_Hog INNER JOIN tbl_Aglm_Moh_Hog ON tbl_Aglm_Moh_Hog.ID_tbl_Moh_Hog = tbl_Moh_Hog.ID_tbl_Moh_Hog
+                    WHERE tbl_Moh_Hog.ID_tbl_SalMaly = @ID_tbl_SalMaly AND tbl_Moh_Hog.Mh = tbl_Ghyr_Mzy_Kos_Rialy.Mh
+                        AND tbl_Aglm_Moh_Hog.ID_tbl_TarafHesab = tbl_Aglm_Ghyr_Mzy_Kos_Rialy.ID_tbl_TarafHesab ' + @Where + N')) AS f
+            ORDER BY f.Mh, f.Code_TarafHesab'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END

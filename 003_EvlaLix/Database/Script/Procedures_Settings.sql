@@ -118,6 +118,11 @@ GO
 -- @Where_Query is "<condition>@<where>": the condition (AND(...) on tbl_S1/tbl_S2 columns such as
 -- Date_S1, Bedehkar_S2, Created_By_Tb_N_S2) picks the voucher lines that are summed; the where (e.g.
 -- "where Type_Mande_Hesab=N'بد' order by Mande_Hesab desc") filters and orders the totals.
+-- frmReport_TarafHesab's party lists of the year (layouts Taraf_Not_F_Khrd and Taraf_Top_Khrd):
+-- Taraf_Not_F_Khrd: the parties with no sales invoice (@Where_Query 'tbl_FF') or no purchase
+-- invoice ('tbl_F_Kh'); Taraf_not: the parties with neither; Taraf_Top_F / Taraf_Top_Khrd: the
+-- parties sold to / bought from, with their number of invoices (Tedad_Factor) and total (Mablagh),
+-- smallest total first. Suspended invoices do not count.
 CREATE PROCEDURE [Proc_Detail_TarafHesab1]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int,
@@ -125,6 +130,43 @@ CREATE PROCEDURE [Proc_Detail_TarafHesab1]
     @Where_Query nvarchar(max)
 AS
 BEGIN
+    -- The parties without a sales / purchase invoice of the year.
+    IF @Type_Call_Proc = N'Taraf_Not_F_Khrd' OR @Type_Call_Proc = N'Taraf_not'
+    BEGIN
+        SELECT tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.ChelPhone_TarafHesab,
+               tbl_TarafHesab.Tell_Asli, tbl_TarafHesab.Address_Asli
+        FROM tbl_TarafHesab
+        WHERE (@Type_Call_Proc = N'Taraf_Not_F_Khrd' AND @Where_Query = N'tbl_F_Kh'
+                   OR NOT EXISTS (SELECT 1 FROM tbl_FF WHERE tbl_FF.ID_tbl_TarafHesab = tbl_TarafHesab.ID_tbl_TarafHesab AND tbl_FF.ID_tbl_SalMaly = @ID_tbl_SalMaly AND tbl_FF.Spnd_F = 0))
+          AND (@Type_Call_Proc = N'Taraf_Not_F_Khrd' AND @Where_Query = N'tbl_FF'
+                   OR NOT EXISTS (SELECT 1 FROM tbl_F_Kh WHERE tbl_F_Kh.ID_tbl_TarafHesab = tbl_TarafHesab.ID_tbl_TarafHesab AND tbl_F_Kh.ID_tbl_SalMaly = @ID_tbl_SalMaly AND tbl_F_Kh.Is_Suspend_F_Kh = 0))
+        ORDER BY tbl_TarafHesab.Code_TarafHesab
+        RETURN
+    END
+    -- The parties sold to, by their sales total.
+    IF @Type_Call_Proc = N'Taraf_Top_F'
+    BEGIN
+        SELECT tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.ChelPhone_TarafHesab,
+               COUNT(tbl_FF.ID_tbl_FF) AS Tedad_Factor, SUM(ISNULL(tbl_FF.J_F, 0)) AS Mablagh
+        FROM tbl_TarafHesab
+        INNER JOIN tbl_FF ON tbl_FF.ID_tbl_TarafHesab = tbl_TarafHesab.ID_tbl_TarafHesab
+        WHERE tbl_FF.ID_tbl_SalMaly = @ID_tbl_SalMaly AND tbl_FF.Spnd_F = 0
+        GROUP BY tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.ChelPhone_TarafHesab
+        ORDER BY SUM(ISNULL(tbl_FF.J_F, 0))
+        RETURN
+    END
+    -- The parties bought from, by their purchase total.
+    IF @Type_Call_Proc = N'Taraf_Top_Khrd'
+    BEGIN
+        SELECT tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.ChelPhone_TarafHesab,
+               COUNT(tbl_F_Kh.ID_tbl_F_Kh) AS Tedad_Factor, SUM(ISNULL(tbl_F_Kh.J_F_Kh, 0)) AS Mablagh
+        FROM tbl_TarafHesab
+        INNER JOIN tbl_F_Kh ON tbl_F_Kh.ID_tbl_TarafHesab = tbl_TarafHesab.ID_tbl_TarafHesab
+        WHERE tbl_F_Kh.ID_tbl_SalMaly = @ID_tbl_SalMaly AND tbl_F_Kh.Is_Suspend_F_Kh = 0
+        GROUP BY tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.ChelPhone_TarafHesab
+        ORDER BY SUM(ISNULL(tbl_F_Kh.J_F_Kh, 0))
+        RETURN
+    END
     IF @Type_Call_Proc = N'Taraf_Mnd_Bed_Bes'
     BEGIN
         DECLARE @Condition nvarchar(max)

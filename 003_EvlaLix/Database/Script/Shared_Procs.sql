@@ -21,6 +21,33 @@ BEGIN
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
+    -- frmBastan_SaleMaly: the same headers with the name of the user who made each one.
+    IF @Type_Call_Proc = N'Call_Sanad_By_Type'
+    BEGIN
+        SET @Sql = N'SELECT tbl_S1.*, tbl_Users.Username FROM tbl_S1 LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users
+            WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_S1.ID_tbl_S1'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    -- frmBastan_SaleMaly's closing voucher: each moein and detail account whose rows of the year
+    -- (a closing voucher left out) leave a balance: Mnd is |debits - credits|, Type_Mnd its side;
+    -- Code_Hesab_Sarfasl / Name_Hesab_Sarfasl the detail account, ID_tbl and Type_Tafsil_English
+    -- its own row and table as the rows store them.
+    IF @Type_Call_Proc = N'Call_Mnd_All_Hesab_For_Bastan_Sal_Maly'
+    BEGIN
+        SELECT ISNULL(tbl_S2.Code_Hst_S2, N'') AS Code_Hesab_Sarfasl, MAX(ISNULL(tbl_S2.Name_Hst_S2, N'')) AS Name_Hesab_Sarfasl,
+               tbl_S2.Code_HsMt_S2 AS Code_Moein_Hesab_Sarfasl, MAX(tbl_S2.Name_HsMt_S2) AS Name_Moein_Hesab_Sarfasl,
+               ABS(SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) - SUM(ISNULL(tbl_S2.Bestankar_S2, 0))) AS Mnd,
+               CASE WHEN SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) > SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) THEN N'بدهکار' ELSE N'بستانکار' END AS Type_Mnd,
+               ISNULL(tbl_S2.ID_tbl_Self_Hesab_S2, 0) AS ID_tbl, ISNULL(tbl_S2.Name_tbl_Self_Hesab_S2, N'') AS Type_Tafsil_English
+        FROM tbl_S2
+        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly AND ISNULL(tbl_S1.Type_ES1, N'') <> N'Ekhtetamye'
+        GROUP BY tbl_S2.Code_HsMt_S2, ISNULL(tbl_S2.Code_Hst_S2, N''), ISNULL(tbl_S2.ID_tbl_Self_Hesab_S2, 0), ISNULL(tbl_S2.Name_tbl_Self_Hesab_S2, N'')
+        HAVING SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) <> SUM(ISNULL(tbl_S2.Bestankar_S2, 0))
+        ORDER BY tbl_S2.Code_HsMt_S2, ISNULL(tbl_S2.Code_Hst_S2, N'')
+        RETURN
+    END
     -- The rows of voucher @ID_tbl with its header's state.
     IF @Type_Call_Proc = N'Select_S11'
     BEGIN
@@ -110,8 +137,9 @@ BEGIN
 END
 GO
 
--- Shared read: the last-edit stamp of row @ID_tbl of table @Where_Query (the callers pass a
--- table name such as tbl_Eyd whose key is ID_<table name>), for Chek_AllReady_Updated.
+-- Shared reads. Select_Last_Up: the last-edit stamp of row @ID_tbl of table @Where_Query (the
+-- callers pass a table name such as tbl_Eyd whose key is ID_<table name>), for
+-- Chek_AllReady_Updated.
 CREATE PROCEDURE [Proc_Public]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -124,6 +152,29 @@ BEGIN
     BEGIN
         SET @Sql = N'SELECT Dt_Up, Tm_Up, ID_tbl_Users_Up FROM [' + @Where_Query + N'] WHERE [ID_' + @Where_Query + N'] = @ID_tbl'
         EXEC sp_executesql @Sql, N'@ID_tbl bigint', @ID_tbl = @ID_tbl
+        RETURN
+    END
+    -- The warehouses of product @ID_tbl: tbl_Kala.ID_tbl_AnbarHa holds their IDs joined by '-'.
+    IF @Type_Call_Proc = N'split_string'
+    BEGIN
+        SELECT tbl_Anbar.ID_tbl_Anbar, tbl_Anbar.Name_Anbar
+        FROM tbl_Anbar
+        WHERE CHARINDEX(N'-' + CAST(tbl_Anbar.ID_tbl_Anbar AS nvarchar(50)) + N'-',
+              N'-' + ISNULL((SELECT tbl_Kala.ID_tbl_AnbarHa FROM tbl_Kala WHERE tbl_Kala.ID_tbl_Kala = @ID_tbl), N'') + N'-') > 0
+        ORDER BY tbl_Anbar.ID_tbl_Anbar
+        RETURN
+    END
+    -- The sales invoice's period discount: the item rows (tbl_Aglm_Tkhfif_Dor) of the active
+    -- discount periods (tbl_Tkhfif_Dor) that @Where_Query picks (the item or service, the
+    -- invoice date between Frm_Dt_Tkhfif_Dor and End_Dt_Tkhfif_Dor), the newest period first.
+    IF @Type_Call_Proc = N'Select_Last_Takhfif_Kala_Khedmat'
+    BEGIN
+        SET @Sql = N'SELECT tbl_Aglm_Tkhfif_Dor.*, tbl_Tkhfif_Dor.Title_Tkhfif_Dor, tbl_Tkhfif_Dor.Frm_Dt_Tkhfif_Dor, tbl_Tkhfif_Dor.End_Dt_Tkhfif_Dor
+            FROM tbl_Aglm_Tkhfif_Dor
+            INNER JOIN tbl_Tkhfif_Dor ON tbl_Tkhfif_Dor.ID_tbl_Tkhfif_Dor = tbl_Aglm_Tkhfif_Dor.ID_tbl_Tkhfif_Dor
+            WHERE ISNULL(tbl_Tkhfif_Dor.St_Tkhfif_Dor, 0) = 1 ' + ISNULL(@Where_Query, N'') + N'
+            ORDER BY tbl_Tkhfif_Dor.ID_tbl_Tkhfif_Dor DESC, tbl_Aglm_Tkhfif_Dor.ID_tbl_Aglm_Tkhfif_Dor DESC'
+        EXEC sp_executesql @Sql
         RETURN
     END
 END

@@ -198,6 +198,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             DG.Rows.Clear();
             DG_Add_Rows();
             txtDate_Factor.Text = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
+            txtDate_Create.Text = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now) + "_" + DateTime.Now.ToString("HH:mm:ss");
             txtID_tbl_TarafHesab.Text = "0";
             cmbTarafHesab_Factor.Text = "";
             txtDesc_Factor.Text = "";

@@ -220,7 +220,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         string Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar = "";
         double Takhfif_Nagdi_Megdar = 0;
         double Old_Mablagh_Daryaft_Factor = 0;
-        ClassLayer.Factor.tbl_Anbar_Class anbar_class;
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class = new ClassLayer.Factor.tbl_Anbar_Class();
         string C_B_frm = "";
         System.Data.DataTable dtBarname = new System.Data.DataTable();
         System.Data.DataTable dtOld_Factor = new System.Data.DataTable();

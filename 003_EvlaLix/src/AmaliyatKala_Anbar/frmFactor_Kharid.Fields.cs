@@ -28,7 +28,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         System.Data.DataTable dt_Old_S = new System.Data.DataTable();
         ClassLayer.Amaliyat_Paye.tbl_TarafHesab_Class Tarafhesab_class = new ClassLayer.Amaliyat_Paye.tbl_TarafHesab_Class();
         System.Data.DataTable dt_Old_Update = new System.Data.DataTable();
-        ClassLayer.Factor.tbl_Anbar_Class anbar_class;
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class = new ClassLayer.Factor.tbl_Anbar_Class();
         string C_B_frm = "";
         long ID_tbl_F_Kh1 = 0;
         ClassLayer.Factor.tbl_Barname_Class Barname_Class = new ClassLayer.Factor.tbl_Barname_Class();

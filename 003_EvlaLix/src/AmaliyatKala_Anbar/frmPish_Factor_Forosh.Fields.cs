@@ -30,7 +30,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         double[] Old_Takhfif_Radif_Darsad_Kala;
         double[] Old_Takhfif_Radif_Darsad_Kala2;
         DevComponents.DotNetBar.Controls.TextBoxX txtDev_Code_TarafHesab;
-        ClassLayer.Factor.tbl_Anbar_Class anbar_class;
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class = new ClassLayer.Factor.tbl_Anbar_Class();
         System.Windows.Forms.ToolStripMenuItem mnuPrint;
         DorlaRex.Cyvivan_TexBoxs txtKol_Tedad_Asli;
         DorlaRex.Cyvivan_TexBoxs txtKol_Tedad_Farei;

@@ -181,6 +181,7 @@ namespace EvlaLix.Anbar_Gardany
             this.txtMin_Mojodi.Location = new System.Drawing.Point(630, 132);
             this.txtMin_Mojodi.Name = "txtMin_Mojodi";
             this.txtMin_Mojodi.Size = new System.Drawing.Size(150, 24);
+            this.txtMin_Mojodi.Text = "0";
             // lbl2_Search_PKharid
             this.lbl2_Search_PKharid.Location = new System.Drawing.Point(430, 132);
             this.lbl2_Search_PKharid.Name = "lbl2_Search_PKharid";
@@ -198,6 +199,7 @@ namespace EvlaLix.Anbar_Gardany
             this.cmbSort.Location = new System.Drawing.Point(630, 162);
             this.cmbSort.Name = "cmbSort";
             this.cmbSort.Size = new System.Drawing.Size(150, 24);
+            this.cmbSort.Items.AddRange(new object[] { "نام انبار" });
             // label3
             this.label3.Location = new System.Drawing.Point(430, 162);
             this.label3.Name = "label3";
@@ -206,6 +208,7 @@ namespace EvlaLix.Anbar_Gardany
             this.txtID_tbl_TarafHesab.Location = new System.Drawing.Point(230, 162);
             this.txtID_tbl_TarafHesab.Name = "txtID_tbl_TarafHesab";
             this.txtID_tbl_TarafHesab.Size = new System.Drawing.Size(150, 24);
+            this.txtID_tbl_TarafHesab.Text = "0";
             // txtCode_TarafHesab
             this.txtCode_TarafHesab.Location = new System.Drawing.Point(830, 192);
             this.txtCode_TarafHesab.Name = "txtCode_TarafHesab";
@@ -226,6 +229,7 @@ namespace EvlaLix.Anbar_Gardany
             this.txtID_tbl_G_Tee.Location = new System.Drawing.Point(830, 222);
             this.txtID_tbl_G_Tee.Name = "txtID_tbl_G_Tee";
             this.txtID_tbl_G_Tee.Size = new System.Drawing.Size(150, 24);
+            this.txtID_tbl_G_Tee.Text = "0";
             // btnSabtSanad_Ezafi
             this.btnSabtSanad_Ezafi.Location = new System.Drawing.Point(630, 222);
             this.btnSabtSanad_Ezafi.Name = "btnSabtSanad_Ezafi";
@@ -248,6 +252,7 @@ namespace EvlaLix.Anbar_Gardany
             this.txtID_tbl_Kala.Location = new System.Drawing.Point(830, 252);
             this.txtID_tbl_Kala.Name = "txtID_tbl_Kala";
             this.txtID_tbl_Kala.Size = new System.Drawing.Size(150, 24);
+            this.txtID_tbl_Kala.Text = "0";
             // cmbKala
             this.cmbKala.Location = new System.Drawing.Point(630, 252);
             this.cmbKala.Name = "cmbKala";
@@ -282,6 +287,7 @@ namespace EvlaLix.Anbar_Gardany
             this.cmbCheck_Sh_Kala.Location = new System.Drawing.Point(830, 312);
             this.cmbCheck_Sh_Kala.Name = "cmbCheck_Sh_Kala";
             this.cmbCheck_Sh_Kala.Size = new System.Drawing.Size(150, 24);
+            this.cmbCheck_Sh_Kala.Items.AddRange(new object[] { "همه کالاها", "کالاهای بررسی شده", "کالاهای بررسی نشده" });
             // label19
             this.label19.Location = new System.Drawing.Point(630, 312);
             this.label19.Name = "label19";

@@ -508,7 +508,6 @@ namespace EvlaLix.Reports
                                 }
                                 if (JugArr[22][2].Trim() != "" && JugArr[22][2].Trim() != "/  /")
                                 {
-                                    SearchFTraf += "AND(Dte_C_BB<='" + JugArr[22][2].Trim() + "')";
                                     sFFActivePrn += "AND(Dt_C_F<='" + JugArr[22][2].Trim() + "')";
                                     sFFBB += "AND(Dt_C_FBB<='" + JugArr[22][2].Trim() + "')";
                                     sFZ += "AND(Dt_C_Z<='" + JugArr[22][2].Trim() + "')";

@@ -574,7 +574,6 @@ namespace EvlaLix.Reports
 
                                     if (JugArr[22][2].Trim() != "" && JugArr[22][2].Trim() != "/  /")
                                     {
-                                        find_nam += "AND(Dte_C_BB<='" + JugArr[22][2].Trim() + "')";
 
                                         Sfind_Jam_Mablagh += "AND(Dt_C_F<='" + JugArr[22][2].Trim() + "')";
                                         Sfind_Jam_NTfifBach1 += "AND(Dt_C_FBB<='" + JugArr[22][2].Trim() + "')";

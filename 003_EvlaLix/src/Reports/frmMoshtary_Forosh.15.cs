@@ -429,7 +429,6 @@ namespace EvlaLix.Reports {
                                 }
                                 if(string.IsNullOrEmpty(JugArr[22][2].Trim()) == false) {
                                     if(JugArr[22][2].Trim() != "/  /") {
-                                        Where = Where + "AND(Dte_C_BB<='" + JugArr[22][2].Trim() + "')";
                                         Where_N_F = Where_N_F + "AND(Dt_C_F<='" + JugArr[22][2].Trim() + "')";
                                         Where_N_FBB = Where_N_FBB + "AND(Dt_C_FBB<='" + JugArr[22][2].Trim() + "')";
                                         Where_N_Z = Where_N_Z + "AND(Dt_C_Z<='" + JugArr[22][2].Trim() + "')";

@@ -389,12 +389,12 @@ namespace EvlaLix.Reports
 
                 // If Type_Call_This_Page matches neither value, no procedure runs and dtSearch is
                 // left as it was.
-                if (Type_Call_This_Page == "Riz_Forosh_Ba_Khed")
+                if (Type_Call_This_Page == "Riz_Forosh_Khed_Ba_Msh")
                 {
                     dtSearch = Exec_Proc_Func_Sql_class.Kala("Proc_Khedmat", "Riz_Forosh_Khed_Ba_Msh", Global_ID_tbl_SalMaly, 0, 0, St_Dc, "frmKardeks_Khedmat");
                 }
 
-                if (Type_Call_This_Page == "Tajm_Forosh_Ba_Khed")
+                if (Type_Call_This_Page == "Tajm_Forosh_Khed_Ba_Msh")
                 {
                     dtSearch = Exec_Proc_Func_Sql_class.Kala("Proc_Khedmat", "Tajm_Forosh_Khed_Ba_Msh", Global_ID_tbl_SalMaly, 0, 0, St_Dc, "frmKardeks_Khedmat");
                 }

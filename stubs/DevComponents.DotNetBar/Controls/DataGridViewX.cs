@@ -1,5 +1,7 @@
 // Stand-in for DevComponents DotNetBar's DataGridViewX (DevComponents.DotNetBar.Controls): the Windows Forms
 // DataGridView, which shows and edits its rows.
+using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
@@ -8,6 +10,27 @@ namespace DevComponents.DotNetBar.Controls
     {
         public DataGridViewX()
         {
+        }
+
+        /// <summary>
+        /// On .NET a cell set to the value it holds is not repainted, so screens may set cells while they are
+        /// formatted (the invoices number their rows so). Mono's grid repaints every cell that is set, which
+        /// paints again without end; a paint that left every shown value as it was leaves nothing to repaint.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Type hwnd = typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd");
+            int first = Math.Max(FirstDisplayedScrollingRowIndex, 0), count = Math.Min(DisplayedRowCount(true) + 1, RowCount - first);
+            var shown = new object[Math.Max(count, 0), ColumnCount];
+            for (int row = 0; hwnd != null && row < count; row++)
+                for (int column = 0; column < ColumnCount; column++) shown[row, column] = Rows[first + row].Cells[column].Value;
+            base.OnPaint(e);
+            if (hwnd == null || RowCount < first + count) return;
+            for (int row = 0; row < count; row++)
+                for (int column = 0; column < ColumnCount; column++)
+                    if (!Equals(shown[row, column], Rows[first + row].Cells[column].Value)) return;
+            object window = hwnd.GetMethod("ObjectFromHandle", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, new object[] { Handle });
+            hwnd.GetMethod("ClearInvalidArea", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(window, null);
         }
     }
 }

@@ -1,0 +1,99 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvlaLix.Reports;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// The production report screen (frmTolid) as frmMain_Reports opens it:
+    /// new frmTolid(report key, Persian title), over sends to production stored as frmSend_Tld,
+    /// frmDaryaft_Tld and frmTolid_Tak_Marhale store them.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ProductionReportTests
+    {
+        public ProductionReportTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar) values(N'انبار مواد',N'1')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'کیلوگرم')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa) values(N'میز',201,N'1'),(N'چوب',101,N'1')");
+            Company.Exec("insert into tbl_Khat_Tld(Name_Khat_Tld,State) values(N'خط یک',1)");
+            Company.Exec(@"insert into tbl_Formol_Tld(Number_Formol_Tld,Name_Formol_Tld,Tedad_Formol_Tld,ID_tbl_Kala_Product,ID_tbl_Anbar,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,N'فرمول میز',1,1,1,1,1)");
+            // two sends of the formula, each with its wood row issued at 1000; the first one received
+            Send(1, "1405/02/10", 2, 4);
+            Send(2, "1405/02/12", 3, 6);
+            Company.Exec(@"insert into tbl_Daryaft_Tld(Number_Daryaft_Tld,ID_tbl_Send_Tld,Tedad_Daryaft_Tld,Dt_Daryaft_Tld,Dc_Daryaft_Tld,ID_tbl_Anbar,ID_tbl_S1,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,1,2,N'1405/02/15',N'',1,0,1,1)");
+            // a single-stage production of one table from 2 of wood
+            Company.Exec(@"insert into tbl_TK_Tld(Number_TK_Tld,ID_tbl_Formol_Tld,ID_tbl_Khat_Tld,ID_tbl_Kala_Product,ID_tbl_Anbar_Product,Tedad_TK_Tld,Dt_TK_Tld,Dc_TK_Tld,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,1,1,1,1,1,N'1405/02/11',N'',1,1)");
+            Material_Row(1, "tbl_TK_Tld_snd", 2);
+        }
+
+        private static void Send(int number, string date, decimal quantity, decimal wood)
+        {
+            Company.Exec(@"insert into tbl_Send_Tld(Number_Send_Tld,ID_tbl_Formol_Tld,ID_tbl_Sarbar_Tld,Mablag_Sarbar,ID_tbl_S1,ID_tbl_Khat_Tld,Dt_Send_Tld,Dc_Send_Tld,Tedad_Send_Tld,ID_tbl_SalMaly,ID_tbl_Users,Trns_F_Old,Mbg_Old_Bah)
+                values(@p0,1,0,0,0,1,@p1,N'',@p2,1,1,0,0)", number, date, quantity);
+            Material_Row(number, "tbl_Send_Tld", wood);
+        }
+
+        private static void Material_Row(long document, string type, decimal wood)
+        {
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Tedad_Sadere,Fi_Sadere,Mablagh_Sadere,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly)
+                values(2,1,1,@p0,@p0,0,@p0,1000,@p1,@p2,@p3,0,1)", wood, wood * 1000, document, type);
+        }
+
+        /// <summary>
+        /// Presses the report button: the report window opens on the rows (no layout files here, so it
+        /// says so and closes; no other box, i.e. no SQL error); the rows handed to the report.
+        /// </summary>
+        private static DataTable Report(frmTolid form)
+        {
+            var toolStrip = form.Control<ToolStrip>("toolStrip1");
+            List<string> texts = Dialogs.Answer(toolStrip.Items["tolBtn_Report"].PerformClick);
+            Assert.Equal(2, texts.Count);
+            Assert.Equal("گزارش ریز مواد مصرفی- ارسال به تولید انبوه - بر اساس مواد", texts[0]);
+            Assert.StartsWith("Load report failed", texts[1]);
+            return (DataTable)typeof(frmTolid).GetField("dtSearch", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static object[] Columns(DataRow row) =>
+            new object[] { row["Typee"], row["Number_Send_Tld"].ToString(), row["Name_Kala"], row["Name_Kala_Mavad"], row["Name_Khat_Tld"], row["Name_Anbar"],
+                System.Convert.ToDecimal(row["Tedad"]), System.Convert.ToDecimal(row["Mablagh_Sadere"]), System.Convert.ToDecimal(row["Tedad_Daryaft_Tld"]) };
+
+        [Fact]
+        public void The_detail_of_materials_sent_lists_each_send_and_single_stage_row_by_date()
+        {
+            using (var form = new frmTolid("Riz_Send_Tld_Anboh_Ba_Kal", "گزارش ریز مواد مصرفی"))
+            {
+                Assert.Empty(Company.Show(form));
+                DataTable rows = Report(form);
+                Assert.Equal(3, rows.Rows.Count);
+                Assert.Equal(new object[] { "ارسال به تولید", "1", "میز", "چوب", "خط یک", "انبار مواد", 4m, 4000m, 2m }, Columns(rows.Rows[0]));
+                Assert.Equal(new object[] { "تولید تک مرحله ای", "1", "میز", "چوب", "خط یک", "انبار مواد", 2m, 2000m, 1m }, Columns(rows.Rows[1]));
+                Assert.Equal(new object[] { "ارسال به تولید", "2", "میز", "چوب", "خط یک", "انبار مواد", 6m, 6000m, 0m }, Columns(rows.Rows[2]));
+            }
+        }
+
+        [Fact]
+        public void The_received_status_leaves_out_the_send_not_yet_received()
+        {
+            using (var form = new frmTolid("Riz_Send_Tld_Anboh_Ba_Kal", "گزارش ریز مواد مصرفی"))
+            {
+                Company.Show(form);
+                var list = form.Control<ListBox>("ListKala");
+                list.SelectedItem = "وضعیت ارسال به تولیدها";
+                form.Control<RadioButton>("rdo1").Checked = true;
+                DataTable rows = Report(form);
+                Assert.Equal(new[] { "1:ارسال به تولید", "1:تولید تک مرحله ای" },
+                    rows.Rows.Cast<DataRow>().Select(row => row["Number_Send_Tld"] + ":" + row["Typee"]));
+            }
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassLayer;
+using EvlaLix.AmaliyatKala_Anbar;
+using EvlaLix.Anbar_Gardany;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// The sales invoice (frmFactor_Forosh) as frmMain opens it: new frmFactor_Forosh(0). The settings issue
+    /// the goods from the warehouse with the invoice (chkGenerate_And_Sanad_Baha_Kala) and take the stock
+    /// from the warehouse receipts (chkMnd_Kala_From_Rasid_Havale); the domestic sales accounts are set.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class SalesInvoiceTests
+    {
+        public SalesInvoiceTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            Account(null, "110301", "حساب های دریافتنی تجاری");
+            Account(null, "110501", "موجودی کالا");
+            Account("F_D", "610101", "فروش داخلی");
+            Account("Mal_F_D", "210101", "مالیات بر ارزش افزوده فروش");
+            Account("AV_F_D", "210102", "عوارض فروش");
+            Account("Tkh_F_D", "610201", "تخفیفات فروش");
+            Account("Bah_F_D", "710101", "بهای تمام شده کالای فروش رفته");
+            Account("Jayeze_F_D", "710201", "جوایز فروش");
+            Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=1,chkMnd_Kala_From_Rasid_Havale=1");
+            GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مرکزی',N'1',N'110501')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد'),(N'کارتن')");
+            // sold at 1,000,000 with 9% tax; three carried over from last year at 600,000 each
+            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_FO_Kala,Fo_Payn_Kh_No,Alw_To_Mnus,Avl_ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala)
+                values(N'پیچ',101,N'1',1,1000000,0,0,9,0,0,0,0,1,3,600000)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,2,12)");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
+        }
+
+        /// <summary>A ledger account of the chart; with a kind, the settings' account of that kind (Cd_Moen_&lt;kind&gt;...).</summary>
+        private static void Account(string kind, string code, string name)
+        {
+            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
+                values(@p0,@p1,3,@p2,0,N'بدهکار')", name, code, code.Substring(0, 4));
+            if (kind != null)
+                Company.Exec("update tbl_Settings set Cd_Moen_" + kind + "=@p0,Name_tbl_Hesab_" + kind + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + kind
+                    + "=(select max(ID_tbl_Sarfasl) from tbl_Sarfasl)", code);
+        }
+
+        /// <summary>The user picks the item in the search list, adds it, types the main-unit quantity and leaves the cell.</summary>
+        private static void Add_Item(Form form, string grid, string quantity)
+        {
+            var search = form.Control<DataGridView>("DGSearch");
+            search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
+            Assert.Empty(form.Press("btnAdd"));
+            var lines = form.Control<DataGridView>(grid);
+            lines.CurrentCell = lines.Rows[0].Cells["V_Asl"];
+            lines.CurrentCell.Value = quantity;
+            Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(lines, new object[] { new DataGridViewCellEventArgs(lines.Columns["V_Asl"].Index, 0) })));
+        }
+
+        /// <summary>Five of the goods received into the warehouse through frmRasid_Anbar.</summary>
+        private static void Receive()
+        {
+            using (var form = new frmRasid_Anbar(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtDt_Rsd", "1405/02/10");
+                form.Type("txtID_tbl_TarafHesab_TahvilDahande", "1");
+                Add_Item(form, "dg", "5");
+                Assert.Empty(form.Press("btnSave"));
+            }
+        }
+
+        /// <summary>The customer as the account picker (frmSearch_Select_Tafsil1) hands it back, the date, a domestic sale, and one line.</summary>
+        private static void Fill(frmFactor_Forosh form, string quantity)
+        {
+            GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
+            GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
+            GlobalVars.Global_ID_tbl = "1";
+            form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
+            form.Type("txtDate_Factor", "1405/02/12");
+            form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
+            Add_Item(form, "DG", quantity);
+        }
+
+        private static object[] Plain(DataRow row) => Array.ConvertAll(row.ItemArray, value =>
+            value is decimal number ? (object)(double)number : value is int || value is long ? (object)Convert.ToInt64(value) : value);
+
+        [Fact]
+        public void A_sale_of_goods_in_stock_is_saved_with_its_line_and_its_voucher()
+        {
+            Receive();
+            using (var form = new frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
+                Fill(form, "2");
+                Assert.Equal("1", form.Control<Control>("txtID_tbl_TarafHesab").Text);
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("فاکتور فروش ثبت گردید.", form.Control<Label>("LState").Text);
+            }
+            DataTable header = Company.Read("select N_F,Type_Forosh,ID_tbl_TarafHesab,Dt_F,JM_F,J_F,BG_F,Pf_F,IsHavale,Spnd_F,ID_tbl_SalMaly from tbl_FF");
+            Assert.Single(header.Rows);
+            Assert.Equal(new object[] { 1L, "Forosh_Dakheli", 1L, "1405/02/12", 180000d, 2180000d, 2180000d, 800000d, true, false, 1L }, Plain(header.Rows[0]));
+            DataTable lines = Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,Fi_Bed_Haz,MA_Radf_K,M_AV_Radf_K,M_KHLS,Fi_Sadere,Mnd_Megdar,Type_tbl_F from tbl_F_Aglm");
+            Assert.Single(lines.Rows);
+            Assert.Equal(new object[] { 1L, 1L, 1L, 2d, 1000000d, 9d, 180000d, 2180000d, 600000d, 1d, "tbl_FF" }, Plain(lines.Rows[0]));
+
+            // the voucher: the customer owes the invoice, sales and tax take it; the goods leave the warehouse at their opening cost
+            Assert.Single(Company.Read("select * from tbl_S1").Rows);
+            DataTable voucher = Company.Read("select Vazyat_S1,J_S1,Type_ES1 from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_FF)");
+            Assert.Equal(new object[] { "موقت", 2180000d, "Sayer" }, Plain(voucher.Rows[0]));
+            DataTable entries = Company.Read(@"select Code_HsMt_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
+                where ID_tbl_S1=(select ID_tbl_S1 from tbl_FF) order by ID_tbl_S2");
+            Assert.Equal(5, entries.Rows.Count);
+            Assert.Equal(new object[] { "110301", "tbl_TarafHesab", 1L, 2180000d, 0d }, Plain(entries.Rows[0]));
+            Assert.Equal(new object[] { "610101", "tbl_Sarfasl", 3L, 0d, 2000000d }, Plain(entries.Rows[1]));
+            Assert.Equal(new object[] { "210101", "tbl_Sarfasl", 4L, 0d, 180000d }, Plain(entries.Rows[2]));
+            Assert.Equal(new object[] { "710101", "tbl_Sarfasl", 7L, 1200000d, 0d }, Plain(entries.Rows[3]));
+            Assert.Equal(new object[] { "110501", "tbl_Anbar", 1L, 0d, 1200000d }, Plain(entries.Rows[4]));
+        }
+
+        [Fact]
+        public void Selling_more_than_the_received_stock_of_goods_that_may_not_go_negative_is_refused()
+        {
+            Receive();
+            using (var form = new frmFactor_Forosh(0L))
+            {
+                Company.Show(form);
+                Fill(form, "6");
+                Assert.Equal(new[] { " موجودی کالای پیچ" + Environment.NewLine + " تا تاریخ فاکتور جاری : 1405/02/12" + Environment.NewLine
+                    + " جهت فروش کمتر می باشد، کالا مجوز موجودی منفی ندارد " }, form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(0, Company.Read("select * from tbl_FF").Rows.Count);
+            Assert.Equal(0, Company.Read("select * from tbl_F_Aglm").Rows.Count);
+            Assert.Equal(0, Company.Read("select * from tbl_S1").Rows.Count);
+        }
+    }
+}
