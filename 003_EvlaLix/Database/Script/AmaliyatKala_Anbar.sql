@@ -1201,6 +1201,17 @@ BEGIN
         ORDER BY tbl_TF_Kala.ID_tbl_Kala, tbl_TF_Kala.ID_tbl_Anbar
         RETURN
     END
+    -- Select_Last_Bah_Kala_KHarid_Tolid (frmDaryaft_BronSepari, editing a receipt of
+    -- by-products): the newest snapshot of the goods older than its own row @ID_tbl_Users.
+    IF @Type_Call_Proc = N'Select_Last_Bah_Kala_KHarid_Tolid'
+    BEGIN
+        SELECT TOP 1 ID_tbl_F_Aglm, ID_tbl_Kala, ID_tbl_Anbar, Type_tbl_F, ID_tbl_F, Fi_Ba_Haz, Mnd_Megdar, Mnd_Fi, Mnd_Mablagh,
+            Mnd_Fi AS Last_Bah_Tam_Kala, Mnd_Fi AS Price
+        FROM tbl_F_Aglm
+        WHERE ID_tbl_Kala = @ID_tbl_Kala AND ID_tbl_SalMaly = @ID_tbl_SalMaly AND Mnd_Fi IS NOT NULL AND ID_tbl_F_Aglm < @ID_tbl_Users
+        ORDER BY ID_tbl_F_Aglm DESC
+        RETURN
+    END
     IF @Type_Call_Proc = N'Select_Last_Bah_Kala_From_Eftetahye'
     BEGIN
         SELECT ID_tbl_Kala, Avl_ID_tbl_Anbar AS ID_tbl_Anbar, Avl_Td_Kala, Avl_Td_Kala AS Mnd_Megdar, Avl_Fi_Kala AS Mnd_Fi,

@@ -4373,6 +4373,33 @@ BEGIN
         FROM tbl_Settings
         WHERE tbl_Settings.ID_tbl_Settings = @ID_tbl
     END
+    -- 'Sett_Tld': the production accounts of settings row @ID_tbl (work in progress, wages,
+    -- by-products) with their names, for the production screens.
+    IF @Type_Call_Proc = N'Sett_Tld'
+    BEGIN
+        SELECT
+            Cd_Moen_Jaryan_Tld, Cd_Tafsl_Jaryan_Tld, Name_tbl_Hesab_Jaryan_Tld, ID_tbl_Hesab_Jaryan_Tld,
+            (SELECT Name_Hesab_Sarfasl FROM tbl_Sarfasl WHERE tbl_Sarfasl.Code_Hesab_Sarfasl = tbl_Settings.Cd_Moen_Jaryan_Tld) AS Nam_Moen_Jaryan_Tld,
+            dbo.Func_Nam_Tafsl(tbl_Settings.Name_tbl_Hesab_Jaryan_Tld, tbl_Settings.ID_tbl_Hesab_Jaryan_Tld, tbl_Settings.Cd_Tafsl_Jaryan_Tld) AS Nam_Tafsl_Jaryan_Tld,
+            Cd_Moen_Hog_Tld, Cd_Tafsl_Hog_Tld, Name_tbl_Hesab_Hog_Tld, ID_tbl_Hesab_Hog_Tld,
+            (SELECT Name_Hesab_Sarfasl FROM tbl_Sarfasl WHERE tbl_Sarfasl.Code_Hesab_Sarfasl = tbl_Settings.Cd_Moen_Hog_Tld) AS Nam_Moen_Hog_Tld,
+            dbo.Func_Nam_Tafsl(tbl_Settings.Name_tbl_Hesab_Hog_Tld, tbl_Settings.ID_tbl_Hesab_Hog_Tld, tbl_Settings.Cd_Tafsl_Hog_Tld) AS Nam_Tafsl_Hog_Tld,
+            Cd_Moen_BS_Tld, Cd_Tafsl_BS_Tld, Name_tbl_Hesab_BS_Tld, ID_tbl_Hesab_BS_Tld,
+            (SELECT Name_Hesab_Sarfasl FROM tbl_Sarfasl WHERE tbl_Sarfasl.Code_Hesab_Sarfasl = tbl_Settings.Cd_Moen_BS_Tld) AS Nam_Moen_BS_Tld,
+            dbo.Func_Nam_Tafsl(tbl_Settings.Name_tbl_Hesab_BS_Tld, tbl_Settings.ID_tbl_Hesab_BS_Tld, tbl_Settings.Cd_Tafsl_BS_Tld) AS Nam_Tafsl_BS_Tld
+        FROM tbl_Settings
+        WHERE tbl_Settings.ID_tbl_Settings = @ID_tbl
+    END
+    -- 'Sett_Anb': the stock-count surplus account of settings row @ID_tbl with its names.
+    IF @Type_Call_Proc = N'Sett_Anb'
+    BEGIN
+        SELECT
+            Cd_Moen_Ez_Anb, Cd_Tafsl_Ez_Anb, Name_tbl_Hesab_Ez_Anb, ID_tbl_Hesab_Ez_Anb,
+            (SELECT Name_Hesab_Sarfasl FROM tbl_Sarfasl WHERE tbl_Sarfasl.Code_Hesab_Sarfasl = tbl_Settings.Cd_Moen_Ez_Anb) AS Nam_Moen_Ez_Anb,
+            dbo.Func_Nam_Tafsl(tbl_Settings.Name_tbl_Hesab_Ez_Anb, tbl_Settings.ID_tbl_Hesab_Ez_Anb, tbl_Settings.Cd_Tafsl_Ez_Anb) AS Nam_Tafsl_Ez_Anb
+        FROM tbl_Settings
+        WHERE tbl_Settings.ID_tbl_Settings = @ID_tbl
+    END
     IF @Type_Call_Proc = N'Select1'
     BEGIN
         SELECT Type_Comp, Name_Comp, Date_Comp, Code_E_Comp, NSabt_Comp, Tell1_Comp, Address1_Comp, Name_EComp, ID_tbl_Comp

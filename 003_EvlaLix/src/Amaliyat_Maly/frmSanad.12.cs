@@ -56,7 +56,7 @@ public partial class frmSanad : Form
             // therefore leaves no opening quantities already cleared.
             for (int j = 0; j <= dtKalaOff.Rows.Count - 1; j++)
             {
-                dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", long.Parse(dtKalaOff.Rows[j]["ID_tbl_Kala"].ToString()), int.Parse(dtKalaOff.Rows[j]["ID_tbl_Anbar"].ToString()), ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "one", "frmSanad");
+                dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", long.Parse(dtKalaOff.Rows[j]["ID_tbl_Kala"].ToString()), int.Parse(dtKalaOff.Rows[j]["ID_tbl_Anbar"].ToString()), ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "one", "@frmSanad");
                 // This is current stock minus the opening quantity being removed. For example,
                 // stock 5 and opening 8 gives -3, so the whole delete stops before anything is
                 // written.

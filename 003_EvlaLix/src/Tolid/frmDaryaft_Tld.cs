@@ -711,7 +711,7 @@ namespace EvlaLix.Tolid
             {
                 for (int i = 0; i < ((DataGridView)dg).Rows.Count; i++)
                 {
-                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", Int64.Parse(((DataGridView)dg)["ID_tbl_Kala_Mavad", i].Value.ToString().Trim()), Int32.Parse(((DataGridView)dg)["ID_tbl_Anbar_Mavad", i].Value.ToString()), GlobalVars.Global_ID_tbl_SalMaly, "one", "frmDaryaft_Tld");
+                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", Int64.Parse(((DataGridView)dg)["ID_tbl_Kala_Mavad", i].Value.ToString().Trim()), Int32.Parse(((DataGridView)dg)["ID_tbl_Anbar_Mavad", i].Value.ToString()), GlobalVars.Global_ID_tbl_SalMaly, "one", "@frmDaryaft_Tld");
                     ((DataGridView)dg)["Mnd_Kala", i].Value = dtSearch.Rows[0]["Mnd_Kala"].ToString();
                 }
             }

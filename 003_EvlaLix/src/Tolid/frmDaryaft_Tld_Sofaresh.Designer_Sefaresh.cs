@@ -289,7 +289,7 @@ public partial class frmDaryaft_Tld_Sofaresh_Sofaresh : System.Windows.Forms.For
 					dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala",
 						Int64.Parse(dgMavad["ID_tbl_Kala", i].Value.ToString().Trim()),
 						int.Parse(txtID_tbl_Anbar_Mavad.Text), ClassLayer.GlobalVars.Global_ID_tbl_SalMaly,
-						"one", "frmDaryaft_Tld_Sofaresh");
+						"one", "@frmDaryaft_Tld_Sofaresh");
 
 					// Only the first row of the stock result is read for each material. This
 					// relies on the "one" mode returning a single row.

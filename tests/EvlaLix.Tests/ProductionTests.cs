@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvlaLix.Tolid;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// Production by formula as frmMain opens it: new frmSend_Tld(0) sends the formula's materials
+    /// to a production line, new frmDaryaft_Tld(0) takes the product from that send into stock.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ProductionTests
+    {
+        public ProductionTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl) values(N'موجودی مواد',N'110201'),(N'کالای در جریان ساخت',N'110301'),(N'حقوق تولید',N'210101')");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مواد',N'1',N'110201'),(N'انبار محصول',N'2',N'110201')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'کیلو')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,Alw_To_Mnus) values(N'آرد',101,N'1',0),(N'نان',102,N'2',0)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1),(2,1,1,1)");
+            Company.Exec(@"update tbl_Settings set Cd_Moen_Jaryan_Tld=N'110301',Cd_Tafsl_Jaryan_Tld=N'',Name_tbl_Hesab_Jaryan_Tld=N'',ID_tbl_Hesab_Jaryan_Tld=2,
+                           Cd_Moen_Hog_Tld=N'210101',Cd_Tafsl_Hog_Tld=N'',Name_tbl_Hesab_Hog_Tld=N'',ID_tbl_Hesab_Hog_Tld=3");
+            // 100 kilos of flour bought at 1,000 a kilo
+            Company.Exec("insert into tbl_F_Kh(Type_tbl_F,N_F_Kh,Date_F_Kh,ID_tbl_SalMaly) values(N'Kharid_Dakheli',1,N'1405/01/05',1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
+                           values(1,1,1,100,100,0,100,1000,100000,1,N'tbl_F_Kh',1)");
+            Company.Exec("insert into tbl_Khat_Tld(Name_Khat_Tld,State) values(N'خط یک',1)");
+            // one loaf takes two kilos of flour and a wage of 100
+            Company.Exec(@"insert into tbl_Formol_Tld(Number_Formol_Tld,Name_Formol_Tld,Dt_Formol_Tld,Tedad_Formol_Tld,ID_tbl_Kala_Product,ID_tbl_Anbar,UseReplace_Alarm_Prevent_IS_Less_Mavad,St_Formol_Tld,ID_tbl_SalMaly,ID_tbl_Users)
+                           values(1,N'نان ساده',N'1405/01/01',1,2,2,N'Prevent_IS_Less_Mavad',1,1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm_Formol_Tld(ID_tbl_Kala_Mavad,ID_tblVahede_Kala,ID_tbl_Kala_Replace,ID_tbl_Anbar_Mavad,V_Asl,V_Fare,Tedad,Drsd_Afzayesh,Drsd_Kahesh,ID_tbl_Formol_Tld,ID_tbl_SalMaly)
+                           values(1,1,1,1,2,0,2,0,0,1,1)");
+            Company.Exec("insert into tbl_Sarbar_Tld(ID_tbl_Formol_Tld,Dt_Sarbar_Tld,St_Sarbar_Tld,Mblg_Dastmozd_Tld,Rate1,Rate2,Rate3,Rate4,ID_tbl_SalMaly) values(1,N'1405/01/01',1,100,0,0,0,0,1)");
+        }
+
+        /// <summary>
+        /// The user opens a combo box whose drop-down is a picker, puts the cursor on the picker's
+        /// first row and presses its select button.
+        /// </summary>
+        private static List<string> Pick(Form form, string combo, string pickButton)
+        {
+            using (var timer = new Timer { Interval = 5 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
+                        if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid
+                            && grid.Rows.Count > 0 && grid.CurrentRow == null)
+                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                };
+                timer.Start();
+                return Dialogs.Answer(() => typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form.Control<ComboBox>(combo), new object[] { EventArgs.Empty }), pickButton);
+            }
+        }
+
+        [Fact]
+        public void Materials_sent_by_a_formula_come_back_as_the_product_at_their_cost()
+        {
+            using (var form = new frmSend_Tld(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<TextBox>("txtNumber_Send_Tld").Text);
+                Assert.Single(Pick(form, "cmbFormol_Tld", "انتخاب (f2)"));
+                Assert.Equal("نان ساده", form.Control<ComboBox>("cmbFormol_Tld").Text);
+                form.Type("txtDt_Send_Tld", "1405/02/10");
+                form.Type("txtTedad_Send_Tld", "5");
+                Assert.Equal(new[] { ".ارسال به تولید ثبت گردید" }, form.Press("btnSave"));
+                Assert.Equal("2,100", form.Control<TextBox>("txtFi").Text);
+            }
+            DataTable send = Company.Read("select Number_Send_Tld,ID_tbl_Formol_Tld,ID_tbl_Khat_Tld,Tedad_Send_Tld from tbl_Send_Tld");
+            Assert.Equal(new object[] { 1L, 1, 1, 5m }, send.Rows[0].ItemArray);
+            DataTable issued = Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Mablagh_Sadere from tbl_F_Aglm where Type_tbl_F=N'tbl_Send_Tld'");
+            Assert.Equal(new object[] { 1L, 1, 10m, 10000m }, issued.Rows[0].ItemArray);
+
+            using (var form = new frmDaryaft_Tld(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "انتخاب ارسال به تولید" }, Pick(form, "cmbNumber_Send_Tld", "انتخاب (Enter)"));
+                Assert.Equal("نان", form.Control<TextBox>("txtName_Kala_Product").Text);
+                Assert.Equal("5", form.Control<TextBox>("txtTedad_Daryaft_Tld").Text);
+                Assert.Equal("2,100", form.Control<TextBox>("txtFi").Text);
+                form.Type("txtDt_Daryaft_Tld", "1405/02/11");
+                form.Control<ComboBox>("cmbAnbar").SelectedValue = 2;
+                Assert.Equal(new[] { ".دریافت از تولید ثبت گردید" }, form.Press("btnSave"));
+            }
+            DataTable received = Company.Read("select Number_Daryaft_Tld,ID_tbl_Send_Tld,Tedad_Daryaft_Tld,ID_tbl_Anbar from tbl_Daryaft_Tld");
+            Assert.Equal(new object[] { 1, 1L, 5m, 2 }, received.Rows[0].ItemArray);
+            DataTable product = Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Fi_Ba_Haz from tbl_F_Aglm where Type_tbl_F=N'tbl_Daryaft_Tld'");
+            Assert.Equal(new object[] { 2L, 2, 5m, 2100m }, product.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void A_receipt_of_more_than_was_sent_is_refused()
+        {
+            Company.Exec(@"insert into tbl_Send_Tld(Number_Send_Tld,ID_tbl_Formol_Tld,ID_tbl_Sarbar_Tld,Mablag_Sarbar,ID_tbl_S1,ID_tbl_Khat_Tld,Dt_Send_Tld,Tedad_Send_Tld,ID_tbl_SalMaly,ID_tbl_Users,Trns_F_Old,Mbg_Old_Bah)
+                           values(1,1,1,0,0,1,N'1405/02/10',5,1,1,0,0)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Tedad_Sadere,Fi_Sadere,Mablagh_Sadere,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
+                           values(1,1,1,10,10,0,10,1000,10000,90,1000,90000,1,N'tbl_Send_Tld',1)");
+            using (var form = new frmDaryaft_Tld(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "انتخاب ارسال به تولید" }, Pick(form, "cmbNumber_Send_Tld", "انتخاب (Enter)"));
+                Assert.Equal("5", form.Control<TextBox>("txtTedad_Send_Tld").Text);
+                form.Type("txtDt_Daryaft_Tld", "1405/02/11");
+                form.Control<ComboBox>("cmbAnbar").SelectedValue = 2;
+                form.Type("txtTedad_Daryaft_Tld", "6");
+                Assert.Equal(new[] { "تعداد دریافت از تولید نمی تواند بیشتر از تعداد ارسال به تولید باشد" }, form.Press("btnSave"));
+            }
+            Assert.Equal(0, Company.Read("select * from tbl_Daryaft_Tld").Rows.Count);
+            Assert.Equal(0, Company.Read("select * from tbl_F_Aglm where Type_tbl_F=N'tbl_Daryaft_Tld'").Rows.Count);
+        }
+    }
+}
