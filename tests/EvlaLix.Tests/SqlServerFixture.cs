@@ -6,6 +6,10 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using DataLayer;
 
+// Windows Forms under Mono is not safe across threads (one X connection): the grid and text-box tests
+// must not make controls while another collection shows forms, so all tests run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EvlaLix.Tests
 {
     /// <summary>Tests that use the database share one stand-in and run one at a time, since DataAccessLayer's connections are static.</summary>

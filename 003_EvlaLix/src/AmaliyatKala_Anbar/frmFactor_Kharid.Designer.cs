@@ -491,6 +491,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DgFactor
             // 
             this.DgFactor.Name = "DgFactor";
+            this.DgFactor.AllowUserToAddRows = false;
             this.DgFactor.Location = new System.Drawing.Point(8, 36);
             this.DgFactor.Size = new System.Drawing.Size(600, 200);
             this.DgFactor.TabIndex = 6;
@@ -862,6 +863,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DGSearch
             // 
             this.DGSearch.Name = "DGSearch";
+            this.DGSearch.AllowUserToAddRows = false;
             this.DGSearch.Location = new System.Drawing.Point(8, 944);
             this.DGSearch.Size = new System.Drawing.Size(600, 200);
             this.DGSearch.TabIndex = 54;
@@ -1600,6 +1602,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgHaml_Barname
             // 
             this.dgHaml_Barname.Name = "dgHaml_Barname";
+            this.dgHaml_Barname.AllowUserToAddRows = false;
             this.dgHaml_Barname.Location = new System.Drawing.Point(280, 1786);
             this.dgHaml_Barname.Size = new System.Drawing.Size(600, 200);
             this.dgHaml_Barname.TabIndex = 137;
@@ -1907,6 +1910,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DGHazine
             // 
             this.DGHazine.Name = "DGHazine";
+            this.DGHazine.AllowUserToAddRows = false;
             this.DGHazine.Location = new System.Drawing.Point(572, 2076);
             this.DGHazine.Size = new System.Drawing.Size(600, 200);
             this.DGHazine.TabIndex = 170;
@@ -3546,6 +3550,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "frmFactor_Kharid";
+            this.Load += new System.EventHandler(this.frmFactor_Kharid_Load);
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnSave_Nesye.Click += new System.EventHandler(this.btnSave_Nesye_Click);
+            this.cmbTarafHesab_Factor.TextChanged += new System.EventHandler(this.cmbTarafHesab_Factor_TextChanged);
             ((System.ComponentModel.ISupportInitialize)(this.DgFactor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGSearch)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewX1)).EndInit();

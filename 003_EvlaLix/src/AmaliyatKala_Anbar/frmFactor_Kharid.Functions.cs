@@ -593,9 +593,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     Mablagh = 0;
 
 
-                    // Rows flagged MO_Az_FO_Kala get no tax and no duty, and they count toward
+                    // Rows flagged MO_Az_KH_Kala get no tax and no duty, and they count toward
                     // neither total.
-                    if (!Convert.ToBoolean(DgFactor["MO_Az_FO_Kala", i].Value))
+                    if (!Convert.ToBoolean(DgFactor["MO_Az_KH_Kala", i].Value))
                     {
 
                         // Tax and duty are percentages of the after-discount amount. Example: a

@@ -100,7 +100,7 @@ namespace EvlaLix.Settings
                     return;
                 }
                 string file = Path.Combine(txtPathBK.Text.Trim(), txtName_FileBK.Text.Trim());
-                string database = DataAccessLayer.con.Database;
+                string database = new System.Data.SqlClient.SqlConnectionStringBuilder(DataAccessLayer.Main_ConnectionString).InitialCatalog;
                 Cursor = Cursors.WaitCursor;
                 if (Type_Action == "Backup")
                 {
