@@ -286,8 +286,8 @@ namespace DataLayer
         }
         public void Access_disconnect()
         {
-            Access_con.Close();
-            Access_con.Dispose();
+            Access_con?.Close();
+            Access_con?.Dispose();
         }
         /// <summary>
         /// Like the SQL commands, this expects Access_connect or Access_connect1 to have opened

@@ -14,7 +14,19 @@ namespace EvlaLix
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmSplash());
+            Run(new frmSplash());
+        }
+
+        /// <summary>
+        /// Under Mono, OLE DB (Access) is not implemented: DataAccessLayer shows that as its message, and
+        /// the NotImplementedException that a later Access call then throws from a timer's handler (the
+        /// splash's steps) leaves the message loop, where .NET would have caught it; the program ends
+        /// as it does on Windows after that message.
+        /// </summary>
+        internal static void Run(Form form)
+        {
+            try { Application.Run(form); }
+            catch (NotImplementedException) { }
         }
     }
 }

@@ -34,9 +34,9 @@ namespace EvlaLix.Tests
 
                 // frmMain's load reads the Tiny lock row from the Access settings file first; Jet
                 // (OLE DB) cannot run under Mono, so DataAccessLayer shows its two error boxes and
-                // the load stops at that line (its catch shows the third box).
-                Assert.Equal(3, texts.Count);
-                Assert.Equal(new[] { "OleDb is not implemented.", "OleDb is not implemented." }, texts.Take(2));
+                // the load goes on.
+                Assert.Equal(2, texts.Count);
+                Assert.Equal("OleDb is not implemented.", texts[0]);
 
                 Assert.True(login.IsDisposed);
                 Assert.Equal(Company.Read("select count(*) from tbl_UserPermission where ID_tbl_Users=1").Rows[0][0], GlobalVars.dtPermissionUser.Rows.Count);

@@ -73,8 +73,8 @@ namespace EvlaLix.Tests
                 Company.Show(login);
                 login.Type("txtUsername", "maryam");
                 login.Type("txtPassword", "m-1405");
-                // frmMain's load then stops at the Access settings file, as in LoginTests (Jet cannot run under Mono).
-                Assert.Equal(3, login.Press("btnLogin").Count);
+                // frmMain's load shows the Access settings file's two error boxes, as in LoginTests (Jet cannot run under Mono).
+                Assert.Equal(2, login.Press("btnLogin").Count);
                 Assert.True(login.IsDisposed);
                 Assert.Equal(new[] { "itmKala", "itmKala_Save_Edit", "mnuEtelaate_Paye" },
                     GlobalVars.dtPermissionUser.Rows.Cast<DataRow>().Select(row => row["UserPermission"].ToString()).OrderBy(name => name, StringComparer.Ordinal));
