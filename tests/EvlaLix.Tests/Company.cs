@@ -10,8 +10,9 @@ namespace EvlaLix.Tests
 {
     /// <summary>
     /// A fresh company database, handed over the way frmSplash hands over before frmMain (its
-    /// expiry check stays in force and is not passed): company connection, settings row 1,
-    /// user 1 with its permissions, the company row and fiscal year 1.
+    /// expiry check stays in force and is not passed): company connection, the subsystems of the
+    /// (empty) lock rows, settings row 1, user 1 with its permissions, the company row and fiscal
+    /// year 1.
     /// </summary>
     internal static class Company
     {
@@ -26,6 +27,8 @@ namespace EvlaLix.Tests
             {
                 GlobalVars.dtCompany = new ClassLayer.Settings.tbl_Comp_Class().select("select * from tbl_Comp order by ID_tbl_Comp");
                 GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+                GlobalVars.dtSubSystems = GlobalVars.userr_class.select(@"select tbl_TK_Tld1.*,Typp from tbl_TK_Tld1
+                    inner join tbl_TK_Tld2 on tbl_TK_Tld1.ID_tbl_TK_Tld1=tbl_TK_Tld2.ID_tbl_TK_Tld1");
                 GlobalVars.dtPermissionUser = GlobalVars.userr_class.select(@"select * from tbl_Users
                     inner join tbl_UserPermission on tbl_Users.ID_tbl_Users=tbl_UserPermission.ID_tbl_Users where tbl_Users.ID_tbl_Users=1");
             });

@@ -29,7 +29,8 @@ namespace EvlaLix.Tests
             try
             {
                 var texts = Company.Show(main);
-                Assert.Equal(new[] { "OleDb is not implemented." }, texts.Take(1));
+                Assert.Equal(2, texts.Count);
+                Assert.Equal("OleDb is not implemented.", texts[0]);
                 Assert.True(Field<ToolStripMenuItem>(main, "itmKala1").Enabled);
                 Assert.False(Field<ToolStripMenuItem>(main, "itmNew_User").Enabled);
                 Assert.False(Field<ToolStripMenuItem>(main, "itmSeting").Enabled);
