@@ -205,6 +205,25 @@ BEGIN
     DECLARE @Sql nvarchar(max)
     DECLARE @Date nvarchar(max)
     DECLARE @Edit nvarchar(max)
+    -- All_1 (frmTaminKonandegan_Anbar, MKala): every good's stock by warehouse, with its value at the
+    -- goods' last remaining unit price (Mnd_Fi); @where is '<goods conditions>@'.
+    IF @Type_Call_Proc = N'All_1'
+    BEGIN
+        SET @Sql = N'SELECT t.*, t.Mnd_Kala * t.Mnd_Fi AS Mnd_Mablagh FROM (SELECT tbl_Kala.ID_tbl_Kala, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, tbl_Anbar.ID_tbl_Anbar, tbl_Anbar.Name_Anbar,
+            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'') THEN ISNULL(a.Tedad, 0) ELSE 0 END) AS Vorod_Kala,
+            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'') THEN ISNULL(a.Tedad, 0) ELSE 0 END) AS Khoroj_Kala,
+            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'') THEN ISNULL(a.Tedad, 0)
+                     WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'') THEN -ISNULL(a.Tedad, 0) ELSE 0 END) AS Mnd_Kala,
+            ISNULL((SELECT TOP 1 l.Mnd_Fi FROM tbl_F_Aglm l WHERE l.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND l.ID_tbl_SalMaly = @ID_tbl_SalMaly AND l.Mnd_Fi IS NOT NULL ORDER BY l.ID_tbl_F_Aglm DESC), 0) AS Mnd_Fi
+            FROM tbl_F_Aglm a
+            INNER JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = a.ID_tbl_Kala
+            INNER JOIN tbl_Anbar ON tbl_Anbar.ID_tbl_Anbar = a.ID_tbl_Anbar
+            WHERE a.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + REPLACE(ISNULL(@where, N''), N'@', N'') + N'
+            GROUP BY tbl_Kala.ID_tbl_Kala, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, tbl_Anbar.ID_tbl_Anbar, tbl_Anbar.Name_Anbar) AS t
+            ORDER BY t.Code_Kala, t.Name_Anbar'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
     SET @Date = N''
     IF ISNULL(@where, N'') <> N''
         SET @Date = N' AND (Dt IS NULL OR Dt BETWEEN ' + @where + N')'

@@ -98,7 +98,8 @@ GO
 -- the ID and name of its moein account (Code_HsMt_S2_DA).
 -- Call_Files: the files attached to receipt @ID_tbl.
 -- Print_DA / Print_DA3 (the currency layouts): receipt @ID_tbl with the same names, for the
--- receipt slip; @Where_Query may repeat the receipt filter (' and(ID_tbl_DA=<id>)').
+-- receipt slip; @Where_Query may repeat the receipt filter (' and(ID_tbl_DA=<id>)'). With @ID_tbl 0
+-- (frmDA's prints): the year's receipts that @Where_Query's 'AND(...)' conditions pick.
 CREATE PROCEDURE [Proc_tbl_DA]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -125,7 +126,9 @@ BEGIN
     IF @Type_Call_Proc = N'Print_DA' OR @Type_Call_Proc = N'Print_DA3'
     BEGIN
         SET @Sql = @Select + N' WHERE tbl_DA.ID_tbl_DA = @ID_tbl ' + ISNULL(@Where_Query, N'')
-        EXEC sp_executesql @Sql, N'@ID_tbl bigint', @ID_tbl = @ID_tbl
+        IF @ID_tbl = 0
+            SET @Sql = N'SELECT * FROM (' + @Select + N') AS t WHERE t.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY t.Dt_DA, t.ID_tbl_DA'
+        EXEC sp_executesql @Sql, N'@ID_tbl bigint, @ID_tbl_SalMaly int', @ID_tbl = @ID_tbl, @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
     IF @Type_Call_Proc = N'Call_Files'

@@ -510,6 +510,8 @@ GO
 -- Purchase comparison (frmTaminKonandegan_Anbar). Top_Low_Kharid: one row per supplier of the
 -- year's purchase rows (tbl_F_Kh, tbl_F_Aglm), with the summed quantity, amount (M_KHLS) and number
 -- of invoices, ordered by the amount; @Where_Query is '<conditions>@<goods conditions>@<asc|desc>'.
+-- Top_Low_Tamin: the suppliers of each goods ranked by their amount; @Where_Query is
+-- '<conditions>@<asc|desc>'.
 CREATE PROCEDURE [Proc_Mogayesei_Kharid]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -521,7 +523,7 @@ BEGIN
     DECLARE @Cond nvarchar(max)
     DECLARE @Rest nvarchar(max)
     DECLARE @Dir nvarchar(max)
-    IF @Type_Call_Proc = N'Top_Low_Kharid'
+    IF @Type_Call_Proc = N'Top_Low_Kharid' OR @Type_Call_Proc = N'Top_Low_Tamin'
     BEGIN
         SET @Cond = ISNULL(@Where_Query, N'')
         SET @Dir = N''
@@ -556,6 +558,10 @@ BEGIN
             WHERE tbl_F_Kh.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond + N'
             GROUP BY tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_Group_TF.Name_Group
             ORDER BY SUM(ISNULL(tbl_F_Aglm.M_KHLS, 0))' + @Dir
+        IF @Type_Call_Proc = N'Top_Low_Tamin'
+            SET @Sql = REPLACE(REPLACE(REPLACE(@Sql, N'SELECT tbl_TarafHesab.ID_tbl_TarafHesab,', N'SELECT tbl_Kala.ID_tbl_Kala, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, tbl_TarafHesab.ID_tbl_TarafHesab,'),
+                N'GROUP BY tbl_TarafHesab.ID_tbl_TarafHesab,', N'GROUP BY tbl_Kala.ID_tbl_Kala, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, tbl_TarafHesab.ID_tbl_TarafHesab,'),
+                N'ORDER BY SUM(', N'ORDER BY tbl_Kala.Code_Kala, SUM(')
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
@@ -858,5 +864,127 @@ BEGIN
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int, @ID_tbl_Bzy bigint', @ID_tbl_SalMaly = @ID_tbl_SalMaly, @ID_tbl_Bzy = @ID_tbl_Bzy
         RETURN
     END
+END
+GO
+
+-- Accounting books (frmHesabdary): the voucher lines (tbl_S2) of the year with their voucher
+-- (Number_S1, Date_S1, Desc_S1), the koll account's name (Name_HsKt_S2), the moein and tafsil
+-- codes and names, Bedehkar_S2 and Bestankar_S2; @Where_Query is 'AND(...)' conditions on these
+-- columns. Daftar_Rozname / Daftar_Rozname1: the journal, one row per line. Daftar_Rozname_Koll:
+-- the journal summed per voucher and koll account (Code_Hesab_Sarfasl, Name_Hesab_Sarfasl).
+-- Daftar_Koll: per voucher and koll account (Code_HsKt_S2; the callers match the account's name on
+-- Name_HsMt_S2); Daftar_Moein: per voucher and moein account; Daftar_Moein_Tafsil: per line by moein
+-- and tafsil account; Daftar_Tafsil: per line by tafsil account. The ledgers carry the running
+-- balance of the account (Mande) and its side (Type_Mande).
+CREATE PROCEDURE [Dafater_Hesabdary]
+    @Type_Call_Proc nvarchar(100),
+    @ID_tbl_SalMaly int = 0,
+    @OldID_tbl_SalMaly int = 0,
+    @OlderID_tbl_SalMaly int = 0,
+    @ID_tbl bigint = 0,
+    @Where_Query nvarchar(max) = N''
+AS
+BEGIN
+    DECLARE @Sql nvarchar(max)
+    DECLARE @Rows nvarchar(max)
+    DECLARE @Part nvarchar(max)
+    SET @Rows = N'SELECT tbl_S1.ID_tbl_S1, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S2.ID_tbl_S2, tbl_S2.Desc_S2,
+        tbl_S2.Code_HsKt_S2, k.Name_Hesab_Sarfasl AS Name_HsKt_S2, tbl_S2.Code_HsMt_S2, tbl_S2.Name_HsMt_S2, tbl_S2.Code_Hst_S2, tbl_S2.Name_Hst_S2,
+        ISNULL(tbl_S2.Bedehkar_S2, 0) AS Bedehkar_S2, ISNULL(tbl_S2.Bestankar_S2, 0) AS Bestankar_S2
+        FROM tbl_S2
+        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
+        WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly'
+    IF @Type_Call_Proc = N'Daftar_Rozname' OR @Type_Call_Proc = N'Daftar_Rozname1'
+        SET @Sql = N'SELECT * FROM (' + @Rows + N') AS t WHERE 1=1 ' + ISNULL(@Where_Query, N'') + N'
+            ORDER BY t.Date_S1, t.Number_S1, CASE WHEN t.Bedehkar_S2 > 0 THEN 0 ELSE 1 END, t.ID_tbl_S2'
+    ELSE IF @Type_Call_Proc = N'Daftar_Rozname_Koll'
+        SET @Sql = N'SELECT * FROM (SELECT r.ID_tbl_S1, r.Number_S1, r.Date_S1, r.Desc_S1, r.Code_HsKt_S2 AS Code_Hesab_Sarfasl, MAX(r.Name_HsKt_S2) AS Name_Hesab_Sarfasl,
+            SUM(r.Bedehkar_S2) AS Bedehkar_S2, SUM(r.Bestankar_S2) AS Bestankar_S2
+            FROM (' + @Rows + N') AS r GROUP BY r.ID_tbl_S1, r.Number_S1, r.Date_S1, r.Desc_S1, r.Code_HsKt_S2) AS t WHERE 1=1 ' + ISNULL(@Where_Query, N'') + N'
+            ORDER BY t.Date_S1, t.Number_S1, CASE WHEN t.Bedehkar_S2 > 0 THEN 0 ELSE 1 END, t.Code_Hesab_Sarfasl'
+    ELSE
+    BEGIN
+        IF @Type_Call_Proc = N'Daftar_Koll'
+        BEGIN
+            SET @Rows = N'SELECT r.ID_tbl_S1, r.Number_S1, r.Date_S1, r.Desc_S1, r.ID_tbl_S1 AS ID_tbl_S2, r.Code_HsKt_S2, MAX(r.Name_HsKt_S2) AS Name_HsMt_S2,
+                SUM(r.Bedehkar_S2) AS Bedehkar_S2, SUM(r.Bestankar_S2) AS Bestankar_S2
+                FROM (' + @Rows + N') AS r GROUP BY r.ID_tbl_S1, r.Number_S1, r.Date_S1, r.Desc_S1, r.Code_HsKt_S2'
+            SET @Part = N'r.Code_HsKt_S2'
+        END
+        ELSE IF @Type_Call_Proc = N'Daftar_Moein'
+        BEGIN
+            SET @Rows = N'SELECT r.ID_tbl_S1, r.Number_S1, r.Date_S1, r.Desc_S1, r.ID_tbl_S1 AS ID_tbl_S2, r.Code_HsKt_S2, r.Code_HsMt_S2, MAX(r.Name_HsMt_S2) AS Name_HsMt_S2,
+                SUM(r.Bedehkar_S2) AS Bedehkar_S2, SUM(r.Bestankar_S2) AS Bestankar_S2
+                FROM (' + @Rows + N') AS r GROUP BY r.ID_tbl_S1, r.Number_S1, r.Date_S1, r.Desc_S1, r.Code_HsKt_S2, r.Code_HsMt_S2'
+            SET @Part = N'r.Code_HsMt_S2'
+        END
+        ELSE IF @Type_Call_Proc = N'Daftar_Moein_Tafsil'
+            SET @Part = N'r.Code_HsMt_S2, r.Code_Hst_S2'
+        ELSE IF @Type_Call_Proc = N'Daftar_Tafsil'
+            SET @Part = N'r.Code_Hst_S2'
+        ELSE
+            RETURN
+        SET @Sql = N'SELECT * FROM (SELECT r.*,
+            ABS(SUM(r.Bedehkar_S2 - r.Bestankar_S2) OVER (PARTITION BY ' + @Part + N' ORDER BY r.Date_S1, r.Number_S1, r.ID_tbl_S2 ROWS UNBOUNDED PRECEDING)) AS Mande,
+            CASE WHEN SUM(r.Bedehkar_S2 - r.Bestankar_S2) OVER (PARTITION BY ' + @Part + N' ORDER BY r.Date_S1, r.Number_S1, r.ID_tbl_S2 ROWS UNBOUNDED PRECEDING) > 0 THEN N''بدهکار''
+                 WHEN SUM(r.Bedehkar_S2 - r.Bestankar_S2) OVER (PARTITION BY ' + @Part + N' ORDER BY r.Date_S1, r.Number_S1, r.ID_tbl_S2 ROWS UNBOUNDED PRECEDING) < 0 THEN N''بستانکار'' ELSE N'''' END AS Type_Mande
+            FROM (' + @Rows + N') AS r) AS t WHERE 1=1 ' + ISNULL(@Where_Query, N'') + N'
+            ORDER BY ' + REPLACE(@Part, N'r.', N't.') + N', t.Date_S1, t.Number_S1, t.ID_tbl_S2'
+    END
+    EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+END
+GO
+
+-- Party statement (frmReport_TarafHesab, Sorathesab_TarafHesab): the voucher lines of the parties
+-- (tbl_S2 rows whose Name_tbl_Self_Hesab_S2 is 'tbl_TarafHesab'), which every invoice, return,
+-- receipt and payment of a party posts, with the party (its group, province and town), the
+-- voucher and the running balance of each party (Mande, Type_Mande). @Where_Query holds the
+-- callers' fifteen '@' parts; the fourteenth (conditions on the vouchers and their party) and the
+-- fifteenth (order by Number_S1 / Date_S1) are read here.
+CREATE PROCEDURE [Proc_Sorathesab_TarafHesab]
+    @Type_Call_Proc nvarchar(100),
+    @ID_tbl_SalMaly int = 0,
+    @ID_tbl bigint = 0,
+    @Where_Query nvarchar(max) = N''
+AS
+BEGIN
+    DECLARE @Sql nvarchar(max)
+    DECLARE @Rest nvarchar(max)
+    DECLARE @Cond nvarchar(max)
+    DECLARE @Order nvarchar(max)
+    DECLARE @i int
+    IF @Type_Call_Proc <> N'Sorathesab_TarafHesab'
+        RETURN
+    SET @Rest = ISNULL(@Where_Query, N'')
+    SET @i = 0
+    WHILE @i < 13 AND CHARINDEX(N'@', @Rest) > 0
+    BEGIN
+        SET @Rest = SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest))
+        SET @i = @i + 1
+    END
+    SET @Cond = @Rest
+    SET @Order = N''
+    IF CHARINDEX(N'@', @Rest) > 0
+    BEGIN
+        SET @Cond = LEFT(@Rest, CHARINDEX(N'@', @Rest) - 1)
+        SET @Order = SUBSTRING(@Rest, CHARINDEX(N'@', @Rest) + 1, LEN(@Rest))
+    END
+    IF LTRIM(RTRIM(@Order)) = N''
+        SET @Order = N'order by Date_S1, Number_S1'
+    SET @Sql = N'SELECT * FROM (SELECT tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_Group_TF.Name_Group,
+        tbl_S1.ID_tbl_S1, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S2.ID_tbl_S2, tbl_S2.Desc_S2,
+        ISNULL(tbl_S2.Bedehkar_S2, 0) AS Bedehkar_S2, ISNULL(tbl_S2.Bestankar_S2, 0) AS Bestankar_S2,
+        ABS(SUM(ISNULL(tbl_S2.Bedehkar_S2, 0) - ISNULL(tbl_S2.Bestankar_S2, 0)) OVER (PARTITION BY tbl_TarafHesab.ID_tbl_TarafHesab ORDER BY tbl_S1.Date_S1, tbl_S1.Number_S1, tbl_S2.ID_tbl_S2 ROWS UNBOUNDED PRECEDING)) AS Mande,
+        CASE WHEN SUM(ISNULL(tbl_S2.Bedehkar_S2, 0) - ISNULL(tbl_S2.Bestankar_S2, 0)) OVER (PARTITION BY tbl_TarafHesab.ID_tbl_TarafHesab ORDER BY tbl_S1.Date_S1, tbl_S1.Number_S1, tbl_S2.ID_tbl_S2 ROWS UNBOUNDED PRECEDING) > 0 THEN N''بدهکار''
+             WHEN SUM(ISNULL(tbl_S2.Bedehkar_S2, 0) - ISNULL(tbl_S2.Bestankar_S2, 0)) OVER (PARTITION BY tbl_TarafHesab.ID_tbl_TarafHesab ORDER BY tbl_S1.Date_S1, tbl_S1.Number_S1, tbl_S2.ID_tbl_S2 ROWS UNBOUNDED PRECEDING) < 0 THEN N''بستانکار'' ELSE N'''' END AS Type_Mande
+        FROM tbl_S2
+        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        INNER JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_S2.ID_tbl_Self_Hesab_S2
+        LEFT JOIN tbl_Group_TF ON tbl_Group_TF.ID_tbl_Group_TF = tbl_TarafHesab.ID_tbl_Group_TF
+        LEFT JOIN tbl_Ostan ON tbl_Ostan.ID_tbl_Ostan = tbl_TarafHesab.ID_tbl_Ostan
+        LEFT JOIN tbl_SharOstan ON tbl_SharOstan.ID_tbl_SharOstan = tbl_TarafHesab.ID_tbl_SharOstan
+        WHERE tbl_S2.Name_tbl_Self_Hesab_S2 = N''tbl_TarafHesab'' AND tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond + N') AS t ' + @Order
+    EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
 END
 GO

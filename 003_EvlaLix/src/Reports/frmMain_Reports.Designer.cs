@@ -460,9 +460,9 @@ namespace EvlaLix.Reports
             treeNode5.Text = "فاکتور فروش تعلیق شده A5";
             treeNode6.Name = "Factor_TForosh_A4_11";
             treeNode6.Text = "فاکتور فروش تعلیق شده A4";
-            treeNode7.Name = "Factor_Bargasht_AZ_Forosh_A5_1";
+            treeNode7.Name = "Bargasht_AZ_Forosh_A5_1";
             treeNode7.Text = "فاکتور برگشت از فروش A5";
-            treeNode8.Name = "Factor_Bargasht_AZ_Forosh_A4_11";
+            treeNode8.Name = "Bargasht_AZ_Forosh_11";
             treeNode8.Text = "فاکتور برگشت از فروش A4";
             treeNode9.Name = "Factor_Zayeat_A5_1";
             treeNode9.Text = "فاکتور ضایعات A5";
@@ -717,7 +717,7 @@ namespace EvlaLix.Reports
             treeNode131.Text = "ترازنامه سال مالی قبلی و سال مالی جاری";
             treeNode132.Name = "DafaterElektonic";
             treeNode132.Text = "دفاتر الکترونیکی";
-            treeNode133.Name = "";
+            treeNode133.Name = "Hesabdary";
             treeNode133.NodeFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             treeNode133.Text = " حسابداری   ";
             treeNode134.Name = "Print_Ersal_Tolid_Anboh";
