@@ -479,7 +479,7 @@ namespace ClassLayer
                 if (dtWebService.Rows[0]["Name_WebService"].ToString() == "farazsms")
                 {
                     WebRequest request;
-                    request = WebRequest.Create("https://ippanel.com/services.jspd");
+                    request = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["Sms_Farazsms"] ?? "https://ippanel.com/services.jspd");
 
                     request.Method = "POST";
                     // The form body is assembled by hand. The user name, decrypted password and

@@ -13,10 +13,10 @@ public class TaxClient
             propFile = taxPacket,
             source = "sssss"
         };
-        string url = "https://tp.tax.gov.ir/req/api/tsp/async/normal-enqueue";
+        string url = (System.Configuration.ConfigurationManager.AppSettings["Tax_Server"] ?? "https://tp.tax.gov.ir") + "/req/api/tsp/async/normal-enqueue";
         var method = HttpMethod.Post;
 
-        return null;
+        return await sendTaxPacketAsync(method, url, requestObj);
 
     }
 

@@ -979,6 +979,12 @@ GO
 -- select_FF: the invoice that @Where_Query picks ('and tbl_FF.ID_tbl_FF=<id>'), one row per
 -- invoice row, with the buyer's tax-system fields, the item's (service's) name and tax ID, the
 -- unit and its tax-system unit, and the latest tax-system row's subject ('0' when never sent).
+-- Send_FF: invoice @ID_tbl in the tax system's fields, one row per invoice row, as the invoice screen
+-- computes them: Am the quantity, Fee the price before discount, Prdis Am*Fee, Dis the row discount,
+-- Adis Prdis-Dis, Vra the goods' tax and duty percents (D_Ma_Kala + D_Av_Kala, kept on the row),
+-- Vam the row's tax and duty amount, Tsstam Adis+Vam, Mu the unit's tax-system code; the header's T... are the sums, Tbill
+-- Tadis+Tvam; the buyer's codes (Tinb, Bid, Bpc, Tob), the seller's economic code (Tins), and the
+-- latest tax-system row's tax id and serial (Taxid, inno) for a corrective or void send.
 CREATE PROCEDURE [Proc_tbl_Samane_Moadayan]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -1043,6 +1049,35 @@ BEGIN
                 WHERE x.ID_tbl_F = tbl_FF.ID_tbl_FF AND x.Type_tbl_F = N''tbl_FF'')
             WHERE tbl_FF.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_F_Aglm.ID_tbl_F_Aglm'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Send_FF'
+    BEGIN
+        SELECT tbl_FF.Dt_F AS Indatim, tbl_FF.Tm_C_F, ISNULL(sm.Sstid, N'') AS Taxid, ISNULL(sm.inno, N'') AS inno,
+            ISNULL(tbl_TarafHesab.CodeEgtesad_TarafHesab, N'') AS Tinb, ISNULL(tbl_Comp.Code_E_Comp, N'') AS Tins,
+            ISNULL(tbl_TarafHesab.Type_TarafHesab_Samane_Moadyan, 1) AS Tob, ISNULL(tbl_TarafHesab.CodeMelli_TarafHesab, N'') AS Bid,
+            ISNULL(tbl_TarafHesab.CodePosti_Asli, N'') AS Bpc, N'' AS Pid, N'' AS Sbc, N'' AS Crn,
+            t.Tprdis, t.Tdis, t.Tadis, t.Tvam, 0 AS Todam, t.Tadis + t.Tvam AS Tbill,
+            l.Sstid, l.Sstt, l.Mu, l.Am, l.Fee, l.Prdis, l.Dis, l.Prdis - l.Dis AS Adis, l.Vra, l.Vam, l.Prdis - l.Dis + l.Vam AS Tsstam
+        FROM tbl_FF
+        INNER JOIN (SELECT tbl_F_Aglm.ID_tbl_F_Aglm, ISNULL(tbl_Kala.Shenase_Kala, N'') AS Sstid, ISNULL(tbl_Kala.Desc_Shenase_Kala, N'') AS Sstt,
+                ISNULL(tblVahede_Kala_Moadyan.Vahede_Code_Moadyan, N'') AS Mu, ISNULL(tbl_F_Aglm.Tedad, 0) AS Am, ISNULL(tbl_F_Aglm.Fi_Bed_Haz, 0) AS Fee,
+                ISNULL(tbl_F_Aglm.Tedad, 0) * ISNULL(tbl_F_Aglm.Fi_Bed_Haz, 0) AS Prdis, ISNULL(tbl_F_Aglm.M_T_Radf_K, 0) AS Dis,
+                ISNULL(tbl_F_Aglm.MA_Radf_K, 0) + ISNULL(tbl_F_Aglm.AV_Radf_K, 0) AS Vra, ISNULL(tbl_F_Aglm.M_AV_Radf_K, 0) AS Vam
+            FROM tbl_F_Aglm
+            LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_F_Aglm.ID_tbl_Kala
+            LEFT JOIN tblVahede_Kala ON tblVahede_Kala.ID_tblVahede_Kala = tbl_F_Aglm.ID_tblVahede_Kala
+            LEFT JOIN tblVahede_Kala_Moadyan ON tblVahede_Kala_Moadyan.ID_tblVahede_Kala_Moadyan = tblVahede_Kala.ID_tblVahede_Kala_Moadyan
+            WHERE tbl_F_Aglm.ID_tbl_F = @ID_tbl AND tbl_F_Aglm.Type_tbl_F = N'tbl_FF') AS l ON 1 = 1
+        CROSS JOIN (SELECT SUM(ISNULL(Tedad, 0) * ISNULL(Fi_Bed_Haz, 0)) AS Tprdis, SUM(ISNULL(M_T_Radf_K, 0)) AS Tdis,
+                SUM(ISNULL(Tedad, 0) * ISNULL(Fi_Bed_Haz, 0) - ISNULL(M_T_Radf_K, 0)) AS Tadis, SUM(ISNULL(tbl_F_Aglm.M_AV_Radf_K, 0)) AS Tvam
+            FROM tbl_F_Aglm WHERE tbl_F_Aglm.ID_tbl_F = @ID_tbl AND tbl_F_Aglm.Type_tbl_F = N'tbl_FF') AS t
+        LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF.ID_tbl_TarafHesab
+        LEFT JOIN tbl_Comp ON tbl_Comp.ID_tbl_Comp = 1
+        LEFT JOIN tbl_Samane_Moadayan sm ON sm.ID_tbl_Samane_Moadayan = (SELECT MAX(x.ID_tbl_Samane_Moadayan) FROM tbl_Samane_Moadayan x
+            WHERE x.ID_tbl_F = tbl_FF.ID_tbl_FF AND x.Type_tbl_F = N'tbl_FF')
+        WHERE tbl_FF.ID_tbl_FF = @ID_tbl
+        ORDER BY l.ID_tbl_F_Aglm
         RETURN
     END
 END
@@ -1112,6 +1147,35 @@ BEGIN
                 WHERE x.ID_tbl_F = tbl_FF_KHed.ID_tbl_FF_KHed AND x.Type_tbl_F = N''tbl_FF_KHed'')
             WHERE tbl_FF_KHed.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_F_Aglm_Khed.ID_tbl_F_Aglm_Khed'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Send_FF'
+    BEGIN
+        SELECT tbl_FF_KHed.Dt_FF_KHed AS Indatim, tbl_FF_KHed.Tm_C_FF_KHed, ISNULL(sm.Sstid, N'') AS Taxid, ISNULL(sm.inno, N'') AS inno,
+            ISNULL(tbl_TarafHesab.CodeEgtesad_TarafHesab, N'') AS Tinb, ISNULL(tbl_Comp.Code_E_Comp, N'') AS Tins,
+            ISNULL(tbl_TarafHesab.Type_TarafHesab_Samane_Moadyan, 1) AS Tob, ISNULL(tbl_TarafHesab.CodeMelli_TarafHesab, N'') AS Bid,
+            ISNULL(tbl_TarafHesab.CodePosti_Asli, N'') AS Bpc, N'' AS Pid, ISNULL(tbl_FF_KHed.CoeBranch_TarafHesab, N'') AS Sbc, ISNULL(tbl_FF_KHed.Number_Garardad, N'') AS Crn,
+            t.Tprdis, t.Tdis, t.Tadis, t.Tvam, 0 AS Todam, t.Tadis + t.Tvam AS Tbill,
+            l.Sstid, l.Sstt, l.Mu, l.Am, l.Fee, l.Prdis, l.Dis, l.Prdis - l.Dis AS Adis, l.Vra, l.Vam, l.Prdis - l.Dis + l.Vam AS Tsstam
+        FROM tbl_FF_KHed
+        INNER JOIN (SELECT tbl_F_Aglm_Khed.ID_tbl_F_Aglm_Khed, ISNULL(tbl_Khedmat.Shenase_Khedmat, N'') AS Sstid, ISNULL(tbl_Khedmat.Desc_Shenase_Khedmat, N'') AS Sstt,
+                ISNULL(tblVahede_Kala_Moadyan.Vahede_Code_Moadyan, N'') AS Mu, ISNULL(tbl_F_Aglm_Khed.Tedad, 0) AS Am, ISNULL(tbl_F_Aglm_Khed.Fi_Bed_Haz, 0) AS Fee,
+                ISNULL(tbl_F_Aglm_Khed.Tedad, 0) * ISNULL(tbl_F_Aglm_Khed.Fi_Bed_Haz, 0) AS Prdis, ISNULL(tbl_F_Aglm_Khed.M_T_Radf_K, 0) AS Dis,
+                ISNULL(tbl_F_Aglm_Khed.MA_Radf_K, 0) + ISNULL(tbl_F_Aglm_Khed.AV_Radf_K, 0) AS Vra, ISNULL(tbl_F_Aglm_Khed.Mbg_MA_Radf_K, 0) + ISNULL(tbl_F_Aglm_Khed.Mbg_AV_Radf_K, 0) AS Vam
+            FROM tbl_F_Aglm_Khed
+            LEFT JOIN tbl_Khedmat ON tbl_Khedmat.ID_tbl_Khedmat = tbl_F_Aglm_Khed.ID_tbl_Khedmat
+            LEFT JOIN tblVahede_Kala ON tblVahede_Kala.ID_tblVahede_Kala = tbl_F_Aglm_Khed.ID_tblVahede_Kala
+            LEFT JOIN tblVahede_Kala_Moadyan ON tblVahede_Kala_Moadyan.ID_tblVahede_Kala_Moadyan = tblVahede_Kala.ID_tblVahede_Kala_Moadyan
+            WHERE tbl_F_Aglm_Khed.ID_tbl_F = @ID_tbl AND tbl_F_Aglm_Khed.Type_tbl_F = N'tbl_FF_KHed') AS l ON 1 = 1
+        CROSS JOIN (SELECT SUM(ISNULL(Tedad, 0) * ISNULL(Fi_Bed_Haz, 0)) AS Tprdis, SUM(ISNULL(M_T_Radf_K, 0)) AS Tdis,
+                SUM(ISNULL(Tedad, 0) * ISNULL(Fi_Bed_Haz, 0) - ISNULL(M_T_Radf_K, 0)) AS Tadis, SUM(ISNULL(tbl_F_Aglm_Khed.Mbg_MA_Radf_K, 0) + ISNULL(tbl_F_Aglm_Khed.Mbg_AV_Radf_K, 0)) AS Tvam
+            FROM tbl_F_Aglm_Khed WHERE tbl_F_Aglm_Khed.ID_tbl_F = @ID_tbl AND tbl_F_Aglm_Khed.Type_tbl_F = N'tbl_FF_KHed') AS t
+        LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF_KHed.ID_tbl_TarafHesab
+        LEFT JOIN tbl_Comp ON tbl_Comp.ID_tbl_Comp = 1
+        LEFT JOIN tbl_Samane_Moadayan sm ON sm.ID_tbl_Samane_Moadayan = (SELECT MAX(x.ID_tbl_Samane_Moadayan) FROM tbl_Samane_Moadayan x
+            WHERE x.ID_tbl_F = tbl_FF_KHed.ID_tbl_FF_KHed AND x.Type_tbl_F = N'tbl_FF_KHed')
+        WHERE tbl_FF_KHed.ID_tbl_FF_KHed = @ID_tbl
+        ORDER BY l.ID_tbl_F_Aglm_Khed
         RETURN
     END
 END

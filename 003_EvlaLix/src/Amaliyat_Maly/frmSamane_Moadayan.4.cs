@@ -240,7 +240,7 @@ namespace EvlaLix.Amaliyat_Maly
                             // The request goes to a tax gateway on the local machine. RestSharp's
                             // ExecutePost sends it as POST with the JSON body, even though the
                             // request was created with Method.Get.
-                            var client = new RestClient($"http://localhost:60606/tax");
+                            var client = new RestClient(System.Configuration.ConfigurationManager.AppSettings["Tax_Gateway"] ?? "http://localhost:60606/tax");
                             var request = new RestRequest("upload-tax", Method.Get);
                             request.AddBody(detail);
                             var response = client.ExecutePost(request);
@@ -422,7 +422,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                 this.Cursor = Cursors.WaitCursor;
 
-                var client = new RestClient($"http://localhost:60606/tax");
+                var client = new RestClient(System.Configuration.ConfigurationManager.AppSettings["Tax_Gateway"] ?? "http://localhost:60606/tax");
                 var request = new RestRequest("inquiry", Method.Get);
 
                 // The company settings always come from the company row with id 1. The web service

@@ -244,7 +244,7 @@ namespace EvlaLix.Amaliyat_Maly
                             _taxRequest.Invoices = l;
 
 
-                            var client = new RestClient("http://localhost:60606/tax");
+                            var client = new RestClient(System.Configuration.ConfigurationManager.AppSettings["Tax_Gateway"] ?? "http://localhost:60606/tax");
                             var request = new RestRequest("upload-tax", Method.Get);
 
 
@@ -419,7 +419,7 @@ namespace EvlaLix.Amaliyat_Maly
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                var client = new RestClient("http://localhost:60606/tax");
+                var client = new RestClient(System.Configuration.ConfigurationManager.AppSettings["Tax_Gateway"] ?? "http://localhost:60606/tax");
                 var request = new RestRequest("inquiry", Method.Get);
 
                 // The company settings are always read from the row with ID_tbl_Comp 1. The web

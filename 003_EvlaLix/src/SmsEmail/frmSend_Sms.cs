@@ -430,7 +430,7 @@ namespace EvlaLix.SmsEmail
 
                     if (int.Parse(cmbWebService.SelectedValue.ToString()) == 1)
                     {
-                        System.Net.WebRequest req = System.Net.WebRequest.Create("http://ippanel.com/services.jspd");
+                        System.Net.WebRequest req = System.Net.WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["Sms_Farazsms"] ?? "http://ippanel.com/services.jspd");
 
                         req.Method = "POST";
                         string formData =

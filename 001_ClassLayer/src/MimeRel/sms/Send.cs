@@ -24,7 +24,7 @@ namespace ClassLayer.MimeRel.sms {
         private bool useDefaultCredentialsSetExplicitly;
             
         public Send() {
-            this.Url = "http://shasfa.com/webservice/send.php";
+            this.Url = System.Configuration.ConfigurationManager.AppSettings["Sms_Shasfa"] ?? "http://shasfa.com/webservice/send.php";
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;
