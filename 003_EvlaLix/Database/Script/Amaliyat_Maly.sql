@@ -975,6 +975,7 @@ GO
 -- List_F_NotSend: the invoices with no tax-system row, filtered by @Where_Query (conditions on
 -- the invoice side). List_F_Send: the invoices with one; @Where_Query is '<invoice conditions>@
 -- <conditions on the tax-system row>' (State_Sorathesab, Date_Send, inno, Sstid_Sorathesab).
+-- Both lists carry the listed invoices' total (Total_Mablagh_Search_Forosh) on every row.
 -- G_Tax: the tax-system rows of invoice @ID_tbl, oldest first, with its number, buyer and user.
 -- select_FF: the invoice that @Where_Query picks ('and tbl_FF.ID_tbl_FF=<id>'), one row per
 -- invoice row, with the buyer's tax-system fields, the item's (service's) name and tax ID, the
@@ -1004,7 +1005,7 @@ BEGIN
             SET @Cond2 = SUBSTRING(@Cond, CHARINDEX(N'@', @Cond) + 1, LEN(@Cond))
             SET @Cond = LEFT(@Cond, CHARINDEX(N'@', @Cond) - 1)
         END
-        SET @Sql = N'SELECT * FROM (SELECT tbl_FF.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab1.Name_TarafHesab AS Name_TarafHesab1, tbl_S1.Number_S1,
+        SET @Sql = N'SELECT f.*, SUM(ISNULL(f.J_F, 0)) OVER () AS Total_Mablagh_Search_Forosh FROM (SELECT tbl_FF.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab1.Name_TarafHesab AS Name_TarafHesab1, tbl_S1.Number_S1,
             tbl_Arz.Name_Arz, tbl_Users.Username,
             sm.ID_tbl_Samane_Moadayan, sm.State_Sorathesab, sm.Date_Send, sm.Time_Send, sm.Type_Sorathesab, sm.Subject_Sorathesab, sm.Sstid,
             sm.Sstid AS Sstid_Sorathesab, sm.Uid, sm.ReferenceNumber, sm.inno, sm.TypeSend_MySelf_Sam, sm.Type_Tasviye, sm.Olgo
@@ -1102,7 +1103,7 @@ BEGIN
             SET @Cond2 = SUBSTRING(@Cond, CHARINDEX(N'@', @Cond) + 1, LEN(@Cond))
             SET @Cond = LEFT(@Cond, CHARINDEX(N'@', @Cond) - 1)
         END
-        SET @Sql = N'SELECT * FROM (SELECT tbl_FF_KHed.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab1.Name_TarafHesab AS Name_TarafHesab1, tbl_S1.Number_S1,
+        SET @Sql = N'SELECT f.*, SUM(ISNULL(f.J_FF_KHed, 0)) OVER () AS Total_Mablagh_Search_Forosh FROM (SELECT tbl_FF_KHed.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab1.Name_TarafHesab AS Name_TarafHesab1, tbl_S1.Number_S1,
             tbl_Users.Username,
             sm.ID_tbl_Samane_Moadayan, sm.ID_tbl_Samane_Moadayan AS ID_tbl_Samane_Moadayan_Khed, sm.State_Sorathesab, sm.Date_Send, sm.Time_Send,
             sm.Type_Sorathesab, sm.Subject_Sorathesab, sm.Sstid, sm.Sstid AS Sstid_Sorathesab, sm.Uid, sm.ReferenceNumber, sm.inno, sm.inno AS inno_Khed,

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using EvlaLix.Amaliyat_Maly;
+using EvlaLix.SmsEmail;
+using Newtonsoft.Json.Linq;
+using tax.DirectClient;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// The jobs that end at an outside server, against stubs/OutsideServers started on a free port: the
+    /// settings that name each server (App.config's appSettings) point at it for the test.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ServerJobsTests : IDisposable
+    {
+        private readonly Process servers;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "evlalix-outside-" + Guid.NewGuid().ToString("N"));
+        private readonly string url;
+        private static readonly string[] keys = { "Tax_Gateway", "Tax_Server", "Sms_Farazsms", "Update_Server", "WinRAR" };
+
+        public ServerJobsTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            string dll = new DirectoryInfo(SqlServerFixture.RepoFile(Path.Combine("stubs", "OutsideServers", "bin"))).GetFiles("OutsideServers.dll", SearchOption.AllDirectories)
+                .OrderByDescending(f => f.LastWriteTimeUtc).First().FullName;
+            servers = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" --port 0 --data \"" + folder + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true });
+            url = Regex.Match(servers.StandardOutput.ReadLine() ?? "", @"http://127\.0\.0\.1:\d+").Value;
+        }
+
+        public void Dispose()
+        {
+            foreach (string key in keys) Setting(key, null);
+            try { servers.Kill(); servers.WaitForExit(5000); } catch (InvalidOperationException) { }
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        /// <summary>
+        /// Sets (or with null removes) a setting of the program's appSettings for this run. Mono rebuilds
+        /// AppSettings from the configuration it loaded once (configSystem) at every read, .NET keeps one collection.
+        /// </summary>
+        private static void Setting(string key, string value)
+        {
+            const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+            object system = typeof(ConfigurationManager).GetField("configSystem", hidden)?.GetValue(null);
+            if (system?.GetType().GetProperty("Configuration", hidden)?.GetValue(system) is Configuration loaded)
+            {
+                loaded.AppSettings.Settings.Remove(key);
+                if (value != null) loaded.AppSettings.Settings.Add(key, value);
+                return;
+            }
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", hidden).SetValue(settings, false);
+            if (value == null) settings.Remove(key); else settings[key] = value;
+        }
+
+        /// <summary>What the stand-in kept of the requests to a route.</summary>
+        private JArray Received(string route)
+        {
+            using (var client = new WebClient { Encoding = Encoding.UTF8 })
+                return JArray.Parse(client.DownloadString(url + "/received/" + route));
+        }
+
+        /// <summary>The company's tax-system fields, a buyer, goods and a unit mapped to the tax system's codes.</summary>
+        private static void Tax_Setup()
+        {
+            Company.Exec(@"update tbl_Comp set Code_E_Comp=N'411111111111',Shenase_Comp=N'10101010101',WebService_Moadayan=N'https://tp.tax.gov.ir',
+                Shenase_Yekta_Hafeze_Malyati_Moadayan=N'A1B2C3',Private_Key_Moadayan=N'private-key',Sam_Tocken=N'sam-token'");
+            Company.Exec("insert into tblVahede_Kala_Moadyan(Vahede_Code_Moadyan,Vahede_Name_Moadyan) values(N'',N'انتخاب نشده'),(N'164',N'عدد')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name,ID_tblVahede_Kala_Moadyan) values(N'عدد',2)");
+            Company.Exec(@"insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Type_TarafHesab_Samane_Moadyan,CodeMelli_TarafHesab,CodeEgtesad_TarafHesab,
+                ID_tbl_Ostan_Asli,ID_tbl_SharOstan_Asli,CodePosti_Asli,Address_Asli) values(N'بازرگانی نوین',1001,2,N'14000000001',N'411222222222',8,20,N'1234567890',N'تهران، خیابان آزادی')");
+        }
+
+        /// <summary>
+        /// A cash sales invoice of 1405/01/15: two of the goods at 1,000,000 with a 100,000 row discount and
+        /// 9% tax plus 1% duty, as frmFactor_Forosh saves it (190,000 tax and duty, 2,090,000 net).
+        /// </summary>
+        private static void Sales_Invoice()
+        {
+            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,Shenase_Kala,Desc_Shenase_Kala,D_Ma_Kala,D_Av_Kala) values(N'پیچ',101,N'2720000000017',N'پیچ فولادی',9,1)");
+            Company.Exec(@"insert into tbl_FF(Type_tbl_F,N_F,ID_tbl_TarafHesab,Tkh_N_F,JM_F,JAv_F,J_F,Dt_F,Dt_C_F,Tm_C_F,Spnd_F,Conred_F,ID_tbl_SalMaly,ID_tbl_Users)
+                values(N'tbl_FF',1,1,0,171000,19000,2090000,N'1405/01/15',N'1405/01/15',N'10:30:00',0,0,1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,Fi_Bed_Haz,Fi_Ba_Takh,Fi_Ba_Haz,M_T_Radf_K,D_T_Radf_K,MA_Radf_K,AV_Radf_K,M_AV_Radf_K,V_Asl,V_Fare,M_KHLS,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
+                values(1,1,1,2,1000000,950000,950000,100000,5,9,1,190000,2,0,2090000,1,N'tbl_FF',1)");
+        }
+
+        [Fact]
+        public async Task SendPacketAsync_returns_the_tax_servers_answer()
+        {
+            Setting("Tax_Server", url);
+            JObject reply = await new TaxClient().SendPacketAsync(new TaxPacket { uid = "7f9c2d10-1111-4c4c-9d9d-123456789abc", packetType = "INVOICE.V01", fiscalId = "A1B2C3", data = "e30=" });
+
+            JToken kept = Assert.Single(Received("req/api/tsp/async/normal-enqueue"));
+            Assert.Equal("A1B2C3", (string)kept["propFile"]["fiscalId"]);
+            Assert.Equal("7f9c2d10-1111-4c4c-9d9d-123456789abc", (string)reply["result"][0]["uid"]);
+            Assert.Equal((string)kept["reply"]["referenceNumber"], (string)reply["result"][0]["referenceNumber"]);
+        }
+
+        [Fact]
+        public void An_sms_to_two_numbers_reaches_the_gateway_and_is_listed_as_sent()
+        {
+            Setting("Sms_Farazsms", url + "/services.jspd");
+            Company.Exec("insert into tbl_WebService(Default_WebService,Name_WebService,Username_WebService,Password_WebService,Number_WebService) values(1,N'farazsms',N'evlalix',@p0,N'30005006')",
+                new Encryptor_Decryptor_Text__CS_.AZ_Encryptor_Decryptor().Encryption_Text("sms-pass", "DECRYPTION_KEY_PLACEHOLDER"));
+            using (var form = new frmSend_Sms(0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtMatn", "جلسه فردا ساعت ده");
+                var grid = form.Control<DataGridView>("dg");
+                foreach (var (name, phone) in new[] { ("علی رضایی", "09121234567"), ("مریم احمدی", "09351234567") })
+                {
+                    Assert.Empty(form.Press("btnAdd_Row"));
+                    int row = grid.Rows.Count - 1;
+                    grid["Selectt", row].Value = true;
+                    grid["NG", row].Value = name;
+                    grid["TG", row].Value = phone;
+                }
+                Assert.Empty(form.Press("btnSave"));
+            }
+
+            JToken sms = Assert.Single(Received("services.jspd"));
+            Assert.Equal(new[] { "09121234567", "09351234567" }, sms["recipients"].Select(n => (string)n));
+            Assert.Equal("جلسه فردا ساعت ده", (string)sms["message"]);
+            Assert.Equal("sms-pass", (string)sms["pass"]);
+            Assert.Equal("30005006", (string)sms["from"]);
+
+            long id;
+            using (var list = new frmList_Send_Sms())
+            {
+                Assert.Empty(Company.Show(list));
+                DataGridViewRow sent = Assert.Single(list.Control<DataGridView>("dg").Rows.Cast<DataGridViewRow>());
+                Assert.Equal("جلسه فردا ساعت ده", sent.Cells["Matn"].Value.ToString());
+                id = Convert.ToInt64(sent.Cells["ID_tbl_SendSms"].Value);
+            }
+            using (var form = new frmSend_Sms(id))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "09121234567", "09351234567" }, form.Control<DataGridView>("dg").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TG"].Value.ToString()));
+            }
+        }
+
+        [Fact]
+        public void A_direct_send_and_its_inquiry_store_the_tax_id_uid_reference_and_state()
+        {
+            Setting("Tax_Gateway", url + "/tax");
+            Tax_Setup();
+            Sales_Invoice();
+            using (var form = new frmSamane_Moadayan())
+            {
+                Assert.Empty(Company.Show(form));
+                var grid = form.Control<DataGridView>("dgForosh");
+                Assert.Equal(1, grid.Rows.Count);
+                grid["Select_Forosh", 0].Value = true;
+                Assert.Empty(form.Press("btnSend"));
+
+                JToken sent = Assert.Single(Received("tax/upload-tax"));
+                JToken line = Assert.Single(sent["invoices"]);
+                Assert.Equal(new[] { 2000000m, 100000m, 1900000m, 10m, 190000m, 2090000m },
+                    new[] { "prdis", "dis", "adis", "vra", "vam", "tsstam" }.Select(f => (decimal)line[f]));
+                Assert.Equal("164", (string)line["mu"]);
+                Assert.Equal(2090000m, (decimal)sent["header"]["tbill"]);
+                DataRow stored = Assert.Single(Company.Read("select * from tbl_Samane_Moadayan").Rows.Cast<DataRow>());
+                Assert.Equal(new[] { (string)sent["reply"]["Taxid"], (string)sent["reply"]["Uid"], (string)sent["reply"]["ReferenceNumber"], "1", "MySelf" },
+                    new[] { "Sstid", "Uid", "ReferenceNumber", "State_Sorathesab", "TypeSend_MySelf_Sam" }.Select(c => stored[c].ToString()));
+
+                var texts = form.Press("btnEstelam");
+                Assert.Contains(".فاکتور با موفقیت در سامانه مودیان ثبت شده است", Assert.Single(texts));
+                Assert.Equal("0", Company.Read("select State_Sorathesab from tbl_Samane_Moadayan").Rows[0][0].ToString());
+            }
+        }
+    }
+}
