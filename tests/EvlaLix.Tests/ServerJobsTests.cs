@@ -182,5 +182,27 @@ namespace EvlaLix.Tests
                 Assert.Equal("0", Company.Read("select State_Sorathesab from tbl_Samane_Moadayan").Rows[0][0].ToString());
             }
         }
+
+        [Fact]
+        public void A_send_through_Sam_stores_its_answer()
+        {
+            Tax_Setup();
+            Company.Exec("update tbl_Comp set Sam_Api=@p0,Sam_UserName=N'evlalix',Sam_Password=N'sam-pass'", url + "/sam/");
+            Sales_Invoice();
+            using (var form = new frmSamane_Moadayan_Sam())
+            {
+                Assert.Empty(Company.Show(form));
+                var grid = form.Control<DataGridView>("dgForosh");
+                grid["Select_Forosh", 0].Value = true;
+                Assert.Empty(form.Press("btnSend"));
+            }
+
+            JToken sent = Assert.Single(Received("sam/enqueue"));
+            Assert.Equal(2090000m, (decimal)sent["invoice"]["header"]["tbill"]);
+            DataRow stored = Assert.Single(Company.Read("select * from tbl_Samane_Moadayan").Rows.Cast<DataRow>());
+            Assert.Equal(new[] { (string)sent["reply"]["inno"], (string)sent["reply"]["taxid"], (string)sent["reply"]["uid"], (string)sent["reply"]["id"], "Sam" },
+                new[] { "inno", "Sstid", "Uid", "ReferenceNumber", "TypeSend_MySelf_Sam" }.Select(c => stored[c].ToString()));
+            Assert.Equal("1", stored["inno"].ToString());
+        }
     }
 }

@@ -968,6 +968,10 @@ BEGIN
 END
 GO
 
+-- The tax-system serial (inno) that frmSamane_Moadayan_Sam takes for each invoice it sends through Sam.
+CREATE SEQUENCE [Seq_inno] AS bigint START WITH 1 INCREMENT BY 1
+GO
+
 -- Tax-system screens (frmSamane_Moadayan, frmSamane_Moadayan_Sam): the sales invoices (tbl_FF)
 -- and service invoices (tbl_FF_KHed) of the year with their latest tax-system row
 -- (tbl_Samane_Moadayan, matched on ID_tbl_F and Type_tbl_F), the buyer (tbl_TarafHesab), the
