@@ -3,15 +3,21 @@ using System.Collections.Specialized;
 using System.Configuration;
 using System.Data;
 using System.Diagnostics;
+using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
+using ClassLayer;
 using EvlaLix.Amaliyat_Maly;
+using EvlaLix.Settings;
 using EvlaLix.SmsEmail;
 using Newtonsoft.Json.Linq;
 using tax.DirectClient;
@@ -203,6 +209,50 @@ namespace EvlaLix.Tests
             Assert.Equal(new[] { (string)sent["reply"]["inno"], (string)sent["reply"]["taxid"], (string)sent["reply"]["uid"], (string)sent["reply"]["id"], "Sam" },
                 new[] { "inno", "Sstid", "Uid", "ReferenceNumber", "TypeSend_MySelf_Sam" }.Select(c => stored[c].ToString()));
             Assert.Equal("1", stored["inno"].ToString());
+        }
+
+        /// <summary>The newest build of a stand-in's program under stubs/&lt;name&gt;/bin.</summary>
+        private static string Stand_In(string name, string file) =>
+            new DirectoryInfo(SqlServerFixture.RepoFile(Path.Combine("stubs", name, "bin"))).GetFiles(file, SearchOption.AllDirectories)
+                .OrderByDescending(f => f.LastWriteTimeUtc).First().FullName;
+
+        [Fact]
+        public void The_update_downloads_and_unpacks_a_package()
+        {
+            string packages = Path.Combine(folder, "updates", "FrontEnd");
+            Directory.CreateDirectory(packages);
+            using (ZipArchive zip = ZipFile.Open(Path.Combine(packages, "DISK1.zip"), ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry("setup.exe").Open()))
+                writer.Write("setup of version 1.1.0");
+            Setting("Update_Server", url);
+            Setting("WinRAR", Stand_In("WinRAR", "WinRAR.exe"));
+            GlobalVars.dtSubSystems = new ClassLayer.Settings.tbl_Comp_Class().select(
+                "select tbl_TK_Tld1.*,Typp from tbl_TK_Tld1 inner join tbl_TK_Tld2 on tbl_TK_Tld1.ID_tbl_TK_Tld1=tbl_TK_Tld2.ID_tbl_TK_Tld1");
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "TempFile"));
+            string setup = Path.Combine(Application.StartupPath, "TempFile", "DISK1", "setup.exe");
+            string unpacked = null;
+            List<string> texts;
+            using (var form = new frmUpdate())
+            using (var watch = new Timer { Interval = 10 })
+            {
+                watch.Tick += (sender, e) => { if (unpacked == null && File.Exists(setup)) unpacked = File.ReadAllText(setup); };
+                Assert.Empty(Company.Show(form));
+                watch.Start();
+                texts = Dialogs.Answer(() =>
+                {
+                    form.Control<Button>("btn_DownloadUpdateFrontEndFiles").PerformClick();
+                    for (var wait = Stopwatch.StartNew(); form.Cursor != Cursors.Default && wait.Elapsed.TotalSeconds < 30; Thread.Sleep(10))
+                        Application.DoEvents();
+                }, "تایید", "تایید");
+            }
+
+            Assert.Equal("setup of version 1.1.0", unpacked);
+            Assert.StartsWith("برای اعمال تغییرات نسخه جدید", texts[0]);
+            // starting the unpacked setup.exe needs Windows: here it fails, and the screen empties its download folder
+            Assert.Equal(2, texts.Count);
+            Assert.Contains("ارتباط با سرور به دلایل زیر ممکن است برقرار نباشد", texts[1]);
+            Assert.False(Directory.Exists(Path.GetDirectoryName(setup)));
+            Assert.Single(Received("home/downloadupdatefrontendfiles"));
         }
     }
 }

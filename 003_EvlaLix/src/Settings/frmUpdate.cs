@@ -90,9 +90,9 @@ namespace EvlaLix.Settings
                     p.StartInfo.CreateNoWindow = true;
                     p.StartInfo.UseShellExecute = false;
 
-                    if (System.IO.File.Exists("C:\\Program Files\\WinRAR\\winrar.exe"))
+                    if (System.IO.File.Exists(System.Configuration.ConfigurationManager.AppSettings["WinRAR"] ?? "C:\\Program Files\\WinRAR\\winrar.exe"))
                     {
-                        p.StartInfo.FileName = "C:\\Program Files\\WinRAR\\winrar.exe";
+                        p.StartInfo.FileName = System.Configuration.ConfigurationManager.AppSettings["WinRAR"] ?? "C:\\Program Files\\WinRAR\\winrar.exe";
                     }
                     else if (System.IO.File.Exists("C:\\Program Files (x86)\\WinRAR\\winrar.exe"))
                     {
@@ -111,7 +111,7 @@ namespace EvlaLix.Settings
                         return "";
                     }
 
-                    p.StartInfo.Arguments = string.Format("x -s \"{0}\" *.* \"{1}\\\"", source, destinationFolder);
+                    p.StartInfo.Arguments = string.Format("x -s \"{0}\" *.* \"{1}\\\\\"", source, destinationFolder);
                     p.Start();
                     p.WaitForExit();
 
@@ -252,9 +252,9 @@ namespace EvlaLix.Settings
                     p.StartInfo.CreateNoWindow = true;
                     p.StartInfo.UseShellExecute = false;
 
-                    if (System.IO.File.Exists("C:\\Program Files\\WinRAR\\winrar.exe"))
+                    if (System.IO.File.Exists(System.Configuration.ConfigurationManager.AppSettings["WinRAR"] ?? "C:\\Program Files\\WinRAR\\winrar.exe"))
                     {
-                        p.StartInfo.FileName = "C:\\Program Files\\WinRAR\\winrar.exe";
+                        p.StartInfo.FileName = System.Configuration.ConfigurationManager.AppSettings["WinRAR"] ?? "C:\\Program Files\\WinRAR\\winrar.exe";
                     }
                     else if (System.IO.File.Exists("C:\\Program Files (x86)\\WinRAR\\winrar.exe"))
                     {
@@ -273,7 +273,7 @@ namespace EvlaLix.Settings
                         return "";
                     }
 
-                    p.StartInfo.Arguments = string.Format("x -s \"{0}\" *.* \"{1}\\\"", source, destinationFolder);
+                    p.StartInfo.Arguments = string.Format("x -s \"{0}\" *.* \"{1}\\\\\"", source, destinationFolder);
                     p.Start();
                     p.WaitForExit();
 
