@@ -104,6 +104,16 @@ namespace EvlaLix.Tests
                 values(1,1,1,2,1000000,950000,950000,100000,5,9,1,190000,2,0,2090000,1,N'tbl_FF',1)");
         }
 
+        /// <summary>A cash service invoice of 1405/01/16: one installation at 500,000 with 9% tax and 1% duty, as frmForosh_Khedmat saves it.</summary>
+        private static void Service_Invoice()
+        {
+            Company.Exec("insert into tbl_Khedmat(Name_Khedmat,Cde_Khedmat,Shenase_Khedmat,Desc_Shenase_Khedmat,ID_tblVahede_Kala) values(N'نصب',1,N'2330000000015',N'خدمات نصب',1)");
+            Company.Exec(@"insert into tbl_FF_KHed(Type_tbl_F,N_FF_KHed,ID_tbl_TarafHesab,Tkh_N_FF_KHed,JM_FF_KHed,JAv_FF_KHed,J_FF_KHed,Dt_FF_KHed,Dt_C_FF_KHed,Tm_C_FF_KHed,Conred_FF_KHed,ID_tbl_SalMaly,ID_tbl_Users)
+                values(N'tbl_FF_KHed',1,1,0,45000,5000,550000,N'1405/01/16',N'1405/01/16',N'11:00:00',0,1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm_Khed(ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly,ID_tbl_Khedmat,ID_tblVahede_Kala,Tedad,Fi_Bed_Haz,Fi_Ba_Takh,Fi_Ba_Haz,M_T_Radf_K,D_T_Radf_K,MA_Radf_K,Mbg_MA_Radf_K,AV_Radf_K,Mbg_AV_Radf_K,V_Asl,V_Fare,M_KHLS)
+                values(1,N'tbl_FF_KHed',1,1,1,1,500000,500000,500000,0,0,9,45000,1,5000,1,0,550000)");
+        }
+
         [Fact]
         public async Task SendPacketAsync_returns_the_tax_servers_answer()
         {
@@ -165,6 +175,7 @@ namespace EvlaLix.Tests
             Setting("Tax_Gateway", url + "/tax");
             Tax_Setup();
             Sales_Invoice();
+            Service_Invoice();
             using (var form = new frmSamane_Moadayan())
             {
                 Assert.Empty(Company.Show(form));
@@ -186,6 +197,18 @@ namespace EvlaLix.Tests
                 var texts = form.Press("btnEstelam");
                 Assert.Contains(".فاکتور با موفقیت در سامانه مودیان ثبت شده است", Assert.Single(texts));
                 Assert.Equal("0", Company.Read("select State_Sorathesab from tbl_Samane_Moadayan").Rows[0][0].ToString());
+
+                // the service invoice, on the services tab
+                form.Control<DevComponents.DotNetBar.TabControl>("tabControl1").SelectedTabIndex = 1;
+                var services = form.Control<DataGridView>("dgKhed");
+                services["Select_Forosh_Khed", 0].Value = true;
+                Assert.Empty(form.Press("btnSend_Khed"));
+                JToken service = Received("tax/upload-tax")[1];
+                Assert.Equal(new[] { 500000m, 50000m, 550000m }, new[] { "tadis", "tvam", "tbill" }.Select(f => (decimal)service["header"][f]));
+                Assert.NotEmpty(form.Press("btnEstelam_Khed"));
+                DataRow stored1 = Company.Read("select * from tbl_Samane_Moadayan where Type_tbl_F=N'tbl_FF_KHed'").Rows[0];
+                Assert.Equal(new[] { (string)service["reply"]["Taxid"], (string)service["reply"]["Uid"], (string)service["reply"]["ReferenceNumber"], "0" },
+                    new[] { "Sstid", "Uid", "ReferenceNumber", "State_Sorathesab" }.Select(c => stored1[c].ToString()));
             }
         }
 

@@ -368,7 +368,7 @@ namespace EvlaLix.Amaliyat_Maly
                             // Shamsi send date and the logged-in user from dtPermissionUser.
                             log_class._Log_Description = "*ارسال فاکتور به سامانه مودیان*" + Environment.NewLine;
                             log_class._Log_Description += "شماره فاکتور : " + dgKhed["N_FF_KHed", i].Value.ToString() + Environment.NewLine;
-                            log_class._Log_Description += "طرفحساب فاکتور : " + dgKhed["Name_TarafHesab_KHed", i].Value.ToString() + Environment.NewLine;
+                            log_class._Log_Description += "طرفحساب فاکتور : " + dgKhed["Name_TarafHesab_Khed", i].Value.ToString() + Environment.NewLine;
                             log_class._Log_Description += "تاریخ ارسال : " + Shamsi_Date.miladi_to_shamsi(DateTime.Now) + Environment.NewLine;
                             log_class._Log_Description += "کاربر سیستم : " + GlobalVars.dtPermissionUser.Rows[0]["Username"].ToString() + Environment.NewLine;
                             log_class._Form_Name = "فرم سامانه مودیان";

@@ -187,7 +187,7 @@ namespace EvlaLix.Amaliyat_Maly
                                         // the entry has no time part.
                                         log_class._Log_Description = "*فاکتور خدمت انتخاب شده به حالت ارسال نشده منتقل میشود*" + Environment.NewLine;
                                         log_class._Log_Description += "شماره فاکتور : " + dgKhed["N_FF_KHed", i].Value.ToString() + Environment.NewLine;
-                                        log_class._Log_Description += "طرفحساب فاکتور : " + dgKhed["Name_TarafHesab_KHed", i].Value.ToString() + Environment.NewLine;
+                                        log_class._Log_Description += "طرفحساب فاکتور : " + dgKhed["Name_TarafHesab_Khed", i].Value.ToString() + Environment.NewLine;
                                         log_class._Log_Description += "تاریخ : " + Shamsi_Date.miladi_to_shamsi(System.DateTime.Now) + Environment.NewLine;
                                         // The user name is always read from the first row of
                                         // dtPermissionUser.
@@ -293,7 +293,7 @@ namespace EvlaLix.Amaliyat_Maly
                                     Samane.Insert();
                                     log_class._Log_Description = "*فاکتور خدمت انتخاب شده به حالت ارسال نشده منتقل میشود*" + Environment.NewLine;
                                     log_class._Log_Description += "شماره فاکتور : " + dgKhed["N_FF_KHed", i].Value.ToString() + Environment.NewLine;
-                                    log_class._Log_Description += "طرفحساب فاکتور : " + dgKhed["Name_TarafHesab_KHed", i].Value.ToString() + Environment.NewLine;
+                                    log_class._Log_Description += "طرفحساب فاکتور : " + dgKhed["Name_TarafHesab_Khed", i].Value.ToString() + Environment.NewLine;
                                     log_class._Log_Description += "تاریخ : " + Shamsi_Date.miladi_to_shamsi(System.DateTime.Now) + Environment.NewLine;
                                     log_class._Log_Description += "کاربر سیستم : " + ClassLayer.GlobalVars.dtPermissionUser.Rows[0]["Username"].ToString() + Environment.NewLine;
                                     log_class._Form_Name = "فرم سامانه مودیان";
