@@ -244,7 +244,7 @@ namespace EvlaLix.Amaliyat_Maly
                             _taxRequest.Invoices = l;
 
 
-                            var client = new RestClient("http://localhost:60606/tax");
+                            var client = new RestClient(System.Configuration.ConfigurationManager.AppSettings["Tax_Gateway"] ?? "http://localhost:60606/tax");
                             var request = new RestRequest("upload-tax", Method.Get);
 
 
@@ -368,7 +368,7 @@ namespace EvlaLix.Amaliyat_Maly
                             // Shamsi send date and the logged-in user from dtPermissionUser.
                             log_class._Log_Description = "*ارسال فاکتور به سامانه مودیان*" + Environment.NewLine;
                             log_class._Log_Description += "شماره فاکتور : " + dgKhed["N_FF_KHed", i].Value.ToString() + Environment.NewLine;
-                            log_class._Log_Description += "طرفحساب فاکتور : " + dgKhed["Name_TarafHesab_KHed", i].Value.ToString() + Environment.NewLine;
+                            log_class._Log_Description += "طرفحساب فاکتور : " + dgKhed["Name_TarafHesab_Khed", i].Value.ToString() + Environment.NewLine;
                             log_class._Log_Description += "تاریخ ارسال : " + Shamsi_Date.miladi_to_shamsi(DateTime.Now) + Environment.NewLine;
                             log_class._Log_Description += "کاربر سیستم : " + GlobalVars.dtPermissionUser.Rows[0]["Username"].ToString() + Environment.NewLine;
                             log_class._Form_Name = "فرم سامانه مودیان";
@@ -419,7 +419,7 @@ namespace EvlaLix.Amaliyat_Maly
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                var client = new RestClient("http://localhost:60606/tax");
+                var client = new RestClient(System.Configuration.ConfigurationManager.AppSettings["Tax_Gateway"] ?? "http://localhost:60606/tax");
                 var request = new RestRequest("inquiry", Method.Get);
 
                 // The company settings are always read from the row with ID_tbl_Comp 1. The web
