@@ -50,16 +50,14 @@ namespace EvlaLix.Tests
         }
 
         /// <summary>
-        /// Presses the report button: the report window opens on the rows (no layout files here, so it
-        /// says so and closes; no other box, i.e. no SQL error); the rows handed to the report.
+        /// Presses the report button: the report window opens on the rows (no other box, i.e. no SQL
+        /// error); the rows handed to the report.
         /// </summary>
         private static DataTable Report(frmTolid form)
         {
             var toolStrip = form.Control<ToolStrip>("toolStrip1");
             List<string> texts = Dialogs.Answer(toolStrip.Items["tolBtn_Report"].PerformClick);
-            Assert.Equal(2, texts.Count);
-            Assert.Equal("گزارش ریز مواد مصرفی- ارسال به تولید انبوه - بر اساس مواد", texts[0]);
-            Assert.StartsWith("Load report failed", texts[1]);
+            Assert.Equal(new[] { "گزارش ریز مواد مصرفی- ارسال به تولید انبوه - بر اساس مواد" }, texts);
             return (DataTable)typeof(frmTolid).GetField("dtSearch", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 

@@ -11,9 +11,8 @@ namespace EvlaLix.Tests
 {
     /// <summary>
     /// The sales-volume reports of frmMoshtary_Forosh as frmMain_Reports opens them:
-    /// new frmMoshtary_Forosh(key, Persian title). The layouts (.rpt) do not ship with the code, so
-    /// the report window only tells that its layout is missing (and, closed in its Load, that it is
-    /// gone); the rows are the table the form hands to it (dtSearch).
+    /// new frmMoshtary_Forosh(key, Persian title). The report window opens on the placeholder layout;
+    /// the rows are the table the form hands to it (dtSearch).
     /// </summary>
     [Collection("SqlServer")]
     public class SalesReportTests
@@ -46,12 +45,11 @@ namespace EvlaLix.Tests
                     row[0], row[1], row[2], (decimal)row[1] * row[2], id, suspended);
         }
 
-        /// <summary>The user presses the report button: no box but those of the missing layout.</summary>
+        /// <summary>The user presses the report button: the report window opens on its layout, with no box.</summary>
         private static void Report(frmMoshtary_Forosh form)
         {
-            List<string> texts = Dialogs.Answer(() => form.Control<ToolStrip>("toolStrip1").Items["tolBtn_Report"].PerformClick());
-            Assert.NotEmpty(texts);
-            Assert.All(texts, text => Assert.Matches("^(Load report failed|Cannot access a disposed object)", text));
+            Assert.Empty(Dialogs.Answer(() => form.Control<ToolStrip>("toolStrip1").Items["tolBtn_Report"].PerformClick()));
+            form.OwnedForms.OfType<frmReport_Factor>().Single().Close();
         }
 
         private static DataTable Rows(frmMoshtary_Forosh form) =>

@@ -45,6 +45,23 @@ namespace EvlaLix.Tests
             Match port = Regex.Match(line, @"127\.0\.0\.1:(\d+)");
             if (!port.Success) { Dispose(); throw new InvalidOperationException("SQL Server stand-in did not start: " + line); }
             Port = int.Parse(port.Groups[1].Value);
+            LinkProgramFolders();
+        }
+
+        /// <summary>
+        /// The program reads the folders that ship beside it (Database, Report) from
+        /// Application.StartupPath, which under the test host is the host's own folder: each is
+        /// linked there to the copy in the test binaries.
+        /// </summary>
+        private static void LinkProgramFolders()
+        {
+            foreach (string folder in new[] { "Database", "Report" })
+            {
+                string link = Path.Combine(System.Windows.Forms.Application.StartupPath, folder);
+                if (Directory.Exists(link) && !File.GetAttributes(link).HasFlag(FileAttributes.ReparsePoint)) continue;
+                Process.Start(new ProcessStartInfo("ln", "-sfn \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder) + "\" \"" + link + "\"")
+                    { UseShellExecute = false }).WaitForExit();
+            }
         }
 
         /// <summary>A file or folder of the repository, found upward from the test binaries.</summary>

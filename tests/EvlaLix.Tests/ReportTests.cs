@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvlaLix.Reports;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// The report screens as frmMain_Reports (toolbtnReport) and itmFrmSorathesab_TarafHesab open them,
+    /// on vouchers, a purchase and a receipt stored as their screens store them. A print reaches the
+    /// report window (frmReport_Factor) with the placeholder layout and the rows the screen hands it.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ReportTests
+    {
+        public ReportTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
+                select N'حسابهای دریافتنی',N'1103',2,N'11',0,N'بدهکار' where not exists(select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=N'1103')");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'علی رضایی',1001),(N'شرکت نوین',1002)");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar) values(N'انبار مرکزی',N'1'),(N'انبار دوم',N'2')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa) values(N'پیچ',101,N'1')");
+            // a sale to party 1 paid in two receipts, as frmFactor_Forosh and frmDaryaft post them
+            Voucher(1, "1405/01/10", (1, 500000, 0), (0, 0, 500000));
+            Voucher(2, "1405/01/20", (1, 0, 200000), (0, 200000, 0));
+            Company.Exec(@"insert into tbl_DA(ID_tbl_DA,ID_tbl_TarafHesab,Typ_DA,Dt_DA,Dt_C_DA,J_DA,ID_tbl_S1,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,1,N'Typ_DA_TarafHesab',N'1405/01/20',N'1405/01/20',200000,2,1,1),(2,2,N'Typ_DA_TarafHesab',N'1405/01/25',N'1405/01/25',90000,0,1,1)");
+            // a purchase of 10 screws into each warehouse from party 2, and 4 sold from the first
+            Company.Exec("insert into tbl_F_Kh(ID_tbl_F_Kh,N_F_Kh,ID_tbl_TarafHesab,Date_F_Kh,Is_Suspend_F_Kh,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,2,N'1405/01/05',0,1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,M_KHLS,Mnd_Fi,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly)
+                values(1,1,10,100000,10000,1,N'tbl_F_Kh',0,1),(1,2,10,100000,10000,1,N'tbl_F_Kh',0,1),(1,1,4,60000,10000,1,N'tbl_FF',0,1)");
+        }
+
+        /// <summary>A voucher whose lines are {party (0: the sales account), debit, credit}.</summary>
+        private static void Voucher(long number, string date, params (int Party, decimal Debit, decimal Credit)[] lines)
+        {
+            Company.Exec(@"insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Desc_S1,Type_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly,ID_tbl_Users)
+                values(@p0,@p0,@p1,N'',N'Dasti',N'Omomy',N'موقت',0,1,1)", number, date);
+            foreach (var line in lines)
+                Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_Hst_S2,Name_Hst_S2,Code_HsMt_S2,Name_HsMt_S2,Code_HsKt_S2,Code_HsGt_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
+                    values(@p0,@p1,@p2,@p3,N'',@p4,N'11',@p5,@p6,@p7,@p8,1)", number, line.Party == 0 ? "" : "110301" + line.Party.ToString("000"),
+                    line.Party == 0 ? "" : "علی رضایی", line.Party == 0 ? "410101" : "110301", line.Party == 0 ? "4101" : "1103",
+                    line.Party == 0 ? "tbl_Sarfasl" : "tbl_TarafHesab", line.Party, line.Debit, line.Credit);
+        }
+
+        /// <summary>Runs the user's print and returns the rows of each report window it opened; any other box fails.</summary>
+        private static List<DataTable> Print(Action press)
+        {
+            var shown = new List<DataTable>();
+            var boxes = new List<string>();
+            using (var timer = new Timer { Interval = 10 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (frmReport_Factor viewer in Application.OpenForms.OfType<frmReport_Factor>().Where(f => f.Visible).ToList())
+                    {
+                        var source = (CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.Control<CrystalDecisions.Windows.Forms.CrystalReportViewer>("crystalReportViewer1").ReportSource;
+                        shown.Add(source == null ? null : (DataTable)Field(viewer, "dt"));
+                        viewer.Close();
+                    }
+                };
+                timer.Start();
+                boxes = Dialogs.Answer(press);
+            }
+            Assert.Empty(boxes);
+            Assert.All(shown, Assert.NotNull);
+            return shown;
+        }
+
+        private static object Field(object owner, string name) =>
+            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        private static void Click(ToolStrip strip) => strip.Items["tolBtn_Report"].PerformClick();
+
+        /// <summary>The hub opens a node's screen on a double-click; the screen it opened.</summary>
+        private static T Open<T>(frmMain_Reports hub, string node) where T : Form
+        {
+            var tree = hub.Control<TreeView>("treeView1");
+            tree.SelectedNode = tree.Nodes.Find(node, true).Single();
+            Assert.Empty(Dialogs.Answer(() => typeof(frmMain_Reports).GetMethod("treeView1_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(hub, new object[] { tree, EventArgs.Empty })));
+            return hub.OwnedForms.OfType<T>().Last();
+        }
+
+        [Fact]
+        public void The_accounting_books_of_the_hub_print_each_ledger_with_its_running_balance()
+        {
+            using (var hub = new frmMain_Reports())
+            {
+                Assert.Empty(Company.Show(hub));
+                var books = Open<frmHesabdary>(hub, "Daftar_Moein");
+                DataTable rows = Print(() => Click(books.Control<ToolStrip>("toolStrip1"))).Single();
+                var party = rows.Select("Code_HsMt_S2='110301'");
+                Assert.Equal(new[] { "500000 بدهکار", "300000 بدهکار" }, party.Select(r => Convert.ToDecimal(r["Mande"]).ToString("0") + " " + r["Type_Mande"]));
+                Assert.Equal(2, Print(() => Click(Open<frmHesabdary>(hub, "Daftar_Rozname").Control<ToolStrip>("toolStrip1"))).Single().Rows.Count / 2);
+            }
+        }
+
+        [Fact]
+        public void The_party_statement_prints_the_partys_documents_with_its_balance()
+        {
+            using (var form = new frmReport_TarafHesab())
+            {
+                Assert.Empty(Company.Show(form));
+                var list = form.Control<TreeView>("PrintList");
+                list.SelectedNode = list.Nodes.Find("Sorathesab_TarafHesab", true).Single();
+                form.Type("txtID_tbl_TarafHesab", "1");
+                DataTable rows = Print(() => form.Control<Button>("btnPrint").PerformClick()).Single();
+                Assert.Equal(new[] { "1405/01/10 500000 بدهکار", "1405/01/20 300000 بدهکار" },
+                    rows.Rows.Cast<DataRow>().Select(r => r["Date_S1"] + " " + Convert.ToDecimal(r["Mande"]).ToString("0") + " " + r["Type_Mande"]));
+            }
+        }
+
+        [Fact]
+        public void The_warehouse_reports_print_the_stock_by_warehouse_and_the_suppliers_of_each_goods()
+        {
+            using (var hub = new frmMain_Reports())
+            {
+                Assert.Empty(Company.Show(hub));
+                DataTable stock = Print(() => Click(Open<frmTaminKonandegan_Anbar>(hub, "MKala").Control<ToolStrip>("toolStrip1"))).Single();
+                Assert.Equal(new[] { "انبار دوم 10 100000", "انبار مرکزی 6 60000" },
+                    stock.Rows.Cast<DataRow>().Select(r => r["Name_Anbar"] + " " + Convert.ToDecimal(r["Mnd_Kala"]).ToString("0") + " " + Convert.ToDecimal(r["Mnd_Mablagh"]).ToString("0")));
+                DataTable suppliers = Print(() => Click(Open<frmTaminKonandegan_Anbar>(hub, "Top_Low_Tamin").Control<ToolStrip>("toolStrip1"))).Single();
+                Assert.Equal(new[] { "پیچ شرکت نوین 20" }, suppliers.Rows.Cast<DataRow>().Select(r => r["Name_Kala"] + " " + r["Name_TarafHesab"] + " " + Convert.ToDecimal(r["Tedad"]).ToString("0")));
+            }
+        }
+
+        [Fact]
+        public void The_receipt_print_of_the_hub_lists_the_receipts_of_the_year()
+        {
+            using (var hub = new frmMain_Reports())
+            {
+                Assert.Empty(Company.Show(hub));
+                DataTable rows = Print(() => Click(Open<frmDA>(hub, "DA_A4").Control<ToolStrip>("toolStrip1"))).Single();
+                Assert.Equal(new[] { "علی رضایی 200000", "شرکت نوین 90000" },
+                    rows.Rows.Cast<DataRow>().Select(r => r["Name_TarafHesab"] + " " + Convert.ToDecimal(r["J_DA"]).ToString("0")));
+            }
+        }
+
+        [Fact]
+        public void The_sales_return_print_of_the_hub_reaches_the_report_window()
+        {
+            Company.Exec(@"insert into tbl_FBB(ID_tbl_FBB,Type_tbl_F,N_FBB,ID_tbl_TarafHesab,J_F_FBB,BG_FBB,Dt_FBB,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,N'tbl_FBB',1,1,30000,30000,N'1405/01/22',1,1)");
+            Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,M_KHLS,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values(1,1,2,30000,1,N'tbl_FBB',0,1)");
+            using (var hub = new frmMain_Reports())
+            {
+                Assert.Empty(Company.Show(hub));
+                var returns = Open<frmMoshtary_Forosh>(hub, "Bargasht_AZ_Forosh_A5_1");
+                Assert.Empty(Dialogs.Answer(() => Click(returns.Control<ToolStrip>("toolStrip1"))));
+                var viewer = returns.OwnedForms.OfType<frmReport_Factor>().Single();
+                Assert.Equal("1", ((DataTable)Field(viewer, "dt")).Rows[0]["N_FBB"].ToString());
+                viewer.Close();
+            }
+        }
+    }
+}
