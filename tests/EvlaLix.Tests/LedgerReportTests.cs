@@ -15,7 +15,7 @@ namespace EvlaLix.Tests
         public LedgerReportTests(SqlServerFixture server)
         {
             Company.Open(server);
-            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values(N'دارایی های جاری',N'11',1,N'',0,N'بدهکار');
+            Company.Exec(@"delete from tbl_Sarfasl; insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values(N'دارایی های جاری',N'11',1,N'',0,N'بدهکار');
                            insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values(N'موجودی نقد',N'1101',2,N'11',0,N'بدهکار');
                            insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values(N'حقوق صاحبان سهام',N'31',1,N'',0,N'بستانکار');
                            insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values(N'سرمایه',N'3101',2,N'31',0,N'بستانکار')");

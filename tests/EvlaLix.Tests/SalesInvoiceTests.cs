@@ -39,6 +39,9 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
         }
 
+        /// <summary>The row of the chart that Account added last for the code.</summary>
+        private static long Id(string code) => Convert.ToInt64(Company.Read("select max(ID_tbl_Sarfasl) from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0", code).Rows[0][0]);
+
         /// <summary>A ledger account of the chart; with a kind, the settings' account of that kind (Cd_Moen_&lt;kind&gt;...).</summary>
         private static void Account(string kind, string code, string name)
         {
@@ -118,9 +121,9 @@ namespace EvlaLix.Tests
                 where ID_tbl_S1=(select ID_tbl_S1 from tbl_FF) order by ID_tbl_S2");
             Assert.Equal(5, entries.Rows.Count);
             Assert.Equal(new object[] { "110301", "tbl_TarafHesab", 1L, 2180000d, 0d }, Plain(entries.Rows[0]));
-            Assert.Equal(new object[] { "610101", "tbl_Sarfasl", 3L, 0d, 2000000d }, Plain(entries.Rows[1]));
-            Assert.Equal(new object[] { "210101", "tbl_Sarfasl", 4L, 0d, 180000d }, Plain(entries.Rows[2]));
-            Assert.Equal(new object[] { "710101", "tbl_Sarfasl", 7L, 1200000d, 0d }, Plain(entries.Rows[3]));
+            Assert.Equal(new object[] { "610101", "tbl_Sarfasl", Id("610101"), 0d, 2000000d }, Plain(entries.Rows[1]));
+            Assert.Equal(new object[] { "210101", "tbl_Sarfasl", Id("210101"), 0d, 180000d }, Plain(entries.Rows[2]));
+            Assert.Equal(new object[] { "710101", "tbl_Sarfasl", Id("710101"), 1200000d, 0d }, Plain(entries.Rows[3]));
             Assert.Equal(new object[] { "110501", "tbl_Anbar", 1L, 0d, 1200000d }, Plain(entries.Rows[4]));
         }
 

@@ -49,7 +49,7 @@ namespace EvlaLix.Tests
                 var command = new SqlCommand(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl, Code_Hesab_Sarfasl) values(@name, @code);
                     update tbl_Settings set Cd_Moen_Ksr_Anb = @code, Cd_Tafsl_Ksr_Anb = @code, Name_tbl_Hesab_Ksr_Anb = N'tbl_Sarfasl', ID_tbl_Hesab_Ksr_Anb = SCOPE_IDENTITY() where ID_tbl_Settings = 1", connection);
                 command.Parameters.AddWithValue("@name", "کسری انبار");
-                command.Parameters.AddWithValue("@code", "6101");
+                command.Parameters.AddWithValue("@code", "6109");
                 command.ExecuteNonQuery();
             }
 

@@ -13,8 +13,6 @@ namespace EvlaLix.Tests
         public TreasuryTests(SqlServerFixture server)
         {
             Company.Open(server);
-            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values(N'صندوق',N'110103',3,N'1101',1,N'بدهکار');
-                           insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values(N'بانک',N'110104',3,N'1101',1,N'بدهکار')");
         }
 
         /// <summary>A voucher of the year with one line naming the cash box or bank account.</summary>

@@ -13,7 +13,7 @@ namespace EvlaLix.Tests
         public VoucherImportTests(SqlServerFixture server)
         {
             Company.Open(server);
-            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl) values(N'حساب های دریافتنی',N'110201',3,N'');
+            Company.Exec(@"delete from tbl_Sarfasl; insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl) values(N'حساب های دریافتنی',N'110201',3,N'');
                            insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl) values(N'فروش کالا',N'610101',3,N'');
                            insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'علی رضایی',1001)");
         }

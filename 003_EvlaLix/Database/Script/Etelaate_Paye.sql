@@ -14,6 +14,15 @@ INSERT INTO [tbl_BanchBank] (Name_BanchBank, Code_BanchBank, Address_BanchBank, 
 GO
 INSERT INTO [tbl_TypeHesab] (TypeHesab) VALUES (N'نامشخص')
 GO
+-- Row 1 of the party groups (tbl_TarafHesab_Class's default group, which frmGroup_TarafHesab
+-- neither edits nor deletes), of the job titles (the parties' default job) and of the tax-office
+-- units (fmKala's unit combo reads one to define a unit).
+INSERT INTO [tbl_Group_TF] (Name_Group) VALUES (N'نامشخص')
+GO
+INSERT INTO [tbl_Job] (Title_Job) VALUES (N'نامشخص')
+GO
+INSERT INTO [tblVahede_Kala_Moadyan] (Vahede_Code_Moadyan, Vahede_Name_Moadyan) VALUES (N'', N'نامشخص')
+GO
 
 -- Petty-cash holders (frmTankhah), Select1: each holder of tbl_Tankhah with its party and ledger
 -- names and, for the fiscal year, its opening balance (the opening voucher), its debit and credit

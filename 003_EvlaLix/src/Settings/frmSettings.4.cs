@@ -23,7 +23,7 @@ namespace EvlaLix.Settings
             try
             {
                 #region    کنترل عکس
-                if (chkChange_Background_Image.Checked == false && File.Exists(txtBackground_Image_Path.Text.Trim()) == false)
+                if (chkChange_Background_Image.Checked == true && File.Exists(txtBackground_Image_Path.Text.Trim()) == false)
                 {
                     MsgBox.ShowMessage(0, "!مسیر عکس انتخاب شده برای زمینه نرم افزار نادرست می باشد", "خطا", "تایید", "بله", "انصراف",
                           MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
