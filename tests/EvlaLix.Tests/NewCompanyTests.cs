@@ -17,6 +17,9 @@ namespace EvlaLix.Tests
         public NewCompanyTests(SqlServerFixture server)
         {
             Company.Open(server);
+            // The splash reads the version lock's sub-systems before frmMain; a fresh company holds none.
+            ClassLayer.GlobalVars.dtSubSystems = Company.Read(@"select tbl_TK_Tld1.*,Typp from tbl_TK_Tld1
+                inner join tbl_TK_Tld2 on tbl_TK_Tld1.ID_tbl_TK_Tld1=tbl_TK_Tld2.ID_tbl_TK_Tld1");
         }
 
         private static void ClickCell(DataGridView grid, int row, string column)
@@ -65,6 +68,60 @@ namespace EvlaLix.Tests
             DataTable groups = Company.Read("select ID_tbl_Group_TF,Name_Group from tbl_Group_TF");
             Assert.Equal(new object[] { 1, "نامشخص" }, groups.Rows[0].ItemArray);
             Assert.Single(groups.Rows);
+        }
+
+        [Fact]
+        public void A_party_is_saved_with_the_first_job_title_and_its_accounts()
+        {
+            using (var form = new frmNew_TarafHesab(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("نامشخص", form.Control<ComboBox>("cmbJob_TarafHesab").Text);
+                form.Type("TName_TarafHesab", "بازرگانی نوین");
+                form.Control<CheckBox>("chkKharidar_TarafHesab").Checked = true;
+                Assert.Contains(".اطلاعات طرف حساب با موفقیت ثبت گردید", form.Press("btnSave"));
+            }
+            DataTable party = Company.Read("select Name_TarafHesab,Code_TarafHesab,ID_tbl_Job,ID_tbl_Group_TF from tbl_TarafHesab");
+            Assert.Equal(new object[] { "بازرگانی نوین", 1000L, 1, 1 }, party.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void A_unit_of_goods_is_defined_with_the_first_tax_office_unit()
+        {
+            using (var form = new fmKala("Vahed_Kala"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("TVahede_Name", "کارتن");
+                Assert.Empty(form.Press("btnAdd_VahedKala"));
+            }
+            DataTable unit = Company.Read("select Vahede_Name,ID_tblVahede_Kala_Moadyan from tblVahede_Kala where Vahede_Name=N'کارتن'");
+            Assert.Equal(new object[] { "کارتن", 1 }, unit.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void The_settings_are_saved_with_the_background_image_option_off()
+        {
+            using (var form = new frmSettings())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.False(form.Control<CheckBox>("chkChange_Background_Image").Checked);
+                form.Control<CheckBox>("chkPrint_Date").Checked = true;
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ثبت گردید" }, form.Press("btnSave"));
+            }
+            Assert.Equal(true, Company.Read("select chkPrint_Date from tbl_Settings where ID_tbl_Settings=1").Rows[0][0]);
+        }
+
+        /// <summary>
+        /// frmDropBox reads its settings from Database\CloudSpace under the program's folder (Application.StartupPath);
+        /// under the test host that path is the host's own folder, so the shipped file is checked beside the program.
+        /// </summary>
+        [Fact]
+        public void The_cloud_upload_settings_file_is_shipped_beside_the_program()
+        {
+            string program = Path.GetDirectoryName(new Uri(typeof(frmDropBox).Assembly.CodeBase).LocalPath);
+            string[] settings = File.ReadAllLines(Path.Combine(program, "Database", "CloudSpace", "CyvivanFolderDropBox.txt"));
+            Assert.Equal(3, settings.Length);
+            Assert.NotEqual("", settings[2]);
         }
     }
 }
