@@ -123,5 +123,29 @@ namespace EvlaLix.Tests
             Assert.Equal(3, settings.Length);
             Assert.NotEqual("", settings[2]);
         }
+        [Fact]
+        public void Instalments_and_a_staff_loan_receipt_propose_their_fixed_accounts()
+        {
+            using (var form = new AmaliyatKala_Anbar.frmGest(0L, "", 0L, "frmFactor_List"))
+            {
+                Assert.Empty(Company.Show(form));
+                // the user picks the first kind of instalment (a loan)
+                var kind = form.Control<ComboBox>("cmbType");
+                kind.SelectedIndex = -1;
+                Assert.Empty(Dialogs.Answer(() => kind.SelectedIndex = 0));
+                Assert.Equal(new object[] { "410207", "درآمد کارمزد اقساط" }, new[] { form.Control<DataGridView>("dg1").Rows[0].Cells[0].Value, form.Control<DataGridView>("dg1").Rows[0].Cells[1].Value });
+                Assert.Equal("410206", form.Control<DataGridView>("dg2").Rows[0].Cells[0].Value);
+            }
+            // an employee's loan instalment is received (frmGest's receive button passes the instalment)
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Karmand_TarafHesab,State) values(N'مریم احمدی',1000,1,1)");
+            Company.Exec("insert into tbl_G1(ID_tbl_TarafHesab,N_G,ID_tbl_Users,ID_tbl_SalMaly) values(1,1,1,1)");
+            Company.Exec("insert into tbl_G2(ID_tbl_G1,M_GT_G2) values(1,500000)");
+            using (var form = new frmDaryaft(0L, 1L, "Called_For_Daryaft_Vam_For_Karmand", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("110406", form.Control<Control>("txtCode_Moein").Text);
+                Assert.Equal("وام کارکنان", form.Control<Control>("cmbMoein").Text);
+            }
+        }
     }
 }
