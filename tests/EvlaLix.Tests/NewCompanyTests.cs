@@ -1,0 +1,151 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using EvlaLix.Amaliyat_Maly;
+using EvlaLix.Etelaate_Paye;
+using EvlaLix.Settings;
+using EvlaLix.Tolid;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>A brand-new company, as the schema scripts make it, used by a user on the screens that read its seeded rows and files.</summary>
+    [Collection("SqlServer")]
+    public class NewCompanyTests
+    {
+        public NewCompanyTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            // The splash reads the version lock's sub-systems before frmMain; a fresh company holds none.
+            ClassLayer.GlobalVars.dtSubSystems = Company.Read(@"select tbl_TK_Tld1.*,Typp from tbl_TK_Tld1
+                inner join tbl_TK_Tld2 on tbl_TK_Tld1.ID_tbl_TK_Tld1=tbl_TK_Tld2.ID_tbl_TK_Tld1");
+        }
+
+        private static void ClickCell(DataGridView grid, int row, string column)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row) });
+        }
+
+        [Fact]
+        public void The_screens_that_read_fixed_accounts_open_with_their_accounts()
+        {
+            using (var form = new frmTankhah(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("تنخواه گردان ریالی", form.Control<Control>("TName_Hesab_Sarfasl_Moein_Tankhah").Text);
+            }
+            using (var form = new frmSarmaye_Avalye(0))
+                Assert.Empty(Company.Show(form));
+            using (var form = new frmBank_Shobe_Hesab("Hesab", 0))
+                Assert.Empty(Company.Show(form));
+            using (var form = new frmDefine_Project())
+                Assert.Empty(Company.Show(form));
+            using (var form = new frmBastan_Hesab_Sod_Zyan())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("210224", form.Control<DataGridView>("dg1").Rows[0].Cells[0].Value);
+                Assert.Equal("310302001", form.Control<DataGridView>("dg2").Rows[0].Cells[2].Value);
+            }
+        }
+
+        [Fact]
+        public void The_first_party_group_of_the_user_is_edited_and_deleted_while_row_1_stays()
+        {
+            using (var form = new frmGroup_TarafHesab())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtName_Group", "عمده فروشان");
+                form.Press("btnSave");
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(new[] { ".مجاز به ویرایش و حذف این گزینه نمی باشید" }, Dialogs.Answer(() => ClickCell(grid, 0, "Name_Group")));
+                // the user's own group is deleted (the box's second button goes on)
+                Assert.Equal(new[] { "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟" }, Dialogs.Answer(() => ClickCell(grid, 1, "clmDel"), "بله"));
+            }
+            DataTable groups = Company.Read("select ID_tbl_Group_TF,Name_Group from tbl_Group_TF");
+            Assert.Equal(new object[] { 1, "نامشخص" }, groups.Rows[0].ItemArray);
+            Assert.Single(groups.Rows);
+        }
+
+        [Fact]
+        public void A_party_is_saved_with_the_first_job_title_and_its_accounts()
+        {
+            using (var form = new frmNew_TarafHesab(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("نامشخص", form.Control<ComboBox>("cmbJob_TarafHesab").Text);
+                form.Type("TName_TarafHesab", "بازرگانی نوین");
+                form.Control<CheckBox>("chkKharidar_TarafHesab").Checked = true;
+                Assert.Contains(".اطلاعات طرف حساب با موفقیت ثبت گردید", form.Press("btnSave"));
+            }
+            DataTable party = Company.Read("select Name_TarafHesab,Code_TarafHesab,ID_tbl_Job,ID_tbl_Group_TF from tbl_TarafHesab");
+            Assert.Equal(new object[] { "بازرگانی نوین", 1000L, 1, 1 }, party.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void A_unit_of_goods_is_defined_with_the_first_tax_office_unit()
+        {
+            using (var form = new fmKala("Vahed_Kala"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("TVahede_Name", "کارتن");
+                Assert.Empty(form.Press("btnAdd_VahedKala"));
+            }
+            DataTable unit = Company.Read("select Vahede_Name,ID_tblVahede_Kala_Moadyan from tblVahede_Kala where Vahede_Name=N'کارتن'");
+            Assert.Equal(new object[] { "کارتن", 1 }, unit.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void The_settings_are_saved_with_the_background_image_option_off()
+        {
+            using (var form = new frmSettings())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.False(form.Control<CheckBox>("chkChange_Background_Image").Checked);
+                form.Control<CheckBox>("chkPrint_Date").Checked = true;
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ثبت گردید" }, form.Press("btnSave"));
+            }
+            Assert.Equal(true, Company.Read("select chkPrint_Date from tbl_Settings where ID_tbl_Settings=1").Rows[0][0]);
+        }
+
+        /// <summary>
+        /// frmDropBox reads its settings from Database\CloudSpace under the program's folder (Application.StartupPath);
+        /// under the test host that path is the host's own folder, so the shipped file is checked beside the program.
+        /// </summary>
+        [Fact]
+        public void The_cloud_upload_settings_file_is_shipped_beside_the_program()
+        {
+            string program = Path.GetDirectoryName(new Uri(typeof(frmDropBox).Assembly.CodeBase).LocalPath);
+            string[] settings = File.ReadAllLines(Path.Combine(program, "Database", "CloudSpace", "CyvivanFolderDropBox.txt"));
+            Assert.Equal(3, settings.Length);
+            Assert.NotEqual("", settings[2]);
+        }
+        [Fact]
+        public void Instalments_and_a_staff_loan_receipt_propose_their_fixed_accounts()
+        {
+            using (var form = new AmaliyatKala_Anbar.frmGest(0L, "", 0L, "frmFactor_List"))
+            {
+                Assert.Empty(Company.Show(form));
+                // the user picks the first kind of instalment (a loan)
+                var kind = form.Control<ComboBox>("cmbType");
+                kind.SelectedIndex = -1;
+                Assert.Empty(Dialogs.Answer(() => kind.SelectedIndex = 0));
+                Assert.Equal(new object[] { "410207", "درآمد کارمزد اقساط" }, new[] { form.Control<DataGridView>("dg1").Rows[0].Cells[0].Value, form.Control<DataGridView>("dg1").Rows[0].Cells[1].Value });
+                Assert.Equal("410206", form.Control<DataGridView>("dg2").Rows[0].Cells[0].Value);
+            }
+            // an employee's loan instalment is received (frmGest's receive button passes the instalment)
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Karmand_TarafHesab,State) values(N'مریم احمدی',1000,1,1)");
+            Company.Exec("insert into tbl_G1(ID_tbl_TarafHesab,N_G,ID_tbl_Users,ID_tbl_SalMaly) values(1,1,1,1)");
+            Company.Exec("insert into tbl_G2(ID_tbl_G1,M_GT_G2) values(1,500000)");
+            using (var form = new frmDaryaft(0L, 1L, "Called_For_Daryaft_Vam_For_Karmand", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("110406", form.Control<Control>("txtCode_Moein").Text);
+                Assert.Equal("وام کارکنان", form.Control<Control>("cmbMoein").Text);
+            }
+        }
+    }
+}
