@@ -85,7 +85,7 @@ namespace EvlaLix.Tests
         {
             Company.Exec(@"update tbl_Comp set Code_E_Comp=N'411111111111',Shenase_Comp=N'10101010101',WebService_Moadayan=N'https://tp.tax.gov.ir',
                 Shenase_Yekta_Hafeze_Malyati_Moadayan=N'A1B2C3',Private_Key_Moadayan=N'private-key',Sam_Tocken=N'sam-token'");
-            Company.Exec("insert into tblVahede_Kala_Moadyan(Vahede_Code_Moadyan,Vahede_Name_Moadyan) values(N'',N'انتخاب نشده'),(N'164',N'عدد')");
+            Company.Exec("insert into tblVahede_Kala_Moadyan(Vahede_Code_Moadyan,Vahede_Name_Moadyan) values(N'164',N'عدد')");
             Company.Exec("insert into tblVahede_Kala(Vahede_Name,ID_tblVahede_Kala_Moadyan) values(N'عدد',2)");
             Company.Exec(@"insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Type_TarafHesab_Samane_Moadyan,CodeMelli_TarafHesab,CodeEgtesad_TarafHesab,
                 ID_tbl_Ostan_Asli,ID_tbl_SharOstan_Asli,CodePosti_Asli,Address_Asli) values(N'بازرگانی نوین',1001,2,N'14000000001',N'411222222222',8,20,N'1234567890',N'تهران، خیابان آزادی')");
