@@ -112,17 +112,31 @@ namespace EvlaLix.Tests
         }
 
         /// <summary>
-        /// frmDropBox reads its settings from Database\CloudSpace under the program's folder (Application.StartupPath);
-        /// under the test host that path is the host's own folder, so the shipped file is checked beside the program.
+        /// frmDropBox (itmDropBox) sends a backup with the settings file that ships with the program
+        /// (Database\CloudSpace); the Dropbox stand-in keeps it in DROPBOX_LOCAL_FOLDER.
         /// </summary>
         [Fact]
-        public void The_cloud_upload_settings_file_is_shipped_beside_the_program()
+        public void The_cloud_upload_sends_a_file_with_the_shipped_settings()
         {
-            string program = Path.GetDirectoryName(new Uri(typeof(frmDropBox).Assembly.CodeBase).LocalPath);
-            string[] settings = File.ReadAllLines(Path.Combine(program, "Database", "CloudSpace", "CyvivanFolderDropBox.txt"));
-            Assert.Equal(3, settings.Length);
-            Assert.NotEqual("", settings[2]);
+            string cloud = Path.Combine(Path.GetTempPath(), "dropbox-" + Guid.NewGuid().ToString("N"));
+            string backup = Path.Combine(Path.GetTempPath(), "backup-" + Guid.NewGuid().ToString("N") + ".bak");
+            File.WriteAllText(backup, "backup");
+            Environment.SetEnvironmentVariable("DROPBOX_LOCAL_FOLDER", cloud);
+            using (var form = new frmDropBox())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<TextBox>("txtPathBK").Text = backup;
+                var texts = Dialogs.Answer(() =>
+                {
+                    form.Control<Button>("btnUpload").PerformClick();
+                    for (int i = 0; i < 200 && !File.Exists(Path.Combine(cloud, "CyvivanFolder", Path.GetFileName(backup))); i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
+                    for (int i = 0; i < 20; i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
+                });
+                Assert.Equal(new[] { ".فایل با موفقیت ارسال گردید" }, texts);
+            }
+            Assert.Equal("backup", File.ReadAllText(Path.Combine(cloud, "CyvivanFolder", Path.GetFileName(backup))));
         }
+
         [Fact]
         public void Instalments_and_a_staff_loan_receipt_propose_their_fixed_accounts()
         {
