@@ -82,8 +82,10 @@ namespace SqlServer
 
         /// <summary>
         /// OUTER APPLY (SELECT a, b FROM ... WHERE correlated) x: SQLite has no APPLY, so each use of
-        /// x.a (or of a alone) becomes the correlated scalar subquery (SELECT a FROM ... LIMIT 1).
-        /// That is what APPLY gives when the inner query finds at most one row, as the project's do.
+        /// x.a (or of a alone, or the a and b that * and x.* stand for) becomes the correlated scalar
+        /// subquery (SELECT a FROM ... LIMIT 1), NULL where the inner query finds nothing; CROSS APPLY
+        /// also keeps only the rows where EXISTS (the inner query). That is what APPLY gives when the
+        /// inner query finds at most one row, as the project's do.
         /// </summary>
         static List<Tok> RewriteApply(List<Tok> t)
         {
@@ -99,6 +101,9 @@ namespace SqlServer
                 }
                 r.Add(t[i]);
             }
+            // each APPLY leaves a mark where it stood; later ones are put in first, so that * lists
+            // the columns in order and an earlier APPLY's columns are found in a later one's query
+            var applies = new List<(Tok mark, bool cross, string alias, List<Tok> inner)>();
             while (true)
             {
                 int at = -1, depth = 0;
@@ -108,15 +113,21 @@ namespace SqlServer
                     else if (r[i].Kind == TokKind.RParen) depth--;
                     else if (depth == 0 && r[i].IsAny("OUTER", "CROSS") && r[i + 1].Is("APPLY") && r[i + 2].Kind == TokKind.LParen) { at = i; break; }
                 }
-                if (at < 0) return r;
+                if (at < 0) break;
                 int closeAt = Lexer.Close(r, at + 2);
                 int aliasAt = closeAt + 1;
                 if (aliasAt < r.Count && r[aliasAt].Is("AS")) aliasAt++;
                 string alias = aliasAt < r.Count && r[aliasAt].IsName ? r[aliasAt].Text : null;
-                List<Tok> inner = r.GetRange(at + 3, closeAt - at - 3);
+                var mark = new Tok(TokKind.Semi, "");
+                applies.Add((mark, r[at].Is("CROSS"), alias, r.GetRange(at + 3, closeAt - at - 3)));
                 r.RemoveRange(at, (alias != null ? aliasAt : closeAt) - at + 1);
+                r.Insert(at, mark);
+            }
+            for (int k = applies.Count - 1; k >= 0; k--)
+            {
+                var (mark, cross, alias, inner) = applies[k];
                 // the inner select list and the rest of the inner query
-                int start = 1;
+                int start = 1, depth;
                 while (start < inner.Count && inner[start].IsAny("DISTINCT", "ALL")) start++;
                 if (start < inner.Count && inner[start].Is("TOP"))
                 {
@@ -132,14 +143,26 @@ namespace SqlServer
                 }
                 List<Tok> rest = from < 0 ? new List<Tok>() : inner.Skip(from).ToList();
                 var columns = new Dictionary<string, List<Tok>>(StringComparer.OrdinalIgnoreCase);
+                var names = new List<string>();
                 foreach (List<Tok> item in Lexer.SplitCommas(inner.GetRange(start, (from < 0 ? inner.Count : from) - start)))
                 {
                     if (item.Count == 0) continue;
                     List<Tok> expression = item;
                     string name = item[^1].IsName ? item[^1].Text : null;
                     if (item.Count >= 3 && item[^2].Is("AS")) expression = item.Take(item.Count - 2).ToList();
-                    else if (item.Count >= 2 && item[^1].IsName && item[^2].IsName) expression = item.Take(item.Count - 1).ToList();
+                    else if (item.Count >= 2 && item[^1].IsName && (item[^2].IsName || item[^2].Kind == TokKind.RParen || item[^2].Kind == TokKind.Number || item[^2].Kind == TokKind.String)) expression = item.Take(item.Count - 1).ToList();
+                    if (name != null && !columns.ContainsKey(name)) names.Add(name);
                     if (name != null) columns[name] = expression;
+                }
+                List<Tok> Column(string name, bool named)
+                {
+                    var c = new List<Tok> { new Tok(TokKind.LParen, "("), Tok.Word("SELECT") };
+                    c.AddRange(columns[name]);
+                    c.AddRange(rest);
+                    c.Add(Tok.Word("LIMIT")); c.Add(new Tok(TokKind.Number, "1"));
+                    c.Add(new Tok(TokKind.RParen, ")"));
+                    if (named) { c.Add(Tok.Word("AS")); c.Add(new Tok(TokKind.Quoted, name)); }
+                    return c;
                 }
                 var result = new List<Tok>();
                 int level = 0;
@@ -147,26 +170,56 @@ namespace SqlServer
                 {
                     if (r[i].Kind == TokKind.LParen) level++;
                     else if (r[i].Kind == TokKind.RParen) level--;
-                    List<Tok> expression = null;
+                    // * of the outer select list takes the applied columns after the others; x.* stands for them
+                    bool listEnd = i + 1 >= r.Count || r[i + 1].Kind == TokKind.Comma || r[i + 1].Is("FROM");
+                    if (level == 0 && r[i].IsOp("*") && listEnd && i > 0 && (r[i - 1].IsAny("SELECT", "DISTINCT", "ALL") || r[i - 1].Kind == TokKind.Comma || r[i - 1].Kind == TokKind.RParen || r[i - 1].Kind == TokKind.Number))
+                    {
+                        result.Add(r[i]);
+                        foreach (string name in names) { result.Add(new Tok(TokKind.Comma, ",")); result.AddRange(Column(name, true)); }
+                        continue;
+                    }
+                    if (alias != null && r[i].IsName && r[i].Text.Equals(alias, StringComparison.OrdinalIgnoreCase) && i + 2 < r.Count && r[i + 1].Kind == TokKind.Dot && r[i + 2].IsOp("*"))
+                    {
+                        for (int n = 0; n < names.Count; n++) { if (n > 0) result.Add(new Tok(TokKind.Comma, ",")); result.AddRange(Column(names[n], true)); }
+                        i += 2;
+                        continue;
+                    }
+                    string column = null;
                     int skip = 0;
-                    if (alias != null && r[i].IsName && r[i].Text.Equals(alias, StringComparison.OrdinalIgnoreCase) && i + 2 < r.Count && r[i + 1].Kind == TokKind.Dot && columns.TryGetValue(r[i + 2].Text, out expression)) skip = 2;
-                    else if (r[i].IsName && columns.TryGetValue(r[i].Text, out List<Tok> e) && !(i > 0 && (r[i - 1].Kind == TokKind.Dot || r[i - 1].Is("AS"))) && !(i + 1 < r.Count && (r[i + 1].Kind == TokKind.Dot || r[i + 1].Kind == TokKind.LParen)))
-                        expression = e;
-                    if (expression == null) { result.Add(r[i]); continue; }
-                    result.Add(new Tok(TokKind.LParen, "("));
-                    result.Add(Tok.Word("SELECT"));
-                    result.AddRange(expression);
-                    result.AddRange(rest);
-                    result.Add(Tok.Word("LIMIT")); result.Add(new Tok(TokKind.Number, "1"));
-                    result.Add(new Tok(TokKind.RParen, ")"));
+                    if (alias != null && r[i].IsName && r[i].Text.Equals(alias, StringComparison.OrdinalIgnoreCase) && i + 2 < r.Count && r[i + 1].Kind == TokKind.Dot && columns.ContainsKey(r[i + 2].Text)) { column = r[i + 2].Text; skip = 2; }
+                    // a bare name after another expression (iif(...) jam) names that expression: it stays
+                    else if (r[i].IsName && columns.ContainsKey(r[i].Text) && !(i > 0 && (r[i - 1].Kind == TokKind.Dot || r[i - 1].Is("AS") || r[i - 1].Kind == TokKind.RParen || r[i - 1].Kind == TokKind.Number || r[i - 1].Kind == TokKind.String
+                             || (r[i - 1].IsName && !(r[i - 1].Kind == TokKind.Word && Boundaries.Contains(r[i - 1].Text))))) && !(i + 1 < r.Count && (r[i + 1].Kind == TokKind.Dot || r[i + 1].Kind == TokKind.LParen)))
+                        column = r[i].Text;
+                    if (column == null) { result.Add(r[i]); continue; }
                     // a bare column keeps its name in the result
                     int next = i + skip + 1;
-                    if (level == 0 && i > 0 && (r[i - 1].IsAny("SELECT", "DISTINCT") || r[i - 1].Kind == TokKind.Comma) && (next >= r.Count || r[next].Kind == TokKind.Comma || r[next].Is("FROM")))
-                    { result.Add(Tok.Word("AS")); result.Add(new Tok(TokKind.Quoted, r[i + skip].Text)); }
+                    result.AddRange(Column(column, level == 0 && i > 0 && (r[i - 1].IsAny("SELECT", "DISTINCT") || r[i - 1].Kind == TokKind.Comma) && (next >= r.Count || r[next].Kind == TokKind.Comma || r[next].Is("FROM"))));
                     i += skip;
                 }
                 r = result;
+                int markAt = r.IndexOf(mark);
+                r.RemoveAt(markAt);
+                if (!cross) continue;
+                // CROSS APPLY: WHERE EXISTS (inner) AND (the rest of the WHERE clause)
+                var exists = new List<Tok> { Tok.Word("EXISTS"), new Tok(TokKind.LParen, "(") };
+                exists.AddRange(inner);
+                exists.Add(new Tok(TokKind.RParen, ")"));
+                int where = -1, end = r.Count;
+                depth = 0;
+                for (int i = markAt; i < r.Count; i++)
+                {
+                    if (r[i].Kind == TokKind.LParen) depth++;
+                    else if (r[i].Kind == TokKind.RParen) depth--;
+                    else if (depth == 0 && where < 0 && r[i].Is("WHERE")) where = i;
+                    else if (depth == 0 && r[i].IsAny("GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "OPTION")) { end = i; break; }
+                }
+                if (where < 0) { exists.Insert(0, Tok.Word("WHERE")); r.InsertRange(end, exists); continue; }
+                r.Insert(end, new Tok(TokKind.RParen, ")"));
+                exists.Add(Tok.Word("AND")); exists.Add(new Tok(TokKind.LParen, "("));
+                r.InsertRange(where + 1, exists);
             }
+            return r;
         }
 
         static bool IsSchemaName(Tok t) => t.IsName && t.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase);
