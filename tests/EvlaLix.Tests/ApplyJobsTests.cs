@@ -85,6 +85,9 @@ namespace EvlaLix.Tests
         [Fact]
         public void The_voucher_list_opens_with_the_count_and_debit_total_of_the_year()
         {
+            // The splash reads the version lock's sub-systems before frmMain; a fresh company holds none.
+            ClassLayer.GlobalVars.dtSubSystems = Company.Read(@"select tbl_TK_Tld1.*,Typp from tbl_TK_Tld1
+                inner join tbl_TK_Tld2 on tbl_TK_Tld1.ID_tbl_TK_Tld1=tbl_TK_Tld2.ID_tbl_TK_Tld1");
             Company.Exec(@"insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,ID_tbl_SalMaly,Vazyat_S1,J_S1) values(1,2,N'1405/02/01',1,N'موقت',3000000),(2,3,N'1405/02/02',1,N'موقت',1500000);
                 insert into tbl_S2(ID_tbl_S1,ID_tbl_SalMaly,Bedehkar_S2,Bestankar_S2) values(1,1,3000000,0),(1,1,0,3000000),(2,1,1000000,0),(2,1,500000,0),(2,1,0,1500000)");
             using (var form = new frmSanad_List())
