@@ -130,7 +130,7 @@ namespace EvlaLix.Amaliyat_Maly
 
 
 
-                    cmbSandog.SelectedValue = dt_Old_DA.Rows[0]["ID_tbl_Sandog"].ToString();
+                    cmbSandog.SelectedValue = dt_Old_DA.Rows[0]["ID_tbl_Sandog"];
                 }
 
 

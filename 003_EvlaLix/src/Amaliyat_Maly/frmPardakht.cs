@@ -91,7 +91,7 @@ namespace EvlaLix.Amaliyat_Maly
                         LState.Text = " صندوق استفاده شده " + dt_Old_PA.Rows[0]["Name_Sandog"].ToString() + " در قسمت برداشت نقدی غیر فعال شده است ";
                         Change_Enable_tools(false);
                     }
-                    cmbSandog.SelectedValue = dt_Old_PA.Rows[0]["ID_tbl_Sandog"].ToString();
+                    cmbSandog.SelectedValue = dt_Old_PA.Rows[0]["ID_tbl_Sandog"];
                 }
 
                 // When a currency is set (ID_tbl_Arz not "0"), the currency-side amount column

@@ -124,9 +124,9 @@ namespace EvlaLix.Hogog
                 {
                     // A null or empty Selectt cell counts as not ticked; any other text must parse
                     // as a boolean or the exception ends in the catch block.
-                    if (dg["Selectt", i].Value != null
-                     && dg["Selectt", i].Value.ToString() != ""
-                    && Convert.ToBoolean(dg["Selectt", i].Value.ToString()))
+                    if (dg["selectt", i].Value != null
+                     && dg["selectt", i].Value.ToString() != ""
+                    && Convert.ToBoolean(dg["selectt", i].Value.ToString()))
                     {
                         is1 = true;
 

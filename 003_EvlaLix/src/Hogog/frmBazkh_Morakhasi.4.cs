@@ -71,7 +71,7 @@ namespace EvlaLix.Hogog
                     // back.
                     for (i = 0; i < dg.Rows.Count; i++)
                     {
-                        if (dg["Selectt", i].Value != null && dg["Selectt", i].Value.ToString() != "" && System.Convert.ToBoolean(dg["Selectt", i].Value.ToString()) == true)
+                        if (dg["selectt", i].Value != null && dg["selectt", i].Value.ToString() != "" && System.Convert.ToBoolean(dg["selectt", i].Value.ToString()) == true)
                         {
                             Aglm_Zkh_Class._ID_tbl_TarafHesab = long.Parse(dg["ID_tbl_TarafHesab", i].Value.ToString());
                             Aglm_Zkh_Class._ID_tbl_Sdr_Hkm = long.Parse(dg["ID_tbl_Sdr_Hkm", i].Value.ToString());
@@ -172,7 +172,7 @@ namespace EvlaLix.Hogog
                     {
                         // Debit side: one line per ticked employee, always on the account in the
                         // first row of dgBed_Zkh_Morkhs.
-                        if (dg["Selectt", i].Value != null && dg["Selectt", i].Value.ToString() != "" && System.Convert.ToBoolean(dg["Selectt", i].Value.ToString()) == true)
+                        if (dg["selectt", i].Value != null && dg["selectt", i].Value.ToString() != "" && System.Convert.ToBoolean(dg["selectt", i].Value.ToString()) == true)
                         {
                             s2_class._Name_Hst_S2 = dg["Name_TarafHesab", i].Value.ToString().Trim();
                             s2_class._Code_Hst_S2 = dg["Code_TarafHesab", i].Value.ToString().Trim();
@@ -206,7 +206,7 @@ namespace EvlaLix.Hogog
                         // Credit side: one line per ticked employee for the same amount, with the
                         // account taken from the first row returned by Load_Hsb_Sazm. An empty
                         // result throws on Rows[0] and rolls back.
-                        if (dg["Selectt", i].Value != null && dg["Selectt", i].Value.ToString() != "" && System.Convert.ToBoolean(dg["Selectt", i].Value.ToString()) == true)
+                        if (dg["selectt", i].Value != null && dg["selectt", i].Value.ToString() != "" && System.Convert.ToBoolean(dg["selectt", i].Value.ToString()) == true)
                         {
                             s2_class._Name_Hst_S2 = dg["Name_TarafHesab", i].Value.ToString().Trim();
                             s2_class._Code_Hst_S2 = dg["Code_TarafHesab", i].Value.ToString().Trim();

@@ -101,7 +101,7 @@ namespace EvlaLix.Hogog
                     dgBed_Zkh_Morkhs.Rows.Add(dtSearch.Rows[0]["Code_Hesab_Sarfasl"].ToString(), dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString(), "", "", "tbl_Sarfasl", dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString());
                 }
                 else
-                    dgBed_Zkh_Morkhs.Rows.Add("", "", "", "", "", "", "0");
+                    dgBed_Zkh_Morkhs.Rows.Add("", "", "", "", "", "");
                 
                 // A positive ID means an existing record is being opened. The month cannot be
                 // changed, and saving is replaced by delete, voucher view and payment. Zero means

@@ -162,7 +162,7 @@ namespace EvlaLix.Hogog
             dgHaz_GKosMostr.Rows.Clear();
             // Keeps a single blank account row whose ID column is "0", so later reads of the row's
             // cells find values instead of nulls.
-            dgHaz_GKosMostr.Rows.Add("", "", "", "", "", "", "0");
+            dgHaz_GKosMostr.Rows.Add("", "", "", "", "", "");
 
             // Re-enables the list and search box that are disabled while a group is being edited.
             dgKosorat_GMostr.Enabled = true;

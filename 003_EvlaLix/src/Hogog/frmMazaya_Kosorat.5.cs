@@ -371,7 +371,7 @@ namespace EvlaLix.Hogog
             dgHaz_GMzyMostr.Rows.Clear();
             // One blank account row is always kept so the save code can read row 0; the last
             // column starts at "0" because it holds a numeric id.
-            dgHaz_GMzyMostr.Rows.Add("", "", "", "", "", "", "0");
+            dgHaz_GMzyMostr.Rows.Add("", "", "", "", "", "");
             dgMazayaye_GMostar.Enabled = true; txtSerach_GMzyMostr.Enabled = true;
         }
 

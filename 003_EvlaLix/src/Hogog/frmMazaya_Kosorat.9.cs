@@ -155,7 +155,7 @@ namespace EvlaLix.Hogog
             txtSerach_KosMostr.Text = "";
 
             dgHaz_KosMostr.Rows.Clear();
-            dgHaz_KosMostr.Rows.Add("", "", "", "", "", "", "0");
+            dgHaz_KosMostr.Rows.Add("", "", "", "", "", "");
 
             dgKosorat_Mostr.Enabled = true;
             txtSerach_KosMostr.Enabled = true;

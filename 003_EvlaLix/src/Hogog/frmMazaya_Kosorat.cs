@@ -219,10 +219,10 @@ namespace EvlaLix.Hogog
                 cmbTyp_MzyMostr.SelectedIndex = 0;
                 cmbTyp_GMzyMostr.SelectedIndex = 0;
                 //----------------------------------------------
-                dgHaz_MzyMostr.Rows.Add("", "", "", "", "", "", "0");
-                dgHaz_GMzyMostr.Rows.Add("", "", "", "", "", "", "0");
-                dgHaz_KosMostr.Rows.Add("", "", "", "", "", "", "0");
-                dgHaz_GKosMostr.Rows.Add("", "", "", "", "", "", "0");
+                dgHaz_MzyMostr.Rows.Add("", "", "", "", "", "");
+                dgHaz_GMzyMostr.Rows.Add("", "", "", "", "", "");
+                dgHaz_KosMostr.Rows.Add("", "", "", "", "", "");
+                dgHaz_GKosMostr.Rows.Add("", "", "", "", "", "");
                 //--------------------------------------------------
                 if (ThisPage_CallFrom == "Mazayaye_Mostar")
                     tabControl1.SelectedIndex = 0;
@@ -327,7 +327,7 @@ namespace EvlaLix.Hogog
             txtSerach_MzyMostr.Text = "";
             //--------------------------------------
             dgHaz_MzyMostr.Rows.Clear();
-            dgHaz_MzyMostr.Rows.Add("", "", "", "", "", "", "0");
+            dgHaz_MzyMostr.Rows.Add("", "", "", "", "", "");
             dgMazayaye_Mostar.Enabled = true;
             txtSerach_MzyMostr.Enabled = true;
         }

@@ -127,12 +127,12 @@ namespace EvlaLix.Hogog
             // Each account grid restarts with exactly one blank row whose last cell, the table ID,
             // is "0". The lookup handlers read the current row's cells, so a grid with no rows
             // would leave them nothing to work on.
-            dg1.Rows.Add("", "","","","","","0");
-            dg6.Rows.Add("", "", "", "", "", "", "0");
-            dg2.Rows.Add("", "", "", "", "", "", "0");
-            dg3.Rows.Add("", "", "", "", "", "", "0");
-            dg4.Rows.Add("", "", "", "", "", "", "0");
-            dg5.Rows.Add("", "", "", "", "", "", "0");
+            dg1.Rows.Add("", "","","","","");
+            dg6.Rows.Add("", "", "", "", "", "");
+            dg2.Rows.Add("", "", "", "", "", "");
+            dg3.Rows.Add("", "", "", "", "", "");
+            dg4.Rows.Add("", "", "", "", "", "");
+            dg5.Rows.Add("", "", "", "", "", "");
             txtNam_Bime.Text = "";
             txtNam_Bime.Focus();
             // Amounts reset to "0" rather than empty, so the fields always hold a number.

@@ -81,7 +81,7 @@ namespace EvlaLix.Hogog
                 {
                     // Null and empty cells count as unselected, which stops Convert.ToBoolean from
                     // throwing on a blank checkbox cell.
-                    if (dg["Selectt", i].Value != null && dg["Selectt", i].Value.ToString() != "" && Convert.ToBoolean(dg["Selectt", i].Value.ToString()))
+                    if (dg["selectt", i].Value != null && dg["selectt", i].Value.ToString() != "" && Convert.ToBoolean(dg["selectt", i].Value.ToString()))
                     {
                         f1 = true;
                         // Re-reads the person from the database, so rows that were deleted or

@@ -86,7 +86,7 @@ namespace EvlaLix.Hogog
                         for (i = 0; i < dg.Rows.Count; i++)
                         {
                             //--------------------------save tafsili its self
-                            if (dg["Selectt", i].Value != null && dg["Selectt", i].Value.ToString() != "" && Convert.ToBoolean(dg["Selectt", i].Value.ToString()))
+                            if (dg["selectt", i].Value != null && dg["selectt", i].Value.ToString() != "" && Convert.ToBoolean(dg["selectt", i].Value.ToString()))
                             {
                                 Aglm_Zkh_Class._ID_tbl_TarafHesab = long.Parse(dg["ID_tbl_TarafHesab", i].Value.ToString());
                                 Aglm_Zkh_Class._ID_tbl_Sdr_Hkm = long.Parse(dg["ID_tbl_Sdr_Hkm", i].Value.ToString());
@@ -251,7 +251,7 @@ namespace EvlaLix.Hogog
                         for (i = 0; i < dg.Rows.Count; i++)
                         {
                             //--------------------------save tafsili its self
-                            if (dg["Selectt", i].Value != null && dg["Selectt", i].Value.ToString() != "" && Convert.ToBoolean(dg["Selectt", i].Value.ToString()))
+                            if (dg["selectt", i].Value != null && dg["selectt", i].Value.ToString() != "" && Convert.ToBoolean(dg["selectt", i].Value.ToString()))
                             {
                                 //------------------------save sanad bes
                                 s2_class._Name_Hst_S2 = dg["Name_TarafHesab", i].Value.ToString().Trim();

@@ -157,7 +157,7 @@ namespace EvlaLix.Hogog
                 }
                 else
                     dgBed_Zkh_Morkhs.Rows.Add(new object[]
-                    { "", "", "", "", "", "", "0" });
+                    { "", "", "", "", "", "" });
 
 
                 // Same lookup for the other default account grid, with the same blank fallback
@@ -170,7 +170,7 @@ namespace EvlaLix.Hogog
                 }
                 else
                     dgBes_Zkh_Morkhs.Rows.Add(new object[]
-                    { "", "", "", "", "", "", "0" });
+                    { "", "", "", "", "", "" });
 
                 // A positive id means the form was opened on a saved entry. Month choice, refresh
                 // and save are turned off before loading, and delete and voucher view are turned

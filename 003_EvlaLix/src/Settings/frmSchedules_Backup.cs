@@ -332,7 +332,7 @@ namespace EvlaLix.Settings
                         myDateTime = Persia.ToDateTime(Convert.ToInt32(arr_date[0]), Convert.ToInt32(arr_date[1]), Convert.ToInt32(arr_date[2]), Convert.ToInt32(arr[0]), Convert.ToInt32(arr[1]), Convert.ToInt32(arr[2]), 0);
                         // The Gregorian date of today's Persian date becomes the yyyyMMdd integer
                         // that msdb takes. With a '/' separator, 29 Oct 2023 gives 20231029.
-                        str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("us")).Substring(0, 10).Replace("/", "");
+                        str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("")).Substring(0, 10).Replace("/", "");
 
                         // The picked H, M and S parts are joined into an HHMMSS integer for
                         // @active_start_time. For "02","30","00" the text is 023000, which SQL
@@ -349,7 +349,7 @@ namespace EvlaLix.Settings
                         {
                             arr = dateTimePicker_Ever_Hour.Text.Split(':');
                             myDateTime = Persia.ToDateTime(Convert.ToInt32(arr_date[0]), Convert.ToInt32(arr_date[1]), Convert.ToInt32(arr_date[2]), Convert.ToInt32(arr[0]), Convert.ToInt32(arr[1]), Convert.ToInt32(arr[2]), 0);
-                            str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("us")).Substring(0, 10).Replace("/", "");
+                            str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("")).Substring(0, 10).Replace("/", "");
 
                             // freq_type 4 with freq_interval 1 runs every day. freq_subday_type
                             // 0x8 with freq_subday_interval 1 repeats every hour from the start
@@ -365,7 +365,7 @@ namespace EvlaLix.Settings
                         {
                             arr = dateTimePicker_Ever_Hour.Text.Split(':');
                             myDateTime = Persia.ToDateTime(Convert.ToInt32(arr_date[0]), Convert.ToInt32(arr_date[1]), Convert.ToInt32(arr_date[2]), Convert.ToInt32(arr[0]), Convert.ToInt32(arr[1]), Convert.ToInt32(arr[2]), 0);
-                            str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("us")).Substring(0, 10).Replace("/", "");
+                            str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("")).Substring(0, 10).Replace("/", "");
 
                             // This is the same daily schedule, but freq_subday_type 0x4 repeats it
                             // every minute.
@@ -431,7 +431,7 @@ namespace EvlaLix.Settings
                     {
                         arr = dateTimePicker_Ever_Day.Text.Split(':');
                         myDateTime = Persia.ToDateTime(Convert.ToInt32(arr_date[0]), Convert.ToInt32(arr_date[1]), Convert.ToInt32(arr_date[2]), Convert.ToInt32(arr[0]), Convert.ToInt32(arr[1]), Convert.ToInt32(arr[2]), 0);
-                        str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("us")).Substring(0, 10).Replace("/", "");
+                        str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("")).Substring(0, 10).Replace("/", "");
 
                         // The schedule is found by the name given in sp_add_jobschedule, and
                         // @new_name repeats that name so later saves still find it. USE msdb is
@@ -447,7 +447,7 @@ namespace EvlaLix.Settings
                         {
                             arr = dateTimePicker_Ever_Hour.Text.Split(':');
                             myDateTime = Persia.ToDateTime(Convert.ToInt32(arr_date[0]), Convert.ToInt32(arr_date[1]), Convert.ToInt32(arr_date[2]), Convert.ToInt32(arr[0]), Convert.ToInt32(arr[1]), Convert.ToInt32(arr[2]), 0);
-                            str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("us")).Substring(0, 10).Replace("/", "");
+                            str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("")).Substring(0, 10).Replace("/", "");
 
                             str = @"USE msdb 
                                   exec sp_update_schedule @name = 'Backup_Job_Schedule_" + dbname + "',@new_name = 'Backup_Job_Schedule_" + dbname + "',@freq_type=4,\r\n" +
@@ -461,7 +461,7 @@ namespace EvlaLix.Settings
                         {
                             arr = dateTimePicker_Ever_Hour.Text.Split(':');
                             myDateTime = Persia.ToDateTime(Convert.ToInt32(arr_date[0]), Convert.ToInt32(arr_date[1]), Convert.ToInt32(arr_date[2]), Convert.ToInt32(arr[0]), Convert.ToInt32(arr[1]), Convert.ToInt32(arr[2]), 0);
-                            str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("us")).Substring(0, 10).Replace("/", "");
+                            str = myDateTime.ToString("yyyy/MM/dd", new CultureInfo("")).Substring(0, 10).Replace("/", "");
 
                             str = @"USE msdb 
                                   exec sp_update_schedule @name = 'Backup_Job_Schedule_" + dbname + "',@new_name = 'Backup_Job_Schedule_" + dbname + "',@freq_type=4,\r\n" +

@@ -172,8 +172,8 @@ namespace EvlaLix.Tolid
                 Create_Number();
                 // Each account grid starts with one blank row whose last cell is "0". For an
                 // existing record, Load_Information clears and refills it.
-                dgBed_Haz_Dstm.Rows.Add("", "", "", "", "", "", "0");
-                dgBes_Haz_Dstm.Rows.Add("", "", "", "", "", "", "0");
+                dgBed_Haz_Dstm.Rows.Add("", "", "", "", "", "");
+                dgBes_Haz_Dstm.Rows.Add("", "", "", "", "", "");
 
                 if (ID_tbl_DS_Tld1 > 0)
                 {

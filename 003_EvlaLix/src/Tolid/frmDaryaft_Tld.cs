@@ -115,7 +115,7 @@ namespace EvlaLix.Tolid
                     // after it.
                     Load_Send_Tolid_Info();
 
-                    cmbAnbar.SelectedValue = dtOld_Daryaft_Tolid.Rows[0]["ID_tbl_Anbar"].ToString();
+                    cmbAnbar.SelectedValue = dtOld_Daryaft_Tolid.Rows[0]["ID_tbl_Anbar"];
 
                     // This is the voucher ID that the edit branch and btnSanad use.
                     Variable_ID_tbl_S1 = Int64.Parse(dtOld_Daryaft_Tolid.Rows[0]["ID_tbl_S1"].ToString());
@@ -448,7 +448,7 @@ namespace EvlaLix.Tolid
                 txtTedad_Daryaft_Tld.Text = dtOld_Send_Tolid.Rows[0]["Tedad_Send_Tld"].ToString();
                 txtTedad_Send_Tld.Text = dtOld_Send_Tolid.Rows[0]["Tedad_Send_Tld"].ToString();
                 txtName_Anbar_Product.Text = dtOld_Send_Tolid.Rows[0]["Name_Anbar"].ToString();
-                cmbAnbar.SelectedValue = dtOld_Send_Tolid.Rows[0]["ID_tbl_Anbar"].ToString();
+                cmbAnbar.SelectedValue = dtOld_Send_Tolid.Rows[0]["ID_tbl_Anbar"];
 
                 ((DataGridView)dg).DataSource = dtOld_Send_Tolid;
                 // The stock lookup reads the bound ID_tbl_Anbar_Mavad column, so it must run after

@@ -193,7 +193,7 @@ namespace EvlaLix.Tolid
                     txtUsername.Text = dtOld_Send_Tolid.Rows[0]["Username"].ToString();
                     txtDate_Create.Text = dtOld_Send_Tolid.Rows[0]["Dt_C_Send_Tld"].ToString() + "_" + dtOld_Send_Tolid.Rows[0]["Tm_C_Send_Tld"].ToString();
                     txtID_tbl_S1.Text = dtOld_Send_Tolid.Rows[0]["ID_tbl_S1"].ToString();
-                    cmbKhat_Tld.SelectedValue = dtOld_Send_Tolid.Rows[0]["ID_tbl_Khat_Tld"].ToString();
+                    cmbKhat_Tld.SelectedValue = dtOld_Send_Tolid.Rows[0]["ID_tbl_Khat_Tld"];
                     // Throws if ID_tbl_S1 is null or not numeric. The voucher lookup below and the
                     // permanence check in Check_After_Load both depend on this id.
                     Variable_ID_tbl_S1 = long.Parse(dtOld_Send_Tolid.Rows[0]["ID_tbl_S1"].ToString());
