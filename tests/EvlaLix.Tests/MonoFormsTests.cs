@@ -1,0 +1,56 @@
+using System.Data;
+using System.Windows.Forms;
+using EvlaLix.Amaliyat_Maly;
+using EvlaLix.Hogog;
+using EvlaLix.Tolid;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// Screens whose first-commit lines leaned on what .NET's Windows Forms forgives (a combo key set
+    /// as text, a row of more values than the grid has columns, a column read under another letter
+    /// case, an unknown culture name), run under Mono the way frmMain and their lists open them.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class MonoFormsTests
+    {
+        public MonoFormsTests(SqlServerFixture server) => Company.Open(server);
+
+        private static void Account(string code, string name) =>
+            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
+                select @p0,@p1,3,@p2,1,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p1)", name, code, code.Substring(0, 4));
+
+        [Fact]
+        public void A_receipt_reopened_from_its_list_keeps_its_cash_box_and_saves_the_change()
+        {
+            Account("110103", "صندوق");
+            Account("110301", "حساب های دریافتنی تجاری");
+            Company.Exec(@"insert into tbl_Sandog(Name_Sandog,Alw_To_Mnus,Code_Hesab_Sarfasl_Moein_Sandog,Code_Hesab_Sarfasl_Tafsil_Sandog,Aval_Mnd,State,ID_tbl_Users)
+                values(N'صندوق دوم',0,N'110103',N'110103002',0,1,1),(N'صندوق فروشگاه',0,N'110103',N'110103001',5000000,1,1)");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
+            using (var form = new frmDaryaft(0, 0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<ComboBox>("cmbSandog").SelectedIndex = 1;
+                form.Type("cmbTarafHesab", "بازرگانی نوین");
+                form.Type("txtCode_TarafHesab", "1001");
+                form.Type("txtID_tbl_TarafHesab", "1");
+                form.Type("txtDate_DA", "1405/02/15");
+                form.Type("TDate_Daryaft_Be_Sandog", "1405/02/15");
+                form.Type("T_Mablag_to_S", "3000000");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            using (var form = new frmDaryaft(1, 0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("صندوق فروشگاه", form.Control<ComboBox>("cmbSandog").Text);
+                form.Type("T_Mablag_to_S", "4000000");
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal(" برگه دریافت به شماره 1 ویرایش گردید.", form.Control<Label>("LState").Text);
+            }
+            DataTable receipt = Company.Read("select ID_tbl_Sandog,J_DA from tbl_DA");
+            Assert.Equal(new object[] { 2, 4000000m }, receipt.Rows[0].ItemArray);
+        }
+    }
+}
