@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using EvlaLix.Amaliyat_Maly;
 using EvlaLix.Hogog;
@@ -15,7 +17,13 @@ namespace EvlaLix.Tests
     [Collection("SqlServer")]
     public class MonoFormsTests
     {
-        public MonoFormsTests(SqlServerFixture server) => Company.Open(server);
+        private readonly SqlServerFixture server;
+
+        public MonoFormsTests(SqlServerFixture server) => this.server = server;
+
+        /// <summary>ProductionTests' picker: opens the combo's picker dialog and takes its first row.</summary>
+        private static List<string> Pick(Form form, string combo, string button) => (List<string>)typeof(ProductionTests)
+            .GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { form, combo, button });
 
         private static void Account(string code, string name) =>
             Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
@@ -24,6 +32,7 @@ namespace EvlaLix.Tests
         [Fact]
         public void A_receipt_reopened_from_its_list_keeps_its_cash_box_and_saves_the_change()
         {
+            Company.Open(server);
             Account("110103", "صندوق");
             Account("110301", "حساب های دریافتنی تجاری");
             Company.Exec(@"insert into tbl_Sandog(Name_Sandog,Alw_To_Mnus,Code_Hesab_Sarfasl_Moein_Sandog,Code_Hesab_Sarfasl_Tafsil_Sandog,Aval_Mnd,State,ID_tbl_Users)
@@ -51,6 +60,44 @@ namespace EvlaLix.Tests
             }
             DataTable receipt = Company.Read("select ID_tbl_Sandog,J_DA from tbl_DA");
             Assert.Equal(new object[] { 2, 4000000m }, receipt.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void A_production_send_and_its_receipt_reopened_from_their_lists_keep_their_line_and_warehouse_and_save_the_change()
+        {
+            new ProductionTests(server);
+            using (var form = new frmSend_Tld(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Single(Pick(form, "cmbFormol_Tld", "انتخاب (f2)"));
+                form.Type("txtDt_Send_Tld", "1405/02/10");
+                form.Type("txtTedad_Send_Tld", "5");
+                Assert.Equal(new[] { ".ارسال به تولید ثبت گردید" }, form.Press("btnSave"));
+            }
+            using (var form = new frmSend_Tld(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("خط یک", form.Control<ComboBox>("cmbKhat_Tld").Text);
+                form.Type("txtTedad_Send_Tld", "4");
+                Assert.Equal(new[] { ".ارسال به تولید ویرایش گردید" }, form.Press("btnSave"));
+            }
+            Assert.Equal(4m, Company.Read("select Tedad_Send_Tld from tbl_Send_Tld").Rows[0][0]);
+            using (var form = new frmDaryaft_Tld(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "انتخاب ارسال به تولید" }, Pick(form, "cmbNumber_Send_Tld", "انتخاب (Enter)"));
+                Assert.Equal("انبار محصول", form.Control<ComboBox>("cmbAnbar").Text);
+                form.Type("txtDt_Daryaft_Tld", "1405/02/11");
+                Assert.Equal(new[] { ".دریافت از تولید ثبت گردید" }, form.Press("btnSave"));
+            }
+            using (var form = new frmDaryaft_Tld(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("انبار محصول", form.Control<ComboBox>("cmbAnbar").Text);
+                form.Type("txtTedad_Daryaft_Tld", "3");
+                Assert.Equal(new[] { ".دریافت از تولید ویرایش گردید" }, form.Press("btnSave"));
+            }
+            Assert.Equal(new object[] { 3m, 2 }, Company.Read("select Tedad_Daryaft_Tld,ID_tbl_Anbar from tbl_Daryaft_Tld").Rows[0].ItemArray);
         }
     }
 }
