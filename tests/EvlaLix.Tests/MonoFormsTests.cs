@@ -25,9 +25,9 @@ namespace EvlaLix.Tests
         private static List<string> Pick(Form form, string combo, string button) => (List<string>)typeof(ProductionTests)
             .GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { form, combo, button });
 
-        private static void Account(string code, string name) =>
+        private static void Account(string code, string name, bool detailed = true) =>
             Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
-                select @p0,@p1,3,@p2,1,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p1)", name, code, code.Substring(0, 4));
+                select @p0,@p1,3,@p2,@p3,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p1)", name, code, code.Substring(0, 4), detailed);
 
         [Fact]
         public void A_receipt_reopened_from_its_list_keeps_its_cash_box_and_saves_the_change()
@@ -98,6 +98,43 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { ".دریافت از تولید ویرایش گردید" }, form.Press("btnSave"));
             }
             Assert.Equal(new object[] { 3m, 2 }, Company.Read("select Tedad_Daryaft_Tld,ID_tbl_Anbar from tbl_Daryaft_Tld").Rows[0].ItemArray);
+        }
+
+        /// <summary>Types the text into a cell as a user does: the cell is edited and left, so the grid's CellEndEdit runs.</summary>
+        private static List<string> TypeCell(DataGridView grid, int row, string column, string text) => Dialogs.Answer(() =>
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        });
+
+        [Fact]
+        public void Leave_reserved_for_an_employee_is_saved_with_its_hours_and_amount()
+        {
+            Company.Open(server);
+            Account("510421", "هزینه ذخیره مرخصی", false);
+            Account("210602", "ذخیره مرخصی", false);
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,State,Karmand_TarafHesab) values(N'علی رضایی',1001,1,1)");
+            Company.Exec("insert into tbl_Hkm(Nam_Hkm,Sat_Kar_Yek_Rz,Sat_Kar_Yek_Rz1,Sat_Kar_Yek_Rz_Kaml,Sg_Mks,Sg_Mks_Mh_Kaml) values(N'قرارداد موقت',8,0,8,26,20)");
+            Company.Exec("insert into tbl_VSzman(Nam_VSzman) values(N'اداری')");
+            Company.Exec(@"insert into tbl_Sdr_Hkm(N_Sdr_Hkm,ID_tbl_TarafHesab,ID_tbl_Hkm,ID_tbl_VSzman,Dt_Sdr,Dt_RSdr,Dt_ESdr,Hog_P_Sat,ID_tbl_Users)
+                values(1,1,1,1,N'1405/01/01',N'1405/01/01',N'1405/12/29',100000,1)");
+            // Farvardin's attendance left 16 hours of leave unused
+            Company.Exec("insert into tbl_Sabt_Karkard(N_Sabt_Karkard,Dt,Mh,ID_tbl_SalMaly,ID_tbl_Users) values(1,N'1405/01/31',1,1,1)");
+            Company.Exec("insert into tbl_Aglm_Sabt_Karkard(ID_tbl_Sabt_Karkard,ID_tbl_TarafHesab,ID_tbl_Sdr_Hkm,ID_tbl_VSzman,Karkard_Roz,Zkh_Morkhs) values(1,1,1,1,31,16)");
+            using (var form = new frmZakhire_Morakhasi(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(form.Press("btnRefresh"));
+                DataGridView grid = form.Control<DataGridView>("dg");
+                Assert.Equal("002:00:00", grid["Ted_Mande_Morks_Str", 0].Value);
+                grid["selectt", 0].Value = true;
+                Assert.Empty(TypeCell(grid, 0, "Ted_Morks_Str", "001:04:00"));
+                Assert.Equal(new[] { "دخیره مرخصی پرسنل با موفقیت ثبت شد" }, form.Press("btnSave"));
+            }
+            DataTable reserved = Company.Read("select ID_tbl_TarafHesab,Ted_Morks_Sat,Mbg from tbl_Aglm_Zkh_BazKh_Morkhs where Type_tbl_F=N'tbl_Zkh_Morkhs'");
+            Assert.Equal(new object[] { 1L, 12d, 1200000d }, new[] { reserved.Rows[0][0], System.Convert.ToDouble(reserved.Rows[0][1]), System.Convert.ToDouble(reserved.Rows[0][2]) });
         }
     }
 }
