@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using EvlaLix.Amaliyat_Maly;
 using EvlaLix.Hogog;
+using EvlaLix.Settings;
 using EvlaLix.Tolid;
 using Xunit;
 
@@ -135,6 +136,20 @@ namespace EvlaLix.Tests
             }
             DataTable reserved = Company.Read("select ID_tbl_TarafHesab,Ted_Morks_Sat,Mbg from tbl_Aglm_Zkh_BazKh_Morkhs where Type_tbl_F=N'tbl_Zkh_Morkhs'");
             Assert.Equal(new object[] { 1L, 12d, 1200000d }, new[] { reserved.Rows[0][0], System.Convert.ToDouble(reserved.Rows[0][1]), System.Convert.ToDouble(reserved.Rows[0][2]) });
+        }
+
+        [Fact]
+        public void The_database_backup_schedule_is_saved_as_an_agent_job()
+        {
+            Company.Open(server);
+            using (var form = new frmSchedules_Backup("from_Sql_Job", "تنظیمات اتوماتیک پشتیبانگیری با امکانات پایگاه داده"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<RadioButton>("rdoEver_Day").Checked = true;
+                Assert.Equal(new[] { ".عملیات با موفقیت ثبت گردید" }, form.Press("btnSave"));
+            }
+            DataTable schedule = Company.Read("select rdoEver_Day,rdoEver_Hour from tbl_Schedules_Backup");
+            Assert.Equal(new object[] { true, false }, schedule.Rows[0].ItemArray);
         }
     }
 }
