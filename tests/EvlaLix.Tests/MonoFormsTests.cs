@@ -151,5 +151,17 @@ namespace EvlaLix.Tests
             DataTable schedule = Company.Read("select rdoEver_Day,rdoEver_Hour from tbl_Schedules_Backup");
             Assert.Equal(new object[] { true, false }, schedule.Rows[0].ItemArray);
         }
+
+        [Fact]
+        public void The_benefit_insurance_and_leave_buy_back_screens_open_without_an_error_box()
+        {
+            Company.Open(server);
+            foreach (Form form in new Form[] { new frmMazaya_Kosorat("Mazayaye_Mostar"), new frmVam_Bime_Hokm("Bime"), new frmBazkh_Morakhasi(0) })
+                using (form)
+                {
+                    Assert.Empty(Company.Show(form));
+                    Assert.Single(form.Control<DataGridView>(form is frmMazaya_Kosorat ? "dgHaz_MzyMostr" : form is frmVam_Bime_Hokm ? "dg1" : "dgBed_Zkh_Morkhs").Rows);
+                }
+        }
     }
 }
