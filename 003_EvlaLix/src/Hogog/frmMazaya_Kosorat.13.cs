@@ -160,7 +160,7 @@ namespace EvlaLix.Hogog
             chkBime_GKosMostr.Checked = false;
             txtSerach_GKosMostr.Text = "";
             dgHaz_GKosMostr.Rows.Clear();
-            // Keeps a single blank account row whose ID column is "0", so later reads of the row's
+            // Keeps a single blank account row, so later reads of the row's
             // cells find values instead of nulls.
             dgHaz_GKosMostr.Rows.Add("", "", "", "", "", "");
 

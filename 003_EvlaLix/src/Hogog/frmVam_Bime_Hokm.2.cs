@@ -124,8 +124,8 @@ namespace EvlaLix.Hogog
             dg3.Rows.Clear();
             dg4.Rows.Clear();
             dg5.Rows.Clear();
-            // Each account grid restarts with exactly one blank row whose last cell, the table ID,
-            // is "0". The lookup handlers read the current row's cells, so a grid with no rows
+            // Each account grid restarts with exactly one blank row.
+            // The lookup handlers read the current row's cells, so a grid with no rows
             // would leave them nothing to work on.
             dg1.Rows.Add("", "","","","","");
             dg6.Rows.Add("", "", "", "", "", "");

@@ -149,7 +149,7 @@ namespace EvlaLix.Hogog
                 dtSearch = S1_Class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Code_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'510421'");
                 // The account is looked up by code. If it is found, its code, name and id fill the
                 // row, with the table name tbl_Sarfasl as the source. If it is not found, a blank
-                // row with id "0" is added, so the grid always has exactly one row.
+                // row is added, so the grid always has exactly one row.
                 if (dtSearch.Rows.Count > 0)
                 {
                     dgBed_Zkh_Morkhs.Rows.Add(new object[]

@@ -170,7 +170,7 @@ namespace EvlaLix.Tolid
                 // The next number is generated even for an existing record. Load_Information then
                 // overwrites it with the stored number.
                 Create_Number();
-                // Each account grid starts with one blank row whose last cell is "0". For an
+                // Each account grid starts with one blank row. For an
                 // existing record, Load_Information clears and refills it.
                 dgBed_Haz_Dstm.Rows.Add("", "", "", "", "", "");
                 dgBes_Haz_Dstm.Rows.Add("", "", "", "", "", "");
