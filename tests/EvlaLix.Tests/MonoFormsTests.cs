@@ -163,5 +163,36 @@ namespace EvlaLix.Tests
                     Assert.Single(form.Control<DataGridView>(form is frmMazaya_Kosorat ? "dgHaz_MzyMostr" : form is frmVam_Bime_Hokm ? "dg1" : "dgBed_Zkh_Morkhs").Rows);
                 }
         }
+
+        [Fact]
+        public void Materials_received_back_from_outsourcing_are_saved()
+        {
+            Company.Open(server);
+            Account("110201", "موجودی مواد", false);
+            Account("110401", "کالای نزد دیگران", false);
+            Company.Exec(@"update tbl_Settings set Cd_Moen_BS_Tld=N'110401',Cd_Tafsl_BS_Tld=N'',Name_tbl_Hesab_BS_Tld=N'tbl_Sarfasl',
+                ID_tbl_Hesab_BS_Tld=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110401')");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مواد',N'1',N'110201')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'کیلو')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,Alw_To_Mnus) values(N'آرد',101,N'1',0)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1)");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,State) values(N'کارگاه نوین',2001,1)");
+            // ten kilos of flour sent to the contractor (frmSend_BronSepari)
+            Company.Exec("insert into tbl_BS_Tld(Number_BS_Tld,ID_tbl_TarafHesab,Dt_BS_Tld,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,N'1405/02/01',1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Tedad_Sadere,Fi_Sadere,Mablagh_Sadere,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
+                values(1,1,1,10,10,0,10,1000,10000,1,N'tbl_BS_Tld',1)");
+            using (var form = new frmDaryaft_BronSepari(0, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "انتخاب ارسال برون سپاری" }, Pick(form, "cmbtbl_BS_Tld", "انتخاب (Enter)"));
+                Assert.Equal("کارگاه نوین", form.Control<ComboBox>("cmbName_TarafHesab").Text);
+                form.Type("txtDt_DS_Tld", "1405/02/05");
+                Assert.Single(form.Control<DataGridView>("dg").Rows);
+                Assert.Equal(new[] { ".دریافت برون سپاری با موفقیت ثبت گردید" }, form.Press("btnSave"));
+            }
+            DataTable received = Company.Read("select Number_DS_Tld,ID_tbl_BS_Tld,ID_tbl_TarafHesab from tbl_DS_Tld");
+            Assert.Equal(new object[] { 1L, 1L, 1L }, received.Rows[0].ItemArray);
+            Assert.Equal(10m, Company.Read("select Tedad from tbl_F_Aglm where Type_tbl_F=N'tbl_DS_Tld'").Rows[0][0]);
+        }
     }
 }
