@@ -188,13 +188,14 @@ namespace SqlServer
                     int skip = 0;
                     if (alias != null && r[i].IsName && r[i].Text.Equals(alias, StringComparison.OrdinalIgnoreCase) && i + 2 < r.Count && r[i + 1].Kind == TokKind.Dot && columns.ContainsKey(r[i + 2].Text)) { column = r[i + 2].Text; skip = 2; }
                     // a bare name after another expression (iif(...) jam) names that expression: it stays
-                    else if (r[i].IsName && columns.ContainsKey(r[i].Text) && !(i > 0 && (r[i - 1].Kind == TokKind.Dot || r[i - 1].Is("AS") || r[i - 1].Kind == TokKind.RParen || r[i - 1].Kind == TokKind.Number || r[i - 1].Kind == TokKind.String
-                             || (r[i - 1].IsName && !(r[i - 1].Kind == TokKind.Word && Boundaries.Contains(r[i - 1].Text))))) && !(i + 1 < r.Count && (r[i + 1].Kind == TokKind.Dot || r[i + 1].Kind == TokKind.LParen)))
+                    else if (r[i].IsName && columns.ContainsKey(r[i].Text) && !(i > 0 && (r[i - 1].Kind == TokKind.Dot || r[i - 1].Is("AS") || NamesExpression(r, i)))
+                             && !(i + 1 < r.Count && (r[i + 1].Kind == TokKind.Dot || r[i + 1].Kind == TokKind.LParen)))
                         column = r[i].Text;
                     if (column == null) { result.Add(r[i]); continue; }
                     // a bare column keeps its name in the result
                     int next = i + skip + 1;
-                    result.AddRange(Column(column, level == 0 && i > 0 && (r[i - 1].IsAny("SELECT", "DISTINCT") || r[i - 1].Kind == TokKind.Comma) && (next >= r.Count || r[next].Kind == TokKind.Comma || r[next].Is("FROM"))));
+                    result.AddRange(Column(column, level == 0 && i > 0 && (r[i - 1].IsAny("SELECT", "DISTINCT") || r[i - 1].Kind == TokKind.Comma
+                        || ((r[i - 1].Kind == TokKind.RParen || r[i - 1].Kind == TokKind.Number) && !NamesExpression(r, i))) && (next >= r.Count || r[next].Kind == TokKind.Comma || r[next].Is("FROM"))));
                     i += skip;
                 }
                 r = result;
@@ -220,6 +221,23 @@ namespace SqlServer
                 r.InsertRange(where + 1, exists);
             }
             return r;
+        }
+
+        /// <summary>Whether the name at <paramref name="at"/> follows an expression (not TOP's count), so it is that expression's alias.</summary>
+        static bool NamesExpression(List<Tok> t, int at)
+        {
+            Tok before = t[at - 1];
+            if (before.Kind == TokKind.String) return true;
+            if (before.Kind == TokKind.Number) return !(at >= 2 && t[at - 2].Is("TOP"));
+            if (before.IsName) return !(before.Kind == TokKind.Word && Boundaries.Contains(before.Text)) || before.Is("END");
+            if (before.Kind != TokKind.RParen) return false;
+            int depth = 0, open = at - 1;
+            for (; open >= 0; open--)
+            {
+                if (t[open].Kind == TokKind.RParen) depth++;
+                else if (t[open].Kind == TokKind.LParen && --depth == 0) break;
+            }
+            return !(open >= 1 && t[open - 1].Is("TOP"));
         }
 
         static bool IsSchemaName(Tok t) => t.IsName && t.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase);
