@@ -269,6 +269,7 @@ namespace EvlaLix.Anbar_Gardany
             this.cmbAnbar.Location = new System.Drawing.Point(830, 282);
             this.cmbAnbar.Name = "cmbAnbar";
             this.cmbAnbar.Size = new System.Drawing.Size(150, 24);
+            this.cmbAnbar.SelectedIndexChanged += new System.EventHandler(this.cmbAnbar_SelectedIndexChanged);
             // label10
             this.label10.Location = new System.Drawing.Point(630, 282);
             this.label10.Name = "label10";
@@ -427,5 +428,11 @@ namespace EvlaLix.Anbar_Gardany
         }
 
         #endregion
+
+        // Choosing another warehouse lists its goods with their stock in it.
+        private void cmbAnbar_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            Show_Kala();
+        }
     }
 }

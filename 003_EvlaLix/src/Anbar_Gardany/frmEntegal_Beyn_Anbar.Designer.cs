@@ -24,6 +24,7 @@ namespace EvlaLix.Anbar_Gardany
             this.txtTedad_Asli = new DorlaRex.Cyvivan_TexBoxs();
             this.txtTedad_Farei = new DorlaRex.Cyvivan_TexBoxs();
             this.btnBack = new System.Windows.Forms.Button();
+            this.btnAdd_Row = new System.Windows.Forms.Button();
             this.clmRadif = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -132,6 +133,12 @@ namespace EvlaLix.Anbar_Gardany
             this.btnBack.Size = new System.Drawing.Size(150, 24);
             this.btnBack.Text = "بازگشت";
             this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            // btnAdd_Row
+            this.btnAdd_Row.Location = new System.Drawing.Point(30, 102);
+            this.btnAdd_Row.Name = "btnAdd_Row";
+            this.btnAdd_Row.Size = new System.Drawing.Size(150, 24);
+            this.btnAdd_Row.Text = "ردیف جدید";
+            this.btnAdd_Row.Click += new System.EventHandler(this.btnAdd_Row_Click);
             // clmRadif
             this.clmRadif.DataPropertyName = "clmRadif";
             this.clmRadif.HeaderText = "clmRadif";
@@ -193,6 +200,7 @@ namespace EvlaLix.Anbar_Gardany
             this.Controls.Add(this.txtTedad_Asli);
             this.Controls.Add(this.txtTedad_Farei);
             this.Controls.Add(this.btnBack);
+            this.Controls.Add(this.btnAdd_Row);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.KeyPreview = true;
             this.Name = "frmEntegal_Beyn_Anbar";
@@ -210,6 +218,7 @@ namespace EvlaLix.Anbar_Gardany
 
         #endregion
         private System.Windows.Forms.Button btnBack;
+        private System.Windows.Forms.Button btnAdd_Row;
 
         private System.Windows.Forms.DataGridViewTextBoxColumn clmRadif;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_Kala;

@@ -32,6 +32,13 @@ namespace EvlaLix.Anbar_Gardany
             dg_CellEndEdit(null, null);
         }
 
+        // A new blank row for the goods picker; the values follow the grid's column order and the
+        // trailing "0" marks the row as not yet stored.
+        private void btnAdd_Row_Click(object sender, EventArgs e)
+        {
+            dg.Rows.Add("", "", "", null, "0", "0", "0", "0", "0", "0");
+        }
+
         // Loads the transfer ID_tbl_EAnb1 (header and item rows, one row per item) and its
         // change snapshots.
         private void Load_Dt_Entagal()
@@ -45,8 +52,8 @@ namespace EvlaLix.Anbar_Gardany
                 txtDt_EAnb.Text = dtOld_EAnb.Rows[0]["Dt_EAnb"].ToString();
                 txtDc_EAnb.Text = dtOld_EAnb.Rows[0]["Dc_EAnb"].ToString();
                 txtDt_Cr_EAnb.Text = dtOld_EAnb.Rows[0]["Dt_C_EAnb"].ToString() + "_" + dtOld_EAnb.Rows[0]["Tm_C_EAnb"].ToString();
-                cmbAnbar_Mabda.SelectedValue = dtOld_EAnb.Rows[0]["ID_tbl_Anbar_Mbda"].ToString();
-                cmbAnbar_Magsad.SelectedValue = dtOld_EAnb.Rows[0]["ID_tbl_Anbar_Mgsd"].ToString();
+                cmbAnbar_Mabda.SelectedValue = int.Parse(dtOld_EAnb.Rows[0]["ID_tbl_Anbar_Mbda"].ToString());
+                cmbAnbar_Magsad.SelectedValue = int.Parse(dtOld_EAnb.Rows[0]["ID_tbl_Anbar_Mgsd"].ToString());
                 Variable_ID_tbl_S1 = dtOld_EAnb.Rows[0]["ID_tbl_S1"].ToString() == "" ? 0 : long.Parse(dtOld_EAnb.Rows[0]["ID_tbl_S1"].ToString());
                 dt_Old_S = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Public", "Select_Last_Up", Variable_ID_tbl_S1, GlobalVars.Global_ID_tbl_SalMaly, "tbl_S1", "frmEntegal_Beyn_Anbar");
                 dg.Rows.Clear();

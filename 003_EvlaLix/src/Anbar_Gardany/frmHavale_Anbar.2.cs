@@ -138,6 +138,11 @@ namespace EvlaLix.Anbar_Gardany
                 cmbN_Typ_HV.Enabled = true;
                 cmbN_Typ_HV.Text = "0";
                 txtID_Typ_HV.Text = "0";
+                cmbTyp_HV.SelectedIndex = 0;
+                if (cmbAnbar.Items.Count > 0) cmbAnbar.SelectedIndex = 0;
+                cmbTarafHesab_TahvilGirande.Text = "";
+                lblCode_TarafHesab_TahvilGirande.Text = "";
+                txtID_tbl_TarafHesab_TahvilGirande.Text = "0";
 
                 this.LState.Text = "";
 

@@ -44,7 +44,7 @@ namespace EvlaLix.Anbar_Gardany
                 txtN_HV.Text = dtOld_Havale.Rows[0]["N_HV"].ToString();
                 txtDt_HV.Text = dtOld_Havale.Rows[0]["Dt_HV"].ToString();
                 txtDc_HV.Text = dtOld_Havale.Rows[0]["Dc_HV"].ToString();
-                cmbAnbar.SelectedValue = dtOld_Havale.Rows[0]["ID_tbl_Anbar"].ToString();
+                cmbAnbar.SelectedValue = int.Parse(dtOld_Havale.Rows[0]["ID_tbl_Anbar"].ToString());
                 switch (dtOld_Havale.Rows[0]["Typ_HV"].ToString())
                 {
                     case "Forosh_Dakheli": cmbTyp_HV.SelectedIndex = 0; break;

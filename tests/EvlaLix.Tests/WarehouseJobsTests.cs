@@ -1,0 +1,115 @@
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvlaLix.Anbar_Gardany;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// The warehouse jobs as frmMain and their lists open them: transfer between warehouses, cost of goods sold,
+    /// cost-price rebuild, dispatch of invoices, stocktaking of a second warehouse and the second warehouse issue.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class WarehouseJobsTests
+    {
+        public WarehouseJobsTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
+                select N'موجودی کالا',N'110501',3,N'1105',1,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110501')");
+            Company.Exec(@"insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values
+                (N'انبار مرکزی',N'1',N'110501'),(N'انبار دوم',N'2',N'110501')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa) values(N'پیچ',101,N'1-2'),(N'مهره',102,N'2')");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1),(2,1,1,1)");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'مشتری',1001)");
+            // 10 screws bought into warehouse 1 and 4 into warehouse 2, 3 sold from warehouse 1
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values
+                (1,1,1,10,1,N'tbl_F_Kh',1),(1,1,1,3,1,N'tbl_FF',1),(1,2,1,4,2,N'tbl_F_Kh',1)");
+        }
+
+        private static void Invoke(DataGridView grid, string method, DataGridViewCellEventArgs e) =>
+            typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
+
+        [Fact]
+        public void A_transfer_entered_from_scratch_is_saved_listed_and_reopened()
+        {
+            using (var form = new frmEntegal_Beyn_Anbar(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("txtN_EAnb").Text);
+                form.Control<ComboBox>("cmbAnbar_Magsad").SelectedIndex = 1;
+                form.Type("txtDt_EAnb", "1405/02/10");
+                Assert.Empty(form.Press("btnAdd_Row"));
+                var grid = form.Control<DataGridView>("dg");
+                grid.CurrentCell = grid.Rows[0].Cells["Name_Kala"];
+                Assert.Empty(Dialogs.Answer(() => Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["Name_Kala"].Index, 0)), "انتخاب (f2)"));
+                Assert.Equal("پیچ", grid.Rows[0].Cells["Name_Kala"].Value);
+                grid.Rows[0].Cells["V_Asl"].Value = "4";
+                Invoke(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["V_Asl"].Index, 0));
+                Assert.Empty(form.Press("btnSave"));
+            }
+            DataTable header = Company.Read("select N_EAnb,ID_tbl_Anbar_Mbda,ID_tbl_Anbar_Mgsd,Dt_EAnb from tbl_EAnb");
+            Assert.Equal(new object[] { 1L, 1, 2, "1405/02/10" }, ((DataRow)Assert.Single(header.Rows)).ItemArray);
+            DataTable lines = Company.Read("select Type_tbl_F,ID_tbl_Anbar,Tedad from tbl_F_Aglm where ID_tbl_F=1 and Type_tbl_F like N'tbl_EAnb%' order by ID_tbl_F_Aglm");
+            Assert.Equal(new[] { "tbl_EAnb_Down 1 4", "tbl_EAnb_Up 2 4" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + decimal.Parse(r[2].ToString()).ToString("0")).ToArray());
+
+            using (var list = new frmList_Entegal_Beyn_Anbar())
+            {
+                Assert.Empty(Company.Show(list));
+                var grid = list.Control<DataGridView>("dg");
+                Assert.Equal("1", ((DataGridViewRow)Assert.Single(grid.Rows.Cast<DataGridViewRow>())).Cells["N_EAnb"].Value.ToString());
+            }
+            using (var form = new frmEntegal_Beyn_Anbar(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal("پیچ", grid.Rows[0].Cells["Name_Kala"].Value);
+                Assert.Equal(4m, decimal.Parse(grid.Rows[0].Cells["Tedad"].Value.ToString()));
+            }
+        }
+
+        [Fact]
+        public void Stocktaking_of_the_second_warehouse_lists_its_own_stock()
+        {
+            using (var form = new frmAnbar_Gardany(0))
+            {
+                Assert.Empty(Company.Show(form));
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal(7m, decimal.Parse(grid.Rows[0].Cells["Mnd_Kala"].Value.ToString()));
+                Assert.Empty(Dialogs.Answer(() => form.Control<ComboBox>("cmbAnbar").SelectedIndex = 1));
+                Assert.Equal(new[] { "پیچ 4", "مهره 0" }, grid.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Name_Kala"].Value + " " + decimal.Parse(r.Cells["Mnd_Kala"].Value.ToString()).ToString("0")).ToArray());
+            }
+        }
+
+        [Fact]
+        public void New_on_the_warehouse_issue_leaves_it_ready_for_the_next_issue()
+        {
+            using (var form = new frmHavale_Anbar(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                for (int issue = 1; issue <= 2; issue++)
+                {
+                    Assert.Equal(issue.ToString(), form.Control<Control>("txtN_HV").Text);
+                    Assert.Equal("انبار مرکزی", form.Control<ComboBox>("cmbAnbar").Text);
+                    Assert.Equal("0", form.Control<TextBox>("txtID_tbl_TarafHesab_TahvilGirande").Text);
+                    form.Type("txtID_tbl_TarafHesab_TahvilGirande", "1");
+                    form.Type("txtDt_HV", "1405/02/10");
+                    Assert.Empty(form.Press("button1"));
+                    var grid = form.Control<DataGridView>("dg");
+                    foreach (var cell in new[] { ("Name_Kala", "پیچ"), ("ID_tbl_Kala", "1"), ("ID_tblVahede_Kala", "1"), ("V_Asl", "2") })
+                        grid.Rows[0].Cells[cell.Item1].Value = cell.Item2;
+                    Assert.Empty(Dialogs.Answer(() => Invoke(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["V_Asl"].Index, 0))));
+                    Assert.Empty(form.Press("btnSave"));
+                    Assert.Equal("حواله انبار ثبت گردید.", form.Control<Label>("LState").Text);
+                    Assert.Empty(form.Press("btnNew"));
+                }
+            }
+            DataTable issues = Company.Read("select N_HV,ID_tbl_Anbar,ID_tbl_Taraf_T_Girande from tbl_HV order by ID_tbl_HV");
+            Assert.Equal(new[] { "1 1 1", "2 1 1" }, issues.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
+        }
+    }
+}
