@@ -100,7 +100,7 @@ namespace EvlaLix.Tests
                     form.Type("txtDt_HV", "1405/02/10");
                     Assert.Empty(form.Press("button1"));
                     var grid = form.Control<DataGridView>("dg");
-                    foreach (var cell in new[] { ("Name_Kala", "پیچ"), ("ID_tbl_Kala", "1"), ("ID_tblVahede_Kala", "1"), ("V_Asl", "2") })
+                    foreach (var cell in new[] { ("Name_Kala", "پیچ"), ("ID_tbl_Kala", "1"), ("Vahede_Name", "عدد"), ("V_Asl", "2") })
                         grid.Rows[0].Cells[cell.Item1].Value = cell.Item2;
                     Assert.Empty(Dialogs.Answer(() => Invoke(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["V_Asl"].Index, 0))));
                     Assert.Empty(form.Press("btnSave"));

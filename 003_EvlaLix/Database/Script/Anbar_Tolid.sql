@@ -58,7 +58,7 @@ BEGIN
     IF @Type_Call_Proc = N'Load_Dt_HV'
     BEGIN
         SELECT tbl_HV.ID_tbl_HV, N_HV, Typ_HV, ID_Typ_HV, ID_tbl_Taraf_T_Girande, Dc_HV, Dt_HV, J_Td_HV, tbl_HV.ID_tbl_Users, Name_TarafHesab, Code_TarafHesab,
-               tbl_F_Aglm_Rsd_HV.ID_tbl_F_Aglm_Rsd_HV, tbl_F_Aglm_Rsd_HV.ID_tbl_Kala, tbl_F_Aglm_Rsd_HV.ID_tblVahede_Kala, tbl_F_Aglm_Rsd_HV.ID_tbl_Anbar,
+               tbl_F_Aglm_Rsd_HV.ID_tbl_F_Aglm_Rsd_HV, tbl_F_Aglm_Rsd_HV.ID_tbl_Kala, tbl_F_Aglm_Rsd_HV.ID_tblVahede_Kala, tbl_HV.ID_tbl_Anbar,
                V_Asl, V_Fare, Tedad, ID_tbl_F, Name_Kala, Code_Kala
         FROM tbl_HV
         INNER JOIN tbl_F_Aglm_Rsd_HV ON tbl_F_Aglm_Rsd_HV.ID_tbl_F = tbl_HV.ID_tbl_HV AND tbl_F_Aglm_Rsd_HV.Type_tbl_F = N'tbl_HV'
