@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -19,10 +21,11 @@ namespace EvlaLix.Tests
             Company.Open(server);
             Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
                 select N'موجودی کالا',N'110501',3,N'1105',1,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110501')");
-            Company.Exec(@"insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values
-                (N'انبار مرکزی',N'1',N'110501'),(N'انبار دوم',N'2',N'110501')");
+            Company.Exec(@"insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar,ID_tbl_TarafHesab) values
+                (N'انبار مرکزی',N'1',N'110501',1),(N'انبار دوم',N'2',N'110501',1)");
             Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد')");
-            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa) values(N'پیچ',101,N'1-2'),(N'مهره',102,N'2')");
+            Company.Exec("insert into tbl_G_Tee(G_Nam,Ful_Bach_Nam) values(N'قطعات',N'قطعات')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_G_Tee,St_Kala) values(N'پیچ',101,N'1-2',1,1),(N'مهره',102,N'2',1,1)");
             Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1),(2,1,1,1)");
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'مشتری',1001)");
             // 10 screws bought into warehouse 1 and 4 into warehouse 2, 3 sold from warehouse 1
@@ -32,6 +35,23 @@ namespace EvlaLix.Tests
 
         private static void Invoke(DataGridView grid, string method, DataGridViewCellEventArgs e) =>
             typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
+
+        /// <summary>Runs the action that opens a picker (a modal form with grid "DG"), puts the picker on its first row and presses the button.</summary>
+        private static List<string> Pick(Form form, Action open, string pickButton)
+        {
+            using (var timer = new Timer { Interval = 5 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
+                        if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid
+                            && grid.Rows.Count > 0 && grid.CurrentRow == null)
+                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                };
+                timer.Start();
+                return Dialogs.Answer(open, pickButton);
+            }
+        }
 
         [Fact]
         public void A_transfer_entered_from_scratch_is_saved_listed_and_reopened()
@@ -45,11 +65,12 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnAdd_Row"));
                 var grid = form.Control<DataGridView>("dg");
                 grid.CurrentCell = grid.Rows[0].Cells["Name_Kala"];
-                Assert.Empty(Dialogs.Answer(() => Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["Name_Kala"].Index, 0)), "انتخاب (f2)"));
+                Assert.Single(Pick(form, () => Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["Name_Kala"].Index, 0)), "انتخاب (f2)"));
                 Assert.Equal("پیچ", grid.Rows[0].Cells["Name_Kala"].Value);
                 grid.Rows[0].Cells["V_Asl"].Value = "4";
                 Invoke(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["V_Asl"].Index, 0));
                 Assert.Empty(form.Press("btnSave"));
+                Assert.Equal("انتقال بین انبار ثبت گردید.", form.Control<Label>("LState").Text);
             }
             DataTable header = Company.Read("select N_EAnb,ID_tbl_Anbar_Mbda,ID_tbl_Anbar_Mgsd,Dt_EAnb from tbl_EAnb");
             Assert.Equal(new object[] { 1L, 1, 2, "1405/02/10" }, ((DataRow)Assert.Single(header.Rows)).ItemArray);
