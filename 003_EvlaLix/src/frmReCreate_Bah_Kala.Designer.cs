@@ -196,6 +196,7 @@ namespace EvlaLix
                 this.btnSave.TabIndex = 16;
                 this.btnSave.Text = "بازسازی";
                 this.btnSave.UseVisualStyleBackColor = true;
+                this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
                 // 
                 // btnCancel
                 // 

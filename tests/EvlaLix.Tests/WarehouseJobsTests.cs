@@ -33,6 +33,19 @@ namespace EvlaLix.Tests
                 (1,1,1,10,1,N'tbl_F_Kh',1),(1,1,1,3,1,N'tbl_FF',1),(1,2,1,4,2,N'tbl_F_Kh',1)");
         }
 
+        /// <summary>The purchases (100 a screw) and the sale above as their invoices dated them.</summary>
+        private static void Invoices()
+        {
+            Company.Exec("insert into tbl_F_Kh(N_F_Kh,Date_F_Kh,ID_tbl_TarafHesab,ID_tbl_SalMaly) values(1,N'1405/02/01',1,1),(2,N'1405/02/02',1,1)");
+            Company.Exec("insert into tbl_FF(N_F,Dt_F,ID_tbl_TarafHesab,Type_Forosh,ID_tbl_S1,ID_tbl_SalMaly) values(1,N'1405/02/05',1,N'Forosh_Dakheli',1,1)");
+            // the sale's voucher: its cost of goods sold against the warehouse, written by the cost rebuild
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Vazyat_S1,ID_tbl_SalMaly) values(1,2,N'1405/02/05',N'موقت',1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly) values
+                (1,N'610101001',N'',0,0,0,1),(1,N'1',N'tbl_Anbar',1,0,0,1)");
+            Company.Exec("update tbl_F_Aglm set Fi_Ba_Haz=100,Mnd_Megdar=Tedad,Mnd_Fi=100,Mnd_Mablagh=Tedad*100 where Type_tbl_F=N'tbl_F_Kh'");
+            Company.Exec("update tbl_F_Aglm set Tedad_Sadere=Tedad,Fi_Sadere=0,Mablagh_Sadere=0 where Type_tbl_F=N'tbl_FF'");
+        }
+
         private static void Invoke(DataGridView grid, string method, DataGridViewCellEventArgs e) =>
             typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
 
@@ -90,6 +103,26 @@ namespace EvlaLix.Tests
                 Assert.Equal("پیچ", grid.Rows[0].Cells["Name_Kala"].Value);
                 Assert.Equal(4m, decimal.Parse(grid.Rows[0].Cells["Tedad"].Value.ToString()));
             }
+        }
+
+        [Fact]
+        public void A_cost_price_rebuild_for_all_goods_costs_the_sale_and_is_recorded()
+        {
+            Invoices();
+            using (var form = new frmReCreate_Bah_Kala())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.True(form.Control<CheckBox>("chkAll_Kala").Checked);
+                Assert.True(form.Control<Button>("btnSave").Enabled);
+                Assert.Single(form.Press("btnSave", "بله"));
+            }
+            DataTable run = Company.Read("select Type_ReC_Bah,Begin_Date,End_Date from tbl_ReC_Bah");
+            Assert.Equal(new object[] { " اصلاح بهای تمام شده برای همه کالاها", ClassLayer.GlobalVars.Global_BeginDate_SalMaly, ClassLayer.GlobalVars.Global_EndDate_SalMaly },
+                ((DataRow)Assert.Single(run.Rows)).ItemArray);
+            DataTable sale = Company.Read("select Fi_Sadere,Mablagh_Sadere from tbl_F_Aglm where Type_tbl_F=N'tbl_FF'");
+            Assert.Equal(new[] { 100m, 300m }, sale.Rows[0].ItemArray.Select(v => decimal.Parse(v.ToString())).ToArray());
+            DataTable voucher = Company.Read("select Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=1 order by ID_tbl_S2");
+            Assert.Equal(new[] { "300 0", "0 300" }, voucher.Rows.Cast<DataRow>().Select(r => decimal.Parse(r[0].ToString()).ToString("0") + " " + decimal.Parse(r[1].ToString()).ToString("0")).ToArray());
         }
 
         [Fact]
