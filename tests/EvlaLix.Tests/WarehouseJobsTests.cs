@@ -126,6 +126,21 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_cost_table_shows_the_cost_of_goods_sold_and_the_closing_stock()
+        {
+            Invoices();
+            Company.Exec("update tbl_F_Aglm set Fi_Sadere=100,Mablagh_Sadere=300 where Type_tbl_F=N'tbl_FF'");
+            using (var form = new frmBahaye_Tamam_Shode())
+            {
+                Assert.Empty(Company.Show(form));
+                var row = form.Control<DataGridView>("dg").Rows[0];
+                // 14 screws bought at 100, 3 sold at a cost of 300: 11 left worth 1100
+                Assert.Equal(new[] { "پیچ", "14", "1400", "3", "300", "11", "1100" }, new[] { "Name_Kala", "Vorod", "Vorod_Mablagh", "Forosh", "Bahaye_Tamam_Shode", "Mojodi_Payan", "Mablagh_Mojodi_Payan" }
+                    .Select(column => decimal.TryParse(row.Cells[column].Value.ToString(), out decimal number) ? number.ToString("0") : row.Cells[column].Value.ToString()).ToArray());
+            }
+        }
+
+        [Fact]
         public void Stocktaking_of_the_second_warehouse_lists_its_own_stock()
         {
             using (var form = new frmAnbar_Gardany(0))
