@@ -44,6 +44,7 @@ namespace EvlaLix.Tests
                 (1,N'610101001',N'',0,0,0,1),(1,N'1',N'tbl_Anbar',1,0,0,1)");
             Company.Exec("update tbl_F_Aglm set Fi_Ba_Haz=100,Mnd_Megdar=Tedad,Mnd_Fi=100,Mnd_Mablagh=Tedad*100 where Type_tbl_F=N'tbl_F_Kh'");
             Company.Exec("update tbl_F_Aglm set Tedad_Sadere=Tedad,Fi_Sadere=0,Mablagh_Sadere=0 where Type_tbl_F=N'tbl_FF'");
+            Company.Exec("update tbl_F_Aglm set V_Asl=Tedad,V_Fare=0");
         }
 
         private static void Invoke(DataGridView grid, string method, DataGridViewCellEventArgs e) =>
@@ -137,6 +138,45 @@ namespace EvlaLix.Tests
                 // 14 screws bought at 100, 3 sold at a cost of 300: 11 left worth 1100
                 Assert.Equal(new[] { "پیچ", "14", "1400", "3", "300", "11", "1100" }, new[] { "Name_Kala", "Vorod", "Vorod_Mablagh", "Forosh", "Bahaye_Tamam_Shode", "Mojodi_Payan", "Mablagh_Mojodi_Payan" }
                     .Select(column => decimal.TryParse(row.Cells[column].Value.ToString(), out decimal number) ? number.ToString("0") : row.Cells[column].Value.ToString()).ToArray());
+            }
+        }
+
+        [Fact]
+        public void A_dispatch_of_a_sales_invoice_is_saved_listed_and_reopened()
+        {
+            Invoices();
+            Company.Exec("insert into tbl_Khod(Cod_Khod,Nm_Khod,SH_P_Khod,Name_Ranande,Control_VKodro,State_Khod) values(1,N'وانت',N'12ب345',N'راننده',0,1)");
+            using (var form = new frmErsal_Factor(0L, 0L, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<TextBox>("txtNumber_Ers").Text);
+                Assert.Equal("فاکتور فروش", form.Control<ComboBox>("cmbType_Factor").Text);
+                form.Control<ComboBox>("cmbKhodro").SelectedIndex = 0;
+                Assert.Equal("راننده", form.Control<Control>("txtName_Ranande").Text);
+                form.Control<ComboBox>("cmbNumber_Factor").SelectedIndex = 0;
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal(new[] { "پیچ", "3" }, new[] { "Name_Kala", "Tedad_Ers" }.Select(c => decimal.TryParse(grid.Rows[0].Cells[c].Value.ToString(), out decimal n) ? n.ToString("0") : grid.Rows[0].Cells[c].Value.ToString()).ToArray());
+                Assert.Equal("مشتری", form.Control<ComboBox>("cmbTarafHesab_TahvilGirande").Text);
+                Assert.Single(form.Control<DataGridView>("dgFactor").Rows);
+                Assert.Equal(new[] { ".اطلاعات ارسال فاکتور ثبت گردید" }, form.Press("btnSave"));
+            }
+            DataTable dispatch = Company.Read("select Number_Ers,ID_tbl_Khod,ID_tbl_Taraf_Gir from tbl_Ers");
+            Assert.Equal(new object[] { 1L, 1, 1L }, ((DataRow)Assert.Single(dispatch.Rows)).ItemArray);
+            DataTable lines = Company.Read("select ID_tbl_F,Type_Factor_EN,ID_tbl_Kala,Tedad_Ers from tbl_Ers_Aglm");
+            Assert.Equal(new object[] { 1L, "tbl_FF", 1L, 3m }, ((DataRow)Assert.Single(lines.Rows)).ItemArray);
+            Assert.Equal(1L, Company.Read("select ID_tbl_Ers from tbl_FF").Rows[0][0]);
+
+            using (var list = new frmList_Ersal())
+            {
+                Assert.Empty(Company.Show(list));
+                var row = (DataGridViewRow)Assert.Single(list.Control<DataGridView>("dg").Rows.Cast<DataGridViewRow>());
+                Assert.Equal(new[] { "1", "وانت", "مشتری" }, new[] { "Number_Ers", "Nm_Khod", "Name_TarafHesab_TahvilGirande" }.Select(c => row.Cells[c].Value.ToString()).ToArray());
+            }
+            using (var form = new frmErsal_Factor(1L, 0L, "", "frmList_Ersal"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "1", "وانت", "مشتری" }, new[] { "txtNumber_Ers", "cmbKhodro", "cmbTarafHesab_TahvilGirande" }.Select(c => form.Control<Control>(c).Text).ToArray());
+                Assert.Equal("پیچ", form.Control<DataGridView>("dg").Rows[0].Cells["Name_Kala"].Value);
             }
         }
 

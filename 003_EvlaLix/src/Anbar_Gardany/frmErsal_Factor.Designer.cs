@@ -52,6 +52,7 @@ namespace EvlaLix.Anbar_Gardany
             this.ID_tbl_F_Aglm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Ers_Aglm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Anbar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgFactor)).BeginInit();
             this.SuspendLayout();
@@ -71,23 +72,28 @@ namespace EvlaLix.Anbar_Gardany
             this.cmbKhodro.Location = new System.Drawing.Point(430, 12);
             this.cmbKhodro.Name = "cmbKhodro";
             this.cmbKhodro.Size = new System.Drawing.Size(150, 24);
+            this.cmbKhodro.SelectedIndexChanged += new System.EventHandler(this.cmbKhodro_SelectedIndexChanged);
             // cmbNumber_Factor
             this.cmbNumber_Factor.Location = new System.Drawing.Point(230, 12);
             this.cmbNumber_Factor.Name = "cmbNumber_Factor";
             this.cmbNumber_Factor.Size = new System.Drawing.Size(150, 24);
+            this.cmbNumber_Factor.SelectedIndexChanged += new System.EventHandler(this.cmbNumber_Factor_SelectedIndexChanged);
             // cmbTarafHesab_TahvilDahande
             this.cmbTarafHesab_TahvilDahande.Location = new System.Drawing.Point(830, 42);
             this.cmbTarafHesab_TahvilDahande.Name = "cmbTarafHesab_TahvilDahande";
             this.cmbTarafHesab_TahvilDahande.Size = new System.Drawing.Size(150, 24);
+            this.cmbTarafHesab_TahvilDahande.SelectedIndexChanged += new System.EventHandler(this.cmbTarafHesab_TahvilDahande_SelectedIndexChanged);
             // cmbTarafHesab_TahvilGirande
             this.cmbTarafHesab_TahvilGirande.Location = new System.Drawing.Point(630, 42);
             this.cmbTarafHesab_TahvilGirande.Name = "cmbTarafHesab_TahvilGirande";
             this.cmbTarafHesab_TahvilGirande.Size = new System.Drawing.Size(150, 24);
+            this.cmbTarafHesab_TahvilGirande.SelectedIndexChanged += new System.EventHandler(this.cmbTarafHesab_TahvilGirande_SelectedIndexChanged);
             // cmbType_Factor
             this.cmbType_Factor.Location = new System.Drawing.Point(430, 42);
             this.cmbType_Factor.Name = "cmbType_Factor";
             this.cmbType_Factor.Size = new System.Drawing.Size(150, 24);
             this.cmbType_Factor.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbType_Factor_KeyDown);
+            this.cmbType_Factor.SelectedIndexChanged += new System.EventHandler(this.cmbType_Factor_SelectedIndexChanged);
             // dg
             this.dg.AllowUserToAddRows = false;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -105,7 +111,8 @@ namespace EvlaLix.Anbar_Gardany
             this.Tedad_Bar,
             this.ID_tbl_F_Aglm,
             this.ID_tbl_Ers_Aglm,
-            this.Name_Anbar});
+            this.Name_Anbar,
+            this.Name_Kala});
             this.dg.Location = new System.Drawing.Point(12, 52);
             this.dg.Name = "dg";
             this.dg.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -266,6 +273,10 @@ namespace EvlaLix.Anbar_Gardany
             this.Name_Anbar.DataPropertyName = "Name_Anbar";
             this.Name_Anbar.HeaderText = "Name_Anbar";
             this.Name_Anbar.Name = "Name_Anbar";
+            // Name_Kala
+            this.Name_Kala.DataPropertyName = "Name_Kala";
+            this.Name_Kala.HeaderText = "Name_Kala";
+            this.Name_Kala.Name = "Name_Kala";
             // frmErsal_Factor
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -310,6 +321,7 @@ namespace EvlaLix.Anbar_Gardany
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmErsal_Factor_KeyDown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmErsal_Factor_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmErsal_Factor_FormClosed);
+            this.Load += new System.EventHandler(this.frmErsal_Factor_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgFactor)).EndInit();
             this.ResumeLayout(false);
@@ -333,5 +345,6 @@ namespace EvlaLix.Anbar_Gardany
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_F_Aglm;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Ers_Aglm;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_Anbar;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala;
     }
 }
