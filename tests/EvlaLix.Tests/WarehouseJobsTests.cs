@@ -191,6 +191,21 @@ namespace EvlaLix.Tests
                 Assert.Empty(Dialogs.Answer(() => form.Control<ComboBox>("cmbAnbar").SelectedIndex = 1));
                 Assert.Equal(new[] { "پیچ 4", "مهره 0" }, grid.Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["Name_Kala"].Value + " " + decimal.Parse(r.Cells["Mnd_Kala"].Value.ToString()).ToString("0")).ToArray());
+                form.Type("txtDt", "1405/02/10");
+                form.Type("cmbTaraf_Hesab", "مشتری");
+                form.Type("txtID_tbl_TarafHesab", "1");
+                Assert.Empty(form.Press("btnTag"));
+                grid.Rows[0].Cells["Sh1"].Value = "5";
+                Assert.Empty(form.Press("btnSave"));
+            }
+            Assert.Equal(2, Company.Read("select ID_tbl_Anbar from tbl_Anb_G").Rows[0][0]);
+            using (var form = new frmAnbar_Gardany(1))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("انبار دوم", form.Control<ComboBox>("cmbAnbar").Text);
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal(new[] { "پیچ 4 5", "مهره 0 " }, grid.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Name_Kala"].Value + " " + decimal.Parse(r.Cells["Mnd_Kala"].Value.ToString()).ToString("0") + " " + r.Cells["Sh1"].Value).ToArray());
             }
         }
 

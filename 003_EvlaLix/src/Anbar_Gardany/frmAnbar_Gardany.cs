@@ -196,7 +196,7 @@ namespace EvlaLix.Anbar_Gardany
 
                     dt_Old_Update = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Public", "Select_Last_Up", ID_tbl_Anb_G, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "tbl_Anb_G", "frmAnbar_Gardany");
 
-                    cmbAnbar.SelectedValue = dtOldAnbar_Gardany.Rows[0]["ID_tbl_Anbar"].ToString();
+                    cmbAnbar.SelectedValue = int.Parse(dtOldAnbar_Gardany.Rows[0]["ID_tbl_Anbar"].ToString());
                     cmboGroup_Kala.Text = dtOldAnbar_Gardany.Rows[0]["Ful_Bach_Nam"].ToString();
                     txtID_tbl_G_Tee.Text = dtOldAnbar_Gardany.Rows[0]["ID_tbl_G_Tee"].ToString();
                     // Blank IDs are replaced with "0" because Show_Kala treats "0" as "no filter",
