@@ -100,6 +100,7 @@ namespace EvlaLix.Tests
             using (var form = new frmEntegal_Beyn_Anbar(1L))
             {
                 Assert.Empty(Company.Show(form));
+                Assert.Equal("انبار دوم", form.Control<ComboBox>("cmbAnbar_Magsad").Text);
                 var grid = form.Control<DataGridView>("dg");
                 Assert.Equal("پیچ", grid.Rows[0].Cells["Name_Kala"].Value);
                 Assert.Equal(4m, decimal.Parse(grid.Rows[0].Cells["Tedad"].Value.ToString()));
