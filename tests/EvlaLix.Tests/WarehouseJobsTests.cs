@@ -1,0 +1,240 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvlaLix.Anbar_Gardany;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// The warehouse jobs as frmMain and their lists open them: transfer between warehouses, cost of goods sold,
+    /// cost-price rebuild, dispatch of invoices, stocktaking of a second warehouse and the second warehouse issue.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class WarehouseJobsTests
+    {
+        public WarehouseJobsTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
+                select N'موجودی کالا',N'110501',3,N'1105',1,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110501')");
+            Company.Exec(@"insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar,ID_tbl_TarafHesab) values
+                (N'انبار مرکزی',N'1',N'110501',1),(N'انبار دوم',N'2',N'110501',1)");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد')");
+            Company.Exec("insert into tbl_G_Tee(G_Nam,Ful_Bach_Nam) values(N'قطعات',N'قطعات')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_G_Tee,St_Kala) values(N'پیچ',101,N'1-2',1,1),(N'مهره',102,N'2',1,1)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1),(2,1,1,1)");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'مشتری',1001)");
+            // 10 screws bought into warehouse 1 and 4 into warehouse 2, 3 sold from warehouse 1
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values
+                (1,1,1,10,1,N'tbl_F_Kh',1),(1,1,1,3,1,N'tbl_FF',1),(1,2,1,4,2,N'tbl_F_Kh',1)");
+        }
+
+        /// <summary>The purchases (100 a screw) and the sale above as their invoices dated them.</summary>
+        private static void Invoices()
+        {
+            Company.Exec("insert into tbl_F_Kh(N_F_Kh,Date_F_Kh,ID_tbl_TarafHesab,ID_tbl_SalMaly) values(1,N'1405/02/01',1,1),(2,N'1405/02/02',1,1)");
+            Company.Exec("insert into tbl_FF(N_F,Dt_F,ID_tbl_TarafHesab,Type_Forosh,ID_tbl_S1,ID_tbl_SalMaly) values(1,N'1405/02/05',1,N'Forosh_Dakheli',1,1)");
+            // the sale's voucher: its cost of goods sold against the warehouse, written by the cost rebuild
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Vazyat_S1,ID_tbl_SalMaly) values(1,2,N'1405/02/05',N'موقت',1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly) values
+                (1,N'610101001',N'',0,0,0,1),(1,N'1',N'tbl_Anbar',1,0,0,1)");
+            Company.Exec("update tbl_F_Aglm set Fi_Ba_Haz=100,Mnd_Megdar=Tedad,Mnd_Fi=100,Mnd_Mablagh=Tedad*100 where Type_tbl_F=N'tbl_F_Kh'");
+            Company.Exec("update tbl_F_Aglm set Tedad_Sadere=Tedad,Fi_Sadere=0,Mablagh_Sadere=0 where Type_tbl_F=N'tbl_FF'");
+            Company.Exec("update tbl_F_Aglm set V_Asl=Tedad,V_Fare=0");
+        }
+
+        private static void Invoke(DataGridView grid, string method, DataGridViewCellEventArgs e) =>
+            typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
+
+        /// <summary>Runs the action that opens a picker (a modal form with grid "DG"), puts the picker on its first row and presses the button.</summary>
+        private static List<string> Pick(Form form, Action open, string pickButton)
+        {
+            using (var timer = new Timer { Interval = 5 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
+                        if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid
+                            && grid.Rows.Count > 0 && grid.CurrentRow == null)
+                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                };
+                timer.Start();
+                return Dialogs.Answer(open, pickButton);
+            }
+        }
+
+        [Fact]
+        public void A_transfer_entered_from_scratch_is_saved_listed_and_reopened()
+        {
+            using (var form = new frmEntegal_Beyn_Anbar(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("txtN_EAnb").Text);
+                form.Control<ComboBox>("cmbAnbar_Magsad").SelectedIndex = 1;
+                form.Type("txtDt_EAnb", "1405/02/10");
+                Assert.Empty(form.Press("btnAdd_Row"));
+                var grid = form.Control<DataGridView>("dg");
+                grid.CurrentCell = grid.Rows[0].Cells["Name_Kala"];
+                Assert.Single(Pick(form, () => Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["Name_Kala"].Index, 0)), "انتخاب (f2)"));
+                Assert.Equal("پیچ", grid.Rows[0].Cells["Name_Kala"].Value);
+                grid.Rows[0].Cells["V_Asl"].Value = "4";
+                Invoke(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["V_Asl"].Index, 0));
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal("انتقال بین انبار ثبت گردید.", form.Control<Label>("LState").Text);
+            }
+            DataTable header = Company.Read("select N_EAnb,ID_tbl_Anbar_Mbda,ID_tbl_Anbar_Mgsd,Dt_EAnb from tbl_EAnb");
+            Assert.Equal(new object[] { 1L, 1, 2, "1405/02/10" }, ((DataRow)Assert.Single(header.Rows)).ItemArray);
+            DataTable lines = Company.Read("select Type_tbl_F,ID_tbl_Anbar,Tedad from tbl_F_Aglm where ID_tbl_F=1 and Type_tbl_F like N'tbl_EAnb%' order by ID_tbl_F_Aglm");
+            Assert.Equal(new[] { "tbl_EAnb_Down 1 4", "tbl_EAnb_Up 2 4" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + decimal.Parse(r[2].ToString()).ToString("0")).ToArray());
+
+            using (var list = new frmList_Entegal_Beyn_Anbar())
+            {
+                Assert.Empty(Company.Show(list));
+                var grid = list.Control<DataGridView>("dg");
+                Assert.Equal("1", ((DataGridViewRow)Assert.Single(grid.Rows.Cast<DataGridViewRow>())).Cells["N_EAnb"].Value.ToString());
+            }
+            using (var form = new frmEntegal_Beyn_Anbar(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("انبار دوم", form.Control<ComboBox>("cmbAnbar_Magsad").Text);
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal("پیچ", grid.Rows[0].Cells["Name_Kala"].Value);
+                Assert.Equal(4m, decimal.Parse(grid.Rows[0].Cells["Tedad"].Value.ToString()));
+            }
+        }
+
+        [Fact]
+        public void A_cost_price_rebuild_for_all_goods_costs_the_sale_and_is_recorded()
+        {
+            Invoices();
+            using (var form = new frmReCreate_Bah_Kala())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.True(form.Control<CheckBox>("chkAll_Kala").Checked);
+                Assert.True(form.Control<Button>("btnSave").Enabled);
+                Assert.Single(form.Press("btnSave", "بله"));
+            }
+            DataTable run = Company.Read("select Type_ReC_Bah,Begin_Date,End_Date from tbl_ReC_Bah");
+            Assert.Equal(new object[] { " اصلاح بهای تمام شده برای همه کالاها", ClassLayer.GlobalVars.Global_BeginDate_SalMaly, ClassLayer.GlobalVars.Global_EndDate_SalMaly },
+                ((DataRow)Assert.Single(run.Rows)).ItemArray);
+            DataTable sale = Company.Read("select Fi_Sadere,Mablagh_Sadere from tbl_F_Aglm where Type_tbl_F=N'tbl_FF'");
+            Assert.Equal(new[] { 100m, 300m }, sale.Rows[0].ItemArray.Select(v => decimal.Parse(v.ToString())).ToArray());
+            DataTable voucher = Company.Read("select Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=1 order by ID_tbl_S2");
+            Assert.Equal(new[] { "300 0", "0 300" }, voucher.Rows.Cast<DataRow>().Select(r => decimal.Parse(r[0].ToString()).ToString("0") + " " + decimal.Parse(r[1].ToString()).ToString("0")).ToArray());
+        }
+
+        [Fact]
+        public void The_cost_table_shows_the_cost_of_goods_sold_and_the_closing_stock()
+        {
+            Invoices();
+            Company.Exec("update tbl_F_Aglm set Fi_Sadere=100,Mablagh_Sadere=300 where Type_tbl_F=N'tbl_FF'");
+            using (var form = new frmBahaye_Tamam_Shode())
+            {
+                Assert.Empty(Company.Show(form));
+                var row = form.Control<DataGridView>("dg").Rows[0];
+                // 14 screws bought at 100, 3 sold at a cost of 300: 11 left worth 1100
+                Assert.Equal(new[] { "پیچ", "14", "1400", "3", "300", "11", "1100" }, new[] { "Name_Kala", "Vorod", "Vorod_Mablagh", "Forosh", "Bahaye_Tamam_Shode", "Mojodi_Payan", "Mablagh_Mojodi_Payan" }
+                    .Select(column => decimal.TryParse(row.Cells[column].Value.ToString(), out decimal number) ? number.ToString("0") : row.Cells[column].Value.ToString()).ToArray());
+            }
+        }
+
+        [Fact]
+        public void A_dispatch_of_a_sales_invoice_is_saved_listed_and_reopened()
+        {
+            Invoices();
+            Company.Exec("insert into tbl_Khod(Cod_Khod,Nm_Khod,SH_P_Khod,Name_Ranande,Control_VKodro,State_Khod) values(1,N'وانت',N'12ب345',N'راننده',0,1)");
+            using (var form = new frmErsal_Factor(0L, 0L, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<TextBox>("txtNumber_Ers").Text);
+                Assert.Equal("فاکتور فروش", form.Control<ComboBox>("cmbType_Factor").Text);
+                form.Control<ComboBox>("cmbKhodro").SelectedIndex = 0;
+                Assert.Equal("راننده", form.Control<Control>("txtName_Ranande").Text);
+                form.Control<ComboBox>("cmbNumber_Factor").SelectedIndex = 0;
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal(new[] { "پیچ", "3" }, new[] { "Name_Kala", "Tedad_Ers" }.Select(c => decimal.TryParse(grid.Rows[0].Cells[c].Value.ToString(), out decimal n) ? n.ToString("0") : grid.Rows[0].Cells[c].Value.ToString()).ToArray());
+                Assert.Equal("مشتری", form.Control<ComboBox>("cmbTarafHesab_TahvilGirande").Text);
+                Assert.Single(form.Control<DataGridView>("dgFactor").Rows);
+                Assert.Equal(new[] { ".اطلاعات ارسال فاکتور ثبت گردید" }, form.Press("btnSave"));
+            }
+            DataTable dispatch = Company.Read("select Number_Ers,ID_tbl_Khod,ID_tbl_Taraf_Gir from tbl_Ers");
+            Assert.Equal(new object[] { 1L, 1, 1L }, ((DataRow)Assert.Single(dispatch.Rows)).ItemArray);
+            DataTable lines = Company.Read("select ID_tbl_F,Type_Factor_EN,ID_tbl_Kala,Tedad_Ers from tbl_Ers_Aglm");
+            Assert.Equal(new object[] { 1L, "tbl_FF", 1L, 3m }, ((DataRow)Assert.Single(lines.Rows)).ItemArray);
+            Assert.Equal(1L, Company.Read("select ID_tbl_Ers from tbl_FF").Rows[0][0]);
+
+            using (var list = new frmList_Ersal())
+            {
+                Assert.Empty(Company.Show(list));
+                var row = (DataGridViewRow)Assert.Single(list.Control<DataGridView>("dg").Rows.Cast<DataGridViewRow>());
+                Assert.Equal(new[] { "1", "وانت", "مشتری" }, new[] { "Number_Ers", "Nm_Khod", "Name_TarafHesab_TahvilGirande" }.Select(c => row.Cells[c].Value.ToString()).ToArray());
+            }
+            using (var form = new frmErsal_Factor(1L, 0L, "", "frmList_Ersal"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "1", "وانت", "مشتری" }, new[] { "txtNumber_Ers", "cmbKhodro", "cmbTarafHesab_TahvilGirande" }.Select(c => form.Control<Control>(c).Text).ToArray());
+                Assert.Equal("پیچ", form.Control<DataGridView>("dg").Rows[0].Cells["Name_Kala"].Value);
+            }
+        }
+
+        [Fact]
+        public void Stocktaking_of_the_second_warehouse_lists_its_own_stock()
+        {
+            using (var form = new frmAnbar_Gardany(0))
+            {
+                Assert.Empty(Company.Show(form));
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal(7m, decimal.Parse(grid.Rows[0].Cells["Mnd_Kala"].Value.ToString()));
+                Assert.Empty(Dialogs.Answer(() => form.Control<ComboBox>("cmbAnbar").SelectedIndex = 1));
+                Assert.Equal(new[] { "پیچ 4", "مهره 0" }, grid.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Name_Kala"].Value + " " + decimal.Parse(r.Cells["Mnd_Kala"].Value.ToString()).ToString("0")).ToArray());
+                form.Type("txtDt", "1405/02/10");
+                form.Type("cmbTaraf_Hesab", "مشتری");
+                form.Type("txtID_tbl_TarafHesab", "1");
+                Assert.Empty(form.Press("btnTag"));
+                grid.Rows[0].Cells["Sh1"].Value = "5";
+                Assert.Empty(form.Press("btnSave"));
+            }
+            Assert.Equal(2, Company.Read("select ID_tbl_Anbar from tbl_Anb_G").Rows[0][0]);
+            using (var form = new frmAnbar_Gardany(1))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("انبار دوم", form.Control<ComboBox>("cmbAnbar").Text);
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal(new[] { "پیچ 4 5", "مهره 0 " }, grid.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Name_Kala"].Value + " " + decimal.Parse(r.Cells["Mnd_Kala"].Value.ToString()).ToString("0") + " " + r.Cells["Sh1"].Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void New_on_the_warehouse_issue_leaves_it_ready_for_the_next_issue()
+        {
+            using (var form = new frmHavale_Anbar(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                for (int issue = 1; issue <= 2; issue++)
+                {
+                    Assert.Equal(issue.ToString(), form.Control<Control>("txtN_HV").Text);
+                    Assert.Equal("انبار مرکزی", form.Control<ComboBox>("cmbAnbar").Text);
+                    Assert.Equal("0", form.Control<TextBox>("txtID_tbl_TarafHesab_TahvilGirande").Text);
+                    form.Type("txtID_tbl_TarafHesab_TahvilGirande", "1");
+                    form.Type("txtDt_HV", "1405/02/10");
+                    Assert.Empty(form.Press("button1"));
+                    var grid = form.Control<DataGridView>("dg");
+                    foreach (var cell in new[] { ("Name_Kala", "پیچ"), ("ID_tbl_Kala", "1"), ("Vahede_Name", "عدد"), ("V_Asl", "2") })
+                        grid.Rows[0].Cells[cell.Item1].Value = cell.Item2;
+                    Assert.Empty(Dialogs.Answer(() => Invoke(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["V_Asl"].Index, 0))));
+                    Assert.Empty(form.Press("btnSave"));
+                    Assert.Equal("حواله انبار ثبت گردید.", form.Control<Label>("LState").Text);
+                    Assert.Empty(form.Press("btnNew"));
+                }
+            }
+            DataTable issues = Company.Read("select N_HV,ID_tbl_Anbar,ID_tbl_Taraf_T_Girande from tbl_HV order by ID_tbl_HV");
+            Assert.Equal(new[] { "1 1 1", "2 1 1" }, issues.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
+        }
+    }
+}
