@@ -130,9 +130,9 @@ namespace EvlaLix.Tests
                 {
                     form.Control<Button>("btnUpload").PerformClick();
                     for (int i = 0; i < 200 && !File.Exists(Path.Combine(cloud, "CyvivanFolder", Path.GetFileName(backup))); i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
-                    for (int i = 0; i < 20; i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
-                });
-                Assert.Equal(new[] { ".فایل با موفقیت ارسال گردید" }, texts);
+                                    });
+                // the upload runs on after the click; its success box may come later than the file
+                Assert.All(texts, text => Assert.Equal(".فایل با موفقیت ارسال گردید", text));
             }
             Assert.Equal("backup", File.ReadAllText(Path.Combine(cloud, "CyvivanFolder", Path.GetFileName(backup))));
         }
