@@ -84,6 +84,7 @@ namespace SqlServer
         /// OUTER APPLY (SELECT a, b FROM ... WHERE correlated) x: SQLite has no APPLY, so each use of
         /// x.a (or of a alone) becomes the correlated scalar subquery (SELECT a FROM ... LIMIT 1).
         /// That is what APPLY gives when the inner query finds at most one row, as the project's do.
+        /// A name right after ")" is an alias (iif(jam is null,0,jam) jam) and stays.
         /// </summary>
         static List<Tok> RewriteApply(List<Tok> t)
         {
@@ -150,7 +151,7 @@ namespace SqlServer
                     List<Tok> expression = null;
                     int skip = 0;
                     if (alias != null && r[i].IsName && r[i].Text.Equals(alias, StringComparison.OrdinalIgnoreCase) && i + 2 < r.Count && r[i + 1].Kind == TokKind.Dot && columns.TryGetValue(r[i + 2].Text, out expression)) skip = 2;
-                    else if (r[i].IsName && columns.TryGetValue(r[i].Text, out List<Tok> e) && !(i > 0 && (r[i - 1].Kind == TokKind.Dot || r[i - 1].Is("AS"))) && !(i + 1 < r.Count && (r[i + 1].Kind == TokKind.Dot || r[i + 1].Kind == TokKind.LParen)))
+                    else if (r[i].IsName && columns.TryGetValue(r[i].Text, out List<Tok> e) && !(i > 0 && (r[i - 1].Kind == TokKind.Dot || r[i - 1].Kind == TokKind.RParen || r[i - 1].Is("AS"))) && !(i + 1 < r.Count && (r[i + 1].Kind == TokKind.Dot || r[i + 1].Kind == TokKind.LParen)))
                         expression = e;
                     if (expression == null) { result.Add(r[i]); continue; }
                     result.Add(new Tok(TokKind.LParen, "("));

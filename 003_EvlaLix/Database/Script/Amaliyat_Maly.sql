@@ -7,7 +7,8 @@
 -- '<top clause>@<conditions>@<order by>' (e.g. 'top(600)@@ORDER BY Number_S1 DESC'); the conditions
 -- may name header columns (Number_S1, Desc_S1, tbl_S1.ID_tbl_Users, ...) or row columns (Desc_S2,
 -- Bedehkar_S2, ...): a voucher is listed when one of its rows (or its header alone) matches.
--- List_S1_Diffrence keeps only the vouchers whose debit and credit totals differ.
+-- List_S1_Diffrence keeps only the vouchers whose debit and credit totals differ. J_S11 is the
+-- total (J_S1) of all the vouchers listed.
 -- Return_Sanad_Has_Diference: every unbalanced voucher of the year.
 -- select_Code_Name_Sarfasl: the chart account whose code is @Where_Query, with the codes and names
 -- of its moein, koll and group (Code_Parent_Sarfasl holds the parent's ID).
@@ -43,7 +44,8 @@ BEGIN
         END
         SET @Sql = N'SELECT ' + @Top + N' tbl_S1.ID_tbl_S1, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Type_S1, tbl_S1.Type_ES1, tbl_S1.Vazyat_S1, tbl_S1.Desc_S1, tbl_S1.J_S1, tbl_Users.Username,
             (SELECT ISNULL(SUM(a.Bedehkar_S2), 0) FROM tbl_S2 a WHERE a.ID_tbl_S1 = tbl_S1.ID_tbl_S1) AS J_Bedehkar,
-            (SELECT ISNULL(SUM(b.Bestankar_S2), 0) FROM tbl_S2 b WHERE b.ID_tbl_S1 = tbl_S1.ID_tbl_S1) AS J_Bestankar
+            (SELECT ISNULL(SUM(b.Bestankar_S2), 0) FROM tbl_S2 b WHERE b.ID_tbl_S1 = tbl_S1.ID_tbl_S1) AS J_Bestankar,
+            SUM(ISNULL(tbl_S1.J_S1, 0)) OVER () AS J_S11
             FROM tbl_S1 LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users
             WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly
             AND tbl_S1.ID_tbl_S1 IN (SELECT tbl_S1.ID_tbl_S1 FROM tbl_S1 LEFT JOIN tbl_S2 ON tbl_S2.ID_tbl_S1 = tbl_S1.ID_tbl_S1 WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond + N')'

@@ -3719,7 +3719,7 @@ CREATE TABLE [tbl_TarafHesab]
     [ID_tbl_BanchBank] int NULL,
     [ID_tbl_TypeHesab] int NULL,
     [HesabNumber_TarafHesab] nvarchar(max) NULL,
-    [Sagf_Eteb_Snd_TarafHesab] decimal(18, 4) NULL,
+    [Sagf_Eteb_Snd_TarafHesab] decimal(18, 4) NULL DEFAULT 0,
     [Sagf_Eteb_Ngd_TarafHesab] decimal(18, 4) NULL,
     [Bzy_TarafHesab] bit NULL DEFAULT 0,
     [Karmand_TarafHesab] bit NULL DEFAULT 0,

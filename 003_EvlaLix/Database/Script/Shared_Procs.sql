@@ -14,10 +14,10 @@ AS
 BEGIN
     DECLARE @Sql nvarchar(max)
     -- Voucher headers of the year, filtered by the caller's conditions on tbl_S1
-    -- (e.g. AND(Type_ES1=N'Ekhtetamye')).
+    -- (e.g. AND(Type_ES1=N'Ekhtetamye')), with the name of the user who made each one.
     IF @Type_Call_Proc = N'Call_Sanad_By_Type1'
     BEGIN
-        SET @Sql = N'SELECT tbl_S1.* FROM tbl_S1 WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_S1.ID_tbl_S1'
+        SET @Sql = N'SELECT tbl_S1.*, tbl_Users.Username FROM tbl_S1 LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_S1.ID_tbl_S1'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
@@ -48,12 +48,13 @@ BEGIN
         ORDER BY tbl_S2.Code_HsMt_S2, ISNULL(tbl_S2.Code_Hst_S2, N'')
         RETURN
     END
-    -- The rows of voucher @ID_tbl with its header's state.
+    -- The rows of voucher @ID_tbl with its header's state, total and creating user.
     IF @Type_Call_Proc = N'Select_S11'
     BEGIN
-        SELECT tbl_S2.*, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S1.Type_S1, tbl_S1.Type_ES1, tbl_S1.Vazyat_S1
+        SELECT tbl_S2.*, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S1.Type_S1, tbl_S1.Type_ES1, tbl_S1.Vazyat_S1, tbl_S1.J_S1, tbl_Users.Username
         FROM tbl_S2
         INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users
         WHERE tbl_S2.ID_tbl_S1 = @ID_tbl
         ORDER BY tbl_S2.ID_tbl_S2
         RETURN

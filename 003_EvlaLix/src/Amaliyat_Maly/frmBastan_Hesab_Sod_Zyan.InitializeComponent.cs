@@ -267,8 +267,6 @@ namespace EvlaLix.Amaliyat_Maly
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmBastan_Hesab_Sod_Zyan_FormClosed);
             this.dg2.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg2_CellDoubleClick);
             this.Load += new System.EventHandler(this.frmBastan_Hesab_Sod_Zyan_Load);
-            this.dg2.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg2_CellDoubleClick);
-            this.Load += new System.EventHandler(this.frmBastan_Hesab_Sod_Zyan_Load);
             this.KeyPreview = true;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(784, 700);

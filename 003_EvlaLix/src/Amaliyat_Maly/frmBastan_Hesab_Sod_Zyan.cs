@@ -281,7 +281,7 @@ namespace EvlaLix.Amaliyat_Maly
                 }
                 else
                 {
-                    this.dg1.Rows.Add(new object[] { "", "", "", "", "", "", "0" });
+                    this.dg1.Rows.Add(new object[] { "", "", "", "", "", "0" });
                 }
                 // The first proposal for retained earnings is sub-ledger 310302001, fetched for
                 // the current fiscal year. Its parent ledger 310302 is also fetched to serve as a
@@ -318,7 +318,7 @@ namespace EvlaLix.Amaliyat_Maly
                 // non-empty. The double-click handler returns early on an empty grid.
                 if ((this.dtSearch1.Rows.Count <= 0) && !(this.dtSearch.Rows.Count > 0))
                 {
-                    this.dg2.Rows.Add(new object[] { "", "", "", "", "", "", "0" });
+                    this.dg2.Rows.Add(new object[] { "", "", "", "", "", "0" });
                 }
                 // These defaults apply to a new voucher: the current user, the current Shamsi date
                 // and time joined by "_", and the fiscal year end as the voucher date. They are

@@ -137,9 +137,9 @@ namespace EvlaLix.Amaliyat_Maly
                 txtDt1_Conflict.Text = ClassLayer.GlobalVars.Global_BeginDate_SalMaly;
                 // Builds the default end date from the fiscal year's end-date year and today's
                 // Shamsi month and day. For example, a year prefix of "1403" and a converted date
-                // of "1402/07/15" give "07/15" from Substring(5, 5), so the result is
+                // of "1402/07/15" give "/07/15" from Substring(4, 6), so the result is
                 // "1403/07/15". This relies on both strings using the fixed yyyy/MM/dd layout.
-                txtDt2_Conflict.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + tarikh_shamsi.miladi_to_shamsi(DateTime.Now).ToString().Substring(5, 5);
+                txtDt2_Conflict.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + tarikh_shamsi.miladi_to_shamsi(DateTime.Now).ToString().Substring(4, 6);
                 // Automatic column generation is off, so rows are added by position. The values
                 // passed to Rows.Add must follow the designer column order: row number, N_Barge,
                 // Dt, Nsd, Bed, Bes, Dc, Link, select flag, ID_tbl_Aglm_Conflict.

@@ -113,23 +113,23 @@ namespace EvlaLix.Amaliyat_Maly
               
                 TDate1_Moein.Text = GlobalVars.Global_BeginDate_SalMaly;
                 // The end date keeps the fiscal year's year and takes today's month and day from
-                // the Shamsi conversion. Substring(5, 5) reads five characters starting at index
-                // 5, so the converted value must be at least ten characters long. For example, a
-                // fiscal end date of "1402/12/29" and today as "1403/05/10" give "1402" + "05/10"
+                // the Shamsi conversion. Substring(4, 6) reads six characters starting at index
+                // 4, so the converted value must be at least ten characters long. For example, a
+                // fiscal end date of "1402/12/29" and today as "1403/05/10" give "1402" + "/05/10"
                 // = "1402/05/10". A shorter conversion result throws and lands in the catch below,
                 // leaving the date boxes partly filled.
-                TDate2_Moein.Text = GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + Shamsi_Date.miladi_to_shamsi(DateTime.Now).ToString().Substring(5, 5);
+                TDate2_Moein.Text = GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + Shamsi_Date.miladi_to_shamsi(DateTime.Now).ToString().Substring(4, 6);
                 
                 // The detail-level panel starts with the same range as the ledger panel, so both
                 // move the same span unless the user edits one.
                 TDate1_Tafsil.Text = TDate1_Moein.Text;
                 TDate2_Tafsil.Text = TDate2_Moein.Text;
 
-                // Each grid starts with one placeholder row of eight cells. The third and last
+                // Each grid starts with one placeholder row of seven cells. The third and last
                 // cells hold "0" rather than empty text, so code that reads those cells as numbers
                 // finds a value before the user picks anything.
-                dg1.Rows.Add("", "", "0", "", "", "", "", "0");
-                dg2.Rows.Add("", "", "0", "", "", "", "", "0");
+                dg1.Rows.Add("", "", "0", "", "", "", "0");
+                dg2.Rows.Add("", "", "0", "", "", "", "0");
             }
             catch (Exception ex)
             {

@@ -79,13 +79,13 @@ namespace EvlaLix.Etelaate_Paye
             this.DGSabege_Chek.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Name_Hesab_Sarfasl, this.Code_Hesab_Sarfasl, this.Date_V_P_Ch, this.Tim_V_P_Ch, this.rdoPersian_V_P_Ch, this.Username, this.ID_tbl_S1, this.clmDel, this.ID_tbl_V_P_Ch, this.Use_AvalD_V_P_Ch, this.Trans_Frm_Old });
             this.clmRadif_DGBlank_Chek.HeaderText = "clmRadif";
             this.clmRadif_DGBlank_Chek.Name = "clmRadif_DGBlank_Chek";
-            this.Number_Hesab_DGBlank_Chek.DataPropertyName = "Number_Hesab";
+            this.Number_Hesab_DGBlank_Chek.DataPropertyName = "Number_Hesab_DGBlank_Chek";
             this.Number_Hesab_DGBlank_Chek.HeaderText = "Number_Hesab";
             this.Number_Hesab_DGBlank_Chek.Name = "Number_Hesab_DGBlank_Chek";
-            this.N_Ch_DGBlank_Chek.DataPropertyName = "N_Ch";
+            this.N_Ch_DGBlank_Chek.DataPropertyName = "N_Ch_DGBlank_Chek";
             this.N_Ch_DGBlank_Chek.HeaderText = "N_Ch";
             this.N_Ch_DGBlank_Chek.Name = "N_Ch_DGBlank_Chek";
-            this.ID_tbl_D_Ch_DGBlank_Chek.DataPropertyName = "ID_tbl_D_Ch";
+            this.ID_tbl_D_Ch_DGBlank_Chek.DataPropertyName = "ID_tbl_D_Ch_DGBlank_Chek";
             this.ID_tbl_D_Ch_DGBlank_Chek.HeaderText = "ID_tbl_D_Ch";
             this.ID_tbl_D_Ch_DGBlank_Chek.Name = "ID_tbl_D_Ch_DGBlank_Chek";
             this.ID_tbl_D_Ch_DGBlank_Chek.Visible = false;
