@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using EvlaLix.Amaliyat_Maly;
+using EvlaLix.Etelaate_Paye;
 using Xunit;
 
 namespace EvlaLix.Tests
@@ -10,8 +11,8 @@ namespace EvlaLix.Tests
     /// <summary>
     /// The accounting screens as frmMain opens them, on vouchers entered through frmSanad: the voucher
     /// list (frmSanad_List), the account transfer (frmTransfer_Sarfasl_Sanad), the bank reconciliation
-    /// (frmMoghayerat), the profit-and-loss close (frmBastan_Hesab_Sod_Zyan) and the opening voucher
-    /// (frmAmaliyat_AvalDore).
+    /// (frmMoghayerat), the profit-and-loss close (frmBastan_Hesab_Sod_Zyan), the opening voucher
+    /// (frmAmaliyat_AvalDore) and the cheques paid (frmPardakht_Chek) and received (frmDaryaft_Chek_New).
     /// </summary>
     [Collection("SqlServer")]
     public class AccountingJobsTests
@@ -35,6 +36,22 @@ namespace EvlaLix.Tests
             Account("5102", "هزینه های مالی", "بدهکار");
             Account("510201", "کارمزد بانکی", "بدهکار");
             Account("510202", "هزینه کارمزد اقساط", "بدهکار");
+            Account("11", "دارایی های جاری", "ترازنامه ای");
+            Account("1101", "موجودی نقد و بانک", "بدهکار");
+            Account("110101", "حساب های بانکی ریالی", "بدهکار", 1);
+            Account("1103", "حساب ها و اسناد دریافتنی تجاری", "بدهکار");
+            Account("110301", "بدهکاران تجاری", "بدهکار", 1);
+            Account("110302", "اسناد دریافتنی تجاری", "بدهکار", 1);
+            Account("110302001", "اسناد دریافتنی نزد صندوق", "بدهکار");
+            Account("1107", "اسناد در جریان وصول", "بدهکار");
+            Account("110701", "اسناد دریافتنی در جریان وصول", "بدهکار", 1);
+            Account("110701001", "اسناد دریافتنی نزد بانک", "بدهکار");
+            Account("2101", "حساب ها و اسناد پرداختنی تجاری", "بستانکار");
+            Account("210102", "اسناد پرداختنی تجاری", "بستانکار", 1);
+            Account("210102001", "اسناد پرداختنی", "بستانکار");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
+            Company.Exec(@"insert into tbl_Hesab(ID_tbl_Bank,ID_tbl_BanchBank,ID_tbl_TypeHesab,Date_Hesab,Number_Hesab,NameSaheb_Hesab,Alw_To_Mnus,is_Kartkhan_Hesab,
+                Code_Hesab_Sarfasl_Tafsil_Hesab,Parent_ID_tbl_Sarfasl,Aval_Mnd,State,ID_tbl_Users) values(1,1,1,N'1405/01/01',N'ملی-7788',N'شرکت',1,0,N'110101001',@p0,0,1,1)", Id("110101"));
         }
 
         /// <summary>A chart row, unless the new company's chart has it already; its parent is the row of its code's prefix.</summary>
@@ -218,6 +235,94 @@ namespace EvlaLix.Tests
             Assert.Equal(0, Company.Read("select * from tbl_S1").Rows.Count);
             Assert.Equal(0, Company.Read("select * from tbl_S2").Rows.Count);
             Assert.Contains("جمع سند  : 900000", Company.Read("select Log_Description from tbl_Log").Rows[0][0].ToString());
+        }
+        /// <summary>Opens a modal screen by the action and, once it shows, fills and saves it (the message boxes it opens are answered).</summary>
+        private static List<string> InDialog<T>(Action open, Action<T> fill) where T : Form
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is T dialog && dialog.Visible && dialog.IsHandleCreated)
+                        {
+                            timer.Stop();
+                            texts.AddRange(Dialogs.Answer(() => fill(dialog)));
+                            return;
+                        }
+                };
+                timer.Start();
+                open();
+            }
+            return texts;
+        }
+
+        [Fact]
+        public void A_cheque_is_paid_from_a_blank_leaf_of_the_bank_account()
+        {
+            Company.Exec("insert into tbl_D_Ch(S_Shoro,S_Payan,N_Ch,Used_N_Ch,ID_tbl_Hesab) values(3001,3002,3001,0,1),(3001,3002,3002,0,1)");
+            // the cheque part as frmPardakht opens it for a supplier's payment
+            using (var form = new frmPardakht_Chek(0, 0, 1, "Typ_PA_TA", "tbl_TarafHesab", "1405/02/20", 1, false, "frmPardakht"))
+            {
+                Assert.Empty(Company.Show(form));
+                var leaves = form.Control<DataGridView>("DGBlank_Chek");
+                Assert.Equal(new[] { "3001", "3002" }, new[] { leaves["N_Ch_DGBlank_Chek", 0].Value.ToString(), leaves["N_Ch_DGBlank_Chek", 1].Value.ToString() });
+                Assert.Equal("ملی-7788", leaves["Number_Hesab_DGBlank_Chek", 1].Value);
+                Assert.Empty(Dialogs.Answer(() => leaves.CurrentCell = leaves["N_Ch_DGBlank_Chek", 1]));
+                Assert.Equal("3002", form.Control<Control>("TN_Chek").Text);
+                form.Type("TMablagh_Chek", "1200000");
+                form.Type("TDate_Saresid_Chek", "1405/03/15");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            DataTable cheque = Company.Read("select ID_tbl_TarafHesab,M_P_Ch,Dt_S_P_Ch,ID_tbl_D_Ch,ID_tbl_PA,L_rdoPersian_V_P_Ch from tbl_P_Ch");
+            Assert.Equal(new object[] { 1L, 1200000d, "1405/03/15", 2L, 0L, "پاس نشده" }, Plain(cheque.Rows[0]));
+            Assert.Equal(new object[] { false, true }, Array.ConvertAll(Company.Read("select Used_N_Ch from tbl_D_Ch order by N_Ch").Select(), row => row[0]));
+            Assert.Equal(new object[] { "rdoPas_Nashode", "210102001" }, Company.Read("select rdoEnglish_V_P_Ch,Code_Hesab_Sarfasl_Tafsil_V_P_Ch from tbl_V_P_Ch").Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void A_received_cheque_is_saved_with_its_receipt_and_cleared_into_the_bank()
+        {
+            using (var form = new frmDaryaft(0, 0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("cmbTarafHesab", "بازرگانی نوین");
+                form.Type("txtCode_TarafHesab", "1001");
+                form.Type("txtID_tbl_TarafHesab", "1");
+                form.Type("txtDate_DA", "1405/02/15");
+                Assert.Empty(InDialog<frmDaryaft_Chek_New>(() => form.Control<Button>("btnAdd_Daryaft_Chek").PerformClick(), cheque =>
+                {
+                    cheque.Type("TShomare_Chek", "884411");
+                    cheque.Type("TMablagh_Chek", "2500000");
+                    cheque.Type("TPN", "1");
+                    cheque.Type("TDate_Daryaft_Chek", "1405/02/15");
+                    cheque.Type("TDate_Saresid_Chek", "1405/04/01");
+                    cheque.Press("btnSave");
+                }));
+                Assert.Equal(1, form.Control<DataGridView>("DGChek").Rows.Count);
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal(" برگه دریافت به شماره 1 ذخیره گردید.", form.Control<Label>("LState").Text);
+            }
+            Assert.Equal(new object[] { "884411", 2500000d, 1L, true, "پاس نشده" },
+                Plain(Company.Read("select Shomare_Chek,Mablagh_Chek,ID_tbl_DA,Is_Final_Reg,L_rdoPersian_V_Ch from tbl_Daryaft_Chek").Rows[0]));
+
+            // cleared from the received-cheque list (frmChek) into the bank account
+            using (var form = new frmDaryaft_Chek_New(1, 1, "Typ_DA_MSH", "Typ_DA_MSH", "1405/02/15", 1, 1, false, "frmChek"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(Dialogs.Answer(() => form.Control<RadioButton>("rdoPas_Shode").Checked = true));
+                form.Type("cmbName_Hesab_Daryaft_Konande", "ملی-7788");
+                form.Type("TCode_Hesab_Daryaft_Konande", "110101001");
+                form.Type("txtDate_Sabt_Sanad", "1405/04/01");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            Assert.Equal("پاس شده", Company.Read("select L_rdoPersian_V_Ch from tbl_Daryaft_Chek").Rows[0][0]);
+            DataTable lines = Company.Read(@"select Code_HsMt_S2,Code_Hst_S2,Code_HsKt_S2,Code_HsGt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
+                where Created_By_Tb_N_S2=N'tbl_V_Ch' order by ID_tbl_S2");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(new object[] { "110101", "110101001", "1101", "11", 2500000d, 0d }, Plain(lines.Rows[0]));
+            Assert.Equal(new object[] { "110302", "110302001", "1103", "11", 0d, 2500000d }, Plain(lines.Rows[1]));
         }
     }
 }

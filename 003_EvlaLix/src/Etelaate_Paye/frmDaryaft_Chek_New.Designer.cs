@@ -378,8 +378,8 @@ namespace EvlaLix.Etelaate_Paye
                     TNumber_Hesab_Chek.Text = dtDaryaft_Chek.Rows[0]["Number_Hesab_Chek"].ToString();
                     TPN.Text = dtDaryaft_Chek.Rows[0]["PN"].ToString();
 
-                    cmbBank_Chek.SelectedValue = dtDaryaft_Chek.Rows[0]["ID_tbl_Bank"].ToString();
-                    cmbBanch_Bank_Chek.SelectedValue = dtDaryaft_Chek.Rows[0]["ID_tbl_BanchBank"].ToString();
+                    cmbBank_Chek.SelectedValue = dtDaryaft_Chek.Rows[0]["ID_tbl_Bank"];
+                    cmbBanch_Bank_Chek.SelectedValue = dtDaryaft_Chek.Rows[0]["ID_tbl_BanchBank"];
 
                     TDesc_Chek.Text = dtDaryaft_Chek.Rows[0]["Desc_Chek"].ToString();
 
