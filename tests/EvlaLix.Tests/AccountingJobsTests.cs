@@ -249,6 +249,7 @@ namespace EvlaLix.Tests
                         {
                             timer.Stop();
                             texts.AddRange(Dialogs.Answer(() => fill(dialog)));
+                            if (!dialog.IsDisposed && dialog.Visible) dialog.Close(); // a refused save leaves it open: the test fails, it does not wait
                             return;
                         }
                 };
