@@ -1,0 +1,329 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using EvlaLix.Amaliyat_Maly;
+using EvlaLix.Etelaate_Paye;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// The accounting screens as frmMain opens them, on vouchers entered through frmSanad: the voucher
+    /// list (frmSanad_List), the account transfer (frmTransfer_Sarfasl_Sanad), the bank reconciliation
+    /// (frmMoghayerat), the profit-and-loss close (frmBastan_Hesab_Sod_Zyan), the opening voucher
+    /// (frmAmaliyat_AvalDore) and the cheques paid (frmPardakht_Chek) and received (frmDaryaft_Chek_New).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class AccountingJobsTests
+    {
+        public AccountingJobsTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            ClassLayer.GlobalVars.dtSubSystems = Company.Read(@"select tbl_TK_Tld1.*,Typp from tbl_TK_Tld1
+                inner join tbl_TK_Tld2 on tbl_TK_Tld1.ID_tbl_TK_Tld1=tbl_TK_Tld2.ID_tbl_TK_Tld1");
+            Account("21", "بدهی های جاری", "ترازنامه ای");
+            Account("2102", "سایر حساب ها و اسناد پرداختنی", "بستانکار");
+            Account("210224", "مالیات عملکرد پرداختنی", "بستانکار");
+            Account("31", "حقوق صاحبان سهام", "ترازنامه ای");
+            Account("3103", "سود و زیان انباشته", "بستانکار");
+            Account("310302", "سود و زیان انباشته", "بستانکار", 1);
+            Account("310302001", "سود و زیان انباشته سال جاری", "بستانکار");
+            Account("41", "درآمدها", "سود و زیانی");
+            Account("4102", "سایر درآمدها", "بستانکار");
+            Account("410206", "درآمد فروش اقساطی", "بستانکار");
+            Account("51", "هزینه ها", "سود و زیانی");
+            Account("5102", "هزینه های مالی", "بدهکار");
+            Account("510201", "کارمزد بانکی", "بدهکار");
+            Account("510202", "هزینه کارمزد اقساط", "بدهکار");
+            Account("11", "دارایی های جاری", "ترازنامه ای");
+            Account("1101", "موجودی نقد و بانک", "بدهکار");
+            Account("110101", "حساب های بانکی ریالی", "بدهکار", 1);
+            Account("1103", "حساب ها و اسناد دریافتنی تجاری", "بدهکار");
+            Account("110301", "بدهکاران تجاری", "بدهکار", 1);
+            Account("110302", "اسناد دریافتنی تجاری", "بدهکار", 1);
+            Account("110302001", "اسناد دریافتنی نزد صندوق", "بدهکار");
+            Account("1107", "اسناد در جریان وصول", "بدهکار");
+            Account("110701", "اسناد دریافتنی در جریان وصول", "بدهکار", 1);
+            Account("110701001", "اسناد دریافتنی نزد بانک", "بدهکار");
+            Account("2101", "حساب ها و اسناد پرداختنی تجاری", "بستانکار");
+            Account("210102", "اسناد پرداختنی تجاری", "بستانکار", 1);
+            Account("210102001", "اسناد پرداختنی", "بستانکار");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
+            Company.Exec(@"insert into tbl_Hesab(ID_tbl_Bank,ID_tbl_BanchBank,ID_tbl_TypeHesab,Date_Hesab,Number_Hesab,NameSaheb_Hesab,Alw_To_Mnus,is_Kartkhan_Hesab,
+                Code_Hesab_Sarfasl_Tafsil_Hesab,Parent_ID_tbl_Sarfasl,Aval_Mnd,State,ID_tbl_Users) values(1,1,1,N'1405/01/01',N'ملی-7788',N'شرکت',1,0,N'110101001',@p0,0,1,1)", Id("110101"));
+        }
+
+        /// <summary>A chart row, unless the new company's chart has it already; its parent is the row of its code's prefix.</summary>
+        private static void Account(string code, string name, string nature, int detailed = 0)
+        {
+            int level = code.Length == 2 ? 1 : code.Length == 4 ? 2 : code.Length == 6 ? 3 : 4;
+            string parent = level == 1 ? "" : code.Substring(0, level == 4 ? 6 : code.Length - 2);
+            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl,Code_Self_Hesab_Sarfasl)
+                select @p0,@p1,@p2,isnull((select cast(ID_tbl_Sarfasl as nvarchar(20)) from tbl_Sarfasl where Code_Hesab_Sarfasl=@p3),N'0'),@p4,@p5,@p6
+                where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p1)", name, code, level, parent, detailed, nature, code.Substring(code.Length - (level == 4 ? 3 : 2)));
+        }
+
+        private static long Id(string code) => Convert.ToInt64(Company.Read("select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0", code).Rows[0][0]);
+
+        /// <summary>A two-line voucher typed into frmSanad (new frmSanad(0, "", "")) and saved: debit to the first account, credit to the second.</summary>
+        private static void EnterVoucher(string date, string description, string debitCode, string creditCode, string amount)
+        {
+            using (var form = new frmSanad(0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("TDate_S1", date);
+                form.Type("txtDesc_S1", description);
+                var grid = (DataGridView)form.Control<Control>("DGS2").Controls[0];
+                PickAccount(grid, 0, debitCode);
+                Assert.Empty(TypeCell(grid, 0, "Desc_S2", description));
+                Assert.Empty(TypeCell(grid, 0, "Bedehkar_S2", amount));
+                Assert.Empty(form.Press("btnAdd_Row"));
+                PickAccount(grid, 1, creditCode);
+                Assert.Equal(new[] { ".سند ثبت گردید" }, form.Press("btnSave"));
+            }
+        }
+
+        /// <summary>The account as the Moein picker hands it back into the line's code and name cells.</summary>
+        private static void PickAccount(DataGridView grid, int row, string code)
+        {
+            grid.Rows[row].Cells["Code_HsMt_S2"].Value = code;
+            grid.Rows[row].Cells["Name_HsMt_S2"].Value = Company.Read("select Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0", code).Rows[0][0];
+        }
+
+        /// <summary>Types into a grid cell as a user does: the cell is edited and left, so CellEndEdit runs.</summary>
+        private static List<string> TypeCell(DataGridView grid, int row, string column, string text) => Dialogs.Answer(() =>
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        });
+
+        private static T Field<T>(Form form, string name) =>
+            (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+
+        private static object[] Plain(DataRow row) => Array.ConvertAll(row.ItemArray, value =>
+            value is decimal number ? (object)(double)number : value is int || value is long ? (object)Convert.ToInt64(value) : value);
+
+        [Fact]
+        public void The_voucher_list_filters_by_date_and_by_a_line_and_shows_the_total_found()
+        {
+            EnterVoucher("1405/02/10", "کارمزد اردیبهشت", "510201", "210224", "400000");
+            EnterVoucher("1405/03/20", "فروش اقساطی خرداد", "210224", "410206", "1400000");
+            using (var form = new frmSanad_List())
+            {
+                Assert.Empty(Company.Show(form));
+                var list = form.Control<DataGridView>("DGS1");
+                Assert.Equal(2, ((DataTable)list.DataSource).Rows.Count);
+
+                form.Type("txtDate1", "1405/03/01");
+                form.Type("txtDate2", "1405/03/31");
+                Assert.Empty(Dialogs.Answer(() => form.Control<CheckBox>("chkDate").Checked = true));
+                DataTable found = (DataTable)list.DataSource;
+                Assert.Single(found.Rows);
+                Assert.Equal("فروش اقساطی خرداد", found.Rows[0]["Desc_S1"]);
+                Assert.Equal("1,400,000", form.Control<Control>("lblTotal_Mablagh_Search").Text);
+
+                Assert.Empty(Dialogs.Answer(() => form.Control<CheckBox>("chkDate").Checked = false));
+                form.Control<ComboBox>("cmbSearch").SelectedIndex = 7;
+                form.Control<RadioButton>("rdoShamel").Checked = true;
+                form.Type("txtShamel", "کارمزد");
+                Assert.Empty(form.Press("btnSearch"));
+                found = (DataTable)list.DataSource;
+                Assert.Single(found.Rows);
+                Assert.Equal("1405/02/10", found.Rows[0]["Date_S1"]);
+                Assert.Equal("400,000", form.Control<Control>("lblTotal_Mablagh_Search").Text);
+            }
+        }
+
+        [Fact]
+        public void The_account_transfer_opens_with_a_valid_end_date_and_moves_the_lines_to_the_other_account()
+        {
+            EnterVoucher("1405/02/10", "کارمزد اردیبهشت", "510201", "210224", "400000");
+            using (var form = new frmTransfer_Sarfasl_Sanad())
+            {
+                Assert.Empty(Company.Show(form));
+                string end = form.Control<Control>("TDate2_Moein").Text;
+                Assert.True(new ClassLayer.ShamsiDate().Check_Date(end), end);
+                Assert.Equal(end, form.Control<Control>("TDate2_Tafsil").Text);
+                form.Control<CheckBox>("chkDate_Moein").Checked = true;
+                form.Type("TDate1_Moein", "1405/01/01");
+                form.Type("TDate2_Moein", "1405/12/29");
+                form.Type("txtAz_ID_Hesab_Sarfasl_Moein", Id("510201").ToString());
+                form.Type("txtAz_Code_Hesab_Sarfasl_Moein", "510201");
+                form.Type("cmbAz_Name_Hesab_Sarfasl_Moein", "کارمزد بانکی");
+                form.Type("txtTo_ID_Hesab_Sarfasl_Moein", Id("510202").ToString());
+                form.Type("txtTo_Code_Hesab_Sarfasl_Moein", "510202");
+                form.Type("cmbTo_Name_Hesab_Sarfasl_Moein", "هزینه کارمزد اقساط");
+                Assert.Equal(new[] { ".انتقال حساب معین با موفقیت انجام پذیرفت" }, form.Press("btnTransfer_Moein"));
+            }
+            DataTable line = Company.Read("select Code_HsMt_S2,Name_HsMt_S2,Code_HsKt_S2,Bedehkar_S2 from tbl_S2 where Bedehkar_S2>0");
+            Assert.Equal(new object[] { "510202", "هزینه کارمزد اقساط", "5102", 400000d }, Plain(line.Rows[0]));
+        }
+
+        [Fact]
+        public void A_bank_reconciliation_opens_with_a_valid_end_date_and_its_two_sides_are_saved()
+        {
+            using (var form = new frmMoghayerat())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.True(new ClassLayer.ShamsiDate().Check_Date(form.Control<Control>("txtDt2_Conflict").Text), form.Control<Control>("txtDt2_Conflict").Text);
+                form.Type("txtDt1_Conflict", "1405/01/01");
+                form.Type("txtDt2_Conflict", "1405/06/31");
+                form.Type("txtDC_Conflict", "مغایرت شهریور");
+                var bank = form.Control<DataGridView>("dg1");
+                var books = form.Control<DataGridView>("dg2");
+                Assert.Empty(form.Press("btnAdd_Row1"));
+                Assert.Empty(form.Press("btnAdd_Row2"));
+                bank["N_Barge1", 0].Value = "5501";
+                bank["Dt1", 0].Value = "1405/06/10";
+                bank["Bed1", 0].Value = "750000";
+                books["N_Barge2", 0].Value = "5501";
+                books["Dt2", 0].Value = "1405/06/10";
+                books["Nsd2", 0].Value = "12";
+                books["Bes2", 0].Value = "750000";
+                Assert.Equal(new[] { ".مغایرت بانکی با موفقیت ثبت گردید" }, form.Press("btnSave"));
+            }
+            DataTable header = Company.Read("select N_Conflict,DC_Conflict,Dt1_Conflict,Dt2_Conflict,ID_tbl_SalMaly from tbl_Conflict");
+            Assert.Equal(new object[] { 1L, "مغایرت شهریور", "1405/01/01", "1405/06/31", 1L }, Plain(header.Rows[0]));
+            DataTable lines = Company.Read("select Type_Conflict,N_Barge,Dt,Nsd,Bed,Bes from tbl_Aglm_Conflict order by Type_Conflict");
+            Assert.Equal(new object[] { "Conflict1", "5501", "1405/06/10", "", 750000d, 0d }, Plain(lines.Rows[0]));
+            Assert.Equal(new object[] { "Conflict2", "5501", "1405/06/10", "12", 0d, 750000d }, Plain(lines.Rows[1]));
+        }
+
+        [Fact]
+        public void The_profit_and_loss_close_makes_a_voucher_of_the_balances_and_reopens_it()
+        {
+            EnterVoucher("1405/02/10", "کارمزد اردیبهشت", "510201", "210224", "400000");
+            EnterVoucher("1405/03/20", "فروش اقساطی خرداد", "210224", "410206", "1400000");
+            using (var form = new frmBastan_Hesab_Sod_Zyan())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(2, form.Control<DataGridView>("dg").Rows.Count);
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal("سند ثبت گردید.", form.Control<Control>("LState").Text);
+            }
+            DataTable lines = Company.Read(@"select Code_HsMt_S2,Code_Hst_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
+                inner join tbl_S1 on tbl_S1.ID_tbl_S1=tbl_S2.ID_tbl_S1 where Type_ES1=N'Bastan_HesabHaye_Sod_Zyany' order by Code_HsMt_S2");
+            Assert.Equal(3, lines.Rows.Count);
+            Assert.Equal(new object[] { "310302", "310302001", 0d, 1000000d }, Plain(lines.Rows[0]));
+            Assert.Equal(new object[] { "410206", "", 1400000d, 0d }, Plain(lines.Rows[1]));
+            Assert.Equal(new object[] { "510201", "", 0d, 400000d }, Plain(lines.Rows[2]));
+            using (var form = new frmBastan_Hesab_Sod_Zyan())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("عملیات بستن حساب های سود و زیانی صورت گرفته است.", form.Control<Control>("LState").Text);
+                Assert.Equal("admin", form.Control<Control>("txtUsername").Text);
+                Assert.False(form.Control<Button>("btnSave").Enabled);
+            }
+        }
+
+        [Fact]
+        public void The_opening_voucher_is_deleted_with_its_lines()
+        {
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Desc_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,N'1405/01/01',N'ثبت از بابت سند افتتاحیه',N'Eftetahye',N'موقت',900000,1,1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Name_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly) values(1,N'210224',N'tbl_Sarfasl',900000,0,1),
+                (1,N'310302',N'tbl_Sarfasl',0,900000,1)");
+            using (var form = new frmAmaliyat_AvalDore())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.True(form.Control<Button>("btnDel").Enabled);
+                Assert.Equal(new[] { "سند افتتاحیه حذف می شود، آیا مطمئن هستید؟" }, form.Press("btnDel", "بله"));
+                Assert.False(form.Control<Button>("btnDel").Enabled);
+            }
+            Assert.Equal(0, Company.Read("select * from tbl_S1").Rows.Count);
+            Assert.Equal(0, Company.Read("select * from tbl_S2").Rows.Count);
+            Assert.Contains("جمع سند  : 900000", Company.Read("select Log_Description from tbl_Log").Rows[0][0].ToString());
+        }
+        /// <summary>Opens a modal screen by the action and, once it shows, fills and saves it (the message boxes it opens are answered).</summary>
+        private static List<string> InDialog<T>(Action open, Action<T> fill) where T : Form
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is T dialog && dialog.Visible && dialog.IsHandleCreated)
+                        {
+                            timer.Stop();
+                            texts.AddRange(Dialogs.Answer(() => fill(dialog)));
+                            if (!dialog.IsDisposed && dialog.Visible) dialog.Close(); // a refused save leaves it open: the test fails, it does not wait
+                            return;
+                        }
+                };
+                timer.Start();
+                open();
+            }
+            return texts;
+        }
+
+        [Fact]
+        public void A_cheque_is_paid_from_a_blank_leaf_of_the_bank_account()
+        {
+            Company.Exec("insert into tbl_D_Ch(S_Shoro,S_Payan,N_Ch,Used_N_Ch,ID_tbl_Hesab) values(3001,3002,3001,0,1),(3001,3002,3002,0,1)");
+            // the cheque part as frmPardakht opens it for a supplier's payment
+            using (var form = new frmPardakht_Chek(0, 0, 1, "Typ_PA_TA", "tbl_TarafHesab", "1405/02/20", 1, false, "frmPardakht"))
+            {
+                Assert.Empty(Company.Show(form));
+                var leaves = form.Control<DataGridView>("DGBlank_Chek");
+                Assert.Equal(new[] { "3001", "3002" }, new[] { leaves["N_Ch_DGBlank_Chek", 0].Value.ToString(), leaves["N_Ch_DGBlank_Chek", 1].Value.ToString() });
+                Assert.Equal("ملی-7788", leaves["Number_Hesab_DGBlank_Chek", 1].Value);
+                Assert.Empty(Dialogs.Answer(() => leaves.CurrentCell = leaves["N_Ch_DGBlank_Chek", 1]));
+                Assert.Equal("3002", form.Control<Control>("TN_Chek").Text);
+                form.Type("TMablagh_Chek", "1200000");
+                form.Type("TDate_Saresid_Chek", "1405/03/15");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            DataTable cheque = Company.Read("select ID_tbl_TarafHesab,M_P_Ch,Dt_S_P_Ch,ID_tbl_D_Ch,ID_tbl_PA,L_rdoPersian_V_P_Ch from tbl_P_Ch");
+            Assert.Equal(new object[] { 1L, 1200000d, "1405/03/15", 2L, 0L, "پاس نشده" }, Plain(cheque.Rows[0]));
+            Assert.Equal(new object[] { false, true }, Array.ConvertAll(Company.Read("select Used_N_Ch from tbl_D_Ch order by N_Ch").Select(), row => row[0]));
+            Assert.Equal(new object[] { "rdoPas_Nashode", "210102001" }, Company.Read("select rdoEnglish_V_P_Ch,Code_Hesab_Sarfasl_Tafsil_V_P_Ch from tbl_V_P_Ch").Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void A_received_cheque_is_saved_with_its_receipt_and_cleared_into_the_bank()
+        {
+            using (var form = new frmDaryaft(0, 0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("cmbTarafHesab", "بازرگانی نوین");
+                form.Type("txtCode_TarafHesab", "1001");
+                form.Type("txtID_tbl_TarafHesab", "1");
+                form.Type("txtDate_DA", "1405/02/15");
+                Assert.Empty(InDialog<frmDaryaft_Chek_New>(() => form.Control<Button>("btnAdd_Daryaft_Chek").PerformClick(), cheque =>
+                {
+                    cheque.Type("TShomare_Chek", "884411");
+                    cheque.Type("TMablagh_Chek", "2500000");
+                    cheque.Type("TPN", "1");
+                    cheque.Type("TDate_Daryaft_Chek", "1405/02/15");
+                    cheque.Type("TDate_Saresid_Chek", "1405/04/01");
+                    cheque.Press("btnSave");
+                }));
+                Assert.Equal(1, form.Control<DataGridView>("DGChek").Rows.Count);
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal(" برگه دریافت به شماره 1 ذخیره گردید.", form.Control<Label>("LState").Text);
+            }
+            Assert.Equal(new object[] { "884411", 2500000d, 1L, true, "پاس نشده" },
+                Plain(Company.Read("select Shomare_Chek,Mablagh_Chek,ID_tbl_DA,Is_Final_Reg,L_rdoPersian_V_Ch from tbl_Daryaft_Chek").Rows[0]));
+
+            // cleared from the received-cheque list (frmChek) into the bank account
+            using (var form = new frmDaryaft_Chek_New(1, 1, "Typ_DA_MSH", "Typ_DA_MSH", "1405/02/15", 1, 1, false, "frmChek"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(Dialogs.Answer(() => form.Control<RadioButton>("rdoPas_Shode").Checked = true));
+                form.Type("cmbName_Hesab_Daryaft_Konande", "ملی-7788");
+                form.Type("TCode_Hesab_Daryaft_Konande", "110101001");
+                form.Type("txtDate_Sabt_Sanad", "1405/04/01");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            Assert.Equal("پاس شده", Company.Read("select L_rdoPersian_V_Ch from tbl_Daryaft_Chek").Rows[0][0]);
+            DataTable lines = Company.Read(@"select Code_HsMt_S2,Code_Hst_S2,Code_HsKt_S2,Code_HsGt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
+                where Created_By_Tb_N_S2=N'tbl_V_Ch' order by ID_tbl_S2");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(new object[] { "110101", "110101001", "1101", "11", 2500000d, 0d }, Plain(lines.Rows[0]));
+            Assert.Equal(new object[] { "110302", "110302001", "1103", "11", 0d, 2500000d }, Plain(lines.Rows[1]));
+        }
+    }
+}
