@@ -48,6 +48,83 @@ BEGIN
 END
 GO
 
+-- Account parties (frmManage_TarafHesab, frmNew_TarafHesab, frmDetail_TarafHesab), by @i:
+-- 9 the list (all parties), 10 one party's list row, with its group, job and roles
+-- (Type_TarafHesab1); 2 and 12 the party's row with its province and county names; 4 its files;
+-- 13 its work history; 5, 6, 7 the fiscal year's cheques received from it whose latest state is
+-- not cashed, cashed and bounced, in the columns of frmDetail_TarafHesab's grids; 8 the year's
+-- cheques paid to it, with the account, leaf number and latest state.
+CREATE PROCEDURE [Proc_Detail_TarafHesab]
+    @i int,
+    @ID_tbl_TarafHesab bigint,
+    @ID_tbl_SalMaly int
+AS
+BEGIN
+    DECLARE @S nvarchar(20)
+    DECLARE @Sql nvarchar(max)
+    IF @i = 9 OR @i = 10
+    BEGIN
+        SELECT tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Type_TarafHesab,
+               tbl_TarafHesab.State_TarafHesab, tbl_TarafHesab.CodeMelli_TarafHesab, tbl_TarafHesab.CodeEgtesad_TarafHesab, tbl_TarafHesab.ChelPhone_TarafHesab,
+               tbl_TarafHesab.Tell_MahaleKar_TarafHesab, tbl_TarafHesab.Address_Home_TarafHesab,
+               CASE WHEN Kharidar_TarafHesab = 1 THEN N'خریدار' ELSE N'' END + CASE WHEN Tamin_Konande_TarafHesab = 1 THEN N'_ تامین کننده' ELSE N'' END +
+               CASE WHEN Karmand_TarafHesab = 1 THEN N'_ کارمند' ELSE N'' END + CASE WHEN Bzy_TarafHesab = 1 THEN N'_ بازاریاب' ELSE N'' END AS Type_TarafHesab1,
+               tbl_Group_TF.Name_Group, tbl_Job.Title_Job
+        FROM tbl_TarafHesab
+        LEFT JOIN tbl_Group_TF ON tbl_Group_TF.ID_tbl_Group_TF = tbl_TarafHesab.ID_tbl_Group_TF
+        LEFT JOIN tbl_Job ON tbl_Job.ID_tbl_Job = tbl_TarafHesab.ID_tbl_Job
+        WHERE @i = 9 OR tbl_TarafHesab.ID_tbl_TarafHesab = @ID_tbl_TarafHesab
+        ORDER BY tbl_TarafHesab.Code_TarafHesab
+        RETURN
+    END
+    IF @i = 2 OR @i = 12
+    BEGIN
+        SELECT tbl_TarafHesab.*, tbl_Ostan.Name_Ostan, tbl_SharOstan.Name_SharOstan
+        FROM tbl_TarafHesab
+        LEFT JOIN tbl_Ostan ON tbl_Ostan.ID_tbl_Ostan = tbl_TarafHesab.ID_tbl_Ostan
+        LEFT JOIN tbl_SharOstan ON tbl_SharOstan.ID_tbl_SharOstan = tbl_TarafHesab.ID_tbl_SharOstan
+        WHERE tbl_TarafHesab.ID_tbl_TarafHesab = @ID_tbl_TarafHesab
+        RETURN
+    END
+    IF @i = 4
+    BEGIN
+        SELECT * FROM tbl_Files_TarafHesab WHERE ID_tbl_TarafHesab = @ID_tbl_TarafHesab ORDER BY ID_tbl_Files_TarafHesab
+        RETURN
+    END
+    IF @i = 13
+    BEGIN
+        SELECT * FROM Tbl_SavabegKary_TarafHesab WHERE ID_tbl_TarafHesab = @ID_tbl_TarafHesab ORDER BY Id_Tbl_SavabegKary_TarafHesab
+        RETURN
+    END
+    IF @i = 5 OR @i = 6 OR @i = 7
+    BEGIN
+        SET @S = CASE @i WHEN 5 THEN N'PNashode' WHEN 6 THEN N'Pshode' ELSE N'Bargashty' END
+        SET @Sql = N'SELECT * FROM (SELECT c.PN AS PN_dgD_Chek_' + @S + N', c.Shomare_Chek AS Shomare_Chek_dgD_Chek_' + @S + N',
+                c.Mablagh_Chek AS Mablagh_Chek_dgD_Chek_' + @S + N', c.Dt_D_Chek AS Dt_D_Chek_dgD_Chek_' + @S + N', c.Dt_S_Chek AS Dt_S_Chek_dgD_Chek_' + @S + N',
+                tbl_Bank.Name_Bank + N'' - '' + tbl_BanchBank.Name_BanchBank AS Name_Bank_Banch_dgD_Chek_' + @S + N',
+                c.ID_tbl_DA AS ID_tbl_DA_dgD_Chek_' + @S + CASE @i WHEN 5 THEN N'a' ELSE N'' END + N',
+                (SELECT TOP 1 v.rdoEnglish_V_Ch FROM tbl_V_Ch v WHERE v.ID_tbl_Daryaft_Chek = c.ID_tbl_Daryaft_Chek ORDER BY v.ID_tbl_V_Ch DESC) AS rdoEnglish_V_Ch
+            FROM tbl_Daryaft_Chek c
+            LEFT JOIN tbl_Bank ON tbl_Bank.ID_tbl_Bank = c.ID_tbl_Bank
+            LEFT JOIN tbl_BanchBank ON tbl_BanchBank.ID_tbl_BanchBank = c.ID_tbl_BanchBank
+            WHERE c.ID_tbl_TarafHesab = @ID_tbl_TarafHesab AND c.ID_tbl_SalMaly = @ID_tbl_SalMaly) T
+            WHERE T.rdoEnglish_V_Ch = ' + CASE @i WHEN 5 THEN N'N''rdoPas_Nashode''' WHEN 6 THEN N'N''rdoPas_Shode''' ELSE N'N''rdoBargashti''' END
+        EXEC sp_executesql @Sql, N'@ID_tbl_TarafHesab bigint, @ID_tbl_SalMaly int', @ID_tbl_TarafHesab = @ID_tbl_TarafHesab, @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    IF @i = 8
+    BEGIN
+        SELECT tbl_Hesab.Number_Hesab, tbl_D_Ch.N_Ch, tbl_P_Ch.M_P_Ch, tbl_P_Ch.Dt_P_P_Ch, tbl_P_Ch.Dt_S_P_Ch, tbl_P_Ch.ID_tbl_PA,
+               (SELECT TOP 1 v.rdoPersian_V_P_Ch FROM tbl_V_P_Ch v WHERE v.ID_tbl_P_Ch = tbl_P_Ch.ID_tbl_P_Ch ORDER BY v.ID_tbl_V_P_Ch DESC) AS L_rdoPersian_V_P_Ch
+        FROM tbl_P_Ch
+        LEFT JOIN tbl_D_Ch ON tbl_D_Ch.ID_tbl_D_Ch = tbl_P_Ch.ID_tbl_D_Ch
+        LEFT JOIN tbl_Hesab ON tbl_Hesab.ID_tbl_Hesab = tbl_D_Ch.ID_tbl_Hesab
+        WHERE tbl_P_Ch.ID_tbl_TarafHesab = @ID_tbl_TarafHesab AND tbl_P_Ch.ID_tbl_SalMaly = @ID_tbl_SalMaly
+        ORDER BY tbl_P_Ch.ID_tbl_P_Ch
+    END
+END
+GO
+
 -- Received cheques (frmChek), Search_Daryaft_Check: the fiscal year's received cheques with party,
 -- bank and branch, the receipt they came with, and their latest status (tbl_V_Ch); J_F is the sum of
 -- the listed amounts. @Where_Query is "AND(...)" conditions on these columns, then an optional

@@ -31,7 +31,7 @@ namespace EvlaLix.Etelaate_Paye
 
             #region dgAnbar
 
-            dtAnbar = anbar_class.select("select tbl_Anbar.*,Name_Hesab_Sarfasl,ID_tbl_Sarfasl,\r\n                                                         tbl_TarafHesab.ID_tbl_TarafHesab,\r\n                                                         tbl_TarafHesab.Name_TarafHesab,Code_TarafHesab \r\n                                                         from tbl_Anbar \r\n                                                         INNER JOIN tbl_TarafHesab ON tbl_Anbar.ID_tbl_TarafHesab=tbl_TarafHesab.ID_tbl_TarafHesab \r\n                                                         INNER JOIN tbl_Sarfasl ON tbl_Anbar.Code_Hesab_Sarfasl_Moein_Anbar=tbl_Sarfasl.Code_Hesab_Sarfasl");
+            dtAnbar = anbar_class.select("select tbl_Anbar.*,Name_Hesab_Sarfasl,tbl_Sarfasl.ID_tbl_Sarfasl,\r\n                                                         tbl_TarafHesab.ID_tbl_TarafHesab,\r\n                                                         tbl_TarafHesab.Name_TarafHesab,Code_TarafHesab \r\n                                                         from tbl_Anbar \r\n                                                         INNER JOIN tbl_TarafHesab ON tbl_Anbar.ID_tbl_TarafHesab=tbl_TarafHesab.ID_tbl_TarafHesab \r\n                                                         INNER JOIN tbl_Sarfasl ON tbl_Anbar.Code_Hesab_Sarfasl_Moein_Anbar=tbl_Sarfasl.Code_Hesab_Sarfasl");
 
             // The product combo shares the same warehouse table only while it is enabled, so a
             // disabled combo keeps its current list and selection.

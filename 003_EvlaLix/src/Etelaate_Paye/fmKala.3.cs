@@ -128,7 +128,7 @@ namespace EvlaLix.Etelaate_Paye {
                             // Inner joins mean a warehouse with no matching account party or
                             // ledger account returns no row, and Rows[0] below then throws into
                             // the catch.
-                            dtSearch = anbar_class.select(@"select tbl_Anbar.*,Name_Hesab_Sarfasl,ID_tbl_Sarfasl,
+                            dtSearch = anbar_class.select(@"select tbl_Anbar.*,Name_Hesab_Sarfasl,tbl_Sarfasl.ID_tbl_Sarfasl,
                                                          tbl_TarafHesab.ID_tbl_TarafHesab,
                                                          tbl_TarafHesab.Name_TarafHesab,Code_TarafHesab 
                                                          from tbl_Anbar 
@@ -174,7 +174,7 @@ namespace EvlaLix.Etelaate_Paye {
         private void txtSerach_Anbar_TextChanged(object sender, EventArgs e) {
             try {
                 if (txtSerach_Anbar.Text.Trim() != "") {
-                    dtAnbar = anbar_class.select(@"select tbl_Anbar.*,Name_Hesab_Sarfasl,ID_tbl_Sarfasl,
+                    dtAnbar = anbar_class.select(@"select tbl_Anbar.*,Name_Hesab_Sarfasl,tbl_Sarfasl.ID_tbl_Sarfasl,
                                                          tbl_TarafHesab.ID_tbl_TarafHesab,
                                                          tbl_TarafHesab.Name_TarafHesab,Code_TarafHesab 
                                                          from tbl_Anbar 

@@ -72,6 +72,7 @@ namespace EvlaLix.Etelaate_Paye
                 job_class._ID_tbl_Job = ID_tbl_Job1;
                 job_class._Title_Job = txtTitle_Job.Text.Trim();
                 bool done = ID_tbl_Job1 == 0 ? job_class.Insert() : job_class.Update();
+                End_Transaction(done);
                 if (!done)
                 {
                     FarsiMessageBox.MsgBox.ShowMessage(0, ".ذخیره اطلاعات انجام نشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -103,7 +104,9 @@ namespace EvlaLix.Etelaate_Paye
                 if (dlgRslt != DialogResult.No)
                     return;
                 job_class._ID_tbl_Job = ID_tbl_Job1;
-                if (job_class.Delete())
+                bool deleted = job_class.Delete();
+                End_Transaction(deleted);
+                if (deleted)
                     GlobalVars.Update_Action = "ok";
                 frmJob_Load(null, null);
             }
@@ -111,6 +114,23 @@ namespace EvlaLix.Etelaate_Paye
             {
                 FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
+        }
+
+        /// <summary>
+        /// tbl_Job_Class writes through the shared transaction (docommand1), which it opens and
+        /// never ends: a done change is committed, a failed one rolled back, so the job list and
+        /// every later save read the table again.
+        /// </summary>
+        private static void End_Transaction(bool done)
+        {
+            if (DataLayer.DataAccessLayer.objTrans == null)
+                return;
+            if (done)
+                DataLayer.DataAccessLayer.objTrans.Commit();
+            else
+                DataLayer.DataAccessLayer.objTrans.Rollback();
+            DataLayer.DataAccessLayer.objTrans.Dispose();
+            DataLayer.DataAccessLayer.objTrans = null;
         }
 
         private void btnBack_Click(object sender, EventArgs e)

@@ -48,7 +48,7 @@ namespace EvlaLix.SarFasl
         /// </summary>
         private void Check_Buttons_Enable()
         {
-            dtSarfasl = sarfasl_class.select("select * from tbl_Sarfasl where Code_Parent_Sarfasl IS NULL");
+            dtSarfasl = sarfasl_class.select("select * from tbl_Sarfasl where Code_Parent_Sarfasl=0");
             TCode_Hesab.Text = "";
             TName_Hesab.Text = "";
             TCode_Hesab.Focus();
