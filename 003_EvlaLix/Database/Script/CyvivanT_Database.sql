@@ -1018,6 +1018,8 @@ CREATE TABLE [tbl_Conflict]
     [N_Conflict] bigint NULL,
     [ID_tbl_Hesab1] int NULL,
     [ID_tbl_Hesab2] int NULL,
+    -- The bank account reconciled (frmBank_Shobe_Hesab's delete looks it up under this name).
+    [ID_tbl_Hesab] AS ([ID_tbl_Hesab1]),
     [DC_Conflict] nvarchar(max) NULL,
     [Dt_Conflict] nvarchar(max) NULL,
     [Dt1_Conflict] nvarchar(max) NULL,

@@ -328,7 +328,7 @@ namespace EvlaLix.SarFasl
                 DGIndex = -1;
                 if(dgSarfasl.Rows.Count > 0)
                 {
-                    if (dgSarfasl["clmDel", dgSarfasl.CurrentRow.Index].Selected)
+                    if (dgSarfasl["ClmDel", dgSarfasl.CurrentRow.Index].Selected)
                     {
                         // The User_Allow_ToDelete cell must hold a boolean. Any other value throws
                         // and is shown by the catch below.

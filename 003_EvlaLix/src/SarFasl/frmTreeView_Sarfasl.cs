@@ -117,9 +117,9 @@ public partial class frmTreeView_Sarfasl : Form {
 			dtSarfasl = sarfasl_class.select("SELECT *  FROM tbl_Sarfasl order by ID_tbl_Sarfasl asc");
 
 			// Zero stands for "no parent": top-level accounts are those whose Code_Parent_Sarfasl
-			// is NULL.
+			// is 0.
 			if (parentId == 0)
-				whereClause = "[Code_Parent_Sarfasl] IS NULL";
+				whereClause = "[Code_Parent_Sarfasl] = 0";
 			else
 				whereClause = "[Code_Parent_Sarfasl] = " + parentId;
 

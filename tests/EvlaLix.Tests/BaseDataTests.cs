@@ -1,0 +1,112 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using EvlaLix.Etelaate_Paye;
+using EvlaLix.SarFasl;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// Base data as frmMain opens it: parties (frmManage_TarafHesab, frmNew_TarafHesab), goods, units,
+    /// groups and warehouses (fmKala), job titles (frmJob), chart groups (frmBase_Global_Group1), the
+    /// account tree (frmTreeView_Sarfasl) and bank accounts (frmBank_Shobe_Hesab).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class BaseDataTests
+    {
+        public BaseDataTests(SqlServerFixture server) => Company.Open(server);
+
+        /// <summary>A chart row the screens read by its fixed code, unless the new company holds it already.</summary>
+        private static void Chart(string code, string name, int level, string parent) =>
+            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
+                select @p1,@p0,@p2,@p3,1,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", code, name, level, parent);
+
+        /// <summary>Row 1 of a list table (party groups, job titles, tax-office units), unless the new company holds it already.</summary>
+        private static void First_Row(string table, string column) =>
+            Company.Exec("insert into " + table + "(" + column + ") select N'نامشخص' where not exists (select 1 from " + table + ")");
+
+        private static DataGridViewRow Row(DataGridView grid, string column, string value) =>
+            grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToString(row.Cells[column].Value) == value);
+
+        [Fact]
+        public void A_job_title_is_saved_and_listed_and_later_saves_go_through()
+        {
+            using (var form = new frmJob())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtTitle_Job", "حسابدار");
+                Assert.Empty(form.Press("btnSave"));
+                form.Type("txtTitle_Job", "انباردار");
+                Assert.Empty(form.Press("btnSave"));
+                Row(form.Control<DataGridView>("dg"), "Title_Job", "انباردار");
+            }
+            Assert.Equal(2, Company.Read("select * from tbl_Job where Title_Job in (N'حسابدار',N'انباردار')").Rows.Count);
+        }
+
+        [Fact]
+        public void A_chart_group_is_saved_listed_edited_and_deleted()
+        {
+            using (var form = new frmBase_Global_Group1())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("TName_Hesab", "حساب های انتظامی");
+                form.Type("TCode_Hesab", "7");
+                Assert.Empty(form.Press("btnSave"));
+                var grid = form.Control<DataGridView>("dgSarfasl");
+                Assert.Equal("حساب های انتظامی", Row(grid, "Code_Hesab_Sarfasl", "7").Cells["Name_Hesab_Sarfasl"].Value);
+
+                Assert.Empty(Dialogs.Answer(() => BaseTablesTests.ClickCell(grid, Row(grid, "Code_Hesab_Sarfasl", "7").Index, "Name_Hesab_Sarfasl")));
+                Assert.Equal("حساب های انتظامی", form.Control<Control>("TName_Hesab").Text);
+                form.Type("TName_Hesab", "حساب های انتظامی و تعهدات");
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal(new object[] { "حساب های انتظامی و تعهدات", 1, "0" },
+                    Company.Read("select Name_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'7'").Rows[0].ItemArray);
+
+                Assert.Equal(new[] { "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟" },
+                    Dialogs.Answer(() => BaseTablesTests.ClickCell(grid, Row(grid, "Code_Hesab_Sarfasl", "7").Index, "ClmDel"), "بله"));
+            }
+            Assert.Empty(Company.Read("select * from tbl_Sarfasl where Code_Hesab_Sarfasl=N'7'").Rows);
+        }
+
+        [Fact]
+        public void The_account_tree_opens_with_the_chart()
+        {
+            Chart("11", "دارایی های جاری", 1, "0");
+            using (var form = new frmTreeView_Sarfasl())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Contains(form.Control<TreeView>("treeSarfasl").Nodes.Cast<TreeNode>(), node => node.Text == "11_" + Company.Read("select Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'11'").Rows[0][0]);
+            }
+        }
+
+        [Fact]
+        public void A_bank_account_is_deleted_once_no_reconciliation_holds_it()
+        {
+            Chart("110101", "حساب های بانکی ریالی", 3, "2");
+            Company.Exec(@"insert into tbl_Hesab(ID_tbl_Bank,ID_tbl_BanchBank,ID_tbl_TypeHesab,Date_Hesab,Number_Hesab,NameSaheb_Hesab,Alw_To_Mnus,
+                           is_Kartkhan_Hesab,Code_Hesab_Sarfasl_Tafsil_Hesab,Aval_Mnd,State,ID_tbl_Users)
+                           values(1,1,1,N'1405/01/01',N'نامشخص-نامشخص-نامشخص-7788',N'شرکت',0,0,N'110101001',0,1,1)");
+            Company.Exec("insert into tbl_Conflict(N_Conflict,ID_tbl_Hesab1,ID_tbl_SalMaly) values(4,1,1)");
+            using (var form = new frmBank_Shobe_Hesab("Hesab", 0))
+            {
+                Assert.Empty(Company.Show(form));
+                // the user opens the account tab (Mono's TabControl raises no SelectedIndexChanged before it is painted)
+                form.Control<TabControl>("tabControl2").SelectedIndex = 3;
+                Assert.Empty(Dialogs.Answer(() => typeof(frmBank_Shobe_Hesab).GetMethod("tabControl2_SelectedIndexChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, EventArgs.Empty })));
+                var grid = form.Control<DataGridView>("DGHesab");
+                Assert.Equal(new[] { "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟",
+                                     "مجاز به حذف حساب بانکی نمی باشید" + Environment.NewLine + " از این در مغایرت بانکی به شماره 4" + Environment.NewLine
+                                     + " در سال مالی " + Company.Read("select Title_SalMaly from tbl_SalMaly").Rows[0][0] + Environment.NewLine + ".استفاده شده است" + Environment.NewLine },
+                    Dialogs.Answer(() => BaseTablesTests.ClickCell(grid, 0, "clmDel_Hesab"), "بله"));
+                Assert.Single(Company.Read("select * from tbl_Hesab").Rows);
+
+                Company.Exec("delete from tbl_Conflict");
+                Assert.Single(Dialogs.Answer(() => BaseTablesTests.ClickCell(grid, 0, "clmDel_Hesab"), "بله"));
+            }
+            Assert.Empty(Company.Read("select * from tbl_Hesab").Rows);
+        }
+    }
+}
