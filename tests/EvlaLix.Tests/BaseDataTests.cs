@@ -31,6 +31,58 @@ namespace EvlaLix.Tests
             grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToString(row.Cells[column].Value) == value);
 
         [Fact]
+        public void A_party_is_saved_listed_and_reopened_for_edit_with_its_work_history()
+        {
+            Chart("110301", "بدهکاران تجاری", 3, "9");
+            Chart("210101", "بستانکاران تجاری", 3, "31");
+            Chart("210209", "حقوق پرداختنی", 3, "32");
+            First_Row("tbl_Group_TF", "Name_Group");
+            First_Row("tbl_Job", "Title_Job");
+            using (var form = new frmNew_TarafHesab(0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("TName_TarafHesab", "پخش البرز");
+                form.Type("TChelPhone_TarafHesab", "09121234567");
+                form.Control<CheckBox>("chkKharidar_TarafHesab").Checked = true;
+                // an employee too: the employee tab's work-history page
+                form.Control<CheckBox>("chk_Karmand_TarafHesab").Checked = true;
+                form.Type("txtDt_Es", "1401/02/01");
+                form.Control<TabControl>("tabControl1").SelectedIndex = 5;
+                form.Control<TabControl>("tabKarmand").SelectedIndex = 2;
+                Assert.Empty(form.Press("btnAdd_SavabegKary"));
+                var history = form.Control<DataGridView>("DG_SavabegKary_TarafHesab");
+                history["SavabegKary_Begin_Date_TarafHesab", 0].Value = "1400/01/01";
+                history["SavabegKary_End_Date_TarafHesab", 0].Value = "1401/01/01";
+                history["SavabegKaryk_Makan_TarafHesab", 0].Value = "شرکت نمونه";
+                history["SavabegKary_Semat_TarafHesab", 0].Value = "فروشنده";
+                Assert.Equal(new[] { ".اطلاعات طرف حساب با موفقیت ثبت گردید" }, form.Press("btnSave"));
+            }
+            long id = (long)Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where Name_TarafHesab=N'پخش البرز'").Rows[0][0];
+            using (var list = new frmManage_TarafHesab())
+            {
+                Assert.Empty(Company.Show(list));
+                var grid = list.Control<DataGridView>("dgTarafHesab");
+                DataGridViewRow row = Row(grid, "Name_TarafHesab", "پخش البرز");
+                Assert.Equal(new object[] { "09121234567", "خریدار_ کارمند", "نامشخص" },
+                    new[] { row.Cells["ChelPhone_TarafHesab"].Value, row.Cells["Type_TarafHesab1"].Value, row.Cells["Name_Group"].Value });
+
+                grid.CurrentCell = row.Cells["Name_TarafHesab"];
+                Assert.Empty(list.Press("btnEdit"));
+                using (var edit = Application.OpenForms.OfType<frmNew_TarafHesab>().Single())
+                {
+                    Assert.Equal("پخش البرز", edit.Control<Control>("TName_TarafHesab").Text);
+                    Assert.True(edit.Control<CheckBox>("chkKharidar_TarafHesab").Checked);
+                    var history = edit.Control<DataGridView>("DG_SavabegKary_TarafHesab");
+                    Assert.Equal(new object[] { "1400/01/01", "شرکت نمونه", "فروشنده" },
+                        new[] { history["SavabegKary_Begin_Date_TarafHesab", 0].Value, history["SavabegKaryk_Makan_TarafHesab", 0].Value, history["SavabegKary_Semat_TarafHesab", 0].Value });
+                    edit.Type("TChelPhone_TarafHesab", "09351112233");
+                    Assert.Equal(new[] { ".اطلاعات طرف حساب با موفقیت ویرایش گردید" }, edit.Press("btnSave"));
+                }
+            }
+            Assert.Equal("09351112233", Company.Read("select ChelPhone_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=@p0", id).Rows[0][0]);
+        }
+
+        [Fact]
         public void A_job_title_is_saved_and_listed_and_later_saves_go_through()
         {
             using (var form = new frmJob())
