@@ -83,6 +83,63 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_warehouse_unit_group_and_good_are_saved_and_listed()
+        {
+            // the splash reads the version lock's sub-systems before frmMain; a new company holds none
+            ClassLayer.GlobalVars.dtSubSystems = Company.Read(@"select tbl_TK_Tld1.*,Typp from tbl_TK_Tld1
+                inner join tbl_TK_Tld2 on tbl_TK_Tld1.ID_tbl_TK_Tld1=tbl_TK_Tld2.ID_tbl_TK_Tld1");
+            Chart("110501", "موجودی کالا", 3, "17");
+            First_Row("tblVahede_Kala_Moadyan", "Vahede_Name_Moadyan");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Karmand_TarafHesab) values(N'رضا انباردار',1001,1)");
+            using (var form = new fmKala("Anbar"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtName_Anbar", "انبار مرکزی");
+                // what the party and ledger pickers hand back
+                form.Type("cmbTaraf_Hesab", "رضا انباردار");
+                form.Type("txtCode_TarafHesab", "1001");
+                form.Type("txtid_tbl_TarafHesab", Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where Code_TarafHesab=1001").Rows[0][0].ToString());
+                form.Type("cmbName_Hesab_Sarfasl", "موجودی کالا");
+                form.Type("txtCode_Hesab_Sarfasl_Moein_Anbar", "110501");
+                form.Type("txtID_tbl_Sarfasl", Company.Read("select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110501'").Rows[0][0].ToString());
+                Assert.Empty(form.Press("btnAdd_Anbar"));
+                Assert.Equal("رضا انباردار", Row(form.Control<DataGridView>("dgAnbar"), "Name_Anbar", "انبار مرکزی").Cells["Name_TarafHesab"].Value);
+            }
+            using (var form = new fmKala("Vahed_Kala"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("TVahede_Name", "کارتن");
+                Assert.Empty(form.Press("btnAdd_VahedKala"));
+                Row(form.Control<DataGridView>("dgVahede_Kala"), "Vahede_Name", "کارتن");
+            }
+            using (var form = new fmKala("Group_Kala"))
+            {
+                Assert.Empty(Company.Show(form));
+                var tree = form.Control<TreeView>("treeGroup");
+                Assert.Empty(Dialogs.Answer(() => tree.SelectedNode = tree.Nodes[0]));
+                form.Type("TName_Group", "لوازم اداری");
+                Assert.Empty(form.Press("btnSave_Group"));
+                Assert.Equal("لوازم اداری", tree.Nodes[0].Nodes[0].Text);
+            }
+            using (var form = new fmKala("Kala"))
+            {
+                Assert.Empty(Company.Show(form));
+                // what the group picker hands back
+                form.Type("cmbKala_Selected_Group", "گروه ها>لوازم اداری");
+                form.Type("TSelected_ID_tbl_G_Tee_Selected", Company.Read("select ID_tbl_G_Tee from tbl_G_Tee").Rows[0][0].ToString());
+                form.Type("TName_Kala", "خودکار آبی");
+                form.Type("TCode_Kala", "101");
+                form.Control<ComboBox>("cmbVahed_Kala").Text = "کارتن";
+                var warehouses = form.Control<DataGridView>("DGAnbar_Mortabet");
+                warehouses["clmSelect_Anbar", 0].Value = true;
+                warehouses["Selected_Anbar_Pishfarz", 0].Value = true;
+                Assert.Equal(new[] { ".کالا با موفقیت ثبت گرديد" }, form.Press("btnSave_Kala"));
+                Row(form.Control<DataGridView>("DGKala"), "Name_Kala", "خودکار آبی");
+            }
+            Assert.Equal(new object[] { "انبار مرکزی", "110501" }, Company.Read("select Name_Anbar,Code_Hesab_Sarfasl_Moein_Anbar from tbl_Anbar").Rows[0].ItemArray);
+        }
+
+        [Fact]
         public void A_job_title_is_saved_and_listed_and_later_saves_go_through()
         {
             using (var form = new frmJob())
