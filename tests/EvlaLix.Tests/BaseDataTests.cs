@@ -160,33 +160,35 @@ namespace EvlaLix.Tests
             using (var form = new frmBase_Global_Group1())
             {
                 Assert.Empty(Company.Show(form));
-                form.Type("TName_Hesab", "حساب های انتظامی");
-                form.Type("TCode_Hesab", "7");
+                form.Type("TName_Hesab", "دارایی های غیر جاری");
+                form.Type("TCode_Hesab", "12");
                 Assert.Empty(form.Press("btnSave"));
                 var grid = form.Control<DataGridView>("dgSarfasl");
-                Assert.Equal("حساب های انتظامی", Row(grid, "Code_Hesab_Sarfasl", "7").Cells["Name_Hesab_Sarfasl"].Value);
+                Assert.Equal("دارایی های غیر جاری", Row(grid, "Code_Hesab_Sarfasl", "12").Cells["Name_Hesab_Sarfasl"].Value);
 
-                Assert.Empty(Dialogs.Answer(() => BaseTablesTests.ClickCell(grid, Row(grid, "Code_Hesab_Sarfasl", "7").Index, "Name_Hesab_Sarfasl")));
-                Assert.Equal("حساب های انتظامی", form.Control<Control>("TName_Hesab").Text);
-                form.Type("TName_Hesab", "حساب های انتظامی و تعهدات");
+                Assert.Empty(Dialogs.Answer(() => BaseTablesTests.ClickCell(grid, Row(grid, "Code_Hesab_Sarfasl", "12").Index, "Name_Hesab_Sarfasl")));
+                Assert.Equal("دارایی های غیر جاری", form.Control<Control>("TName_Hesab").Text);
+                form.Type("TName_Hesab", "دارایی های غیر جاری و سرمایه گذاری");
                 Assert.Empty(form.Press("btnSave"));
-                Assert.Equal(new object[] { "حساب های انتظامی و تعهدات", 1, "0" },
-                    Company.Read("select Name_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'7'").Rows[0].ItemArray);
+                Assert.Equal(new object[] { "دارایی های غیر جاری و سرمایه گذاری", 1, "0" },
+                    Company.Read("select Name_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'12'").Rows[0].ItemArray);
 
                 Assert.Equal(new[] { "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟" },
-                    Dialogs.Answer(() => BaseTablesTests.ClickCell(grid, Row(grid, "Code_Hesab_Sarfasl", "7").Index, "ClmDel"), "بله"));
+                    Dialogs.Answer(() => BaseTablesTests.ClickCell(grid, Row(grid, "Code_Hesab_Sarfasl", "12").Index, "ClmDel"), "بله"));
             }
-            Assert.Empty(Company.Read("select * from tbl_Sarfasl where Code_Hesab_Sarfasl=N'7'").Rows);
+            Assert.Empty(Company.Read("select * from tbl_Sarfasl where Code_Hesab_Sarfasl=N'12'").Rows);
         }
 
         [Fact]
         public void The_account_tree_opens_with_the_chart()
         {
             Chart("11", "دارایی های جاری", 1, "0");
+            Chart("1101", "موجودی نقد و بانک", 2, Company.Read("select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'11'").Rows[0][0].ToString());
             using (var form = new frmTreeView_Sarfasl())
             {
                 Assert.Empty(Company.Show(form));
-                Assert.Contains(form.Control<TreeView>("treeSarfasl").Nodes.Cast<TreeNode>(), node => node.Text == "11_" + Company.Read("select Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'11'").Rows[0][0]);
+                TreeNode group = form.Control<TreeView>("treeSarfasl").Nodes.Cast<TreeNode>().Single(node => node.Text.StartsWith("11_"));
+                Assert.Contains(group.Nodes.Cast<TreeNode>(), node => node.Text.StartsWith("1101_"));
             }
         }
 

@@ -119,9 +119,9 @@ public partial class frmTreeView_Sarfasl : Form {
 			// Zero stands for "no parent": top-level accounts are those whose Code_Parent_Sarfasl
 			// is 0.
 			if (parentId == 0)
-				whereClause = "[Code_Parent_Sarfasl] = 0";
+				whereClause = "[Code_Parent_Sarfasl] = '0'";
 			else
-				whereClause = "[Code_Parent_Sarfasl] = " + parentId;
+				whereClause = "[Code_Parent_Sarfasl] = '" + parentId + "'";
 
 			foreach (DataRow row in dtSarfasl.Select(whereClause)) {
 				TreeNode node = new TreeNode();
