@@ -48,7 +48,7 @@ namespace EvlaLix.SarFasl
         /// </summary>
         private void Check_Buttons_Enable()
         {
-            dtSarfasl = sarfasl_class.select("select * from tbl_Sarfasl where Code_Parent_Sarfasl IS NULL");
+            dtSarfasl = sarfasl_class.select("select * from tbl_Sarfasl where Code_Parent_Sarfasl=0");
             TCode_Hesab.Text = "";
             TName_Hesab.Text = "";
             TCode_Hesab.Focus();
@@ -328,7 +328,7 @@ namespace EvlaLix.SarFasl
                 DGIndex = -1;
                 if(dgSarfasl.Rows.Count > 0)
                 {
-                    if (dgSarfasl["clmDel", dgSarfasl.CurrentRow.Index].Selected)
+                    if (dgSarfasl["ClmDel", dgSarfasl.CurrentRow.Index].Selected)
                     {
                         // The User_Allow_ToDelete cell must hold a boolean. Any other value throws
                         // and is shown by the catch below.
