@@ -41,7 +41,7 @@ BEGIN
         tbl_F_Aglm.M_AV_Radf_K, tbl_F_Aglm.M_AV_Radf_K_Az, tbl_F_Aglm.V_Asl, tbl_F_Aglm.V_Fare, tbl_F_Aglm.M_KHLS, tbl_F_Aglm.M_KHLS_Az, tbl_F_Aglm.jj,
         tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_Kala.Name_Kala, tbl_Kala.Code_Kala, tbl_Kala.MO_Az_FO_Kala, tbl_G_Tee.G_Nam AS Name_Group,
         tbl_Anbar.Name_Anbar, tbl_Arz.Name_Arz, tbl_Arz.Code_Arz, tbl_TarafHesab1.Name_TarafHesab AS Name_Bzy, tblVahede_Kala.Vahede_Name, tbl_Users.Username,
-        tbl_DA.J_DA, tbl_DA.C_B_frm, tbl_G1.J_G1
+        ISNULL(tbl_DA.J_DA, 0) AS J_DA, tbl_DA.C_B_frm, ISNULL(tbl_G1.J_G1, 0) AS J_G1
         FROM tbl_FF
         LEFT JOIN tbl_F_Aglm ON tbl_F_Aglm.ID_tbl_F = tbl_FF.ID_tbl_FF AND tbl_F_Aglm.Type_tbl_F = N''tbl_FF''
         LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF.ID_tbl_TarafHesab
@@ -126,7 +126,7 @@ BEGIN
     END
     IF @Type_Call_Proc = N'Load_PF' OR @Type_Call_Proc = N'Report_Print_PF'
     BEGIN
-        SET @Sql = REPLACE(REPLACE(REPLACE(REPLACE(@Select, N'tbl_DA.J_DA, tbl_DA.C_B_frm, tbl_G1.J_G1', N'NULL AS J_DA, NULL AS J_G1, tbl_FF.Dt_PF AS Dt_F'), N'tbl_FF', N'tbl_PF'), N'LEFT JOIN tbl_DA ON tbl_DA.ID_tbl_DA = tbl_PF.ID_tbl_DA', N''), N'LEFT JOIN tbl_G1 ON tbl_G1.ID_tbl_G1 = tbl_PF.ID_tbl_G1', N'')
+        SET @Sql = REPLACE(REPLACE(REPLACE(REPLACE(@Select, N'ISNULL(tbl_DA.J_DA, 0) AS J_DA, tbl_DA.C_B_frm, ISNULL(tbl_G1.J_G1, 0) AS J_G1', N'NULL AS J_DA, NULL AS J_G1, tbl_FF.Dt_PF AS Dt_F'), N'tbl_FF', N'tbl_PF'), N'LEFT JOIN tbl_DA ON tbl_DA.ID_tbl_DA = tbl_PF.ID_tbl_DA', N''), N'LEFT JOIN tbl_G1 ON tbl_G1.ID_tbl_G1 = tbl_PF.ID_tbl_G1', N'')
         IF @Type_Call_Proc = N'Load_PF'
             SET @Sql = @Sql + N' WHERE tbl_PF.ID_tbl_PF = @ID_tbl'
         ELSE
@@ -160,7 +160,7 @@ BEGIN
         IF @Type_Call_Proc = N'List_PF'
             SET @Alias = N', tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dgPForosh, tbl_FF.N_F AS N_F_dgPForosh, tbl_Arz.Name_Arz AS Name_Arz_dgPForosh, tbl_FF.Mbg_Arz AS Mbg_Arz_dgPForosh, tbl_Users.Username AS Username_dgPForosh, tbl_FF.IS_PR AS IS_PR_dgPForosh, tbl_FF.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dgPForosh, N''False'' AS Selectt'
         SET @Sql = N'SELECT ' + @Top + N' tbl_FF.*, tbl_FF.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dgForosh, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab,
-            tbl_Arz.Name_Arz, tbl_Arz.Code_Arz, tbl_TarafHesab1.Name_TarafHesab AS Name_Bzy, tbl_Users.Username' + @Alias + N'
+            tbl_Arz.Name_Arz, tbl_Arz.Code_Arz, tbl_TarafHesab1.Name_TarafHesab AS Name_Bzy, tbl_Users.Username, SUM(tbl_FF.J_F) OVER () AS Total_Mablagh_Search_Forosh' + @Alias + N'
             FROM tbl_FF
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF.ID_tbl_TarafHesab
             LEFT JOIN tbl_Arz ON tbl_Arz.ID_tbl_Arz = tbl_FF.ID_tbl_Arz

@@ -998,7 +998,7 @@ BEGIN
             SET @Cond2 = SUBSTRING(@Cond, CHARINDEX(N'@', @Cond) + 1, LEN(@Cond))
             SET @Cond = LEFT(@Cond, CHARINDEX(N'@', @Cond) - 1)
         END
-        SET @Sql = N'SELECT * FROM (SELECT tbl_FF.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab1.Name_TarafHesab AS Name_TarafHesab1, tbl_S1.Number_S1,
+        SET @Sql = N'SELECT *, SUM(f.J_F) OVER () AS Total_Mablagh_Search_Forosh FROM (SELECT tbl_FF.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab1.Name_TarafHesab AS Name_TarafHesab1, tbl_S1.Number_S1,
             tbl_Arz.Name_Arz, tbl_Users.Username,
             sm.ID_tbl_Samane_Moadayan, sm.State_Sorathesab, sm.Date_Send, sm.Time_Send, sm.Type_Sorathesab, sm.Subject_Sorathesab, sm.Sstid,
             sm.Sstid AS Sstid_Sorathesab, sm.Uid, sm.ReferenceNumber, sm.inno, sm.TypeSend_MySelf_Sam, sm.Type_Tasviye, sm.Olgo
@@ -1067,7 +1067,7 @@ BEGIN
             SET @Cond2 = SUBSTRING(@Cond, CHARINDEX(N'@', @Cond) + 1, LEN(@Cond))
             SET @Cond = LEFT(@Cond, CHARINDEX(N'@', @Cond) - 1)
         END
-        SET @Sql = N'SELECT * FROM (SELECT tbl_FF_KHed.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab1.Name_TarafHesab AS Name_TarafHesab1, tbl_S1.Number_S1,
+        SET @Sql = N'SELECT *, SUM(f.J_FF_KHed) OVER () AS Total_Mablagh_Search_Forosh FROM (SELECT tbl_FF_KHed.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab1.Name_TarafHesab AS Name_TarafHesab1, tbl_S1.Number_S1,
             tbl_Users.Username,
             sm.ID_tbl_Samane_Moadayan, sm.ID_tbl_Samane_Moadayan AS ID_tbl_Samane_Moadayan_Khed, sm.State_Sorathesab, sm.Date_Send, sm.Time_Send,
             sm.Type_Sorathesab, sm.Subject_Sorathesab, sm.Sstid, sm.Sstid AS Sstid_Sorathesab, sm.Uid, sm.ReferenceNumber, sm.inno, sm.inno AS inno_Khed,

@@ -232,7 +232,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         double Takhfif_Kolly_Megdar = 0;
         string Mohasebe_TakhfifKoly_Be_Sort_Darsad_Megdar = "";
         int i = 0;
-        private CheckBox chkIsHavale;
+        private CheckBox chkIsHavale = new CheckBox();
         private System.ComponentModel.IContainer components = null;
         double Old_Takhfif_Nagdi_Megdar = 0;
         double Old_Takhfif_Nagdi_Darsad = 0;

@@ -3553,6 +3553,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.Load += new System.EventHandler(this.frmFactor_Kharid_Load);
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             this.btnSave_Nesye.Click += new System.EventHandler(this.btnSave_Nesye_Click);
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
+            this.btnSuspend.Click += new System.EventHandler(this.btnSuspend_Click);
+            this.btnNagd.Click += new System.EventHandler(this.btnNagd_Click);
+            this.btnPardakht.Click += new System.EventHandler(this.btnPardakht_Click);
+            this.btnGest.Click += new System.EventHandler(this.btnGest_Click);
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            this.btnView_Sanad.Click += new System.EventHandler(this.btnView_Sanad_Click);
+            this.btnPeyvast.Click += new System.EventHandler(this.btnPeyvast_Click);
+            this.btnAdd_Row.Click += new System.EventHandler(this.btnAdd_Row_Click);
+            this.btnDel_Row.Click += new System.EventHandler(this.btnDel_Row_Click);
+            this.btnNew_Haml_Barname.Click += new System.EventHandler(this.btnNew_Haml_Barname_Click);
             this.cmbTarafHesab_Factor.TextChanged += new System.EventHandler(this.cmbTarafHesab_Factor_TextChanged);
             ((System.ComponentModel.ISupportInitialize)(this.DgFactor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGSearch)).EndInit();

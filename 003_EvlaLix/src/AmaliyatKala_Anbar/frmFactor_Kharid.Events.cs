@@ -19,7 +19,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
             try
             {
                 dtSetting_Hesab = Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett_F_kh", 1, Global_ID_tbl_SalMaly, "", "frmSettings");
-                New_Factor();
+                if (ID_tbl_F_Kh1 != 0)
+                    Load_Factor_Information();
+                else
+                    New_Factor();
                 Search_Kala();
             }
             catch (Exception ex)
@@ -37,6 +40,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             ID_tbl_PA = 0;
             ID_tbl_G1 = 0;
             Variable_ID_tbl_S1 = 0;
+            cmbNumber_Factor.Enabled = true;
             DgFactor.Rows.Clear();
             Factor_Grid.Add_Row(DgFactor);
             txtDate_Factor.Text = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
@@ -44,23 +48,151 @@ namespace EvlaLix.AmaliyatKala_Anbar
             txtID_tbl_TarafHesab.Text = "0";
             cmbTarafHesab_Factor.Text = "";
             rdoKharid_Dakheli.Checked = true;
-            foreach (Control Box in new Control[] { txtTakhfif_Nagdi_Megdar_Factor, txtTakhfif_Nagdi_Darsad_Factor, txtHazine_Factor, txtAll_Maliyat, txtAll_Avarez, txtMbg_Bahaye_DarAmad_Barname, txtMbg_Maliyat_Bahaye_DarAmad_Barname })
-                Box.Text = "0";
+            Zero_Boxes();
             LState.Text = "";
             Create_Number_Factor();
             Calculate_Factor();
             Save_Final_Factor = "Is_Saved";
         }
 
+        private void Zero_Boxes()
+        {
+            foreach (Control Box in new Control[] { txtTakhfif_Nagdi_Megdar_Factor, txtTakhfif_Nagdi_Darsad_Factor, txtHazine_Factor, txtAll_Maliyat, txtAll_Avarez, txtMbg_Bahaye_DarAmad_Barname, txtMbg_Maliyat_Bahaye_DarAmad_Barname })
+                Box.Text = "0";
+        }
+
+        /// <summary>
+        /// The stored invoice with its lines (each in its store and unit), totals, payment,
+        /// instalment plan and voucher, so that a save writes it back.
+        /// </summary>
+        private void Load_Factor_Information()
+        {
+            Load_DT_For_Factor_Information_After_Update();
+            DataRow F = dtOld_Factor.Rows[0];
+            Zero_Boxes();
+            if (F["Type_Kharid"].ToString() == "Kharid_Varedaty") rdoKharid_Varedaty.Checked = true;
+            else rdoKharid_Dakheli.Checked = true;
+            cmbNumber_Factor.Text = F["N_F_Kh"].ToString();
+            Global_Name_Hesab_Sarfasl = F["Name_TarafHesab"].ToString();
+            Global_Code_Hesab_Sarfasl = F["Code_TarafHesab"].ToString();
+            Global_ID_tbl = F["ID_tbl_TarafHesab"].ToString();
+            cmbTarafHesab_Factor.Text = Global_Name_Hesab_Sarfasl;
+            txtDate_Factor.Text = F["Date_F_Kh"].ToString();
+            txtDate_Create.Text = F["Date_C_F_Kh"] + "_" + F["Time_C_F_Kh"];
+            txtDesc_Factor.Text = F["Desc_F_Kh"].ToString();
+            txtShomare_Sofaresh.Text = F["Sh_Sofa"].ToString();
+            txtShomare_Rasid_Anbar.Text = F["Sh_R_Anb"].ToString();
+            txtShomare_Factor_TarafHesab.Text = F["Sh_F_Taraf"].ToString();
+            chkFactor_Controled.Checked = Convert.ToBoolean(F["Controled_F_Kh"]);
+            txtTakhfif_Nagdi_Megdar_Factor.Text = F["Tkh_N_F_Kh"].ToString();
+            Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar = "Megdar";
+            Takhfif_Nagdi_Megdar = double.Parse(F["Tkh_N_F_Kh"].ToString());
+            Save_Factor_For_Suspending = Convert.ToBoolean(F["Is_Suspend_F_Kh"]) ? "yes" : "no";
+            Variable_ID_tbl_S1 = long.Parse(F["ID_tbl_S1"].ToString());
+            ID_tbl_PA = long.Parse(F["ID_tbl_PA"].ToString());
+            ID_tbl_G1 = long.Parse(F["ID_tbl_G1"].ToString());
+            Old_Mablagh_Pardakht_Factor = double.Parse("0" + F["J_PA"]) + double.Parse("0" + F["J_G1"]);
+            dtSearch = s1_class.select("select C_B_frm from tbl_PA where ID_tbl_PA=" + ID_tbl_PA);
+            C_B_frm = dtSearch.Rows.Count > 0 ? dtSearch.Rows[0]["C_B_frm"].ToString() : "";
+            dt_Old_S = Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Select_S11", Variable_ID_tbl_S1, Global_ID_tbl_SalMaly, "", "frmFactor_Kharid");
+            DgFactor.Rows.Clear();
+            for (int r = 0; r < dtOld_Factor.Rows.Count; r++)
+            {
+                DataRow L = dtOld_Factor.Rows[r];
+                Factor_Grid.Add_Row(DgFactor);
+                foreach (string Column in new[] { "Name_Kala", "Code_Kala", "V_Asl", "V_Fare", "Tedad", "Fi_Bed_Haz", "Fi_Ba_Takh", "Fi_Ba_Haz", "M_AV_Radf_K", "ID_tbl_Anbar", "ID_tbl_Kala", "ID_tblVahede_Kala", "MA_Radf_K", "AV_Radf_K", "ID_tbl_F_Aglm" })
+                    DgFactor[Column, r].Value = L[Column].ToString();
+                DgFactor["Takhfif_Radif_Megdar_Kala", r].Value = L["M_T_Radf_K"].ToString();
+                DgFactor["Takhfif_Radif_Darsad_Kala", r].Value = L["D_T_Radf_K"].ToString();
+                DgFactor["Mablagh_Khales_Radif", r].Value = L["M_KHLS"].ToString();
+                DgFactor["MO_Az_KH_Kala", r].Value = L["MO_Az_KH_Kala"] != DBNull.Value && Convert.ToBoolean(L["MO_Az_KH_Kala"]);
+                Load_Combo_DG("Name_Anbar", r, "select Name_Anbar as Name from tbl_Anbar where ID_tbl_Anbar=" + long.Parse(L["ID_tbl_Anbar"].ToString()));
+                Load_Combo_DG("Vahede_Name", r, "select Vahede_Name as Name from tblVahede_Kala where ID_tblVahede_Kala=" + long.Parse(L["ID_tblVahede_Kala"].ToString()));
+            }
+            DgFactor_CellEndEdit(null, null);
+            LState.Text = "";
+            Save_Final_Factor = "Is_Saved";
+        }
+
+        /// <summary>
+        /// Saves a new invoice or writes back the loaded one; false when nothing was saved.
+        /// </summary>
+        private bool Save_Factor()
+        {
+            DgFactor_CellEndEdit(null, null);
+            return ID_tbl_F_Kh1 == 0 ? Save_Factor_And_Sanad_Function() : Update_Factor_And_Sanad_Function();
+        }
+
         private void btnSave_Nesye_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            DgFactor_CellEndEdit(null, null);
-            if (ID_tbl_F_Kh1 == 0)
-                Save_Factor_And_Sanad_Function();
-            else
-                Update_Factor_And_Sanad_Function();
+            Save_Factor();
             Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// Saves the invoice as suspended: kept with its number, no voucher.
+        /// </summary>
+        private void btnSuspend_Click(object sender, EventArgs e)
+        {
+            Save_Factor_For_Suspending = "yes";
+            Cursor = Cursors.WaitCursor;
+            Save_Factor();
+            Cursor = Cursors.Default;
+            Save_Factor_For_Suspending = "no";
+        }
+
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            if (Save_Final_Factor == "Not_Saved"
+                && MsgBox.ShowMessage(0, "تغییرات فاکتور ذخیره نشده است، فاکتور جدید ایجاد شود؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                return;
+            New_Factor();
+        }
+
+        /// <summary>
+        /// Saves, then opens the invoice's payment of the given kind; afterwards the payment id
+        /// and the remaining balance are read back.
+        /// </summary>
+        private void Pardakht_Factor(string Typ_PA_Str)
+        {
+            if (!Save_Factor()) return;
+            new Amaliyat_Maly.frmPardakht(ID_tbl_PA, ID_tbl_F_Kh1, "Called_For_Pardakht_Factor_Kharid", Typ_PA_Str).ShowDialog();
+            Load_Factor_Information();
+        }
+
+        private void btnNagd_Click(object sender, EventArgs e) { Pardakht_Factor("Typ_PA_Sandog"); }
+        private void btnPardakht_Click(object sender, EventArgs e) { Pardakht_Factor(""); }
+
+        /// <summary>
+        /// Saves, then opens the invoice's instalment plan.
+        /// </summary>
+        private void btnGest_Click(object sender, EventArgs e)
+        {
+            if (!Save_Factor()) return;
+            new frmGest(ID_tbl_G1, "tbl_F_Kh", ID_tbl_F_Kh1, "frmFactor_Kharid").ShowDialog();
+            Load_Factor_Information();
+        }
+
+        private void btnBack_Click(object sender, EventArgs e) { Close(); }
+
+        private void btnView_Sanad_Click(object sender, EventArgs e)
+        {
+            if (Variable_ID_tbl_S1 > 0)
+                new Amaliyat_Maly.frmSanad(Variable_ID_tbl_S1, "frmFactor_Kharid", "").ShowDialog();
+        }
+
+        private void btnPeyvast_Click(object sender, EventArgs e) { new frmPeyvast_Factor(ID_tbl_F_Kh1, "tbl_F_Kh").ShowDialog(); }
+
+        /// <summary>
+        /// A charge line more or less in the charges grid, then the totals again.
+        /// </summary>
+        private void btnAdd_Row_Click(object sender, EventArgs e) { Factor_Grid.Add_Row(DGHazine); }
+
+        private void btnDel_Row_Click(object sender, EventArgs e)
+        {
+            if (DGHazine.CurrentRow != null) Factor_Grid.Delete_Row(DGHazine, DGHazine.CurrentRow.Index);
+            DGHazine_CellEndEdit(null, null);
         }
 
         /// <summary>

@@ -1,0 +1,172 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassLayer;
+using EvlaLix.AmaliyatKala_Anbar;
+using EvlaLix.Anbar_Gardany;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// The invoice screens' other jobs: reopening, editing, listing and suspending sales and purchase
+    /// invoices, as frmMain and the lists open them. The settings issue the goods with the invoice and
+    /// take the stock from the warehouse receipts; the sales and purchase accounts are set.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class InvoiceJobsTests
+    {
+        public InvoiceJobsTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            Account(null, "110301", "حساب های دریافتنی تجاری");
+            Account(null, "110501", "موجودی کالا");
+            Account(null, "210101", "حساب های پرداختنی تجاری");
+            Account("F_D", "610101", "فروش داخلی");
+            Account("Mal_F_D", "210201", "مالیات بر ارزش افزوده فروش");
+            Account("Bah_F_D", "710101", "بهای تمام شده کالای فروش رفته");
+            Account("AV_F_D", "210202", "عوارض فروش");
+            Account("Tkh_F_D", "610201", "تخفیفات فروش");
+            Account("Jayeze_F_D", "710201", "جوایز فروش");
+            Account("Mal_Kh_D", "110601", "مالیات بر ارزش افزوده خرید");
+            Account("AV_Kh_D", "110602", "عوارض خرید");
+            Account("Tkh_Kh_D", "610301", "تخفیفات خرید");
+            Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=1,chkMnd_Kala_From_Rasid_Havale=1");
+            GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مرکزی',N'1',N'110501')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد'),(N'کارتن')");
+            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Kharid_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_FO_Kala,MO_Az_KH_Kala,Fo_Payn_Kh_No,Alw_To_Mnus,Avl_ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala)
+                values(N'پیچ',101,N'1',1,1000000,800000,0,0,9,0,0,0,0,0,1,3,600000)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,2,12)");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
+        }
+
+        /// <summary>A ledger account of the chart unless the chart has it; with a kind, the settings' account of that kind.</summary>
+        private static void Account(string kind, string code, string name)
+        {
+            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
+                select @p0,@p1,3,@p2,0,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p1)", name, code, code.Substring(0, 4));
+            if (kind != null)
+                Company.Exec("update tbl_Settings set Cd_Moen_" + kind + "=@p0,Name_tbl_Hesab_" + kind + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + kind
+                    + "=(select max(ID_tbl_Sarfasl) from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", code);
+        }
+
+        /// <summary>The user leaves the cell of the grid's first line after typing into it.</summary>
+        private static void Type_Cell(Form form, string grid, string column, string text)
+        {
+            var lines = form.Control<DataGridView>(grid);
+            lines.CurrentCell = lines.Rows[0].Cells[column];
+            lines.CurrentCell.Value = text;
+            Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(lines, new object[] { new DataGridViewCellEventArgs(lines.Columns[column].Index, 0) })));
+        }
+
+        /// <summary>The party as the account picker hands it back, the date, and the good picked, added and its quantity typed.</summary>
+        private static void Fill(Form form, string grid, string quantity)
+        {
+            GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
+            GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
+            GlobalVars.Global_ID_tbl = "1";
+            form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
+            form.Type("txtDate_Factor", "1405/02/12");
+            var search = form.Control<DataGridView>("DGSearch");
+            search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
+            Assert.Empty(form.Press("btnAdd"));
+            Type_Cell(form, grid, "V_Asl", quantity);
+        }
+
+        /// <summary>Five of the goods received into the warehouse through frmRasid_Anbar.</summary>
+        private static void Receive()
+        {
+            using (var form = new frmRasid_Anbar(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtDt_Rsd", "1405/02/10");
+                form.Type("txtID_tbl_TarafHesab_TahvilDahande", "1");
+                var search = form.Control<DataGridView>("DGSearch");
+                search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
+                Assert.Empty(form.Press("btnAdd"));
+                Type_Cell(form, "dg", "V_Asl", "5");
+                Assert.Empty(form.Press("btnSave"));
+            }
+        }
+
+        private static double Number(string query) => Convert.ToDouble(Company.Read(query).Rows[0][0]);
+
+        [Fact]
+        public void A_sale_is_listed_with_its_total_then_reopened_and_edited()
+        {
+            Receive();
+            using (var form = new frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DG", "2");
+                form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            using (var list = new Factor_Forosh_List("Factor_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal("1", list.Control<Label>("lblTotal_Search_Forosh").Text);
+                Assert.Equal(2180000d.ToString("N0"), list.Control<Label>("lblTotal_Mablagh_Search_Forosh").Text);
+            }
+            using (var form = new frmFactor_Forosh(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("بازرگانی نوین", form.Control<Control>("cmbTarafHesab_Factor").Text);
+                Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DG")["V_Asl", 0].Value.ToString()));
+                Type_Cell(form, "DG", "V_Asl", "3");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(3d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
+            Assert.Equal(3270000d, Number("select J_F from tbl_FF"));
+        }
+
+        [Fact]
+        public void A_suspended_sale_is_kept_without_a_voucher()
+        {
+            Receive();
+            using (var form = new frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DG", "2");
+                form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
+                Assert.Empty(form.Press("btnSuspend"));
+            }
+            Assert.Equal(1d, Number("select count(*) from tbl_FF where Spnd_F=1 and ID_tbl_S1=0"));
+            Assert.Equal(0d, Number("select count(*) from tbl_S1"));
+        }
+
+        [Fact]
+        public void A_purchase_is_reopened_edited_and_a_second_one_suspended()
+        {
+            // as in PurchaseInvoiceTests: the purchase posts its own stock
+            Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=0,chkMnd_Kala_From_Rasid_Havale=0");
+            GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            using (var form = new frmFactor_Kharid(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DgFactor", "5");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            using (var form = new frmFactor_Kharid(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
+                Assert.Equal(5d, double.Parse(form.Control<DataGridView>("DgFactor")["V_Asl", 0].Value.ToString()));
+                Type_Cell(form, "DgFactor", "V_Asl", "4");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("فاکتور خرید ویرایش گردید.", form.Control<Label>("LState").Text);
+                Assert.Empty(form.Press("btnNew"));
+                Assert.Equal("2", form.Control<Control>("cmbNumber_Factor").Text);
+                Fill(form, "DgFactor", "1");
+                Assert.Empty(form.Press("btnSuspend"));
+            }
+            Assert.Equal(4d, Number("select Tedad from tbl_F_Aglm where ID_tbl_F=1 and Type_tbl_F='tbl_F_Kh'"));
+            Assert.Equal(3488000d, Number("select J_F_Kh from tbl_F_Kh where N_F_Kh=1"));
+            Assert.Equal(1d, Number("select count(*) from tbl_F_Kh where N_F_Kh=2 and Is_Suspend_F_Kh=1"));
+        }
+    }
+}
