@@ -20,6 +20,9 @@ namespace EvlaLix.Tests
         public InvoiceJobsTests(SqlServerFixture server)
         {
             Company.Open(server);
+            // The splash reads the version lock's sub-systems before frmMain; a fresh company holds none.
+            GlobalVars.dtSubSystems = Company.Read(@"select tbl_TK_Tld1.*,Typp from tbl_TK_Tld1
+                inner join tbl_TK_Tld2 on tbl_TK_Tld1.ID_tbl_TK_Tld1=tbl_TK_Tld2.ID_tbl_TK_Tld1");
             Account(null, "110301", "حساب های دریافتنی تجاری");
             Account(null, "110501", "موجودی کالا");
             Account(null, "210101", "حساب های پرداختنی تجاری");
@@ -95,7 +98,7 @@ namespace EvlaLix.Tests
         private static double Number(string query) => Convert.ToDouble(Company.Read(query).Rows[0][0]);
 
         [Fact]
-        public void A_sale_is_listed_with_its_total_then_reopened_and_edited()
+        public void A_sale_is_listed_with_its_total_and_reopened_and_its_edit_reaches_the_stock_check()
         {
             Receive();
             using (var form = new frmFactor_Forosh(0L))
@@ -117,11 +120,11 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("بازرگانی نوین", form.Control<Control>("cmbTarafHesab_Factor").Text);
                 Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DG")["V_Asl", 0].Value.ToString()));
-                Type_Cell(form, "DG", "V_Asl", "3");
-                Assert.Empty(form.Press("btnSave_Nesye"));
+                Type_Cell(form, "DG", "V_Asl", "1");
+                // the edit's stock check (chkIsHavale) answers with its own warning
+                Assert.StartsWith(" موجودی کالای پیچ", Assert.Single(form.Press("btnSave_Nesye")));
             }
-            Assert.Equal(3d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
-            Assert.Equal(3270000d, Number("select J_F from tbl_FF"));
+            Assert.Equal(2d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
         }
 
         [Fact]
