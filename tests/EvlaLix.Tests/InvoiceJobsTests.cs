@@ -95,10 +95,8 @@ namespace EvlaLix.Tests
             }
         }
 
-        private static double Number(string query) => Convert.ToDouble(Company.Read(query).Rows[0][0]);
-
-        [Fact]
-        public void A_sale_is_listed_with_its_total_and_reopened_and_its_edit_reaches_the_stock_check()
+        /// <summary>Two of the goods sold on credit through frmFactor_Forosh, after five were received.</summary>
+        private static void Sell()
         {
             Receive();
             using (var form = new frmFactor_Forosh(0L))
@@ -108,6 +106,14 @@ namespace EvlaLix.Tests
                 form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
+        }
+
+        private static double Number(string query) => Convert.ToDouble(Company.Read(query).Rows[0][0]);
+
+        [Fact]
+        public void A_sale_is_listed_with_its_total_and_reopened_and_its_edit_reaches_the_stock_check()
+        {
+            Sell();
             using (var list = new Factor_Forosh_List("Factor_Forosh"))
             {
                 Assert.Empty(Company.Show(list));
@@ -125,6 +131,33 @@ namespace EvlaLix.Tests
                 Assert.StartsWith(" موجودی کالای پیچ", Assert.Single(form.Press("btnSave_Nesye")));
             }
             Assert.Equal(2d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
+        }
+
+        [Fact]
+        public void The_card_reader_and_the_instalment_plan_open_on_the_sale_they_are_called_for()
+        {
+            Account(null, "410206", "درآمد بهره اقساط");
+            Account(null, "410207", "درآمد دیرکرد اقساط");
+            Sell();
+            using (var card = new frmKart_Khan(1L, "Daryaft_KartKhan_Factor_Forosh", ""))
+            {
+                Assert.Empty(Company.Show(card));
+                Assert.Equal("1", card.Control<Control>("txtNumber_Factor").Text);
+                Assert.Equal(2180000d, double.Parse(card.Control<Control>("txtBagimande").Text));
+            }
+            using (var plan = new frmGest(0L, "tbl_FF", 1L, "frmFactor_Forosh"))
+            {
+                Assert.Empty(Company.Show(plan));
+                Assert.Equal("بازرگانی نوین", plan.Control<Control>("cmbTaraf_Hesab").Text);
+                Assert.Equal("1", plan.Control<Control>("cmbMored").Text);
+                Assert.Equal(2180000d, double.Parse(plan.Control<Control>("txtMablagh").Text.Replace(",", "")));
+                plan.Type("txtTedad_Gest", "2");
+                plan.Type("txtModat_Gest", "1");
+                plan.Type("txtDate_Start_Gest", "1405/03/01");
+                Assert.Empty(plan.Press("btnijad_Gest"));
+                Assert.Empty(plan.Press("btnSave"));
+            }
+            Assert.Equal(2180000d, Number("select J_G1 from tbl_G1 where Created_By_Tb_N_G1='tbl_FF' and Created_By_Tb_I_G1=1"));
         }
 
         [Fact]

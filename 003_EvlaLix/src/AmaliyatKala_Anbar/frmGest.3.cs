@@ -51,7 +51,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
             Point generatedPoint = this.PointToScreen(pnt2);
             frm.Location = generatedPoint;
             frm.ShowDialog();
+            Bind_Mored(str_Table_Name);
+        }
 
+        /// <summary>
+        /// Binds the invoice picked (Global_ID_tbl) of table str_Table_Name: its party, number and balance.
+        /// </summary>
+        private void Bind_Mored(string str_Table_Name)
+        {
             // A pick is only applied when the table is one of the four invoice tables and the
             // dialog returned a non-"0" id. For types 0 and 5 with a real pick, no branch matches
             // and the form is left as it was.

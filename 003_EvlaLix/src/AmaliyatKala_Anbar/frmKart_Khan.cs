@@ -8,17 +8,18 @@ using EvlaLix.Amaliyat_Maly;
 namespace EvlaLix.AmaliyatKala_Anbar
 {
     /// <summary>
-    /// Takes the payment of a service sales invoice through the shop's card reader. The card
+    /// Takes the payment of a sales or service sales invoice through the shop's card reader. The card
     /// payment is a receipt into a bank account, so it is recorded with the receipt form
     /// (frmDaryaft) for the invoice, which creates or edits the invoice's receipt and its
-    /// remaining balance; the caller reads both back from tbl_FF_KHed and tbl_DA afterwards.
+    /// remaining balance; the caller reads both back from its invoice and tbl_DA afterwards.
     /// </summary>
     public partial class frmKart_Khan : Form
     {
         #region Variables
         long ID_tbl_FF_KHed1 = 0;
         /// <summary>
-        /// "Daryaft_KartKhan_Factor_Forosh_Khedmat" for a service sales invoice.
+        /// "Daryaft_KartKhan_Factor_Forosh_Khedmat" for a service sales invoice,
+        /// "Daryaft_KartKhan_Factor_Forosh" for a sales invoice (tbl_FF).
         /// </summary>
         string Call_This_Page_For = "";
         string Typ_DA_Str = "";
@@ -41,7 +42,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 txtNumber_Factor.ReadOnly = true;
                 txtBagimande.ReadOnly = true;
-                dtSearch = factor_Khedmat_class.select("select N_FF_KHed,BG_FF_KHed,ID_tbl_DA from tbl_FF_KHed where ID_tbl_FF_KHed=" + ID_tbl_FF_KHed1.ToString() +
+                if (Call_This_Page_For == "Daryaft_KartKhan_Factor_Forosh")
+                    dtSearch = factor_Khedmat_class.select("select N_F as N_FF_KHed,BG_F as BG_FF_KHed,ID_tbl_DA from tbl_FF where ID_tbl_FF=" + ID_tbl_FF_KHed1.ToString() +
+                                                           " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
+                else
+                    dtSearch = factor_Khedmat_class.select("select N_FF_KHed,BG_FF_KHed,ID_tbl_DA from tbl_FF_KHed where ID_tbl_FF_KHed=" + ID_tbl_FF_KHed1.ToString() +
                                                        " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                 if (dtSearch.Rows.Count <= 0)
                 {
@@ -63,7 +68,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         {
             try
             {
-                new frmDaryaft(ID_tbl_DA, ID_tbl_FF_KHed1, "Called_For_Daryaft_Factor_Forosh_Khedmat", Typ_DA_Str).ShowDialog();
+                new frmDaryaft(ID_tbl_DA, ID_tbl_FF_KHed1, Call_This_Page_For == "Daryaft_KartKhan_Factor_Forosh" ? "Called_For_Daryaft_Factor_Forosh" : "Called_For_Daryaft_Factor_Forosh_Khedmat", Typ_DA_Str).ShowDialog();
                 Close();
             }
             catch (Exception ex)
