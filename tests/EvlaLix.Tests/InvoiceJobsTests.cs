@@ -108,6 +108,15 @@ namespace EvlaLix.Tests
             }
         }
 
+        /// <summary>The service picked in the search list with a double click.</summary>
+        private static void Pick(Form form)
+        {
+            var search = form.Control<DataGridView>("DGSearch");
+            search.CurrentCell = search.Rows[0].Cells["Name_Khedmat_DGSearch"];
+            Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(search, new object[] { new DataGridViewCellEventArgs(0, 0) })));
+        }
+
         private static double Number(string query) => Convert.ToDouble(Company.Read(query).Rows[0][0]);
 
         [Fact]
@@ -158,6 +167,33 @@ namespace EvlaLix.Tests
                 Assert.Empty(plan.Press("btnSave"));
             }
             Assert.Equal(2180000d, Number("select J_G1 from tbl_G1 where Created_By_Tb_N_G1='tbl_FF' and Created_By_Tb_I_G1=1"));
+        }
+
+        [Fact]
+        public void A_service_pro_forma_takes_the_picked_service_and_is_saved_reopened_and_edited()
+        {
+            Company.Exec("insert into tbl_Khedmat(Name_Khedmat,Cde_Khedmat,ID_tblVahede_Kala,P_F_Khedmat,M_Khedmat,A_Khedmat,IS_A_M_Khedmat) values(N'نصب',1,1,500000,10,0,0)");
+            using (var form = new frmPish_Forosh_Khedmat(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
+                GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
+                GlobalVars.Global_ID_tbl = "1";
+                form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
+                Pick(form);
+                Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("فاکتور پیش فروش خدمت ثبت گردید.", form.Control<Label>("LState").Text);
+            }
+            using (var form = new frmPish_Forosh_Khedmat(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
+                Type_Cell(form, "DG_F", "Tedad", "2");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("فاکتور پیش فروش خدمت ویرایش گردید.", form.Control<Label>("LState").Text);
+            }
+            Assert.Equal(2d, Number("select Tedad from tbl_F_Aglm_Khed where Type_tbl_F='tbl_PFF_KHed'"));
         }
 
         [Fact]

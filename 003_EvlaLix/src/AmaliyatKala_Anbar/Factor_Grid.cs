@@ -97,6 +97,32 @@ namespace EvlaLix.AmaliyatKala_Anbar
             Set(T, 4, Money(dt.Rows[0]["P_K_Khedmat"].ToString()));
         }
 
+        /// <summary>
+        /// Puts the service on the service grid's last line (a new line when the last one is
+        /// taken): its name, code, unit, sale price, tax and levy rates and exemption, quantity 1.
+        /// </summary>
+        public static void Add_Khedmat(DataGridView dg, long ID_tbl_Khedmat)
+        {
+            DataTable dt = kala_class.select(@"select Name_Khedmat,Cde_Khedmat,tbl_Khedmat.ID_tblVahede_Kala,Vahede_Name,P_F_Khedmat,M_Khedmat,A_Khedmat,IS_A_M_Khedmat from tbl_Khedmat
+                                               left join tblVahede_Kala on tbl_Khedmat.ID_tblVahede_Kala=tblVahede_Kala.ID_tblVahede_Kala
+                                               where ID_tbl_Khedmat=" + ID_tbl_Khedmat);
+            if (dt.Rows.Count == 0) return;
+            if (dg.Rows.Count == 0 || Convert.ToString(dg["ID_tbl_Khedmat", dg.Rows.Count - 1].Value) != "0") Add_Row(dg);
+            int r = dg.Rows.Count - 1;
+            DataRow K = dt.Rows[0];
+            dg["Name_Khedmat", r].Value = K["Name_Khedmat"].ToString();
+            dg["Cde_Khedmat", r].Value = K["Cde_Khedmat"].ToString();
+            dg["Vahede_Name", r].Value = K["Vahede_Name"].ToString();
+            dg["ID_tblVahede_Kala", r].Value = K["ID_tblVahede_Kala"] == DBNull.Value ? "0" : K["ID_tblVahede_Kala"].ToString();
+            dg["ID_tbl_Khedmat", r].Value = ID_tbl_Khedmat.ToString();
+            dg["P_F_Khedmat", r].Value = K["P_F_Khedmat"] == DBNull.Value ? "0" : K["P_F_Khedmat"].ToString();
+            dg["MA_Radf_K", r].Value = K["M_Khedmat"] == DBNull.Value ? "0" : K["M_Khedmat"].ToString();
+            dg["AV_Radf_K", r].Value = K["A_Khedmat"] == DBNull.Value ? "0" : K["A_Khedmat"].ToString();
+            dg["IS_A_M_Khedmat", r].Value = (K["IS_A_M_Khedmat"] != DBNull.Value && Convert.ToBoolean(K["IS_A_M_Khedmat"])).ToString();
+            dg["Tedad", r].Value = "1";
+            dg.CurrentCell = dg["Name_Khedmat", r];
+        }
+
         static void Set(TextBox[] T, int i, string Value)
         {
             if (i < T.Length && T[i] != null) T[i].Text = Value;

@@ -86,9 +86,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
         #endregion
 
         #region Grid
+        /// <summary>
+        /// A double click on a service of the search list puts it on the lines.
+        /// </summary>
         private void DGSearch_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            btnAdd_Click(null, null);
+            if (DGSearch.CurrentRow == null) return;
+            Factor_Grid.Add_Khedmat(DG_F, long.Parse(DGSearch["ID_tbl_Khedmat_DGSearch", DGSearch.CurrentRow.Index].Value.ToString()));
+            DG_F_CellEndEdit(null, null);
         }
 
         private void DG_F_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -217,6 +217,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnSave_Nesye
             // 
             this.btnSave_Nesye.Name = "btnSave_Nesye";
+            this.btnSave_Nesye.Click += new System.EventHandler(this.btnSave_Nesye_Click);
             this.btnSave_Nesye.Location = new System.Drawing.Point(830, 8);
             this.btnSave_Nesye.Size = new System.Drawing.Size(100, 22);
             this.btnSave_Nesye.TabIndex = 7;
@@ -307,6 +308,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DGSearch
             // 
             this.DGSearch.Name = "DGSearch";
+            this.DGSearch.AllowUserToAddRows = false;
             this.DGSearch.Location = new System.Drawing.Point(492, 242);
             this.DGSearch.Size = new System.Drawing.Size(600, 200);
             this.DGSearch.TabIndex = 19;
@@ -317,6 +319,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Shenase_Khedmat,
                 this.ID_tbl_Khedmat_DGSearch});
             this.DGSearch.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGSearch_CellClick);
+            this.DGSearch.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGSearch_CellDoubleClick);
             // 
             // labelX1
             // 
@@ -441,6 +444,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Nagdi_Megdar_Factor
             // 
             this.txtTakhfif_Nagdi_Megdar_Factor.Name = "txtTakhfif_Nagdi_Megdar_Factor";
+            this.txtTakhfif_Nagdi_Megdar_Factor.Text = "0";
             this.txtTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(886, 682);
             this.txtTakhfif_Nagdi_Megdar_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Nagdi_Megdar_Factor.TabIndex = 37;
@@ -532,6 +536,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtHazine_Factor_By_Company
             // 
             this.txtHazine_Factor_By_Company.Name = "txtHazine_Factor_By_Company";
+            this.txtHazine_Factor_By_Company.Text = "0";
             this.txtHazine_Factor_By_Company.Location = new System.Drawing.Point(426, 916);
             this.txtHazine_Factor_By_Company.Size = new System.Drawing.Size(140, 22);
             this.txtHazine_Factor_By_Company.TabIndex = 50;
@@ -640,6 +645,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DG_F
             // 
             this.DG_F.Name = "DG_F";
+            this.DG_F.AllowUserToAddRows = false;
             this.DG_F.Location = new System.Drawing.Point(134, 972);
             this.DG_F.Size = new System.Drawing.Size(600, 200);
             this.DG_F.TabIndex = 65;
@@ -774,6 +780,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_TarafHesab_Moj
             // 
             this.txtID_tbl_TarafHesab_Moj.Name = "txtID_tbl_TarafHesab_Moj";
+            this.txtID_tbl_TarafHesab_Moj.Text = "0";
             this.txtID_tbl_TarafHesab_Moj.Location = new System.Drawing.Point(260, 1206);
             this.txtID_tbl_TarafHesab_Moj.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_TarafHesab_Moj.TabIndex = 80;
@@ -1082,6 +1089,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_TarafHesab_Bzy
             // 
             this.txtID_tbl_TarafHesab_Bzy.Name = "txtID_tbl_TarafHesab_Bzy";
+            this.txtID_tbl_TarafHesab_Bzy.Text = "0";
             this.txtID_tbl_TarafHesab_Bzy.Location = new System.Drawing.Point(890, 1234);
             this.txtID_tbl_TarafHesab_Bzy.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_TarafHesab_Bzy.TabIndex = 93;

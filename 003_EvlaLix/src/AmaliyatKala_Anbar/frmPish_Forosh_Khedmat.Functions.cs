@@ -182,6 +182,30 @@ namespace EvlaLix.AmaliyatKala_Anbar
         }
 
         /// <summary>
+        /// Saves a new pro-forma or writes back the loaded one.
+        /// </summary>
+        private void btnSave_Nesye_Click(object sender, EventArgs e)
+        {
+            Cursor = Cursors.WaitCursor;
+            DG_F_CellEndEdit(null, null);
+            if (ID_tbl_PFF_KHed1 == 0)
+                Save_Factor_And_Sanad_Function();
+            else
+                Update_Factor_And_Sanad_Function();
+            Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// A double click on a service of the search list puts it on the lines.
+        /// </summary>
+        private void DGSearch_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (DGSearch.CurrentRow == null) return;
+            Factor_Grid.Add_Khedmat(DG_F, long.Parse(DGSearch["ID_tbl_Khedmat_DGSearch", DGSearch.CurrentRow.Index].Value.ToString()));
+            DG_F_CellEndEdit(null, null);
+        }
+
+        /// <summary>
         /// Adds a blank service line under the last one.
         /// </summary>
         private void DG_Add_Rows()
