@@ -197,6 +197,37 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_service_invoice_takes_the_picked_service_and_is_saved_and_reopened()
+        {
+            // the service accounts of the settings (Cd_Moen_Hesab_<kind>...)
+            foreach (var kind in new[] { "DrAmad_Khed:610102", "Bargasht_Khed:610103", "Mal_Khed:210201", "Av_Khed:210202", "Tkhf_Khed:610201", "PorsMoj_Khed:710201" })
+            {
+                string[] k = kind.Split(':');
+                Account(null, k[1], k[0]);
+                Company.Exec("update tbl_Settings set Cd_Moen_Hesab_" + k[0] + "=@p0,Name_tbl_Hesab_" + k[0] + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + k[0]
+                    + "=(select max(ID_tbl_Sarfasl) from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", k[1]);
+            }
+            Company.Exec("insert into tbl_Khedmat(Name_Khedmat,Cde_Khedmat,ID_tblVahede_Kala,P_F_Khedmat,M_Khedmat,A_Khedmat,IS_A_M_Khedmat) values(N'نصب',1,1,500000,10,0,0)");
+            using (var form = new frmForosh_Khedmat(0L, "frmForosh_Khedmat"))
+            {
+                Assert.Empty(Company.Show(form));
+                GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
+                GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
+                GlobalVars.Global_ID_tbl = "1";
+                form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
+                Pick(form);
+                Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(550000d, Number("select J_FF_KHed from tbl_FF_KHed"));
+            using (var form = new frmForosh_Khedmat(1L, "frmForosh_Khedmat"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
+            }
+        }
+
+        [Fact]
         public void A_suspended_sale_is_kept_without_a_voucher()
         {
             Receive();
