@@ -228,6 +228,40 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_purchase_return_is_saved_with_its_voucher_edited_listed_and_deleted()
+        {
+            using (var form = new frmBargasht_AZ_Kharid(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                // the supplier as its picker hands it back, one good as the goods picker adds it, its quantity and price typed
+                typeof(frmBargasht_AZ_Kharid).GetField("ID_tbl_TarafHesab1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 1L);
+                form.Type("txtName_TarafHesab", "بازرگانی نوین");
+                form.Type("txtDte_BB", "1405/02/12");
+                var lines = (DataTable)form.Control<DataGridView>("dg").DataSource;
+                lines.Rows.Add(1L, "101", "پیچ", 2d, 800000d, 1600000d);
+                Assert.Equal(new[] { ".فاکتور برگشت از خرید ذخیره شد" }, form.Press("btnSave"));
+                lines.Rows[0]["Tedad"] = 1d;
+                lines.Rows[0]["Mablagh"] = 800000d;
+                Assert.Equal(new[] { ".فاکتور برگشت از خرید ذخیره شد" }, form.Press("btnSave"));
+            }
+            Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_BB'"));
+            DataTable entries = Company.Read(@"select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
+                where ID_tbl_S1=(select ID_tbl_S1 from tbl_BB) and Created_By_Tb_N_S2='tbl_BB' order by ID_tbl_S2");
+            Assert.Equal(2, entries.Rows.Count);
+            Assert.Equal(new object[] { "210101", 800000m, 0m }, entries.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "110501", 0m, 800000m }, entries.Rows[1].ItemArray);
+            using (var list = new frmFactor_List("Factor_BargashtAz_Kharid"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal("1", list.Control<DataGridView>("dgBKharid")["ID_tbl_BB", 0].Value.ToString());
+                Assert.Equal(new[] { "ردیف مورد نظر حذف می شود آیا مطمئن هستید" }, list.Press("btnDel_BKharid", "بله"));
+            }
+            Assert.Equal(0d, Number("select count(*) from tbl_BB"));
+            Assert.Equal(0d, Number("select count(*) from tbl_S1"));
+        }
+
+        [Fact]
         public void A_suspended_sale_is_kept_without_a_voucher()
         {
             Receive();

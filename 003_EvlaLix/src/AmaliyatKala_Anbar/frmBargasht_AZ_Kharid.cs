@@ -12,15 +12,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
     /// supplier, description, totals) and one line per returned goods item in tbl_F_Aglm
     /// (Type_tbl_F "tbl_BB"), all from one warehouse, written in one transaction. The return is
     /// owed back by the supplier, so its remaining balance (BAG_BB) starts at the invoice total.
-    /// An invoice with a receipt or a voucher linked to it is shown but not changed here.
+    /// Its voucher (tbl_S1/tbl_S2, lines created by "tbl_BB") is written with it, as the purchase
+    /// invoice writes its own. An invoice with a receipt or a permanent voucher is shown but not changed here.
     /// </summary>
     public partial class frmBargasht_AZ_Kharid : Form
     {
         #region Variables
         long ID_tbl_BB1 = 0;
         long ID_tbl_TarafHesab1 = 0;
+        long ID_tbl_S1 = 0;
         tbl_BB_Class factor_Bargasht_AZ_Kharid_class = new tbl_BB_Class();
         tbl_F_Aglm_Class Aglam_Factor_class = new tbl_F_Aglm_Class();
+        ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class s1_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S1_Class();
+        ClassLayer.Amaliyat_Maly_Class.tbl_S2_Class s2_class = new ClassLayer.Amaliyat_Maly_Class.tbl_S2_Class();
         ShamsiDate tarikh_shamsi = new ShamsiDate();
         DataTable dtAglam = new DataTable();
         DataTable dtAnbar = new DataTable();
@@ -75,8 +79,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             else
             {
-                dtSearch = factor_Bargasht_AZ_Kharid_class.select(@"select N_BB,Dte_BB,Dsc_BB,tbl_BB.ID_tbl_TarafHesab,Name_TarafHesab,ID_tbl_DA,ID_tbl_S1
+                dtSearch = factor_Bargasht_AZ_Kharid_class.select(@"select N_BB,Dte_BB,Dsc_BB,tbl_BB.ID_tbl_TarafHesab,Name_TarafHesab,ID_tbl_DA,tbl_BB.ID_tbl_S1,Vazyat_S1
                                                                    from tbl_BB left join tbl_TarafHesab on tbl_BB.ID_tbl_TarafHesab=tbl_TarafHesab.ID_tbl_TarafHesab
+                                                                   left join tbl_S1 on tbl_BB.ID_tbl_S1=tbl_S1.ID_tbl_S1
                                                                    where ID_tbl_BB=" + ID_tbl_BB1.ToString());
                 if (dtSearch.Rows.Count <= 0)
                 {
@@ -90,8 +95,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 txtDsc_BB.Text = row["Dsc_BB"].ToString();
                 ID_tbl_TarafHesab1 = row["ID_tbl_TarafHesab"] == DBNull.Value ? 0 : long.Parse(row["ID_tbl_TarafHesab"].ToString());
                 txtName_TarafHesab.Text = row["Name_TarafHesab"].ToString();
-                Locked = (row["ID_tbl_DA"] != DBNull.Value && Convert.ToInt64(row["ID_tbl_DA"]) > 0) ||
-                         (row["ID_tbl_S1"] != DBNull.Value && Convert.ToInt64(row["ID_tbl_S1"]) > 0);
+                ID_tbl_S1 = row["ID_tbl_S1"] == DBNull.Value ? 0 : Convert.ToInt64(row["ID_tbl_S1"]);
+                Locked = (row["ID_tbl_DA"] != DBNull.Value && Convert.ToInt64(row["ID_tbl_DA"]) > 0) || row["Vazyat_S1"].ToString() == "دائم";
                 dtSearch = factor_Bargasht_AZ_Kharid_class.select(@"select tbl_F_Aglm.ID_tbl_Kala,Code_Kala,Name_Kala,Tedad,Fi_Ba_Haz,MA_Radf_K,ID_tbl_Anbar
                                                                    from tbl_F_Aglm inner join tbl_Kala on tbl_F_Aglm.ID_tbl_Kala=tbl_Kala.ID_tbl_Kala
                                                                    where Type_tbl_F=N'tbl_BB' and ID_tbl_F=" + ID_tbl_BB1.ToString() + " order by ID_tbl_F_Aglm");
@@ -215,6 +220,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 bb._Dt_Up = tarikh_shamsi.miladi_to_shamsi(DateTime.Now);
                 bb._Tm_Up = DateTime.Now.ToString("HH:mm:ss");
                 bb._ID_tbl_Users_Up = ID_tbl_Users;
+                bb._ID_tbl_S1 = ID_tbl_S1;
                 if (ID_tbl_BB1 == 0)
                 {
                     bb._Dte_C_BB = bb._Dt_Up;
@@ -246,6 +252,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     Aglam_Factor_class._ID_tbl_SalMaly = GlobalVars.Global_ID_tbl_SalMaly;
                     if (!Aglam_Factor_class.Insert_Taransaction()) throw new Exception(".ذخیره ردیف فاکتور انجام نشد");
                 }
+                Save_Sanad(bb, Sum, ID_tbl_Users);
                 if (DataLayer.DataAccessLayer.objTrans != null)
                 {
                     DataLayer.DataAccessLayer.objTrans.Commit();
@@ -270,6 +277,71 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
         }
 
+        /// <summary>
+        /// The return's voucher: the supplier (210101) owes the total back and the warehouse's goods
+        /// account gives the goods out. A new return gets the year's next voucher number and id;
+        /// an edit writes the lines again on its own voucher.
+        /// </summary>
+        private void Save_Sanad(tbl_BB_Class bb, double Sum, int ID_tbl_Users)
+        {
+            string SalMaly = GlobalVars.Global_ID_tbl_SalMaly.ToString();
+            string Desc = " بابت فاکتور برگشت از خرید به شماره " + txtN_BB.Text + " - طرف حساب " + txtName_TarafHesab.Text;
+            s1_class._J_S1 = Sum;
+            if (ID_tbl_S1 == 0)
+            {
+                dtSearch = s1_class.select_Taransaction("select MAX(Number_S1) AS Last_Number_S1 from tbl_S1 where ID_tbl_SalMaly=" + SalMaly);
+                s1_class._Number_S1 = dtSearch.Rows.Count == 0 || dtSearch.Rows[0]["Last_Number_S1"].ToString() == "" ? 2 : long.Parse(dtSearch.Rows[0]["Last_Number_S1"].ToString()) + 1;
+                dtSearch = s1_class.select_Taransaction("SELECT NEXT VALUE FOR Seq_ID_tbl_S1_" + SalMaly + " AS Last_ID_tbl_S1");
+                ID_tbl_S1 = long.Parse(dtSearch.Rows[0]["Last_ID_tbl_S1"].ToString());
+                s1_class._ID_tbl_S1 = ID_tbl_S1;
+                s1_class._Date_S1 = bb._Dte_BB;
+                s1_class._Time_S1 = bb._Tm_Up;
+                s1_class._Desc_S1 = Desc;
+                s1_class._Type_ES1 = "Sayer";
+                s1_class._Type_S1 = "سایر سیستم ها";
+                s1_class._Vazyat_S1 = "موقت";
+                s1_class._Date_C_S1 = bb._Dt_Up;
+                s1_class._Time_C_S1 = bb._Tm_Up;
+                s1_class._ID_tbl_Users = ID_tbl_Users;
+                if (!s1_class.Insert_Taransaction()) throw new Exception(".ذخیره سند انجام نشد");
+                bb._ID_tbl_S1 = ID_tbl_S1;
+                if (!bb.Update_ID_tbl_S1_Taransaction()) throw new Exception(".ذخیره سند انجام نشد");
+            }
+            else
+            {
+                s1_class._ID_tbl_S1 = s2_class._ID_tbl_S1 = ID_tbl_S1;
+                if (!s2_class.Delete_By_ID_tbl_S1_Taransaction() || !s1_class.Update_J_S1_Taransaction()) throw new Exception(".ذخیره سند انجام نشد");
+            }
+            dtSearch = s1_class.select_Taransaction(@"select Code_TarafHesab,Code_Anbar,Name_Anbar,Code_Hesab_Sarfasl_Moein_Anbar,
+                (select Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'210101') as Name_Taraf_Moein,
+                (select Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=Code_Hesab_Sarfasl_Moein_Anbar) as Name_Anbar_Moein
+                from tbl_TarafHesab, tbl_Anbar where tbl_TarafHesab.ID_tbl_TarafHesab=" + ID_tbl_TarafHesab1 + " and tbl_Anbar.ID_tbl_Anbar=" + Convert.ToInt32(cmbAnbar.SelectedValue));
+            DataRow H = dtSearch.Rows[0];
+            Sanad_Line(txtName_TarafHesab.Text, H["Code_TarafHesab"].ToString(), H["Name_Taraf_Moein"].ToString(), "210101", "tbl_TarafHesab", ID_tbl_TarafHesab1, Desc, Sum, 0, bb._ID_tbl_BB);
+            Sanad_Line(H["Name_Anbar"].ToString(), H["Code_Anbar"].ToString(), H["Name_Anbar_Moein"].ToString(), H["Code_Hesab_Sarfasl_Moein_Anbar"].ToString(), "tbl_Anbar",
+                Convert.ToInt64(cmbAnbar.SelectedValue), Desc, 0, Sum, bb._ID_tbl_BB);
+        }
+
+        private void Sanad_Line(string Name_Hst, string Code_Hst, string Name_HsMt, string Code_HsMt, string Name_tbl, long ID_tbl, string Desc, double Bedehkar, double Bestankar, long ID_tbl_BB)
+        {
+            s2_class._Name_Hst_S2 = Name_Hst;
+            s2_class._Code_Hst_S2 = Code_Hst;
+            s2_class._Name_HsMt_S2 = Name_HsMt;
+            s2_class._Code_HsMt_S2 = Code_HsMt;
+            s2_class._Code_HsKt_S2 = Code_HsMt.Substring(0, 4);
+            s2_class._Code_HsGt_S2 = Code_HsMt.Substring(0, 2);
+            s2_class._Name_tbl_Self_Hesab_S2 = Name_tbl;
+            s2_class._ID_tbl_Self_Hesab_S2 = ID_tbl;
+            s2_class._Desc_S2 = Desc;
+            s2_class._Bedehkar_S2 = Bedehkar;
+            s2_class._Bestankar_S2 = Bestankar;
+            s2_class._ID_tbl_S1 = ID_tbl_S1;
+            s2_class._Create_By_Frm_P_s2 = "فرم فاکتور برگشت از خرید";
+            s2_class._Created_By_Tb_N_S2 = "tbl_BB";
+            s2_class._Created_By_Tb_I_S2 = ID_tbl_BB;
+            if (!s2_class.Insert_Taransaction()) throw new Exception(".ذخیره سند انجام نشد");
+        }
+
         private void btnDel_Click(object sender, EventArgs e)
         {
             try
@@ -285,6 +357,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 if (!Aglam_Factor_class.Delete_BY_ID_And_Type_tbl_Factor_Taransaction()) throw new Exception(".حذف فاکتور انجام نشد");
                 factor_Bargasht_AZ_Kharid_class._ID_tbl_BB = ID_tbl_BB1;
                 if (!factor_Bargasht_AZ_Kharid_class.Delete_ID_tbl_BB_Taransaction()) throw new Exception(".حذف فاکتور انجام نشد");
+                s2_class._ID_tbl_S1 = ID_tbl_S1;
+                if (!s2_class.Delete_By_ID_tbl_S1_Taransaction()) throw new Exception(".حذف فاکتور انجام نشد");
+                s1_class._ID_tbl_S1 = ID_tbl_S1;
+                if (!s1_class.Delete_Taransaction()) throw new Exception(".حذف فاکتور انجام نشد");
                 if (DataLayer.DataAccessLayer.objTrans != null)
                 {
                     DataLayer.DataAccessLayer.objTrans.Commit();
