@@ -6,6 +6,7 @@ using ClassLayer;
 using EvlaLix.AmaliyatKala_Anbar;
 using EvlaLix.Anbar_Gardany;
 using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace EvlaLix.Tests
 {
@@ -259,6 +260,29 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(0d, Number("select count(*) from tbl_BB"));
             Assert.Equal(0d, Number("select count(*) from tbl_S1"));
+        }
+
+        [Fact]
+        public void A_pro_forma_sheet_written_as_the_program_exports_is_read_back_by_the_import()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            var app = new Excel.Application();
+            Excel.Workbook book = app.Workbooks.Add(Type.Missing);
+            Excel.Worksheet sheet = book.ActiveSheet;
+            sheet.Cells[1, 1] = "کد کالا";
+            sheet.Cells[1, 2] = "تعداد";
+            sheet.Cells[2, 1] = "101";
+            sheet.Cells[2, 2] = "3";
+            book.SaveAs(file, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Excel.XlSaveAsAccessMode.xlExclusive, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            app.Quit();
+            using (var form = new frmImport_PishFactor("Kharid"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(form.Press("btnOpen", file));
+                var dt = (DataTable)form.Control<DataGridView>("dg").DataSource;
+                Assert.Equal(new[] { "کد کالا", "تعداد" }, new[] { dt.Columns[0].ColumnName, dt.Columns[1].ColumnName });
+                Assert.Equal(new object[] { "101", "3" }, dt.Rows[0].ItemArray);
+            }
         }
 
         [Fact]
