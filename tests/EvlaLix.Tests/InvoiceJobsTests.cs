@@ -96,10 +96,26 @@ namespace EvlaLix.Tests
             }
         }
 
-        /// <summary>Two of the goods sold on credit through frmFactor_Forosh, after five were received.</summary>
+        /// <summary>
+        /// Five of the goods bought on credit through frmFactor_Kharid, the stock taken from the invoices
+        /// (chkMnd_Kala_From_Rasid_Havale off), so that an edited sale is checked against it.
+        /// </summary>
+        private static void Buy()
+        {
+            Company.Exec("update tbl_Settings set chkMnd_Kala_From_Rasid_Havale=0");
+            GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            using (var form = new frmFactor_Kharid(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DgFactor", "5");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+        }
+
+        /// <summary>Two of the goods sold on credit through frmFactor_Forosh, after five were bought.</summary>
         private static void Sell()
         {
-            Receive();
+            Buy();
             using (var form = new frmFactor_Forosh(0L))
             {
                 Assert.Empty(Company.Show(form));
@@ -121,7 +137,7 @@ namespace EvlaLix.Tests
         private static double Number(string query) => Convert.ToDouble(Company.Read(query).Rows[0][0]);
 
         [Fact]
-        public void A_sale_is_listed_with_its_total_and_reopened_and_its_edit_reaches_the_stock_check()
+        public void A_sale_is_listed_with_its_total_then_reopened_and_edited()
         {
             Sell();
             using (var list = new Factor_Forosh_List("Factor_Forosh"))
@@ -136,11 +152,14 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("بازرگانی نوین", form.Control<Control>("cmbTarafHesab_Factor").Text);
                 Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DG")["V_Asl", 0].Value.ToString()));
-                Type_Cell(form, "DG", "V_Asl", "1");
-                // the edit's stock check (chkIsHavale) answers with its own warning
+                // more than the stock: the edit's check (chkIsHavale) answers with its own warning
+                Type_Cell(form, "DG", "V_Asl", "9");
                 Assert.StartsWith(" موجودی کالای پیچ", Assert.Single(form.Press("btnSave_Nesye")));
+                Type_Cell(form, "DG", "V_Asl", "1");
+                Assert.Empty(form.Press("btnSave_Nesye"));
             }
-            Assert.Equal(2d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
+            Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
+            Assert.Equal(1090000d, Number("select J_F from tbl_FF"));
         }
 
         [Fact]
@@ -283,6 +302,30 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { "کد کالا", "تعداد" }, new[] { dt.Columns[0].ColumnName, dt.Columns[1].ColumnName });
                 Assert.Equal(new object[] { "101", "3" }, dt.Rows[0].ItemArray);
             }
+        }
+
+        [Fact]
+        public void An_advanced_sale_is_saved_with_its_voucher_reopened_and_edited()
+        {
+            Buy();
+            using (var form = new frmFactor_Forosh_Pro(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
+                Fill(form, "DgFactor", "2");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(2180000d, Number("select J_F from tbl_FF where N_F=1 and ID_tbl_S1>0"));
+            Assert.Equal(2d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
+            using (var form = new frmFactor_Forosh_Pro(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("بازرگانی نوین", form.Control<Control>("cmbTarafHesab_Factor").Text);
+                Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DgFactor")["V_Asl", 0].Value.ToString()));
+                Type_Cell(form, "DgFactor", "V_Asl", "1");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
         }
 
         [Fact]

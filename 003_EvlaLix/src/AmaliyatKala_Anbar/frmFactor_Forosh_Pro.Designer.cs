@@ -624,6 +624,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DgFactor
             // 
             this.DgFactor.Name = "DgFactor";
+            this.DgFactor.AllowUserToAddRows = false;
             this.DgFactor.Location = new System.Drawing.Point(8, 36);
             this.DgFactor.Size = new System.Drawing.Size(600, 200);
             this.DgFactor.TabIndex = 6;
@@ -672,6 +673,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_TarafHesab
             // 
             this.txtID_tbl_TarafHesab.Name = "txtID_tbl_TarafHesab";
+            this.txtID_tbl_TarafHesab.Text = "0";
             this.txtID_tbl_TarafHesab.Location = new System.Drawing.Point(720, 36);
             this.txtID_tbl_TarafHesab.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_TarafHesab.TabIndex = 8;
@@ -703,6 +705,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnSave_Nesye
             // 
             this.btnSave_Nesye.Name = "btnSave_Nesye";
+            this.btnSave_Nesye.Text = "ثبت نسیه (F2)";
             this.btnSave_Nesye.Location = new System.Drawing.Point(720, 242);
             this.btnSave_Nesye.Size = new System.Drawing.Size(100, 22);
             this.btnSave_Nesye.TabIndex = 12;
@@ -710,6 +713,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnBack
             // 
             this.btnBack.Name = "btnBack";
+            this.btnBack.Text = "بازگشت";
             this.btnBack.Location = new System.Drawing.Point(826, 242);
             this.btnBack.Size = new System.Drawing.Size(100, 22);
             this.btnBack.TabIndex = 13;
@@ -738,6 +742,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnNew
             // 
             this.btnNew.Name = "btnNew";
+            this.btnNew.Text = "جدید (F5)";
             this.btnNew.Location = new System.Drawing.Point(114, 448);
             this.btnNew.Size = new System.Drawing.Size(100, 22);
             this.btnNew.TabIndex = 17;
@@ -780,6 +785,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnAdd
             // 
             this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Text = "افزودن";
             this.btnAdd.Location = new System.Drawing.Point(614, 476);
             this.btnAdd.Size = new System.Drawing.Size(100, 22);
             this.btnAdd.TabIndex = 23;
@@ -892,6 +898,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DGSearch
             // 
             this.DGSearch.Name = "DGSearch";
+            this.DGSearch.AllowUserToAddRows = false;
             this.DGSearch.Location = new System.Drawing.Point(8, 916);
             this.DGSearch.Size = new System.Drawing.Size(600, 200);
             this.DGSearch.TabIndex = 39;
@@ -1113,6 +1120,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Nagdi_Darsad_Factor
             // 
             this.txtTakhfif_Nagdi_Darsad_Factor.Name = "txtTakhfif_Nagdi_Darsad_Factor";
+            this.txtTakhfif_Nagdi_Darsad_Factor.Text = "0";
             this.txtTakhfif_Nagdi_Darsad_Factor.Location = new System.Drawing.Point(8, 1206);
             this.txtTakhfif_Nagdi_Darsad_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Nagdi_Darsad_Factor.TabIndex = 70;
@@ -1148,6 +1156,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtKol_Tedad_Asli
             // 
             this.txtKol_Tedad_Asli.Name = "txtKol_Tedad_Asli";
+            this.txtKol_Tedad_Asli.Text = "0";
             this.txtKol_Tedad_Asli.Location = new System.Drawing.Point(738, 1206);
             this.txtKol_Tedad_Asli.Size = new System.Drawing.Size(140, 22);
             this.txtKol_Tedad_Asli.TabIndex = 75;
@@ -1176,6 +1185,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Nagdi_Megdar_Factor
             // 
             this.txtTakhfif_Nagdi_Megdar_Factor.Name = "txtTakhfif_Nagdi_Megdar_Factor";
+            this.txtTakhfif_Nagdi_Megdar_Factor.Text = "0";
             this.txtTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(154, 1234);
             this.txtTakhfif_Nagdi_Megdar_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Nagdi_Megdar_Factor.TabIndex = 79;
@@ -1190,6 +1200,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtKol_Tedad_Farei
             // 
             this.txtKol_Tedad_Farei.Name = "txtKol_Tedad_Farei";
+            this.txtKol_Tedad_Farei.Text = "0";
             this.txtKol_Tedad_Farei.Location = new System.Drawing.Point(446, 1234);
             this.txtKol_Tedad_Farei.Size = new System.Drawing.Size(140, 22);
             this.txtKol_Tedad_Farei.TabIndex = 81;
@@ -1225,6 +1236,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_TarafHesab_Bzy
             // 
             this.txtID_tbl_TarafHesab_Bzy.Name = "txtID_tbl_TarafHesab_Bzy";
+            this.txtID_tbl_TarafHesab_Bzy.Text = "0";
             this.txtID_tbl_TarafHesab_Bzy.Location = new System.Drawing.Point(1036, 1234);
             this.txtID_tbl_TarafHesab_Bzy.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_TarafHesab_Bzy.TabIndex = 86;
@@ -1277,6 +1289,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnSuspend
             // 
             this.btnSuspend.Name = "btnSuspend";
+            this.btnSuspend.Text = "تعلیق (F6)";
             this.btnSuspend.Location = new System.Drawing.Point(784, 1262);
             this.btnSuspend.Size = new System.Drawing.Size(100, 22);
             this.btnSuspend.TabIndex = 93;
@@ -1323,6 +1336,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_Arz
             // 
             this.txtID_tbl_Arz.Name = "txtID_tbl_Arz";
+            this.txtID_tbl_Arz.Text = "0";
             this.txtID_tbl_Arz.Location = new System.Drawing.Point(154, 1290);
             this.txtID_tbl_Arz.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_Arz.TabIndex = 97;
@@ -1347,6 +1361,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMbg_Arz
             // 
             this.txtMbg_Arz.Name = "txtMbg_Arz";
+            this.txtMbg_Arz.Text = "0";
             this.txtMbg_Arz.Location = new System.Drawing.Point(572, 1290);
             this.txtMbg_Arz.Size = new System.Drawing.Size(140, 22);
             this.txtMbg_Arz.TabIndex = 100;
@@ -1477,6 +1492,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TBagimande
             // 
             this.TBagimande.Name = "TBagimande";
+            this.TBagimande.Text = "0";
             this.TBagimande.Location = new System.Drawing.Point(472, 1318);
             this.TBagimande.Size = new System.Drawing.Size(140, 22);
             this.TBagimande.TabIndex = 109;
@@ -1484,6 +1500,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TCount_Kol_Mablagh2
             // 
             this.TCount_Kol_Mablagh2.Name = "TCount_Kol_Mablagh2";
+            this.TCount_Kol_Mablagh2.Text = "0";
             this.TCount_Kol_Mablagh2.Location = new System.Drawing.Point(618, 1318);
             this.TCount_Kol_Mablagh2.Size = new System.Drawing.Size(140, 22);
             this.TCount_Kol_Mablagh2.TabIndex = 110;
@@ -1491,6 +1508,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtHazine_Factor
             // 
             this.txtHazine_Factor.Name = "txtHazine_Factor";
+            this.txtHazine_Factor.Text = "0";
             this.txtHazine_Factor.Location = new System.Drawing.Point(764, 1318);
             this.txtHazine_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtHazine_Factor.TabIndex = 111;
@@ -1498,6 +1516,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TMablagh_Maliyat
             // 
             this.TMablagh_Maliyat.Name = "TMablagh_Maliyat";
+            this.TMablagh_Maliyat.Text = "0";
             this.TMablagh_Maliyat.Location = new System.Drawing.Point(910, 1318);
             this.TMablagh_Maliyat.Size = new System.Drawing.Size(140, 22);
             this.TMablagh_Maliyat.TabIndex = 112;
@@ -1505,6 +1524,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TMablagh_Avarez
             // 
             this.TMablagh_Avarez.Name = "TMablagh_Avarez";
+            this.TMablagh_Avarez.Text = "0";
             this.TMablagh_Avarez.Location = new System.Drawing.Point(1056, 1318);
             this.TMablagh_Avarez.Size = new System.Drawing.Size(140, 22);
             this.TMablagh_Avarez.TabIndex = 113;
@@ -1512,6 +1532,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMablagh_Koll
             // 
             this.txtMablagh_Koll.Name = "txtMablagh_Koll";
+            this.txtMablagh_Koll.Text = "0";
             this.txtMablagh_Koll.Location = new System.Drawing.Point(8, 1346);
             this.txtMablagh_Koll.Size = new System.Drawing.Size(140, 22);
             this.txtMablagh_Koll.TabIndex = 114;
@@ -1533,6 +1554,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtPorsant_Bzy
             // 
             this.txtPorsant_Bzy.Name = "txtPorsant_Bzy";
+            this.txtPorsant_Bzy.Text = "0";
             this.txtPorsant_Bzy.Location = new System.Drawing.Point(446, 1346);
             this.txtPorsant_Bzy.Size = new System.Drawing.Size(140, 22);
             this.txtPorsant_Bzy.TabIndex = 117;
@@ -1674,6 +1696,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgHaml_Barname
             // 
             this.dgHaml_Barname.Name = "dgHaml_Barname";
+            this.dgHaml_Barname.AllowUserToAddRows = false;
             this.dgHaml_Barname.Location = new System.Drawing.Point(8, 1430);
             this.dgHaml_Barname.Size = new System.Drawing.Size(600, 200);
             this.dgHaml_Barname.TabIndex = 137;
@@ -1812,6 +1835,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtVz_Khales
             // 
             this.txtVz_Khales.Name = "txtVz_Khales";
+            this.txtVz_Khales.Text = "0";
             this.txtVz_Khales.Location = new System.Drawing.Point(972, 1430);
             this.txtVz_Khales.Size = new System.Drawing.Size(140, 22);
             this.txtVz_Khales.TabIndex = 141;
@@ -1919,6 +1943,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMbg_Maliyat_DarAmad
             // 
             this.txtMbg_Maliyat_DarAmad.Name = "txtMbg_Maliyat_DarAmad";
+            this.txtMbg_Maliyat_DarAmad.Text = "0";
             this.txtMbg_Maliyat_DarAmad.Location = new System.Drawing.Point(1052, 1664);
             this.txtMbg_Maliyat_DarAmad.Size = new System.Drawing.Size(120, 22);
             this.txtMbg_Maliyat_DarAmad.TabIndex = 154;
@@ -1926,6 +1951,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMbg_DarAmad
             // 
             this.txtMbg_DarAmad.Name = "txtMbg_DarAmad";
+            this.txtMbg_DarAmad.Text = "0";
             this.txtMbg_DarAmad.Location = new System.Drawing.Point(8, 1870);
             this.txtMbg_DarAmad.Size = new System.Drawing.Size(120, 22);
             this.txtMbg_DarAmad.TabIndex = 155;
@@ -1933,6 +1959,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TMablagh_Takhfif_RadifHaye_KalaHa
             // 
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Name = "TMablagh_Takhfif_RadifHaye_KalaHa";
+            this.TMablagh_Takhfif_RadifHaye_KalaHa.Text = "0";
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Location = new System.Drawing.Point(134, 1870);
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Size = new System.Drawing.Size(120, 22);
             this.TMablagh_Takhfif_RadifHaye_KalaHa.TabIndex = 156;
@@ -2015,6 +2042,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtVz_Tozin
             // 
             this.txtVz_Tozin.Name = "txtVz_Tozin";
+            this.txtVz_Tozin.Text = "0";
             this.txtVz_Tozin.Location = new System.Drawing.Point(552, 1898);
             this.txtVz_Tozin.Size = new System.Drawing.Size(140, 22);
             this.txtVz_Tozin.TabIndex = 167;
@@ -2043,6 +2071,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dataGridViewX1
             // 
             this.dataGridViewX1.Name = "dataGridViewX1";
+            this.dataGridViewX1.AllowUserToAddRows = false;
             this.dataGridViewX1.Location = new System.Drawing.Point(8, 1926);
             this.dataGridViewX1.Size = new System.Drawing.Size(600, 200);
             this.dataGridViewX1.TabIndex = 171;
@@ -2050,6 +2079,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgDarAmadKeraye
             // 
             this.dgDarAmadKeraye.Name = "dgDarAmadKeraye";
+            this.dgDarAmadKeraye.AllowUserToAddRows = false;
             this.dgDarAmadKeraye.Location = new System.Drawing.Point(8, 2132);
             this.dgDarAmadKeraye.Size = new System.Drawing.Size(600, 200);
             this.dgDarAmadKeraye.TabIndex = 172;
@@ -2075,6 +2105,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgBahKeraye
             // 
             this.dgBahKeraye.Name = "dgBahKeraye";
+            this.dgBahKeraye.AllowUserToAddRows = false;
             this.dgBahKeraye.Location = new System.Drawing.Point(8, 2338);
             this.dgBahKeraye.Size = new System.Drawing.Size(600, 200);
             this.dgBahKeraye.TabIndex = 174;
@@ -2321,6 +2352,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMbg_Maliyat_Bahaye_DarAmad_Barname
             // 
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Name = "txtMbg_Maliyat_Bahaye_DarAmad_Barname";
+            this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Text = "0";
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Location = new System.Drawing.Point(866, 2338);
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Size = new System.Drawing.Size(120, 22);
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.TabIndex = 177;
@@ -2328,6 +2360,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMbg_Maliyat_DarAmad_Barname
             // 
             this.txtMbg_Maliyat_DarAmad_Barname.Name = "txtMbg_Maliyat_DarAmad_Barname";
+            this.txtMbg_Maliyat_DarAmad_Barname.Text = "0";
             this.txtMbg_Maliyat_DarAmad_Barname.Location = new System.Drawing.Point(992, 2338);
             this.txtMbg_Maliyat_DarAmad_Barname.Size = new System.Drawing.Size(120, 22);
             this.txtMbg_Maliyat_DarAmad_Barname.TabIndex = 178;
@@ -2335,6 +2368,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMbg_DarAmad_Barname
             // 
             this.txtMbg_DarAmad_Barname.Name = "txtMbg_DarAmad_Barname";
+            this.txtMbg_DarAmad_Barname.Text = "0";
             this.txtMbg_DarAmad_Barname.Location = new System.Drawing.Point(8, 2544);
             this.txtMbg_DarAmad_Barname.Size = new System.Drawing.Size(120, 22);
             this.txtMbg_DarAmad_Barname.TabIndex = 179;
@@ -2391,6 +2425,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgDarAmadBim
             // 
             this.dgDarAmadBim.Name = "dgDarAmadBim";
+            this.dgDarAmadBim.AllowUserToAddRows = false;
             this.dgDarAmadBim.Location = new System.Drawing.Point(8, 2572);
             this.dgDarAmadBim.Size = new System.Drawing.Size(600, 200);
             this.dgDarAmadBim.TabIndex = 187;
@@ -2490,6 +2525,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgBahBim
             // 
             this.dgBahBim.Name = "dgBahBim";
+            this.dgBahBim.AllowUserToAddRows = false;
             this.dgBahBim.Location = new System.Drawing.Point(8, 2778);
             this.dgBahBim.Size = new System.Drawing.Size(600, 200);
             this.dgBahBim.TabIndex = 190;
@@ -2596,6 +2632,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgBahBascol
             // 
             this.dgBahBascol.Name = "dgBahBascol";
+            this.dgBahBascol.AllowUserToAddRows = false;
             this.dgBahBascol.Location = new System.Drawing.Point(8, 2984);
             this.dgBahBascol.Size = new System.Drawing.Size(600, 200);
             this.dgBahBascol.TabIndex = 192;
@@ -2617,6 +2654,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgDarAmadBascol
             // 
             this.dgDarAmadBascol.Name = "dgDarAmadBascol";
+            this.dgDarAmadBascol.AllowUserToAddRows = false;
             this.dgDarAmadBascol.Location = new System.Drawing.Point(8, 3190);
             this.dgDarAmadBascol.Size = new System.Drawing.Size(600, 200);
             this.dgDarAmadBascol.TabIndex = 193;
@@ -2781,6 +2819,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgBahSayer
             // 
             this.dgBahSayer.Name = "dgBahSayer";
+            this.dgBahSayer.AllowUserToAddRows = false;
             this.dgBahSayer.Location = new System.Drawing.Point(8, 3396);
             this.dgBahSayer.Size = new System.Drawing.Size(600, 200);
             this.dgBahSayer.TabIndex = 196;
@@ -2802,6 +2841,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgDarAmadSayer
             // 
             this.dgDarAmadSayer.Name = "dgDarAmadSayer";
+            this.dgDarAmadSayer.AllowUserToAddRows = false;
             this.dgDarAmadSayer.Location = new System.Drawing.Point(8, 3602);
             this.dgDarAmadSayer.Size = new System.Drawing.Size(600, 200);
             this.dgDarAmadSayer.TabIndex = 197;
@@ -3955,6 +3995,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DGDarAmad
             // 
             this.DGDarAmad.Name = "DGDarAmad";
+            this.DGDarAmad.AllowUserToAddRows = false;
             this.DGDarAmad.Location = new System.Drawing.Point(8, 3836);
             this.DGDarAmad.Size = new System.Drawing.Size(600, 200);
             this.DGDarAmad.TabIndex = 211;
@@ -4013,6 +4054,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DGHazine
             // 
             this.DGHazine.Name = "DGHazine";
+            this.DGHazine.AllowUserToAddRows = false;
             this.DGHazine.Location = new System.Drawing.Point(8, 4042);
             this.DGHazine.Size = new System.Drawing.Size(600, 200);
             this.DGHazine.TabIndex = 216;
@@ -4063,6 +4105,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMaliyat_Hazine_ByCustomer
             // 
             this.txtMaliyat_Hazine_ByCustomer.Name = "txtMaliyat_Hazine_ByCustomer";
+            this.txtMaliyat_Hazine_ByCustomer.Text = "0";
             this.txtMaliyat_Hazine_ByCustomer.Location = new System.Drawing.Point(952, 4042);
             this.txtMaliyat_Hazine_ByCustomer.Size = new System.Drawing.Size(120, 22);
             this.txtMaliyat_Hazine_ByCustomer.TabIndex = 220;
@@ -4070,6 +4113,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtHazine_ByCustomer
             // 
             this.txtHazine_ByCustomer.Name = "txtHazine_ByCustomer";
+            this.txtHazine_ByCustomer.Text = "0";
             this.txtHazine_ByCustomer.Location = new System.Drawing.Point(1078, 4042);
             this.txtHazine_ByCustomer.Size = new System.Drawing.Size(120, 22);
             this.txtHazine_ByCustomer.TabIndex = 221;
@@ -4578,7 +4622,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.Name = "frmFactor_Forosh_Pro";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "frmFactor_Forosh_Pro";
+            this.Text = "فاکتور فروش پیشرفته";
+            this.Load += new System.EventHandler(this.frmFactor_Forosh_Pro_Load);
+            this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
+            this.btnSave_Nesye.Click += new System.EventHandler(this.btnSave_Nesye_Click);
+            this.btnSuspend.Click += new System.EventHandler(this.btnSuspend_Click);
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
             ((System.ComponentModel.ISupportInitialize)(this.DgFactor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGSearch)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgHaml_Barname)).EndInit();

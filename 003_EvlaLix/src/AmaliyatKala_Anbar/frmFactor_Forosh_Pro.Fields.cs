@@ -32,7 +32,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         System.Data.DataTable dt_Old_Update = new System.Data.DataTable();
         System.Data.DataTable dtKhodro = new System.Data.DataTable();
         long ID_tbl_DA = 0;
-        ClassLayer.Factor.tbl_Anbar_Class anbar_class;
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class = new ClassLayer.Factor.tbl_Anbar_Class();
         bool First_Load_Page = true;
         ClassLayer.Factor.tbl_Barname_Class Barname_Class = new ClassLayer.Factor.tbl_Barname_Class();
         ClassLayer.Factor.tbl_DarAmad_Factor_Class DarAmad_Class = new ClassLayer.Factor.tbl_DarAmad_Factor_Class();
