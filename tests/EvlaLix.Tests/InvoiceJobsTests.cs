@@ -329,6 +329,29 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_sales_return_is_saved_with_its_voucher_reopened_and_edited()
+        {
+            Account("BF_D", "610104", "برگشت از فروش داخلی");
+            Sell();
+            using (var form = new frmBargasht_AZ_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
+                Fill(form, "DgFactor", "2");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(2180000d, Number("select J_F_FBB from tbl_FBB where N_FBB=1 and ID_tbl_S1>0"));
+            using (var form = new frmBargasht_AZ_Forosh(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DgFactor")["V_Asl", 0].Value.ToString()));
+                Type_Cell(form, "DgFactor", "V_Asl", "1");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FBB'"));
+        }
+
+        [Fact]
         public void A_suspended_sale_is_kept_without_a_voucher()
         {
             Receive();

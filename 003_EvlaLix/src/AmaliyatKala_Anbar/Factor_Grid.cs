@@ -98,6 +98,18 @@ namespace EvlaLix.AmaliyatKala_Anbar
         }
 
         /// <summary>
+        /// Gives one line's store or unit list its choices (the Sql's column Name) and picks the first.
+        /// </summary>
+        public static void Load_Combo(DataGridView dg, string Column, int Row_Index, string Sql)
+        {
+            DataTable dt = kala_class.select(Sql);
+            string[] Items = new string[dt.Rows.Count];
+            for (int a = 0; a < Items.Length; a++) Items[a] = dt.Rows[a]["Name"].ToString();
+            ((DataGridViewComboBoxCell)dg[Column, Row_Index]).DataSource = Items;
+            if (Items.Length > 0) dg[Column, Row_Index].Value = Items[0];
+        }
+
+        /// <summary>
         /// Puts the service on the service grid's last line (a new line when the last one is
         /// taken): its name, code, unit, sale price, tax and levy rates and exemption, quantity 1.
         /// </summary>

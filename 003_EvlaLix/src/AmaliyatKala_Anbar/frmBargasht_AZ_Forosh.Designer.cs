@@ -502,6 +502,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DgFactor
             // 
             this.DgFactor.Name = "DgFactor";
+            this.DgFactor.AllowUserToAddRows = false;
             this.DgFactor.Location = new System.Drawing.Point(8, 36);
             this.DgFactor.Size = new System.Drawing.Size(600, 200);
             this.DgFactor.TabIndex = 7;
@@ -555,6 +556,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_TarafHesab
             // 
             this.txtID_tbl_TarafHesab.Name = "txtID_tbl_TarafHesab";
+            this.txtID_tbl_TarafHesab.Text = "0";
             this.txtID_tbl_TarafHesab.Location = new System.Drawing.Point(846, 36);
             this.txtID_tbl_TarafHesab.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_TarafHesab.TabIndex = 10;
@@ -586,6 +588,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnSave_Nesye
             // 
             this.btnSave_Nesye.Name = "btnSave_Nesye";
+            this.btnSave_Nesye.Text = "ثبت (F2)";
             this.btnSave_Nesye.Location = new System.Drawing.Point(720, 242);
             this.btnSave_Nesye.Size = new System.Drawing.Size(100, 22);
             this.btnSave_Nesye.TabIndex = 14;
@@ -600,6 +603,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnBack
             // 
             this.btnBack.Name = "btnBack";
+            this.btnBack.Text = "بازگشت";
             this.btnBack.Location = new System.Drawing.Point(932, 242);
             this.btnBack.Size = new System.Drawing.Size(100, 22);
             this.btnBack.TabIndex = 16;
@@ -635,6 +639,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnNew
             // 
             this.btnNew.Name = "btnNew";
+            this.btnNew.Text = "جدید (F5)";
             this.btnNew.Location = new System.Drawing.Point(346, 448);
             this.btnNew.Size = new System.Drawing.Size(100, 22);
             this.btnNew.TabIndex = 21;
@@ -712,6 +717,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnAdd
             // 
             this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Text = "افزودن";
             this.btnAdd.Location = new System.Drawing.Point(8, 682);
             this.btnAdd.Size = new System.Drawing.Size(100, 22);
             this.btnAdd.TabIndex = 32;
@@ -747,6 +753,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TCount_Kol_Mablagh2
             // 
             this.TCount_Kol_Mablagh2.Name = "TCount_Kol_Mablagh2";
+            this.TCount_Kol_Mablagh2.Text = "0";
             this.TCount_Kol_Mablagh2.Location = new System.Drawing.Point(8, 888);
             this.TCount_Kol_Mablagh2.Size = new System.Drawing.Size(140, 22);
             this.TCount_Kol_Mablagh2.TabIndex = 37;
@@ -754,6 +761,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TBagimande
             // 
             this.TBagimande.Name = "TBagimande";
+            this.TBagimande.Text = "0";
             this.TBagimande.Location = new System.Drawing.Point(154, 888);
             this.TBagimande.Size = new System.Drawing.Size(140, 22);
             this.TBagimande.TabIndex = 38;
@@ -782,6 +790,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtHazine_Factor
             // 
             this.txtHazine_Factor.Name = "txtHazine_Factor";
+            this.txtHazine_Factor.Text = "0";
             this.txtHazine_Factor.Location = new System.Drawing.Point(698, 888);
             this.txtHazine_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtHazine_Factor.TabIndex = 42;
@@ -831,6 +840,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TMablagh_Avarez
             // 
             this.TMablagh_Avarez.Name = "TMablagh_Avarez";
+            this.TMablagh_Avarez.Text = "0";
             this.TMablagh_Avarez.Location = new System.Drawing.Point(326, 916);
             this.TMablagh_Avarez.Size = new System.Drawing.Size(140, 22);
             this.TMablagh_Avarez.TabIndex = 49;
@@ -838,6 +848,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TMablagh_Maliyat
             // 
             this.TMablagh_Maliyat.Name = "TMablagh_Maliyat";
+            this.TMablagh_Maliyat.Text = "0";
             this.TMablagh_Maliyat.Location = new System.Drawing.Point(472, 916);
             this.TMablagh_Maliyat.Size = new System.Drawing.Size(140, 22);
             this.TMablagh_Maliyat.TabIndex = 50;
@@ -866,6 +877,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DGSearch
             // 
             this.DGSearch.Name = "DGSearch";
+            this.DGSearch.AllowUserToAddRows = false;
             this.DGSearch.Location = new System.Drawing.Point(8, 944);
             this.DGSearch.Size = new System.Drawing.Size(600, 200);
             this.DGSearch.TabIndex = 54;
@@ -947,6 +959,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMablagh_Koll
             // 
             this.txtMablagh_Koll.Name = "txtMablagh_Koll";
+            this.txtMablagh_Koll.Text = "0";
             this.txtMablagh_Koll.Location = new System.Drawing.Point(724, 1150);
             this.txtMablagh_Koll.Size = new System.Drawing.Size(140, 22);
             this.txtMablagh_Koll.TabIndex = 65;
@@ -1122,6 +1135,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Nagdi_Darsad_Factor
             // 
             this.txtTakhfif_Nagdi_Darsad_Factor.Name = "txtTakhfif_Nagdi_Darsad_Factor";
+            this.txtTakhfif_Nagdi_Darsad_Factor.Text = "0";
             this.txtTakhfif_Nagdi_Darsad_Factor.Location = new System.Drawing.Point(678, 1234);
             this.txtTakhfif_Nagdi_Darsad_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Nagdi_Darsad_Factor.TabIndex = 90;
@@ -1157,6 +1171,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtKol_Tedad_Asli
             // 
             this.txtKol_Tedad_Asli.Name = "txtKol_Tedad_Asli";
+            this.txtKol_Tedad_Asli.Text = "0";
             this.txtKol_Tedad_Asli.Location = new System.Drawing.Point(300, 1262);
             this.txtKol_Tedad_Asli.Size = new System.Drawing.Size(140, 22);
             this.txtKol_Tedad_Asli.TabIndex = 95;
@@ -1199,6 +1214,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Nagdi_Megdar_Factor
             // 
             this.txtTakhfif_Nagdi_Megdar_Factor.Name = "txtTakhfif_Nagdi_Megdar_Factor";
+            this.txtTakhfif_Nagdi_Megdar_Factor.Text = "0";
             this.txtTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(8, 1290);
             this.txtTakhfif_Nagdi_Megdar_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Nagdi_Megdar_Factor.TabIndex = 101;
@@ -1206,6 +1222,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMablagh_Khales_Radif
             // 
             this.txtMablagh_Khales_Radif.Name = "txtMablagh_Khales_Radif";
+            this.txtMablagh_Khales_Radif.Text = "0";
             this.txtMablagh_Khales_Radif.Location = new System.Drawing.Point(154, 1290);
             this.txtMablagh_Khales_Radif.Size = new System.Drawing.Size(140, 22);
             this.txtMablagh_Khales_Radif.TabIndex = 102;
@@ -1213,6 +1230,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtKol_Tedad_Farei
             // 
             this.txtKol_Tedad_Farei.Name = "txtKol_Tedad_Farei";
+            this.txtKol_Tedad_Farei.Text = "0";
             this.txtKol_Tedad_Farei.Location = new System.Drawing.Point(300, 1290);
             this.txtKol_Tedad_Farei.Size = new System.Drawing.Size(140, 22);
             this.txtKol_Tedad_Farei.TabIndex = 103;
@@ -1323,6 +1341,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMbg_Maliyat_Bahaye_DarAmad_Barname
             // 
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Name = "txtMbg_Maliyat_Bahaye_DarAmad_Barname";
+            this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Text = "0";
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Location = new System.Drawing.Point(280, 1496);
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Size = new System.Drawing.Size(120, 22);
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.TabIndex = 108;
@@ -1351,6 +1370,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dataGridViewX1
             // 
             this.dataGridViewX1.Name = "dataGridViewX1";
+            this.dataGridViewX1.AllowUserToAddRows = false;
             this.dataGridViewX1.Location = new System.Drawing.Point(8, 1524);
             this.dataGridViewX1.Size = new System.Drawing.Size(600, 200);
             this.dataGridViewX1.TabIndex = 112;
@@ -1478,6 +1498,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtVz_Tozin
             // 
             this.txtVz_Tozin.Name = "txtVz_Tozin";
+            this.txtVz_Tozin.Text = "0";
             this.txtVz_Tozin.Location = new System.Drawing.Point(280, 1730);
             this.txtVz_Tozin.Size = new System.Drawing.Size(140, 22);
             this.txtVz_Tozin.TabIndex = 119;
@@ -1520,6 +1541,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgHaml_Barname
             // 
             this.dgHaml_Barname.Name = "dgHaml_Barname";
+            this.dgHaml_Barname.AllowUserToAddRows = false;
             this.dgHaml_Barname.Location = new System.Drawing.Point(8, 1758);
             this.dgHaml_Barname.Size = new System.Drawing.Size(600, 200);
             this.dgHaml_Barname.TabIndex = 125;
@@ -1719,6 +1741,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtVz_Khales
             // 
             this.txtVz_Khales.Name = "txtVz_Khales";
+            this.txtVz_Khales.Text = "0";
             this.txtVz_Khales.Location = new System.Drawing.Point(512, 1992);
             this.txtVz_Khales.Size = new System.Drawing.Size(140, 22);
             this.txtVz_Khales.TabIndex = 143;
@@ -1821,6 +1844,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TMablagh_Takhfif_RadifHaye_KalaHa
             // 
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Name = "TMablagh_Takhfif_RadifHaye_KalaHa";
+            this.TMablagh_Takhfif_RadifHaye_KalaHa.Text = "0";
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Location = new System.Drawing.Point(154, 2048);
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Size = new System.Drawing.Size(120, 22);
             this.TMablagh_Takhfif_RadifHaye_KalaHa.TabIndex = 157;
@@ -1835,6 +1859,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgBahSayer
             // 
             this.dgBahSayer.Name = "dgBahSayer";
+            this.dgBahSayer.AllowUserToAddRows = false;
             this.dgBahSayer.Location = new System.Drawing.Point(406, 2048);
             this.dgBahSayer.Size = new System.Drawing.Size(600, 200);
             this.dgBahSayer.TabIndex = 159;
@@ -1954,6 +1979,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgBahBascol
             // 
             this.dgBahBascol.Name = "dgBahBascol";
+            this.dgBahBascol.AllowUserToAddRows = false;
             this.dgBahBascol.Location = new System.Drawing.Point(8, 2254);
             this.dgBahBascol.Size = new System.Drawing.Size(600, 200);
             this.dgBahBascol.TabIndex = 161;
@@ -2060,6 +2086,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgBahBim
             // 
             this.dgBahBim.Name = "dgBahBim";
+            this.dgBahBim.AllowUserToAddRows = false;
             this.dgBahBim.Location = new System.Drawing.Point(8, 2460);
             this.dgBahBim.Size = new System.Drawing.Size(600, 200);
             this.dgBahBim.TabIndex = 163;
@@ -2166,6 +2193,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // dgBahKeraye
             // 
             this.dgBahKeraye.Name = "dgBahKeraye";
+            this.dgBahKeraye.AllowUserToAddRows = false;
             this.dgBahKeraye.Location = new System.Drawing.Point(8, 2666);
             this.dgBahKeraye.Size = new System.Drawing.Size(600, 200);
             this.dgBahKeraye.TabIndex = 165;
@@ -2701,6 +2729,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_FF
             // 
             this.txtID_tbl_FF.Name = "txtID_tbl_FF";
+            this.txtID_tbl_FF.Text = "0";
             this.txtID_tbl_FF.Location = new System.Drawing.Point(614, 2666);
             this.txtID_tbl_FF.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_FF.TabIndex = 166;
@@ -2729,6 +2758,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtPorsant_Bzy
             // 
             this.txtPorsant_Bzy.Name = "txtPorsant_Bzy";
+            this.txtPorsant_Bzy.Text = "0";
             this.txtPorsant_Bzy.Location = new System.Drawing.Point(8, 2872);
             this.txtPorsant_Bzy.Size = new System.Drawing.Size(140, 22);
             this.txtPorsant_Bzy.TabIndex = 170;
@@ -2736,6 +2766,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_TarafHesab_Bzy
             // 
             this.txtID_tbl_TarafHesab_Bzy.Name = "txtID_tbl_TarafHesab_Bzy";
+            this.txtID_tbl_TarafHesab_Bzy.Text = "0";
             this.txtID_tbl_TarafHesab_Bzy.Location = new System.Drawing.Point(154, 2872);
             this.txtID_tbl_TarafHesab_Bzy.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_TarafHesab_Bzy.TabIndex = 171;
@@ -3021,6 +3052,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DGDarAmad
             // 
             this.DGDarAmad.Name = "DGDarAmad";
+            this.DGDarAmad.AllowUserToAddRows = false;
             this.DGDarAmad.Location = new System.Drawing.Point(134, 2900);
             this.DGDarAmad.Size = new System.Drawing.Size(600, 200);
             this.DGDarAmad.TabIndex = 179;
@@ -3206,6 +3238,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMaliyat_Hazine_ByCompany
             // 
             this.txtMaliyat_Hazine_ByCompany.Name = "txtMaliyat_Hazine_ByCompany";
+            this.txtMaliyat_Hazine_ByCompany.Text = "0";
             this.txtMaliyat_Hazine_ByCompany.Location = new System.Drawing.Point(260, 3106);
             this.txtMaliyat_Hazine_ByCompany.Size = new System.Drawing.Size(120, 22);
             this.txtMaliyat_Hazine_ByCompany.TabIndex = 186;
@@ -3220,6 +3253,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtHazine_ByCustomer
             // 
             this.txtHazine_ByCustomer.Name = "txtHazine_ByCustomer";
+            this.txtHazine_ByCustomer.Text = "0";
             this.txtHazine_ByCustomer.Location = new System.Drawing.Point(512, 3106);
             this.txtHazine_ByCustomer.Size = new System.Drawing.Size(120, 22);
             this.txtHazine_ByCustomer.TabIndex = 188;
@@ -3262,6 +3296,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DGHazine
             // 
             this.DGHazine.Name = "DGHazine";
+            this.DGHazine.AllowUserToAddRows = false;
             this.DGHazine.Location = new System.Drawing.Point(134, 3134);
             this.DGHazine.Size = new System.Drawing.Size(600, 200);
             this.DGHazine.TabIndex = 194;
@@ -3625,7 +3660,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.Name = "frmBargasht_AZ_Forosh";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "frmBargasht_AZ_Forosh";
+            this.Text = "برگشت از فروش";
+            this.Load += new System.EventHandler(this.frmBargasht_AZ_Forosh_Load);
+            this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
+            this.cmbTarafHesab_Factor.TextChanged += new System.EventHandler(this.cmbTarafHesab_Factor_TextChanged);
+            this.btnSave_Nesye.Click += new System.EventHandler(this.btnSave_Nesye_Click);
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
             ((System.ComponentModel.ISupportInitialize)(this.DgFactor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGSearch)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewX1)).EndInit();

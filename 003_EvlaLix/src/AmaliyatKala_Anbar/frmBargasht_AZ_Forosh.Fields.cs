@@ -26,7 +26,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         ClassLayer.ShamsiDate Tarikh_Shamsi = new ClassLayer.ShamsiDate();
         string Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar = "";
         string Close_This_Page_Without_Update = "Close_With_Update";
-        ClassLayer.Factor.tbl_Anbar_Class anbar_class;
+        ClassLayer.Factor.tbl_Anbar_Class anbar_class = new ClassLayer.Factor.tbl_Anbar_Class();
         System.Data.DataTable dt_Old_S = new System.Data.DataTable();
         ClassLayer.Amaliyat_Paye.tbl_Sarfasl_Class sarfasl_class = new ClassLayer.Amaliyat_Paye.tbl_Sarfasl_Class();
         double Old_Takhfif_Nagdi_Megdar = 0;

@@ -370,7 +370,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
          }
 
          /// <summary>
-         /// Proposes the next invoice number for the current fiscal year as the last number plus
+         /// Proposes the next return number for the current fiscal year as the last number plus
          /// one. For example, 41 gives 42. If there are no invoices yet, or the last number is
          /// empty, the proposal is 1.
          /// </summary>
@@ -378,7 +378,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
          {
              try
              {
-                 dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_tbl_FF", "N_F", 0, Global_ID_tbl_SalMaly, "", "frmFactor_Forosh");
+                 dtSearch = factor_Bargasht_AZ_Forosh_class.select("select MAX(N_FBB) AS Last_N_F from tbl_FBB where ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly);
  
                  if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Last_N_F"].ToString() != "")
                      cmbNumber_Factor.Text = (long.Parse(dtSearch.Rows[0]["Last_N_F"].ToString()) + 1).ToString();

@@ -259,16 +259,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
         }
 
-        /// <summary>
-        /// Gives one line's store or unit list its choices and picks the first.
-        /// </summary>
         private void Load_Combo_DG(string Column, int Row_Index, string Sql)
         {
-            DataTable dt = kala_class.select(Sql);
-            string[] Items = new string[dt.Rows.Count];
-            for (int a = 0; a < Items.Length; a++) Items[a] = dt.Rows[a]["Name"].ToString();
-            ((DataGridViewComboBoxCell)DgFactor[Column, Row_Index]).DataSource = Items;
-            if (Items.Length > 0) DgFactor[Column, Row_Index].Value = Items[0];
+            Factor_Grid.Load_Combo(DgFactor, Column, Row_Index, Sql);
         }
     }
 }
