@@ -147,6 +147,12 @@ namespace EvlaLix.Tests
                 Assert.Equal("1", list.Control<Label>("lblTotal_Search_Forosh").Text);
                 Assert.Equal(2180000d.ToString("N0"), list.Control<Label>("lblTotal_Mablagh_Search_Forosh").Text);
             }
+            using (var list = new EvlaLix.Amaliyat_Maly.frmSamane_Moadayan())
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal(2180000d, double.Parse(list.Control<Label>("lblTotal_Mablagh_Search_Forosh").Text));
+            }
             using (var form = new frmFactor_Forosh(1L))
             {
                 Assert.Empty(Company.Show(form));
