@@ -311,7 +311,7 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
-        public void An_advanced_sale_is_saved_with_its_voucher_reopened_and_edited()
+        public void An_advanced_sale_is_saved_reopened_and_edited_and_a_second_one_suspended()
         {
             Buy();
             using (var form = new frmFactor_Forosh_Pro(0L))
@@ -330,8 +330,13 @@ namespace EvlaLix.Tests
                 Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DgFactor")["V_Asl", 0].Value.ToString()));
                 Type_Cell(form, "DgFactor", "V_Asl", "1");
                 Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Empty(form.Press("btnNew"));
+                Assert.Equal("2", form.Control<Control>("cmbNumber_Factor").Text);
+                Fill(form, "DgFactor", "1");
+                Assert.Empty(form.Press("btnSuspend"));
             }
-            Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
+            Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF' and ID_tbl_F=1"));
+            Assert.Equal(1d, Number("select count(*) from tbl_FF where N_F=2 and Spnd_F=1"));
         }
 
         [Fact]

@@ -366,6 +366,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 if (Save_Factor_For_Suspending == "yes")
                 {
                     Save_Final_Factor = "Is_Saved";
+                    DataAccessLayer.objTrans.Commit(); DataAccessLayer.objTrans = null;
                     return true;
                 }
 
