@@ -1,0 +1,410 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassLayer;
+using EvlaLix.AmaliyatKala_Anbar;
+using EvlaLix.Anbar_Gardany;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// The invoice screens' other jobs: reopening, editing, listing and suspending sales and purchase
+    /// invoices, as frmMain and the lists open them. The settings issue the goods with the invoice and
+    /// take the stock from the warehouse receipts; the sales and purchase accounts are set.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class InvoiceJobsTests
+    {
+        public InvoiceJobsTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            // The splash reads the version lock's sub-systems before frmMain; a fresh company holds none.
+            GlobalVars.dtSubSystems = Company.Read(@"select tbl_TK_Tld1.*,Typp from tbl_TK_Tld1
+                inner join tbl_TK_Tld2 on tbl_TK_Tld1.ID_tbl_TK_Tld1=tbl_TK_Tld2.ID_tbl_TK_Tld1");
+            Account(null, "110301", "حساب های دریافتنی تجاری");
+            Account(null, "110501", "موجودی کالا");
+            Account(null, "210101", "حساب های پرداختنی تجاری");
+            Account("F_D", "610101", "فروش داخلی");
+            Account("Mal_F_D", "210201", "مالیات بر ارزش افزوده فروش");
+            Account("Bah_F_D", "710101", "بهای تمام شده کالای فروش رفته");
+            Account("AV_F_D", "210202", "عوارض فروش");
+            Account("Tkh_F_D", "610201", "تخفیفات فروش");
+            Account("Jayeze_F_D", "710201", "جوایز فروش");
+            Account("Mal_Kh_D", "110601", "مالیات بر ارزش افزوده خرید");
+            Account("AV_Kh_D", "110602", "عوارض خرید");
+            Account("Tkh_Kh_D", "610301", "تخفیفات خرید");
+            Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=1,chkMnd_Kala_From_Rasid_Havale=1");
+            GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مرکزی',N'1',N'110501')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد'),(N'کارتن')");
+            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Kharid_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_FO_Kala,MO_Az_KH_Kala,Fo_Payn_Kh_No,Alw_To_Mnus,Avl_ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala)
+                values(N'پیچ',101,N'1',1,1000000,800000,0,0,9,0,0,0,0,0,1,3,600000)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,2,12)");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
+        }
+
+        /// <summary>A ledger account of the chart unless the chart has it; with a kind, the settings' account of that kind.</summary>
+        private static void Account(string kind, string code, string name)
+        {
+            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
+                select @p0,@p1,3,@p2,0,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p1)", name, code, code.Substring(0, 4));
+            if (kind != null)
+                Company.Exec("update tbl_Settings set Cd_Moen_" + kind + "=@p0,Name_tbl_Hesab_" + kind + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + kind
+                    + "=(select max(ID_tbl_Sarfasl) from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", code);
+        }
+
+        /// <summary>The user leaves the cell of the grid's first line after typing into it.</summary>
+        private static void Type_Cell(Form form, string grid, string column, string text)
+        {
+            var lines = form.Control<DataGridView>(grid);
+            lines.CurrentCell = lines.Rows[0].Cells[column];
+            lines.CurrentCell.Value = text;
+            Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(lines, new object[] { new DataGridViewCellEventArgs(lines.Columns[column].Index, 0) })));
+        }
+
+        /// <summary>The party as the account picker hands it back, the date, and the good picked, added and its quantity typed.</summary>
+        private static void Fill(Form form, string grid, string quantity)
+        {
+            GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
+            GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
+            GlobalVars.Global_ID_tbl = "1";
+            form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
+            form.Type("txtDate_Factor", "1405/02/12");
+            var search = form.Control<DataGridView>("DGSearch");
+            search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
+            Assert.Empty(form.Press("btnAdd"));
+            Type_Cell(form, grid, "V_Asl", quantity);
+        }
+
+        /// <summary>Five of the goods received into the warehouse through frmRasid_Anbar.</summary>
+        private static void Receive()
+        {
+            using (var form = new frmRasid_Anbar(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtDt_Rsd", "1405/02/10");
+                form.Type("txtID_tbl_TarafHesab_TahvilDahande", "1");
+                var search = form.Control<DataGridView>("DGSearch");
+                search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
+                Assert.Empty(form.Press("btnAdd"));
+                Type_Cell(form, "dg", "V_Asl", "5");
+                Assert.Empty(form.Press("btnSave"));
+            }
+        }
+
+        /// <summary>
+        /// Five of the goods bought on credit through frmFactor_Kharid, the stock taken from the invoices
+        /// (chkMnd_Kala_From_Rasid_Havale off), so that an edited sale is checked against it.
+        /// </summary>
+        private static void Buy()
+        {
+            Company.Exec("update tbl_Settings set chkMnd_Kala_From_Rasid_Havale=0");
+            GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            using (var form = new frmFactor_Kharid(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DgFactor", "5");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+        }
+
+        /// <summary>Two of the goods sold on credit through frmFactor_Forosh, after five were bought.</summary>
+        private static void Sell()
+        {
+            Buy();
+            using (var form = new frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DG", "2");
+                form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+        }
+
+        /// <summary>The service picked in the search list with a double click.</summary>
+        private static void Pick(Form form)
+        {
+            var search = form.Control<DataGridView>("DGSearch");
+            search.CurrentCell = search.Rows[0].Cells["Name_Khedmat_DGSearch"];
+            Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(search, new object[] { new DataGridViewCellEventArgs(0, 0) })));
+        }
+
+        private static double Number(string query) => Convert.ToDouble(Company.Read(query).Rows[0][0]);
+
+        [Fact]
+        public void A_sale_is_listed_with_its_total_then_reopened_and_edited()
+        {
+            Sell();
+            using (var list = new Factor_Forosh_List("Factor_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal("1", list.Control<Label>("lblTotal_Search_Forosh").Text);
+                Assert.Equal(2180000d.ToString("N0"), list.Control<Label>("lblTotal_Mablagh_Search_Forosh").Text);
+            }
+            using (var list = new EvlaLix.Amaliyat_Maly.frmSamane_Moadayan())
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal(2180000d, double.Parse(list.Control<Label>("lblTotal_Mablagh_Search_Forosh").Text));
+            }
+            using (var form = new frmFactor_Forosh(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("بازرگانی نوین", form.Control<Control>("cmbTarafHesab_Factor").Text);
+                Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DG")["V_Asl", 0].Value.ToString()));
+                // more than the stock: the edit's check (chkIsHavale) answers with its own warning
+                Type_Cell(form, "DG", "V_Asl", "9");
+                Assert.StartsWith(" موجودی کالای پیچ", Assert.Single(form.Press("btnSave_Nesye")));
+                Type_Cell(form, "DG", "V_Asl", "1");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
+            Assert.Equal(1090000d, Number("select J_F from tbl_FF"));
+        }
+
+        [Fact]
+        public void The_card_reader_and_the_instalment_plan_open_on_the_sale_they_are_called_for()
+        {
+            Account(null, "410206", "درآمد بهره اقساط");
+            Account(null, "410207", "درآمد دیرکرد اقساط");
+            Sell();
+            using (var card = new frmKart_Khan(1L, "Daryaft_KartKhan_Factor_Forosh", ""))
+            {
+                Assert.Empty(Company.Show(card));
+                Assert.Equal("1", card.Control<Control>("txtNumber_Factor").Text);
+                Assert.Equal(2180000d, double.Parse(card.Control<Control>("txtBagimande").Text));
+            }
+            using (var plan = new frmGest(0L, "tbl_FF", 1L, "frmFactor_Forosh"))
+            {
+                Assert.Empty(Company.Show(plan));
+                Assert.Equal("بازرگانی نوین", plan.Control<Control>("cmbTaraf_Hesab").Text);
+                Assert.Equal("1", plan.Control<Control>("cmbMored").Text);
+                Assert.Equal(2180000d, double.Parse(plan.Control<Control>("txtMablagh").Text.Replace(",", "")));
+                plan.Type("txtTedad_Gest", "2");
+                plan.Type("txtModat_Gest", "1");
+                plan.Type("txtDate_Start_Gest", "1405/03/01");
+                Assert.Empty(plan.Press("btnijad_Gest"));
+                Assert.Empty(plan.Press("btnSave"));
+            }
+            Assert.Equal(2180000d, Number("select J_G1 from tbl_G1 where Created_By_Tb_N_G1='tbl_FF' and Created_By_Tb_I_G1=1"));
+        }
+
+        [Fact]
+        public void A_service_pro_forma_takes_the_picked_service_and_is_saved_reopened_and_edited()
+        {
+            Company.Exec("insert into tbl_Khedmat(Name_Khedmat,Cde_Khedmat,ID_tblVahede_Kala,P_F_Khedmat,M_Khedmat,A_Khedmat,IS_A_M_Khedmat) values(N'نصب',1,1,500000,10,0,0)");
+            using (var form = new frmPish_Forosh_Khedmat(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
+                GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
+                GlobalVars.Global_ID_tbl = "1";
+                form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
+                Pick(form);
+                Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("فاکتور پیش فروش خدمت ثبت گردید.", form.Control<Label>("LState").Text);
+            }
+            using (var form = new frmPish_Forosh_Khedmat(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
+                Type_Cell(form, "DG_F", "Tedad", "2");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("فاکتور پیش فروش خدمت ویرایش گردید.", form.Control<Label>("LState").Text);
+            }
+            Assert.Equal(2d, Number("select Tedad from tbl_F_Aglm_Khed where Type_tbl_F='tbl_PFF_KHed'"));
+        }
+
+        [Fact]
+        public void A_service_invoice_takes_the_picked_service_and_is_saved_and_reopened()
+        {
+            // the service accounts of the settings (Cd_Moen_Hesab_<kind>...)
+            foreach (var kind in new[] { "DrAmad_Khed:610102", "Bargasht_Khed:610103", "Mal_Khed:210201", "Av_Khed:210202", "Tkhf_Khed:610201", "PorsMoj_Khed:710201" })
+            {
+                string[] k = kind.Split(':');
+                Account(null, k[1], k[0]);
+                Company.Exec("update tbl_Settings set Cd_Moen_Hesab_" + k[0] + "=@p0,Name_tbl_Hesab_" + k[0] + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + k[0]
+                    + "=(select max(ID_tbl_Sarfasl) from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", k[1]);
+            }
+            Company.Exec("insert into tbl_Khedmat(Name_Khedmat,Cde_Khedmat,ID_tblVahede_Kala,P_F_Khedmat,M_Khedmat,A_Khedmat,IS_A_M_Khedmat) values(N'نصب',1,1,500000,10,0,0)");
+            using (var form = new frmForosh_Khedmat(0L, "frmForosh_Khedmat"))
+            {
+                Assert.Empty(Company.Show(form));
+                GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
+                GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
+                GlobalVars.Global_ID_tbl = "1";
+                form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
+                Pick(form);
+                Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(550000d, Number("select J_FF_KHed from tbl_FF_KHed"));
+            using (var form = new frmForosh_Khedmat(1L, "frmForosh_Khedmat"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
+            }
+        }
+
+        [Fact]
+        public void A_purchase_return_is_saved_with_its_voucher_edited_listed_and_deleted()
+        {
+            using (var form = new frmBargasht_AZ_Kharid(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                // the supplier as its picker hands it back, one good as the goods picker adds it, its quantity and price typed
+                typeof(frmBargasht_AZ_Kharid).GetField("ID_tbl_TarafHesab1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 1L);
+                form.Type("txtName_TarafHesab", "بازرگانی نوین");
+                form.Type("txtDte_BB", "1405/02/12");
+                var lines = (DataTable)form.Control<DataGridView>("dg").DataSource;
+                lines.Rows.Add(1L, "101", "پیچ", 2d, 800000d, 1600000d);
+                Assert.Equal(new[] { ".فاکتور برگشت از خرید ذخیره شد" }, form.Press("btnSave"));
+                lines.Rows[0]["Tedad"] = 1d;
+                lines.Rows[0]["Mablagh"] = 800000d;
+                Assert.Equal(new[] { ".فاکتور برگشت از خرید ذخیره شد" }, form.Press("btnSave"));
+            }
+            Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_BB'"));
+            DataTable entries = Company.Read(@"select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
+                where ID_tbl_S1=(select ID_tbl_S1 from tbl_BB) and Created_By_Tb_N_S2='tbl_BB' order by ID_tbl_S2");
+            Assert.Equal(2, entries.Rows.Count);
+            Assert.Equal(new object[] { "210101", 800000m, 0m }, entries.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "110501", 0m, 800000m }, entries.Rows[1].ItemArray);
+            using (var list = new frmFactor_List("Factor_BargashtAz_Kharid"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal("1", list.Control<DataGridView>("dgBKharid")["ID_tbl_BB", 0].Value.ToString());
+                Assert.Equal(new[] { "ردیف مورد نظر حذف می شود آیا مطمئن هستید" }, list.Press("btnDel_BKharid", "بله"));
+            }
+            Assert.Equal(0d, Number("select count(*) from tbl_BB"));
+            Assert.Equal(0d, Number("select count(*) from tbl_S1"));
+        }
+
+        [Fact]
+        public void A_pro_forma_sheet_written_as_the_program_exports_is_read_back_by_the_import()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            var app = new Excel.Application();
+            Excel.Workbook book = app.Workbooks.Add(Type.Missing);
+            Excel.Worksheet sheet = book.ActiveSheet;
+            sheet.Cells[1, 1] = "کد کالا";
+            sheet.Cells[1, 2] = "تعداد";
+            sheet.Cells[2, 1] = "101";
+            sheet.Cells[2, 2] = "3";
+            book.SaveAs(file, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Excel.XlSaveAsAccessMode.xlExclusive, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            app.Quit();
+            using (var form = new frmImport_PishFactor("Kharid"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(form.Press("btnOpen", file));
+                var dt = (DataTable)form.Control<DataGridView>("dg").DataSource;
+                Assert.Equal(new[] { "کد کالا", "تعداد" }, new[] { dt.Columns[0].ColumnName, dt.Columns[1].ColumnName });
+                Assert.Equal(new object[] { "101", "3" }, dt.Rows[0].ItemArray);
+            }
+        }
+
+        [Fact]
+        public void An_advanced_sale_is_saved_reopened_and_edited_and_a_second_one_suspended()
+        {
+            Buy();
+            using (var form = new frmFactor_Forosh_Pro(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
+                Fill(form, "DgFactor", "2");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(2180000d, Number("select J_F from tbl_FF where N_F=1 and ID_tbl_S1>0"));
+            Assert.Equal(2d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
+            using (var form = new frmFactor_Forosh_Pro(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("بازرگانی نوین", form.Control<Control>("cmbTarafHesab_Factor").Text);
+                Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DgFactor")["V_Asl", 0].Value.ToString()));
+                Type_Cell(form, "DgFactor", "V_Asl", "1");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Empty(form.Press("btnNew"));
+                Assert.Equal("2", form.Control<Control>("cmbNumber_Factor").Text);
+                Fill(form, "DgFactor", "1");
+                Assert.Empty(form.Press("btnSuspend"));
+            }
+            Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF' and ID_tbl_F=1"));
+            Assert.Equal(1d, Number("select count(*) from tbl_FF where N_F=2 and Spnd_F=1"));
+        }
+
+        [Fact]
+        public void A_sales_return_is_saved_with_its_voucher_reopened_and_edited()
+        {
+            Account("BF_D", "610104", "برگشت از فروش داخلی");
+            Sell();
+            using (var form = new frmBargasht_AZ_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
+                Fill(form, "DgFactor", "2");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(2180000d, Number("select J_F_FBB from tbl_FBB where N_FBB=1 and ID_tbl_S1>0"));
+            using (var form = new frmBargasht_AZ_Forosh(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DgFactor")["V_Asl", 0].Value.ToString()));
+                Type_Cell(form, "DgFactor", "V_Asl", "1");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FBB'"));
+        }
+
+        [Fact]
+        public void A_suspended_sale_is_kept_without_a_voucher()
+        {
+            Receive();
+            using (var form = new frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DG", "2");
+                form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
+                Assert.Empty(form.Press("btnSuspend"));
+            }
+            Assert.Equal(1d, Number("select count(*) from tbl_FF where Spnd_F=1 and ID_tbl_S1=0"));
+            Assert.Equal(0d, Number("select count(*) from tbl_S1"));
+        }
+
+        [Fact]
+        public void A_purchase_is_reopened_edited_and_a_second_one_suspended()
+        {
+            // as in PurchaseInvoiceTests: the purchase posts its own stock
+            Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=0,chkMnd_Kala_From_Rasid_Havale=0");
+            GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            using (var form = new frmFactor_Kharid(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DgFactor", "5");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            using (var form = new frmFactor_Kharid(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
+                Assert.Equal(5d, double.Parse(form.Control<DataGridView>("DgFactor")["V_Asl", 0].Value.ToString()));
+                Type_Cell(form, "DgFactor", "V_Asl", "4");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("فاکتور خرید ویرایش گردید.", form.Control<Label>("LState").Text);
+                Assert.Empty(form.Press("btnNew"));
+                Assert.Equal("2", form.Control<Control>("cmbNumber_Factor").Text);
+                Fill(form, "DgFactor", "1");
+                Assert.Empty(form.Press("btnSuspend"));
+            }
+            Assert.Equal(4d, Number("select Tedad from tbl_F_Aglm where ID_tbl_F=1 and Type_tbl_F='tbl_F_Kh'"));
+            Assert.Equal(3488000d, Number("select J_F_Kh from tbl_F_Kh where N_F_Kh=1"));
+            Assert.Equal(1d, Number("select count(*) from tbl_F_Kh where N_F_Kh=2 and Is_Suspend_F_Kh=1"));
+        }
+    }
+}
