@@ -50,6 +50,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.cmbTyp_Haz = new System.Windows.Forms.ComboBox();
             this.chkArz = new System.Windows.Forms.CheckBox();
             this.LState = new System.Windows.Forms.Label();
+            this.btnSave = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.DG)).BeginInit();
             this.SuspendLayout();
             // 
@@ -59,11 +60,18 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DG.Location = new System.Drawing.Point(8, 8);
             this.DG.Size = new System.Drawing.Size(600, 200);
             this.DG.TabIndex = 0;
+            this.DG.AllowUserToAddRows = false;
+            foreach (string clm in new[] { "Name_Kala", "Name_Anbar", "Vahede_Name", "V_Asl", "V_Fare", "Tedad", "Tedad1", "Fi_Bed_Haz", "Mablagh_Kol_Radif",
+                "Takhfif_Radif_Megdar_Kala", "Takhfif_Radif_Darsad_Kala", "Takhfif_Radif_Megdar_Kala2", "Takhfif_Radif_Darsad_Kala2", "Mablagh_PasAz_Takhfif_Radif",
+                "Fi_Ba_Takh", "Fi_Ba_Haz", "M_P_AZ_TK_Haz", "MA_Radf_K", "AV_Radf_K", "M_AV_Radf_K", "Mablagh_Khales_Radif", "MO_Az_FO_Kala",
+                "ID_tbl_Kala", "ID_tbl_Anbar", "ID_tblVahede_Kala", "ID_tbl_F_Aglm" })
+                this.DG.Columns.Add(clm, clm);
             this.DG.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DG_CellEndEdit);
             // 
             // txtPorsant_Bzy
             // 
             this.txtPorsant_Bzy.Name = "txtPorsant_Bzy";
+            this.txtPorsant_Bzy.Text = "0";
             this.txtPorsant_Bzy.Location = new System.Drawing.Point(614, 8);
             this.txtPorsant_Bzy.Size = new System.Drawing.Size(140, 22);
             this.txtPorsant_Bzy.TabIndex = 1;
@@ -71,6 +79,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TBagimande
             // 
             this.TBagimande.Name = "TBagimande";
+            this.TBagimande.Text = "0";
             this.TBagimande.Location = new System.Drawing.Point(760, 8);
             this.TBagimande.Size = new System.Drawing.Size(140, 22);
             this.TBagimande.TabIndex = 2;
@@ -78,6 +87,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMablagh_Khales_Radif
             // 
             this.txtMablagh_Khales_Radif.Name = "txtMablagh_Khales_Radif";
+            this.txtMablagh_Khales_Radif.Text = "0";
             this.txtMablagh_Khales_Radif.Location = new System.Drawing.Point(906, 8);
             this.txtMablagh_Khales_Radif.Size = new System.Drawing.Size(140, 22);
             this.txtMablagh_Khales_Radif.TabIndex = 3;
@@ -85,6 +95,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMablagh_Koll
             // 
             this.txtMablagh_Koll.Name = "txtMablagh_Koll";
+            this.txtMablagh_Koll.Text = "0";
             this.txtMablagh_Koll.Location = new System.Drawing.Point(1052, 8);
             this.txtMablagh_Koll.Size = new System.Drawing.Size(140, 22);
             this.txtMablagh_Koll.TabIndex = 4;
@@ -92,6 +103,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtKol_Tedad_Farei
             // 
             this.txtKol_Tedad_Farei.Name = "txtKol_Tedad_Farei";
+            this.txtKol_Tedad_Farei.Text = "0";
             this.txtKol_Tedad_Farei.Location = new System.Drawing.Point(8, 214);
             this.txtKol_Tedad_Farei.Size = new System.Drawing.Size(140, 22);
             this.txtKol_Tedad_Farei.TabIndex = 5;
@@ -99,6 +111,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TMablagh_Maliyat
             // 
             this.TMablagh_Maliyat.Name = "TMablagh_Maliyat";
+            this.TMablagh_Maliyat.Text = "0";
             this.TMablagh_Maliyat.Location = new System.Drawing.Point(154, 214);
             this.TMablagh_Maliyat.Size = new System.Drawing.Size(140, 22);
             this.TMablagh_Maliyat.TabIndex = 6;
@@ -106,6 +119,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TMablagh_Avarez
             // 
             this.TMablagh_Avarez.Name = "TMablagh_Avarez";
+            this.TMablagh_Avarez.Text = "0";
             this.TMablagh_Avarez.Location = new System.Drawing.Point(300, 214);
             this.TMablagh_Avarez.Size = new System.Drawing.Size(140, 22);
             this.TMablagh_Avarez.TabIndex = 7;
@@ -113,6 +127,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TCount_Kol_Mablagh2
             // 
             this.TCount_Kol_Mablagh2.Name = "TCount_Kol_Mablagh2";
+            this.TCount_Kol_Mablagh2.Text = "0";
             this.TCount_Kol_Mablagh2.Location = new System.Drawing.Point(446, 214);
             this.TCount_Kol_Mablagh2.Size = new System.Drawing.Size(140, 22);
             this.TCount_Kol_Mablagh2.TabIndex = 8;
@@ -176,6 +191,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TMablagh_Takhfif_RadifHaye_KalaHa
             // 
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Name = "TMablagh_Takhfif_RadifHaye_KalaHa";
+            this.TMablagh_Takhfif_RadifHaye_KalaHa.Text = "0";
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Location = new System.Drawing.Point(552, 242);
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Size = new System.Drawing.Size(120, 22);
             this.TMablagh_Takhfif_RadifHaye_KalaHa.TabIndex = 17;
@@ -190,6 +206,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // THazine_Factor
             // 
             this.THazine_Factor.Name = "THazine_Factor";
+            this.THazine_Factor.Text = "0";
             this.THazine_Factor.Location = new System.Drawing.Point(824, 242);
             this.THazine_Factor.Size = new System.Drawing.Size(140, 22);
             this.THazine_Factor.TabIndex = 19;
@@ -204,6 +221,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Radif_Darsad_Kala
             // 
             this.txtTakhfif_Radif_Darsad_Kala.Name = "txtTakhfif_Radif_Darsad_Kala";
+            this.txtTakhfif_Radif_Darsad_Kala.Text = "0";
             this.txtTakhfif_Radif_Darsad_Kala.Location = new System.Drawing.Point(8, 270);
             this.txtTakhfif_Radif_Darsad_Kala.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Radif_Darsad_Kala.TabIndex = 21;
@@ -211,6 +229,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Radif_Darsad_Kala2
             // 
             this.txtTakhfif_Radif_Darsad_Kala2.Name = "txtTakhfif_Radif_Darsad_Kala2";
+            this.txtTakhfif_Radif_Darsad_Kala2.Text = "0";
             this.txtTakhfif_Radif_Darsad_Kala2.Location = new System.Drawing.Point(154, 270);
             this.txtTakhfif_Radif_Darsad_Kala2.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Radif_Darsad_Kala2.TabIndex = 22;
@@ -218,6 +237,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Radif_Megdar_Kala
             // 
             this.txtTakhfif_Radif_Megdar_Kala.Name = "txtTakhfif_Radif_Megdar_Kala";
+            this.txtTakhfif_Radif_Megdar_Kala.Text = "0";
             this.txtTakhfif_Radif_Megdar_Kala.Location = new System.Drawing.Point(300, 270);
             this.txtTakhfif_Radif_Megdar_Kala.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Radif_Megdar_Kala.TabIndex = 23;
@@ -225,6 +245,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Radif_Megdar_Kala2
             // 
             this.txtTakhfif_Radif_Megdar_Kala2.Name = "txtTakhfif_Radif_Megdar_Kala2";
+            this.txtTakhfif_Radif_Megdar_Kala2.Text = "0";
             this.txtTakhfif_Radif_Megdar_Kala2.Location = new System.Drawing.Point(446, 270);
             this.txtTakhfif_Radif_Megdar_Kala2.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Radif_Megdar_Kala2.TabIndex = 24;
@@ -232,6 +253,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Nagdi_Darsad_Factor
             // 
             this.txtTakhfif_Nagdi_Darsad_Factor.Name = "txtTakhfif_Nagdi_Darsad_Factor";
+            this.txtTakhfif_Nagdi_Darsad_Factor.Text = "0";
             this.txtTakhfif_Nagdi_Darsad_Factor.Location = new System.Drawing.Point(592, 270);
             this.txtTakhfif_Nagdi_Darsad_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Nagdi_Darsad_Factor.TabIndex = 25;
@@ -239,6 +261,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Nagdi_Megdar_Factor
             // 
             this.txtTakhfif_Nagdi_Megdar_Factor.Name = "txtTakhfif_Nagdi_Megdar_Factor";
+            this.txtTakhfif_Nagdi_Megdar_Factor.Text = "0";
             this.txtTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(738, 270);
             this.txtTakhfif_Nagdi_Megdar_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Nagdi_Megdar_Factor.TabIndex = 26;
@@ -246,6 +269,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMaliyat
             // 
             this.txtMaliyat.Name = "txtMaliyat";
+            this.txtMaliyat.Text = "0";
             this.txtMaliyat.Location = new System.Drawing.Point(884, 270);
             this.txtMaliyat.Size = new System.Drawing.Size(140, 22);
             this.txtMaliyat.TabIndex = 27;
@@ -253,6 +277,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtAvarez
             // 
             this.txtAvarez.Name = "txtAvarez";
+            this.txtAvarez.Text = "0";
             this.txtAvarez.Location = new System.Drawing.Point(1030, 270);
             this.txtAvarez.Size = new System.Drawing.Size(140, 22);
             this.txtAvarez.TabIndex = 28;
@@ -260,6 +285,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtKol_Tedad_Asli
             // 
             this.txtKol_Tedad_Asli.Name = "txtKol_Tedad_Asli";
+            this.txtKol_Tedad_Asli.Text = "0";
             this.txtKol_Tedad_Asli.Location = new System.Drawing.Point(8, 298);
             this.txtKol_Tedad_Asli.Size = new System.Drawing.Size(140, 22);
             this.txtKol_Tedad_Asli.TabIndex = 29;
@@ -267,6 +293,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtJam_Takhfifat
             // 
             this.txtJam_Takhfifat.Name = "txtJam_Takhfifat";
+            this.txtJam_Takhfifat.Text = "0";
             this.txtJam_Takhfifat.Location = new System.Drawing.Point(154, 298);
             this.txtJam_Takhfifat.Size = new System.Drawing.Size(140, 22);
             this.txtJam_Takhfifat.TabIndex = 30;
@@ -291,6 +318,15 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LState.Location = new System.Drawing.Point(552, 298);
             this.LState.Size = new System.Drawing.Size(120, 22);
             this.LState.TabIndex = 33;
+            // 
+            // btnSave
+            // 
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Location = new System.Drawing.Point(678, 298);
+            this.btnSave.Size = new System.Drawing.Size(100, 22);
+            this.btnSave.TabIndex = 34;
+            this.btnSave.Text = "ثبت (F2)";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // frmFactor_Zayeat
             // 
@@ -332,14 +368,18 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.Controls.Add(this.cmbTyp_Haz);
             this.Controls.Add(this.chkArz);
             this.Controls.Add(this.LState);
+            this.Controls.Add(this.btnSave);
             this.KeyPreview = true;
             this.Name = "frmFactor_Zayeat";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "frmFactor_Zayeat";
+            this.Load += new System.EventHandler(this.frmFactor_Zayeat_Load);
             ((System.ComponentModel.ISupportInitialize)(this.DG)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.Windows.Forms.Button btnSave;
     }
 }

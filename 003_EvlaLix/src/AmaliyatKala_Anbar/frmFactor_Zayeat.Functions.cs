@@ -183,6 +183,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // written by the step before it.
                 for (Rcount = 0; Rcount < DG.Rows.Count; Rcount++)
                 {
+                    // A good typed by name takes its id.
+                    if (Convert.ToString(DG["Name_Kala", Rcount].Value) != "")
+                    {
+                        dtSearch = kala_class.select("select ID_tbl_Kala from tbl_Kala where Name_Kala=N'" + DG["Name_Kala", Rcount].Value.ToString().Replace("'", "''") + "'");
+                        if (dtSearch.Rows.Count > 0)
+                            DG["ID_tbl_Kala", Rcount].Value = dtSearch.Rows[0]["ID_tbl_Kala"].ToString();
+                    }
                     //Anbar
                     if (DG["Name_Anbar", Rcount].Value != null && DG["Name_Anbar", Rcount].Value.ToString() != "0")
                     {
@@ -801,6 +808,142 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Mablagh = 0;
                 FarsiMessageBox.MsgBox.ShowMessage(0, exception.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 return;
+            }
+        }
+
+        /// <summary>
+        /// The warehouses in the warehouse list, today's date and the next number; a saved waste
+        /// invoice (ID_tbl_Z1 not 0) is read back with its lines, a new one starts with one blank
+        /// line in the chosen warehouse.
+        /// </summary>
+        private void frmFactor_Zayeat_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                cmbAnbar.DataSource = anbar_class.select("select ID_tbl_Anbar,Name_Anbar from tbl_Anbar order by ID_tbl_Anbar");
+                cmbAnbar.DisplayMember = "Name_Anbar";
+                cmbAnbar.ValueMember = "ID_tbl_Anbar";
+                txtDate_Factor.Text = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
+                txtID_tbl_TarafHesab.Text = txtID_tbl_TarafHesab_Bzy.Text = "0";
+                Create_Number_Factor();
+                if (ID_tbl_Z1 == 0)
+                {
+                    Factor_Grid.Add_Row(DG);
+                    DG["Name_Anbar", 0].Value = cmbAnbar.Text;
+                    return;
+                }
+                dtSearch = factor_Zayeat_class.select("select tbl_Z.*,Name_TarafHesab,Code_TarafHesab from tbl_Z left join tbl_TarafHesab on tbl_Z.ID_tbl_TarafHesab=tbl_TarafHesab.ID_tbl_TarafHesab where ID_tbl_Z=" + ID_tbl_Z1);
+                GlobalVars.Global_Name_Hesab_Sarfasl = cmbTarafHesab_Factor.Text = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
+                txtID_tbl_TarafHesab.Text = dtSearch.Rows[0]["ID_tbl_TarafHesab"].ToString();
+                txtDev_Code_TarafHesab.Text = dtSearch.Rows[0]["Code_TarafHesab"].ToString();
+                cmbNumber_Factor.Text = dtSearch.Rows[0]["N_Z"].ToString();
+                txtDate_Factor.Text = dtSearch.Rows[0]["Dt_Z"].ToString();
+                Variable_ID_tbl_S1 = long.Parse("0" + dtSearch.Rows[0]["ID_tbl_S1"].ToString());
+                dt_Old_Update = dtSearch.Copy();
+                dtOld_Factor = factor_Zayeat_class.select(@"select tbl_F_Aglm.*,Name_Kala,Name_Anbar,Vahede_Name from tbl_F_Aglm
+                    inner join tbl_Kala on tbl_F_Aglm.ID_tbl_Kala=tbl_Kala.ID_tbl_Kala left join tbl_Anbar on tbl_F_Aglm.ID_tbl_Anbar=tbl_Anbar.ID_tbl_Anbar
+                    left join tblVahede_Kala on tbl_F_Aglm.ID_tblVahede_Kala=tblVahede_Kala.ID_tblVahede_Kala
+                    where Type_tbl_F=N'tbl_Z' and ID_tbl_F=" + ID_tbl_Z1 + " order by ID_tbl_F_Aglm");
+                foreach (DataRow Line in dtOld_Factor.Rows)
+                {
+                    Factor_Grid.Add_Row(DG);
+                    int r = DG.Rows.Count - 1;
+                    foreach (string clm in new[] { "ID_tbl_F_Aglm", "ID_tbl_Kala", "Name_Kala", "ID_tbl_Anbar", "Name_Anbar", "ID_tblVahede_Kala", "Vahede_Name", "V_Asl", "V_Fare", "Tedad", "Fi_Bed_Haz", "MA_Radf_K", "AV_Radf_K" })
+                        DG[clm, r].Value = Line[clm] is decimal ? ((double)(decimal)Line[clm]).ToString() : Line[clm].ToString();
+                    cmbAnbar.SelectedValue = Convert.ToInt32(Line["ID_tbl_Anbar"]);
+                }
+                DG_CellEndEdit(null, null);
+                Save_Final_Factor = "Is_Saved";
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+
+        /// <summary>
+        /// Saves the waste invoice after the first commit's checks: the tbl_Z header (a new one, or
+        /// the one opened updated) and its lines in tbl_F_Aglm (Type_tbl_F "tbl_Z"), in one
+        /// transaction.
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                DG_CellEndEdit(null, null);
+                if (!Check_TextBoxs() || !Check_Factor()) return;
+                string[] Now_Time = { Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now), DateTime.Now.ToString("HH:mm:ss") };
+                int ID_tbl_Users = int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
+                factor_Zayeat_class._ID_tbl_Z = ID_tbl_Z1;
+                factor_Zayeat_class._Type_tbl_F = "tbl_Z";
+                factor_Zayeat_class._N_Z = long.Parse(cmbNumber_Factor.Text.Trim());
+                factor_Zayeat_class._ID_tbl_TarafHesab = long.Parse(txtID_tbl_TarafHesab.Text.Trim());
+                factor_Zayeat_class._ID_tbl_Bzy = long.Parse(txtID_tbl_TarafHesab_Bzy.Text.Trim());
+                factor_Zayeat_class._JM_Z = double.Parse(TMablagh_Maliyat.Text.Trim().Replace(",", ""));
+                factor_Zayeat_class._JAv_Z = double.Parse(TMablagh_Avarez.Text.Trim().Replace(",", ""));
+                factor_Zayeat_class._J_Z = factor_Zayeat_class._BG_Z = double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", ""));
+                factor_Zayeat_class._J_Tedad_Asl_Z = double.Parse(txtKol_Tedad_Asli.Text.Trim());
+                factor_Zayeat_class._J_Tedad_Fare_Z = double.Parse(txtKol_Tedad_Farei.Text.Trim());
+                factor_Zayeat_class._Dc_Z = factor_Zayeat_class._Sh_Sofa = factor_Zayeat_class._Sh_R_Anb = factor_Zayeat_class._Sh_F_Taraf = "";
+                factor_Zayeat_class._Dt_Z = factor_Zayeat_class._Dt_Sar_Z = txtDate_Factor.Text;
+                factor_Zayeat_class._Dt_C_Z = factor_Zayeat_class._Dt_Up = Now_Time[0];
+                factor_Zayeat_class._Tm_C_Z = factor_Zayeat_class._Tm_Up = Now_Time[1];
+                factor_Zayeat_class._Haz_Shekan = chkHaz_Shekan.Checked;
+                factor_Zayeat_class._IS_PR = "چاپ نشده";
+                factor_Zayeat_class._ID_tbl_S1 = Variable_ID_tbl_S1;
+                factor_Zayeat_class._ID_tbl_SalMaly = GlobalVars.Global_ID_tbl_SalMaly;
+                factor_Zayeat_class._ID_tbl_Users = factor_Zayeat_class._ID_tbl_Users_Up = ID_tbl_Users;
+                if (ID_tbl_Z1 == 0)
+                {
+                    if (!factor_Zayeat_class.Insert_Taransaction()) throw new Exception(".ذخیره فاکتور انجام نشد");
+                    dtSearch = factor_Zayeat_class.select_Taransaction("select max(ID_tbl_Z) as ID_tbl_Z from tbl_Z where ID_tbl_Users=" + ID_tbl_Users);
+                    factor_Zayeat_class._ID_tbl_Z = long.Parse(dtSearch.Rows[0]["ID_tbl_Z"].ToString());
+                }
+                else if (!factor_Zayeat_class.Update_Taransaction() || !factor_Zayeat_class.Update_LastUp_Taransaction())
+                    throw new Exception(".ذخیره فاکتور انجام نشد");
+                Aglam_Factor_class._ID_tbl_F = factor_Zayeat_class._ID_tbl_Z;
+                Aglam_Factor_class._Type_tbl_F = "tbl_Z";
+                if (!Aglam_Factor_class.Delete_BY_ID_And_Type_tbl_Factor_Taransaction()) throw new Exception(".ذخیره فاکتور انجام نشد");
+                for (int i = 0; i < DG.Rows.Count; i++)
+                {
+                    Aglam_Factor_class._ID_tbl_Kala = long.Parse(DG["ID_tbl_Kala", i].Value.ToString());
+                    Aglam_Factor_class._ID_tbl_Anbar = int.Parse(DG["ID_tbl_Anbar", i].Value.ToString());
+                    Aglam_Factor_class._ID_tblVahede_Kala = int.Parse(DG["ID_tblVahede_Kala", i].Value.ToString());
+                    Aglam_Factor_class._Tedad = Tedad_Radif_Str[i];
+                    Aglam_Factor_class._V_Asl = Factor_Grid.Cell_Double(DG, "V_Asl", i);
+                    Aglam_Factor_class._V_Fare = Factor_Grid.Cell_Double(DG, "V_Fare", i);
+                    Aglam_Factor_class._Fi_Bed_Haz = Factor_Grid.Cell_Double(DG, "Fi_Bed_Haz", i);
+                    Aglam_Factor_class._Fi_Ba_Takh = Factor_Grid.Cell_Double(DG, "Fi_Ba_Takh", i);
+                    Aglam_Factor_class._Fi_Ba_Haz = Factor_Grid.Cell_Double(DG, "Fi_Ba_Haz", i);
+                    Aglam_Factor_class._M_T_Radf_K = Factor_Grid.Cell_Double(DG, "Takhfif_Radif_Megdar_Kala", i);
+                    Aglam_Factor_class._D_T_Radf_K = Factor_Grid.Cell_Double(DG, "Takhfif_Radif_Darsad_Kala", i);
+                    Aglam_Factor_class._MA_Radf_K = Factor_Grid.Cell_Double(DG, "MA_Radf_K", i);
+                    Aglam_Factor_class._AV_Radf_K = Factor_Grid.Cell_Double(DG, "AV_Radf_K", i);
+                    Aglam_Factor_class._M_AV_Radf_K = Factor_Grid.Cell_Double(DG, "M_AV_Radf_K", i);
+                    Aglam_Factor_class._M_KHLS = Factor_Grid.Cell_Double(DG, "Mablagh_Khales_Radif", i);
+                    if (!Aglam_Factor_class.Insert_Taransaction()) throw new Exception(".ذخیره ردیف فاکتور انجام نشد");
+                }
+                DataLayer.DataAccessLayer.objTrans.Commit();
+                DataLayer.DataAccessLayer.objTrans.Dispose();
+                DataLayer.DataAccessLayer.objTrans = null;
+                ID_tbl_Z1 = factor_Zayeat_class._ID_tbl_Z;
+                dt_Old_Update = factor_Zayeat_class.select("select Dt_Up,Tm_Up,ID_tbl_Users_Up from tbl_Z where ID_tbl_Z=" + ID_tbl_Z1);
+                Save_Final_Factor = "Is_Saved";
+                LState.Text = "فاکتور ضایعات ثبت گردید.";
+            }
+            catch (Exception ex)
+            {
+                if (DataLayer.DataAccessLayer.objTrans != null)
+                {
+                    DataLayer.DataAccessLayer.objTrans.Rollback();
+                    DataLayer.DataAccessLayer.objTrans.Dispose();
+                    DataLayer.DataAccessLayer.objTrans = null;
+                }
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+            finally
+            {
+                DataLayer.DataAccessLayer.con1.Close();
             }
         }
     }
