@@ -1817,7 +1817,7 @@ BEGIN
     -- 'Load_Factors': the documents, in the columns of the screen's document grid.
     IF @Type_Call_Proc = N'Load_Factors'
     BEGIN
-        SET @Sql = N'SELECT f.Name_Bzy AS Name_Bzy1, f.ID_tbl_Bzy AS ID_tbl_Bzy1, 0 AS Mablagh_Porsant1, f.Type_Nam_F AS Type_tbl_F1, f.Name_TarafHesab AS Name_TarafHesab1,
+        SET @Sql = N'SELECT f.Name_Bzy AS Name_Bzy1, f.ID_tbl_Bzy AS ID_tbl_Bzy1, 0.0 AS Mablagh_Porsant1, f.Type_Nam_F AS Type_tbl_F1, f.Name_TarafHesab AS Name_TarafHesab1,
                 f.N_F AS N_F1, f.Dt_F AS Dt_F1, f.J_F AS J_F1, f.BG_F AS BG_F1, f.M_Kol AS M_Kol1, f.Username AS Username1, f.ID_tbl_F AS ID_tbl_F1, f.Type_tbl_F AS Type_tbl_F11
             FROM (' + @Heads + N') AS f ' + @W_Dt + N' ORDER BY f.ID_tbl_Bzy, f.Dt_F'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
@@ -1827,7 +1827,7 @@ BEGIN
     IF @Type_Call_Proc = N'Load_Aglam_Factors' OR @Type_Call_Proc = N'Load_Aglam_Factors1'
     BEGIN
         SET @Sql = N'SELECT f.Name_Bzy AS Name_Bzy2, f.ID_tbl_Bzy AS ID_tbl_Bzy2, f.Type_Nam_F AS Type_tbl_F2, f.Name_TarafHesab AS Name_TarafHesab2, f.N_F AS N_F2,
-                f.Dt_F AS Dt_F2, f.Code_Kala, f.Name_Kala, 0 AS Mablagh_Porsant2, f.Tedad, f.M_Kol AS M_Kol2, f.M_Pas_Takhfif, f.Username AS Username2,
+                f.Dt_F AS Dt_F2, f.Code_Kala, f.Name_Kala, 0.0 AS Mablagh_Porsant2, f.Tedad, f.M_Kol AS M_Kol2, f.M_Pas_Takhfif, f.Username AS Username2,
                 f.ID_tbl_F AS ID_tbl_F2, f.Type_tbl_F AS Type_tbl_F22
             FROM (' + @Lines + N') AS f ' + @W_Dt + N' ORDER BY f.ID_tbl_Bzy, f.Dt_F'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly

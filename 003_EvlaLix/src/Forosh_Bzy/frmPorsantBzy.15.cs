@@ -76,7 +76,7 @@ namespace EvlaLix.Forosh_Bzy
                 // Takes the first four characters of the fiscal end date, plus five characters
                 // from index 5 of today's Shamsi date. Both strings must be long enough, or
                 // Substring throws and the catch shows the message.
-                txtDt2_Moh_Porsant.Text = GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + tarikh_shamsi.miladi_to_shamsi(DateTime.Now).ToString().Substring(5, 5);
+                txtDt2_Moh_Porsant.Text = GlobalVars.Global_EndDate_SalMaly.Substring(0, 5) + tarikh_shamsi.miladi_to_shamsi(DateTime.Now).ToString().Substring(5, 5);
 
                 // Built after the dates are filled in. It reads txtNu_Moh_Porsant as left by the
                 // calls just above.

@@ -237,7 +237,7 @@ namespace EvlaLix.Forosh_Bzy
                 // Takes the year from the fiscal year's end date and the month and day from
                 // today's Shamsi date. Substring(5,5) expects a "yyyy/MM/dd" string, so with a
                 // year of 1403 and today of 1402/11/20 the result is "1403/11/20".
-                txtDt2Porsant.Text = GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + tarikh_shamsi.miladi_to_shamsi(DateTime.Now).ToString().Substring(5, 5);
+                txtDt2Porsant.Text = GlobalVars.Global_EndDate_SalMaly.Substring(0, 5) + tarikh_shamsi.miladi_to_shamsi(DateTime.Now).ToString().Substring(5, 5);
             }
             catch (System.Exception ex)
             {

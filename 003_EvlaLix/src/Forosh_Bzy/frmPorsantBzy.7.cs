@@ -423,7 +423,7 @@ namespace EvlaLix.Forosh_Bzy
                 Load_cmbOld_Porsant();
                 // Builds the default date from the first four characters of the fiscal year's end
                 // date plus five characters of today's Shamsi date, taken from index 5.
-                this.txtDtSetMoh_Porsant_Bazaryab.Text =GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + tarikh_shamsi.miladi_to_shamsi(DateTime.Now).ToString().Substring(5, 5);
+                this.txtDtSetMoh_Porsant_Bazaryab.Text =GlobalVars.Global_EndDate_SalMaly.Substring(0, 5) + tarikh_shamsi.miladi_to_shamsi(DateTime.Now).ToString().Substring(5, 5);
 
             }
 

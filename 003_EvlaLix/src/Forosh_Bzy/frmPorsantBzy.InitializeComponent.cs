@@ -964,6 +964,7 @@ namespace EvlaLix.Forosh_Bzy
             this.Lbl_Mbg_Porsant_tbl_FBB.Location = new System.Drawing.Point(182, 780);
             this.Lbl_Mbg_Porsant_tbl_FBB.Size = new System.Drawing.Size(150, 20);
             this.Lbl_Mbg_Porsant_tbl_FBB.Name = "Lbl_Mbg_Porsant_tbl_FBB";
+            this.Lbl_Mbg_Porsant_tbl_FBB.Text = "0";
             this.Lbl_Mbg_Porsant_tbl_FBB.TabIndex = 89;
             // 
             // Lbl_Mbg_Porsant_tbl_FFB_KHed
@@ -971,6 +972,7 @@ namespace EvlaLix.Forosh_Bzy
             this.Lbl_Mbg_Porsant_tbl_FFB_KHed.Location = new System.Drawing.Point(338, 780);
             this.Lbl_Mbg_Porsant_tbl_FFB_KHed.Size = new System.Drawing.Size(150, 20);
             this.Lbl_Mbg_Porsant_tbl_FFB_KHed.Name = "Lbl_Mbg_Porsant_tbl_FFB_KHed";
+            this.Lbl_Mbg_Porsant_tbl_FFB_KHed.Text = "0";
             this.Lbl_Mbg_Porsant_tbl_FFB_KHed.TabIndex = 90;
             // 
             // Lbl_Mbg_Porsant_tbl_FF
@@ -978,6 +980,7 @@ namespace EvlaLix.Forosh_Bzy
             this.Lbl_Mbg_Porsant_tbl_FF.Location = new System.Drawing.Point(494, 780);
             this.Lbl_Mbg_Porsant_tbl_FF.Size = new System.Drawing.Size(150, 20);
             this.Lbl_Mbg_Porsant_tbl_FF.Name = "Lbl_Mbg_Porsant_tbl_FF";
+            this.Lbl_Mbg_Porsant_tbl_FF.Text = "0";
             this.Lbl_Mbg_Porsant_tbl_FF.TabIndex = 91;
             // 
             // Lbl_Mbg_Porsant_tbl_FF_KHed
@@ -985,6 +988,7 @@ namespace EvlaLix.Forosh_Bzy
             this.Lbl_Mbg_Porsant_tbl_FF_KHed.Location = new System.Drawing.Point(650, 780);
             this.Lbl_Mbg_Porsant_tbl_FF_KHed.Size = new System.Drawing.Size(150, 20);
             this.Lbl_Mbg_Porsant_tbl_FF_KHed.Name = "Lbl_Mbg_Porsant_tbl_FF_KHed";
+            this.Lbl_Mbg_Porsant_tbl_FF_KHed.Text = "0";
             this.Lbl_Mbg_Porsant_tbl_FF_KHed.TabIndex = 92;
             // 
             // cmbOld_Moh_Porsant

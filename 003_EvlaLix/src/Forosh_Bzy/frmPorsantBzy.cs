@@ -315,17 +315,17 @@ namespace EvlaLix.Forosh_Bzy
                 txtDt1Porsant.Text = ClassLayer.GlobalVars.Global_BeginDate_SalMaly;
                 // The default end date takes its year from the fiscal year's end date and its
                 // month and day from today's Shamsi date. This relies on both strings being in
-                // "yyyy/MM/dd" form, so that Substring(0, 4) is the year and Substring(5, 5) is
+                // "yyyy/MM/dd" form, so that Substring(0, 5) is the year with its slash and Substring(5, 5) is
                 // "MM/dd". For example, a fiscal end of "1403/12/29" and a current Shamsi date of
                 // "1402/07/15" give "1403/07/15". A shorter string throws, and the catch below
                 // reports it.
-                txtDt2Porsant.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
+                txtDt2Porsant.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 5) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
 
 
-                txtDtSetMoh_Porsant_Bazaryab.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
+                txtDtSetMoh_Porsant_Bazaryab.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 5) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
 
                 txtDt1_Moh_Porsant.Text = ClassLayer.GlobalVars.Global_BeginDate_SalMaly;
-                txtDt2_Moh_Porsant.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
+                txtDt2_Moh_Porsant.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 5) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
                 // This text is built from the date boxes as they stand at load time. It is not
                 // refreshed here when the dates change later.
                 txtDc_Moh_Porsant.Text = " محاسبه پورسانت بازاریاب از تاریخ " + txtDt1_Moh_Porsant.Text + " تا تاریخ "+ txtDt2_Moh_Porsant.Text;
@@ -387,7 +387,7 @@ namespace EvlaLix.Forosh_Bzy
                     // Every entry into this tab resets both dates to the fiscal-year defaults, so
                     // any dates typed earlier are lost when the user switches away and back.
                     txtDt1Porsant.Text = ClassLayer.GlobalVars.Global_BeginDate_SalMaly;
-                    txtDt2Porsant.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
+                    txtDt2Porsant.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 5) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
                    
                 }
 
@@ -398,7 +398,7 @@ namespace EvlaLix.Forosh_Bzy
                     Create_Number_SetMoh_Porsant_Bazaryab();
                     Load_cmdOld_SetMoh_Porsant_Bazaryab();
                     Load_cmbOld_Porsant();
-                    txtDtSetMoh_Porsant_Bazaryab.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
+                    txtDtSetMoh_Porsant_Bazaryab.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 5) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
                 }
 
                 if (tabControl1.SelectedIndex == 3)
@@ -410,7 +410,7 @@ namespace EvlaLix.Forosh_Bzy
                     Load_cmbOld_Moh_Porsant();
 
                     txtDt1_Moh_Porsant.Text = ClassLayer.GlobalVars.Global_BeginDate_SalMaly;
-                    txtDt2_Moh_Porsant.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 4) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
+                    txtDt2_Moh_Porsant.Text = ClassLayer.GlobalVars.Global_EndDate_SalMaly.Substring(0, 5) + tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now).ToString().Substring(5, 5);
                     // This description replaces the one set during Load whenever tab 3 is entered.
                     // Unlike the Load text, it also includes the calculation number, so
                     // Create_Number_Moh_Porsant must run before this line.
