@@ -1,6 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EvlaLix.Forosh_Bzy;
+using EvlaLix.Tolid;
 using Xunit;
 
 namespace EvlaLix.Tests
@@ -16,6 +21,74 @@ namespace EvlaLix.Tests
 
         private static void Chart(string code, string name) =>
             Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl) select @p0,@p1 where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p1)", name, code);
+
+        /// <summary>Flour (material, warehouse 1) and bread (product, warehouse 2), 100 kilos of flour in stock at 1,000.</summary>
+        private static void Goods()
+        {
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar) values(N'انبار مواد',N'1'),(N'انبار محصول',N'2')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'کیلو')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,Alw_To_Mnus) values(N'آرد',101,N'1',0),(N'نان',102,N'2',0)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1),(2,1,1,1)");
+            Company.Exec("insert into tbl_F_Kh(Type_tbl_F,N_F_Kh,Date_F_Kh,ID_tbl_SalMaly) values(N'Kharid_Dakheli',1,N'1405/01/05',1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
+                           values(1,1,1,100,100,0,100,1000,100000,1,N'tbl_F_Kh',1)");
+        }
+
+        /// <summary>The bread formula: two kilos of flour a loaf.</summary>
+        private static void Formula()
+        {
+            Company.Exec(@"insert into tbl_Formol_Tld(Number_Formol_Tld,Name_Formol_Tld,Dt_Formol_Tld,Tedad_Formol_Tld,ID_tbl_Kala_Product,ID_tbl_Anbar,UseReplace_Alarm_Prevent_IS_Less_Mavad,St_Formol_Tld,ID_tbl_SalMaly,ID_tbl_Users)
+                           values(1,N'نان ساده',N'1405/01/01',1,2,2,N'Prevent_IS_Less_Mavad',1,1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm_Formol_Tld(ID_tbl_Kala_Mavad,ID_tblVahede_Kala,ID_tbl_Kala_Replace,ID_tbl_Anbar_Mavad,V_Asl,V_Fare,Tedad,Drsd_Afzayesh,Drsd_Kahesh,ID_tbl_Formol_Tld,ID_tbl_SalMaly)
+                           values(1,1,1,1,2,0,2,0,0,1,1)");
+        }
+
+        /// <summary>
+        /// The user opens a picker (a combo's drop-down, a key in a grid), puts the cursor on the
+        /// picker's first row and presses its select button.
+        /// </summary>
+        private static List<string> Pick(Form form, Action open, string pickButton)
+        {
+            using (var timer = new Timer { Interval = 5 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
+                        if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid
+                            && grid.Rows.Count > 0 && grid.CurrentRow == null)
+                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                };
+                timer.Start();
+                return Dialogs.Answer(open, pickButton);
+            }
+        }
+
+        private static void Raise(Control control, string method, EventArgs args) =>
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+
+        [Fact]
+        public void An_overhead_of_a_formula_is_saved_with_its_account_and_listed()
+        {
+            Goods();
+            Formula();
+            Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Tafsir_Pazir) values(N'سربار تولید',N'810101',3,0)");
+            using (var form = new frmSarbar_Tld())
+            {
+                Assert.Empty(Company.Show(form));
+                var formula = form.Control<ComboBox>("cmbFormol_Tld");
+                Assert.Single(Pick(form, () => Raise(formula, "OnDropDown", EventArgs.Empty), "انتخاب (f2)"));
+                Assert.Equal("نان ساده", formula.Text);
+                form.Type("txtMblg_Dastmozd_Tld", "300");
+                var accounts = form.Control<DataGridView>("dgHesab_Sarbar");
+                accounts.CurrentCell = accounts["Cd_Moen_Sarbar", 0];
+                Assert.Equal(new[] { "انتخاب حساب معین" }, Pick(form, () => Raise(accounts, "OnKeyDown", new KeyEventArgs(Keys.F3)), "انتخاب (Enter)"));
+                Assert.Equal("سربار تولید", accounts["Nam_Moen_Sarbar", 0].Value);
+                Assert.Equal(new[] { ".سربار تولید ثبت گردید" }, form.Press("btnSave"));
+                Assert.Equal(1, form.Control<DataGridView>("dg").Rows.Count);
+            }
+            DataTable saved = Company.Read("select ID_tbl_Formol_Tld,Mblg_Dastmozd_Tld,Cd_Moen_Sarbar,Name_tbl_Hesab_Sarbar,ID_tbl_Hesab_Sarbar from tbl_Sarbar_Tld");
+            Assert.Equal(new object[] { 1, 300m, "810101", "tbl_Sarfasl", 1L }, saved.Rows[0].ItemArray);
+        }
 
         [Fact]
         public void A_marketers_commission_is_computed_on_his_invoices_and_saved_with_its_voucher()

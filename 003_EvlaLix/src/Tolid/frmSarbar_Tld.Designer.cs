@@ -159,6 +159,11 @@ namespace EvlaLix.Tolid
             this.cmbSearch.Location = new System.Drawing.Point(630, 102);
             this.cmbSearch.Name = "cmbSearch";
             this.cmbSearch.Size = new System.Drawing.Size(150, 24);
+            this.cmbSearch.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSearch.Items.AddRange(new object[] {
+            "جستجو بر اساس شماره فرمول",
+            "جستجو بر اساس نام فرمول",
+            "جستجو بر اساس نام کالا"});
             // txtSearch
             this.txtSearch.Location = new System.Drawing.Point(430, 102);
             this.txtSearch.Name = "txtSearch";

@@ -441,7 +441,7 @@ namespace EvlaLix.Tolid
             dgHesab_Sarbar.Rows.Clear();
             // Keeps exactly one blank account row in the grid so the overhead account can be
             // entered; Load_Information replaces it with the saved account.
-            dgHesab_Sarbar.Rows.Add("", "", "", "", "", "", "0");
+            dgHesab_Sarbar.Rows.Add("", "", "", "", "", "");
             txtTedad_Formol_Tld.Text = "0";
             txtMblg_Dastmozd_Tld.Text = "0";
             txtRate1.Text = "0";
