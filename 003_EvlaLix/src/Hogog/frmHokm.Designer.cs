@@ -19,8 +19,10 @@ namespace EvlaLix.Hogog
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.dgJadval = new System.Windows.Forms.DataGridView();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgJadval)).BeginInit();
             this.SuspendLayout();
             // 
             // panel1
@@ -63,6 +65,18 @@ namespace EvlaLix.Hogog
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
             this.dg.TabIndex = 1;
+            this.dg.CurrentCellChanged += new System.EventHandler(this.dg_CurrentCellChanged);
+            // 
+            // dgJadval: the working-hours table of the current decree kind, one row a month
+            // 
+            this.dgJadval.AllowUserToAddRows = false;
+            this.dgJadval.AllowUserToDeleteRows = false;
+            this.dgJadval.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgJadval.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dgJadval.Location = new System.Drawing.Point(0, 250);
+            this.dgJadval.Name = "dgJadval";
+            this.dgJadval.Size = new System.Drawing.Size(800, 200);
+            this.dgJadval.TabIndex = 2;
             // 
             // frmHokm
             // 
@@ -70,6 +84,7 @@ namespace EvlaLix.Hogog
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 450);
             this.Controls.Add(this.dg);
+            this.Controls.Add(this.dgJadval);
             this.Controls.Add(this.panel1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.KeyPreview = true;
@@ -83,6 +98,7 @@ namespace EvlaLix.Hogog
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmHokm_KeyDown);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgJadval)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -90,5 +106,6 @@ namespace EvlaLix.Hogog
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridView dgJadval;
     }
 }

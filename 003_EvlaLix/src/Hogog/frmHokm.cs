@@ -3,17 +3,24 @@ using System.Data;
 using System.Windows.Forms;
 using FarsiMessageBox;
 using ClassLayer;
+using ClassLayer.Hogog;
 using DataLayer;
 
 namespace EvlaLix.Hogog
 {
     /// <summary>
-    /// The kinds of employment decree (tbl_Hkm) with their working hours and rates, edited in a grid.
+    /// The kinds of employment decree (tbl_Hkm) with their working hours and rates, edited in a grid,
+    /// and the fiscal year's working-hours table of the current kind (tbl_JD_Sat_Kr_Hkm with a row
+    /// a month in tbl_Aglm_JD_St_Kr_Hkm), which the attendance, bonus and end-of-service screens read.
     /// </summary>
     public partial class frmHokm : Form
     {
         DataAccessLayer dal = new DataAccessLayer();
         DataTable dtList = new DataTable();
+        DataTable dtJadval = new DataTable();
+        tbl_JD_Sat_Kr_Hkm_Class Jadval_Class = new tbl_JD_Sat_Kr_Hkm_Class();
+        tbl_Aglm_JD_St_Kr_Hkm_Class Aglm_Jadval_Class = new tbl_Aglm_JD_St_Kr_Hkm_Class();
+        int ID_tbl_Hkm_Jadval = 0;
 
         public frmHokm()
         {
@@ -41,8 +48,89 @@ namespace EvlaLix.Hogog
             dtList = dal.dataselect("select * from tbl_Hkm order by ID_tbl_Hkm");
             dal.cmd.Parameters.Clear();
             dal.disconnect();
+            // a new kind's numbers start at 0, as the screens that parse them expect
+            foreach (DataColumn column in dtList.Columns)
+                if (column.ColumnName != "ID_tbl_Hkm" && column.DataType != typeof(string)) column.DefaultValue = 0;
             dg.DataSource = dtList;
             if (dg.Columns.Contains("ID_tbl_Hkm")) dg.Columns["ID_tbl_Hkm"].ReadOnly = true;
+            dg_CurrentCellChanged(null, null);
+        }
+
+        /// <summary>
+        /// Shows the working-hours table of the decree kind in the current row for the fiscal
+        /// year; a kind without one gets a row for each month with the month's days, to be filled.
+        /// </summary>
+        private void dg_CurrentCellChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                int id = 0;
+                if (dg.CurrentRow != null && dg.CurrentRow.DataBoundItem is DataRowView view && view.Row.RowState != DataRowState.Added)
+                    int.TryParse(view["ID_tbl_Hkm"].ToString(), out id);
+                if (id == ID_tbl_Hkm_Jadval && dgJadval.DataSource != null) return;
+                ID_tbl_Hkm_Jadval = id;
+                dtJadval = Aglm_Jadval_Class.select(@"select tbl_Aglm_JD_St_Kr_Hkm.* from tbl_JD_Sat_Kr_Hkm
+                    inner join tbl_Aglm_JD_St_Kr_Hkm on tbl_JD_Sat_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm=tbl_Aglm_JD_St_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm
+                    where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " and ID_tbl_Hkm=" + id.ToString() + " order by Mh");
+                if (id > 0 && dtJadval.Rows.Count == 0)
+                {
+                    var calendar = new System.Globalization.PersianCalendar();
+                    int year = int.Parse(GlobalVars.Global_BeginDate_SalMaly.Substring(0, 4));
+                    for (int mh = 1; mh <= 12; mh++)
+                        dtJadval.Rows.Add(0, 0, mh, calendar.GetDaysInMonth(year, mh), 0, 0, 0, 0);
+                }
+                dgJadval.DataSource = dtJadval;
+                dgJadval.Visible = id > 0;
+                foreach (string key in new[] { "ID_tbl_Aglm_JD_St_Kr_Hkm", "ID_tbl_JD_Sat_Kr_Hkm" })
+                    if (dgJadval.Columns.Contains(key)) dgJadval.Columns[key].Visible = false;
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+
+        /// <summary>
+        /// Writes the shown working-hours table: its header for the kind and year when it has
+        /// none, and each month's row.
+        /// </summary>
+        private void Save_Jadval()
+        {
+            dgJadval.EndEdit();
+            foreach (DataRow edited in dtJadval.Rows) edited.EndEdit();
+            if (ID_tbl_Hkm_Jadval <= 0 || dtJadval.GetChanges() == null) return;
+            string where = " from tbl_JD_Sat_Kr_Hkm where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " and ID_tbl_Hkm=" + ID_tbl_Hkm_Jadval.ToString();
+            DataTable dtHeader = Jadval_Class.select("select ID_tbl_JD_Sat_Kr_Hkm" + where);
+            Jadval_Class._Dt_Up = new ShamsiDate().miladi_to_shamsi(DateTime.Now);
+            Jadval_Class._Tm_Up = DateTime.Now.ToString("HH:mm:ss");
+            if (dtHeader.Rows.Count == 0)
+            {
+                Jadval_Class._ID_tbl_Hkm = ID_tbl_Hkm_Jadval;
+                Jadval_Class._ID_tbl_SalMaly = GlobalVars.Global_ID_tbl_SalMaly;
+                Jadval_Class._ID_tbl_Users_Up = int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
+                Jadval_Class.Insert();
+                dtHeader = Jadval_Class.select("select ID_tbl_JD_Sat_Kr_Hkm" + where);
+            }
+            else
+            {
+                Jadval_Class._ID_tbl_JD_Sat_Kr_Hkm = long.Parse(dtHeader.Rows[0]["ID_tbl_JD_Sat_Kr_Hkm"].ToString());
+                Jadval_Class.Update_LastUp();
+            }
+            foreach (DataRow row in dtJadval.Rows)
+            {
+                if (row.RowState == DataRowState.Unchanged) continue;
+                Aglm_Jadval_Class._ID_tbl_JD_Sat_Kr_Hkm = int.Parse(dtHeader.Rows[0]["ID_tbl_JD_Sat_Kr_Hkm"].ToString());
+                Aglm_Jadval_Class._ID_tbl_Aglm_JD_St_Kr_Hkm = long.Parse(row["ID_tbl_Aglm_JD_St_Kr_Hkm"].ToString());
+                Aglm_Jadval_Class._Mh = int.Parse(row["Mh"].ToString());
+                Aglm_Jadval_Class._Rz = int.Parse(row["Rz"].ToString());
+                Aglm_Jadval_Class._Jome = int.Parse(row["Jome"].ToString());
+                Aglm_Jadval_Class._GJome = int.Parse(row["GJome"].ToString());
+                Aglm_Jadval_Class._Td_Rz_Kar = int.Parse(row["Td_Rz_Kar"].ToString());
+                Aglm_Jadval_Class._JM_Sat_Kar = int.Parse(row["JM_Sat_Kar"].ToString());
+                if (Aglm_Jadval_Class._ID_tbl_Aglm_JD_St_Kr_Hkm == 0) Aglm_Jadval_Class.Insert();
+                else Aglm_Jadval_Class.Update();
+            }
+            ID_tbl_Hkm_Jadval = -1;
         }
 
         /// <summary>
@@ -55,8 +143,8 @@ namespace EvlaLix.Hogog
             {
                 dg.EndEdit();
                 foreach (DataRow edited in dtList.Rows) edited.EndEdit();
-                DataTable dtChanges = dtList.GetChanges();
-                if (dtChanges == null) return;
+                DataTable dtChanges = dtList.GetChanges() ?? dtList.Clone();
+                Save_Jadval();
                 DataAccessLayer.connect();
                 foreach (DataRow row in dtChanges.Rows)
                 {
