@@ -14,6 +14,33 @@ namespace EvlaLix.Tests
     {
         public PayrollJobsTests(SqlServerFixture server) => Company.Open(server);
 
+        /// <summary>
+        /// An employee on a decree of a kind with 30 days of end-of-service and 60 days of bonus a
+        /// year, 8 hours a day, 176 hours a month in its working-hours table; a unit with its
+        /// accounts; his Farvardin attendance of 30 days (240 hours) at 5,000,000 a day.
+        /// </summary>
+        private static void Employee()
+        {
+            foreach (var account in new[] { ("830101", "هزینه پایانکار"), ("210301", "پایانکار پرداختنی"), ("210303", "ذخیره پایانکار"),
+                                            ("830102", "هزینه عیدی"), ("210302", "عیدی پرداختنی"), ("210304", "ذخیره عیدی") })
+                Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl) select @p1,@p0,3 where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", account.Item1, account.Item2);
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Karmand_TarafHesab,State) values(N'علی رضایی',1001,1,1)");
+            Company.Exec("insert into tbl_Hkm(Nam_Hkm,Sat_Kar_Yek_Rz,Sat_Kar_Yek_Rz1,Sat_Kar_Yek_Rz_Kaml,Td_Rz_PyK,Td_Rz_Eyd,Td_Sgf_Eyd,Eydi_Zar_Kar_Roz,Eydi_Zar_Morkhs_Estlj) values(N'قرارداد موقت',8,0,8,30,60,90,0,0)");
+            Company.Exec("insert into tbl_JD_Sat_Kr_Hkm(ID_tbl_Hkm,ID_tbl_SalMaly) values(1,1)");
+            for (int month = 1; month <= 12; month++)
+                Company.Exec("insert into tbl_Aglm_JD_St_Kr_Hkm(ID_tbl_JD_Sat_Kr_Hkm,Mh,Rz,Jome,GJome,Td_Rz_Kar,JM_Sat_Kar) values(1,@p0,30,4,0,22,176)", month);
+            Company.Exec("insert into tbl_VSzman(Nam_VSzman) values(N'اداری')");
+            foreach (var unitAccount in new[] { ("Haz_PayanKar", "830101"), ("PayanKar_Pardakhtani", "210301"), ("Zakhire_PayanKar", "210303"),
+                                                ("Haz_Eydi", "830102"), ("Eydi_Pardakhtani", "210302"), ("Zakhire_Eydi", "210304") })
+                Company.Exec($@"update tbl_VSzman set Cd_Moen_{unitAccount.Item1}=@p0,Cd_Tafsl_{unitAccount.Item1}=N'',Name_tbl_Hesab_{unitAccount.Item1}=N'tbl_Sarfasl',
+                               ID_tbl_Hesab_{unitAccount.Item1}=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", unitAccount.Item2);
+            Company.Exec(@"insert into tbl_Sdr_Hkm(N_Sdr_Hkm,ID_tbl_TarafHesab,ID_tbl_Hkm,ID_tbl_VSzman,Dt_Sdr,Dt_RSdr,Dt_ESdr,MblgHog_P_Roz,Hog_P_Sat,ID_tbl_Users)
+                           values(1,1,1,1,N'1405/01/01',N'1405/01/01',N'1405/12/29',5000000,625000,1)");
+            Company.Exec("insert into tbl_Sabt_Karkard(N_Sabt_Karkard,Dt,Mh,ID_tbl_SalMaly,ID_tbl_Users) values(1,N'1405/01/31',1,1,1)");
+            Company.Exec(@"insert into tbl_Aglm_Sabt_Karkard(ID_tbl_Sabt_Karkard,ID_tbl_TarafHesab,ID_tbl_Sdr_Hkm,ID_tbl_VSzman,Karkard_Roz,Karkard,Ghibt_Roz,Kasr_Kar_Sat,Kasr_Kar_Sat1,Kasr_Kar_Sat_Bedon_Tamas,Kasr_Kar_Sat_Bedon_Tamas1)
+                           values(1,1,1,1,30,240,0,0,0,0,0)");
+        }
+
         /// <summary>The user types the value into a cell and leaves it.</summary>
         private static void TypeCell(DataGridView grid, int row, string column, object value)
         {
@@ -55,6 +82,28 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(form));
                 Assert.Equal(176, form.Control<DataGridView>("dgJadval")["JM_Sat_Kar", 11].Value);
+            }
+        }
+    
+        [Fact]
+        public void The_end_of_service_of_a_month_is_computed_saved_and_listed()
+        {
+            Employee();
+            using (var form = new frmPayanKar(0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<RadioButton>("rdo1").Checked = true;
+                Assert.Empty(form.Press("btnMohasebe"));
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(new[] { "پایانکار پرسنل با موفقیت ثبت شد" }, form.Press("btnSave"));
+            }
+            // 30 days a year: 2.5 days of Farvardin at 5,000,000, the month's 176 hours worked in full
+            Assert.Equal(new object[] { 1, 1L, 12500000m }, Company.Read("select Mh,ID_tbl_TarafHesab,Mbg from tbl_Pyk inner join tbl_Aglm_Pyk on tbl_Pyk.ID_tbl_Pyk=tbl_Aglm_Pyk.ID_tbl_Pyk").Rows[0].ItemArray);
+            using (var list = new frmLists("tbl_Pyk"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Equal(1, list.Control<DataGridView>("dgPayankar").Rows.Count);
             }
         }
     }
