@@ -22,7 +22,8 @@ namespace EvlaLix.Tests
         private static void Employee()
         {
             foreach (var account in new[] { ("830101", "هزینه پایانکار"), ("210301", "پایانکار پرداختنی"), ("210303", "ذخیره پایانکار"),
-                                            ("830102", "هزینه عیدی"), ("210302", "عیدی پرداختنی"), ("210304", "ذخیره عیدی") })
+                                            ("830102", "هزینه عیدی"), ("210302", "عیدی پرداختنی"), ("210304", "ذخیره عیدی"),
+                                            ("210101", "حقوق پرداختنی"), ("210501", "مالیات حقوق") })
                 Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl) select @p1,@p0,3 where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", account.Item1, account.Item2);
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Karmand_TarafHesab,State) values(N'علی رضایی',1001,1,1)");
             Company.Exec("insert into tbl_Hkm(Nam_Hkm,Sat_Kar_Yek_Rz,Sat_Kar_Yek_Rz1,Sat_Kar_Yek_Rz_Kaml,Td_Rz_PyK,Td_Rz_Eyd,Td_Sgf_Eyd,Eydi_Zar_Kar_Roz,Eydi_Zar_Morkhs_Estlj) values(N'قرارداد موقت',8,0,8,30,60,90,0,0)");
@@ -31,7 +32,8 @@ namespace EvlaLix.Tests
                 Company.Exec("insert into tbl_Aglm_JD_St_Kr_Hkm(ID_tbl_JD_Sat_Kr_Hkm,Mh,Rz,Jome,GJome,Td_Rz_Kar,JM_Sat_Kar) values(1,@p0,30,4,0,22,176)", month);
             Company.Exec("insert into tbl_VSzman(Nam_VSzman) values(N'اداری')");
             foreach (var unitAccount in new[] { ("Haz_PayanKar", "830101"), ("PayanKar_Pardakhtani", "210301"), ("Zakhire_PayanKar", "210303"),
-                                                ("Haz_Eydi", "830102"), ("Eydi_Pardakhtani", "210302"), ("Zakhire_Eydi", "210304") })
+                                                ("Haz_Eydi", "830102"), ("Eydi_Pardakhtani", "210302"), ("Zakhire_Eydi", "210304"),
+                                                ("Dastm_PA", "210101"), ("Edare_Darayi", "210501") })
                 Company.Exec($@"update tbl_VSzman set Cd_Moen_{unitAccount.Item1}=@p0,Cd_Tafsl_{unitAccount.Item1}=N'',Name_tbl_Hesab_{unitAccount.Item1}=N'tbl_Sarfasl',
                                ID_tbl_Hesab_{unitAccount.Item1}=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", unitAccount.Item2);
             Company.Exec(@"insert into tbl_Sdr_Hkm(N_Sdr_Hkm,ID_tbl_TarafHesab,ID_tbl_Hkm,ID_tbl_VSzman,Dt_Sdr,Dt_RSdr,Dt_ESdr,MblgHog_P_Roz,Hog_P_Sat,ID_tbl_Users)
@@ -104,6 +106,28 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(list));
                 Assert.Equal(1, list.Control<DataGridView>("dgPayankar").Rows.Count);
+            }
+        }
+    
+        [Fact]
+        public void The_new_year_bonus_of_a_month_is_computed_saved_and_listed()
+        {
+            Employee();
+            Company.Exec("insert into tbl_Calc_Malyat(AzM_Calc_Malyat,TaM_Calc_Malyat,rdoMal1,Mal1,rdoMal2,Mal2) values(0,1200000000,0,0,1,0),(1200000000,3000000000,0,0,1,10)");
+            using (var form = new frmEydi(0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<RadioButton>("rdo1").Checked = true;
+                Assert.Empty(form.Press("btnMohasebe"));
+                Assert.Equal(1, form.Control<DataGridView>("dg").Rows.Count);
+                Assert.Equal(new[] { "عیدی پرسنل با موفقیت ثبت شد" }, form.Press("btnSave"));
+            }
+            // 60 days a year: 5 days of Farvardin at 5,000,000, the month's 176 hours worked in full
+            Assert.Equal(new object[] { 1, 1L, 25000000m }, Company.Read("select Mh,ID_tbl_TarafHesab,Mbg1 from tbl_Eyd inner join tbl_Aglm_Eyd on tbl_Eyd.ID_tbl_Eyd=tbl_Aglm_Eyd.ID_tbl_Eyd").Rows[0].ItemArray);
+            using (var list = new frmLists("tbl_Eyd"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Equal(1, list.Control<DataGridView>("dgEydi").Rows.Count);
             }
         }
     }
