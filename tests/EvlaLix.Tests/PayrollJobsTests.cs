@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using EvlaLix.Hogog;
 using Xunit;
@@ -129,6 +130,41 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(list));
                 Assert.Equal(1, list.Control<DataGridView>("dgEydi").Rows.Count);
             }
+        }
+    
+        [Fact]
+        public void A_computed_month_gets_its_pay_voucher_from_the_units_accounts()
+        {
+            Employee();
+            Company.Exec("insert into tbl_Calc_Malyat(AzM_Calc_Malyat,TaM_Calc_Malyat,rdoMal1,Mal1,rdoMal2,Mal2) values(0,1200000000,0,0,1,0),(1200000000,3000000000,0,0,1,10)");
+            Company.Exec("insert into tbl_Bime(Nam_Bime,Drsd_Karfrma,Drsd_Sahm_Bimeshode,Drsd_Bime_Bikary,Drsd_Bime_Darman,Drsd_Mashagel,Sagf_Bime) values(N'تامین اجتماعی',20,7,3,0,0,200000000)");
+            Company.Exec(@"update tbl_Sdr_Hkm set ID_tbl_Bime=1,Mblg_PMorkhsi_Roz=0,Mblg_PGhybt_Roz=5000000,Mblg_PMamor_Roz=0,Mblg_PEzaf_Sat=0,Mblg_PEzaf_Kar_Tatil_Sat=0,Mblg_PKar_Tatil_Sat=0,
+                           Mblg_PTakh_Sat=0,Mblg_PKasr_Sat=0,Mblg_PMamor_Sat=0,Mblg_PEzaf_Tld_Sat=0,chkBime_Mzy=0,Hog_PRoz_Bime=5000000,Type_Malyat=1,D_Mlyat=0,D_Moaf=0,
+                           rdoMala_Ba_Karkard=0,rdoMala_Ba_Karkard_Bim=0,Moaf_DMal_Mzy_GMzy=0,Moaf_MMal_Mzy_GMzy=0,chkEzaf_K_B=0,chkEzaf_T_B=0,chkEzaf_M_B=0,chkEzaf_K_M=0,chkEzaf_T_M=0,chkM_M=0,Mbg_M_M=0");
+            Company.Exec(@"update tbl_Aglm_Sabt_Karkard set Karkard_Sat=0,Karkard_Sat1=0,Karkard_K_Rz=30,Karkard_Roz_Bim=30,EzefKar_Sat_Sat=0,EzefKar_Sat_Sat1=0,EzefKar_Tatil_Sat=0,EzefKar_Tatil_Sat1=0,
+                           Kar_Tatil_Sat=0,Kar_Tatil_Sat1=0,Ezef_Tld_Sat=0,Ezef_Tld_Sat1=0,Mamor_Roz=0,Mamor_Sat=0,Mamor_Sat1=0,Morkhs_Roz=0,Morkhs_Sat=0,Morkhs_Sat1=0,M_R_S=0,M_R_S1=0,Zkh_Morkhs=0,
+                           Bimary_Roz=0,Takhir_Sat=0,Takhir_Sat1=0,Baz_Kh_Morkhs_Roz=0,Sat_Baz_Kh_Morkhs=0,Sat_Baz_Kh_Morkhs1=0");
+            foreach (var account in new[] { ("830201", "هزینه حقوق و دستمزد"), ("210401", "بیمه پرداختنی") })
+                Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl) select @p1,@p0,3 where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", account.Item1, account.Item2);
+            // every other account of the unit is the pay expense, every account of the insurance its payable
+            foreach (string name in Company.Read("select * from tbl_VSzman").Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(c => c.StartsWith("Cd_Moen_")).Select(c => c.Substring(8)))
+                Company.Exec($@"update tbl_VSzman set Cd_Moen_{name}=N'830201',Cd_Tafsl_{name}=N'',Name_tbl_Hesab_{name}=N'tbl_Sarfasl',
+                               ID_tbl_Hesab_{name}=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'830201') where Cd_Moen_{name} is null");
+            foreach (string name in new[] { "Saz_Bime", "Saz_Bime_Karkon", "Bim_Bime", "Mal_Bime", "Dar_Bime", "Mash_Bime" })
+                Company.Exec($@"update tbl_Bime set Cd_Moen_{name}=N'210401',Cd_Tafsl_{name}=N'',Name_tbl_Hesab_{name}=N'tbl_Sarfasl',
+                               ID_tbl_Hesab_{name}=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'210401')");
+            using (var form = new frmMohasebe(0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<RadioButton>("rdo1").Checked = true;
+                form.Control<DataGridView>("dg")["Select_TarafHesab", 0].Value = true;
+                Assert.Equal(new[] { ".محاسبه حقوق با موفقیت ثبت گردید" }, form.Press("btnMohasebe"));
+                Assert.Equal(new[] { ".سند حسابداری حقوق با موفقیت ثبت گردید" }, form.Press("btnSabt_Sanad"));
+            }
+            // the pay and the employer's insurance shares as expense; the insurance, the tax and the net pay as payables
+            DataTable voucher = Company.Read("select Code_HsMt_S2,sum(Bedehkar_S2),sum(Bestankar_S2) from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Moh_Hog) group by Code_HsMt_S2 order by Code_HsMt_S2");
+            Assert.Equal(new[] { "210101 0 134500000", "210401 0 45000000", "210501 0 5000000", "830201 184500000 0" },
+                voucher.Rows.Cast<DataRow>().Select(r => $"{r[0]} {System.Convert.ToDecimal(r[1]):0} {System.Convert.ToDecimal(r[2]):0}"));
         }
     }
 }
