@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EvlaLix.Forosh_Bzy;
+using EvlaLix.Hogog;
 using EvlaLix.Tolid;
 using Xunit;
 
@@ -88,6 +89,38 @@ namespace EvlaLix.Tests
             }
             DataTable saved = Company.Read("select ID_tbl_Formol_Tld,Mblg_Dastmozd_Tld,Cd_Moen_Sarbar,Name_tbl_Hesab_Sarbar,ID_tbl_Hesab_Sarbar from tbl_Sarbar_Tld");
             Assert.Equal(new object[] { 1, 300m, "810101", "tbl_Sarfasl", 1L }, saved.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void A_production_shortfall_and_extra_document_is_saved_listed_and_reopened()
+        {
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Karmand_TarafHesab,State) values(N'علی رضایی',1001,1,1)");
+            using (var form = new frmKasar_Ezaf_Tolid(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<TextBox>("txtN_Ksr_Ezf_Tld").Text);
+                form.Control<ComboBox>("cmbMh").SelectedIndex = 1;
+                form.Type("txtDt", "1405/02/31");
+                // a new row of the grid: the employee's shortfall and extra production
+                DataTable lines = (DataTable)form.Control<DataGridView>("dg").DataSource;
+                lines.Rows.Add(null, 1, null, 200000, 500000);
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+            }
+            Assert.Equal(new object[] { 1L, 2, "1405/02/31", 1, 1L, 200000m, 500000m },
+                Company.Read(@"select N_Ksr_Ezf_Tld,Mh,Dt,ID_tbl_SalMaly,ID_tbl_TarafHesab,Ksr_Tld,Ezf_Tld from tbl_Ksr_Ezf_Tld
+                    inner join tbl_Aglm_Ksr_Ezf_Tld on tbl_Ksr_Ezf_Tld.ID_tbl_Ksr_Ezf_Tld=tbl_Aglm_Ksr_Ezf_Tld.ID_tbl_Ksr_Ezf_Tld").Rows[0].ItemArray);
+            using (var list = new frmLists1("tbl_Ksr_Ezf_Tld"))
+            {
+                Assert.Empty(Company.Show(list));
+                var grid = list.Control<DataGridView>("dg");
+                Assert.Equal(1, grid.Rows.Count);
+                using (var form = new frmKasar_Ezaf_Tolid((long)grid["ID_tbl_Ksr_Ezf_Tld", 0].Value))
+                {
+                    Assert.Empty(Company.Show(form));
+                    Assert.Equal("اردیبهشت", form.Control<ComboBox>("cmbMh").Text);
+                    Assert.Equal(500000m, form.Control<DataGridView>("dg")["Ezf_Tld", 0].Value);
+                }
+            }
         }
 
         [Fact]

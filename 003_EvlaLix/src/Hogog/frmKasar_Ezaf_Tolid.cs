@@ -3,19 +3,23 @@ using System.Data;
 using System.Windows.Forms;
 using FarsiMessageBox;
 using ClassLayer;
+using ClassLayer.Hogog;
 using DataLayer;
 
 namespace EvlaLix.Hogog
 {
     /// <summary>
     /// Production shortfall and surplus per employee (tbl_Aglm_Ksr_Ezf_Tld) of one document of
-    /// tbl_Ksr_Ezf_Tld; the caller passes the document ID, 0 for the rows not yet tied to one.
+    /// tbl_Ksr_Ezf_Tld (number, month of the pay run, date); the caller passes the document ID, 0
+    /// for a new document, which the first save creates.
     /// </summary>
     public partial class frmKasar_Ezaf_Tolid : Form
     {
         DataAccessLayer dal = new DataAccessLayer();
         DataTable dtList = new DataTable();
         long ID_tbl_Ksr_Ezf_Tld;
+        tbl_Ksr_Ezf_Tld_Class Ksr_Ezf_Tld_Class = new tbl_Ksr_Ezf_Tld_Class();
+        ShamsiDate tarikh_shamsi = new ShamsiDate();
 
         public frmKasar_Ezaf_Tolid(long ID_tbl_Ksr_Ezf_Tld1)
         {
@@ -40,12 +44,57 @@ namespace EvlaLix.Hogog
         /// </summary>
         private void Load_List()
         {
+            DataTable dtHeader = Ksr_Ezf_Tld_Class.select("select N_Ksr_Ezf_Tld,Mh,Dt from tbl_Ksr_Ezf_Tld where ID_tbl_Ksr_Ezf_Tld=" + ID_tbl_Ksr_Ezf_Tld);
+            if (dtHeader.Rows.Count > 0)
+            {
+                txtN_Ksr_Ezf_Tld.Text = dtHeader.Rows[0]["N_Ksr_Ezf_Tld"].ToString();
+                cmbMh.SelectedIndex = int.Parse(dtHeader.Rows[0]["Mh"].ToString()) - 1;
+                txtDt.Text = dtHeader.Rows[0]["Dt"].ToString();
+            }
+            else
+            {
+                dtHeader = Ksr_Ezf_Tld_Class.select("select max(N_Ksr_Ezf_Tld) as N from tbl_Ksr_Ezf_Tld where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly);
+                txtN_Ksr_Ezf_Tld.Text = (dtHeader.Rows[0]["N"].ToString() == "" ? 1 : long.Parse(dtHeader.Rows[0]["N"].ToString()) + 1).ToString();
+                txtDt.Text = tarikh_shamsi.miladi_to_shamsi(DateTime.Now);
+                cmbMh.SelectedIndex = int.Parse(txtDt.Text.Substring(5, 2)) - 1;
+            }
+            cmbMh.Enabled = ID_tbl_Ksr_Ezf_Tld == 0;
             DataAccessLayer.connect();
             dtList = dal.dataselect("select * from tbl_Aglm_Ksr_Ezf_Tld where ID_tbl_Ksr_Ezf_Tld=" + ID_tbl_Ksr_Ezf_Tld);
             dal.cmd.Parameters.Clear();
             dal.disconnect();
             dg.DataSource = dtList;
             if (dg.Columns.Contains("ID_tbl_Aglm_Ksr_Ezf_Tld")) dg.Columns["ID_tbl_Aglm_Ksr_Ezf_Tld"].ReadOnly = true;
+            if (dg.Columns.Contains("ID_tbl_Ksr_Ezf_Tld")) dg.Columns["ID_tbl_Ksr_Ezf_Tld"].Visible = false;
+        }
+
+        /// <summary>
+        /// Writes the document's header: a new one (number, month, date, creation stamp) the first
+        /// time, else its date and last-change stamp; the lines are then tied to it.
+        /// </summary>
+        private void Save_Header()
+        {
+            Ksr_Ezf_Tld_Class._Dt = txtDt.Text.Trim();
+            Ksr_Ezf_Tld_Class._Dt_Up = tarikh_shamsi.miladi_to_shamsi(DateTime.Now);
+            Ksr_Ezf_Tld_Class._Tm_Up = DateTime.Now.ToString("HH:mm:ss");
+            if (ID_tbl_Ksr_Ezf_Tld == 0)
+            {
+                Ksr_Ezf_Tld_Class._N_Ksr_Ezf_Tld = long.Parse(txtN_Ksr_Ezf_Tld.Text);
+                Ksr_Ezf_Tld_Class._Mh = cmbMh.SelectedIndex + 1;
+                Ksr_Ezf_Tld_Class._Dt_C = Ksr_Ezf_Tld_Class._Dt_Up;
+                Ksr_Ezf_Tld_Class._Tm_C = Ksr_Ezf_Tld_Class._Tm_Up;
+                Ksr_Ezf_Tld_Class._ID_tbl_Users_Up = int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
+                Ksr_Ezf_Tld_Class.Insert();
+                ID_tbl_Ksr_Ezf_Tld = long.Parse(Ksr_Ezf_Tld_Class.select("select max(ID_tbl_Ksr_Ezf_Tld) from tbl_Ksr_Ezf_Tld").Rows[0][0].ToString());
+            }
+            else
+            {
+                Ksr_Ezf_Tld_Class._ID_tbl_Ksr_Ezf_Tld = ID_tbl_Ksr_Ezf_Tld;
+                Ksr_Ezf_Tld_Class.Update();
+                Ksr_Ezf_Tld_Class.Update_LastUp();
+            }
+            foreach (DataRow row in dtList.Rows)
+                if (row.RowState != DataRowState.Deleted && row["ID_tbl_Ksr_Ezf_Tld"].ToString() != ID_tbl_Ksr_Ezf_Tld.ToString()) row["ID_tbl_Ksr_Ezf_Tld"] = ID_tbl_Ksr_Ezf_Tld;
         }
 
         /// <summary>
@@ -58,8 +107,9 @@ namespace EvlaLix.Hogog
             {
                 dg.EndEdit();
                 foreach (DataRow edited in dtList.Rows) edited.EndEdit();
-                DataTable dtChanges = dtList.GetChanges();
-                if (dtChanges == null) return;
+                if (dtList.GetChanges() == null && ID_tbl_Ksr_Ezf_Tld == 0) return;
+                Save_Header();
+                DataTable dtChanges = dtList.GetChanges() ?? dtList.Clone();
                 DataAccessLayer.connect();
                 foreach (DataRow row in dtChanges.Rows)
                 {
