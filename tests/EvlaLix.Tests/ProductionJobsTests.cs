@@ -23,16 +23,27 @@ namespace EvlaLix.Tests
         private static void Chart(string code, string name) =>
             Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl) select @p0,@p1 where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p1)", name, code);
 
-        /// <summary>Flour (material, warehouse 1) and bread (product, warehouse 2), 100 kilos of flour in stock at 1,000.</summary>
+        /// <summary>
+        /// Flour (material, warehouse 1) and bread (product, warehouse 2), 100 kilos of flour in
+        /// stock at 1,000, a production line and the settings' production accounts.
+        /// </summary>
         private static void Goods()
         {
-            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar) values(N'انبار مواد',N'1'),(N'انبار محصول',N'2')");
+            Chart("110201", "موجودی مواد");
+            Chart("110301", "کالای در جریان ساخت");
+            Chart("210101", "حقوق تولید");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مواد',N'1',N'110201'),(N'انبار محصول',N'2',N'110201')");
             Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'کیلو')");
-            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,Alw_To_Mnus) values(N'آرد',101,N'1',0),(N'نان',102,N'2',0)");
+            Company.Exec("insert into tbl_G_Tee(Ful_Bach_Nam) values(N'مواد غذایی')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,Alw_To_Mnus,ID_tbl_G_Tee,St_Kala) values(N'آرد',101,N'1',0,1,1),(N'نان',102,N'2',0,1,1)");
             Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1),(2,1,1,1)");
+            Company.Exec(@"update tbl_Settings set Cd_Moen_Jaryan_Tld=N'110301',Cd_Tafsl_Jaryan_Tld=N'',Name_tbl_Hesab_Jaryan_Tld=N'',
+                           ID_tbl_Hesab_Jaryan_Tld=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110301'),
+                           Cd_Moen_Hog_Tld=N'210101',Cd_Tafsl_Hog_Tld=N'',Name_tbl_Hesab_Hog_Tld=N'',ID_tbl_Hesab_Hog_Tld=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'210101')");
             Company.Exec("insert into tbl_F_Kh(Type_tbl_F,N_F_Kh,Date_F_Kh,ID_tbl_SalMaly) values(N'Kharid_Dakheli',1,N'1405/01/05',1)");
             Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
                            values(1,1,1,100,100,0,100,1000,100000,1,N'tbl_F_Kh',1)");
+            Company.Exec("insert into tbl_Khat_Tld(Name_Khat_Tld,State) values(N'خط یک',1)");
         }
 
         /// <summary>The bread formula: two kilos of flour a loaf.</summary>
@@ -48,7 +59,7 @@ namespace EvlaLix.Tests
         /// The user opens a picker (a combo's drop-down, a key in a grid), puts the cursor on the
         /// picker's first row and presses its select button.
         /// </summary>
-        private static List<string> Pick(Form form, Action open, string pickButton)
+        private static List<string> Pick(Form form, Action open, string pickButton, int row = 0)
         {
             using (var timer = new Timer { Interval = 5 })
             {
@@ -56,8 +67,8 @@ namespace EvlaLix.Tests
                 {
                     foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
                         if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid
-                            && grid.Rows.Count > 0 && grid.CurrentRow == null)
-                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                            && grid.Rows.Count > row && grid.CurrentRow?.Index != row)
+                            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
                 };
                 timer.Start();
                 return Dialogs.Answer(open, pickButton);
@@ -66,6 +77,41 @@ namespace EvlaLix.Tests
 
         private static void Raise(Control control, string method, EventArgs args) =>
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+
+        [Fact]
+        public void A_formula_made_on_its_screen_drives_a_send_of_its_materials()
+        {
+            Goods();
+            using (var form = new frmFormol_Tolid())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtName_Formol_Tld", "نان ساده");
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Kala"), "OnDropDown", EventArgs.Empty), "انتخاب (f2)", 1));
+                Assert.Equal("102", form.Control<Control>("txtCode_Kala").Text);
+                form.Control<ComboBox>("cmbAnbar_Product").SelectedIndex = 1;
+                form.Type("txtTedad_Formol_Tld", "1");
+                form.Control<ComboBox>("cmbUseReplace_Alarm_Prevent_IS_Less_Mavad").SelectedIndex = 2;
+                Assert.Single(Pick(form, form.Control<Button>("btnAdd_Row").PerformClick, "انتخاب (f2)"));
+                var materials = form.Control<DataGridView>("dgFormol_Tld");
+                Assert.Equal("آرد", materials["Name_Kala_Mavad", 0].Value);
+                materials["V_Asl", 0].Value = "2";
+                materials["Tedad", 0].Value = "2";
+                Assert.Equal(new[] { ".فرمول تولید ثبت گردید" }, form.Press("btnSave"));
+                Assert.Equal(1, form.Control<DataGridView>("dg").Rows.Count);
+            }
+            Assert.Equal(new object[] { 2L, 2, "Prevent_IS_Less_Mavad" }, Company.Read("select ID_tbl_Kala_Product,ID_tbl_Anbar,UseReplace_Alarm_Prevent_IS_Less_Mavad from tbl_Formol_Tld").Rows[0].ItemArray);
+            Company.Exec("insert into tbl_Sarbar_Tld(ID_tbl_Formol_Tld,Dt_Sarbar_Tld,St_Sarbar_Tld,Mblg_Dastmozd_Tld,Rate1,Rate2,Rate3,Rate4,ID_tbl_SalMaly) values(1,N'1405/01/01',1,100,0,0,0,0,1)");
+            using (var form = new frmSend_Tld(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbFormol_Tld"), "OnDropDown", EventArgs.Empty), "انتخاب (f2)"));
+                form.Type("txtDt_Send_Tld", "1405/02/10");
+                form.Type("txtTedad_Send_Tld", "5");
+                Assert.Equal(new[] { ".ارسال به تولید ثبت گردید" }, form.Press("btnSave"));
+            }
+            // five loaves: ten kilos of flour at 1,000 issued from the materials' warehouse
+            Assert.Equal(new object[] { 1L, 1, 10m, 10000m }, Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Mablagh_Sadere from tbl_F_Aglm where Type_tbl_F=N'tbl_Send_Tld'").Rows[0].ItemArray);
+        }
 
         [Fact]
         public void An_overhead_of_a_formula_is_saved_with_its_account_and_listed()
@@ -88,7 +134,7 @@ namespace EvlaLix.Tests
                 Assert.Equal(1, form.Control<DataGridView>("dg").Rows.Count);
             }
             DataTable saved = Company.Read("select ID_tbl_Formol_Tld,Mblg_Dastmozd_Tld,Cd_Moen_Sarbar,Name_tbl_Hesab_Sarbar,ID_tbl_Hesab_Sarbar from tbl_Sarbar_Tld");
-            Assert.Equal(new object[] { 1, 300m, "810101", "tbl_Sarfasl", 1L }, saved.Rows[0].ItemArray);
+            Assert.Equal(new object[] { 1, 300m, "810101", "tbl_Sarfasl", Company.Read("select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'810101'").Rows[0][0] }, saved.Rows[0].ItemArray);
         }
 
         [Fact]

@@ -48,6 +48,7 @@ namespace EvlaLix.Tolid
             this.btnAdd_Row.Name = "btnAdd_Row";
             this.btnAdd_Row.Size = new System.Drawing.Size(150, 24);
             this.btnAdd_Row.Text = "افزودن ردیف";
+            this.btnAdd_Row.Click += new System.EventHandler(this.btnAdd_Row_Click);
             // cmbAnbar_Product
             this.cmbAnbar_Product.Location = new System.Drawing.Point(630, 12);
             this.cmbAnbar_Product.Name = "cmbAnbar_Product";
@@ -56,10 +57,12 @@ namespace EvlaLix.Tolid
             this.cmbName_Kala.Location = new System.Drawing.Point(430, 12);
             this.cmbName_Kala.Name = "cmbName_Kala";
             this.cmbName_Kala.Size = new System.Drawing.Size(150, 24);
+            this.cmbName_Kala.DropDown += new System.EventHandler(this.cmbName_Kala_DropDown);
             // cmbUseReplace_Alarm_Prevent_IS_Less_Mavad
             this.cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.Location = new System.Drawing.Point(230, 12);
             this.cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.Name = "cmbUseReplace_Alarm_Prevent_IS_Less_Mavad";
             this.cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.Size = new System.Drawing.Size(150, 24);
+            this.cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // dg
             this.dg.AllowUserToAddRows = false;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;

@@ -7,6 +7,8 @@ namespace EvlaLix.Tolid
             InitializeComponent();
             cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.Items.AddRange(new object[] { "استفاده از کالای جایگزین", "هشدار", "جلوگیری" });
         }
+        // The codes the sends (frmSend_Tld) read for the replace-mode combo's items, in order.
+        static readonly string[] Codes_IS_Less_Mavad = { "Replace_IS_Less_Mavad", "Alarm_IS_Less_Mavad", "Prevent_IS_Less_Mavad" };
         ClassLayer.Tolid.tbl_F_Aglm_Formol_Tld_Class Aglam_Tolid_class = new ClassLayer.Tolid.tbl_F_Aglm_Formol_Tld_Class();
         string Close_This_Page_Without_Update = "Close_With_Update";
         ClassLayer.Tolid.tbl_Formol_Tld_Class Formol_Tolid_class = new ClassLayer.Tolid.tbl_Formol_Tld_Class();

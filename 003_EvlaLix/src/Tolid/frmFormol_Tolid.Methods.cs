@@ -54,6 +54,64 @@ namespace EvlaLix.Tolid
             dgFormol_Tld.Enabled = true;
         }
 
+        // The goods picker (frmSearch_Select_Kala), opened on the good given; the good picked, 0 for none.
+        private long Pick_Kala(long ID_tbl_Kala)
+        {
+            GlobalVars.Global_Search_Str = "";
+            GlobalVars.Global_ID_tbl_Kala = ID_tbl_Kala;
+            Search_Select.frmSearch_Select_Kala frm = new Search_Select.frmSearch_Select_Kala("tbl_Kala");
+            frm.StartPosition = FormStartPosition.CenterParent;
+            frm.ShowDialog();
+            return GlobalVars.Global_ID_tbl_Kala;
+        }
+
+        // The product of the formula, picked in the goods picker.
+        private void cmbName_Kala_DropDown(object sender, EventArgs e)
+        {
+            try
+            {
+                long.TryParse(txtID_tbl_Kala_Product.Text, out long ID_tbl_Kala);
+                ID_tbl_Kala = Pick_Kala(ID_tbl_Kala);
+                dtSearch = Formol_Tolid_class.select("select Name_Kala,Code_Kala from tbl_Kala where ID_tbl_Kala=" + ID_tbl_Kala.ToString());
+                txtID_tbl_Kala_Product.Text = dtSearch.Rows.Count > 0 ? ID_tbl_Kala.ToString() : "0";
+                cmbName_Kala.Text = dtSearch.Rows.Count > 0 ? dtSearch.Rows[0]["Name_Kala"].ToString() : "";
+                txtCode_Kala.Text = dtSearch.Rows.Count > 0 ? dtSearch.Rows[0]["Code_Kala"].ToString() : "";
+                Save_Final_Factor = "Not_Saved";
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+
+        // A material row for the good picked: its first warehouse, its main unit, itself as the
+        // replacement and one main unit per product, to be changed in the grid.
+        private void btnAdd_Row_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                long ID_tbl_Kala = Pick_Kala(0);
+                dtSearch = Formol_Tolid_class.select("select Name_Kala,ID_tbl_AnbarHa,(select max(ID_tblVahede_Asli) from tbl_Zarayeb where tbl_Zarayeb.ID_tbl_Kala=tbl_Kala.ID_tbl_Kala) as ID_tblVahede_Kala from tbl_Kala where ID_tbl_Kala=" + ID_tbl_Kala.ToString());
+                if (dtSearch.Rows.Count <= 0) return;
+                int i = dgFormol_Tld.Rows.Add();
+                dgFormol_Tld["ID_tbl_Kala_Mavad", i].Value = ID_tbl_Kala.ToString();
+                dgFormol_Tld["Name_Kala_Mavad", i].Value = dtSearch.Rows[0]["Name_Kala"].ToString();
+                dgFormol_Tld["ID_tbl_Anbar_Mavad", i].Value = dtSearch.Rows[0]["ID_tbl_AnbarHa"].ToString().Split('-')[0];
+                dgFormol_Tld["ID_tblVahede_Kala", i].Value = dtSearch.Rows[0]["ID_tblVahede_Kala"].ToString();
+                dgFormol_Tld["ID_tbl_Kala_Replace", i].Value = ID_tbl_Kala.ToString();
+                dgFormol_Tld["V_Asl", i].Value = "1";
+                dgFormol_Tld["V_Fare", i].Value = "0";
+                dgFormol_Tld["Tedad", i].Value = "1";
+                dgFormol_Tld["Drsd_Afzayesh", i].Value = "0";
+                dgFormol_Tld["Drsd_Kahesh", i].Value = "0";
+                Save_Final_Factor = "Not_Saved";
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+
         // Loads the formula ID_tbl_Formol_Tld1 with its material rows.
         private void Load_Information()
         {
@@ -70,7 +128,7 @@ namespace EvlaLix.Tolid
                 cmbName_Kala.Text = dtOld_Formol_Tolid.Rows[0]["Name_Kala"].ToString();
                 txtCode_Kala.Text = dtOld_Formol_Tolid.Rows[0]["Code_Kala"].ToString();
                 cmbAnbar_Product.SelectedValue = dtOld_Formol_Tolid.Rows[0]["ID_tbl_Anbar"].ToString();
-                cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.Text = dtOld_Formol_Tolid.Rows[0]["UseReplace_Alarm_Prevent_IS_Less_Mavad"].ToString();
+                cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.SelectedIndex = Math.Max(0, Array.IndexOf(Codes_IS_Less_Mavad, dtOld_Formol_Tolid.Rows[0]["UseReplace_Alarm_Prevent_IS_Less_Mavad"].ToString()));
                 rdoActive.Checked = Convert.ToBoolean(dtOld_Formol_Tolid.Rows[0]["St_Formol_Tld"].ToString());
                 rdoPassive.Checked = !rdoActive.Checked;
                 dgFormol_Tld.Rows.Clear();
@@ -122,7 +180,7 @@ namespace EvlaLix.Tolid
                 Formol_Tolid_class._Tedad_Formol_Tld = double.Parse(txtTedad_Formol_Tld.Text.Trim());
                 Formol_Tolid_class._ID_tbl_Kala_Product = long.Parse(txtID_tbl_Kala_Product.Text.Trim());
                 Formol_Tolid_class._ID_tbl_Anbar = int.Parse(cmbAnbar_Product.SelectedValue.ToString());
-                Formol_Tolid_class._UseReplace_Alarm_Prevent_IS_Less_Mavad = cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.Text;
+                Formol_Tolid_class._UseReplace_Alarm_Prevent_IS_Less_Mavad = Codes_IS_Less_Mavad[Math.Max(0, cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.SelectedIndex)];
                 Formol_Tolid_class._St_Formol_Tld = rdoActive.Checked;
                 Formol_Tolid_class._ID_tbl_SalMaly = GlobalVars.Global_ID_tbl_SalMaly;
                 Formol_Tolid_class._ID_tbl_Users = int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
