@@ -170,6 +170,41 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void An_outsourcing_send_to_a_contractor_is_saved_and_listed()
+        {
+            Goods();
+            Chart("110302", "کالای نزد پیمانکاران");
+            Company.Exec(@"update tbl_Settings set Cd_Moen_BS_Tld=N'110302',Cd_Tafsl_BS_Tld=N'',Name_tbl_Hesab_BS_Tld=N'tbl_Sarfasl',
+                           ID_tbl_Hesab_BS_Tld=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110302')");
+            Company.Exec("insert into tbl_Group_TF(Name_Group) values(N'پیمانکاران')");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Tamin_Konande_TarafHesab,State,ID_tbl_Group_TF) values(N'کارگاه نان',2001,1,1,1)");
+            // the flour's warehouse receipt, which the send's stock check reads
+            Company.Exec("insert into tbl_Rsd(N_Rsd,ID_tbl_Anbar,Dt_Rsd,ID_tbl_SalMaly) values(1,1,N'1405/01/05',1)");
+            Company.Exec("insert into tbl_F_Aglm_Rsd_HV(ID_tbl_Kala,ID_tblVahede_Kala,ID_tbl_Anbar,V_Asl,V_Fare,Tedad,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values(1,1,1,100,0,100,1,N'tbl_Rsd',1)");
+            using (var form = new frmSend_BronSepari(0, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<TextBox>("txtNumber_BS_Tld").Text);
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_TarafHesab"), "OnDropDown", EventArgs.Empty), "انتخاب (F2)"));
+                Assert.Equal("کارگاه نان", form.Control<ComboBox>("cmbName_TarafHesab").Text);
+                form.Type("txtDt_BS_Tld", "1405/02/10");
+                Assert.Single(Pick(form, form.Control<Button>("btnAdd_Row").PerformClick, "انتخاب (f2)"));
+                var materials = form.Control<DataGridView>("dg");
+                Assert.Equal(new object[] { "آرد", "انبار مواد", "کیلو", "100" }, new[] { "Name_Kala_Mavad", "Name_Anbar_Mavad", "Vahede_Name", "Mnd_Kala_Ta_Tarikh_Jary" }.Select(c => materials[c, 0].Value).ToArray());
+                materials["V_Asl", 0].Value = "10";
+                Raise(materials, "OnCellEndEdit", new DataGridViewCellEventArgs(materials.Columns["V_Asl"].Index, 0));
+                Assert.Equal(new[] { ".برون سپاری ثبت گردید" }, form.Press("btnSave"));
+            }
+            // ten kilos of flour at 1,000 issued from the materials' warehouse to the contractor
+            Assert.Equal(new object[] { 1L, 1, 10m, 10000m }, Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Mablagh_Sadere from tbl_F_Aglm where Type_tbl_F=N'tbl_BS_Tld'").Rows[0].ItemArray);
+            using (var list = new frmList_BronSepari("tbl_BS_Tld"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Equal(1, list.Control<DataGridView>("dg").Rows.Count);
+            }
+        }
+
+        [Fact]
         public void A_marketers_commission_is_computed_on_his_invoices_and_saved_with_its_voucher()
         {
             Chart("210209", "پورسانت پرداختنی بازاریابان");

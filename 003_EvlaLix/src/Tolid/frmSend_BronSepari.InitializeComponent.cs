@@ -30,8 +30,15 @@ namespace EvlaLix.Tolid
             this.Mnd_Kala_Ta_Tarikh_Jary = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Kala_Mavad = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Anbar_Mavad = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnAdd_Row = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
+            // btnAdd_Row: a material row for a good picked in the goods picker
+            this.btnAdd_Row.Location = new System.Drawing.Point(12, 300);
+            this.btnAdd_Row.Name = "btnAdd_Row";
+            this.btnAdd_Row.Size = new System.Drawing.Size(150, 24);
+            this.btnAdd_Row.Text = "افزودن ردیف";
+            this.btnAdd_Row.Click += new System.EventHandler(this.btnAdd_Row_Click);
             // btnDel
             this.btnDel.Location = new System.Drawing.Point(830, 12);
             this.btnDel.Name = "btnDel";
@@ -46,6 +53,7 @@ namespace EvlaLix.Tolid
             this.cmbName_TarafHesab.Location = new System.Drawing.Point(430, 12);
             this.cmbName_TarafHesab.Name = "cmbName_TarafHesab";
             this.cmbName_TarafHesab.Size = new System.Drawing.Size(150, 24);
+            this.cmbName_TarafHesab.DropDown += new System.EventHandler(this.cmbName_TarafHesab_DropDown);
             // dg
             this.dg.AllowUserToAddRows = false;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -160,6 +168,7 @@ namespace EvlaLix.Tolid
             this.Controls.Add(this.txtID_tbl_TarafHesab);
             this.Controls.Add(this.txtNumber_BS_Tld);
             this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnAdd_Row);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.KeyPreview = true;
             this.Name = "frmSend_BronSepari";
@@ -175,6 +184,7 @@ namespace EvlaLix.Tolid
 
         #endregion
         private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnAdd_Row;
 
         private System.Windows.Forms.DataGridViewTextBoxColumn Mogayese_Shode_Ast;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala_Mavad;

@@ -133,6 +133,57 @@ namespace EvlaLix.Tolid
             }
         }
 
+        // The contractor, picked among the suppliers as on the outsourcing receipt.
+        private void cmbName_TarafHesab_DropDown(object sender, EventArgs e)
+        {
+            ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl = cmbName_TarafHesab.Text.Trim();
+            ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl = "";
+            ClassLayer.GlobalVars.Global_ID_tbl = txtID_tbl_TarafHesab.Text.Trim();
+            ClassLayer.GlobalVars.Global_Search_Str = cmbName_TarafHesab.Text.Trim();
+            Search_Select.frmSearch_Select_Tafsil1 frm = new Search_Select.frmSearch_Select_Tafsil1("frmSend_BronSepari", "tbl_TarafHesab(TaminKonande)", "", "Focus_On_Name");
+            frm.StartPosition = FormStartPosition.CenterParent;
+            frm.ShowDialog();
+            cmbName_TarafHesab.Text = ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl;
+            txtID_tbl_TarafHesab.Text = ClassLayer.GlobalVars.Global_ID_tbl == "" ? "0" : ClassLayer.GlobalVars.Global_ID_tbl;
+            Save_Final_Factor = "Not_Saved";
+        }
+
+        // A material row for the good picked: its first warehouse and its main unit, with no
+        // quantity yet (typed in V_Asl / V_Fare).
+        private void btnAdd_Row_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ClassLayer.GlobalVars.Global_Search_Str = "";
+                ClassLayer.GlobalVars.Global_ID_tbl_Kala = 0;
+                Search_Select.frmSearch_Select_Kala frm = new Search_Select.frmSearch_Select_Kala("tbl_Kala");
+                frm.StartPosition = FormStartPosition.CenterParent;
+                frm.ShowDialog();
+                dtSearch = s1_class.select(@"select Name_Kala,ID_tbl_AnbarHa,tbl_Anbar.ID_tbl_Anbar,Name_Anbar,tblVahede_Kala.ID_tblVahede_Kala,Vahede_Name from tbl_Kala
+                    left join tbl_Anbar on tbl_Anbar.ID_tbl_Anbar=(case when charindex(N'-',ID_tbl_AnbarHa)>0 then left(ID_tbl_AnbarHa,charindex(N'-',ID_tbl_AnbarHa)-1) else ID_tbl_AnbarHa end)
+                    left join tblVahede_Kala on tblVahede_Kala.ID_tblVahede_Kala=(select max(ID_tblVahede_Asli) from tbl_Zarayeb where tbl_Zarayeb.ID_tbl_Kala=tbl_Kala.ID_tbl_Kala)
+                    where tbl_Kala.ID_tbl_Kala=" + ClassLayer.GlobalVars.Global_ID_tbl_Kala.ToString());
+                if (dtSearch.Rows.Count <= 0) return;
+                int i = dg.Rows.Add();
+                dg["ID_tbl_F_Aglm", i].Value = "0";
+                dg["ID_tbl_Kala_Mavad", i].Value = ClassLayer.GlobalVars.Global_ID_tbl_Kala.ToString();
+                dg["Name_Kala_Mavad", i].Value = dtSearch.Rows[0]["Name_Kala"].ToString();
+                dg["ID_tbl_Anbar_Mavad", i].Value = dtSearch.Rows[0]["ID_tbl_Anbar"].ToString();
+                dg["Name_Anbar_Mavad", i].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
+                dg["ID_tblVahede_Kala", i].Value = dtSearch.Rows[0]["ID_tblVahede_Kala"].ToString();
+                dg["Vahede_Name", i].Value = dtSearch.Rows[0]["Vahede_Name"].ToString();
+                dg["Fi", i].Value = "0";
+                dg["Mablagh_Koll", i].Value = "0";
+                dg["Mogayese_Shode_Ast", i].Value = "False";
+                Save_Final_Factor = "Not_Saved";
+                dg_CellEndEdit(null, null);
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+
         // A new dispatch gets today's date and the next number; a saved one is loaded.
         private void frmSend_BronSepari_Load(object sender, EventArgs e)
         {
