@@ -231,5 +231,39 @@ namespace EvlaLix.Tests
             Assert.Equal(new object[] { "210209", 0m, 20000m }, voucher.Rows[0].ItemArray);
             Assert.Equal(new object[] { "610105", 20000m, 0m }, voucher.Rows[1].ItemArray);
         }
+    
+        [Fact]
+        public void A_marketers_sales_target_is_saved_with_its_goods_and_reopened()
+        {
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001)");
+            Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(1,1,1)");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'آرد',101),(N'نان',102)");
+            using (var form = new frmDefineTargetForosh())
+            {
+                Assert.Empty(Company.Show(form));
+                // a new row of each grid: the target of the marketer, then its goods
+                var targets = form.Control<DataGridView>("dg");
+                ((DataTable)targets.DataSource).Rows.Add(null, 1, 1L, "1405/01/01", "1405/06/31", 1);
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+                Assert.Equal("رضا بازاریاب", targets["ID_tbl_Bzy", 0].FormattedValue);
+                targets.CurrentCell = targets["NuTargetForosh", 0];
+                DataTable goods = (DataTable)form.Control<DataGridView>("dgAglam").DataSource;
+                DataRow line = goods.NewRow();
+                line["ID_tbl_Kala_Khedmat"] = 2L;
+                line["Vz_TargetForosh"] = 500;
+                line["Mg_TargetForosh"] = 250000000;
+                goods.Rows.Add(line);
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+            }
+            Assert.Equal(new object[] { 1L, 1L, 2L, "tbl_Kala", 500m, 250000000m }, Company.Read(@"select NuTargetForosh,ID_tbl_Bzy,ID_tbl_Kala_Khedmat,Type_Kala_Khedmat,Vz_TargetForosh,Mg_TargetForosh
+                from tbl_TargetForosh inner join tbl_Aglm_TargetForosh on tbl_TargetForosh.ID_tbl_TargetForosh=tbl_Aglm_TargetForosh.ID_tbl_TargetForosh").Rows[0].ItemArray);
+            using (var form = new frmDefineTargetForosh())
+            {
+                Assert.Empty(Company.Show(form));
+                var goods = form.Control<DataGridView>("dgAglam");
+                Assert.Equal("نان", goods["ID_tbl_Kala_Khedmat", 0].FormattedValue);
+                Assert.Equal(250000000m, goods["Mg_TargetForosh", 0].Value);
+            }
+        }
     }
 }

@@ -19,8 +19,10 @@ namespace EvlaLix.Forosh_Bzy
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.dgAglam = new System.Windows.Forms.DataGridView();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgAglam)).BeginInit();
             this.SuspendLayout();
             // 
             // panel1
@@ -63,6 +65,18 @@ namespace EvlaLix.Forosh_Bzy
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
             this.dg.TabIndex = 1;
+            this.dg.CurrentCellChanged += new System.EventHandler(this.dg_CurrentCellChanged);
+            // 
+            // dgAglam: the goods of the current target with their quantity and amount
+            // 
+            this.dgAglam.AllowUserToAddRows = true;
+            this.dgAglam.AllowUserToDeleteRows = true;
+            this.dgAglam.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgAglam.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dgAglam.Location = new System.Drawing.Point(0, 250);
+            this.dgAglam.Name = "dgAglam";
+            this.dgAglam.Size = new System.Drawing.Size(800, 200);
+            this.dgAglam.TabIndex = 2;
             // 
             // frmDefineTargetForosh
             // 
@@ -70,6 +84,7 @@ namespace EvlaLix.Forosh_Bzy
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 450);
             this.Controls.Add(this.dg);
+            this.Controls.Add(this.dgAglam);
             this.Controls.Add(this.panel1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.KeyPreview = true;
@@ -83,6 +98,7 @@ namespace EvlaLix.Forosh_Bzy
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDefineTargetForosh_KeyDown);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgAglam)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -90,5 +106,6 @@ namespace EvlaLix.Forosh_Bzy
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridView dgAglam;
     }
 }

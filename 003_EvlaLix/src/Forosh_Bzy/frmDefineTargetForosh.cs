@@ -8,12 +8,16 @@ using DataLayer;
 namespace EvlaLix.Forosh_Bzy
 {
     /// <summary>
-    /// The sales targets of the marketers (tbl_TargetForosh), edited in a grid.
+    /// The sales targets of the marketers (tbl_TargetForosh), edited in a grid, and the goods of
+    /// the current target with their quantity and amount (tbl_Aglm_TargetForosh).
     /// </summary>
     public partial class frmDefineTargetForosh : Form
     {
         DataAccessLayer dal = new DataAccessLayer();
         DataTable dtList = new DataTable();
+        DataTable dtAglam = new DataTable();
+        ClassLayer.Forosh_Bzy.tbl_Aglm_TargetForosh_Class Aglam_class = new ClassLayer.Forosh_Bzy.tbl_Aglm_TargetForosh_Class();
+        long ID_tbl_TargetForosh_Aglam = 0;
 
         public frmDefineTargetForosh()
         {
@@ -43,6 +47,104 @@ namespace EvlaLix.Forosh_Bzy
             dal.disconnect();
             dg.DataSource = dtList;
             if (dg.Columns.Contains("ID_tbl_TargetForosh")) dg.Columns["ID_tbl_TargetForosh"].ReadOnly = true;
+            Combo_Column(dg, "ID_tbl_Bzy", Aglam_class.select("select tbl_Bzy.ID_tbl_Bzy,Name_TarafHesab from tbl_Bzy left join tbl_TarafHesab on tbl_TarafHesab.ID_tbl_TarafHesab=tbl_Bzy.ID_tbl_TarafHesab"), "Name_TarafHesab");
+            ID_tbl_TargetForosh_Aglam = -1;
+            dg_CurrentCellChanged(null, null);
+        }
+
+        /// <summary>
+        /// Shows the id column of a grid as a combo of the names the table gives for each id.
+        /// </summary>
+        private static void Combo_Column(DataGridView grid, string name, DataTable items, string display)
+        {
+            if (!grid.Columns.Contains(name)) return;
+            int index = grid.Columns[name].Index;
+            grid.Columns.RemoveAt(index);
+            grid.Columns.Insert(index, new DataGridViewComboBoxColumn { Name = name, DataPropertyName = name, HeaderText = name, DataSource = items, ValueMember = items.Columns[0].ColumnName, DisplayMember = display });
+            // the cell shows the name of its id (Mono's combo cell shows the id itself)
+            grid.CellFormatting += (sender, e) =>
+            {
+                if (e.ColumnIndex < 0 || grid.Columns[e.ColumnIndex].Name != name || !long.TryParse(Convert.ToString(e.Value), out long id)) return;
+                DataRow[] found = items.Select(items.Columns[0].ColumnName + "=" + id);
+                if (found.Length > 0) { e.Value = found[0][display].ToString(); e.FormattingApplied = true; }
+            };
+        }
+
+        /// <summary>
+        /// Shows the goods of the target in the current row; a target not yet saved has none.
+        /// </summary>
+        private void dg_CurrentCellChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                long id = 0;
+                if (dg.CurrentRow != null && dg.CurrentRow.DataBoundItem is DataRowView view && view.Row.RowState != DataRowState.Added)
+                    long.TryParse(view["ID_tbl_TargetForosh"].ToString(), out id);
+                if (id == ID_tbl_TargetForosh_Aglam) return;
+                ID_tbl_TargetForosh_Aglam = id;
+                dtAglam = Aglam_class.select("select * from tbl_Aglm_TargetForosh where ID_tbl_TargetForosh=" + id.ToString());
+                dtAglam.Columns["ID_tbl_TargetForosh"].DefaultValue = id;
+                dtAglam.Columns["Type_Kala_Khedmat"].DefaultValue = "tbl_Kala";
+                dgAglam.DataSource = dtAglam;
+                Combo_Column(dgAglam, "ID_tbl_Kala_Khedmat", Aglam_class.select("select ID_tbl_Kala,Name_Kala from tbl_Kala"), "Name_Kala");
+                foreach (string key in new[] { "ID_tbl_Aglm_TargetForosh", "ID_tbl_TargetForosh", "Type_Kala_Khedmat" })
+                    if (dgAglam.Columns.Contains(key)) dgAglam.Columns[key].Visible = false;
+                dgAglam.Visible = id > 0;
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+
+        /// <summary>
+        /// Writes the shown target's goods through tbl_Aglm_TargetForosh_Class in one transaction.
+        /// </summary>
+        private void Save_Aglam()
+        {
+            dgAglam.EndEdit();
+            foreach (DataRow edited in dtAglam.Rows) edited.EndEdit();
+            DataTable dtChanges = dtAglam.GetChanges();
+            if (ID_tbl_TargetForosh_Aglam <= 0 || dtChanges == null) return;
+            try
+            {
+                foreach (DataRow row in dtChanges.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted)
+                    {
+                        Aglam_class._ID_tbl_Aglm_TargetForosh = long.Parse(row["ID_tbl_Aglm_TargetForosh", DataRowVersion.Original].ToString());
+                        if (!Aglam_class.Delete_Taransaction()) throw new Exception();
+                        continue;
+                    }
+                    Aglam_class._ID_tbl_TargetForosh = ID_tbl_TargetForosh_Aglam;
+                    Aglam_class._ID_tbl_Kala_Khedmat = long.Parse(row["ID_tbl_Kala_Khedmat"].ToString());
+                    Aglam_class._Type_Kala_Khedmat = row["Type_Kala_Khedmat"].ToString();
+                    Aglam_class._Vz_TargetForosh = double.Parse(row["Vz_TargetForosh"].ToString() == "" ? "0" : row["Vz_TargetForosh"].ToString());
+                    Aglam_class._Mg_TargetForosh = double.Parse(row["Mg_TargetForosh"].ToString() == "" ? "0" : row["Mg_TargetForosh"].ToString());
+                    if (row.RowState == DataRowState.Added)
+                    {
+                        if (!Aglam_class.Insert_Taransaction()) throw new Exception();
+                    }
+                    else
+                    {
+                        Aglam_class._ID_tbl_Aglm_TargetForosh = long.Parse(row["ID_tbl_Aglm_TargetForosh"].ToString());
+                        if (!Aglam_class.Update_Taransaction()) throw new Exception();
+                    }
+                }
+                DataAccessLayer.objTrans.Commit();
+                DataAccessLayer.objTrans.Dispose();
+                DataAccessLayer.objTrans = null;
+            }
+            catch
+            {
+                if (DataAccessLayer.objTrans != null)
+                {
+                    DataAccessLayer.objTrans.Rollback();
+                    DataAccessLayer.objTrans.Dispose();
+                    DataAccessLayer.objTrans = null;
+                }
+                throw;
+            }
         }
 
         /// <summary>
@@ -55,8 +157,8 @@ namespace EvlaLix.Forosh_Bzy
             {
                 dg.EndEdit();
                 foreach (DataRow edited in dtList.Rows) edited.EndEdit();
-                DataTable dtChanges = dtList.GetChanges();
-                if (dtChanges == null) return;
+                DataTable dtChanges = dtList.GetChanges() ?? dtList.Clone();
+                Save_Aglam();
                 DataAccessLayer.connect();
                 foreach (DataRow row in dtChanges.Rows)
                 {
