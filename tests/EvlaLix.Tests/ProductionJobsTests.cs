@@ -1,0 +1,269 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvlaLix.Forosh_Bzy;
+using EvlaLix.Hogog;
+using EvlaLix.Tolid;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// Production and marketing jobs as frmMain opens them: shortfall/extra documents, a formula
+    /// made on its screen and sent, overheads, outsourcing sends, commissions and sales targets.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ProductionJobsTests
+    {
+        public ProductionJobsTests(SqlServerFixture server) => Company.Open(server);
+
+        private static void Chart(string code, string name) =>
+            Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl) select @p0,@p1 where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p1)", name, code);
+
+        /// <summary>
+        /// Flour (material, warehouse 1) and bread (product, warehouse 2), 100 kilos of flour in
+        /// stock at 1,000, a production line and the settings' production accounts.
+        /// </summary>
+        private static void Goods()
+        {
+            Chart("110201", "موجودی مواد");
+            Chart("110301", "کالای در جریان ساخت");
+            Chart("210101", "حقوق تولید");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مواد',N'1',N'110201'),(N'انبار محصول',N'2',N'110201')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'کیلو')");
+            Company.Exec("insert into tbl_G_Tee(Ful_Bach_Nam) values(N'مواد غذایی')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,Alw_To_Mnus,ID_tbl_G_Tee,St_Kala) values(N'آرد',101,N'1',0,1,1),(N'نان',102,N'2',0,1,1)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1),(2,1,1,1)");
+            Company.Exec(@"update tbl_Settings set Cd_Moen_Jaryan_Tld=N'110301',Cd_Tafsl_Jaryan_Tld=N'',Name_tbl_Hesab_Jaryan_Tld=N'',
+                           ID_tbl_Hesab_Jaryan_Tld=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110301'),
+                           Cd_Moen_Hog_Tld=N'210101',Cd_Tafsl_Hog_Tld=N'',Name_tbl_Hesab_Hog_Tld=N'',ID_tbl_Hesab_Hog_Tld=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'210101')");
+            Company.Exec("insert into tbl_F_Kh(Type_tbl_F,N_F_Kh,Date_F_Kh,ID_tbl_SalMaly) values(N'Kharid_Dakheli',1,N'1405/01/05',1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
+                           values(1,1,1,100,100,0,100,1000,100000,1,N'tbl_F_Kh',1)");
+            Company.Exec("insert into tbl_Khat_Tld(Name_Khat_Tld,State) values(N'خط یک',1)");
+        }
+
+        /// <summary>The bread formula: two kilos of flour a loaf.</summary>
+        private static void Formula()
+        {
+            Company.Exec(@"insert into tbl_Formol_Tld(Number_Formol_Tld,Name_Formol_Tld,Dt_Formol_Tld,Tedad_Formol_Tld,ID_tbl_Kala_Product,ID_tbl_Anbar,UseReplace_Alarm_Prevent_IS_Less_Mavad,St_Formol_Tld,ID_tbl_SalMaly,ID_tbl_Users)
+                           values(1,N'نان ساده',N'1405/01/01',1,2,2,N'Prevent_IS_Less_Mavad',1,1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm_Formol_Tld(ID_tbl_Kala_Mavad,ID_tblVahede_Kala,ID_tbl_Kala_Replace,ID_tbl_Anbar_Mavad,V_Asl,V_Fare,Tedad,Drsd_Afzayesh,Drsd_Kahesh,ID_tbl_Formol_Tld,ID_tbl_SalMaly)
+                           values(1,1,1,1,2,0,2,0,0,1,1)");
+        }
+
+        /// <summary>
+        /// The user opens a picker (a combo's drop-down, a key in a grid), puts the cursor on the
+        /// picker's first row and presses its select button.
+        /// </summary>
+        private static List<string> Pick(Form form, Action open, string pickButton, int row = 0)
+        {
+            using (var timer = new Timer { Interval = 5 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
+                        if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid
+                            && grid.Rows.Count > row && grid.CurrentRow?.Index != row)
+                            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                };
+                timer.Start();
+                return Dialogs.Answer(open, pickButton);
+            }
+        }
+
+        private static void Raise(Control control, string method, EventArgs args) =>
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+
+        [Fact]
+        public void A_formula_made_on_its_screen_drives_a_send_of_its_materials()
+        {
+            Goods();
+            using (var form = new frmFormol_Tolid())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtName_Formol_Tld", "نان ساده");
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Kala"), "OnDropDown", EventArgs.Empty), "انتخاب (f2)", 1));
+                Assert.Equal("102", form.Control<Control>("txtCode_Kala").Text);
+                form.Control<ComboBox>("cmbAnbar_Product").SelectedIndex = 1;
+                form.Type("txtTedad_Formol_Tld", "1");
+                form.Control<ComboBox>("cmbUseReplace_Alarm_Prevent_IS_Less_Mavad").SelectedIndex = 2;
+                Assert.Single(Pick(form, form.Control<Button>("btnAdd_Row").PerformClick, "انتخاب (f2)"));
+                var materials = form.Control<DataGridView>("dgFormol_Tld");
+                Assert.Equal("آرد", materials["Name_Kala_Mavad", 0].Value);
+                materials["V_Asl", 0].Value = "2";
+                materials["Tedad", 0].Value = "2";
+                Assert.Equal(new[] { ".فرمول تولید ثبت گردید" }, form.Press("btnSave"));
+                Assert.Equal(1, form.Control<DataGridView>("dg").Rows.Count);
+            }
+            Assert.Equal(new object[] { 2L, 2, "Prevent_IS_Less_Mavad" }, Company.Read("select ID_tbl_Kala_Product,ID_tbl_Anbar,UseReplace_Alarm_Prevent_IS_Less_Mavad from tbl_Formol_Tld").Rows[0].ItemArray);
+            Company.Exec("insert into tbl_Sarbar_Tld(ID_tbl_Formol_Tld,Dt_Sarbar_Tld,St_Sarbar_Tld,Mblg_Dastmozd_Tld,Rate1,Rate2,Rate3,Rate4,ID_tbl_SalMaly) values(1,N'1405/01/01',1,100,0,0,0,0,1)");
+            using (var form = new frmSend_Tld(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbFormol_Tld"), "OnDropDown", EventArgs.Empty), "انتخاب (f2)"));
+                form.Type("txtDt_Send_Tld", "1405/02/10");
+                form.Type("txtTedad_Send_Tld", "5");
+                Assert.Equal(new[] { ".ارسال به تولید ثبت گردید" }, form.Press("btnSave"));
+            }
+            // five loaves: ten kilos of flour at 1,000 issued from the materials' warehouse
+            Assert.Equal(new object[] { 1L, 1, 10m, 10000m }, Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Mablagh_Sadere from tbl_F_Aglm where Type_tbl_F=N'tbl_Send_Tld'").Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void An_overhead_of_a_formula_is_saved_with_its_account_and_listed()
+        {
+            Goods();
+            Formula();
+            Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Tafsir_Pazir) values(N'سربار تولید',N'810101',3,0)");
+            using (var form = new frmSarbar_Tld())
+            {
+                Assert.Empty(Company.Show(form));
+                var formula = form.Control<ComboBox>("cmbFormol_Tld");
+                Assert.Single(Pick(form, () => Raise(formula, "OnDropDown", EventArgs.Empty), "انتخاب (f2)"));
+                Assert.Equal("نان ساده", formula.Text);
+                form.Type("txtMblg_Dastmozd_Tld", "300");
+                var accounts = form.Control<DataGridView>("dgHesab_Sarbar");
+                accounts.CurrentCell = accounts["Cd_Moen_Sarbar", 0];
+                Assert.Equal(new[] { "انتخاب حساب معین" }, Pick(form, () => Raise(accounts, "OnKeyDown", new KeyEventArgs(Keys.F3)), "انتخاب (Enter)"));
+                Assert.Equal("سربار تولید", accounts["Nam_Moen_Sarbar", 0].Value);
+                Assert.Equal(new[] { ".سربار تولید ثبت گردید" }, form.Press("btnSave"));
+                Assert.Equal(1, form.Control<DataGridView>("dg").Rows.Count);
+            }
+            DataTable saved = Company.Read("select ID_tbl_Formol_Tld,Mblg_Dastmozd_Tld,Cd_Moen_Sarbar,Name_tbl_Hesab_Sarbar,ID_tbl_Hesab_Sarbar from tbl_Sarbar_Tld");
+            Assert.Equal(new object[] { 1, 300m, "810101", "tbl_Sarfasl", Company.Read("select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'810101'").Rows[0][0] }, saved.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void A_production_shortfall_and_extra_document_is_saved_listed_and_reopened()
+        {
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Karmand_TarafHesab,State) values(N'علی رضایی',1001,1,1)");
+            using (var form = new frmKasar_Ezaf_Tolid(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<TextBox>("txtN_Ksr_Ezf_Tld").Text);
+                form.Control<ComboBox>("cmbMh").SelectedIndex = 1;
+                form.Type("txtDt", "1405/02/31");
+                // a new row of the grid: the employee's shortfall and extra production
+                DataTable lines = (DataTable)form.Control<DataGridView>("dg").DataSource;
+                lines.Rows.Add(null, 1, null, 200000, 500000);
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+            }
+            Assert.Equal(new object[] { 1L, 2, "1405/02/31", 1, 1L, 200000m, 500000m },
+                Company.Read(@"select N_Ksr_Ezf_Tld,Mh,Dt,ID_tbl_SalMaly,ID_tbl_TarafHesab,Ksr_Tld,Ezf_Tld from tbl_Ksr_Ezf_Tld
+                    inner join tbl_Aglm_Ksr_Ezf_Tld on tbl_Ksr_Ezf_Tld.ID_tbl_Ksr_Ezf_Tld=tbl_Aglm_Ksr_Ezf_Tld.ID_tbl_Ksr_Ezf_Tld").Rows[0].ItemArray);
+            using (var list = new frmLists1("tbl_Ksr_Ezf_Tld"))
+            {
+                Assert.Empty(Company.Show(list));
+                var grid = list.Control<DataGridView>("dg");
+                Assert.Equal(1, grid.Rows.Count);
+                using (var form = new frmKasar_Ezaf_Tolid((long)grid["ID_tbl_Ksr_Ezf_Tld", 0].Value))
+                {
+                    Assert.Empty(Company.Show(form));
+                    Assert.Equal("اردیبهشت", form.Control<ComboBox>("cmbMh").Text);
+                    Assert.Equal(500000m, form.Control<DataGridView>("dg")["Ezf_Tld", 0].Value);
+                }
+            }
+        }
+
+        [Fact]
+        public void An_outsourcing_send_to_a_contractor_is_saved_and_listed()
+        {
+            Goods();
+            Chart("110302", "کالای نزد پیمانکاران");
+            Company.Exec(@"update tbl_Settings set Cd_Moen_BS_Tld=N'110302',Cd_Tafsl_BS_Tld=N'',Name_tbl_Hesab_BS_Tld=N'tbl_Sarfasl',
+                           ID_tbl_Hesab_BS_Tld=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110302')");
+            Company.Exec("insert into tbl_Group_TF(Name_Group) values(N'پیمانکاران')");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Tamin_Konande_TarafHesab,State,ID_tbl_Group_TF) values(N'کارگاه نان',2001,1,1,1)");
+            // the flour's warehouse receipt, which the send's stock check reads
+            Company.Exec("insert into tbl_Rsd(N_Rsd,ID_tbl_Anbar,Dt_Rsd,ID_tbl_SalMaly) values(1,1,N'1405/01/05',1)");
+            Company.Exec("insert into tbl_F_Aglm_Rsd_HV(ID_tbl_Kala,ID_tblVahede_Kala,ID_tbl_Anbar,V_Asl,V_Fare,Tedad,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values(1,1,1,100,0,100,1,N'tbl_Rsd',1)");
+            using (var form = new frmSend_BronSepari(0, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<TextBox>("txtNumber_BS_Tld").Text);
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_TarafHesab"), "OnDropDown", EventArgs.Empty), "انتخاب (F2)"));
+                Assert.Equal("کارگاه نان", form.Control<ComboBox>("cmbName_TarafHesab").Text);
+                form.Type("txtDt_BS_Tld", "1405/02/10");
+                Assert.Single(Pick(form, form.Control<Button>("btnAdd_Row").PerformClick, "انتخاب (f2)"));
+                var materials = form.Control<DataGridView>("dg");
+                Assert.Equal(new object[] { "آرد", "انبار مواد", "کیلو", "100" }, new[] { "Name_Kala_Mavad", "Name_Anbar_Mavad", "Vahede_Name", "Mnd_Kala_Ta_Tarikh_Jary" }.Select(c => materials[c, 0].Value).ToArray());
+                materials["V_Asl", 0].Value = "10";
+                Raise(materials, "OnCellEndEdit", new DataGridViewCellEventArgs(materials.Columns["V_Asl"].Index, 0));
+                Assert.Equal(new[] { ".برون سپاری ثبت گردید" }, form.Press("btnSave"));
+            }
+            // ten kilos of flour at 1,000 issued from the materials' warehouse to the contractor
+            Assert.Equal(new object[] { 1L, 1, 10m, 10000m }, Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Mablagh_Sadere from tbl_F_Aglm where Type_tbl_F=N'tbl_BS_Tld'").Rows[0].ItemArray);
+            using (var list = new frmList_BronSepari("tbl_BS_Tld"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Equal(1, list.Control<DataGridView>("dg").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void A_marketers_commission_is_computed_on_his_invoices_and_saved_with_its_voucher()
+        {
+            Chart("210209", "پورسانت پرداختنی بازاریابان");
+            Chart("610105", "هزینه پورسانت");
+            Company.Exec("update tbl_Settings set Cd_Moen_Pors_F_D=N'610105',Cd_Tafsl_Pors_F_D=N'',Name_tbl_Hesab_Pors_F_D=N'tbl_Sarfasl',ID_tbl_Hesab_Pors_F_D=2");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001),(N'مشتری',1002)");
+            Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(1,1,1)");
+            // 2% of each invoice, from the first rial
+            Company.Exec(@"insert into tbl_Porsant(NuPorsant,NaPorsant,Dt1Porsant,Dt2Porsant,TypeFactor,TypeMohasebe_TedMbg_KalaForosh,TypeMohasebe_DarsadMbg_Porsant,TypeMohasebe_SadePelekani_Porsant,TypeMohasebe_TedMbg_FactorForosh)
+                           values(1,N'دو درصد',N'1405/01/01',N'1405/12/29',1,1,2,1,1)");
+            Company.Exec("insert into tbl_Aglm_Porsant(ID_tbl_Porsant,Az,Ta,Mg) values(1,0,1000000000000,2)");
+            Company.Exec("insert into tbl_SetMoh_Porsant_Bazaryab(NuSetMoh_Porsant_Bazaryab,DtSetMoh_Porsant_Bazaryab,ID_tbl_Porsant,ID_tbl_Bzy) values(1,N'1405/01/01',1,1)");
+            Company.Exec("insert into tbl_FF(Type_tbl_F,N_F,ID_tbl_TarafHesab,ID_tbl_Bzy,J_F,BG_F,Dt_F,ID_tbl_SalMaly,ID_tbl_Users) values(N'tbl_FF',1,2,1,1000000,0,N'1405/02/01',1,1)");
+            using (var form = new frmPorsantBzy("Moh_Porsant"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(form.Press("btnMoh_Porsant"));
+                Assert.Equal("20000", form.Control<Label>("Lbl_Mbg_Porsant_tbl_FF").Text);
+                Assert.Equal(new[] { "محاسبه پورسانت با موفقیت ثبت گردید" }, form.Press("btnSave_Moh_Porsant"));
+                Assert.Equal(1, form.Control<ComboBox>("cmbOld_Moh_Porsant").Items.Count);
+            }
+            Assert.Equal(new object[] { 1L, 20000m }, Company.Read("select ID_tbl_Bzy,Mbg_Porsant_tbl_FF from tbl_Bzy_Moh_Porsant").Rows[0].ItemArray);
+            DataTable voucher = Company.Read("select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Moh_Porsant) order by Code_HsMt_S2");
+            Assert.Equal(new object[] { "210209", 0m, 20000m }, voucher.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "610105", 20000m, 0m }, voucher.Rows[1].ItemArray);
+        }
+    
+        [Fact]
+        public void A_marketers_sales_target_is_saved_with_its_goods_and_reopened()
+        {
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001)");
+            Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(1,1,1)");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'آرد',101),(N'نان',102)");
+            using (var form = new frmDefineTargetForosh())
+            {
+                Assert.Empty(Company.Show(form));
+                // a new row of each grid: the target of the marketer, then its goods
+                var targets = form.Control<DataGridView>("dg");
+                ((DataTable)targets.DataSource).Rows.Add(null, 1, 1L, "1405/01/01", "1405/06/31", 1);
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+                Assert.Equal("رضا بازاریاب", targets["ID_tbl_Bzy", 0].FormattedValue);
+                targets.CurrentCell = targets["NuTargetForosh", 0];
+                DataTable goods = (DataTable)form.Control<DataGridView>("dgAglam").DataSource;
+                DataRow line = goods.NewRow();
+                line["ID_tbl_Kala_Khedmat"] = 2L;
+                line["Vz_TargetForosh"] = 500;
+                line["Mg_TargetForosh"] = 250000000;
+                goods.Rows.Add(line);
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+            }
+            Assert.Equal(new object[] { 1L, 1L, 2L, "tbl_Kala", 500m, 250000000m }, Company.Read(@"select NuTargetForosh,ID_tbl_Bzy,ID_tbl_Kala_Khedmat,Type_Kala_Khedmat,Vz_TargetForosh,Mg_TargetForosh
+                from tbl_TargetForosh inner join tbl_Aglm_TargetForosh on tbl_TargetForosh.ID_tbl_TargetForosh=tbl_Aglm_TargetForosh.ID_tbl_TargetForosh").Rows[0].ItemArray);
+            using (var form = new frmDefineTargetForosh())
+            {
+                Assert.Empty(Company.Show(form));
+                var goods = form.Control<DataGridView>("dgAglam");
+                Assert.Equal("نان", goods["ID_tbl_Kala_Khedmat", 0].FormattedValue);
+                Assert.Equal(250000000m, goods["Mg_TargetForosh", 0].Value);
+            }
+        }
+    }
+}
