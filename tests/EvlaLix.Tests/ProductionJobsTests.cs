@@ -59,16 +59,20 @@ namespace EvlaLix.Tests
         /// The user opens a picker (a combo's drop-down, a key in a grid), puts the cursor on the
         /// picker's first row and presses its select button.
         /// </summary>
-        private static List<string> Pick(Form form, Action open, string pickButton, int row = 0)
+        private static List<string> Pick(Form form, Action open, string pickButton, int row = 0, string value = null)
         {
             using (var timer = new Timer { Interval = 5 })
             {
                 timer.Tick += (sender, e) =>
                 {
                     foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
-                        if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid
-                            && grid.Rows.Count > row && grid.CurrentRow?.Index != row)
-                            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                        if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid)
+                        {
+                            // the row that shows the value, where one is named
+                            int at = value == null ? row : grid.Rows.Cast<DataGridViewRow>().TakeWhile(r => !r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value?.ToString(), value))).Count();
+                            if (grid.Rows.Count > at && grid.CurrentRow?.Index != at)
+                                grid.CurrentCell = grid.Rows[at].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                        }
                 };
                 timer.Start();
                 return Dialogs.Answer(open, pickButton);
@@ -128,7 +132,7 @@ namespace EvlaLix.Tests
                 form.Type("txtMblg_Dastmozd_Tld", "300");
                 var accounts = form.Control<DataGridView>("dgHesab_Sarbar");
                 accounts.CurrentCell = accounts["Cd_Moen_Sarbar", 0];
-                Assert.Equal(new[] { "انتخاب حساب معین" }, Pick(form, () => Raise(accounts, "OnKeyDown", new KeyEventArgs(Keys.F3)), "انتخاب (Enter)"));
+                Assert.Equal(new[] { "انتخاب حساب معین" }, Pick(form, () => Raise(accounts, "OnKeyDown", new KeyEventArgs(Keys.F3)), "انتخاب (Enter)", value: "810101"));
                 Assert.Equal("سربار تولید", accounts["Nam_Moen_Sarbar", 0].Value);
                 Assert.Equal(new[] { ".سربار تولید ثبت گردید" }, form.Press("btnSave"));
                 Assert.Equal(1, form.Control<DataGridView>("dg").Rows.Count);
