@@ -15,9 +15,12 @@ GO
 INSERT INTO [tbl_TypeHesab] (TypeHesab) VALUES (N'نامشخص')
 GO
 -- Row 1 of the party groups (tbl_TarafHesab_Class's default group, which frmGroup_TarafHesab
--- neither edits nor deletes), of the job titles (the parties' default job) and of the tax-office
--- units (fmKala's unit combo reads one to define a unit).
+-- neither edits nor deletes), of the parties (which frmManage_TarafHesab does not delete; it has no
+-- code, so the first party the user defines is proposed code 1000), of the job titles (the
+-- parties' default job) and of the tax-office units (fmKala's unit combo reads one to define a unit).
 INSERT INTO [tbl_Group_TF] (Name_Group) VALUES (N'نامشخص')
+GO
+INSERT INTO [tbl_TarafHesab] (Name_TarafHesab, ID_tbl_Group_TF, ID_tbl_Job, State) VALUES (N'نامشخص', 1, 1, 1)
 GO
 INSERT INTO [tbl_Job] (Title_Job) VALUES (N'نامشخص')
 GO
