@@ -22,7 +22,7 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,State,Karmand_TarafHesab) values(N'علی رضایی',1001,1,1),(N'مریم احمدی',1002,1,1)");
             Company.Exec("insert into tbl_Hkm(Nam_Hkm,Sat_Kar_Yek_Rz,Sat_Kar_Yek_Rz1,Sat_Kar_Yek_Rz_Kaml,Sg_Mks,Sg_Mks_Mh_Kaml) values(N'قرارداد موقت',8,0,8,26,20)");
             Company.Exec(@"insert into tbl_Sdr_Hkm(N_Sdr_Hkm,ID_tbl_TarafHesab,ID_tbl_Hkm,Dt_Sdr,Dt_RSdr,Dt_ESdr,ID_tbl_Users)
-                values(1,1,1,N'1405/01/01',N'1405/01/01',N'1405/12/29',1),(2,2,1,N'1405/01/01',N'1405/01/01',N'1405/12/29',1)");
+                values(1,2,1,N'1405/01/01',N'1405/01/01',N'1405/12/29',1),(2,3,1,N'1405/01/01',N'1405/01/01',N'1405/12/29',1)");
             Company.Exec("insert into tbl_JD_Sat_Kr_Hkm(ID_tbl_Hkm,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,1)");
             Company.Exec("insert into tbl_Aglm_JD_St_Kr_Hkm(ID_tbl_JD_Sat_Kr_Hkm,Mh,Rz,Jome,GJome,Td_Rz_Kar,JM_Sat_Kar) values(1,1,31,4,0,27,216)");
         }
@@ -43,8 +43,8 @@ namespace EvlaLix.Tests
                 id = (long)Company.Read("select ID_tbl_Sabt_Karkard from tbl_Sabt_Karkard where Mh=1").Rows[0][0];
             }
             DataTable lines = Company.Read("select ID_tbl_TarafHesab,ID_tbl_Sdr_Hkm,Karkard_Roz from tbl_Aglm_Sabt_Karkard order by ID_tbl_TarafHesab");
-            Assert.Equal(new object[] { 1L, 1L, 30d }, new[] { lines.Rows[0][0], lines.Rows[0][1], System.Convert.ToDouble(lines.Rows[0][2]) });
-            Assert.Equal(new object[] { 2L, 2L, 29d }, new[] { lines.Rows[1][0], lines.Rows[1][1], System.Convert.ToDouble(lines.Rows[1][2]) });
+            Assert.Equal(new object[] { 2L, 1L, 30d }, new[] { lines.Rows[0][0], lines.Rows[0][1], System.Convert.ToDouble(lines.Rows[0][2]) });
+            Assert.Equal(new object[] { 3L, 2L, 29d }, new[] { lines.Rows[1][0], lines.Rows[1][1], System.Convert.ToDouble(lines.Rows[1][2]) });
             using (var form = new frmSabt_Karkard(id))
             {
                 Assert.Empty(Company.Show(form));
@@ -72,8 +72,8 @@ namespace EvlaLix.Tests
                 inner join tbl_Aglm_Ghyr_Mzy_Kos_Rialy on tbl_Aglm_Ghyr_Mzy_Kos_Rialy.ID_tbl_Aglm_Ghyr_Mzy_Kos_Rialy=tbl_Aglm_Riz_Ghyr_Mzy_Kos_Rialy.ID_tbl_Aglm_Ghyr_Mzy_Kos_Rialy
                 where Mbg<>0 order by ID_tbl_TarafHesab");
             Assert.Equal(2, amounts.Rows.Count);
-            Assert.Equal(new object[] { 1L, "tbl_GMzyMostr", 5000000d }, new[] { amounts.Rows[0][0], amounts.Rows[0][1], System.Convert.ToDouble(amounts.Rows[0][2]) });
-            Assert.Equal(new object[] { 2L, "tbl_GKosMostr", 200000d }, new[] { amounts.Rows[1][0], amounts.Rows[1][1], System.Convert.ToDouble(amounts.Rows[1][2]) });
+            Assert.Equal(new object[] { 2L, "tbl_GMzyMostr", 5000000d }, new[] { amounts.Rows[0][0], amounts.Rows[0][1], System.Convert.ToDouble(amounts.Rows[0][2]) });
+            Assert.Equal(new object[] { 3L, "tbl_GKosMostr", 200000d }, new[] { amounts.Rows[1][0], amounts.Rows[1][1], System.Convert.ToDouble(amounts.Rows[1][2]) });
             using (var form = new frmMazaya_Kosorat_Gheyr_Mostamar(id))
             {
                 Assert.Empty(Company.Show(form));

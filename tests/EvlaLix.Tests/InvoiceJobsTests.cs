@@ -71,7 +71,7 @@ namespace EvlaLix.Tests
         {
             GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
             GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
-            GlobalVars.Global_ID_tbl = "1";
+            GlobalVars.Global_ID_tbl = "2";
             form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
             form.Type("txtDate_Factor", "1405/02/12");
             var search = form.Control<DataGridView>("DGSearch");
@@ -87,7 +87,7 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(form));
                 form.Type("txtDt_Rsd", "1405/02/10");
-                form.Type("txtID_tbl_TarafHesab_TahvilDahande", "1");
+                form.Type("txtID_tbl_TarafHesab_TahvilDahande", "2");
                 var search = form.Control<DataGridView>("DGSearch");
                 search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
                 Assert.Empty(form.Press("btnAdd"));
@@ -204,7 +204,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
                 GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
-                GlobalVars.Global_ID_tbl = "1";
+                GlobalVars.Global_ID_tbl = "2";
                 form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
                 Pick(form);
                 Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
@@ -239,7 +239,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
                 GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
-                GlobalVars.Global_ID_tbl = "1";
+                GlobalVars.Global_ID_tbl = "2";
                 form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
                 Pick(form);
                 Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
@@ -260,7 +260,7 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(form));
                 // the supplier as its picker hands it back, one good as the goods picker adds it, its quantity and price typed
-                typeof(frmBargasht_AZ_Kharid).GetField("ID_tbl_TarafHesab1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 1L);
+                typeof(frmBargasht_AZ_Kharid).GetField("ID_tbl_TarafHesab1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 2L);
                 form.Type("txtName_TarafHesab", "بازرگانی نوین");
                 form.Type("txtDte_BB", "1405/02/12");
                 var lines = (DataTable)form.Control<DataGridView>("dg").DataSource;

@@ -45,7 +45,7 @@ namespace EvlaLix.Tests
                 form.Control<ComboBox>("cmbSandog").SelectedIndex = 1;
                 form.Type("cmbTarafHesab", "بازرگانی نوین");
                 form.Type("txtCode_TarafHesab", "1001");
-                form.Type("txtID_tbl_TarafHesab", "1");
+                form.Type("txtID_tbl_TarafHesab", "2");
                 form.Type("txtDate_DA", "1405/02/15");
                 form.Type("TDate_Daryaft_Be_Sandog", "1405/02/15");
                 form.Type("T_Mablag_to_S", "3000000");
@@ -120,10 +120,10 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_Hkm(Nam_Hkm,Sat_Kar_Yek_Rz,Sat_Kar_Yek_Rz1,Sat_Kar_Yek_Rz_Kaml,Sg_Mks,Sg_Mks_Mh_Kaml) values(N'قرارداد موقت',8,0,8,26,20)");
             Company.Exec("insert into tbl_VSzman(Nam_VSzman) values(N'اداری')");
             Company.Exec(@"insert into tbl_Sdr_Hkm(N_Sdr_Hkm,ID_tbl_TarafHesab,ID_tbl_Hkm,ID_tbl_VSzman,Dt_Sdr,Dt_RSdr,Dt_ESdr,Hog_P_Sat,ID_tbl_Users)
-                values(1,1,1,1,N'1405/01/01',N'1405/01/01',N'1405/12/29',100000,1)");
+                values(1,2,1,1,N'1405/01/01',N'1405/01/01',N'1405/12/29',100000,1)");
             // Farvardin's attendance left 16 hours of leave unused
             Company.Exec("insert into tbl_Sabt_Karkard(N_Sabt_Karkard,Dt,Mh,ID_tbl_SalMaly,ID_tbl_Users) values(1,N'1405/01/31',1,1,1)");
-            Company.Exec("insert into tbl_Aglm_Sabt_Karkard(ID_tbl_Sabt_Karkard,ID_tbl_TarafHesab,ID_tbl_Sdr_Hkm,ID_tbl_VSzman,Karkard_Roz,Zkh_Morkhs) values(1,1,1,1,31,16)");
+            Company.Exec("insert into tbl_Aglm_Sabt_Karkard(ID_tbl_Sabt_Karkard,ID_tbl_TarafHesab,ID_tbl_Sdr_Hkm,ID_tbl_VSzman,Karkard_Roz,Zkh_Morkhs) values(1,2,1,1,31,16)");
             using (var form = new frmZakhire_Morakhasi(0))
             {
                 Assert.Empty(Company.Show(form));
@@ -135,7 +135,7 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { "دخیره مرخصی پرسنل با موفقیت ثبت شد" }, form.Press("btnSave"));
             }
             DataTable reserved = Company.Read("select ID_tbl_TarafHesab,Ted_Morks_Sat,Mbg from tbl_Aglm_Zkh_BazKh_Morkhs where Type_tbl_F=N'tbl_Zkh_Morkhs'");
-            Assert.Equal(new object[] { 1L, 12d, 1200000d }, new[] { reserved.Rows[0][0], System.Convert.ToDouble(reserved.Rows[0][1]), System.Convert.ToDouble(reserved.Rows[0][2]) });
+            Assert.Equal(new object[] { 2L, 12d, 1200000d }, new[] { reserved.Rows[0][0], System.Convert.ToDouble(reserved.Rows[0][1]), System.Convert.ToDouble(reserved.Rows[0][2]) });
         }
 
         [Fact]
@@ -178,7 +178,7 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1)");
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,State) values(N'کارگاه نوین',2001,1)");
             // ten kilos of flour sent to the contractor (frmSend_BronSepari)
-            Company.Exec("insert into tbl_BS_Tld(Number_BS_Tld,ID_tbl_TarafHesab,Dt_BS_Tld,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,N'1405/02/01',1,1)");
+            Company.Exec("insert into tbl_BS_Tld(Number_BS_Tld,ID_tbl_TarafHesab,Dt_BS_Tld,ID_tbl_SalMaly,ID_tbl_Users) values(1,2,N'1405/02/01',1,1)");
             Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Tedad_Sadere,Fi_Sadere,Mablagh_Sadere,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
                 values(1,1,1,10,10,0,10,1000,10000,1,N'tbl_BS_Tld',1)");
             using (var form = new frmDaryaft_BronSepari(0, ""))
@@ -191,7 +191,7 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { ".دریافت برون سپاری با موفقیت ثبت گردید" }, form.Press("btnSave"));
             }
             DataTable received = Company.Read("select Number_DS_Tld,ID_tbl_BS_Tld,ID_tbl_TarafHesab from tbl_DS_Tld");
-            Assert.Equal(new object[] { 1L, 1L, 1L }, received.Rows[0].ItemArray);
+            Assert.Equal(new object[] { 1L, 1L, 2L }, received.Rows[0].ItemArray);
             Assert.Equal(10m, Company.Read("select Tedad from tbl_F_Aglm where Type_tbl_F=N'tbl_DS_Tld'").Rows[0][0]);
         }
     }

@@ -81,8 +81,9 @@ namespace EvlaLix.Tests
                 form.Control<CheckBox>("chkKharidar_TarafHesab").Checked = true;
                 Assert.Contains(".اطلاعات طرف حساب با موفقیت ثبت گردید", form.Press("btnSave"));
             }
-            DataTable party = Company.Read("select Name_TarafHesab,Code_TarafHesab,ID_tbl_Job,ID_tbl_Group_TF from tbl_TarafHesab");
-            Assert.Equal(new object[] { "بازرگانی نوین", 1000L, 1, 1 }, party.Rows[0].ItemArray);
+            DataTable party = Company.Read("select Name_TarafHesab,Code_TarafHesab,ID_tbl_Job,ID_tbl_Group_TF from tbl_TarafHesab order by ID_tbl_TarafHesab");
+            Assert.Equal(new object[] { "نامشخص", DBNull.Value, 1, 1 }, party.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "بازرگانی نوین", 1000L, 1, 1 }, party.Rows[1].ItemArray);
         }
 
         [Fact]

@@ -25,13 +25,13 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'علی رضایی',1001),(N'شرکت نوین',1002)");
             Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar) values(N'انبار مرکزی',N'1'),(N'انبار دوم',N'2')");
             Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa) values(N'پیچ',101,N'1')");
-            // a sale to party 1 paid in two receipts, as frmFactor_Forosh and frmDaryaft post them
-            Voucher(1, "1405/01/10", (1, 500000, 0), (0, 0, 500000));
-            Voucher(2, "1405/01/20", (1, 0, 200000), (0, 200000, 0));
+            // a sale to party 2 paid in two receipts, as frmFactor_Forosh and frmDaryaft post them
+            Voucher(1, "1405/01/10", (2, 500000, 0), (0, 0, 500000));
+            Voucher(2, "1405/01/20", (2, 0, 200000), (0, 200000, 0));
             Company.Exec(@"insert into tbl_DA(ID_tbl_DA,ID_tbl_TarafHesab,Typ_DA,Dt_DA,Dt_C_DA,J_DA,ID_tbl_S1,ID_tbl_SalMaly,ID_tbl_Users)
-                values(1,1,N'Typ_DA_TarafHesab',N'1405/01/20',N'1405/01/20',200000,2,1,1),(2,2,N'Typ_DA_TarafHesab',N'1405/01/25',N'1405/01/25',90000,0,1,1)");
-            // a purchase of 10 screws into each warehouse from party 2, and 4 sold from the first
-            Company.Exec("insert into tbl_F_Kh(ID_tbl_F_Kh,N_F_Kh,ID_tbl_TarafHesab,Date_F_Kh,Is_Suspend_F_Kh,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,2,N'1405/01/05',0,1,1)");
+                values(1,2,N'Typ_DA_TarafHesab',N'1405/01/20',N'1405/01/20',200000,2,1,1),(2,3,N'Typ_DA_TarafHesab',N'1405/01/25',N'1405/01/25',90000,0,1,1)");
+            // a purchase of 10 screws into each warehouse from party 3, and 4 sold from the first
+            Company.Exec("insert into tbl_F_Kh(ID_tbl_F_Kh,N_F_Kh,ID_tbl_TarafHesab,Date_F_Kh,Is_Suspend_F_Kh,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,3,N'1405/01/05',0,1,1)");
             Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,M_KHLS,Mnd_Fi,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly)
                 values(1,1,10,100000,10000,1,N'tbl_F_Kh',0,1),(1,2,10,100000,10000,1,N'tbl_F_Kh',0,1),(1,1,4,60000,10000,1,N'tbl_FF',0,1)");
         }
@@ -108,7 +108,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 var list = form.Control<TreeView>("PrintList");
                 list.SelectedNode = list.Nodes.Find("Sorathesab_TarafHesab", true).Single();
-                form.Type("txtID_tbl_TarafHesab", "1");
+                form.Type("txtID_tbl_TarafHesab", "2");
                 DataTable rows = Print(() => form.Control<Button>("btnPrint").PerformClick()).Single();
                 Assert.Equal(new[] { "1405/01/10 500000 بدهکار", "1405/01/20 300000 بدهکار" },
                     rows.Rows.Cast<DataRow>().Select(r => r["Date_S1"] + " " + Convert.ToDecimal(r["Mande"]).ToString("0") + " " + r["Type_Mande"]));
@@ -145,7 +145,7 @@ namespace EvlaLix.Tests
         public void The_sales_return_print_of_the_hub_reaches_the_report_window()
         {
             Company.Exec(@"insert into tbl_FBB(ID_tbl_FBB,Type_tbl_F,N_FBB,ID_tbl_TarafHesab,J_F_FBB,BG_FBB,Dt_FBB,ID_tbl_SalMaly,ID_tbl_Users)
-                values(1,N'tbl_FBB',1,1,30000,30000,N'1405/01/22',1,1)");
+                values(1,N'tbl_FBB',1,2,30000,30000,N'1405/01/22',1,1)");
             Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,M_KHLS,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values(1,1,2,30000,1,N'tbl_FBB',0,1)");
             using (var hub = new frmMain_Reports())
             {

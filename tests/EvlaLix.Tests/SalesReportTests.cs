@@ -25,9 +25,9 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa) values(N'پیچ',101,N'1'),(N'مهره',102,N'1')");
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'علی رضایی',1001),(N'شرکت نوین',1002)");
             // as frmFactor_Forosh saves them: the invoice, then its rows (Type_tbl_F tbl_FF); invoice 3 is suspended
-            Invoice(1, 1, "1405/01/10", false, new[] { 1, 2, 1000 }, new[] { 2, 1, 500 });
-            Invoice(2, 2, "1405/01/12", false, new[] { 1, 3, 1000 });
-            Invoice(3, 1, "1405/01/15", true, new[] { 1, 7, 1000 });
+            Invoice(1, 2, "1405/01/10", false, new[] { 1, 2, 1000 }, new[] { 2, 1, 500 });
+            Invoice(2, 3, "1405/01/12", false, new[] { 1, 3, 1000 });
+            Invoice(3, 2, "1405/01/15", true, new[] { 1, 7, 1000 });
         }
 
         /// <summary>One sales invoice of the party with rows {goods, quantity, price}.</summary>

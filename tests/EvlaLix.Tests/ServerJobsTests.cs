@@ -99,7 +99,7 @@ namespace EvlaLix.Tests
         {
             Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,Shenase_Kala,Desc_Shenase_Kala,D_Ma_Kala,D_Av_Kala) values(N'پیچ',101,N'2720000000017',N'پیچ فولادی',9,1)");
             Company.Exec(@"insert into tbl_FF(Type_tbl_F,N_F,ID_tbl_TarafHesab,Tkh_N_F,JM_F,JAv_F,J_F,Dt_F,Dt_C_F,Tm_C_F,Spnd_F,Conred_F,ID_tbl_SalMaly,ID_tbl_Users)
-                values(N'tbl_FF',1,1,0,171000,19000,2090000,N'1405/01/15',N'1405/01/15',N'10:30:00',0,0,1,1)");
+                values(N'tbl_FF',1,2,0,171000,19000,2090000,N'1405/01/15',N'1405/01/15',N'10:30:00',0,0,1,1)");
             Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,Fi_Bed_Haz,Fi_Ba_Takh,Fi_Ba_Haz,M_T_Radf_K,D_T_Radf_K,MA_Radf_K,AV_Radf_K,M_AV_Radf_K,V_Asl,V_Fare,M_KHLS,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
                 values(1,1,1,2,1000000,950000,950000,100000,5,9,1,190000,2,0,2090000,1,N'tbl_FF',1)");
         }
@@ -109,7 +109,7 @@ namespace EvlaLix.Tests
         {
             Company.Exec("insert into tbl_Khedmat(Name_Khedmat,Cde_Khedmat,Shenase_Khedmat,Desc_Shenase_Khedmat,ID_tblVahede_Kala) values(N'نصب',1,N'2330000000015',N'خدمات نصب',1)");
             Company.Exec(@"insert into tbl_FF_KHed(Type_tbl_F,N_FF_KHed,ID_tbl_TarafHesab,Tkh_N_FF_KHed,JM_FF_KHed,JAv_FF_KHed,J_FF_KHed,Dt_FF_KHed,Dt_C_FF_KHed,Tm_C_FF_KHed,Conred_FF_KHed,ID_tbl_SalMaly,ID_tbl_Users)
-                values(N'tbl_FF_KHed',1,1,0,45000,5000,550000,N'1405/01/16',N'1405/01/16',N'11:00:00',0,1,1)");
+                values(N'tbl_FF_KHed',1,2,0,45000,5000,550000,N'1405/01/16',N'1405/01/16',N'11:00:00',0,1,1)");
             Company.Exec(@"insert into tbl_F_Aglm_Khed(ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly,ID_tbl_Khedmat,ID_tblVahede_Kala,Tedad,Fi_Bed_Haz,Fi_Ba_Takh,Fi_Ba_Haz,M_T_Radf_K,D_T_Radf_K,MA_Radf_K,Mbg_MA_Radf_K,AV_Radf_K,Mbg_AV_Radf_K,V_Asl,V_Fare,M_KHLS)
                 values(1,N'tbl_FF_KHed',1,1,1,1,500000,500000,500000,0,0,9,45000,1,5000,1,0,550000)");
         }

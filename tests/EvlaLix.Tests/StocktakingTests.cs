@@ -41,14 +41,14 @@ namespace EvlaLix.Tests
 
                 form.Type("txtDt", "1405/02/10");
                 form.Type("cmbTaraf_Hesab", "انباردار");
-                form.Type("txtID_tbl_TarafHesab", "1");
+                form.Type("txtID_tbl_TarafHesab", "2");
                 Assert.Empty(form.Press("btnTag"));
                 grid.Rows[0].Cells["Sh1"].Value = "6";
                 Assert.Empty(form.Press("btnSave"));
                 Assert.Equal("اطلاعات ثبت گردید.", form.Control<Label>("LState").Text);
             }
             DataTable header = Company.Read("select ID_tbl_Anbar,ID_tbl_TarafHesab,Dt,cmbCheck_Sh_Kala,ID_tbl_SalMaly from tbl_Anb_G");
-            Assert.Equal(new object[] { 1, 1L, "1405/02/10", "All_Kala", 1 }, ((DataRow)Assert.Single(header.Rows)).ItemArray);
+            Assert.Equal(new object[] { 1, 2L, "1405/02/10", "All_Kala", 1 }, ((DataRow)Assert.Single(header.Rows)).ItemArray);
             DataTable lines = Company.Read("select ID_tbl_Kala,ID_tblVahede_Kala,Tag,Mnd_Kala_In_Sys,Sh1,ID_tbl_Anb_G from tbl_F_Aglm_Anb_G");
             Assert.Equal(new object[] { 1L, 1, "1", 7m, "6", 1 }, ((DataRow)Assert.Single(lines.Rows)).ItemArray);
 

@@ -92,9 +92,9 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_Hesab(Number_Hesab,Aval_Mnd,State) values(N'1-1-1-7788',0,1)");
             Company.Exec("insert into tbl_D_Ch(S_Shoro,S_Payan,N_Ch,Used_N_Ch,ID_tbl_Hesab) values(100,101,100,1,1),(100,101,101,1,1)");
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'پخش البرز',1001)");
-            Company.Exec("insert into tbl_PA(ID_tbl_PA,ID_tbl_TarafHesab,Typ_PA,Date_PA,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,N'Typ_PA_TarafHesab',N'1405/01/20',1,1)");
+            Company.Exec("insert into tbl_PA(ID_tbl_PA,ID_tbl_TarafHesab,Typ_PA,Date_PA,ID_tbl_SalMaly,ID_tbl_Users) values(1,2,N'Typ_PA_TarafHesab',N'1405/01/20',1,1)");
             Company.Exec(@"insert into tbl_P_Ch(ID_tbl_TarafHesab,M_P_Ch,Dt_S_P_Ch,ID_tbl_D_Ch,ID_tbl_PA,ID_tbl_SalMaly,ID_tbl_Users)
-                           values(1,700000,N'1405/02/01',1,1,1,1),(1,900000,N'1405/03/01',2,1,1,1)");
+                           values(2,700000,N'1405/02/01',1,1,1,1),(2,900000,N'1405/03/01',2,1,1,1)");
             Company.Exec(@"insert into tbl_V_P_Ch(ID_tbl_P_Ch,rdoEnglish_V_P_Ch,rdoPersian_V_P_Ch) values(1,N'rdoPas_Nashode',N'پاس نشده'),
                            (2,N'rdoPas_Nashode',N'پاس نشده'),(2,N'rdoPas_Shode',N'پاس شده')");
             // frmChek's search with "not cashed" chosen and sorted by cheque number (btnSearch_Pardakht_Check)

@@ -53,7 +53,7 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(form));
                 Assert.Single(Pick_Employee(form));
-                Assert.Equal("1", form.Control<TextBox>("txtID_tbl_TarafHesab").Text);
+                Assert.Equal("2", form.Control<TextBox>("txtID_tbl_TarafHesab").Text);
                 form.Type("txtUsername", "maryam");
                 form.Type("txtPassword", "m-1405");
                 TreeNode goods = form.Control<TreeView>("treeView1").Nodes.Find("itmKala", true)[0];
@@ -64,7 +64,7 @@ namespace EvlaLix.Tests
                 Assert.Equal("اطلاعات کاربر ثبت گردید.", form.Control<Label>("lblState").Text);
             }
             DataTable user = Company.Read("select Username,ID_tbl_TarafHesab,Permission,State_User from tbl_Users where ID_tbl_Users=2");
-            Assert.Equal(new object[] { "maryam", 1L, "کاربر محدود", true }, user.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "maryam", 2L, "کاربر محدود", true }, user.Rows[0].ItemArray);
 
             GlobalVars.dtPermissionUser = null;
             var login = new frmLogin();

@@ -22,7 +22,7 @@ namespace EvlaLix.Tests
             Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
                 select N'موجودی کالا',N'110501',3,N'1105',1,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110501')");
             Company.Exec(@"insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar,ID_tbl_TarafHesab) values
-                (N'انبار مرکزی',N'1',N'110501',1),(N'انبار دوم',N'2',N'110501',1)");
+                (N'انبار مرکزی',N'1',N'110501',2),(N'انبار دوم',N'2',N'110501',2)");
             Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد')");
             Company.Exec("insert into tbl_G_Tee(G_Nam,Ful_Bach_Nam) values(N'قطعات',N'قطعات')");
             Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_G_Tee,St_Kala) values(N'پیچ',101,N'1-2',1,1),(N'مهره',102,N'2',1,1)");
@@ -36,8 +36,8 @@ namespace EvlaLix.Tests
         /// <summary>The purchases (100 a screw) and the sale above as their invoices dated them.</summary>
         private static void Invoices()
         {
-            Company.Exec("insert into tbl_F_Kh(N_F_Kh,Date_F_Kh,ID_tbl_TarafHesab,ID_tbl_SalMaly) values(1,N'1405/02/01',1,1),(2,N'1405/02/02',1,1)");
-            Company.Exec("insert into tbl_FF(N_F,Dt_F,ID_tbl_TarafHesab,Type_Forosh,ID_tbl_S1,ID_tbl_SalMaly) values(1,N'1405/02/05',1,N'Forosh_Dakheli',1,1)");
+            Company.Exec("insert into tbl_F_Kh(N_F_Kh,Date_F_Kh,ID_tbl_TarafHesab,ID_tbl_SalMaly) values(1,N'1405/02/01',2,1),(2,N'1405/02/02',2,1)");
+            Company.Exec("insert into tbl_FF(N_F,Dt_F,ID_tbl_TarafHesab,Type_Forosh,ID_tbl_S1,ID_tbl_SalMaly) values(1,N'1405/02/05',2,N'Forosh_Dakheli',1,1)");
             // the sale's voucher: its cost of goods sold against the warehouse, written by the cost rebuild
             Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Vazyat_S1,ID_tbl_SalMaly) values(1,2,N'1405/02/05',N'موقت',1)");
             Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly) values
@@ -162,7 +162,7 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { ".اطلاعات ارسال فاکتور ثبت گردید" }, form.Press("btnSave"));
             }
             DataTable dispatch = Company.Read("select Number_Ers,ID_tbl_Khod,ID_tbl_Taraf_Gir from tbl_Ers");
-            Assert.Equal(new object[] { 1L, 1, 1L }, ((DataRow)Assert.Single(dispatch.Rows)).ItemArray);
+            Assert.Equal(new object[] { 1L, 1, 2L }, ((DataRow)Assert.Single(dispatch.Rows)).ItemArray);
             DataTable lines = Company.Read("select ID_tbl_F,Type_Factor_EN,ID_tbl_Kala,Tedad_Ers from tbl_Ers_Aglm");
             Assert.Equal(new object[] { 1L, "tbl_FF", 1L, 3m }, ((DataRow)Assert.Single(lines.Rows)).ItemArray);
             Assert.Equal(1L, Company.Read("select ID_tbl_Ers from tbl_FF").Rows[0][0]);
@@ -194,7 +194,7 @@ namespace EvlaLix.Tests
                     .Select(r => r.Cells["Name_Kala"].Value + " " + decimal.Parse(r.Cells["Mnd_Kala"].Value.ToString()).ToString("0")).ToArray());
                 form.Type("txtDt", "1405/02/10");
                 form.Type("cmbTaraf_Hesab", "مشتری");
-                form.Type("txtID_tbl_TarafHesab", "1");
+                form.Type("txtID_tbl_TarafHesab", "2");
                 Assert.Empty(form.Press("btnTag"));
                 grid.Rows[0].Cells["Sh1"].Value = "5";
                 Assert.Empty(form.Press("btnSave"));
@@ -221,7 +221,7 @@ namespace EvlaLix.Tests
                     Assert.Equal(issue.ToString(), form.Control<Control>("txtN_HV").Text);
                     Assert.Equal("انبار مرکزی", form.Control<ComboBox>("cmbAnbar").Text);
                     Assert.Equal("0", form.Control<TextBox>("txtID_tbl_TarafHesab_TahvilGirande").Text);
-                    form.Type("txtID_tbl_TarafHesab_TahvilGirande", "1");
+                    form.Type("txtID_tbl_TarafHesab_TahvilGirande", "2");
                     form.Type("txtDt_HV", "1405/02/10");
                     Assert.Empty(form.Press("button1"));
                     var grid = form.Control<DataGridView>("dg");
@@ -234,7 +234,7 @@ namespace EvlaLix.Tests
                 }
             }
             DataTable issues = Company.Read("select N_HV,ID_tbl_Anbar,ID_tbl_Taraf_T_Girande from tbl_HV order by ID_tbl_HV");
-            Assert.Equal(new[] { "1 1 1", "2 1 1" }, issues.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
+            Assert.Equal(new[] { "1 1 2", "2 1 2" }, issues.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
         }
     }
 }

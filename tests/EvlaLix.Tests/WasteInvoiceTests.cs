@@ -50,10 +50,10 @@ namespace EvlaLix.Tests
                 // the party as the account picker hands it back, and the date
                 GlobalVars.Global_Name_Hesab_Sarfasl = "پخش آهن";
                 GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
-                GlobalVars.Global_ID_tbl = "1";
+                GlobalVars.Global_ID_tbl = "2";
                 form.Type("cmbTarafHesab_Factor", "پخش آهن");
                 form.Type("txtDate_Factor", "1405/02/12");
-                form.Control<TextBox>("txtID_tbl_TarafHesab").Text = "1";
+                form.Control<TextBox>("txtID_tbl_TarafHesab").Text = "2";
                 var lines = form.Control<DataGridView>("DG");
                 lines["Name_Kala", 0].Value = "پیچ";
                 lines["Vahede_Name", 0].Value = "عدد";
@@ -62,7 +62,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnSave"));
                 Assert.Equal("فاکتور ضایعات ثبت گردید.", form.Control<Label>("LState").Text);
             }
-            Assert.Equal("1|1|1405/02/12|600000", Row("select N_Z,ID_tbl_TarafHesab,Dt_Z,J_Z from tbl_Z"));
+            Assert.Equal("1|2|1405/02/12|600000", Row("select N_Z,ID_tbl_TarafHesab,Dt_Z,J_Z from tbl_Z"));
             Assert.Equal("1|1|2|300000", Row("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Fi_Bed_Haz from tbl_F_Aglm where Type_tbl_F=N'tbl_Z'"));
             using (var list = new Factor_Zayeat_List())
             {
