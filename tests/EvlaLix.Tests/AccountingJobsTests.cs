@@ -290,7 +290,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 form.Type("cmbTarafHesab", "بازرگانی نوین");
                 form.Type("txtCode_TarafHesab", "1001");
-                form.Type("txtID_tbl_TarafHesab", "1");
+                form.Type("txtID_tbl_TarafHesab", "2");
                 form.Type("txtDate_DA", "1405/02/15");
                 Assert.Empty(InDialog<frmDaryaft_Chek_New>(() => form.Control<Button>("btnAdd_Daryaft_Chek").PerformClick(), cheque =>
                 {

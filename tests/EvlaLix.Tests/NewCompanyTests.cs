@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using EvlaLix.Amaliyat_Maly;
 using EvlaLix.Etelaate_Paye;
@@ -127,13 +129,20 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(form));
                 form.Control<TextBox>("txtPathBK").Text = backup;
-                var texts = Dialogs.Answer(() =>
+                // the upload runs on after the click and ends with its box: wait until a box has been shown
+                bool boxShown = false;
+                List<string> texts;
+                using (var watch = new Timer { Interval = 5 })
                 {
-                    form.Control<Button>("btnUpload").PerformClick();
-                    for (int i = 0; i < 200 && !File.Exists(Path.Combine(cloud, "CyvivanFolder", Path.GetFileName(backup))); i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
-                                    });
-                // the upload runs on after the click; its success box may come later than the file
-                Assert.All(texts, text => Assert.Equal(".فایل با موفقیت ارسال گردید", text));
+                    watch.Tick += (sender, e) => boxShown |= Application.OpenForms.Cast<Form>().Any(f => f.Controls.Find("lblText", true).Length > 0);
+                    watch.Start();
+                    texts = Dialogs.Answer(() =>
+                    {
+                        form.Control<Button>("btnUpload").PerformClick();
+                        for (int i = 0; i < 500 && !boxShown; i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
+                    });
+                }
+                Assert.Equal(new[] { ".فایل با موفقیت ارسال گردید" }, texts);
             }
             Assert.Equal("backup", File.ReadAllText(Path.Combine(cloud, "CyvivanFolder", Path.GetFileName(backup))));
         }

@@ -38,10 +38,10 @@ namespace EvlaLix.Tests
                 Company.Exec($@"update tbl_VSzman set Cd_Moen_{unitAccount.Item1}=@p0,Cd_Tafsl_{unitAccount.Item1}=N'',Name_tbl_Hesab_{unitAccount.Item1}=N'tbl_Sarfasl',
                                ID_tbl_Hesab_{unitAccount.Item1}=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", unitAccount.Item2);
             Company.Exec(@"insert into tbl_Sdr_Hkm(N_Sdr_Hkm,ID_tbl_TarafHesab,ID_tbl_Hkm,ID_tbl_VSzman,Dt_Sdr,Dt_RSdr,Dt_ESdr,MblgHog_P_Roz,Hog_P_Sat,ID_tbl_Users)
-                           values(1,1,1,1,N'1405/01/01',N'1405/01/01',N'1405/12/29',5000000,625000,1)");
+                           values(1,2,1,1,N'1405/01/01',N'1405/01/01',N'1405/12/29',5000000,625000,1)");
             Company.Exec("insert into tbl_Sabt_Karkard(N_Sabt_Karkard,Dt,Mh,ID_tbl_SalMaly,ID_tbl_Users) values(1,N'1405/01/31',1,1,1)");
             Company.Exec(@"insert into tbl_Aglm_Sabt_Karkard(ID_tbl_Sabt_Karkard,ID_tbl_TarafHesab,ID_tbl_Sdr_Hkm,ID_tbl_VSzman,Karkard_Roz,Karkard,Ghibt_Roz,Kasr_Kar_Sat,Kasr_Kar_Sat1,Kasr_Kar_Sat_Bedon_Tamas,Kasr_Kar_Sat_Bedon_Tamas1)
-                           values(1,1,1,1,30,240,0,0,0,0,0)");
+                           values(1,2,1,1,30,240,0,0,0,0,0)");
         }
 
         /// <summary>The user types the value into a cell and leaves it.</summary>
@@ -102,7 +102,7 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { "پایانکار پرسنل با موفقیت ثبت شد" }, form.Press("btnSave"));
             }
             // 30 days a year: 2.5 days of Farvardin at 5,000,000, the month's 176 hours worked in full
-            Assert.Equal(new object[] { 1, 1L, 12500000m }, Company.Read("select Mh,ID_tbl_TarafHesab,Mbg from tbl_Pyk inner join tbl_Aglm_Pyk on tbl_Pyk.ID_tbl_Pyk=tbl_Aglm_Pyk.ID_tbl_Pyk").Rows[0].ItemArray);
+            Assert.Equal(new object[] { 1, 2L, 12500000m }, Company.Read("select Mh,ID_tbl_TarafHesab,Mbg from tbl_Pyk inner join tbl_Aglm_Pyk on tbl_Pyk.ID_tbl_Pyk=tbl_Aglm_Pyk.ID_tbl_Pyk").Rows[0].ItemArray);
             using (var list = new frmLists("tbl_Pyk"))
             {
                 Assert.Empty(Company.Show(list));
@@ -124,7 +124,7 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { "عیدی پرسنل با موفقیت ثبت شد" }, form.Press("btnSave"));
             }
             // 60 days a year: 5 days of Farvardin at 5,000,000, the month's 176 hours worked in full
-            Assert.Equal(new object[] { 1, 1L, 25000000m }, Company.Read("select Mh,ID_tbl_TarafHesab,Mbg1 from tbl_Eyd inner join tbl_Aglm_Eyd on tbl_Eyd.ID_tbl_Eyd=tbl_Aglm_Eyd.ID_tbl_Eyd").Rows[0].ItemArray);
+            Assert.Equal(new object[] { 1, 2L, 25000000m }, Company.Read("select Mh,ID_tbl_TarafHesab,Mbg1 from tbl_Eyd inner join tbl_Aglm_Eyd on tbl_Eyd.ID_tbl_Eyd=tbl_Aglm_Eyd.ID_tbl_Eyd").Rows[0].ItemArray);
             using (var list = new frmLists("tbl_Eyd"))
             {
                 Assert.Empty(Company.Show(list));

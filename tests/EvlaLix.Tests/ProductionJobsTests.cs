@@ -153,10 +153,10 @@ namespace EvlaLix.Tests
                 form.Type("txtDt", "1405/02/31");
                 // a new row of the grid: the employee's shortfall and extra production
                 DataTable lines = (DataTable)form.Control<DataGridView>("dg").DataSource;
-                lines.Rows.Add(null, 1, null, 200000, 500000);
+                lines.Rows.Add(null, 2, null, 200000, 500000);
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
             }
-            Assert.Equal(new object[] { 1L, 2, "1405/02/31", 1, 1L, 200000m, 500000m },
+            Assert.Equal(new object[] { 1L, 2, "1405/02/31", 1, 2L, 200000m, 500000m },
                 Company.Read(@"select N_Ksr_Ezf_Tld,Mh,Dt,ID_tbl_SalMaly,ID_tbl_TarafHesab,Ksr_Tld,Ezf_Tld from tbl_Ksr_Ezf_Tld
                     inner join tbl_Aglm_Ksr_Ezf_Tld on tbl_Ksr_Ezf_Tld.ID_tbl_Ksr_Ezf_Tld=tbl_Aglm_Ksr_Ezf_Tld.ID_tbl_Ksr_Ezf_Tld").Rows[0].ItemArray);
             using (var list = new frmLists1("tbl_Ksr_Ezf_Tld"))
@@ -215,13 +215,13 @@ namespace EvlaLix.Tests
             Chart("610105", "هزینه پورسانت");
             Company.Exec("update tbl_Settings set Cd_Moen_Pors_F_D=N'610105',Cd_Tafsl_Pors_F_D=N'',Name_tbl_Hesab_Pors_F_D=N'tbl_Sarfasl',ID_tbl_Hesab_Pors_F_D=2");
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001),(N'مشتری',1002)");
-            Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(1,1,1)");
+            Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(2,1,1)");
             // 2% of each invoice, from the first rial
             Company.Exec(@"insert into tbl_Porsant(NuPorsant,NaPorsant,Dt1Porsant,Dt2Porsant,TypeFactor,TypeMohasebe_TedMbg_KalaForosh,TypeMohasebe_DarsadMbg_Porsant,TypeMohasebe_SadePelekani_Porsant,TypeMohasebe_TedMbg_FactorForosh)
                            values(1,N'دو درصد',N'1405/01/01',N'1405/12/29',1,1,2,1,1)");
             Company.Exec("insert into tbl_Aglm_Porsant(ID_tbl_Porsant,Az,Ta,Mg) values(1,0,1000000000000,2)");
             Company.Exec("insert into tbl_SetMoh_Porsant_Bazaryab(NuSetMoh_Porsant_Bazaryab,DtSetMoh_Porsant_Bazaryab,ID_tbl_Porsant,ID_tbl_Bzy) values(1,N'1405/01/01',1,1)");
-            Company.Exec("insert into tbl_FF(Type_tbl_F,N_F,ID_tbl_TarafHesab,ID_tbl_Bzy,J_F,BG_F,Dt_F,ID_tbl_SalMaly,ID_tbl_Users) values(N'tbl_FF',1,2,1,1000000,0,N'1405/02/01',1,1)");
+            Company.Exec("insert into tbl_FF(Type_tbl_F,N_F,ID_tbl_TarafHesab,ID_tbl_Bzy,J_F,BG_F,Dt_F,ID_tbl_SalMaly,ID_tbl_Users) values(N'tbl_FF',1,3,1,1000000,0,N'1405/02/01',1,1)");
             using (var form = new frmPorsantBzy("Moh_Porsant"))
             {
                 Assert.Empty(Company.Show(form));
@@ -240,7 +240,7 @@ namespace EvlaLix.Tests
         public void A_marketers_sales_target_is_saved_with_its_goods_and_reopened()
         {
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001)");
-            Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(1,1,1)");
+            Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(2,1,1)");
             Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'آرد',101),(N'نان',102)");
             using (var form = new frmDefineTargetForosh())
             {

@@ -53,7 +53,7 @@ namespace EvlaLix.Tests
         {
             GlobalVars.Global_Name_Hesab_Sarfasl = "پخش آهن";
             GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
-            GlobalVars.Global_ID_tbl = "1";
+            GlobalVars.Global_ID_tbl = "2";
             form.Type("cmbTarafHesab_Factor", "پخش آهن");
             form.Type("txtDate_Factor", "1405/02/12");
             var search = form.Control<DataGridView>("DGSearch");
@@ -77,13 +77,13 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
                 Fill(form, "5");
-                Assert.Equal("1", form.Control<Control>("txtID_tbl_TarafHesab").Text);
+                Assert.Equal("2", form.Control<Control>("txtID_tbl_TarafHesab").Text);
                 Assert.Empty(form.Press("btnSave_Nesye"));
                 Assert.Equal("فاکتور خرید ثبت گردید.", form.Control<Label>("LState").Text);
             }
             DataTable header = Company.Read("select N_F_Kh,Type_Kharid,ID_tbl_TarafHesab,Date_F_Kh,JM_F_Kh,J_F_Kh,J_Tedad_Asl_F_Kh,Is_Suspend_F_Kh,ID_tbl_SalMaly from tbl_F_Kh");
             Assert.Single(header.Rows);
-            Assert.Equal(new object[] { 1L, "Kharid_Dakheli", 1L, "1405/02/12", 360000d, 4360000d, 5d, false, 1L }, Plain(header.Rows[0]));
+            Assert.Equal(new object[] { 1L, "Kharid_Dakheli", 2L, "1405/02/12", 360000d, 4360000d, 5d, false, 1L }, Plain(header.Rows[0]));
             // the stock the line adds: five at 800,000 on top of the three carried over at 600,000
             DataTable lines = Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,Fi_Bed_Haz,M_AV_Radf_K,M_KHLS,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,Type_tbl_F from tbl_F_Aglm");
             Assert.Single(lines.Rows);
@@ -98,7 +98,7 @@ namespace EvlaLix.Tests
             Assert.Equal(3, entries.Rows.Count);
             Assert.Equal(new object[] { "110501", "tbl_Anbar", 1L, 4000000d, 0d }, Plain(entries.Rows[0]));
             Assert.Equal(new object[] { "110601", "tbl_Sarfasl", Id("110601"), 360000d, 0d }, Plain(entries.Rows[1]));
-            Assert.Equal(new object[] { "210101", "tbl_TarafHesab", 1L, 0d, 4360000d }, Plain(entries.Rows[2]));
+            Assert.Equal(new object[] { "210101", "tbl_TarafHesab", 2L, 0d, 4360000d }, Plain(entries.Rows[2]));
         }
 
         [Fact]

@@ -34,7 +34,7 @@ namespace EvlaLix.Tests
         {
             form.Type("cmbTarafHesab", "بازرگانی نوین");
             form.Type("txtCode_TarafHesab", "1001");
-            form.Type("txtID_tbl_TarafHesab", "1");
+            form.Type("txtID_tbl_TarafHesab", "2");
         }
 
         private static object[] Plain(DataRow row) => Array.ConvertAll(row.ItemArray, value =>
@@ -57,7 +57,7 @@ namespace EvlaLix.Tests
             }
             DataTable receipt = Company.Read("select ID_tbl_DA,ID_tbl_TarafHesab,Typ_DA,Code_HsMt_S2_DA,Dt_DA,ID_tbl_Sandog,M_to_S,J_DA_Ch,J_DA,C_B_frm,ID_tbl_SalMaly from tbl_DA");
             Assert.Single(receipt.Rows);
-            Assert.Equal(new object[] { 1L, 1L, "Typ_DA_MSH", "110301", "1405/02/15", 1L, 3000000d, 0d, 3000000d, "BG_D", 1L }, Plain(receipt.Rows[0]));
+            Assert.Equal(new object[] { 1L, 2L, "Typ_DA_MSH", "110301", "1405/02/15", 1L, 3000000d, 0d, 3000000d, "BG_D", 1L }, Plain(receipt.Rows[0]));
 
             // the voucher: the cash box takes the money, the customer's receivable is credited
             DataTable voucher = Company.Read("select Number_S1,Date_S1,Type_ES1,Vazyat_S1,J_S1 from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_DA)");
@@ -67,7 +67,7 @@ namespace EvlaLix.Tests
                 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_DA) order by ID_tbl_S2");
             Assert.Equal(2, entries.Rows.Count);
             Assert.Equal(new object[] { "110103", "110103001", "tbl_Sandog", 1L, 3000000d, 0d, "tbl_DA", 1L }, Plain(entries.Rows[0]));
-            Assert.Equal(new object[] { "110301", "1001", "tbl_TarafHesab", 1L, 0d, 3000000d, "tbl_DA", 1L }, Plain(entries.Rows[1]));
+            Assert.Equal(new object[] { "110301", "1001", "tbl_TarafHesab", 2L, 0d, 3000000d, "tbl_DA", 1L }, Plain(entries.Rows[1]));
         }
 
         [Fact]
@@ -99,7 +99,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(Dialogs.Answer(() => form.Control<ComboBox>("cmbType_Pardakht").SelectedIndex = 1));
                 form.Type("cmbTaraf_Hesab", "بازرگانی نوین");
                 form.Type("txtCode_TarafHesab", "1001");
-                form.Type("txtID_tbl_TarafHesab", "1");
+                form.Type("txtID_tbl_TarafHesab", "2");
                 form.Type("txtDate_PA", "1405/02/20");
                 form.Type("TDate_Pardakht_Be_Sandog", "1405/02/20");
                 Assert.Empty(Dialogs.Answer(() => form.Type("T_Mablag_From_S", "2000000")));
@@ -108,7 +108,7 @@ namespace EvlaLix.Tests
             }
             DataTable payment = Company.Read("select ID_tbl_PA,ID_tbl_TarafHesab,Typ_PA,Code_HsMt_S2_PA,Date_PA,ID_tbl_Sandog,M_Frm_S,J_PA,C_B_frm from tbl_PA");
             Assert.Single(payment.Rows);
-            Assert.Equal(new object[] { 1L, 1L, "Typ_PA_TA", "210101", "1405/02/20", 1L, 2000000d, 2000000d, "BG_P" }, Plain(payment.Rows[0]));
+            Assert.Equal(new object[] { 1L, 2L, "Typ_PA_TA", "210101", "1405/02/20", 1L, 2000000d, 2000000d, "BG_P" }, Plain(payment.Rows[0]));
 
             // the voucher: the supplier's payable is debited, the cash box gives the money
             Assert.Equal(2, Company.Read("select * from tbl_S1").Rows.Count);
@@ -117,7 +117,7 @@ namespace EvlaLix.Tests
             DataTable entries = Company.Read(@"select Code_HsMt_S2,Code_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2
                 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_PA) order by Bedehkar_S2 desc");
             Assert.Equal(2, entries.Rows.Count);
-            Assert.Equal(new object[] { "210101", "1001", "tbl_TarafHesab", 1L, 2000000d, 0d }, Plain(entries.Rows[0]));
+            Assert.Equal(new object[] { "210101", "1001", "tbl_TarafHesab", 2L, 2000000d, 0d }, Plain(entries.Rows[0]));
             Assert.Equal(new object[] { "110103", "110103001", "tbl_Sandog", 1L, 0d, 2000000d }, Plain(entries.Rows[1]));
         }
     }

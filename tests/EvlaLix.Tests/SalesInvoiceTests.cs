@@ -72,7 +72,7 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(form));
                 form.Type("txtDt_Rsd", "1405/02/10");
-                form.Type("txtID_tbl_TarafHesab_TahvilDahande", "1");
+                form.Type("txtID_tbl_TarafHesab_TahvilDahande", "2");
                 Add_Item(form, "dg", "5");
                 Assert.Empty(form.Press("btnSave"));
             }
@@ -83,7 +83,7 @@ namespace EvlaLix.Tests
         {
             GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
             GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
-            GlobalVars.Global_ID_tbl = "1";
+            GlobalVars.Global_ID_tbl = "2";
             form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
             form.Type("txtDate_Factor", "1405/02/12");
             form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
@@ -102,13 +102,13 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
                 Fill(form, "2");
-                Assert.Equal("1", form.Control<Control>("txtID_tbl_TarafHesab").Text);
+                Assert.Equal("2", form.Control<Control>("txtID_tbl_TarafHesab").Text);
                 Assert.Empty(form.Press("btnSave_Nesye"));
                 Assert.Equal("فاکتور فروش ثبت گردید.", form.Control<Label>("LState").Text);
             }
             DataTable header = Company.Read("select N_F,Type_Forosh,ID_tbl_TarafHesab,Dt_F,JM_F,J_F,BG_F,Pf_F,IsHavale,Spnd_F,ID_tbl_SalMaly from tbl_FF");
             Assert.Single(header.Rows);
-            Assert.Equal(new object[] { 1L, "Forosh_Dakheli", 1L, "1405/02/12", 180000d, 2180000d, 2180000d, 800000d, true, false, 1L }, Plain(header.Rows[0]));
+            Assert.Equal(new object[] { 1L, "Forosh_Dakheli", 2L, "1405/02/12", 180000d, 2180000d, 2180000d, 800000d, true, false, 1L }, Plain(header.Rows[0]));
             DataTable lines = Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,Fi_Bed_Haz,MA_Radf_K,M_AV_Radf_K,M_KHLS,Fi_Sadere,Mnd_Megdar,Type_tbl_F from tbl_F_Aglm");
             Assert.Single(lines.Rows);
             Assert.Equal(new object[] { 1L, 1L, 1L, 2d, 1000000d, 9d, 180000d, 2180000d, 600000d, 1d, "tbl_FF" }, Plain(lines.Rows[0]));
@@ -120,7 +120,7 @@ namespace EvlaLix.Tests
             DataTable entries = Company.Read(@"select Code_HsMt_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
                 where ID_tbl_S1=(select ID_tbl_S1 from tbl_FF) order by ID_tbl_S2");
             Assert.Equal(5, entries.Rows.Count);
-            Assert.Equal(new object[] { "110301", "tbl_TarafHesab", 1L, 2180000d, 0d }, Plain(entries.Rows[0]));
+            Assert.Equal(new object[] { "110301", "tbl_TarafHesab", 2L, 2180000d, 0d }, Plain(entries.Rows[0]));
             Assert.Equal(new object[] { "610101", "tbl_Sarfasl", Id("610101"), 0d, 2000000d }, Plain(entries.Rows[1]));
             Assert.Equal(new object[] { "210101", "tbl_Sarfasl", Id("210101"), 0d, 180000d }, Plain(entries.Rows[2]));
             Assert.Equal(new object[] { "710101", "tbl_Sarfasl", Id("710101"), 1200000d, 0d }, Plain(entries.Rows[3]));

@@ -37,7 +37,7 @@ namespace EvlaLix.Tests
         private static void Fill_Header(frmRasid_Anbar form)
         {
             form.Type("txtDt_Rsd", "1405/02/10");
-            form.Type("txtID_tbl_TarafHesab_TahvilDahande", "1");
+            form.Type("txtID_tbl_TarafHesab_TahvilDahande", "2");
         }
 
         [Fact]
@@ -56,7 +56,7 @@ namespace EvlaLix.Tests
             }
             DataTable header = Company.Read("select N_Rsd,Typ_Rsd,ID_tbl_Anbar,ID_tbl_Taraf_T_Dahande,Dt_Rsd,J_Td_Rsd,ID_tbl_SalMaly from tbl_Rsd");
             Assert.Single(header.Rows);
-            Assert.Equal(new object[] { "1", "Kharid_Dakheli", 1, 1L, "1405/02/10", 5m, 1 }, header.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "1", "Kharid_Dakheli", 1, 2L, "1405/02/10", 5m, 1 }, header.Rows[0].ItemArray);
             DataTable lines = Company.Read("select ID_tbl_Kala,ID_tblVahede_Kala,ID_tbl_Anbar,V_Asl,Tedad,Type_tbl_F,ID_tbl_SalMaly from tbl_F_Aglm_Rsd_HV");
             Assert.Single(lines.Rows);
             Assert.Equal(new object[] { 1L, 1, 1m, 5m, 5m, "tbl_Rsd", 1 }, lines.Rows[0].ItemArray);
