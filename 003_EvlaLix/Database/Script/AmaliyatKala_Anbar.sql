@@ -169,7 +169,7 @@ BEGIN
             LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_FF.ID_tbl_Users
             WHERE tbl_FF.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond + N' ' + @Order
         IF @Type_Call_Proc = N'List_PF'
-            SET @Sql = REPLACE(@Sql, N'tbl_FF', N'tbl_PF')
+            SET @Sql = REPLACE(REPLACE(@Sql, N'J_F) OVER () AS Total_Mablagh_Search_Forosh', N'J_PF) OVER () AS Total_Mablagh_Search_PForosh'), N'tbl_FF', N'tbl_PF')
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END

@@ -135,6 +135,56 @@ namespace EvlaLix.AmaliyatKala_Anbar
             dg.CurrentCell = dg["Name_Khedmat", r];
         }
 
+        /// <summary>
+        /// Adds grid columns named (and headed) by these names: the store and unit lists
+        /// (Name_Anbar, Vahede_Name) as combo columns, the others as text columns.
+        /// </summary>
+        public static void Add_Columns(DataGridView dg, params string[] Names)
+        {
+            foreach (string Name in Names)
+            {
+                DataGridViewColumn clm = Name == "Name_Anbar" || Name == "Vahede_Name" ? (DataGridViewColumn)new DataGridViewComboBoxColumn() : new DataGridViewTextBoxColumn();
+                clm.Name = clm.HeaderText = clm.DataPropertyName = Name;
+                dg.Columns.Add(clm);
+            }
+        }
+
+        /// <summary>
+        /// Fills the goods list beside an invoice grid with the goods whose name or code holds the text.
+        /// </summary>
+        public static void Search_Kala(DataGridView DGSearch, string Text)
+        {
+            Text = Text.Trim().Replace("'", "''");
+            DGSearch.AutoGenerateColumns = false;
+            DGSearch.DataSource = kala_class.select("select Name_Kala as Name_Kala_DGSearch,Code_Kala as Code_Kala_DGSearch,ID_tbl_Kala as ID_tbl_Kala_DGSearch from tbl_Kala where (Name_Kala like N'%"
+                + Text + "%' or cast(Code_Kala as nvarchar(50)) like N'%" + Text + "%') order by Name_Kala");
+        }
+
+        /// <summary>
+        /// Puts the goods chosen in the search list on the grid's last line (a new line when the
+        /// last one is taken): its name, code, the price of tbl_Kala's column Price, its tax and
+        /// levy and its exemption flag (the column MO_Az), quantity 1. Gives the line, or -1 when
+        /// no goods are chosen.
+        /// </summary>
+        public static int Add_Kala(DataGridView dg, DataGridView DGSearch, string Price, string MO_Az)
+        {
+            if (DGSearch.CurrentRow == null) return -1;
+            long ID_Kala = long.Parse(DGSearch["ID_tbl_Kala_DGSearch", DGSearch.CurrentRow.Index].Value.ToString());
+            if (dg.Rows.Count == 0 || Convert.ToString(dg["ID_tbl_Kala", dg.Rows.Count - 1].Value) != "0") Add_Row(dg);
+            int r = dg.Rows.Count - 1;
+            DataRow K = kala_class.select("select Name_Kala,Code_Kala," + Price + " as Price,D_Ma_Kala,D_Av_Kala," + MO_Az + " from tbl_Kala where ID_tbl_Kala=" + ID_Kala).Rows[0];
+            dg["Name_Kala", r].Value = K["Name_Kala"].ToString();
+            dg["Code_Kala", r].Value = K["Code_Kala"].ToString();
+            dg["ID_tbl_Kala", r].Value = ID_Kala.ToString();
+            dg["Fi_Bed_Haz", r].Value = K["Price"].ToString();
+            dg["MA_Radf_K", r].Value = K["D_Ma_Kala"].ToString();
+            dg["AV_Radf_K", r].Value = K["D_Av_Kala"].ToString();
+            dg[MO_Az, r].Value = K[MO_Az].ToString();
+            dg["V_Asl", r].Value = "1";
+            dg.CurrentCell = dg["Name_Kala", r];
+            return r;
+        }
+
         static void Set(TextBox[] T, int i, string Value)
         {
             if (i < T.Length && T[i] != null) T[i].Text = Value;

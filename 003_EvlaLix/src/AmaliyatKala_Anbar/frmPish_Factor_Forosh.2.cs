@@ -50,8 +50,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private long ID_PF1;
         private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Radif_Megdar_Kala2;
         private DorlaRex.Cyvivan_TexBoxs txtTakhfif_Radif_Darsad_Kala2;
-        private tbl_Kala_Class kala_class;
-        private ShamsiDate Tarikh_Shamsi;
+        private tbl_Kala_Class kala_class = new tbl_Kala_Class();
+        private ShamsiDate Tarikh_Shamsi = new ShamsiDate();
         private DataTable dtSearch;
         private DataTable dtSearch1;
         private double Mablagh;

@@ -93,12 +93,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.ID_tbl_F_Aglm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.txtTakhfif_Radif_Megdar_Kala2 = new DorlaRex.Cyvivan_TexBoxs();
             this.txtTakhfif_Radif_Darsad_Kala2 = new DorlaRex.Cyvivan_TexBoxs();
+            this.btnSave_Nesye = new System.Windows.Forms.Button();
+            this.btnConvert_To_Factor_Forosh = new System.Windows.Forms.Button();
+            this.txtSearch = new System.Windows.Forms.TextBox();
+            this.btnAdd = new System.Windows.Forms.Button();
+            this.DGSearch = new DevComponents.DotNetBar.Controls.DataGridViewX();
             ((System.ComponentModel.ISupportInitialize)(this.DG)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DGSearch)).BeginInit();
             this.SuspendLayout();
             // 
             // txtMbg_Arz
             // 
             this.txtMbg_Arz.Name = "txtMbg_Arz";
+            this.txtMbg_Arz.Text = "0";
             this.txtMbg_Arz.Location = new System.Drawing.Point(8, 8);
             this.txtMbg_Arz.Size = new System.Drawing.Size(140, 22);
             this.txtMbg_Arz.TabIndex = 0;
@@ -113,6 +120,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Nagdi_Megdar_Factor
             // 
             this.txtTakhfif_Nagdi_Megdar_Factor.Name = "txtTakhfif_Nagdi_Megdar_Factor";
+            this.txtTakhfif_Nagdi_Megdar_Factor.Text = "0";
             this.txtTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(300, 8);
             this.txtTakhfif_Nagdi_Megdar_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Nagdi_Megdar_Factor.TabIndex = 2;
@@ -148,6 +156,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtPorsant_Bzy
             // 
             this.txtPorsant_Bzy.Name = "txtPorsant_Bzy";
+            this.txtPorsant_Bzy.Text = "0";
             this.txtPorsant_Bzy.Location = new System.Drawing.Point(1030, 8);
             this.txtPorsant_Bzy.Size = new System.Drawing.Size(140, 22);
             this.txtPorsant_Bzy.TabIndex = 7;
@@ -209,6 +218,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_Arz
             // 
             this.txtID_tbl_Arz.Name = "txtID_tbl_Arz";
+            this.txtID_tbl_Arz.Text = "0";
             this.txtID_tbl_Arz.Location = new System.Drawing.Point(1030, 36);
             this.txtID_tbl_Arz.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_Arz.TabIndex = 15;
@@ -251,6 +261,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_TarafHesab_Bzy
             // 
             this.txtID_tbl_TarafHesab_Bzy.Name = "txtID_tbl_TarafHesab_Bzy";
+            this.txtID_tbl_TarafHesab_Bzy.Text = "0";
             this.txtID_tbl_TarafHesab_Bzy.Location = new System.Drawing.Point(578, 64);
             this.txtID_tbl_TarafHesab_Bzy.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_TarafHesab_Bzy.TabIndex = 21;
@@ -279,6 +290,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnDetail_TarafHesab
             // 
             this.btnDetail_TarafHesab.Name = "btnDetail_TarafHesab";
+            this.btnDetail_TarafHesab.Text = "جزئیات";
             this.btnDetail_TarafHesab.Location = new System.Drawing.Point(8, 92);
             this.btnDetail_TarafHesab.Size = new System.Drawing.Size(100, 22);
             this.btnDetail_TarafHesab.TabIndex = 25;
@@ -286,16 +298,20 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnBack
             // 
             this.btnBack.Name = "btnBack";
+            this.btnBack.Text = "بازگشت";
             this.btnBack.Location = new System.Drawing.Point(114, 92);
             this.btnBack.Size = new System.Drawing.Size(100, 22);
             this.btnBack.TabIndex = 26;
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
             // 
             // btnNew
             // 
             this.btnNew.Name = "btnNew";
+            this.btnNew.Text = "جدید";
             this.btnNew.Location = new System.Drawing.Point(220, 92);
             this.btnNew.Size = new System.Drawing.Size(100, 22);
             this.btnNew.TabIndex = 27;
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             // 
             // txtDate_Create
             // 
@@ -314,6 +330,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // THazine_Factor
             // 
             this.THazine_Factor.Name = "THazine_Factor";
+            this.THazine_Factor.Text = "0";
             this.THazine_Factor.Location = new System.Drawing.Point(578, 92);
             this.THazine_Factor.Size = new System.Drawing.Size(140, 22);
             this.THazine_Factor.TabIndex = 30;
@@ -377,6 +394,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // DG
             // 
             this.DG.Name = "DG";
+            this.DG.AllowUserToAddRows = false;
             this.DG.Location = new System.Drawing.Point(8, 148);
             this.DG.Size = new System.Drawing.Size(600, 200);
             this.DG.TabIndex = 39;
@@ -403,6 +421,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.AV_Radf_K,
                 this.MO_Az_FO_Kala,
                 this.ID_tbl_F_Aglm});
+            Factor_Grid.Add_Columns(this.DG, "Name_Anbar", "V_Fare", "Tedad", "Tedad1", "ID_tbl_Anbar", "ID_tblVahede_Kala", "Mablagh_Bah_Radif", "Mogayese_Shode_Ast");
             this.DG.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DG_CellClick);
             this.DG.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DG_CellMouseDoubleClick);
             this.DG.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DG_CellEndEdit);
@@ -410,6 +429,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_TarafHesab
             // 
             this.txtID_tbl_TarafHesab.Name = "txtID_tbl_TarafHesab";
+            this.txtID_tbl_TarafHesab.Text = "0";
             this.txtID_tbl_TarafHesab.Location = new System.Drawing.Point(614, 148);
             this.txtID_tbl_TarafHesab.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_TarafHesab.TabIndex = 40;
@@ -636,12 +656,56 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.txtTakhfif_Radif_Darsad_Kala2.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Radif_Darsad_Kala2.TabIndex = 53;
             // 
+            // btnSave_Nesye
+            // 
+            this.btnSave_Nesye.Name = "btnSave_Nesye";
+            this.btnSave_Nesye.Text = "ثبت";
+            this.btnSave_Nesye.Location = new System.Drawing.Point(8, 410);
+            this.btnSave_Nesye.Size = new System.Drawing.Size(100, 22);
+            this.btnSave_Nesye.TabIndex = 54;
+            this.btnSave_Nesye.Click += new System.EventHandler(this.btnSave_Nesye_Click);
+            // 
+            // btnConvert_To_Factor_Forosh
+            // 
+            this.btnConvert_To_Factor_Forosh.Name = "btnConvert_To_Factor_Forosh";
+            this.btnConvert_To_Factor_Forosh.Text = "تبدیل به فاکتور فروش";
+            this.btnConvert_To_Factor_Forosh.Location = new System.Drawing.Point(114, 410);
+            this.btnConvert_To_Factor_Forosh.Size = new System.Drawing.Size(140, 22);
+            this.btnConvert_To_Factor_Forosh.TabIndex = 55;
+            this.btnConvert_To_Factor_Forosh.Click += new System.EventHandler(this.btnConvert_To_Factor_Forosh_Click);
+            // 
+            // txtSearch
+            // 
+            this.txtSearch.Name = "txtSearch";
+            this.txtSearch.Location = new System.Drawing.Point(260, 410);
+            this.txtSearch.Size = new System.Drawing.Size(140, 22);
+            this.txtSearch.TabIndex = 56;
+            this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Text = "افزودن";
+            this.btnAdd.Location = new System.Drawing.Point(406, 410);
+            this.btnAdd.Size = new System.Drawing.Size(100, 22);
+            this.btnAdd.TabIndex = 57;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // DGSearch
+            // 
+            this.DGSearch.Name = "DGSearch";
+            this.DGSearch.AllowUserToAddRows = false;
+            this.DGSearch.Location = new System.Drawing.Point(8, 438);
+            this.DGSearch.Size = new System.Drawing.Size(600, 200);
+            this.DGSearch.TabIndex = 58;
+            Factor_Grid.Add_Columns(this.DGSearch, "Name_Kala_DGSearch", "Code_Kala_DGSearch", "ID_tbl_Kala_DGSearch");
+            // 
             // frmPish_Factor_Forosh
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1220, 424);
+            this.ClientSize = new System.Drawing.Size(1220, 650);
             this.Controls.Add(this.txtMbg_Arz);
             this.Controls.Add(this.TMablagh_Avarez);
             this.Controls.Add(this.txtTakhfif_Nagdi_Megdar_Factor);
@@ -696,12 +760,21 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.Controls.Add(this.txtMaliyat);
             this.Controls.Add(this.txtTakhfif_Radif_Megdar_Kala2);
             this.Controls.Add(this.txtTakhfif_Radif_Darsad_Kala2);
+            this.Controls.Add(this.btnSave_Nesye);
+            this.Controls.Add(this.btnConvert_To_Factor_Forosh);
+            this.Controls.Add(this.txtSearch);
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.DGSearch);
             this.KeyPreview = true;
             this.Name = "frmPish_Factor_Forosh";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "frmPish_Factor_Forosh";
+            this.Text = "پیش فاکتور فروش";
+            this.Load += new System.EventHandler(this.frmPish_Factor_Forosh_Load);
+            this.cmbTarafHesab_Factor.TextChanged += new System.EventHandler(this.cmbTarafHesab_Factor_TextChanged);
+            this.cmbTarafHesab_Factor.DropDown += new System.EventHandler(this.cmbTarafHesab_Factor_DropDown);
             ((System.ComponentModel.ISupportInitialize)(this.DG)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DGSearch)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -75,12 +75,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private System.Windows.Forms.CheckBox chkIsHavale;
         string Save_Factor_For_Suspending = "no";
         ClassLayer.Number_To_Harf_Class Number_To_Harf_class = new ClassLayer.Number_To_Harf_Class();
+        private System.Windows.Forms.Button btnSave_Nesye;
+        private System.Windows.Forms.Button btnConvert_To_Factor_Forosh;
+        private System.Windows.Forms.Button btnAdd;
+        private System.Windows.Forms.TextBox txtSearch;
+        private DevComponents.DotNetBar.Controls.DataGridViewX DGSearch;
         /// <summary>
-        /// Opens the sales pro-forma with this ID; 0 opens a new one. Load reads ID_FF1.
+        /// Opens the sales pro-forma with this ID (ID_tbl_PF, as the list passes it); 0 opens a new one.
         /// </summary>
         public frmPish_Factor_Forosh(long ID_FF2)
         {
-            ID_FF1 = ID_FF2;
+            ID_PF1 = ID_FF2;
             InitializeComponent();
         }
     }

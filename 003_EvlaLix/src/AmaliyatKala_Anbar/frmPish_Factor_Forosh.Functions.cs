@@ -78,9 +78,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                  // and holds the main unit. With 2 sub units it is index 2.
                  arr_Vahed[i] = dtSearch1.Rows[0]["Vahede_Name"].ToString();
  
-                 // Cell 4 is the unit column. The list is bound per cell because each item has its
-                 // own units.
-                 DataGridViewComboBoxCell R = (DataGridViewComboBoxCell)DG.Rows[Row_Index].Cells[4];
+                 // The list is bound per cell because each item has its own units.
+                 DataGridViewComboBoxCell R = (DataGridViewComboBoxCell)DG.Rows[Row_Index].Cells["Vahede_Name"];
                  R.DataSource = arr_Vahed;
                  if (ID_Selected_Vahede != "0")
                  {
@@ -120,8 +119,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                      dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where ID_tbl_Anbar=" + long.Parse(Arr_Anbar_Ha[a]));
                      arr_Vahed[a] = dtSearch.Rows[0]["Name_Anbar"].ToString();
                  }
-                 // Cell 3 is the warehouse column.
-                 DataGridViewComboBoxCell R = (DataGridViewComboBoxCell)DG.Rows[Row_Index].Cells[3];
+                 DataGridViewComboBoxCell R = (DataGridViewComboBoxCell)DG.Rows[Row_Index].Cells["Name_Anbar"];
                  R.DataSource = arr_Vahed;
                  if (ID_Selected_Anbar != "0")
                  {
@@ -980,9 +978,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
         }
 
         /// <summary>
-        /// Writes the loaded sales pro-forma back before it is converted: its header from the
-        /// form, and its lines replaced by the grid's lines, in one transaction that is rolled
-        /// back on any failure. A pro-forma has no voucher, so only the pro-forma is written.
+        /// Saves a new sales pro-forma (ID_PF1 0) or writes the loaded one back, also before it is
+        /// converted: its header from the form, and its lines replaced by the grid's lines, in one
+        /// transaction that is rolled back on any failure. A pro-forma has no voucher, so only the
+        /// pro-forma is written.
         /// </summary>
         private bool Update_Factor_And_Sanad_Function()
         {
@@ -1080,7 +1079,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // From here on all writes share one transaction. Each failure throws so the catch
                 // rolls it all back; a plain return here would leave the transaction open.
                 Pish_factor_Forosh_class._ID_tbl_PF = ID_PF1;
-                if (!Pish_factor_Forosh_class.Update_Taransaction()) throw new Exception();
+                if (ID_PF1 == 0)
+                {
+                    // A new pro-forma, not converted nor printed; its id is read back by number and year.
+                    Pish_factor_Forosh_class._ID_tbl_FF = 0;
+                    Pish_factor_Forosh_class._N_F = 0;
+                    Pish_factor_Forosh_class._C_To_F_P = "تبدیل نشده";
+                    Pish_factor_Forosh_class._IS_PR = "چاپ نشده";
+                    if (!Pish_factor_Forosh_class.Insert_Taransaction()) throw new Exception();
+                    ID_PF1 = long.Parse(Pish_factor_Forosh_class.select_Taransaction("select ID_tbl_PF from tbl_PF where N_PF=" + Pish_factor_Forosh_class._N_PF + " AND ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly).Rows[0]["ID_tbl_PF"].ToString());
+                }
+                else if (!Pish_factor_Forosh_class.Update_Taransaction()) throw new Exception();
 
                 Aglam_Factor_class._ID_tbl_F = ID_PF1;
                 Aglam_Factor_class._Type_tbl_F = "tbl_PF";

@@ -1,0 +1,100 @@
+using System.Reflection;
+using System.Windows.Forms;
+using ClassLayer;
+using EvlaLix.AmaliyatKala_Anbar;
+using Xunit;
+
+namespace EvlaLix.Tests
+{
+    /// <summary>
+    /// The sales and purchase pro-formas as frmMain (itmPish_Factor_Forosh, itmPish_Factor_Kharid)
+    /// and their lists open them: saved, listed, reopened by id, edited, converted and deleted, on a
+    /// new company with one good, one party and the domestic sales accounts set.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ProFormaJobsTests
+    {
+        public ProFormaJobsTests(SqlServerFixture server)
+        {
+            Company.Open(server);
+            foreach (string kind in new[] { "F_D:610101", "Mal_F_D:210201", "AV_F_D:210202", "Tkh_F_D:610201", "Bah_F_D:710101" })
+            {
+                string[] k = kind.Split(':');
+                Company.Exec("update tbl_Settings set Cd_Moen_" + k[0] + "=@p0,Name_tbl_Hesab_" + k[0] + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + k[0]
+                    + "=(select max(ID_tbl_Sarfasl) from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", k[1]);
+            }
+            Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=0");
+            GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مرکزی',N'1',N'110501')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد')");
+            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Kharid_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_FO_Kala,MO_Az_KH_Kala,Fo_Payn_Kh_No,Alw_To_Mnus)
+                values(N'پیچ',101,N'1',1,1000000,800000,0,0,9,0,0,0,0,0)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,0,1)");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
+        }
+
+        /// <summary>The party as the account picker hands it back, the good picked in the search list and added, its quantity typed.</summary>
+        private static void Fill(Form form, string quantity)
+        {
+            GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
+            GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
+            GlobalVars.Global_ID_tbl = "1";
+            form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
+            var search = form.Control<DataGridView>("DGSearch");
+            search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
+            Assert.Empty(form.Press("btnAdd"));
+            Quantity(form, quantity);
+        }
+
+        /// <summary>The user types the quantity of the first line and leaves the cell.</summary>
+        private static void Quantity(Form form, string quantity)
+        {
+            var lines = form.Control<DataGridView>("DG");
+            lines.CurrentCell = lines.Rows[0].Cells["V_Asl"];
+            lines.CurrentCell.Value = quantity;
+            Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(lines, new object[] { new DataGridViewCellEventArgs(lines.Columns["V_Asl"].Index, 0) })));
+        }
+
+        private static string Value(string query) => Company.Read(query).Rows[0][0].ToString();
+
+        [Fact]
+        public void A_sales_pro_forma_is_saved_listed_reopened_edited_converted_and_deleted()
+        {
+            using (var form = new frmPish_Factor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
+                Fill(form, "2");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("پیش فاکتور فروش ثبت گردید.", form.Control<Label>("LState").Text);
+            }
+            Assert.Equal(2180000d, double.Parse(Value("select J_PF from tbl_PF where N_PF=1")));
+            using (var list = new Factor_Forosh_List("Pish_Factor_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal("1", list.Control<DataGridView>("dgPForosh")["ID_tbl_PF", 0].Value.ToString());
+            }
+            using (var form = new frmPish_Factor_Forosh(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("بازرگانی نوین", form.Control<Control>("cmbTarafHesab_Factor").Text);
+                Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DG")["V_Asl", 0].Value.ToString()));
+                Quantity(form, "1");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("پیش فاکتور فروش ویرایش گردید.", form.Control<Label>("LState").Text);
+                Assert.Empty(form.Press("btnConvert_To_Factor_Forosh"));
+            }
+            Assert.Equal("1", Value("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_PF'"));
+            Assert.Equal(1090000d, double.Parse(Value("select J_F from tbl_FF where N_PF=1")));
+            using (var list = new Factor_Forosh_List("Pish_Factor_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal(new[] { "پیش فاکتور فروش نظر حذف می شود آیا مطمئن هستید" }, list.Press("btnDel_PForosh", "بله"));
+            }
+            Assert.Equal("0", Value("select count(*) from tbl_PF"));
+        }
+    }
+}
