@@ -20,6 +20,8 @@ namespace EvlaLix.Tests
             foreach (string kind in new[] { "F_D:610101", "Mal_F_D:210201", "AV_F_D:210202", "Tkh_F_D:610201", "Bah_F_D:710101" })
             {
                 string[] k = kind.Split(':');
+                Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
+                    select @p0,@p0,3,@p1,0,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", k[1], k[1].Substring(0, 4));
                 Company.Exec("update tbl_Settings set Cd_Moen_" + k[0] + "=@p0,Name_tbl_Hesab_" + k[0] + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + k[0]
                     + "=(select max(ID_tbl_Sarfasl) from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", k[1]);
             }
@@ -56,7 +58,7 @@ namespace EvlaLix.Tests
                 .Invoke(lines, new object[] { new DataGridViewCellEventArgs(lines.Columns["V_Asl"].Index, 0) })));
         }
 
-        private static string Value(string query) => Company.Read(query).Rows[0][0].ToString();
+        private static double Number(string query) => System.Convert.ToDouble(Company.Read(query).Rows[0][0]);
 
         [Fact]
         public void A_sales_pro_forma_is_saved_listed_reopened_edited_converted_and_deleted()
@@ -69,7 +71,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnSave_Nesye"));
                 Assert.Equal("پیش فاکتور فروش ثبت گردید.", form.Control<Label>("LState").Text);
             }
-            Assert.Equal(2180000d, double.Parse(Value("select J_PF from tbl_PF where N_PF=1")));
+            Assert.Equal(2180000d, Number("select J_PF from tbl_PF where N_PF=1"));
             using (var list = new Factor_Forosh_List("Pish_Factor_Forosh"))
             {
                 Assert.Empty(Company.Show(list));
@@ -86,15 +88,15 @@ namespace EvlaLix.Tests
                 Assert.Equal("پیش فاکتور فروش ویرایش گردید.", form.Control<Label>("LState").Text);
                 Assert.Empty(form.Press("btnConvert_To_Factor_Forosh"));
             }
-            Assert.Equal("1", Value("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_PF'"));
-            Assert.Equal(1090000d, double.Parse(Value("select J_F from tbl_FF where N_PF=1")));
+            Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_PF'"));
+            Assert.Equal(1090000d, Number("select J_F from tbl_FF where N_PF=1 and ID_tbl_S1>0"));
             using (var list = new Factor_Forosh_List("Pish_Factor_Forosh"))
             {
                 Assert.Empty(Company.Show(list));
                 Assert.Empty(list.Press("btnSearch"));
                 Assert.Equal(new[] { "پیش فاکتور فروش نظر حذف می شود آیا مطمئن هستید" }, list.Press("btnDel_PForosh", "بله"));
             }
-            Assert.Equal("0", Value("select count(*) from tbl_PF"));
+            Assert.Equal(0d, Number("select count(*) from tbl_PF"));
         }
     }
 }
