@@ -98,5 +98,36 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(0d, Number("select count(*) from tbl_PF"));
         }
+        [Fact]
+        public void A_purchase_pro_forma_is_saved_listed_reopened_edited_and_deleted()
+        {
+            using (var form = new frmPish_Factor_Kharid(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
+                Fill(form, "5");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("پیش فاکتور خرید ثبت گردید.", form.Control<Label>("LState").Text);
+            }
+            Assert.Equal(4360000d, Number("select J_P_Kh from tbl_P_Kh where N_P_Kh=1"));
+            using (var form = new frmPish_Factor_Kharid(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("بازرگانی نوین", form.Control<Control>("cmbTarafHesab_Factor").Text);
+                Assert.Equal(5d, double.Parse(form.Control<DataGridView>("DG")["V_Asl", 0].Value.ToString()));
+                Quantity(form, "4");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("پیش فاکتور خرید ویرایش گردید.", form.Control<Label>("LState").Text);
+            }
+            Assert.Equal(4d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_P_Kh'"));
+            using (var list = new frmFactor_List("Pish_Factor_Kharid"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal("1", list.Control<DataGridView>("dgPKharid")["ID_tbl_P_Kh", 0].Value.ToString());
+                Assert.Equal(new[] { "پیش فاکتور خرید نظر حذف می شود آیا مطمئن هستید" }, list.Press("btnDel_PKharid", "بله"));
+            }
+            Assert.Equal(0d, Number("select count(*) from tbl_P_Kh"));
+        }
     }
 }

@@ -69,7 +69,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.TCount_Kol_Mablagh3 = new System.Windows.Forms.TextBox();
             this.txtMablagh_Khales_Radif = new DorlaRex.Cyvivan_TexBoxs();
             this.txtJam_Takhfifat = new DorlaRex.Cyvivan_TexBoxs();
+            this.txtSearch = new System.Windows.Forms.TextBox();
+            this.btnAdd = new System.Windows.Forms.Button();
+            this.DGSearch = new DevComponents.DotNetBar.Controls.DataGridViewX();
             ((System.ComponentModel.ISupportInitialize)(this.DG)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DGSearch)).BeginInit();
             this.SuspendLayout();
             // 
             // DG
@@ -78,6 +82,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DG.Location = new System.Drawing.Point(8, 8);
             this.DG.Size = new System.Drawing.Size(600, 200);
             this.DG.TabIndex = 0;
+            this.DG.AllowUserToAddRows = false;
+            Factor_Grid.Add_Columns(this.DG, "clmRadif", "Name_Kala", "Code_Kala", "Name_Anbar", "Vahede_Name", "V_Asl", "V_Fare", "Tedad", "Tedad1", "Fi_Bed_Haz", "Fi_Ba_Takh", "Fi_Ba_Haz",
+                "Mablagh_Kol_Radif", "Takhfif_Radif_Megdar_Kala", "Takhfif_Radif_Darsad_Kala", "Takhfif_Radif_Megdar_Kala2", "Takhfif_Radif_Darsad_Kala2", "M_P_AZ_TK_Haz",
+                "Mablagh_PasAz_Takhfif_Radif", "M_AV_Radf_K", "Mablagh_Khales_Radif", "ID_tbl_Anbar", "ID_tbl_Kala", "ID_tblVahede_Kala", "MA_Radf_K", "AV_Radf_K", "MO_Az_KH_Kala",
+                "ID_tbl_F_Aglm", "Mogayese_Shode_Ast");
             this.DG.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DG_KeyDown);
             this.DG.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DG_CellFormatting);
             this.DG.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.DG_EditingControlShowing);
@@ -86,6 +95,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMbg_Arz
             // 
             this.txtMbg_Arz.Name = "txtMbg_Arz";
+            this.txtMbg_Arz.Text = "0";
             this.txtMbg_Arz.Location = new System.Drawing.Point(614, 8);
             this.txtMbg_Arz.Size = new System.Drawing.Size(140, 22);
             this.txtMbg_Arz.TabIndex = 1;
@@ -93,6 +103,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Nagdi_Megdar_Factor
             // 
             this.txtTakhfif_Nagdi_Megdar_Factor.Name = "txtTakhfif_Nagdi_Megdar_Factor";
+            this.txtTakhfif_Nagdi_Megdar_Factor.Text = "0";
             this.txtTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(760, 8);
             this.txtTakhfif_Nagdi_Megdar_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Nagdi_Megdar_Factor.TabIndex = 2;
@@ -128,6 +139,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMAm_Megdar
             // 
             this.txtMAm_Megdar.Name = "txtMAm_Megdar";
+            this.txtMAm_Megdar.Text = "0";
             this.txtMAm_Megdar.Location = new System.Drawing.Point(300, 214);
             this.txtMAm_Megdar.Size = new System.Drawing.Size(140, 22);
             this.txtMAm_Megdar.TabIndex = 7;
@@ -212,6 +224,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtID_tbl_Arz
             // 
             this.txtID_tbl_Arz.Name = "txtID_tbl_Arz";
+            this.txtID_tbl_Arz.Text = "0";
             this.txtID_tbl_Arz.Location = new System.Drawing.Point(884, 242);
             this.txtID_tbl_Arz.Size = new System.Drawing.Size(140, 22);
             this.txtID_tbl_Arz.TabIndex = 19;
@@ -226,6 +239,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // tID_tbl_TarafHesab
             // 
             this.tID_tbl_TarafHesab.Name = "tID_tbl_TarafHesab";
+            this.tID_tbl_TarafHesab.Text = "0";
             this.tID_tbl_TarafHesab.Location = new System.Drawing.Point(8, 270);
             this.tID_tbl_TarafHesab.Size = new System.Drawing.Size(140, 22);
             this.tID_tbl_TarafHesab.TabIndex = 21;
@@ -331,16 +345,20 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnNew
             // 
             this.btnNew.Name = "btnNew";
+            this.btnNew.Text = "جدید";
             this.btnNew.Location = new System.Drawing.Point(844, 298);
             this.btnNew.Size = new System.Drawing.Size(100, 22);
             this.btnNew.TabIndex = 36;
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             // 
             // btnSave_Nesye
             // 
             this.btnSave_Nesye.Name = "btnSave_Nesye";
+            this.btnSave_Nesye.Text = "ثبت";
             this.btnSave_Nesye.Location = new System.Drawing.Point(950, 298);
             this.btnSave_Nesye.Size = new System.Drawing.Size(100, 22);
             this.btnSave_Nesye.TabIndex = 37;
+            this.btnSave_Nesye.Click += new System.EventHandler(this.btnSave_Nesye_Click);
             // 
             // TDate_Factor
             // 
@@ -352,6 +370,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // THazine_Factor
             // 
             this.THazine_Factor.Name = "THazine_Factor";
+            this.THazine_Factor.Text = "0";
             this.THazine_Factor.Location = new System.Drawing.Point(8, 326);
             this.THazine_Factor.Size = new System.Drawing.Size(140, 22);
             this.THazine_Factor.TabIndex = 39;
@@ -373,6 +392,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // btnConvert_To_Factor_Kharid
             // 
             this.btnConvert_To_Factor_Kharid.Name = "btnConvert_To_Factor_Kharid";
+            this.btnConvert_To_Factor_Kharid.Text = "تبدیل به فاکتور خرید";
             this.btnConvert_To_Factor_Kharid.Location = new System.Drawing.Point(446, 326);
             this.btnConvert_To_Factor_Kharid.Size = new System.Drawing.Size(100, 22);
             this.btnConvert_To_Factor_Kharid.TabIndex = 42;
@@ -423,6 +443,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Nagdi_Darsad_Factor
             // 
             this.txtTakhfif_Nagdi_Darsad_Factor.Name = "txtTakhfif_Nagdi_Darsad_Factor";
+            this.txtTakhfif_Nagdi_Darsad_Factor.Text = "0";
             this.txtTakhfif_Nagdi_Darsad_Factor.Location = new System.Drawing.Point(260, 354);
             this.txtTakhfif_Nagdi_Darsad_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Nagdi_Darsad_Factor.TabIndex = 49;
@@ -448,12 +469,38 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.txtJam_Takhfifat.Size = new System.Drawing.Size(140, 22);
             this.txtJam_Takhfifat.TabIndex = 52;
             // 
+            // txtSearch
+            // 
+            this.txtSearch.Name = "txtSearch";
+            this.txtSearch.Location = new System.Drawing.Point(8, 382);
+            this.txtSearch.Size = new System.Drawing.Size(140, 22);
+            this.txtSearch.TabIndex = 53;
+            this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Text = "افزودن";
+            this.btnAdd.Location = new System.Drawing.Point(154, 382);
+            this.btnAdd.Size = new System.Drawing.Size(100, 22);
+            this.btnAdd.TabIndex = 54;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // DGSearch
+            // 
+            this.DGSearch.Name = "DGSearch";
+            this.DGSearch.AllowUserToAddRows = false;
+            this.DGSearch.Location = new System.Drawing.Point(8, 410);
+            this.DGSearch.Size = new System.Drawing.Size(600, 200);
+            this.DGSearch.TabIndex = 55;
+            Factor_Grid.Add_Columns(this.DGSearch, "Name_Kala_DGSearch", "Code_Kala_DGSearch", "ID_tbl_Kala_DGSearch");
+            // 
             // frmPish_Factor_Kharid
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1220, 400);
+            this.ClientSize = new System.Drawing.Size(1220, 620);
             this.Controls.Add(this.DG);
             this.Controls.Add(this.txtMbg_Arz);
             this.Controls.Add(this.txtTakhfif_Nagdi_Megdar_Factor);
@@ -507,12 +554,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.Controls.Add(this.TCount_Kol_Mablagh3);
             this.Controls.Add(this.txtMablagh_Khales_Radif);
             this.Controls.Add(this.txtJam_Takhfifat);
+            this.Controls.Add(this.txtSearch);
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.DGSearch);
             this.KeyPreview = true;
             this.Name = "frmPish_Factor_Kharid";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "frmPish_Factor_Kharid";
+            this.Text = "پیش فاکتور خرید";
+            this.Load += new System.EventHandler(this.frmPish_Factor_Kharid_Load);
+            this.cmbTarafHesab_Factor.TextChanged += new System.EventHandler(this.cmbTarafHesab_Factor_TextChanged);
+            this.cmbTarafHesab_Factor.DropDown += new System.EventHandler(this.cmbTarafHesab_Factor_DropDown);
             ((System.ComponentModel.ISupportInitialize)(this.DG)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DGSearch)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

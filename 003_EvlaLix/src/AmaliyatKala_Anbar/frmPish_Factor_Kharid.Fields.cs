@@ -90,6 +90,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private System.Windows.Forms.TextBox TCount_Kol_Mablagh3;
         private DorlaRex.Cyvivan_TexBoxs txtMablagh_Khales_Radif;
         private DorlaRex.Cyvivan_TexBoxs txtJam_Takhfifat;
+        private System.Windows.Forms.Button btnAdd;
+        private System.Windows.Forms.TextBox txtSearch;
+        private DevComponents.DotNetBar.Controls.DataGridViewX DGSearch;
         /// <summary>
         /// Opens the purchase pro-forma with this ID; 0 opens a new one.
         /// </summary>

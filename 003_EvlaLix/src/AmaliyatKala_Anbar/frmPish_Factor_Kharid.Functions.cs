@@ -619,7 +619,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     Mablagh = 0;
                     // Tax and duty are charged only on rows not marked exempt. Exempt rows keep
                     // zero tax and duty.
-                    if (Convert.ToBoolean(DG["MO_Az_FO_Kala", Rcount].Value) == false)
+                    if (Convert.ToBoolean(DG["MO_Az_KH_Kala", Rcount].Value) == false)
                     {
                         // Tax and duty are percentages of the net after discounts, not of the
                         // cost-loaded amount.
@@ -852,9 +852,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
         }
 
         /// <summary>
-        /// Writes the loaded purchase pro-forma back before it is converted: its header from the
-        /// form, and its lines replaced by the grid's lines, in one transaction that is rolled
-        /// back on any failure.
+        /// Saves a new purchase pro-forma (ID_tbl_P_Kh1 0) or writes the loaded one back, also
+        /// before it is converted: its header from the form, and its lines replaced by the grid's
+        /// lines, in one transaction that is rolled back on any failure.
         /// </summary>
         private bool Update_Pish_Factor_Function()
         {
@@ -940,7 +940,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Pish_Factor._Haz_Shekan = false;
                 Pish_Factor._ID_tbl_P_Kh = ID_tbl_P_Kh1;
                 Pish_Factor._ID_tbl_Users_Up = int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
-                if (!Pish_Factor.Update_Taransaction()) throw new Exception();
+                if (ID_tbl_P_Kh1 == 0)
+                {
+                    // A new pro-forma, not converted nor printed; its id is read back by number and year.
+                    Pish_Factor._ID_tbl_F_Kh = 0;
+                    Pish_Factor._N_F_Kh = 0;
+                    Pish_Factor._C_To_F_Kh_P = "تبدیل نشده";
+                    Pish_Factor._IS_PR = "چاپ نشده";
+                    Pish_Factor._ID_tbl_Users = Pish_Factor._ID_tbl_Users_Up;
+                    Pish_Factor._ID_tbl_Users_Up = 0;
+                    if (!Pish_Factor.Insert_Taransaction()) throw new Exception();
+                    ID_tbl_P_Kh1 = long.Parse(Pish_Factor.select_Taransaction("select ID_tbl_P_Kh from tbl_P_Kh where N_P_Kh=" + Pish_Factor._N_P_Kh + " AND ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly).Rows[0]["ID_tbl_P_Kh"].ToString());
+                }
+                else if (!Pish_Factor.Update_Taransaction()) throw new Exception();
 
                 Aglam_Factor_class._ID_tbl_F = ID_tbl_P_Kh1;
                 Aglam_Factor_class._Type_tbl_F = "tbl_P_Kh";
