@@ -9,7 +9,8 @@ namespace EvlaLix.Tests
     /// <summary>
     /// The sales and purchase pro-formas as frmMain (itmPish_Factor_Forosh, itmPish_Factor_Kharid)
     /// and their lists open them: saved, listed, reopened by id, edited, converted and deleted, on a
-    /// new company with one good, one party and the domestic sales accounts set.
+    /// new company with one good (five in the warehouse), one party and the domestic sales accounts
+    /// set, the cost of goods posted with the invoice (so a conversion checks the stock).
     /// </summary>
     [Collection("SqlServer")]
     public class ProFormaJobsTests
@@ -25,13 +26,15 @@ namespace EvlaLix.Tests
                 Company.Exec("update tbl_Settings set Cd_Moen_" + k[0] + "=@p0,Name_tbl_Hesab_" + k[0] + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + k[0]
                     + "=(select max(ID_tbl_Sarfasl) from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", k[1]);
             }
-            Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=0");
+            Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=1,chkMnd_Kala_From_Rasid_Havale=0");
             GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
             Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مرکزی',N'1',N'110501')");
             Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد')");
             Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Kharid_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_FO_Kala,MO_Az_KH_Kala,Fo_Payn_Kh_No,Alw_To_Mnus)
                 values(N'پیچ',101,N'1',1,1000000,800000,0,0,9,0,0,0,0,0)");
             Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,0,1)");
+            // five in the warehouse, as a warehouse receipt row (no dated header) leaves them
+            Company.Exec("insert into tbl_F_Aglm(ID_tbl_F,Type_tbl_F,ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,Fi_Ba_Haz,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_SalMaly) values(1,N'tbl_EAnb_Up',1,1,1,5,600000,5,600000,3000000,1)");
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
         }
 

@@ -549,10 +549,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 if (long.Parse(this.DG["ID_tbl_F_Aglm", index].Value.ToString().Trim()) > 0L && this.Save_Factor_For_Suspending == "no")
                                     editedRowIds += this.DG["ID_tbl_F_Aglm", index].Value.ToString();
                             }
-                            else if (long.Parse(this.DG["ID_tbl_F_Aglm", index].Value.ToString().Trim()) > 0L && this.Save_Factor_For_Suspending == "no")
+                            else if (ID_FF1 > 0 && long.Parse(this.DG["ID_tbl_F_Aglm", index].Value.ToString().Trim()) > 0L && this.Save_Factor_For_Suspending == "no")
                             {
-                                // Rows already saved are compared with their stored Tedad, so only
-                                // the difference affects stock. For example, stored 10 and now 14
+                                // Rows already saved on the invoice are compared with their stored
+                                // Tedad, so only the difference affects stock (the pro-forma's own
+                                // rows move no stock and count in full). For example, stored 10 and now 14
                                 // adds 4, and stored 10 and now 6 subtracts 4.
                                 this.dtSearch1 = this.Aglam_Factor_class.select("select Tedad from tbl_F_Aglm where ID_tbl_F_Aglm=" + long.Parse(this.DG["ID_tbl_F_Aglm", index].Value.ToString().Trim()).ToString());
                                 if (this.Tedad_Radif_Str[index] > double.Parse(this.dtSearch1.Rows[0]["Tedad"].ToString()))
