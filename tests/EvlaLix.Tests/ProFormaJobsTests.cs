@@ -9,8 +9,8 @@ namespace EvlaLix.Tests
     /// <summary>
     /// The sales and purchase pro-formas as frmMain (itmPish_Factor_Forosh, itmPish_Factor_Kharid)
     /// and their lists open them: saved, listed, reopened by id, edited, converted and deleted, on a
-    /// new company with one good (five in the warehouse), one party and the domestic sales accounts
-    /// set, the cost of goods posted with the invoice (so a conversion checks the stock).
+    /// new company with one good (five in the warehouse), one party and the domestic sales and purchase
+    /// accounts set, the cost of goods posted with the invoice (so a conversion checks the stock).
     /// </summary>
     [Collection("SqlServer")]
     public class ProFormaJobsTests
@@ -18,7 +18,7 @@ namespace EvlaLix.Tests
         public ProFormaJobsTests(SqlServerFixture server)
         {
             Company.Open(server);
-            foreach (string kind in new[] { "F_D:610101", "Mal_F_D:210201", "AV_F_D:210202", "Tkh_F_D:610201", "Bah_F_D:710101" })
+            foreach (string kind in new[] { "F_D:610101", "Mal_F_D:210201", "AV_F_D:210202", "Tkh_F_D:610201", "Bah_F_D:710101", "Mal_Kh_D:110601", "AV_Kh_D:110602", "Tkh_Kh_D:610301" })
             {
                 string[] k = kind.Split(':');
                 Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
@@ -102,7 +102,7 @@ namespace EvlaLix.Tests
             Assert.Equal(0d, Number("select count(*) from tbl_PF"));
         }
         [Fact]
-        public void A_purchase_pro_forma_is_saved_listed_reopened_edited_and_deleted()
+        public void A_purchase_pro_forma_is_saved_listed_reopened_edited_converted_and_deleted()
         {
             using (var form = new frmPish_Factor_Kharid(0L))
             {
@@ -121,8 +121,10 @@ namespace EvlaLix.Tests
                 Quantity(form, "4");
                 Assert.Empty(form.Press("btnSave_Nesye"));
                 Assert.Equal("پیش فاکتور خرید ویرایش گردید.", form.Control<Label>("LState").Text);
+                Assert.Empty(form.Press("btnConvert_To_Factor_Kharid"));
             }
             Assert.Equal(4d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_P_Kh'"));
+            Assert.Equal(3488000d, Number("select J_F_Kh from tbl_F_Kh where N_F_Kh=1"));
             using (var list = new frmFactor_List("Pish_Factor_Kharid"))
             {
                 Assert.Empty(Company.Show(list));

@@ -385,6 +385,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtTakhfif_Koly_Megdar_Factor
             // 
             this.txtTakhfif_Koly_Megdar_Factor.Name = "txtTakhfif_Koly_Megdar_Factor";
+            this.txtTakhfif_Koly_Megdar_Factor.Text = "0";
             this.txtTakhfif_Koly_Megdar_Factor.Location = new System.Drawing.Point(300, 326);
             this.txtTakhfif_Koly_Megdar_Factor.Size = new System.Drawing.Size(140, 22);
             this.txtTakhfif_Koly_Megdar_Factor.TabIndex = 41;
