@@ -553,8 +553,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             {
                                 // Rows already saved on the invoice are compared with their stored
                                 // Tedad, so only the difference affects stock (the pro-forma's own
-                                // rows move no stock and count in full). For example, stored 10 and now 14
-                                // adds 4, and stored 10 and now 6 subtracts 4.
+                                // rows move no stock and count in full). For example, stored 10
+                                // and now 14 adds 4, and stored 10 and now 6 subtracts 4.
                                 this.dtSearch1 = this.Aglam_Factor_class.select("select Tedad from tbl_F_Aglm where ID_tbl_F_Aglm=" + long.Parse(this.DG["ID_tbl_F_Aglm", index].Value.ToString().Trim()).ToString());
                                 if (this.Tedad_Radif_Str[index] > double.Parse(this.dtSearch1.Rows[0]["Tedad"].ToString()))
                                 {
