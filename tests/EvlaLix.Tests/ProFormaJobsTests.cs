@@ -101,6 +101,7 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(0d, Number("select count(*) from tbl_PF"));
         }
+
         [Fact]
         public void A_purchase_pro_forma_is_saved_listed_reopened_edited_converted_and_deleted()
         {
