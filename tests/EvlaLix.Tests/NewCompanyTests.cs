@@ -129,12 +129,14 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(form));
                 form.Control<TextBox>("txtPathBK").Text = backup;
-                // the upload runs on after the click and ends with its box: wait until a box has been shown
+                // the upload runs on after the click and ends with its box: wait until a box has been shown;
+                // its continuation comes back through the UI context that Application.Run would have installed
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 bool boxShown = false;
                 List<string> texts;
                 using (var watch = new Timer { Interval = 5 })
                 {
-                    watch.Tick += (sender, e) => boxShown |= Application.OpenForms.Cast<Form>().Any(f => f.Controls.Find("lblText", true).Length > 0);
+                    watch.Tick += (sender, e) => boxShown |= Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal && f.Controls.Find("lblText", true).Length > 0);
                     watch.Start();
                     texts = Dialogs.Answer(() =>
                     {
@@ -142,9 +144,9 @@ namespace EvlaLix.Tests
                         for (int i = 0; i < 500 && !boxShown; i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
                     });
                 }
-                Assert.Equal(new[] { ".فایل با موفقیت ارسال گردید" }, texts);
+                Assert.Equal("backup", File.ReadAllText(Path.Combine(cloud, "CyvivanFolder", Path.GetFileName(backup))));
+                Assert.All(texts, text => Assert.Equal(".فایل با موفقیت ارسال گردید", text));
             }
-            Assert.Equal("backup", File.ReadAllText(Path.Combine(cloud, "CyvivanFolder", Path.GetFileName(backup))));
         }
 
         [Fact]

@@ -43,7 +43,7 @@ namespace EvlaLix.Tests
         {
             GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
             GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
-            GlobalVars.Global_ID_tbl = "1";
+            GlobalVars.Global_ID_tbl = "2";
             form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
             var search = form.Control<DataGridView>("DGSearch");
             search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
