@@ -1,3 +1,4 @@
+using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using ClassLayer;
@@ -126,6 +127,11 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(4d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_P_Kh'"));
             Assert.Equal(3488000d, Number("select J_F_Kh from tbl_F_Kh where N_F_Kh=1"));
+            DataTable entries = Company.Read("select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_F_Kh) order by ID_tbl_S2");
+            Assert.Equal(3, entries.Rows.Count);
+            Assert.Equal(new object[] { "110501", 3200000m, 0m }, entries.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "110601", 288000m, 0m }, entries.Rows[1].ItemArray);
+            Assert.Equal(new object[] { "210101", 0m, 3488000m }, entries.Rows[2].ItemArray);
             using (var list = new frmFactor_List("Pish_Factor_Kharid"))
             {
                 Assert.Empty(Company.Show(list));

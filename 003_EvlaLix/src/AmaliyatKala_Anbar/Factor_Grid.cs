@@ -17,9 +17,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
         static readonly ClassLayer.Factor.tbl_Kala_Class kala_class = new ClassLayer.Factor.tbl_Kala_Class();
 
         /// <summary>
-        /// Adds a blank line: text columns empty, ids and amounts "0", tick columns and the tax
-        /// exemption flag (MO_Az_FO_Kala, MO_Az_KH_Kala) false, so the code that reads each cell's ToString() finds
-        /// a value; store and unit lists null, as in the lines the invoices load (none chosen yet).
+        /// Adds a blank line: text columns empty, ids and amounts "0", tick columns, the tax
+        /// exemption flag (MO_Az_FO_Kala, MO_Az_KH_Kala) and the voucher's warehouse mark (Mogayese_Shode_Ast)
+        /// false, so the code that reads each cell's ToString() finds a value; store and unit lists
+        /// null, as in the lines the invoices load (none chosen yet).
         /// </summary>
         public static void Add_Row(DataGridView dg)
         {
@@ -27,7 +28,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             foreach (DataGridViewColumn clm in dg.Columns)
             {
                 if (clm is DataGridViewImageColumn) continue;
-                if (clm is DataGridViewCheckBoxColumn || clm.Name == "MO_Az_FO_Kala" || clm.Name == "MO_Az_KH_Kala") { dg[clm.Index, r].Value = false; continue; }
+                if (clm is DataGridViewCheckBoxColumn || clm.Name == "MO_Az_FO_Kala" || clm.Name == "MO_Az_KH_Kala" || clm.Name == "Mogayese_Shode_Ast") { dg[clm.Index, r].Value = false; continue; }
                 if (clm is DataGridViewComboBoxColumn) continue;
                 bool IsText = clm.Name.StartsWith("Name_") || clm.Name.StartsWith("Code_") || clm.Name.StartsWith("Cde_") || clm.Name.StartsWith("Vahede_Name") || clm.Name.StartsWith("clm") || clm.Name.StartsWith("Desc");
                 dg[clm.Index, r].Value = IsText ? "" : "0";
