@@ -340,7 +340,7 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
-        public void A_sales_return_is_saved_with_its_voucher_reopened_and_edited()
+        public void A_sales_return_is_saved_with_its_voucher_reopened_edited_and_listed_with_its_total()
         {
             Account("BF_D", "610104", "برگشت از فروش داخلی");
             Sell();
@@ -360,6 +360,13 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
             Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FBB'"));
+            using (var list = new Factor_Forosh_List("Factor_BargashtAz_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal("1", list.Control<Label>("lblTotal_Search_BForosh").Text);
+                Assert.Equal(1090000d.ToString("N0"), list.Control<Label>("lblTotal_Mablagh_Search_BForosh").Text);
+            }
         }
 
         [Fact]

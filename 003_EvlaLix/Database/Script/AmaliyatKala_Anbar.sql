@@ -583,7 +583,7 @@ BEGIN
         END
         IF @Order = N''
             SET @Order = N'ORDER BY tbl_FBB.N_FBB DESC'
-        SET @Sql = N'SELECT ' + @Top + N' tbl_FBB.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab1.Name_TarafHesab AS Name_Bzy, tbl_FF.N_F, tbl_Users.Username, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dgBForosh, tbl_FBB.ID_tbl_S1 AS ID_tbl_S1_dgBForosh, tbl_FBB.ID_tbl_PA AS ID_tbl_PA_dgBForosh, tbl_FBB.ID_tbl_G1 AS ID_tbl_G1_dgBForosh, tbl_Users.Username AS Username_dgBForosh, tbl_FBB.IS_PR AS IS_PR_dgBForosh, tbl_FBB.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dgBForosh
+        SET @Sql = N'SELECT ' + @Top + N' tbl_FBB.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab1.Name_TarafHesab AS Name_Bzy, tbl_FF.N_F, tbl_Users.Username, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dgBForosh, tbl_FBB.ID_tbl_S1 AS ID_tbl_S1_dgBForosh, tbl_FBB.ID_tbl_PA AS ID_tbl_PA_dgBForosh, tbl_FBB.ID_tbl_G1 AS ID_tbl_G1_dgBForosh, tbl_Users.Username AS Username_dgBForosh, tbl_FBB.IS_PR AS IS_PR_dgBForosh, tbl_FBB.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dgBForosh, SUM(tbl_FBB.J_F_FBB) OVER () AS Total_Mablagh_Search_BForosh
             FROM tbl_FBB
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FBB.ID_tbl_TarafHesab
             LEFT JOIN tbl_Bzy ON tbl_Bzy.ID_tbl_Bzy = tbl_FBB.ID_tbl_Bzy
