@@ -39,15 +39,16 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
         }
 
-        /// <summary>The party as the account picker hands it back, the good picked in the search list and added, its quantity typed.</summary>
+        /// <summary>The good picked in the search list is refused before a party is chosen; then the party as the account picker hands it back, the good added, its quantity typed.</summary>
         private static void Fill(Form form, string quantity)
         {
+            var search = form.Control<DataGridView>("DGSearch");
+            search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
+            Assert.Equal(new[] { ".طرف حساب فاکتور را مشخص نمایید" }, form.Press("btnAdd"));
             GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
             GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
             GlobalVars.Global_ID_tbl = "2";
             form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
-            var search = form.Control<DataGridView>("DGSearch");
-            search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
             Assert.Empty(form.Press("btnAdd"));
             Quantity(form, quantity);
         }

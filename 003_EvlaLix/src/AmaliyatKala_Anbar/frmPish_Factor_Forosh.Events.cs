@@ -144,10 +144,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         /// <summary>
         /// Puts the goods chosen in the search list on the grid at its sale price, in its main
-        /// store and main unit.
+        /// store and main unit; as the grid's double-click, not before the customer is chosen.
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            if (txtID_tbl_TarafHesab.Text.Trim() == "" || txtID_tbl_TarafHesab.Text.Trim() == "0")
+            {
+                MsgBox.ShowMessage(0, ".طرف حساب فاکتور را مشخص نمایید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                cmbTarafHesab_Factor.Focus();
+                cmbTarafHesab_Factor.SelectAll();
+                return;
+            }
             try
             {
                 int r = Factor_Grid.Add_Kala(DG, DGSearch, "Price_Forosh_Kala", "MO_Az_FO_Kala");

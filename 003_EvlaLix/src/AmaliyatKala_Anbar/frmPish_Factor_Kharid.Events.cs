@@ -139,10 +139,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         /// <summary>
         /// Puts the goods chosen in the search list on the grid at its purchase price, in its main
-        /// store and main unit.
+        /// store and main unit; as the sales pro-forma's double-click, not before the supplier is chosen.
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            if (tID_tbl_TarafHesab.Text.Trim() == "" || tID_tbl_TarafHesab.Text.Trim() == "0")
+            {
+                MsgBox.ShowMessage(0, ".طرف حساب فاکتور را مشخص نمایید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                cmbTarafHesab_Factor.Focus();
+                cmbTarafHesab_Factor.SelectAll();
+                return;
+            }
             try
             {
                 int r = Factor_Grid.Add_Kala(DG, DGSearch, "Price_Kharid_Kala", "MO_Az_KH_Kala");
