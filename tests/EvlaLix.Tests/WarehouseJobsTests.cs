@@ -68,8 +68,9 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
-        public void A_transfer_entered_from_scratch_is_saved_listed_and_reopened()
+        public void A_transfer_entered_from_scratch_is_saved_listed_reopened_and_edited()
         {
+            Invoices();
             using (var form = new frmEntegal_Beyn_Anbar(0L))
             {
                 Assert.Empty(Company.Show(form));
@@ -104,7 +105,16 @@ namespace EvlaLix.Tests
                 var grid = form.Control<DataGridView>("dg");
                 Assert.Equal("پیچ", grid.Rows[0].Cells["Name_Kala"].Value);
                 Assert.Equal(4m, decimal.Parse(grid.Rows[0].Cells["Tedad"].Value.ToString()));
+                grid.Rows[0].Cells["V_Asl"].Value = "2";
+                Invoke(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["V_Asl"].Index, 0));
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal("انتقال بین انبار ویرایش گردید.", form.Control<Label>("LState").Text);
             }
+            lines = Company.Read("select Type_tbl_F,ID_tbl_Anbar,Tedad from tbl_F_Aglm where ID_tbl_F=1 and Type_tbl_F like N'tbl_EAnb%' order by ID_tbl_F_Aglm");
+            Assert.Equal(new[] { "tbl_EAnb_Down 1 2", "tbl_EAnb_Up 2 2" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + decimal.Parse(r[2].ToString()).ToString("0")).ToArray());
+            // its voucher is rewritten: 2 screws at 100, counted out of warehouse 1 and into warehouse 2, 400 a side
+            DataTable voucher = Company.Read("select Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_EAnb) order by ID_tbl_S2");
+            Assert.Equal(new[] { "400 0", "0 400" }, voucher.Rows.Cast<DataRow>().Select(r => decimal.Parse(r[0].ToString()).ToString("0") + " " + decimal.Parse(r[1].ToString()).ToString("0")).ToArray());
         }
 
         [Fact]

@@ -39,8 +39,8 @@ namespace EvlaLix.Anbar_Gardany
             dg.Rows.Add("", "", "", null, "0", "0", "0", "0", "0", "0");
         }
 
-        // Loads the transfer ID_tbl_EAnb1 (header and item rows, one row per item) and its
-        // change snapshots.
+        // Loads the transfer ID_tbl_EAnb1 (header and item rows, one row per item), its change
+        // stamp and its voucher's lines.
         private void Load_Dt_Entagal()
         {
             try
@@ -55,7 +55,7 @@ namespace EvlaLix.Anbar_Gardany
                 cmbAnbar_Mabda.SelectedValue = int.Parse(dtOld_EAnb.Rows[0]["ID_tbl_Anbar_Mbda"].ToString());
                 cmbAnbar_Magsad.SelectedValue = int.Parse(dtOld_EAnb.Rows[0]["ID_tbl_Anbar_Mgsd"].ToString());
                 Variable_ID_tbl_S1 = dtOld_EAnb.Rows[0]["ID_tbl_S1"].ToString() == "" ? 0 : long.Parse(dtOld_EAnb.Rows[0]["ID_tbl_S1"].ToString());
-                dt_Old_S = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Public", "Select_Last_Up", Variable_ID_tbl_S1, GlobalVars.Global_ID_tbl_SalMaly, "tbl_S1", "frmEntegal_Beyn_Anbar");
+                dt_Old_S = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Select_S11", Variable_ID_tbl_S1, GlobalVars.Global_ID_tbl_SalMaly, "", "frmEntegal_Beyn_Anbar");
                 dg.Rows.Clear();
                 for (int i = 0; i < dtOld_EAnb.Rows.Count; i++)
                 {
