@@ -96,9 +96,12 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("انبار محصول", form.Control<ComboBox>("cmbAnbar").Text);
                 form.Type("txtTedad_Daryaft_Tld", "3");
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.Control<Control>("txtTedad_Daryaft_Tld"), new object[] { System.EventArgs.Empty });
                 Assert.Equal(new[] { ".دریافت از تولید ویرایش گردید" }, form.Press("btnSave"));
             }
             Assert.Equal(new object[] { 3m, 2 }, Company.Read("select Tedad_Daryaft_Tld,ID_tbl_Anbar from tbl_Daryaft_Tld").Rows[0].ItemArray);
+            // the loaf's running row: 3 loaves at 2,100 (2 kilos of flour at 1,000 and a wage of 100 each)
+            Assert.Equal(new object[] { 3m, 2100m, 6300m }, Company.Read("select Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_Daryaft_Tld'").Rows[0].ItemArray);
         }
 
         /// <summary>Types the text into a cell as a user does: the cell is edited and left, so the grid's CellEndEdit runs.</summary>

@@ -1483,8 +1483,8 @@ namespace EvlaLix.Tolid
                     Aglam_Factor_class._Tedad_Sadere = 0;
                     Aglam_Factor_class._Fi_Sadere = 0;
                     Aglam_Factor_class._Mablagh_Sadere = 0;
-                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala", "Select_Last_Bah_Kala", GlobalVars.Global_ID_tbl_SalMaly, Int64.Parse(txtID_tbl_Kala_Product.Text),
-                                                                                     0, "", "frmDaryaft_Tld");
+                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala", "Select_Last_Bah_Kala11", GlobalVars.Global_ID_tbl_SalMaly, Int64.Parse(txtID_tbl_Kala_Product.Text),
+                                                                                     Int64.Parse(dt.Rows[0]["ID_tbl_F_Aglm"].ToString()), "", "frmDaryaft_Tld");
                     dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala", "Select_Last_Bah_Kala_From_Eftetahye", GlobalVars.Global_ID_tbl_SalMaly,
                                                                                     Int64.Parse(txtID_tbl_Kala_Product.Text), 0, "", "frmDaryaft_Tld");
                     // Same balance rules as in the insert branch.
