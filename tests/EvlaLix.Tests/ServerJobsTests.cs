@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using ClassLayer;
+using EvlaLix.AmaliyatKala_Anbar;
 using EvlaLix.Amaliyat_Maly;
 using EvlaLix.Settings;
 using EvlaLix.SmsEmail;
@@ -87,31 +88,34 @@ namespace EvlaLix.Tests
                 Shenase_Yekta_Hafeze_Malyati_Moadayan=N'A1B2C3',Private_Key_Moadayan=N'private-key',Sam_Tocken=N'sam-token'");
             Company.Exec("insert into tblVahede_Kala_Moadyan(Vahede_Code_Moadyan,Vahede_Name_Moadyan) values(N'164',N'عدد')");
             Company.Exec("insert into tblVahede_Kala(Vahede_Name,ID_tblVahede_Kala_Moadyan) values(N'عدد',2)");
+            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,Shenase_Kala,Desc_Shenase_Kala,D_Ma_Kala,D_Av_Kala) values(N'پیچ',101,N'2720000000017',N'پیچ فولادی',9,1)");
             Company.Exec(@"insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Type_TarafHesab_Samane_Moadyan,CodeMelli_TarafHesab,CodeEgtesad_TarafHesab,
                 ID_tbl_Ostan_Asli,ID_tbl_SharOstan_Asli,CodePosti_Asli,Address_Asli) values(N'بازرگانی نوین',1001,2,N'14000000001',N'411222222222',8,20,N'1234567890',N'تهران، خیابان آزادی')");
         }
 
         /// <summary>
-        /// A cash sales invoice of 1405/01/15: two of the goods at 1,000,000 with a 100,000 row discount and
-        /// 9% tax plus 1% duty, as frmFactor_Forosh saves it (190,000 tax and duty, 2,090,000 net).
+        /// Cash sales invoice number N (default 1, of 1405/01/15): two of the goods at 1,000,000 with a 100,000 row
+        /// discount and 9% tax plus 1% duty, as frmFactor_Forosh saves it (190,000 tax and duty, 2,090,000 net).
         /// </summary>
-        private static void Sales_Invoice()
+        private static void Sales_Invoice(int number = 1, string date = "1405/01/15")
         {
-            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,Shenase_Kala,Desc_Shenase_Kala,D_Ma_Kala,D_Av_Kala) values(N'پیچ',101,N'2720000000017',N'پیچ فولادی',9,1)");
             Company.Exec(@"insert into tbl_FF(Type_tbl_F,N_F,ID_tbl_TarafHesab,Tkh_N_F,JM_F,JAv_F,J_F,Dt_F,Dt_C_F,Tm_C_F,Spnd_F,Conred_F,ID_tbl_SalMaly,ID_tbl_Users)
-                values(N'tbl_FF',1,2,0,171000,19000,2090000,N'1405/01/15',N'1405/01/15',N'10:30:00',0,0,1,1)");
+                values(N'tbl_FF',@p0,2,0,171000,19000,2090000,@p1,@p1,N'10:30:00',0,0,1,1)", number, date);
             Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,Fi_Bed_Haz,Fi_Ba_Takh,Fi_Ba_Haz,M_T_Radf_K,D_T_Radf_K,MA_Radf_K,AV_Radf_K,M_AV_Radf_K,V_Asl,V_Fare,M_KHLS,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
-                values(1,1,1,2,1000000,950000,950000,100000,5,9,1,190000,2,0,2090000,1,N'tbl_FF',1)");
+                values(1,1,1,2,1000000,950000,950000,100000,5,9,1,190000,2,0,2090000,@p0,N'tbl_FF',1)", number);
         }
 
-        /// <summary>A cash service invoice of 1405/01/16: one installation at 500,000 with 9% tax and 1% duty, as frmForosh_Khedmat saves it.</summary>
+        /// <summary>Today's date as the program writes it (Persian yyyy/MM/dd).</summary>
+        private static string Today() => new ShamsiDate().miladi_to_shamsi(DateTime.Now);
+
+        /// <summary>A cash service invoice of today: one installation at 500,000 with 9% tax and 1% duty, as frmForosh_Khedmat saves it.</summary>
         private static void Service_Invoice()
         {
             Company.Exec("insert into tbl_Khedmat(Name_Khedmat,Cde_Khedmat,Shenase_Khedmat,Desc_Shenase_Khedmat,ID_tblVahede_Kala) values(N'نصب',1,N'2330000000015',N'خدمات نصب',1)");
-            Company.Exec(@"insert into tbl_FF_KHed(Type_tbl_F,N_FF_KHed,ID_tbl_TarafHesab,Tkh_N_FF_KHed,JM_FF_KHed,JAv_FF_KHed,J_FF_KHed,Dt_FF_KHed,Dt_C_FF_KHed,Tm_C_FF_KHed,Conred_FF_KHed,ID_tbl_SalMaly,ID_tbl_Users)
-                values(N'tbl_FF_KHed',1,2,0,45000,5000,550000,N'1405/01/16',N'1405/01/16',N'11:00:00',0,1,1)");
-            Company.Exec(@"insert into tbl_F_Aglm_Khed(ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly,ID_tbl_Khedmat,ID_tblVahede_Kala,Tedad,Fi_Bed_Haz,Fi_Ba_Takh,Fi_Ba_Haz,M_T_Radf_K,D_T_Radf_K,MA_Radf_K,Mbg_MA_Radf_K,AV_Radf_K,Mbg_AV_Radf_K,V_Asl,V_Fare,M_KHLS)
-                values(1,N'tbl_FF_KHed',1,1,1,1,500000,500000,500000,0,0,9,45000,1,5000,1,0,550000)");
+            Company.Exec(@"insert into tbl_FF_KHed(Type_tbl_F,N_FF_KHed,ID_tbl_TarafHesab,Tkh_N_FF_KHed,JM_FF_KHed,JAv_FF_KHed,J_FF_KHed,Dt_FF_KHed,Dt_C_FF_KHed,Tm_C_FF_KHed,Conred_FF_KHed,ID_tbl_SalMaly,ID_tbl_Users,ID_tbl_S1,ID_tbl_DA,Prsnt_Bzy,Pdsh_Bzy)
+                values(N'tbl_FF_KHed',1,2,0,45000,5000,550000,@p0,@p0,N'11:00:00',0,1,1,0,0,0,0)", Today());
+            Company.Exec(@"insert into tbl_F_Aglm_Khed(ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly,ID_tbl_Khedmat,ID_tblVahede_Kala,Tedad,Fi_Bed_Haz,Fi_Ba_Takh,Fi_Ba_Haz,M_T_Radf_K,D_T_Radf_K,MA_Radf_K,Mbg_MA_Radf_K,AV_Radf_K,Mbg_AV_Radf_K,V_Asl,V_Fare,M_KHLS,Pors_Dr_Rdf,Pors_Mbg_Rdf)
+                values(1,N'tbl_FF_KHed',1,1,1,1,500000,500000,500000,0,0,9,45000,1,5000,1,0,550000,0,0)");
         }
 
         [Fact]
@@ -167,6 +171,20 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal(new[] { "09121234567", "09351234567" }, form.Control<DataGridView>("dg").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TG"].Value.ToString()));
             }
+
+            // a service invoice's SMS to its customer, from the invoice's SMS menu: its text goes form-encoded
+            Tax_Setup();
+            Service_Invoice();
+            Company.Exec("update tbl_TarafHesab set ChelPhone_TarafHesab=N'09121112233' where ID_tbl_TarafHesab=2");
+            using (var form = new frmForosh_Khedmat(1L, "frmForosh_Khedmat"))
+            {
+                Assert.Empty(Company.Show(form));
+                var smsMenu = (ToolStripMenuItem)form.Control<MenuStrip>("menuSmsEmail").Items[0];
+                Assert.Contains(".ارسال پیامک با موفقیت انجام شد", Assert.Single(Dialogs.Answer(smsMenu.DropDownItems["SmsCustomer"].PerformClick)));
+            }
+            JToken invoiceSms = Received("services.jspd")[1];
+            Assert.Equal(new[] { "09121112233" }, invoiceSms["recipients"].Select(n => (string)n));
+            Assert.Equal(" جناب آقای/خانم بازرگانی نوین" + Environment.NewLine + " از خرید شما در شرکت" + Environment.NewLine + "سپاسگزاریم", (string)invoiceSms["message"]);
         }
 
         [Fact]
@@ -198,17 +216,35 @@ namespace EvlaLix.Tests
                 Assert.Contains(".فاکتور با موفقیت در سامانه مودیان ثبت شده است", Assert.Single(texts));
                 Assert.Equal("0", Company.Read("select State_Sorathesab from tbl_Samane_Moadayan").Rows[0][0].ToString());
 
+                // invoice 2, sent on its date: a reply with neither error nor warning
+                Sales_Invoice(2, Today());
+                Assert.Empty(form.Press("btnSearch"));
+                grid["Select_Forosh", 0].Value = true;
+                Assert.Empty(form.Press("btnSend"));
+                string clean = Assert.Single(form.Press("btnEstelam"));
+                Assert.Contains(" هشداری وجود ندارد ", clean);
+                Assert.Contains(".فاکتور با موفقیت در سامانه مودیان ثبت شده است", clean);
+                Assert.Equal("0", Company.Read("select State_Sorathesab from tbl_Samane_Moadayan where ID_tbl_F=2 and Type_tbl_F=N'tbl_FF'").Rows[0][0].ToString());
+
+                // the sent list: each invoice's state, subject, type and sender
+                Assert.Empty(Dialogs.Answer(() => form.Control<RadioButton>("rdoSend").Checked = true));
+                Assert.Equal(Enumerable.Repeat("ارسال شده | اصلی | نوع اول | الگوی اول : فروش | MySelf", 2), grid.Rows.Cast<DataGridViewRow>()
+                    .Select(r => string.Join(" | ", new[] { "State_Sorathesab1", "Subject_Sorathesab1", "Type_Sorathesab1", "Olgo1", "TypeSend_MySelf_Sam1" }.Select(c => r.Cells[c].Value))));
+
                 // the service invoice, on the services tab
                 form.Control<DevComponents.DotNetBar.TabControl>("tabControl1").SelectedTabIndex = 1;
                 var services = form.Control<DataGridView>("dgKhed");
                 services["Select_Forosh_Khed", 0].Value = true;
                 Assert.Empty(form.Press("btnSend_Khed"));
-                JToken service = Received("tax/upload-tax")[1];
+                JToken service = Received("tax/upload-tax").Last();
                 Assert.Equal(new[] { 500000m, 50000m, 550000m }, new[] { "tadis", "tvam", "tbill" }.Select(f => (decimal)service["header"][f]));
-                Assert.NotEmpty(form.Press("btnEstelam_Khed"));
+                Assert.Contains(".فاکتور با موفقیت در سامانه مودیان ثبت شده است", Assert.Single(form.Press("btnEstelam_Khed")));
                 DataRow stored1 = Company.Read("select * from tbl_Samane_Moadayan where Type_tbl_F=N'tbl_FF_KHed'").Rows[0];
                 Assert.Equal(new[] { (string)service["reply"]["Taxid"], (string)service["reply"]["Uid"], (string)service["reply"]["ReferenceNumber"], "0" },
                     new[] { "Sstid", "Uid", "ReferenceNumber", "State_Sorathesab" }.Select(c => stored1[c].ToString()));
+                Assert.Empty(Dialogs.Answer(() => form.Control<RadioButton>("rdoSend").Checked = true));
+                Assert.Equal("ارسال شده | اصلی | نوع اول | الگوی اول : فروش | MySelf", string.Join(" | ",
+                    new[] { "State_Sorathesab1_Khed", "Subject_Sorathesab1_Khed", "Type_Sorathesab1_Khed", "Olgo1_Khed", "TypeSend_MySelf_Sam1_Khed" }.Select(c => services[c, 0].Value)));
             }
         }
 

@@ -985,6 +985,8 @@ GO
 -- the invoice side). List_F_Send: the invoices with one; @Where_Query is '<invoice conditions>@
 -- <conditions on the tax-system row>' (State_Sorathesab, Date_Send, inno, Sstid_Sorathesab).
 -- Both lists carry the listed invoices' total (Total_Mablagh_Search_Forosh) on every row.
+-- Both carry the tax-system row's state, subject, type and pattern as texts, and its sender, as the grids show them
+-- (State_Sorathesab1, Subject_Sorathesab1, Type_Sorathesab1, Olgo1, TypeSend_MySelf_Sam1).
 -- G_Tax: the tax-system rows of invoice @ID_tbl, oldest first, with its number, buyer and user.
 -- select_FF: the invoice that @Where_Query picks ('and tbl_FF.ID_tbl_FF=<id>'), one row per
 -- invoice row, with the buyer's tax-system fields, the item's (service's) name and tax ID, the
@@ -1017,7 +1019,15 @@ BEGIN
         SET @Sql = N'SELECT f.*, SUM(ISNULL(f.J_F, 0)) OVER () AS Total_Mablagh_Search_Forosh FROM (SELECT tbl_FF.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab1.Name_TarafHesab AS Name_TarafHesab1, tbl_S1.Number_S1,
             tbl_Arz.Name_Arz, tbl_Users.Username,
             sm.ID_tbl_Samane_Moadayan, sm.State_Sorathesab, sm.Date_Send, sm.Time_Send, sm.Type_Sorathesab, sm.Subject_Sorathesab, sm.Sstid,
-            sm.Sstid AS Sstid_Sorathesab, sm.Uid, sm.ReferenceNumber, sm.inno, sm.TypeSend_MySelf_Sam, sm.Type_Tasviye, sm.Olgo
+            sm.Sstid AS Sstid_Sorathesab, sm.Uid, sm.ReferenceNumber, sm.inno, sm.TypeSend_MySelf_Sam, sm.Type_Tasviye, sm.Olgo,
+            ISNULL(CASE WHEN sm.State_Sorathesab = 0 THEN N''ارسال شده'' WHEN sm.State_Sorathesab = 1 THEN N''در حال استعلام ثبت'' WHEN sm.State_Sorathesab = 2 THEN N''در حال استعلام اصلاح''
+                WHEN sm.State_Sorathesab = 3 THEN N''در حال استعلام ابطال'' WHEN sm.State_Sorathesab = 4 THEN N''اصلاح شده'' WHEN sm.State_Sorathesab = 5 THEN N''ابطال شده''
+                WHEN sm.State_Sorathesab = 6 THEN N''آماده برای ارسال مجدد'' END, N'''') AS State_Sorathesab1,
+            ISNULL(CASE WHEN sm.Subject_Sorathesab = 1 THEN N''اصلی'' WHEN sm.Subject_Sorathesab = 2 THEN N''اصلاحی'' WHEN sm.Subject_Sorathesab = 3 THEN N''ابطالی'' END, N'''') AS Subject_Sorathesab1,
+            ISNULL(CASE WHEN sm.Type_Sorathesab = 1 THEN N''نوع اول'' WHEN sm.Type_Sorathesab = 2 THEN N''نوع دوم'' WHEN sm.Type_Sorathesab = 3 THEN N''نوع سوم'' END, N'''') AS Type_Sorathesab1,
+            ISNULL(CASE WHEN sm.Olgo = 1 THEN N''الگوی اول : فروش'' WHEN sm.Olgo = 2 THEN N''الگوی دوم : فروش ارز'' WHEN sm.Olgo = 3 THEN N''الگوی سوم : صورتحساب طلا، جواهرو پلاتین''
+                WHEN sm.Olgo = 4 THEN N''الگوی چهارم : قرارداد پیمانکاری'' WHEN sm.Olgo = 5 THEN N''الگوی پنجم : قبوض خدماتی'' WHEN sm.Olgo = 6 THEN N''الگوی ششم : بلیط هواپیما''
+                WHEN sm.Olgo = 7 THEN N''الگوی هفتم : صادرات'' END, N'''') AS Olgo1, sm.TypeSend_MySelf_Sam AS TypeSend_MySelf_Sam1
             FROM tbl_FF
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF.ID_tbl_TarafHesab
             LEFT JOIN tbl_Bzy ON tbl_Bzy.ID_tbl_Bzy = tbl_FF.ID_tbl_Bzy
@@ -1116,7 +1126,15 @@ BEGIN
             tbl_Users.Username,
             sm.ID_tbl_Samane_Moadayan, sm.ID_tbl_Samane_Moadayan AS ID_tbl_Samane_Moadayan_Khed, sm.State_Sorathesab, sm.Date_Send, sm.Time_Send,
             sm.Type_Sorathesab, sm.Subject_Sorathesab, sm.Sstid, sm.Sstid AS Sstid_Sorathesab, sm.Uid, sm.ReferenceNumber, sm.inno, sm.inno AS inno_Khed,
-            sm.TypeSend_MySelf_Sam, sm.Type_Tasviye, sm.Olgo
+            sm.TypeSend_MySelf_Sam, sm.Type_Tasviye, sm.Olgo,
+            ISNULL(CASE WHEN sm.State_Sorathesab = 0 THEN N''ارسال شده'' WHEN sm.State_Sorathesab = 1 THEN N''در حال استعلام ثبت'' WHEN sm.State_Sorathesab = 2 THEN N''در حال استعلام اصلاح''
+                WHEN sm.State_Sorathesab = 3 THEN N''در حال استعلام ابطال'' WHEN sm.State_Sorathesab = 4 THEN N''اصلاح شده'' WHEN sm.State_Sorathesab = 5 THEN N''ابطال شده''
+                WHEN sm.State_Sorathesab = 6 THEN N''آماده برای ارسال مجدد'' END, N'''') AS State_Sorathesab1,
+            ISNULL(CASE WHEN sm.Subject_Sorathesab = 1 THEN N''اصلی'' WHEN sm.Subject_Sorathesab = 2 THEN N''اصلاحی'' WHEN sm.Subject_Sorathesab = 3 THEN N''ابطالی'' END, N'''') AS Subject_Sorathesab1,
+            ISNULL(CASE WHEN sm.Type_Sorathesab = 1 THEN N''نوع اول'' WHEN sm.Type_Sorathesab = 2 THEN N''نوع دوم'' WHEN sm.Type_Sorathesab = 3 THEN N''نوع سوم'' END, N'''') AS Type_Sorathesab1,
+            ISNULL(CASE WHEN sm.Olgo = 1 THEN N''الگوی اول : فروش'' WHEN sm.Olgo = 2 THEN N''الگوی دوم : فروش ارز'' WHEN sm.Olgo = 3 THEN N''الگوی سوم : صورتحساب طلا، جواهرو پلاتین''
+                WHEN sm.Olgo = 4 THEN N''الگوی چهارم : قرارداد پیمانکاری'' WHEN sm.Olgo = 5 THEN N''الگوی پنجم : قبوض خدماتی'' WHEN sm.Olgo = 6 THEN N''الگوی ششم : بلیط هواپیما''
+                WHEN sm.Olgo = 7 THEN N''الگوی هفتم : صادرات'' END, N'''') AS Olgo1, sm.TypeSend_MySelf_Sam AS TypeSend_MySelf_Sam1
             FROM tbl_FF_KHed
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF_KHed.ID_tbl_TarafHesab
             LEFT JOIN tbl_Bzy ON tbl_Bzy.ID_tbl_Bzy = tbl_FF_KHed.ID_tbl_Bzy

@@ -538,10 +538,9 @@ namespace EvlaLix.Amaliyat_Maly
 
 
 
-                            // A message appears, and the state can change, only when the reply has
-                            // at least one error or warning. A reply with neither shows nothing
-                            // and updates nothing.
-                            if (data.error.Length != 0 || data.warning.Length != 0)
+                            // A message appears when the reply has an error or a warning, or
+                            // succeeded; only a successful reply changes the state.
+                            if (data.error.Length != 0 || data.warning.Length != 0 || data.success)
                             {
 
                                 if (data.success)

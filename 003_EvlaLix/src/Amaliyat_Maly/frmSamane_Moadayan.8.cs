@@ -530,10 +530,9 @@ namespace EvlaLix.Amaliyat_Maly
                             // i + 1 gives the 1-based grid row number shown to the user.
                             strMessage = ": فاکتور ردیف " + (i + 1).ToString() + Environment.NewLine + strMessage + Environment.NewLine;
 
-                            // The message box and the state update only happen when at least one
-                            // error or warning is present. A reply that has neither shows nothing
-                            // and leaves the stored state unchanged.
-                            if (detailObj.error.Length != 0 || detailObj.warning.Length != 0)
+                            // The message box appears when an error or a warning is present, or
+                            // the reply succeeded; only a successful reply updates the state.
+                            if (detailObj.error.Length != 0 || detailObj.warning.Length != 0 || detailObj.success)
                             {
                                 if (detailObj.success == true)
                                 {
