@@ -82,8 +82,11 @@ namespace EvlaLix.Tests
         private static void Raise(Control control, string method, EventArgs args) =>
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
 
-        [Fact]
-        public void A_formula_made_on_its_screen_drives_a_send_of_its_materials()
+        [Theory]
+        [InlineData(0, "Replace_IS_Less_Mavad")]
+        [InlineData(1, "Alarm_IS_Less_Mavad")]
+        [InlineData(2, "Prevent_IS_Less_Mavad")]
+        public void A_formula_made_on_its_screen_drives_a_send_of_its_materials(int mode, string code)
         {
             Goods();
             using (var form = new frmFormol_Tolid())
@@ -94,7 +97,7 @@ namespace EvlaLix.Tests
                 Assert.Equal("102", form.Control<Control>("txtCode_Kala").Text);
                 form.Control<ComboBox>("cmbAnbar_Product").SelectedIndex = 1;
                 form.Type("txtTedad_Formol_Tld", "1");
-                form.Control<ComboBox>("cmbUseReplace_Alarm_Prevent_IS_Less_Mavad").SelectedIndex = 2;
+                form.Control<ComboBox>("cmbUseReplace_Alarm_Prevent_IS_Less_Mavad").SelectedIndex = mode;
                 Assert.Single(Pick(form, form.Control<Button>("btnAdd_Row").PerformClick, "انتخاب (f2)"));
                 var materials = form.Control<DataGridView>("dgFormol_Tld");
                 Assert.Equal("آرد", materials["Name_Kala_Mavad", 0].Value);
@@ -103,7 +106,7 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { ".فرمول تولید ثبت گردید" }, form.Press("btnSave"));
                 Assert.Equal(1, form.Control<DataGridView>("dg").Rows.Count);
             }
-            Assert.Equal(new object[] { 2L, 2, "Prevent_IS_Less_Mavad" }, Company.Read("select ID_tbl_Kala_Product,ID_tbl_Anbar,UseReplace_Alarm_Prevent_IS_Less_Mavad from tbl_Formol_Tld").Rows[0].ItemArray);
+            Assert.Equal(new object[] { 2L, 2, code }, Company.Read("select ID_tbl_Kala_Product,ID_tbl_Anbar,UseReplace_Alarm_Prevent_IS_Less_Mavad from tbl_Formol_Tld").Rows[0].ItemArray);
             Company.Exec("insert into tbl_Sarbar_Tld(ID_tbl_Formol_Tld,Dt_Sarbar_Tld,St_Sarbar_Tld,Mblg_Dastmozd_Tld,Rate1,Rate2,Rate3,Rate4,ID_tbl_SalMaly) values(1,N'1405/01/01',1,100,0,0,0,0,1)");
             using (var form = new frmSend_Tld(0L))
             {
@@ -113,7 +116,8 @@ namespace EvlaLix.Tests
                 form.Type("txtTedad_Send_Tld", "5");
                 Assert.Equal(new[] { ".ارسال به تولید ثبت گردید" }, form.Press("btnSave"));
             }
-            // five loaves: ten kilos of flour at 1,000 issued from the materials' warehouse
+            // five loaves: ten kilos of flour at 1,000 issued from the materials' warehouse, in each
+            // shortage mode (the stock is enough)
             Assert.Equal(new object[] { 1L, 1, 10m, 10000m }, Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Mablagh_Sadere from tbl_F_Aglm where Type_tbl_F=N'tbl_Send_Tld'").Rows[0].ItemArray);
         }
 

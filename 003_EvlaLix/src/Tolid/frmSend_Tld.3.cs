@@ -91,8 +91,10 @@ namespace EvlaLix.Tolid
                                 }
                             }
                         }
-                        // The substitute balance is queried only when the row's own stock up to
-                        // the current date falls short of its quantity.
+                        // The row issues its own material, unless its own stock up to the current
+                        // date falls short of its quantity: then it issues the substitute, whose
+                        // balance is queried.
+                        Variable_ID_tbl_Kala[i] = long.Parse(dg["ID_tbl_Kala_Mavad", i].Value.ToString().Trim());
                         if (double.Parse(dg["Mnd_Kala_Ta_Tarikh_Jary", i].Value.ToString()) < Tedad_Radif_Str[i])
                         {
                             // The range runs from the fiscal year's start to the dispatch date,
@@ -142,13 +144,12 @@ namespace EvlaLix.Tolid
                                                      MessageBoxIcon.Question,
                                                      MessageBoxDefaultButton.Button2,
                                                      MessageBoxOptions.RightAlign);
-                                    // A Yes result stops the save. Any other result goes on and
-                                    // records the substitute material id for this row.
+                                    // A Yes result stops the save. Any other result goes on.
                                     if (result == DialogResult.Yes)
                                         return false;
-                                    Variable_ID_tbl_Kala[i] = long.Parse(dg["ID_tbl_Kala_Replace", i].Value.ToString().Trim());
                                 }
                             }
+                            Variable_ID_tbl_Kala[i] = long.Parse(dg["ID_tbl_Kala_Replace", i].Value.ToString().Trim());
                         }
                     }
                 }
@@ -231,11 +232,10 @@ namespace EvlaLix.Tolid
                                              MessageBoxOptions.RightAlign);
                             if (result == DialogResult.Yes)
                                 return false;
-                            // This is reached when the user goes on after the whole-year warning,
-                            // or when neither check found a shortage. In that second case this
-                            // line is not reached, so the slot stays 0.
-                            Variable_ID_tbl_Kala[i] = long.Parse(dg["ID_tbl_Kala_Mavad", i].Value.ToString().Trim());
                         }
+                        // This is reached when the user goes on after the whole-year warning,
+                        // or when neither check found a shortage.
+                        Variable_ID_tbl_Kala[i] = long.Parse(dg["ID_tbl_Kala_Mavad", i].Value.ToString().Trim());
                     }
                 }
                 else if (dtFormol_Info.Rows[0]["UseReplace_Alarm_Prevent_IS_Less_Mavad"].ToString() == "Prevent_IS_Less_Mavad")
