@@ -481,29 +481,29 @@ namespace EvlaLix.Forosh_Bzy
                     {
                         if (dgBazaryab_Aglm_Moh_Porsant["ID_tbl_Bzy3", z].Value.ToString() == dtAll_Factor_Not_Kala_Khedmat.Rows[i]["ID_tbl_Bzy"].ToString())
                         {
-                            // Only the column that matches the row's invoice type is written. The
-                            // other three keep their current values.
+                            // The row's amount is added to the column that matches its invoice
+                            // type. The other three keep their current values.
                             if (dtAll_Factor_Not_Kala_Khedmat.Rows[i]["Type_tbl_F"].ToString() == "tbl_FF")
                             {
-                                dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF", z].Value = Mbg_Porsant_tbl_FF.ToString();
+                                dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF", z].Value = (double.Parse(dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF", z].Value.ToString()) + Mbg_Porsant_tbl_FF).ToString();
                             }
                             if (dtAll_Factor_Not_Kala_Khedmat.Rows[i]["Type_tbl_F"].ToString() == "tbl_FBB")
                             {
-                                dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FBB", z].Value = Mbg_Porsant_tbl_FBB.ToString();
+                                dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FBB", z].Value = (double.Parse(dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FBB", z].Value.ToString()) + Mbg_Porsant_tbl_FBB).ToString();
                             }
                             if (dtAll_Factor_Not_Kala_Khedmat.Rows[i]["Type_tbl_F"].ToString() == "tbl_FF_KHed")
                             {
-                                dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF_KHed", z].Value = Mbg_Porsant_tbl_FF_KHed.ToString();
+                                dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF_KHed", z].Value = (double.Parse(dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF_KHed", z].Value.ToString()) + Mbg_Porsant_tbl_FF_KHed).ToString();
                             }
                             if (dtAll_Factor_Not_Kala_Khedmat.Rows[i]["Type_tbl_F"].ToString() == "tbl_FFB_KHed")
                             {
-                                dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FFB_KHed", z].Value = Mbg_Porsant_tbl_FFB_KHed.ToString();
+                                dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FFB_KHed", z].Value = (double.Parse(dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FFB_KHed", z].Value.ToString()) + Mbg_Porsant_tbl_FFB_KHed).ToString();
                             }
                         }
                     }
 
-                    // The four running totals are cleared after each invoice row. So every value
-                    // written into the grid above covers only the current row's amount.
+                    // The four running totals are cleared after each invoice row, whose amount
+                    // has been added into the grid above.
                     Mbg_Porsant_tbl_FF = 0;
                     Mbg_Porsant_tbl_FBB = 0;
                     Mbg_Porsant_tbl_FF_KHed = 0;

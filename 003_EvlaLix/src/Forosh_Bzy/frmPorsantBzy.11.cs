@@ -248,22 +248,20 @@ namespace EvlaLix.Forosh_Bzy
                             }
                         }
                     }
-                    // This assigns values rather than adding them. When several lines share a
-                    // salesperson and invoice kind, the last one processed overwrites the earlier
-                    // ones in that cell.
+                    // Each line's amount is added to its salesperson's cell of its invoice kind.
                     foreach (var t in Group)
                     {
                         for (int i = 0; i < dgBazaryab_Aglm_Moh_Porsant.Rows.Count; i++)
                             if (dgBazaryab_Aglm_Moh_Porsant["ID_tbl_Bzy3", i].Value.ToString() == t.ID_tbl_Bzy.First().Value.ToString())
                             {
                                 if(t.Type_tbl_F.First().Value.ToString()== "tbl_FF")
-                                    dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF", i].Value = t.Mablagh_Porsant.First().Value.ToString();
+                                    dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF", i].Value = (double.Parse(dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF", i].Value.ToString()) + double.Parse(t.Mablagh_Porsant.First().Value.ToString())).ToString();
                                 if (t.Type_tbl_F.First().Value.ToString() == "tbl_FBB")
-                                    dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FBB", i].Value = t.Mablagh_Porsant.First().Value.ToString();
+                                    dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FBB", i].Value = (double.Parse(dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FBB", i].Value.ToString()) + double.Parse(t.Mablagh_Porsant.First().Value.ToString())).ToString();
                                 if (t.Type_tbl_F.First().Value.ToString() == "tbl_FF_KHed")
-                                    dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF_KHed", i].Value = t.Mablagh_Porsant.First().Value.ToString();
+                                    dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF_KHed", i].Value = (double.Parse(dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF_KHed", i].Value.ToString()) + double.Parse(t.Mablagh_Porsant.First().Value.ToString())).ToString();
                                 if (t.Type_tbl_F.First().Value.ToString() == "tbl_FFB_KHed")
-                                    dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FFB_KHed", i].Value = t.Mablagh_Porsant.First().Value.ToString();
+                                    dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FFB_KHed", i].Value = (double.Parse(dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FFB_KHed", i].Value.ToString()) + double.Parse(t.Mablagh_Porsant.First().Value.ToString())).ToString();
                             }
                     }
 

@@ -305,13 +305,13 @@ namespace EvlaLix.Forosh_Bzy
                             if (this.dgBazaryab_Aglm_Moh_Porsant["ID_tbl_Bzy3", k].Value.ToString() == x.ID_tbl_Bzy.First().Value.ToString())
                             {
                                 if (x.Type_tbl_F.First().Value.ToString() == "tbl_FF")
-                                    this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF", k].Value = x.Mablagh_Porsant.First().Value.ToString();
+                                    this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF", k].Value = (Double.Parse(this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF", k].Value.ToString()) + Double.Parse(x.Mablagh_Porsant.First().Value.ToString())).ToString();
                                 if (x.Type_tbl_F.First().Value.ToString() == "tbl_FBB")
-                                    this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FBB", k].Value = x.Mablagh_Porsant.First().Value.ToString();
+                                    this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FBB", k].Value = (Double.Parse(this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FBB", k].Value.ToString()) + Double.Parse(x.Mablagh_Porsant.First().Value.ToString())).ToString();
                                 if (x.Type_tbl_F.First().Value.ToString() == "tbl_FF_KHed")
-                                    this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF_KHed", k].Value = x.Mablagh_Porsant.First().Value.ToString();
+                                    this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF_KHed", k].Value = (Double.Parse(this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FF_KHed", k].Value.ToString()) + Double.Parse(x.Mablagh_Porsant.First().Value.ToString())).ToString();
                                 if (x.Type_tbl_F.First().Value.ToString() == "tbl_FFB_KHed")
-                                    this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FFB_KHed", k].Value = x.Mablagh_Porsant.First().Value.ToString();
+                                    this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FFB_KHed", k].Value = (Double.Parse(this.dgBazaryab_Aglm_Moh_Porsant["Mbg_Porsant_tbl_FFB_KHed", k].Value.ToString()) + Double.Parse(x.Mablagh_Porsant.First().Value.ToString())).ToString();
                             }
                         }
                     }
