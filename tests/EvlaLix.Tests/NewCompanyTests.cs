@@ -54,6 +54,17 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_production_cost_screen_opens_before_any_production_line()
+        {
+            using (var form = new frmBaha_Kala_In_Tolid())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(0, form.Control<ComboBox>("cmbKhat_Tld").Items.Count);
+                Assert.Equal(0, form.Control<ComboBox>("cmbSort").SelectedIndex);
+            }
+        }
+
+        [Fact]
         public void The_first_party_group_of_the_user_is_edited_and_deleted_while_row_1_stays()
         {
             using (var form = new frmGroup_TarafHesab())

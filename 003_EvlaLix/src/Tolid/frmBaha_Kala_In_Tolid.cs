@@ -28,7 +28,6 @@ namespace EvlaLix.Tolid
                 txtDate1.Text = tarikh_shamsi.miladi_to_shamsi(System.DateTime.Now);
                 Load_CmbKhat();
                 cmbSort.SelectedIndex = 0;
-                cmbKhat_Tld.SelectedIndex = 0;
             }
             catch (Exception ex)
             {
