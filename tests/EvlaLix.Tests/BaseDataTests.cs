@@ -44,6 +44,12 @@ namespace EvlaLix.Tests
                 form.Type("TName_TarafHesab", "پخش البرز");
                 form.Type("TChelPhone_TarafHesab", "09121234567");
                 form.Control<CheckBox>("chkKharidar_TarafHesab").Checked = true;
+                form.Control<ComboBox>("cmbType_Mande_AvalDore_Kharidar").SelectedIndex = 0;
+                form.Type("TMande_AvalDore_Kharidar", "1500000");
+                // a supplier too, owed from before the year
+                form.Control<CheckBox>("chkTamin_Konande_TarafHesab").Checked = true;
+                form.Control<ComboBox>("cmbType_Mande_AvalDore_TaminKonande").SelectedIndex = 1;
+                form.Type("TMande_AvalDore_TaminKonande", "400000");
                 // an employee too: the employee tab's work-history page
                 form.Control<CheckBox>("chk_Karmand_TarafHesab").Checked = true;
                 form.Type("txtDt_Es", "1401/02/01");
@@ -58,12 +64,19 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { ".اطلاعات طرف حساب با موفقیت ثبت گردید" }, form.Press("btnSave"));
             }
             long id = (long)Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where Name_TarafHesab=N'پخش البرز'").Rows[0][0];
+            // its year: a sale of 2,000,000 with 500,000 received on it, a purchase of 700,000 from it
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,ID_tbl_SalMaly) values(1,1,N'1405/01/10',N'Omomy',1),(2,2,N'1405/01/20',N'Omomy',1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
+                values(1,N'110301',N'tbl_TarafHesab',@p0,2000000,0,1),(1,N'410101',N'tbl_Sarfasl',0,0,2000000,1),(2,N'110301',N'tbl_TarafHesab',@p0,0,500000,1),
+                (2,N'210101',N'tbl_TarafHesab',@p0,0,700000,1),(2,N'110101',N'tbl_Sarfasl',0,1200000,0,1)", id);
+            Company.Exec("insert into tbl_FF(ID_tbl_TarafHesab,J_F,ID_tbl_SalMaly) values(@p0,2000000,1)", id);
+            Company.Exec("insert into tbl_Files_TarafHesab(Desc_Files_TarafHesab,Extention_Files_TarafHesab,ID_tbl_TarafHesab) values(N'قرارداد',N'.pdf',@p0)", id);
             using (var list = new frmManage_TarafHesab())
             {
                 Assert.Empty(Company.Show(list));
                 var grid = list.Control<DataGridView>("dgTarafHesab");
                 DataGridViewRow row = Row(grid, "Name_TarafHesab", "پخش البرز");
-                Assert.Equal(new object[] { "09121234567", "خریدار_ کارمند", "نامشخص" },
+                Assert.Equal(new object[] { "09121234567", "خریدار_ تامین کننده_ کارمند", "نامشخص" },
                     new[] { row.Cells["ChelPhone_TarafHesab"].Value, row.Cells["Type_TarafHesab1"].Value, row.Cells["Name_Group"].Value });
 
                 grid.CurrentCell = row.Cells["Name_TarafHesab"];
@@ -77,6 +90,16 @@ namespace EvlaLix.Tests
                         new[] { history["SavabegKary_Begin_Date_TarafHesab", 0].Value, history["SavabegKaryk_Makan_TarafHesab", 0].Value, history["SavabegKary_Semat_TarafHesab", 0].Value });
                     edit.Type("TChelPhone_TarafHesab", "09351112233");
                     Assert.Equal(new[] { ".اطلاعات طرف حساب با موفقیت ویرایش گردید" }, edit.Press("btnSave"));
+                }
+                // Detail opens the party's balances and files (shown here as the list's button shows it, without waiting on it)
+                using (var detail = new EvlaLix.AmaliyatKala_Anbar.frmDetail_TarafHesab(long.Parse(row.Cells["ID_tbl_TarafHesab"].Value.ToString())))
+                {
+                    Assert.Empty(Company.Show(detail));
+                    Assert.Equal(new[] { "1,500,000 بدهکار", "1,500,000 بدهکار", "400,000 بستانکار", "700,000 بستانکار", "800,000 بدهکار", "2,000,000" },
+                        new[] { "Mande_AvalDore_Kharidar", "Mnd_Kharidar", "Mande_AvalDore_TaminKonande", "Mnd_TaminKonande", "Mnd_TarafHesab" }
+                            .Select(box => detail.Control<Control>("txt" + box).Text + " " + detail.Control<Control>("cmbType_" + box).Text)
+                            .Concat(new[] { detail.Control<Control>("txtJam_Forosh").Text }));
+                    Assert.Equal("قرارداد", detail.Control<DataGridView>("DG_TarafHesab_Files")["Desc_Files_TarafHesab", 0].Value);
                 }
             }
             Assert.Equal("09351112233", Company.Read("select ChelPhone_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=@p0", id).Rows[0][0]);

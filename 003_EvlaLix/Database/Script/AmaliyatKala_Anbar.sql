@@ -297,8 +297,14 @@ GO
 -- Party balances from the voucher lines (tbl_S2 rows whose Name_tbl_Self_Hesab_S2 is
 -- 'tbl_TarafHesab'): Mnd = |debit - credit|, Type_Mnd = بدهکار (debit), بستانکار (credit) or
 -- بی حساب (zero).
--- ALL_Mnd / ALL_Mnd1: party @ID_tbl's row (credit limits) with its balance in the year.
--- ALL_Traction: the voucher lines of party @ID_tbl in the year.
+-- ALL_Mnd1: party @ID_tbl's row (credit limits) with its balance in the year.
+-- ALL_Mnd (frmDetail_TarafHesab): one row per role of party @ID_tbl (Typee_TarafHesab
+-- tbl_TarafHesab_Moshtary, _TaminKonande, _Karmand: its opening balance Aval_Mnd, Aval_Type_Mnd
+-- and the balance of its lines in the role's account 110301, 210101, 210209), and
+-- tbl_TarafHesab_Kolly: the balance of all its lines.
+-- ALL_Traction: the party's totals in the year (Typee, Mablagh): receipts (Daryaft), payments
+-- (Pardakht), purchases (Kharid), sales (Forosh), their returns (BKharid, BForosh), service sales
+-- (Khedmat) and their returns (BKhedmat).
 -- Befor_Mnd: @Where_Query is '<conditions>@<conditions>': the balance of the lines matching the
 -- first half minus that of the lines matching the second half (the invoice's own lines).
 CREATE PROCEDURE [Proc_Mnd_TarafHesab]
@@ -313,7 +319,25 @@ BEGIN
     DECLARE @Cond2 nvarchar(max)
     DECLARE @Mnd decimal(18, 4)
     DECLARE @Mnd2 decimal(18, 4)
-    IF @Type_Call_Proc = N'ALL_Mnd' OR @Type_Call_Proc = N'ALL_Mnd1'
+    IF @Type_Call_Proc = N'ALL_Mnd'
+    BEGIN
+        SELECT R.Typee_TarafHesab, ISNULL(R.Aval_Mnd, 0) AS Aval_Mnd, ISNULL(R.Aval_Type_Mnd, N'بی حساب') AS Aval_Type_Mnd, ABS(R.M) AS Mnd,
+            CASE WHEN R.M > 0 THEN N'بدهکار' WHEN R.M < 0 THEN N'بستانکار' ELSE N'بی حساب' END AS Type_Mnd
+        FROM (SELECT T.Typee_TarafHesab, T.Aval_Mnd, T.Aval_Type_Mnd,
+                (SELECT ISNULL(SUM(tbl_S2.Bedehkar_S2), 0) - ISNULL(SUM(tbl_S2.Bestankar_S2), 0)
+                 FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+                 WHERE tbl_S2.Name_tbl_Self_Hesab_S2 = N'tbl_TarafHesab' AND tbl_S2.ID_tbl_Self_Hesab_S2 = @ID_tbl AND tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly
+                   AND (T.Code_HsMt = N'' OR tbl_S2.Code_HsMt_S2 = T.Code_HsMt)) AS M
+            FROM (SELECT N'tbl_TarafHesab_Moshtary' AS Typee_TarafHesab, N'110301' AS Code_HsMt, Aval_Mnd_Kharidar AS Aval_Mnd, Aval_Type_Kharidar AS Aval_Type_Mnd
+                    FROM tbl_TarafHesab WHERE ID_tbl_TarafHesab = @ID_tbl AND Kharidar_TarafHesab = 1
+                UNION ALL SELECT N'tbl_TarafHesab_TaminKonande', N'210101', Aval_Mnd_TaminKonande, Aval_Type_TaminKonande
+                    FROM tbl_TarafHesab WHERE ID_tbl_TarafHesab = @ID_tbl AND Tamin_Konande_TarafHesab = 1
+                UNION ALL SELECT N'tbl_TarafHesab_Karmand', N'210209', Aval_Mnd_Karmand, Aval_Type_Karmand
+                    FROM tbl_TarafHesab WHERE ID_tbl_TarafHesab = @ID_tbl AND Karmand_TarafHesab = 1
+                UNION ALL SELECT N'tbl_TarafHesab_Kolly', N'', NULL, NULL) AS T) AS R
+        RETURN
+    END
+    IF @Type_Call_Proc = N'ALL_Mnd1'
     BEGIN
         SELECT @Mnd = ISNULL(SUM(tbl_S2.Bedehkar_S2), 0) - ISNULL(SUM(tbl_S2.Bestankar_S2), 0)
         FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
@@ -328,10 +352,14 @@ BEGIN
     END
     IF @Type_Call_Proc = N'ALL_Traction'
     BEGIN
-        SELECT tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S2.*
-        FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
-        WHERE tbl_S2.Name_tbl_Self_Hesab_S2 = N'tbl_TarafHesab' AND tbl_S2.ID_tbl_Self_Hesab_S2 = @ID_tbl AND tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly
-        ORDER BY tbl_S1.Date_S1, tbl_S1.Number_S1, tbl_S2.ID_tbl_S2
+        SELECT N'Daryaft' AS Typee, SUM(J_DA) AS Mablagh FROM tbl_DA WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
+        UNION ALL SELECT N'Pardakht', SUM(J_PA) FROM tbl_PA WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
+        UNION ALL SELECT N'Kharid', SUM(J_F_Kh) FROM tbl_F_Kh WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
+        UNION ALL SELECT N'Forosh', SUM(J_F) FROM tbl_FF WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
+        UNION ALL SELECT N'BKharid', SUM(J_F_BB) FROM tbl_BB WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
+        UNION ALL SELECT N'BForosh', SUM(J_F_FBB) FROM tbl_FBB WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
+        UNION ALL SELECT N'Khedmat', SUM(J_FF_KHed) FROM tbl_FF_KHed WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
+        UNION ALL SELECT N'BKhedmat', SUM(J_FFB_KHed) FROM tbl_FFB_KHed WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
     IF @Type_Call_Proc = N'Befor_Mnd'
