@@ -150,6 +150,7 @@ namespace EvlaLix.Tests
                 form.Control<CheckBox>("chkDate_Moein").Checked = true;
                 form.Type("TDate1_Moein", "1405/01/01");
                 form.Type("TDate2_Moein", "1405/12/29");
+                Assert.Equal(new[] { "حساب معین از، در قسمت انتقال معین نامعتبر می باشد" }, form.Press("btnTransfer_Moein"));
                 form.Type("txtAz_ID_Hesab_Sarfasl_Moein", Id("510201").ToString());
                 form.Type("txtAz_Code_Hesab_Sarfasl_Moein", "510201");
                 form.Type("cmbAz_Name_Hesab_Sarfasl_Moein", "کارمزد بانکی");

@@ -170,6 +170,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.txtAz_ID_Hesab_Sarfasl_Moein.Location = new System.Drawing.Point(12, 72);
             this.txtAz_ID_Hesab_Sarfasl_Moein.Size = new System.Drawing.Size(245, 24);
             this.txtAz_ID_Hesab_Sarfasl_Moein.Name = "txtAz_ID_Hesab_Sarfasl_Moein";
+            this.txtAz_ID_Hesab_Sarfasl_Moein.Text = "0";
             this.cmbAz_Name_Hesab_Sarfasl_Moein.Location = new System.Drawing.Point(267, 72);
             this.cmbAz_Name_Hesab_Sarfasl_Moein.Size = new System.Drawing.Size(245, 24);
             this.cmbAz_Name_Hesab_Sarfasl_Moein.Name = "cmbAz_Name_Hesab_Sarfasl_Moein";
@@ -182,6 +183,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.txtTo_ID_Hesab_Sarfasl_Moein.Location = new System.Drawing.Point(267, 102);
             this.txtTo_ID_Hesab_Sarfasl_Moein.Size = new System.Drawing.Size(245, 24);
             this.txtTo_ID_Hesab_Sarfasl_Moein.Name = "txtTo_ID_Hesab_Sarfasl_Moein";
+            this.txtTo_ID_Hesab_Sarfasl_Moein.Text = "0";
             this.cmbTo_Name_Hesab_Sarfasl_Moein.Location = new System.Drawing.Point(522, 102);
             this.cmbTo_Name_Hesab_Sarfasl_Moein.Size = new System.Drawing.Size(245, 24);
             this.cmbTo_Name_Hesab_Sarfasl_Moein.Name = "cmbTo_Name_Hesab_Sarfasl_Moein";
