@@ -97,6 +97,16 @@ namespace EvlaLix.Tests
                 var party = rows.Select("Code_HsMt_S2='110301'");
                 Assert.Equal(new[] { "500000 بدهکار", "300000 بدهکار" }, party.Select(r => Convert.ToDecimal(r["Mande"]).ToString("0") + " " + r["Type_Mande"]));
                 Assert.Equal(2, Print(() => Click(Open<frmHesabdary>(hub, "Daftar_Rozname").Control<ToolStrip>("toolStrip1"))).Single().Rows.Count / 2);
+                // a cash sale: its two lines carry no detail account, in the cash and the sales account
+                Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,ID_tbl_SalMaly) values(3,3,N'1405/01/25',N'Omomy',1)");
+                Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_Hst_S2,Code_HsMt_S2,Code_HsKt_S2,Name_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
+                    values(3,N'',N'110103',N'1101',N'tbl_Sarfasl',90000,0,1),(3,N'',N'410101',N'4101',N'tbl_Sarfasl',0,90000,1)");
+                rows = Print(() => Click(Open<frmHesabdary>(hub, "Daftar_Tafsil").Control<ToolStrip>("toolStrip1"))).Single();
+                Assert.Equal(new[] { "110103 90000 بدهکار", "410101 500000 بستانکار", "410101 300000 بستانکار", "410101 390000 بستانکار", "110301 500000 بدهکار", "110301 300000 بدهکار" },
+                    rows.Rows.Cast<DataRow>().Select(r => r["Code_HsMt_S2"] + " " + Convert.ToDecimal(r["Mande"]).ToString("0") + " " + r["Type_Mande"]));
+                rows = Print(() => Click(Open<frmGanony>(hub, "DafaterElektonic").Control<ToolStrip>("toolStrip1"))).Single();
+                Assert.Equal(new[] { "1 110301 500000 0", "1 410101 0 500000", "2 110301 0 200000", "2 410101 200000 0", "3 110103 90000 0", "3 410101 0 90000" },
+                    rows.Rows.Cast<DataRow>().Select(r => r["Number_S1"] + " " + r["Code_Hesab_Sarfasl_Moein"] + " " + Convert.ToDecimal(r["Bedehkar"]).ToString("0") + " " + Convert.ToDecimal(r["Bestankar"]).ToString("0")).OrderBy(r => r));
             }
         }
 

@@ -874,8 +874,8 @@ GO
 -- the journal summed per voucher and koll account (Code_Hesab_Sarfasl, Name_Hesab_Sarfasl).
 -- Daftar_Koll: per voucher and koll account (Code_HsKt_S2; the callers match the account's name on
 -- Name_HsMt_S2); Daftar_Moein: per voucher and moein account; Daftar_Moein_Tafsil: per line by moein
--- and tafsil account; Daftar_Tafsil: per line by tafsil account. The ledgers carry the running
--- balance of the account (Mande) and its side (Type_Mande).
+-- and tafsil account; Daftar_Tafsil: per line by tafsil and moein account. The ledgers carry the
+-- running balance of the account (Mande) and its side (Type_Mande).
 CREATE PROCEDURE [Dafater_Hesabdary]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -922,7 +922,7 @@ BEGIN
         ELSE IF @Type_Call_Proc = N'Daftar_Moein_Tafsil'
             SET @Part = N'r.Code_HsMt_S2, r.Code_Hst_S2'
         ELSE IF @Type_Call_Proc = N'Daftar_Tafsil'
-            SET @Part = N'r.Code_Hst_S2'
+            SET @Part = N'r.Code_Hst_S2, r.Code_HsMt_S2'
         ELSE
             RETURN
         SET @Sql = N'SELECT * FROM (SELECT r.*,

@@ -249,9 +249,11 @@ namespace EvlaLix.Reports
             System.Windows.Forms.TreeNode treeNode120 = new System.Windows.Forms.TreeNode("مانده حساب کل-معین-تفصیل با مقایسه سالهای قبلی");
             System.Windows.Forms.TreeNode treeNode121 = new System.Windows.Forms.TreeNode("صورتهای مالی", new System.Windows.Forms.TreeNode[] {
             treeNode120});
+            System.Windows.Forms.TreeNode treeNode132 = new System.Windows.Forms.TreeNode("دفاتر الکترونیکی");
             System.Windows.Forms.TreeNode treeNode122 = new System.Windows.Forms.TreeNode("گزارش قانونی", new System.Windows.Forms.TreeNode[] {
             treeNode119,
-            treeNode121});
+            treeNode121,
+            treeNode132});
             System.Windows.Forms.TreeNode treeNode123 = new System.Windows.Forms.TreeNode("چاپ سند");
             System.Windows.Forms.TreeNode treeNode124 = new System.Windows.Forms.TreeNode("چاپ سند به ترتیب معین-تفصیل");
             System.Windows.Forms.TreeNode treeNode125 = new System.Windows.Forms.TreeNode("چاپ سند به ترتیب کل-معین-تفصیل");
@@ -265,7 +267,6 @@ namespace EvlaLix.Reports
             System.Windows.Forms.TreeNode treeNode129 = new System.Windows.Forms.TreeNode(" صورت سود و زیان مقایسه با سال قبل");
             System.Windows.Forms.TreeNode treeNode130 = new System.Windows.Forms.TreeNode("ترازنامه");
             System.Windows.Forms.TreeNode treeNode131 = new System.Windows.Forms.TreeNode("ترازنامه سال مالی قبلی و سال مالی جاری");
-            System.Windows.Forms.TreeNode treeNode132 = new System.Windows.Forms.TreeNode("دفاتر الکترونیکی");
             System.Windows.Forms.TreeNode treeNode133 = new System.Windows.Forms.TreeNode(" حسابداری   ", new System.Windows.Forms.TreeNode[] {
             treeNode102,
             treeNode111,
@@ -274,8 +275,7 @@ namespace EvlaLix.Reports
             treeNode128,
             treeNode129,
             treeNode130,
-            treeNode131,
-            treeNode132});
+            treeNode131});
             System.Windows.Forms.TreeNode treeNode134 = new System.Windows.Forms.TreeNode("چاپ ارسال به تولید انبوه");
             System.Windows.Forms.TreeNode treeNode135 = new System.Windows.Forms.TreeNode("گزارش تجمیعی مواد مصرفی - بر اساس مواد");
             System.Windows.Forms.TreeNode treeNode136 = new System.Windows.Forms.TreeNode("گزارش ریز مواد مصرفی - بر اساس مواد");
