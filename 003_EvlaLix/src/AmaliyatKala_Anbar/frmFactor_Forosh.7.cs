@@ -441,7 +441,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     if (files_S1_class.delete_By_ID_Typ_tbl_Taransaction() == false) throw new Exception();
 
                     s1_class._ID_tbl_S1 = Variable_ID_tbl_S1;
-                    s1_class.Delete();
                     if (s1_class.Delete_Taransaction() == false) throw new Exception();
 
 
