@@ -51,7 +51,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // Temp keeps the row's old total with thousands separators removed, so the
                     // label total can later be shifted by only the difference instead of being
                     // summed again.
-                    Temp = double.Parse(dgTForosh["J_F", dgTForosh.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));
+                    Temp = double.Parse(dgTForosh["J_F_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));
                     str = "@AND(ID_tbl_FF=" + long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()).ToString() + ")";
                     // The filter is passed to the procedure as text starting with "@AND(", so the
                     // id is put in through long.Parse and is always numeric.
@@ -156,7 +156,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     frmFactor_Forosh frm = new frmFactor_Forosh(long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()));
                     frm.Owner = Class1.main_frm;
                     frm.Show();
-                    Temp = double.Parse(dgTForosh["J_F", dgTForosh.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));
+                    Temp = double.Parse(dgTForosh["J_F_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));
                     str = "@AND(ID_tbl_FF=" + long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()).ToString() + ")";
                     dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_FF", "List_TF", 0, GlobalVars.Global_ID_tbl_SalMaly, str, "frmFactor_Forosh");
                     if (dtSearch.Rows.Count > 0)
