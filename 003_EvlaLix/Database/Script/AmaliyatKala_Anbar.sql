@@ -185,7 +185,8 @@ GO
 -- production receipts (tbl_Daryaft_Tld, tbl_Daryaft_Tld_Sofaresh). Out: sales (tbl_FF), purchase
 -- returns (tbl_BB), waste (tbl_Z), consignments returned (tbl_BAm_D_Nz_Ma), warehouse issues
 -- (tbl_EAnb_Down, Kasr_Anbar), sends to production (tbl_Send_Tld, tbl_Send_Tld_Sofaresh) and
--- consumption (tbl_Masraf). Pro-forma rows (tbl_PF, tbl_P_Kh) do not move stock. Alw_To_Mnus is
+-- consumption (tbl_Masraf). Pro-forma rows (tbl_PF, tbl_P_Kh) and the rows of a suspended invoice
+-- (Spnd_tbl_F) do not move stock. Alw_To_Mnus is
 -- the goods' own setting (tbl_Kala) whether its stock may go below zero.
 -- Proc_Mnd_Kala1 (called when chkMnd_Kala_From_Rasid_Havale takes stock from the warehouse documents)
 -- gives the balance of the receipt (tbl_Rsd, in) and issue (tbl_HV, out) rows in tbl_F_Aglm_Rsd_HV,
@@ -218,7 +219,7 @@ BEGIN
             FROM tbl_F_Aglm a
             INNER JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = a.ID_tbl_Kala
             INNER JOIN tbl_Anbar ON tbl_Anbar.ID_tbl_Anbar = a.ID_tbl_Anbar
-            WHERE a.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + REPLACE(ISNULL(@where, N''), N'@', N'') + N'
+            WHERE a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Spnd_tbl_F = 0 ' + REPLACE(ISNULL(@where, N''), N'@', N'') + N'
             GROUP BY tbl_Kala.ID_tbl_Kala, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, tbl_Anbar.ID_tbl_Anbar, tbl_Anbar.Name_Anbar) AS t
             ORDER BY t.Code_Kala, t.Name_Anbar'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
@@ -245,7 +246,7 @@ BEGIN
             LEFT JOIN tbl_Am_D_Nz_Ma am ON a.Type_tbl_F = N''tbl_Am_D_Nz_Ma'' AND am.ID_tbl_Am_D_Nz_Ma = a.ID_tbl_F
             LEFT JOIN tbl_BAm_D_Nz_Ma bam ON a.Type_tbl_F = N''tbl_BAm_D_Nz_Ma'' AND bam.ID_tbl_BAm_D_Nz_Ma = a.ID_tbl_F
             WHERE a.ID_tbl_Kala = @ID_tbl_Kala AND (@ID_tbl_Anbar IS NULL OR a.ID_tbl_Anbar = @ID_tbl_Anbar)
-            AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly' + @Edit + N') m WHERE 1 = 1' + @Date + N') s
+            AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Spnd_tbl_F = 0' + @Edit + N') m WHERE 1 = 1' + @Date + N') s
         LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = @ID_tbl_Kala'
     EXEC sp_executesql @Sql, N'@ID_tbl_Kala bigint, @ID_tbl_Anbar int, @ID_tbl_SalMaly int', @ID_tbl_Kala = @ID_tbl_Kala, @ID_tbl_Anbar = @ID_tbl_Anbar, @ID_tbl_SalMaly = @ID_tbl_SalMaly
 END

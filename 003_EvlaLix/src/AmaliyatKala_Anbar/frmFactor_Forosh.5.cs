@@ -268,7 +268,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     if (Aglam_Factor_class._jj) Mablagh_Kala_Javayez_Jensi += double.Parse(DG["Mablagh_Bah_Radif", i].Value.ToString().Replace(",", ""));
                     Aglam_Factor_class._ID_tbl_F = ID_FF1;
                     Aglam_Factor_class._Type_tbl_F = "tbl_FF";
-                    if (Save_Factor_For_Suspending == "yes") Aglam_Factor_class._Spnd_tbl_F = true;
+                    Aglam_Factor_class._Spnd_tbl_F = Save_Factor_For_Suspending == "yes";
                     if (!Aglam_Factor_class.Insert_Taransaction()) throw new System.Exception();
                     // Only the first returned row is used. Its ID is written back into the grid,
                     // so the grid rows now point at their saved records.

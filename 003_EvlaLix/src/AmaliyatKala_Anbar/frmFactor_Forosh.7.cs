@@ -309,9 +309,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         Aglam_Factor_class._ID_tbl_F = ID_FF1;
                         Aglam_Factor_class._Type_tbl_F = "tbl_FF";
-                        // Suspended saves mark the new row as suspended. Otherwise the flag keeps
-                        // whatever Set_Arz_Fields gave it.
-                        if (Save_Factor_For_Suspending == "yes") Aglam_Factor_class._Spnd_tbl_F = true;
+                        // Suspended saves mark the new row as suspended, other saves as not.
+                        Aglam_Factor_class._Spnd_tbl_F = Save_Factor_For_Suspending == "yes";
                         if (Aglam_Factor_class.Insert_Taransaction() == false) throw new Exception();
 
                         // The new row's id is read back and written into the grid. This must
@@ -365,7 +364,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         Aglam_Factor_class._ID_tbl_F = ID_FF1;
                         Aglam_Factor_class._Type_tbl_F = "tbl_FF";
-                        if (Save_Factor_For_Suspending == "yes") Aglam_Factor_class._Spnd_tbl_F = true;
+                        Aglam_Factor_class._Spnd_tbl_F = Save_Factor_For_Suspending == "yes";
                         Aglam_Factor_class._ID_tbl_F_Aglm = long.Parse(DG["ID_tbl_F_Aglm", i].Value.ToString().Trim());
                         // Update8 is used for existing rows. Only the fields filled in above are
                         // expected to be written.

@@ -295,7 +295,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                     Aglam_Factor_class._ID_tbl_F = ID_FF1;
                     Aglam_Factor_class._Type_tbl_F = "tbl_FF";
-                    if (Save_Factor_For_Suspending == "yes") Aglam_Factor_class._Spnd_tbl_F = true;
+                    Aglam_Factor_class._Spnd_tbl_F = Save_Factor_For_Suspending == "yes";
 
 
                     if (Aglam_Factor_class.Insert_Taransaction() == false) throw new System.Exception();

@@ -298,8 +298,7 @@ public partial class frmFactor_Forosh_Pro : Form
                         Mablagh_Kala_Javayez_Jensi += double.Parse(DgFactor["Mablagh_Bah_Radif", i].Value.ToString().Replace(",", ""));
                     Aglam_Factor_class._ID_tbl_F = ID_FF1;
                     Aglam_Factor_class._Type_tbl_F = "tbl_FF";
-                    if (Save_Factor_For_Suspending == "yes")
-                        Aglam_Factor_class._Spnd_tbl_F = true;
+                    Aglam_Factor_class._Spnd_tbl_F = Save_Factor_For_Suspending == "yes";
                     if (!Aglam_Factor_class.Insert_Taransaction()) throw new System.Exception();
                     // Reads back the new line's id and writes it into the grid. A second save from
                     // the same form then takes the update path instead of inserting the line
@@ -349,8 +348,7 @@ public partial class frmFactor_Forosh_Pro : Form
                     }
                     Aglam_Factor_class._ID_tbl_F = ID_FF1;
                     Aglam_Factor_class._Type_tbl_F = "tbl_FF";
-                    if (Save_Factor_For_Suspending == "yes")
-                        Aglam_Factor_class._Spnd_tbl_F = true;
+                    Aglam_Factor_class._Spnd_tbl_F = Save_Factor_For_Suspending == "yes";
                     Aglam_Factor_class._ID_tbl_F_Aglm = long.Parse(DgFactor["ID_tbl_F_Aglm", i].Value.ToString().Trim());
                     // Existing lines are saved through Update8. The gift total is added after the
                     // update, but it reads the same grid cell as the new-line path.
