@@ -1,10 +1,10 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ClassLayer;
 using EvlaLix.AmaliyatKala_Anbar;
-using EvlaLix.Anbar_Gardany;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -80,22 +80,6 @@ namespace EvlaLix.Tests
             Type_Cell(form, grid, "V_Asl", quantity);
         }
 
-        /// <summary>Five of the goods received into the warehouse through frmRasid_Anbar.</summary>
-        private static void Receive()
-        {
-            using (var form = new frmRasid_Anbar(0L))
-            {
-                Assert.Empty(Company.Show(form));
-                form.Type("txtDt_Rsd", "1405/02/10");
-                form.Type("txtID_tbl_TarafHesab_TahvilDahande", "2");
-                var search = form.Control<DataGridView>("DGSearch");
-                search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
-                Assert.Empty(form.Press("btnAdd"));
-                Type_Cell(form, "dg", "V_Asl", "5");
-                Assert.Empty(form.Press("btnSave"));
-            }
-        }
-
         /// <summary>
         /// Five of the goods bought on credit through frmFactor_Kharid, the stock taken from the invoices
         /// (chkMnd_Kala_From_Rasid_Havale off), so that an edited sale is checked against it.
@@ -135,6 +119,15 @@ namespace EvlaLix.Tests
         }
 
         private static double Number(string query) => Convert.ToDouble(Company.Read(query).Rows[0][0]);
+
+        /// <summary>The goods' stock in the warehouse as the invoices' stock check reads it (Proc_Mnd_Kala).</summary>
+        private static double Stock() =>
+            Convert.ToDouble(GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", 1, 1, 1, "One_To_Date", "@frmFactor_Forosh").Rows[0]["Mnd_Kala"]);
+
+        /// <summary>The voucher lines (account, debit, credit) of the invoice of the table with the number.</summary>
+        private static object[] Voucher(string table, string column, int number) =>
+            Company.Read("select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from " + table + " where " + column + "=@p0) and ID_tbl_S1>0 order by ID_tbl_S2", number)
+                .Rows.Cast<DataRow>().Select(r => (object)(r[0] + " " + Convert.ToDouble(r[1]) + " " + Convert.ToDouble(r[2]))).ToArray();
 
         [Fact]
         public void A_sale_is_listed_with_its_total_then_reopened_and_edited()
@@ -311,7 +304,7 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
-        public void An_advanced_sale_is_saved_reopened_and_edited_and_a_second_one_suspended()
+        public void An_advanced_sale_is_saved_reopened_and_edited_and_another_saved_after_a_suspended_one()
         {
             Buy();
             using (var form = new frmFactor_Forosh_Pro(0L))
@@ -334,9 +327,14 @@ namespace EvlaLix.Tests
                 Assert.Equal("2", form.Control<Control>("cmbNumber_Factor").Text);
                 Fill(form, "DgFactor", "1");
                 Assert.Empty(form.Press("btnSuspend"));
+                Assert.Empty(form.Press("btnNew"));
+                Fill(form, "DgFactor", "1");
+                Assert.Empty(form.Press("btnSave_Nesye"));
             }
             Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF' and ID_tbl_F=1"));
             Assert.Equal(1d, Number("select count(*) from tbl_FF where N_F=2 and Spnd_F=1"));
+            // 5 bought, 1 sold and 1 more saved after the suspended one
+            Assert.Equal(3d, Stock());
         }
 
         [Fact]
@@ -363,18 +361,47 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
-        public void A_suspended_sale_is_kept_without_a_voucher()
+        public void A_suspended_sale_is_kept_without_a_voucher_or_stock_until_reopened_from_its_list()
         {
-            Receive();
+            // bought 5 + 5; on one screen a sale of 1 suspended (and saved suspended again), then a sale of 2
+            // saved; a purchase of 3 suspended
+            Buy();
+            Buy();
             using (var form = new frmFactor_Forosh(0L))
             {
                 Assert.Empty(Company.Show(form));
+                Fill(form, "DG", "1");
+                form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
+                Assert.Empty(form.Press("btnSuspend"));
+                Assert.Empty(form.Press("btnSuspend"));
+                Assert.Empty(form.Press("btnNew"));
                 Fill(form, "DG", "2");
                 form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            using (var form = new frmFactor_Kharid(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DgFactor", "3");
                 Assert.Empty(form.Press("btnSuspend"));
             }
             Assert.Equal(1d, Number("select count(*) from tbl_FF where Spnd_F=1 and ID_tbl_S1=0"));
-            Assert.Equal(0d, Number("select count(*) from tbl_S1"));
+            Assert.Equal(8d, Stock());
+            using (var list = new Factor_Forosh_List("Factor_Talig_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                var grid = list.Control<DataGridView>("dgTForosh");
+                grid.CurrentCell = grid.Rows[0].Cells["N_F_dgTForosh"];
+                Assert.Empty(list.Press("btnEdit_TForosh"));
+                using (var form = Application.OpenForms.OfType<frmFactor_Forosh>().Single())
+                    Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Empty(list.Press("btnRefresh_TForosh"));
+                Assert.Equal(0, ((DataTable)grid.DataSource).Rows.Count);
+            }
+            // posted: the customer owes 1,090,000 for sales and tax; the good leaves the warehouse at its average
+            // cost: 3 opening at 600,000 and 10 bought at 800,000 are 13 at 9,800,000, 753,846 each
+            Assert.Equal(7d, Stock());
+            Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000", "710101 753846 0", "110501 0 753846" }, Voucher("tbl_FF", "N_F", 1));
         }
 
         [Fact]
@@ -405,6 +432,21 @@ namespace EvlaLix.Tests
             Assert.Equal(4d, Number("select Tedad from tbl_F_Aglm where ID_tbl_F=1 and Type_tbl_F='tbl_F_Kh'"));
             Assert.Equal(3488000d, Number("select J_F_Kh from tbl_F_Kh where N_F_Kh=1"));
             Assert.Equal(1d, Number("select count(*) from tbl_F_Kh where N_F_Kh=2 and Is_Suspend_F_Kh=1"));
+            Assert.Equal(4d, Stock());
+            using (var list = new frmFactor_List("Factor_Talig_Kharid"))
+            {
+                Assert.Empty(Company.Show(list));
+                var grid = list.Control<DataGridView>("dgTKharid");
+                grid.CurrentCell = grid.Rows[0].Cells["N_F_Kh_dgTKharid"];
+                Assert.Empty(list.Press("btnEdit_TKharid"));
+                using (var form = Application.OpenForms.OfType<frmFactor_Kharid>().Single())
+                    Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Empty(list.Press("btnRefresh_TKharid"));
+                Assert.Equal(0, ((DataTable)grid.DataSource).Rows.Count);
+            }
+            // posted: the good enters the warehouse at 800,000 and 72,000 tax is claimed; the supplier is owed 872,000
+            Assert.Equal(5d, Stock());
+            Assert.Equal(new object[] { "110501 800000 0", "110601 72000 0", "210101 0 872000" }, Voucher("tbl_F_Kh", "N_F_Kh", 2));
         }
     }
 }

@@ -56,6 +56,11 @@ namespace EvlaLix.Tests
             // network status to the Access settings file, which Mono can't open
             Assert.Equal("OleDb is not implemented.", texts.Last());
             Assert.True(splash.IsDisposed);
+            // Mono's message loop, left by that exception, keeps the splash as the thread's main form, and
+            // every later drop-down menu's handle then fails on it and closes the forms open in the tests:
+            // the thread drops it, as the loop's end does
+            var thread = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
+            thread.GetProperty("Context").SetValue(thread.GetProperty("Current").GetValue(null), null);
         }
     }
 }
