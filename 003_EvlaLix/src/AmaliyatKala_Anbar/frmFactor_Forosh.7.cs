@@ -309,9 +309,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         Aglam_Factor_class._ID_tbl_F = ID_FF1;
                         Aglam_Factor_class._Type_tbl_F = "tbl_FF";
-                        // Suspended saves mark the new row as suspended. Otherwise the flag keeps
-                        // whatever Set_Arz_Fields gave it.
-                        if (Save_Factor_For_Suspending == "yes") Aglam_Factor_class._Spnd_tbl_F = true;
+                        // Suspended saves mark the new row as suspended, other saves as not.
+                        Aglam_Factor_class._Spnd_tbl_F = Save_Factor_For_Suspending == "yes";
                         if (Aglam_Factor_class.Insert_Taransaction() == false) throw new Exception();
 
                         // The new row's id is read back and written into the grid. This must
@@ -365,7 +364,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         Aglam_Factor_class._ID_tbl_F = ID_FF1;
                         Aglam_Factor_class._Type_tbl_F = "tbl_FF";
-                        if (Save_Factor_For_Suspending == "yes") Aglam_Factor_class._Spnd_tbl_F = true;
+                        Aglam_Factor_class._Spnd_tbl_F = Save_Factor_For_Suspending == "yes";
                         Aglam_Factor_class._ID_tbl_F_Aglm = long.Parse(DG["ID_tbl_F_Aglm", i].Value.ToString().Trim());
                         // Update8 is used for existing rows. Only the fields filled in above are
                         // expected to be written.
@@ -441,7 +440,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     if (files_S1_class.delete_By_ID_Typ_tbl_Taransaction() == false) throw new Exception();
 
                     s1_class._ID_tbl_S1 = Variable_ID_tbl_S1;
-                    s1_class.Delete();
                     if (s1_class.Delete_Taransaction() == false) throw new Exception();
 
 
