@@ -50,8 +50,8 @@ namespace EvlaLix.Tests
         private static void Invoke(DataGridView grid, string method, DataGridViewCellEventArgs e) =>
             typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
 
-        /// <summary>Runs the action that opens a picker (a modal form with grid "DG"), puts the picker on its first row and presses the button.</summary>
-        private static List<string> Pick(Form form, Action open, string pickButton)
+        /// <summary>Runs the action that opens a picker (a modal form with grid "DG"), puts the picker on the row and presses the button.</summary>
+        private static List<string> Pick(Form form, Action open, string pickButton, int row = 0)
         {
             using (var timer = new Timer { Interval = 5 })
             {
@@ -59,8 +59,8 @@ namespace EvlaLix.Tests
                 {
                     foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
                         if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid
-                            && grid.Rows.Count > 0 && grid.CurrentRow == null)
-                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                            && grid.Rows.Count > row && grid.CurrentRow?.Index != row)
+                            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
                 };
                 timer.Start();
                 return Dialogs.Answer(open, pickButton);
@@ -70,27 +70,37 @@ namespace EvlaLix.Tests
         [Fact]
         public void A_transfer_entered_from_scratch_is_saved_listed_reopened_and_edited()
         {
-            Invoices();
+            // 10 screws bought at 100 and 6 nuts at 50, all in warehouse 1: the goods' running rows read 10 and 6
+            Company.Exec("delete from tbl_F_Aglm");
+            Company.Exec("update tbl_Kala set ID_tbl_AnbarHa=N'1-2'");
+            Company.Exec("insert into tbl_F_Kh(N_F_Kh,Date_F_Kh,ID_tbl_TarafHesab,ID_tbl_SalMaly) values(1,N'1405/02/01',2,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values
+                (1,1,1,10,10,0,10,100,1000,1,N'tbl_F_Kh',1),(2,1,1,6,6,0,6,50,300,1,N'tbl_F_Kh',1)");
             using (var form = new frmEntegal_Beyn_Anbar(0L))
             {
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("1", form.Control<Control>("txtN_EAnb").Text);
                 form.Control<ComboBox>("cmbAnbar_Magsad").SelectedIndex = 1;
                 form.Type("txtDt_EAnb", "1405/02/10");
-                Assert.Empty(form.Press("btnAdd_Row"));
                 var grid = form.Control<DataGridView>("dg");
-                grid.CurrentCell = grid.Rows[0].Cells["Name_Kala"];
-                Assert.Single(Pick(form, () => Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["Name_Kala"].Index, 0)), "انتخاب (f2)"));
-                Assert.Equal("پیچ", grid.Rows[0].Cells["Name_Kala"].Value);
-                grid.Rows[0].Cells["V_Asl"].Value = "4";
-                Invoke(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["V_Asl"].Index, 0));
+                for (int row = 0; row < 2; row++)
+                {
+                    Assert.Empty(form.Press("btnAdd_Row"));
+                    grid.CurrentCell = grid.Rows[row].Cells["Name_Kala"];
+                    Assert.Single(Pick(form, () => Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["Name_Kala"].Index, row)), "انتخاب (f2)", row));
+                    grid.Rows[row].Cells["V_Asl"].Value = row == 0 ? "4" : "2";
+                    Invoke(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["V_Asl"].Index, row));
+                }
+                Assert.Equal(new object[] { "پیچ", "مهره" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name_Kala"].Value).ToArray());
                 Assert.Empty(form.Press("btnSave"));
                 Assert.Equal("انتقال بین انبار ثبت گردید.", form.Control<Label>("LState").Text);
             }
             DataTable header = Company.Read("select N_EAnb,ID_tbl_Anbar_Mbda,ID_tbl_Anbar_Mgsd,Dt_EAnb from tbl_EAnb");
             Assert.Equal(new object[] { 1L, 1, 2, "1405/02/10" }, ((DataRow)Assert.Single(header.Rows)).ItemArray);
-            DataTable lines = Company.Read("select Type_tbl_F,ID_tbl_Anbar,Tedad from tbl_F_Aglm where ID_tbl_F=1 and Type_tbl_F like N'tbl_EAnb%' order by ID_tbl_F_Aglm");
-            Assert.Equal(new[] { "tbl_EAnb_Down 1 4", "tbl_EAnb_Up 2 4" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + decimal.Parse(r[2].ToString()).ToString("0")).ToArray());
+            // each line leaves warehouse 1 and enters warehouse 2; the running row after it: 10 - 4 = 6 screws, back to 10 (the stock there is)
+            Assert.Equal(new[] { "tbl_EAnb_Down 1 4 6", "tbl_EAnb_Up 2 4 10", "tbl_EAnb_Down 1 2 4", "tbl_EAnb_Up 2 2 6" }, Lines());
+            // its voucher: the goods moved, 4 x 100 + 2 x 50 = 500, into warehouse 2 and out of warehouse 1
+            Assert.Equal(new[] { "500 0", "0 500" }, Voucher());
 
             using (var list = new frmList_Entegal_Beyn_Anbar())
             {
@@ -110,12 +120,17 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnSave"));
                 Assert.Equal("انتقال بین انبار ویرایش گردید.", form.Control<Label>("LState").Text);
             }
-            lines = Company.Read("select Type_tbl_F,ID_tbl_Anbar,Tedad from tbl_F_Aglm where ID_tbl_F=1 and Type_tbl_F like N'tbl_EAnb%' order by ID_tbl_F_Aglm");
-            Assert.Equal(new[] { "tbl_EAnb_Down 1 2", "tbl_EAnb_Up 2 2" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + decimal.Parse(r[2].ToString()).ToString("0")).ToArray());
-            // its voucher is rewritten: 2 screws at 100, counted out of warehouse 1 and into warehouse 2, 400 a side
-            DataTable voucher = Company.Read("select Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_EAnb) order by ID_tbl_S2");
-            Assert.Equal(new[] { "400 0", "0 400" }, voucher.Rows.Cast<DataRow>().Select(r => decimal.Parse(r[0].ToString()).ToString("0") + " " + decimal.Parse(r[1].ToString()).ToString("0")).ToArray());
+            // edited to 2 screws: 8 left in warehouse 1, still 10 in stock; its voucher is rewritten: 2 x 100 + 2 x 50 = 300 a side
+            Assert.Equal(new[] { "tbl_EAnb_Down 1 2 8", "tbl_EAnb_Up 2 2 10", "tbl_EAnb_Down 1 2 4", "tbl_EAnb_Up 2 2 6" }, Lines());
+            Assert.Equal(new[] { "300 0", "0 300" }, Voucher());
         }
+
+        /// <summary>The transfer's stock lines: side, warehouse, quantity and the goods' running quantity after the line.</summary>
+        private static string[] Lines() => Company.Read("select Type_tbl_F,ID_tbl_Anbar,Tedad,Mnd_Megdar from tbl_F_Aglm where ID_tbl_F=1 and Type_tbl_F like N'tbl_EAnb%' order by ID_tbl_F_Aglm")
+            .Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + decimal.Parse(r[2].ToString()).ToString("0") + " " + decimal.Parse(r[3].ToString()).ToString("0")).ToArray();
+
+        private static string[] Voucher() => Company.Read("select Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_EAnb) order by ID_tbl_S2")
+            .Rows.Cast<DataRow>().Select(r => decimal.Parse(r[0].ToString()).ToString("0") + " " + decimal.Parse(r[1].ToString()).ToString("0")).ToArray();
 
         [Fact]
         public void A_cost_price_rebuild_for_all_goods_costs_the_sale_and_is_recorded()

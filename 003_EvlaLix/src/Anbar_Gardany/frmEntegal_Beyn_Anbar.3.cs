@@ -33,9 +33,8 @@ namespace EvlaLix.Anbar_Gardany
         {
             try
             {
-                // Running total of quantity times unit cost. It is added once for each outgoing
-                // line and once for each incoming line, and its rounded value becomes both the
-                // debit and the credit of the voucher.
+                // Running total of quantity times unit cost, added once for each outgoing line.
+                // Its rounded value becomes both the debit and the credit of the voucher.
                 double Mablagh_Radif = 0;
                 // Each failed check sets Not_Saved and returns before any database write, so
                 // nothing needs rolling back at this point.
@@ -221,7 +220,6 @@ namespace EvlaLix.Anbar_Gardany
 
                         if (dtSearch.Rows.Count > 0)
                         {
-                            Mablagh_Radif += Tedad_Radif_Str[i] * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString());
                             Aglam_Factor_class._Mnd_Fi = double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString());
                             // On the incoming side the quantity is added and the result is never
                             // clipped. For example, 8 + 10 = 18 and 40000 + 10 × 5000 = 90000.
@@ -230,7 +228,6 @@ namespace EvlaLix.Anbar_Gardany
                         }
                         else if (dtSearch1.Rows.Count > 0)
                         {
-                            Mablagh_Radif += Tedad_Radif_Str[i] * double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString());
                             Aglam_Factor_class._Mnd_Fi = double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString());
                             Aglam_Factor_class._Mnd_Megdar = double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) + Tedad_Radif_Str[i];
                             Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dtSearch1.Rows[0]["Mnd_Mablagh"].ToString()) + Tedad_Radif_Str[i] * double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()));
@@ -313,8 +310,7 @@ namespace EvlaLix.Anbar_Gardany
                     // The voucher is saved in temporary status.
                     s1_class._Vazyat_S1 = "موقت";
                     // The voucher total equals each of its two lines. For example, 10 units at
-                    // 5000 add 50000 for the outgoing line and 50000 for the incoming line, giving
-                    // 100000.
+                    // 5000 give 50000.
                     s1_class._J_S1 = Math.Round(Mablagh_Radif);
                     s1_class._Date_C_S1 = Dt_Create[0];
                     s1_class._Time_C_S1 = Dt_Create[1];
@@ -560,14 +556,12 @@ namespace EvlaLix.Anbar_Gardany
 
                                 if (dtSearch.Rows.Count > 0)
                                 {
-                                    Mablagh_Radif += Tedad_Radif_Str[i] * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString());
                                     Aglam_Factor_class._Mnd_Fi = double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString());
                                     Aglam_Factor_class._Mnd_Megdar = double.Parse(dtSearch.Rows[0]["Mnd_Megdar"].ToString()) + Tedad_Radif_Str[i];
                                     Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dtSearch.Rows[0]["Mnd_Mablagh"].ToString()) + Tedad_Radif_Str[i] * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString()));
                                 }
                                 else if (dtSearch1.Rows.Count > 0)
                                 {
-                                    Mablagh_Radif += Tedad_Radif_Str[i] * double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString());
                                     Aglam_Factor_class._Mnd_Fi = double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString());
                                     Aglam_Factor_class._Mnd_Megdar = double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) + Tedad_Radif_Str[i];
                                     Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dtSearch1.Rows[0]["Mnd_Mablagh"].ToString()) + Tedad_Radif_Str[i] * double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()));
@@ -611,7 +605,7 @@ namespace EvlaLix.Anbar_Gardany
 
                                 dtSearch = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala",
                                 "Select_Last_Bah_Kala_to_next_year", GlobalVars.Global_ID_tbl_SalMaly, 0, 0,
-                                "AND ID_tbl_Kala = " + dg["ID_tbl_Kala", i].Value.ToString() + " AND ID_tbl_F_Aglm != " + dg["ID_tbl_F_Aglm", i].Value.ToString().Trim() + "@where Datee<=N'" + txtDt_EAnb.Text.Replace("'", "''") + "'", "frmEntegal_Beyn_Anbar");
+                                "AND ID_tbl_Kala = " + dg["ID_tbl_Kala", i].Value.ToString() + " AND ID_tbl_F_Aglm NOT IN (SELECT ID_tbl_F_Aglm FROM tbl_F_Aglm WHERE ID_tbl_F=" + ID_tbl_EAnb1 + " AND Type_tbl_F LIKE N'tbl_EAnb%')@where Datee<=N'" + txtDt_EAnb.Text.Replace("'", "''") + "'", "frmEntegal_Beyn_Anbar");
 
 
                                 dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala",
@@ -677,14 +671,12 @@ namespace EvlaLix.Anbar_Gardany
 
                                 if (dtSearch.Rows.Count > 0)
                                 {
-                                    Mablagh_Radif += Tedad_Radif_Str[i] * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString());
                                     Aglam_Factor_class._Mnd_Fi = double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString());
                                     Aglam_Factor_class._Mnd_Megdar = double.Parse(dtSearch.Rows[0]["Mnd_Megdar"].ToString()) + Tedad_Radif_Str[i];
                                     Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dtSearch.Rows[0]["Mnd_Mablagh"].ToString()) + Tedad_Radif_Str[i] * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString()));
                                 }
                                 else if (dtSearch1.Rows.Count > 0)
                                 {
-                                    Mablagh_Radif += Tedad_Radif_Str[i] * double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString());
                                     Aglam_Factor_class._Mnd_Fi = double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString());
                                     Aglam_Factor_class._Mnd_Megdar = double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) + Tedad_Radif_Str[i];
                                     Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dtSearch1.Rows[0]["Mnd_Mablagh"].ToString()) + Tedad_Radif_Str[i] * double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()));

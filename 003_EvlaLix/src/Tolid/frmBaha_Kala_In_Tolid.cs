@@ -385,8 +385,8 @@ namespace EvlaLix.Tolid
                                 {
                                     worksheet.Cells[x + 2, Ided = Ided + 1] = dtSearch.Rows[0]["Tedad_Sadere"].ToString().Replace("/", ".");
                                     worksheet.Cells[x + 2, Ided = Ided + 1] = dtSearch.Rows[0]["Mablagh_Sadere"].ToString().Replace("/", ".");
-                                    worksheet.Cells[x + 2, Ided = Ided + 1] = dtSearch.Rows[0]["Mablagh_Sarbar"].ToString().Replace("/", ".");
                                     worksheet.Cells[x + 2, Ided = Ided + 1] = dtSearch.Rows[0]["Mablagh_Dastmozd"].ToString().Replace("/", ".");
+                                    worksheet.Cells[x + 2, Ided = Ided + 1] = dtSearch.Rows[0]["Mablagh_Sarbar"].ToString().Replace("/", ".");
                                 }
                                 else
                                 {
@@ -619,8 +619,8 @@ namespace EvlaLix.Tolid
                                 {
                                     worksheet.Cells[x + 2, Ided = Ided + 1] = dtSearch.Rows[0]["Tedad_Sadere"].ToString().Replace("/", ".");
                                     worksheet.Cells[x + 2, Ided = Ided + 1] = dtSearch.Rows[0]["Mablagh_Sadere"].ToString().Replace("/", ".");
-                                    worksheet.Cells[x + 2, Ided = Ided + 1] = dtSearch.Rows[0]["Mablagh_Sarbar"].ToString().Replace("/", ".");
                                     worksheet.Cells[x + 2, Ided = Ided + 1] = dtSearch.Rows[0]["Mablagh_Dastmozd"].ToString().Replace("/", ".");
+                                    worksheet.Cells[x + 2, Ided = Ided + 1] = dtSearch.Rows[0]["Mablagh_Sarbar"].ToString().Replace("/", ".");
                                 }
                                 else
                                 {
