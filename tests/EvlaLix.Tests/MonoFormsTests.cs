@@ -196,6 +196,39 @@ namespace EvlaLix.Tests
             DataTable received = Company.Read("select Number_DS_Tld,ID_tbl_BS_Tld,ID_tbl_TarafHesab from tbl_DS_Tld");
             Assert.Equal(new object[] { 1L, 1L, 2L }, received.Rows[0].ItemArray);
             Assert.Equal(10m, Company.Read("select Tedad from tbl_F_Aglm where Type_tbl_F=N'tbl_DS_Tld'").Rows[0][0]);
+            // a second send, twelve kilos of flour at 1,000 and three of sugar at 2,000 (18,000), comes back
+            // as four cakes at a wage of 2,000 each: (18,000 + 8,000) / 4 = 6,500 a cake
+            Account("210101", "حساب های پرداختنی", false);
+            Company.Exec("insert into tbl_G_Tee(Ful_Bach_Nam) values(N'شیرینی')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,Alw_To_Mnus,ID_tbl_G_Tee,St_Kala) values(N'شکر',102,N'1',0,0,0),(N'کیک',103,N'1',0,1,1)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(2,1,1,1),(3,1,1,1)");
+            Company.Exec("insert into tbl_BS_Tld(Number_BS_Tld,ID_tbl_TarafHesab,Dt_BS_Tld,ID_tbl_SalMaly,ID_tbl_Users) values(2,2,N'1405/02/06',1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Tedad_Sadere,Fi_Sadere,Mablagh_Sadere,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
+                values(1,1,1,12,12,0,12,1000,12000,2,N'tbl_BS_Tld',1),(2,1,1,3,3,0,3,2000,6000,2,N'tbl_BS_Tld',1)");
+            using (var form = new frmDaryaft_BronSepari(0, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Pick(form, "cmbtbl_BS_Tld", "انتخاب (Enter)");
+                form.Type("txtDt_DS_Tld", "1405/02/07");
+                form.Control<RadioButton>("rdo2").Checked = true;
+                Pick(form, "cmbName_Kala_Product", "انتخاب (f2)");
+                form.Type("txtTedad_DS_Tld", "4");
+                form.Type("txtMbg_Dstm2", "2000");
+                var wage = form.Control<DataGridView>("dgBes_Haz_Dstm");
+                wage["Cd_Moen_Bes_Haz_Dstm", 0].Value = "210101";
+                wage["Nam_Moen_Bes_Haz_Dstm", 0].Value = "حساب های پرداختنی";
+                Assert.Equal(new[] { ".دریافت برون سپاری با موفقیت ثبت گردید" }, form.Press("btnSave"));
+            }
+            string cakes = "select Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_DS_Tld' and ID_tbl_Kala=3";
+            Assert.Equal(new object[] { 4m, 6500m, 26000m }, Company.Read(cakes).Rows[0].ItemArray);
+            // reopened from its voucher's turnover (frmGardesh) and cut to three: (18,000 + 6,000) / 3 = 8,000
+            using (var form = new frmDaryaft_BronSepari((long)Company.Read("select Created_By_Tb_I_S2 from tbl_S2 where Created_By_Tb_N_S2=N'tbl_DS_Tld' order by ID_tbl_S2 desc").Rows[0][0], ""))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtTedad_DS_Tld", "3");
+                Assert.Equal(new[] { ".دریافت برون سپاری با موفقیت ویرایش گردید" }, form.Press("btnSave"));
+            }
+            Assert.Equal(new object[] { 3m, 8000m, 24000m }, Company.Read(cakes).Rows[0].ItemArray);
         }
     }
 }

@@ -182,10 +182,10 @@ GO
 -- header. @where is the date range ('''<from>'' AND ''<to>'''); rows whose header has no date
 -- (warehouse documents) always count. In: purchases (tbl_F_Kh), sales returns (tbl_FBB),
 -- consignments received (tbl_Am_D_Nz_Ma), warehouse receipts (tbl_EAnb_Up, Ezafi_Anbar) and
--- production receipts (tbl_Daryaft_Tld, tbl_Daryaft_Tld_Sofaresh). Out: sales (tbl_FF), purchase
--- returns (tbl_BB), waste (tbl_Z), consignments returned (tbl_BAm_D_Nz_Ma), warehouse issues
--- (tbl_EAnb_Down, Kasr_Anbar), sends to production (tbl_Send_Tld, tbl_Send_Tld_Sofaresh) and
--- consumption (tbl_Masraf). Pro-forma rows (tbl_PF, tbl_P_Kh) and the rows of a suspended invoice
+-- production and outsourcing receipts (tbl_Daryaft_Tld, tbl_Daryaft_Tld_Sofaresh, tbl_DS_Tld). Out:
+-- sales (tbl_FF), purchase returns (tbl_BB), waste (tbl_Z), consignments returned (tbl_BAm_D_Nz_Ma),
+-- warehouse issues (tbl_EAnb_Down, Kasr_Anbar), sends to production and outsourcing (tbl_Send_Tld,
+-- tbl_Send_Tld_Sofaresh, tbl_BS_Tld) and consumption (tbl_Masraf). Pro-forma rows (tbl_PF, tbl_P_Kh) and the rows of a suspended invoice
 -- (Spnd_tbl_F) do not move stock. Alw_To_Mnus is
 -- the goods' own setting (tbl_Kala) whether its stock may go below zero.
 -- Proc_Mnd_Kala1 (called when chkMnd_Kala_From_Rasid_Havale takes stock from the warehouse documents)
@@ -211,10 +211,10 @@ BEGIN
     IF @Type_Call_Proc = N'All_1'
     BEGIN
         SET @Sql = N'SELECT t.*, t.Mnd_Kala * t.Mnd_Fi AS Mnd_Mablagh FROM (SELECT tbl_Kala.ID_tbl_Kala, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, tbl_Anbar.ID_tbl_Anbar, tbl_Anbar.Name_Anbar,
-            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'') THEN ISNULL(a.Tedad, 0) ELSE 0 END) AS Vorod_Kala,
-            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'') THEN ISNULL(a.Tedad, 0) ELSE 0 END) AS Khoroj_Kala,
-            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'') THEN ISNULL(a.Tedad, 0)
-                     WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'') THEN -ISNULL(a.Tedad, 0) ELSE 0 END) AS Mnd_Kala,
+            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'') THEN ISNULL(a.Tedad, 0) ELSE 0 END) AS Vorod_Kala,
+            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'') THEN ISNULL(a.Tedad, 0) ELSE 0 END) AS Khoroj_Kala,
+            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'') THEN ISNULL(a.Tedad, 0)
+                     WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'') THEN -ISNULL(a.Tedad, 0) ELSE 0 END) AS Mnd_Kala,
             ISNULL((SELECT TOP 1 l.Mnd_Fi FROM tbl_F_Aglm l WHERE l.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND l.ID_tbl_SalMaly = @ID_tbl_SalMaly AND l.Mnd_Fi IS NOT NULL ORDER BY l.ID_tbl_F_Aglm DESC), 0) AS Mnd_Fi
             FROM tbl_F_Aglm a
             INNER JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = a.ID_tbl_Kala
@@ -234,8 +234,8 @@ BEGIN
     SET @Sql = N'SELECT s.*, tbl_Kala.Alw_To_Mnus FROM (SELECT @ID_tbl_Kala AS ID_tbl_Kala, @ID_tbl_Anbar AS ID_tbl_Anbar, ISNULL(SUM(Vorod), 0) - ISNULL(SUM(Khoroj), 0) AS Mnd_Kala,
         ISNULL(SUM(Vorod), 0) AS Vorod_Kala, ISNULL(SUM(Khoroj), 0) AS Khoroj_Kala
         FROM (SELECT
-            CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Vorod,
-            CASE WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Khoroj,
+            CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Vorod,
+            CASE WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Khoroj,
             COALESCE(f.Dt_F, k.Date_F_Kh, r.Dt_FBB, b.Dte_BB, z.Dt_Z, am.Dt_AM, bam.Dt_AM) AS Dt
             FROM tbl_F_Aglm a
             LEFT JOIN tbl_FF f ON a.Type_tbl_F = N''tbl_FF'' AND f.ID_tbl_FF = a.ID_tbl_F

@@ -121,7 +121,7 @@ namespace EvlaLix.Tolid
                 if ((this.dtSearch.Rows.Count <= 0) && !(this.dtSearch1.Rows.Count > 0))
                 {
                     this.Aglam_Factor_class._Mnd_Megdar = double.Parse(this.txtTedad_DS_Tld.Text);
-                    this.Aglam_Factor_class._Mnd_Fi = double.Parse(this.txtMbg_Dstm2.Text.Replace(",", ""));
+                    this.Aglam_Factor_class._Mnd_Fi = this.Mablagh_Bahaye_Tamam_Shode;
                     this.Aglam_Factor_class._Mnd_Mablagh = this.Mablagh_Bahaye_Tamam_Shode * double.Parse(this.txtTedad_DS_Tld.Text);
                 }
                 else

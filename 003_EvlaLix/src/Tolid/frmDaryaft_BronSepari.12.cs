@@ -129,8 +129,9 @@ namespace EvlaLix.Tolid
                 Aglam_Factor_class._Fi_Sadere = 0;
                 Aglam_Factor_class._Mablagh_Sadere = 0;
 
-
-                dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala", "Select_Last_Bah_Kala", ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, long.Parse(txtID_tbl_Kala_Product.Text), 0, "", "frmDaryaft_BronSepari");
+                // A product receipt builds on the snapshot before its own row; a former return of
+                // materials has no row of its own left, so every snapshot is older.
+                dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala", "Select_Last_Bah_Kala11", ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, long.Parse(txtID_tbl_Kala_Product.Text), Convert.ToBoolean(dtOld_DS_Tolid.Rows[0]["rdo2"].ToString()) ? long.Parse(dtOld_DS_Tolid.Rows[0]["ID_tbl_F_Aglm"].ToString()) : long.MaxValue, "", "frmDaryaft_BronSepari");
 
                 dtSearch1 = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala", "Select_Last_Bah_Kala_From_Eftetahye", ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, long.Parse(txtID_tbl_Kala_Product.Text), 0, "", "frmDaryaft_BronSepari");
 

@@ -284,7 +284,7 @@ namespace EvlaLix.Tolid
                 Load_Cmb_Anbar_Product();
                 // The warehouse list must be bound by Load_Cmb_Anbar_Product first. Otherwise
                 // SelectedValue has no item to match.
-                cmbAnbar_Product.SelectedValue = dtOld_DS_Tolid.Rows[0]["ID_tbl_Anbar_Product"].ToString();
+                cmbAnbar_Product.SelectedValue = int.Parse(dtOld_DS_Tolid.Rows[0]["ID_tbl_Anbar_Product"].ToString());
                 rdo1.Checked = Convert.ToBoolean(dtOld_DS_Tolid.Rows[0]["rdo1"].ToString());
                 rdo2.Checked = Convert.ToBoolean(dtOld_DS_Tolid.Rows[0]["rdo2"].ToString());
 
