@@ -212,41 +212,50 @@ namespace EvlaLix.Tests
             }
         }
 
-        [Fact]
-        public void A_marketers_commission_is_computed_on_his_invoices_and_saved_with_its_voucher()
+        // way 1 per invoice, 2 all invoices together; basis 1 amount, 2 count; 2% below 2,000,000 (25 pieces), 4% from it
+        [Theory]
+        // whole invoices, per invoice: Reza 2,500,000 x 4% + 1,500,000 x 2%, Sara 4,000,000 x 4% + 800,000 x 2%
+        [InlineData(1, 1, false, 130000, 176000)]
+        // پیچ only, together by amount: Reza 3,000,000 x 4%, Sara 3,200,000 x 4%
+        [InlineData(2, 1, true, 120000, 128000)]
+        // پیچ only, together by count: Reza 30 pieces, Sara 32, each 4% of his amount
+        [InlineData(2, 2, true, 120000, 128000)]
+        // پیچ only, per invoice by count: Reza 20 and 10 pieces, 2% of 2,000,000 and 1,000,000; Sara 32, 4% of 3,200,000
+        [InlineData(1, 2, true, 60000, 128000)]
+        public void A_marketers_commission_is_computed_on_his_invoices_and_saved_with_its_voucher(int way, int basis, bool screws, int reza, int sara)
         {
             Chart("210209", "پورسانت پرداختنی بازاریابان");
             Chart("610105", "هزینه پورسانت");
             Company.Exec("update tbl_Settings set Cd_Moen_Pors_F_D=N'610105',Cd_Tafsl_Pors_F_D=N'',Name_tbl_Hesab_Pors_F_D=N'tbl_Sarfasl',ID_tbl_Hesab_Pors_F_D=2");
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001),(N'مشتری',1002),(N'سارا بازاریاب',1003)");
             Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(2,1,1),(4,1,1)");
-            // 3% of each invoice, from the first rial
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'پیچ',101),(N'مهره',102)");
             Company.Exec(@"insert into tbl_Porsant(NuPorsant,NaPorsant,Dt1Porsant,Dt2Porsant,TypeFactor,TypeMohasebe_TedMbg_KalaForosh,TypeMohasebe_DarsadMbg_Porsant,TypeMohasebe_SadePelekani_Porsant,TypeMohasebe_TedMbg_FactorForosh)
-                           values(1,N'سه درصد',N'1405/01/01',N'1405/12/29',1,1,2,1,1)");
-            Company.Exec("insert into tbl_Aglm_Porsant(ID_tbl_Porsant,Az,Ta,Mg) values(1,0,1000000000000,3)");
+                           values(1,N'دو و چهار درصد',N'1405/01/01',N'1405/12/29',1,@p0,2,1,@p1)", basis, way);
+            Company.Exec("insert into tbl_Aglm_Porsant(ID_tbl_Porsant,Az,Ta,Mg) values(1,0,@p0-1,2),(1,@p0,1000000000000,4)", basis == 1 ? 2000000 : 25);
+            if (screws) Company.Exec("insert into tbl_KalaPorsant(ID_tbl_Porsant,ID_tbl_Kala_Khedmat,Type_Kala_Khedmat) values(1,1,N'tbl_Kala')");
             Company.Exec("insert into tbl_SetMoh_Porsant_Bazaryab(NuSetMoh_Porsant_Bazaryab,DtSetMoh_Porsant_Bazaryab,ID_tbl_Porsant,ID_tbl_Bzy) values(1,N'1405/01/01',1,1),(1,N'1405/01/01',1,2)");
-            // Reza: 2,500,000 and 1,500,000; Sara: 4,000,000
+            // Reza: 2,500,000 (پیچ 20 pieces 2,000,000) and 1,500,000 (پیچ 10 pieces 1,000,000); Sara: 4,000,000 (پیچ 32 pieces 3,200,000) and 800,000 (مهره);
+            // Reza's return of 500,000 (پیچ 5 pieces) earns 2% in every way: 10,000
             Company.Exec(@"insert into tbl_FF(Type_tbl_F,N_F,ID_tbl_TarafHesab,ID_tbl_Bzy,J_F,BG_F,Dt_F,ID_tbl_SalMaly,ID_tbl_Users) values(N'tbl_FF',1,3,1,2500000,0,N'1405/02/01',1,1),
-                           (N'tbl_FF',2,3,1,1500000,0,N'1405/02/02',1,1),(N'tbl_FF',3,3,2,4000000,0,N'1405/02/03',1,1)");
+                           (N'tbl_FF',2,3,1,1500000,0,N'1405/02/02',1,1),(N'tbl_FF',3,3,2,4000000,0,N'1405/02/03',1,1),(N'tbl_FF',4,3,2,800000,0,N'1405/02/04',1,1)");
+            Company.Exec("insert into tbl_FBB(N_FBB,ID_tbl_TarafHesab,ID_tbl_Bzy,J_F_FBB,BG_FBB,Dt_FBB,ID_tbl_SalMaly,ID_tbl_Users) values(1,3,1,500000,0,N'1405/02/05',1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,Tedad,M_T_Radf_K,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values(1,20,2000000,1,N'tbl_FF',1),(2,5,500000,1,N'tbl_FF',1),
+                           (1,10,1000000,2,N'tbl_FF',1),(2,5,500000,2,N'tbl_FF',1),(1,32,3200000,3,N'tbl_FF',1),(2,8,800000,3,N'tbl_FF',1),(2,8,800000,4,N'tbl_FF',1),(1,5,500000,1,N'tbl_FBB',1)");
             using (var form = new frmPorsantBzy("Moh_Porsant"))
             {
                 Assert.Empty(Company.Show(form));
                 Assert.Empty(form.Press("btnMoh_Porsant"));
-                Assert.Equal("240000", form.Control<Label>("Lbl_Mbg_Porsant_tbl_FF").Text);
+                Assert.Equal((reza + sara).ToString(), form.Control<Label>("Lbl_Mbg_Porsant_tbl_FF").Text);
                 Assert.Equal(new[] { "محاسبه پورسانت با موفقیت ثبت گردید" }, form.Press("btnSave_Moh_Porsant"));
                 Assert.Equal(1, form.Control<ComboBox>("cmbOld_Moh_Porsant").Items.Count);
             }
-            // each marketer 120,000: Reza 75,000 + 45,000, Sara 120,000
-            DataTable commissions = Company.Read("select ID_tbl_Bzy,Mbg_Porsant_tbl_FF from tbl_Bzy_Moh_Porsant order by ID_tbl_Bzy");
-            Assert.Equal(new object[] { 1L, 120000m }, commissions.Rows[0].ItemArray);
-            Assert.Equal(new object[] { 2L, 120000m }, commissions.Rows[1].ItemArray);
-            DataTable voucher = Company.Read("select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Moh_Porsant) order by Code_HsMt_S2");
-            // each marketer's commission credited to him and debited to the commission expense
-            Assert.Equal(4, voucher.Rows.Count);
-            Assert.Equal(new object[] { "210209", 0m, 120000m }, voucher.Rows[0].ItemArray);
-            Assert.Equal(new object[] { "210209", 0m, 120000m }, voucher.Rows[1].ItemArray);
-            Assert.Equal(new object[] { "610105", 120000m, 0m }, voucher.Rows[2].ItemArray);
-            Assert.Equal(new object[] { "610105", 120000m, 0m }, voucher.Rows[3].ItemArray);
+            DataTable commissions = Company.Read("select ID_tbl_Bzy,Mbg_Porsant_tbl_FF,Mbg_Porsant_tbl_FBB from tbl_Bzy_Moh_Porsant order by ID_tbl_Bzy");
+            Assert.Equal(new object[] { 1L, (decimal)reza, 10000m, 2L, (decimal)sara, 0m }, commissions.Rows[0].ItemArray.Concat(commissions.Rows[1].ItemArray));
+            // each marketer's commission debited to the commission expense and credited to him
+            DataTable voucher = Company.Read("select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Moh_Porsant) order by ID_tbl_S2");
+            Assert.Equal(new object[] { "610105", (decimal)reza, 0m, "210209", 0m, (decimal)reza, "610105", (decimal)sara, 0m, "210209", 0m, (decimal)sara },
+                voucher.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
         }
     
         [Fact]

@@ -1834,10 +1834,11 @@ BEGIN
         RETURN
     END
     -- 'All_Factor_Not_Kala_Khedmat' / 'All_Factor_Any_Kala_Khedmat': each marketer's total per
-    -- kind of document, over the documents or over the scheme's lines.
+    -- kind of document, over the documents or over the scheme's lines (with their summed Tedad).
     IF @Type_Call_Proc = N'All_Factor_Not_Kala_Khedmat' OR @Type_Call_Proc = N'All_Factor_Any_Kala_Khedmat'
     BEGIN
-        SET @Sql = N'SELECT f.ID_tbl_Bzy, MAX(f.Name_Bzy) AS Name_Bzy, f.Type_tbl_F, ISNULL(SUM(f.M_Kol), 0) AS M_Kol
+        SET @Sql = N'SELECT f.ID_tbl_Bzy, MAX(f.Name_Bzy) AS Name_Bzy, f.Type_tbl_F, ISNULL(SUM(f.M_Kol), 0) AS M_Kol'
+            + CASE WHEN @Type_Call_Proc = N'All_Factor_Any_Kala_Khedmat' THEN N', ISNULL(SUM(f.Tedad), 0) AS Tedad' ELSE N'' END + N'
             FROM (' + CASE WHEN @Type_Call_Proc = N'All_Factor_Not_Kala_Khedmat' THEN @Heads ELSE @Lines END + N') AS f ' + @W_Dt + N'
             GROUP BY f.ID_tbl_Bzy, f.Type_tbl_F ORDER BY f.ID_tbl_Bzy, f.Type_tbl_F'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly

@@ -138,10 +138,9 @@ namespace EvlaLix.Forosh_Bzy
                                     for (int j = dt_Aglam_Porsant.Rows.Count-1; j >=0; j--)
                                         if (double.Parse(dt_Aglam_Porsant.Rows[j]["Az"].ToString()) <= double.Parse(dgAglam_Factors["Tedad", i].Value.ToString().Replace(",", "")))
                                         {
-                                            // Here the percentage is taken of the quantity
-                                            // (Tedad), not of the sale value, and it uses the same
-                                            // rounding.
-                                            Mablagh_Porsant1 = Math.Round(double.Parse(dgAglam_Factors["Tedad", i].Value.ToString().Replace(",", "")) * double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
+                                            // Tedad only picks the tier; the percentage is of
+                                            // the line's amount, with the same rounding.
+                                            Mablagh_Porsant1 = Math.Round(double.Parse(dgAglam_Factors["M_Kol2", i].Value.ToString().Replace(",", "")) * double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
 
                                             dgAglam_Factors["Mablagh_Porsant2", i].Value = Mablagh_Porsant1.ToString();
                                             break;

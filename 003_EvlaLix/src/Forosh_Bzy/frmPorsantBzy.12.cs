@@ -156,8 +156,7 @@ namespace EvlaLix.Forosh_Bzy
                     for (int a = 0; a < dtAll_Factor_Any_Kala_Khedmat.Rows.Count; a++)
                     {
                         // i does not change inside this loop, so every row a of a pass takes the
-                        // same branch. Pass 0 has no previous row to compare with, which is why it
-                        // is handled separately.
+                        // same branch. Either branch sums only the rows of row i's marketer.
                         if (i == 0)
                         {
 
@@ -1311,11 +1310,8 @@ namespace EvlaLix.Forosh_Bzy
                         }
                         else
                         {
-                            // Later passes compare row i only with row i - 1. When both have the
-                            // same ID_tbl_Bzy, no row a adds anything in this pass and all four
-                            // sums stay 0. Because only adjacent rows are compared, the order of
-                            // the input table decides which passes compute.
-                            if (long.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[i]["ID_tbl_Bzy"].ToString()) == long.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[i - 1]["ID_tbl_Bzy"].ToString()))
+                            // A row a of another marketer adds nothing, as in pass 0.
+                            if (long.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[i]["ID_tbl_Bzy"].ToString()) != long.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["ID_tbl_Bzy"].ToString()))
                             {
 
                             }
