@@ -335,6 +335,21 @@ namespace EvlaLix.Tests
             Assert.Equal(1d, Number("select count(*) from tbl_FF where N_F=2 and Spnd_F=1"));
             // 5 bought, 1 sold and 1 more saved after the suspended one
             Assert.Equal(3d, Stock());
+            // the suspended one reopened and saved on credit, then the first (with its voucher) suspended
+            using (var form = new frmFactor_Forosh_Pro(2L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            using (var form = new frmFactor_Forosh_Pro(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(form.Press("btnSuspend"));
+            }
+            Assert.Equal(0d, Number("select count(*) from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_FF where N_F=1)"));
+            // posted: the customer owes 1,090,000 for the sale and its tax (no delivery note ticked: no cost lines)
+            Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000" }, Voucher("tbl_FF", "N_F", 2));
+            Assert.Equal(3d, Stock());
         }
 
         [Fact]
@@ -370,10 +385,17 @@ namespace EvlaLix.Tests
         [Fact]
         public void A_suspended_sale_is_kept_without_a_voucher_or_stock_until_reopened_from_its_list()
         {
-            // bought 5 + 5; on one screen a sale of 1 suspended (and saved suspended again), then a sale of 2
-            // saved; a purchase of 3 suspended
+            // bought 5 + 5 and 3 more at 1,100,000 suspended; on one screen a sale of 1 suspended (and saved
+            // suspended again), then a sale of 2 saved
             Buy();
             Buy();
+            using (var form = new frmFactor_Kharid(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DgFactor", "3");
+                Type_Cell(form, "DgFactor", "Fi_Bed_Haz", "1100000");
+                Assert.Empty(form.Press("btnSuspend"));
+            }
             using (var form = new frmFactor_Forosh(0L))
             {
                 Assert.Empty(Company.Show(form));
@@ -386,27 +408,27 @@ namespace EvlaLix.Tests
                 form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
-            using (var form = new frmFactor_Kharid(0L))
-            {
-                Assert.Empty(Company.Show(form));
-                Fill(form, "DgFactor", "3");
-                Assert.Empty(form.Press("btnSuspend"));
-            }
             Assert.Equal(1d, Number("select count(*) from tbl_FF where Spnd_F=1 and ID_tbl_S1=0"));
             Assert.Equal(8d, Stock());
+            // the goods leave the warehouse at the average cost of the stock, the suspended purchase left out:
+            // 3 opening at 600,000 and 10 bought at 800,000 are 13 at 9,800,000, 753,846 each (2 for 1,507,692)
+            Assert.Equal(new object[] { "110301 2180000 0", "610101 0 2000000", "210201 0 180000", "710101 1507692 0", "110501 0 1507692" }, Voucher("tbl_FF", "N_F", 2));
             using (var list = new Factor_Forosh_List("Factor_Talig_Forosh"))
             {
                 Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnRefresh_TForosh"));
+                Assert.Equal(new[] { "1", "1090000" }, new[] { list.Control<Label>("lblTotal_TForosh").Text, list.Control<Control>("lblMablagh_TForosh").Text });
                 var grid = list.Control<DataGridView>("dgTForosh");
                 grid.CurrentCell = grid.Rows[0].Cells["N_F_dgTForosh"];
                 Assert.Empty(list.Press("btnEdit_TForosh"));
+                // paid by cash: the invoice is saved, then its receipt screen opens (closed here unsaved)
                 using (var form = Application.OpenForms.OfType<frmFactor_Forosh>().Single())
-                    Assert.Empty(form.Press("btnSave_Nesye"));
+                    Assert.Equal(new[] { " برگه دریافت" }, form.Press("btnNagd", "بازگشت (Esc)"));
                 Assert.Empty(list.Press("btnRefresh_TForosh"));
                 Assert.Equal(0, ((DataTable)grid.DataSource).Rows.Count);
+                Assert.Equal("0", list.Control<Label>("lblTotal_TForosh").Text);
             }
-            // posted: the customer owes 1,090,000 for sales and tax; the good leaves the warehouse at its average
-            // cost: 3 opening at 600,000 and 10 bought at 800,000 are 13 at 9,800,000, 753,846 each
+            // posted: the customer owes 1,090,000 for sales and tax; the good leaves the warehouse at 753,846
             Assert.Equal(7d, Stock());
             Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000", "710101 753846 0", "110501 0 753846" }, Voucher("tbl_FF", "N_F", 1));
         }
@@ -447,7 +469,7 @@ namespace EvlaLix.Tests
                 grid.CurrentCell = grid.Rows[0].Cells["N_F_Kh_dgTKharid"];
                 Assert.Empty(list.Press("btnEdit_TKharid"));
                 using (var form = Application.OpenForms.OfType<frmFactor_Kharid>().Single())
-                    Assert.Empty(form.Press("btnSave_Nesye"));
+                    Assert.Equal(new[] { " برگه پرداخت" }, form.Press("btnNagd", "بازگشت (Esc)"));
                 Assert.Empty(list.Press("btnRefresh_TKharid"));
                 Assert.Equal(0, ((DataTable)grid.DataSource).Rows.Count);
             }

@@ -65,7 +65,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         if (!(bool)dtSearch.Rows[0]["Spnd_F"])
                         {
                             // This count has no fiscal-year condition and counts Spnd_F='True',
-                            // while btnRefresh_TForosh_Click counts 'False' within the current
+                            // while btnRefresh_TForosh_Click counts only within the current
                             // year, so the label may show different figures depending on which
                             // path set it last.
                             dtSearch = Forosh_class.select("select count(ID_tbl_FF) as Count_Factor,iif(sum(J_F) is null ,0,sum(J_F)) as jam from tbl_FF where (Spnd_F='True')");
@@ -417,7 +417,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
 
         /// <summary>
-        /// Rebinds the grid and recounts the invoices with Spnd_F='False' in the current fiscal
+        /// Rebinds the grid and recounts the invoices with Spnd_F='True' in the current fiscal
         /// year. iif turns the null sum of an empty set into 0, so "jam" is always a number.
         /// </summary>
         private void btnRefresh_TForosh_Click(object sender, EventArgs e)
@@ -428,7 +428,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
 
             dtSearch = Forosh_class.select("select count(ID_tbl_FF) as Count_Factor,iif(sum(J_F) is null ,0,sum(J_F)) as jam from tbl_FF \r\n" +
-                                            "where Spnd_F='False'\r\n"+
+                                            "where Spnd_F='True'\r\n"+
                                            "AND tbl_FF.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
             lblTotal_TForosh.Text = dtSearch.Rows[0]["Count_Factor"].ToString();
             lblTotal_Search_TForosh.Text = "0";

@@ -117,6 +117,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         /// </summary>
         private void Daryaft_Factor(string Typ_DA_Str)
         {
+            Save_Factor_For_Suspending = "no";
             if (!Save_Factor()) return;
             if (userr_class.GetUserPermission("itmDaryaft_Save_Edit") == null)
             {
@@ -151,6 +152,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         /// </summary>
         private void BtnKart_Khan_Click(object sender, EventArgs e)
         {
+            Save_Factor_For_Suspending = "no";
             if (!Save_Factor()) return;
             new frmKart_Khan(ID_FF1, "Daryaft_KartKhan_Factor_Forosh", "").ShowDialog();
             Read_Daryaft_Factor();
@@ -161,6 +163,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         /// </summary>
         private void btnGest_Click(object sender, EventArgs e)
         {
+            Save_Factor_For_Suspending = "no";
             if (!Save_Factor()) return;
             new frmGest(ID_tbl_G1, "tbl_FF", ID_FF1, "frmFactor_Forosh").ShowDialog();
             dtSearch = s1_class.select("select ID_tbl_G1 from tbl_FF where ID_tbl_FF=" + ID_FF1);

@@ -412,7 +412,6 @@ public partial class frmFactor_Forosh_Pro : Form
                 files_S1_class._Typ_Tbl = "tbl_S1";
                 if (!files_S1_class.delete_By_ID_Typ_tbl_Taransaction()) throw new System.Exception();
                 s1_class._ID_tbl_S1 = Variable_ID_tbl_S1;
-                s1_class.Delete();
                 if (!s1_class.Delete_Taransaction()) throw new System.Exception();
                 // This early path commits and disposes the shared transaction itself. Because of
                 // the return, the commit at the end is never reached twice.

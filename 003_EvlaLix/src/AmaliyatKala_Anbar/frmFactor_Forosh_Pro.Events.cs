@@ -121,6 +121,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         private void btnSave_Nesye_Click(object sender, EventArgs e)
         {
+            Save_Factor_For_Suspending = "no";
             Cursor = Cursors.WaitCursor;
             Save_Factor();
             Cursor = Cursors.Default;

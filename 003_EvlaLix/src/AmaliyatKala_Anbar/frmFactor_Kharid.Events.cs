@@ -157,6 +157,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         /// </summary>
         private void Pardakht_Factor(string Typ_PA_Str)
         {
+            Save_Factor_For_Suspending = "no";
             if (!Save_Factor()) return;
             new Amaliyat_Maly.frmPardakht(ID_tbl_PA, ID_tbl_F_Kh1, "Called_For_Pardakht_Factor_Kharid", Typ_PA_Str).ShowDialog();
             Load_Factor_Information();
@@ -170,6 +171,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         /// </summary>
         private void btnGest_Click(object sender, EventArgs e)
         {
+            Save_Factor_For_Suspending = "no";
             if (!Save_Factor()) return;
             new frmGest(ID_tbl_G1, "tbl_F_Kh", ID_tbl_F_Kh1, "frmFactor_Kharid").ShowDialog();
             Load_Factor_Information();
