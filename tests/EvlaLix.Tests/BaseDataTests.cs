@@ -64,12 +64,14 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { ".اطلاعات طرف حساب با موفقیت ثبت گردید" }, form.Press("btnSave"));
             }
             long id = (long)Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where Name_TarafHesab=N'پخش البرز'").Rows[0][0];
-            // its year: a sale of 2,000,000 with 500,000 received on it, a purchase of 700,000 from it
+            // its year: a sale of 2,000,000 with 500,000 received on it, a purchase of 700,000 from it;
+            // a sale of 900,000 and a purchase of 300,000 suspended (no voucher)
             Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,ID_tbl_SalMaly) values(1,1,N'1405/01/10',N'Omomy',1),(2,2,N'1405/01/20',N'Omomy',1)");
             Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
                 values(1,N'110301',N'tbl_TarafHesab',@p0,2000000,0,1),(1,N'410101',N'tbl_Sarfasl',0,0,2000000,1),(2,N'110301',N'tbl_TarafHesab',@p0,0,500000,1),
                 (2,N'210101',N'tbl_TarafHesab',@p0,0,700000,1),(2,N'110101',N'tbl_Sarfasl',0,1200000,0,1)", id);
-            Company.Exec("insert into tbl_FF(ID_tbl_TarafHesab,J_F,ID_tbl_SalMaly) values(@p0,2000000,1)", id);
+            Company.Exec("insert into tbl_FF(ID_tbl_TarafHesab,J_F,ID_tbl_SalMaly,Spnd_F) values(@p0,2000000,1,0),(@p0,900000,1,1)", id);
+            Company.Exec("insert into tbl_F_Kh(ID_tbl_TarafHesab,J_F_Kh,ID_tbl_SalMaly,Is_Suspend_F_Kh) values(@p0,700000,1,0),(@p0,300000,1,1)", id);
             Company.Exec("insert into tbl_Files_TarafHesab(Desc_Files_TarafHesab,Extention_Files_TarafHesab,ID_tbl_TarafHesab) values(N'قرارداد',N'.pdf',@p0)", id);
             using (var list = new frmManage_TarafHesab())
             {
@@ -95,10 +97,10 @@ namespace EvlaLix.Tests
                 using (var detail = new EvlaLix.AmaliyatKala_Anbar.frmDetail_TarafHesab(long.Parse(row.Cells["ID_tbl_TarafHesab"].Value.ToString())))
                 {
                     Assert.Empty(Company.Show(detail));
-                    Assert.Equal(new[] { "1,500,000 بدهکار", "1,500,000 بدهکار", "400,000 بستانکار", "700,000 بستانکار", "800,000 بدهکار", "2,000,000" },
+                    Assert.Equal(new[] { "1,500,000 بدهکار", "1,500,000 بدهکار", "400,000 بستانکار", "700,000 بستانکار", "800,000 بدهکار", "2,000,000", "700,000" },
                         new[] { "Mande_AvalDore_Kharidar", "Mnd_Kharidar", "Mande_AvalDore_TaminKonande", "Mnd_TaminKonande", "Mnd_TarafHesab" }
                             .Select(box => detail.Control<Control>("txt" + box).Text + " " + detail.Control<Control>("cmbType_" + box).Text)
-                            .Concat(new[] { detail.Control<Control>("txtJam_Forosh").Text }));
+                            .Concat(new[] { detail.Control<Control>("txtJam_Forosh").Text, detail.Control<Control>("txtJam_Kharid").Text }));
                     Assert.Equal("قرارداد", detail.Control<DataGridView>("DG_TarafHesab_Files")["Desc_Files_TarafHesab", 0].Value);
                 }
             }

@@ -39,7 +39,7 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
         }
 
-        /// <summary>The good picked in the search list is refused before a party is chosen; then the party as the account picker hands it back, the good added, its quantity typed.</summary>
+        /// <summary>The good picked in the search list is refused before a party is chosen; then the party as the account picker hands it back, the good added, its quantity typed; Save with the party cleared is refused.</summary>
         private static void Fill(Form form, string quantity)
         {
             var search = form.Control<DataGridView>("DGSearch");
@@ -51,6 +51,9 @@ namespace EvlaLix.Tests
             form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
             Assert.Empty(form.Press("btnAdd"));
             Quantity(form, quantity);
+            form.Type("cmbTarafHesab_Factor", "");
+            Assert.Equal(new[] { ".طرف حساب فاکتور را مشخص نمایید" }, form.Press("btnSave_Nesye"));
+            form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
         }
 
         /// <summary>The user types the quantity of the first line and leaves the cell.</summary>
@@ -73,6 +76,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
                 Fill(form, "2");
+                Assert.Equal(0d, Number("select count(*) from tbl_PF"));
                 Assert.Empty(form.Press("btnSave_Nesye"));
                 Assert.Equal("پیش فاکتور فروش ثبت گردید.", form.Control<Label>("LState").Text);
             }
@@ -112,6 +116,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
                 Fill(form, "5");
+                Assert.Equal(0d, Number("select count(*) from tbl_P_Kh"));
                 Assert.Empty(form.Press("btnSave_Nesye"));
                 Assert.Equal("پیش فاکتور خرید ثبت گردید.", form.Control<Label>("LState").Text);
             }

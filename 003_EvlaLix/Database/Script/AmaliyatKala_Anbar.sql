@@ -304,8 +304,8 @@ GO
 -- and the balance of its lines in the role's account 110301, 210101, 210209), and
 -- tbl_TarafHesab_Kolly: the balance of all its lines.
 -- ALL_Traction: the party's totals in the year (Typee, Mablagh): receipts (Daryaft), payments
--- (Pardakht), purchases (Kharid), sales (Forosh), their returns (BKharid, BForosh), service sales
--- (Khedmat) and their returns (BKhedmat).
+-- (Pardakht), purchases (Kharid) and sales (Forosh) not suspended, their returns (BKharid,
+-- BForosh), service sales (Khedmat) and their returns (BKhedmat).
 -- Befor_Mnd: @Where_Query is '<conditions>@<conditions>': the balance of the lines matching the
 -- first half minus that of the lines matching the second half (the invoice's own lines).
 CREATE PROCEDURE [Proc_Mnd_TarafHesab]
@@ -355,8 +355,8 @@ BEGIN
     BEGIN
         SELECT N'Daryaft' AS Typee, SUM(J_DA) AS Mablagh FROM tbl_DA WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
         UNION ALL SELECT N'Pardakht', SUM(J_PA) FROM tbl_PA WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
-        UNION ALL SELECT N'Kharid', SUM(J_F_Kh) FROM tbl_F_Kh WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
-        UNION ALL SELECT N'Forosh', SUM(J_F) FROM tbl_FF WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
+        UNION ALL SELECT N'Kharid', SUM(J_F_Kh) FROM tbl_F_Kh WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly AND Is_Suspend_F_Kh = 0
+        UNION ALL SELECT N'Forosh', SUM(J_F) FROM tbl_FF WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly AND Spnd_F = 0
         UNION ALL SELECT N'BKharid', SUM(J_F_BB) FROM tbl_BB WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
         UNION ALL SELECT N'BForosh', SUM(J_F_FBB) FROM tbl_FBB WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly
         UNION ALL SELECT N'Khedmat', SUM(J_FF_KHed) FROM tbl_FF_KHed WHERE ID_tbl_TarafHesab = @ID_tbl AND ID_tbl_SalMaly = @ID_tbl_SalMaly

@@ -988,6 +988,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
         {
             try
             {
+                if (cmbTarafHesab_Factor.Text.Trim() == "")
+                {
+                    MsgBox.ShowMessage(0, ".طرف حساب فاکتور را مشخص نمایید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    cmbTarafHesab_Factor.Focus();
+                    cmbTarafHesab_Factor.SelectAll();
+                    Save_Final_Factor = "Not_Saved";
+                    return false;
+                }
                 Pish_factor_Forosh_class.Set_Arz_Fields();
 
                 // Foreign currency: each total is stored twice. The _Az field holds the currency

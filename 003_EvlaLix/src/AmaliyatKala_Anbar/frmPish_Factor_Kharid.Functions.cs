@@ -861,6 +861,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
             try
             {
                 if (!Check_Pish_Factor_Lines()) { Save_Final_Factor = "Not_Saved"; return false; }
+                if (cmbTarafHesab_Factor.Text.Trim() == "")
+                {
+                    MsgBox.ShowMessage(0, ".طرف حساب فاکتور را مشخص نمایید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    cmbTarafHesab_Factor.Focus();
+                    cmbTarafHesab_Factor.SelectAll();
+                    Save_Final_Factor = "Not_Saved";
+                    return false;
+                }
                 Pish_Factor.Set_Arz_Fields();
                 // In currency mode each total is stored twice. The _Az field holds the amount in
                 // the foreign currency, and the plain field holds that amount times the rate,
