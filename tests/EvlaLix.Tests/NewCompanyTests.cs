@@ -62,13 +62,13 @@ namespace EvlaLix.Tests
                 Assert.Equal(0, form.Control<ComboBox>("cmbKhat_Tld").Items.Count);
                 Assert.Equal(0, form.Control<ComboBox>("cmbSort").SelectedIndex);
             }
-            // sends of 4 and 20 cakes, each with its flour row, at a wage of 100 a cake and no overhead
+            // sends of 4 and 20 cakes, each with its flour row, at a wage of 100 and an overhead rate of 50 a cake
             Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'آرد',101),(N'کیک',102)");
             Company.Exec("insert into tbl_Formol_Tld(Number_Formol_Tld,Name_Formol_Tld,Tedad_Formol_Tld,ID_tbl_Kala_Product,ID_tbl_SalMaly) values(1,N'کیک',1,2,1)");
             Company.Exec("insert into tbl_F_Aglm_Formol_Tld(ID_tbl_Kala_Mavad,Tedad,ID_tbl_Formol_Tld,ID_tbl_SalMaly) values(1,1,1,1)");
             Company.Exec("insert into tbl_Sarbar_Tld(ID_tbl_Formol_Tld,Mblg_Dastmozd_Tld,ID_tbl_SalMaly) values(1,100,1)");
             Company.Exec(@"insert into tbl_Send_Tld(Number_Send_Tld,ID_tbl_Formol_Tld,ID_tbl_Sarbar_Tld,Mablag_Sarbar,Dt_Send_Tld,Tedad_Send_Tld,Trns_F_Old,ID_tbl_SalMaly)
-                values(1,1,1,0,N'1405/02/10',4,0,1),(2,1,1,0,N'1405/02/11',20,0,1)");
+                values(1,1,1,50,N'1405/02/10',4,0,1),(2,1,1,50,N'1405/02/11',20,0,1)");
             Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,Tedad,Tedad_Sadere,Mablagh_Sadere,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values(1,4,4,400,1,N'tbl_Send_Tld',1),(1,20,20,2000,2,N'tbl_Send_Tld',1)");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
             using (var form = new frmBaha_Kala_In_Tolid())
@@ -78,9 +78,9 @@ namespace EvlaLix.Tests
             }
             var cells = new Microsoft.Office.Interop.Excel.Application().Workbooks.Open(file).ActiveSheet.Cells;
             Func<int, int, string> cell = (row, column) => ((Microsoft.Office.Interop.Excel.Range)cells[row, column]).Value2.ToString();
-            // the flour row: 24 cakes at 100 = 2,400 under the wage header, 0 under the overhead one
+            // the flour row: 24 cakes at 100 = 2,400 under the wage header, 4 x 50 + 20 x 50 = 1,200 under the overhead one
             Assert.Equal(new[] { " هزینه دستمزد طی دوره(مبلغی) برای کیک", " سربار طی دوره(مبلغی) برای کیک" }, new[] { cell(1, 16), cell(1, 17) });
-            Assert.Equal(new[] { 2400m, 0m }, new[] { cell(2, 16), cell(2, 17) }.Select(decimal.Parse));
+            Assert.Equal(new[] { 2400m, 1200m }, new[] { cell(2, 16), cell(2, 17) }.Select(decimal.Parse));
         }
 
         [Fact]

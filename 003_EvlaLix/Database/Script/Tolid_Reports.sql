@@ -350,7 +350,7 @@ BEGIN
     DECLARE @Order nvarchar(max)
     SET @Rows = N'(SELECT tbl_Send_Tld.ID_tbl_Send_Tld, tbl_Send_Tld.ID_tbl_Formol_Tld, tbl_F_Aglm.ID_tbl_Kala, tbl_Send_Tld.Dt_Send_Tld,
             tbl_Send_Tld.Trns_F_Old, ISNULL(tbl_F_Aglm.Tedad_Sadere, 0) AS Tedad_Sadere, ISNULL(tbl_F_Aglm.Mablagh_Sadere, 0) AS Mablagh_Sadere,
-            ISNULL(tbl_Send_Tld.Mablag_Sarbar, 0) AS Mablagh_Sarbar, ISNULL(tbl_Send_Tld.Tedad_Send_Tld, 0) * ISNULL(tbl_Sarbar_Tld.Mblg_Dastmozd_Tld, 0) AS Mablagh_Dastmozd,
+            ISNULL(tbl_Send_Tld.Tedad_Send_Tld, 0) * ISNULL(tbl_Send_Tld.Mablag_Sarbar, 0) AS Mablagh_Sarbar, ISNULL(tbl_Send_Tld.Tedad_Send_Tld, 0) * ISNULL(tbl_Sarbar_Tld.Mblg_Dastmozd_Tld, 0) AS Mablagh_Dastmozd,
             (SELECT COUNT(*) FROM tbl_Daryaft_Tld WHERE tbl_Daryaft_Tld.ID_tbl_Send_Tld = tbl_Send_Tld.ID_tbl_Send_Tld) AS Count_Daryaft
         FROM tbl_Send_Tld
         INNER JOIN tbl_F_Aglm ON tbl_F_Aglm.ID_tbl_F = tbl_Send_Tld.ID_tbl_Send_Tld AND tbl_F_Aglm.Type_tbl_F = N''tbl_Send_Tld''
@@ -403,8 +403,8 @@ BEGIN
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
-    -- The year's own sends, with their overhead and wage (the send's quantity at the wage of its
-    -- overhead setting).
+    -- The year's own sends, with their overhead and wage (the send's quantity at its overhead rate
+    -- and at the wage of its overhead setting).
     IF @Type_Call_Proc = N'Mavad_In_SendTolid_TeyDore'
     BEGIN
         SET @Sql = N'SELECT ISNULL(SUM(Tedad_Sadere), 0) AS Tedad_Sadere, ISNULL(SUM(Mablagh_Sadere), 0) AS Mablagh_Sadere, ISNULL(SUM(Mablagh_Sarbar), 0) AS Mablagh_Sarbar, ISNULL(SUM(Mablagh_Dastmozd), 0) AS Mablagh_Dastmozd
