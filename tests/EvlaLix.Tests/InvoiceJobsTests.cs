@@ -326,6 +326,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnNew"));
                 Assert.Equal("2", form.Control<Control>("cmbNumber_Factor").Text);
                 Fill(form, "DgFactor", "1");
+                form.Control<CheckBox>("chkIsHavale").Checked = true;
                 Assert.Empty(form.Press("btnSuspend"));
                 Assert.Empty(form.Press("btnNew"));
                 Fill(form, "DgFactor", "1");
@@ -339,6 +340,7 @@ namespace EvlaLix.Tests
             using (var form = new frmFactor_Forosh_Pro(2L))
             {
                 Assert.Empty(Company.Show(form));
+                Assert.True(form.Control<CheckBox>("chkIsHavale").Checked);
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
             using (var form = new frmFactor_Forosh_Pro(1L))
@@ -347,8 +349,10 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnSuspend"));
             }
             Assert.Equal(0d, Number("select count(*) from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_FF where N_F=1)"));
-            // posted: the customer owes 1,090,000 for the sale and its tax (no delivery note ticked: no cost lines)
-            Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000" }, Voucher("tbl_FF", "N_F", 2));
+            // posted with its delivery note: the customer owes 1,090,000 for the sale and its tax; the good leaves
+            // at the average cost, 3 opening at 600,000 and 5 bought at 800,000 being 8 at 5,800,000, 725,000 each
+            Assert.Equal(1d, Number("select count(*) from tbl_FF where N_F=2 and IsHavale=1"));
+            Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000", "710101 725000 0", "110501 0 725000" }, Voucher("tbl_FF", "N_F", 2));
             Assert.Equal(3d, Stock());
         }
 
@@ -431,6 +435,26 @@ namespace EvlaLix.Tests
             // posted: the customer owes 1,090,000 for sales and tax; the good leaves the warehouse at 753,846
             Assert.Equal(7d, Stock());
             Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000", "710101 753846 0", "110501 0 753846" }, Voucher("tbl_FF", "N_F", 1));
+            // a third sale of 1 suspended, reopened from the list and sent: posted as the first
+            using (var form = new frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DG", "1");
+                form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
+                Assert.Empty(form.Press("btnSuspend"));
+            }
+            using (var list = new Factor_Forosh_List("Factor_Talig_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnRefresh_TForosh"));
+                var grid = list.Control<DataGridView>("dgTForosh");
+                grid.CurrentCell = grid.Rows[0].Cells["N_F_dgTForosh"];
+                Assert.Empty(list.Press("btnEdit_TForosh"));
+                using (var form = Application.OpenForms.OfType<frmFactor_Forosh>().Single())
+                    Assert.Empty(form.Press("btnErsal"));
+            }
+            Assert.Equal(6d, Stock());
+            Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000", "710101 753846 0", "110501 0 753846" }, Voucher("tbl_FF", "N_F", 3));
         }
 
         [Fact]

@@ -19,7 +19,7 @@ namespace EvlaLix.Tests
         public ProFormaJobsTests(SqlServerFixture server)
         {
             Company.Open(server);
-            foreach (string kind in new[] { "F_D:610101", "Mal_F_D:210201", "AV_F_D:210202", "Tkh_F_D:610201", "Bah_F_D:710101", "Mal_Kh_D:110601", "AV_Kh_D:110602", "Tkh_Kh_D:610301" })
+            foreach (string kind in new[] { "F_D:610101", "Mal_F_D:210201", "AV_F_D:210202", "Tkh_F_D:610201", "Bah_F_D:710101", "Jayeze_F_D:710201", "Mal_Kh_D:110601", "AV_Kh_D:110602", "Tkh_Kh_D:610301" })
             {
                 string[] k = kind.Split(':');
                 Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
@@ -98,6 +98,8 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnConvert_To_Factor_Forosh"));
             }
             Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_PF'"));
+            // the invoice's line counts 5 in stock less 1 sold, the pro-forma's line left out
+            Assert.Equal(4d, Number("select Mnd_Megdar from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
             Assert.Equal(1090000d, Number("select J_F from tbl_FF where N_PF=1 and ID_tbl_S1>0"));
             using (var list = new Factor_Forosh_List("Pish_Factor_Forosh"))
             {
@@ -121,6 +123,19 @@ namespace EvlaLix.Tests
                 Assert.Equal("پیش فاکتور خرید ثبت گردید.", form.Control<Label>("LState").Text);
             }
             Assert.Equal(4360000d, Number("select J_P_Kh from tbl_P_Kh where N_P_Kh=1"));
+            // a sale of 1 after the pro-forma, which moves no stock, is costed at the 600,000 of the 5 in stock
+            using (var form = new frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
+                var search = form.Control<DataGridView>("DGSearch");
+                search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
+                Assert.Empty(form.Press("btnAdd"));
+                Quantity(form, "1");
+                form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(600000d, Number("select Bedehkar_S2 from tbl_S2 where Code_HsMt_S2='710101'"));
             using (var form = new frmPish_Factor_Kharid(1L))
             {
                 Assert.Empty(Company.Show(form));

@@ -1169,7 +1169,7 @@ GO
 
 -- Cost of goods for the invoices (Kala / BahKala callers). Each item row (tbl_F_Aglm) keeps the
 -- goods' running stock snapshot after it (Mnd_Megdar quantity, Mnd_Fi unit cost, Mnd_Mablagh amount).
--- Select_Last_Bah_Kala / Select_Last_Bah_Kala1: the newest snapshot of goods @ID_tbl_Kala in the year, leaving out lines of suspended invoices (Spnd_tbl_F)
+-- Select_Last_Bah_Kala / Select_Last_Bah_Kala1: the newest snapshot of goods @ID_tbl_Kala in the year, leaving out lines of suspended invoices (Spnd_tbl_F) and of pro-formas (tbl_P_Kh, tbl_PF)
 -- (in warehouse @ID_tbl_Anbar when one is given), Last_Bah_Tam_Kala and Price being its unit cost.
 -- Select_Last_Bah_Kala11: the same, older than row @ID_tbl_Users (the row being saved again).
 -- Select_Last_Bah_Kala_From_Eftetahye: the goods' opening balance (tbl_Kala.Avl_Td_Kala at
@@ -1201,7 +1201,7 @@ BEGIN
         SELECT TOP 1 ID_tbl_F_Aglm, ID_tbl_Kala, ID_tbl_Anbar, Type_tbl_F, ID_tbl_F, Fi_Ba_Haz, Mnd_Megdar, Mnd_Fi, Mnd_Mablagh,
             Mnd_Fi AS Last_Bah_Tam_Kala, Mnd_Fi AS Price
         FROM tbl_F_Aglm
-        WHERE ID_tbl_Kala = @ID_tbl_Kala AND ID_tbl_SalMaly = @ID_tbl_SalMaly AND Mnd_Fi IS NOT NULL AND Spnd_tbl_F = 0
+        WHERE ID_tbl_Kala = @ID_tbl_Kala AND ID_tbl_SalMaly = @ID_tbl_SalMaly AND Mnd_Fi IS NOT NULL AND Spnd_tbl_F = 0 AND Type_tbl_F NOT IN (N'tbl_P_Kh', N'tbl_PF')
         AND (ISNULL(@ID_tbl_Anbar, 0) = 0 OR ID_tbl_Anbar = @ID_tbl_Anbar)
         AND (@Type_Call_Proc <> N'Select_Last_Bah_Kala11' OR ID_tbl_F_Aglm < @ID_tbl_Users)
         ORDER BY ID_tbl_F_Aglm DESC

@@ -176,6 +176,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         /// </summary>
         private void btnErsal_Click(object sender, EventArgs e)
         {
+            Save_Factor_For_Suspending = "no";
             chkIsHavale.Checked = true;
             Save_Factor();
         }

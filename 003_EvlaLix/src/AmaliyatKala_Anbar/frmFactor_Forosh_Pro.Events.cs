@@ -70,6 +70,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             DataRow F = dtOld_Factor.Rows[0];
             if (F["Type_Forosh"].ToString() == "Forosh_Khareji") rdoForosh_Khareji.Checked = true;
             else rdoForosh_Dakheli.Checked = true;
+            chkIsHavale.Checked = F["IsHavale"].ToString() == "True";
             cmbNumber_Factor.Text = F["N_F"].ToString();
             Global_Name_Hesab_Sarfasl = F["Name_TarafHesab"].ToString();
             Global_Code_Hesab_Sarfasl = F["Code_TarafHesab"].ToString();
