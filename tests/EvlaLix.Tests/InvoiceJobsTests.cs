@@ -350,6 +350,15 @@ namespace EvlaLix.Tests
             // posted: the customer owes 1,090,000 for the sale and its tax (no delivery note ticked: no cost lines)
             Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000" }, Voucher("tbl_FF", "N_F", 2));
             Assert.Equal(3d, Stock());
+            // the first posted again: a new voucher header with its lines, and its good leaves the warehouse
+            using (var form = new frmFactor_Forosh_Pro(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(1d, Number("select count(*) from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_FF where N_F=1)"));
+            Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000" }, Voucher("tbl_FF", "N_F", 1));
+            Assert.Equal(2d, Stock());
         }
 
         [Fact]
@@ -431,6 +440,16 @@ namespace EvlaLix.Tests
             // posted: the customer owes 1,090,000 for sales and tax; the good leaves the warehouse at 753,846
             Assert.Equal(7d, Stock());
             Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000", "710101 753846 0", "110501 0 753846" }, Voucher("tbl_FF", "N_F", 1));
+            // the posted sale of 2 suspended, then posted again: a new voucher header with its lines, at the same average cost
+            foreach (string button in new[] { "btnSuspend", "btnSave_Nesye" })
+                using (var form = new frmFactor_Forosh(2L))
+                {
+                    Assert.Empty(Company.Show(form));
+                    Assert.Empty(form.Press(button));
+                }
+            Assert.Equal(1d, Number("select count(*) from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_FF where N_F=2)"));
+            Assert.Equal(new object[] { "110301 2180000 0", "610101 0 2000000", "210201 0 180000", "710101 1507692 0", "110501 0 1507692" }, Voucher("tbl_FF", "N_F", 2));
+            Assert.Equal(7d, Stock());
         }
 
         [Fact]
@@ -476,6 +495,16 @@ namespace EvlaLix.Tests
             // posted: the good enters the warehouse at 800,000 and 72,000 tax is claimed; the supplier is owed 872,000
             Assert.Equal(5d, Stock());
             Assert.Equal(new object[] { "110501 800000 0", "110601 72000 0", "210101 0 872000" }, Voucher("tbl_F_Kh", "N_F_Kh", 2));
+            // the first (4 at 800,000 and 288,000 tax) suspended, then posted again under a new voucher header
+            foreach (string button in new[] { "btnSuspend", "btnSave_Nesye" })
+                using (var form = new frmFactor_Kharid(1L))
+                {
+                    Assert.Empty(Company.Show(form));
+                    Assert.Empty(form.Press(button));
+                }
+            Assert.Equal(1d, Number("select count(*) from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_F_Kh where N_F_Kh=1)"));
+            Assert.Equal(new object[] { "110501 3200000 0", "110601 288000 0", "210101 0 3488000" }, Voucher("tbl_F_Kh", "N_F_Kh", 1));
+            Assert.Equal(5d, Stock());
         }
     }
 }

@@ -454,7 +454,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                 // No voucher yet: a new voucher number and a new voucher id are generated and a
                 // header is inserted, then linked to the invoice.
-                if (Variable_ID_tbl_S1 == 0)
+                if (Variable_ID_tbl_S1 == 0 || Save_Factor_Is_In_Suspending)
                 {
                     //************* شماره سند جدید
                     long Number_S1 = 0;

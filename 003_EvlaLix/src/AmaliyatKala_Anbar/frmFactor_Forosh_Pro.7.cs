@@ -418,7 +418,7 @@ public partial class frmFactor_Forosh_Pro : Form
                 DataLayer.DataAccessLayer.objTrans.Commit();
                 DataLayer.DataAccessLayer.objTrans.Dispose();
                 DataLayer.DataAccessLayer.objTrans = null;
-                // Setting this to 0 marks the invoice as having no voucher, so a later final save
+                // Setting this to 0 marks the form as having no voucher, so a later final save
                 // builds a new one in the branch below.
                 Variable_ID_tbl_S1 = 0;
                 Save_Final_Factor = "Is_Saved";
@@ -428,7 +428,7 @@ public partial class frmFactor_Forosh_Pro : Form
 
             // No voucher is linked yet, for example after the invoice was suspended: create a new
             // voucher header.
-            if (Variable_ID_tbl_S1 == 0)
+            if (Variable_ID_tbl_S1 == 0 || F_Spnd_Bfore)
             {
                 long Last_S1 = 0;
                 int Show_Message_S1 = 1;

@@ -386,7 +386,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     DataAccessLayer.objTrans.Commit();
                     DataAccessLayer.objTrans.Dispose();
                     DataAccessLayer.objTrans = null;
-                    // Clearing the id means the invoice no longer points at a tbl_S1 record, so a
+                    // Clearing the id means the form no longer points at a tbl_S1 record, so a
                     // later normal save takes the creation branch below.
                     Variable_ID_tbl_S1 = 0;
                     txtAtf_Sanad.Text = "";
@@ -397,7 +397,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 /////////////////////////////////////////////////////////////////////////////////////////
                 //ثبت عطف سند
                 //---- اگر عطف سند داده نشده باشد
-                if (Variable_ID_tbl_S1 == 0)
+                if (Variable_ID_tbl_S1 == 0 || Is_Suspend_F_S)
                 {
                     long long_Number_S1 = 0;
                     int int_While = 1;
