@@ -209,13 +209,16 @@ namespace EvlaLix.Tests
         [Fact]
         public void Stocktaking_of_the_second_warehouse_lists_its_own_stock()
         {
+            // warehouse 2: a screw sent to outsourcing, 2 nuts received from it, 3 screws on a suspended sale
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values
+                (1,2,1,1,1,N'tbl_BS_Tld',0,1),(2,2,1,2,1,N'tbl_DS_Tld',0,1),(1,2,1,3,2,N'tbl_FF',1,1)");
             using (var form = new frmAnbar_Gardany(0))
             {
                 Assert.Empty(Company.Show(form));
                 var grid = form.Control<DataGridView>("dg");
                 Assert.Equal(7m, decimal.Parse(grid.Rows[0].Cells["Mnd_Kala"].Value.ToString()));
                 Assert.Empty(Dialogs.Answer(() => form.Control<ComboBox>("cmbAnbar").SelectedIndex = 1));
-                Assert.Equal(new[] { "پیچ 4", "مهره 0" }, grid.Rows.Cast<DataGridViewRow>()
+                Assert.Equal(new[] { "پیچ 3", "مهره 2" }, grid.Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["Name_Kala"].Value + " " + decimal.Parse(r.Cells["Mnd_Kala"].Value.ToString()).ToString("0")).ToArray());
                 form.Type("txtDt", "1405/02/10");
                 form.Type("cmbTaraf_Hesab", "مشتری");
@@ -230,7 +233,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("انبار دوم", form.Control<ComboBox>("cmbAnbar").Text);
                 var grid = form.Control<DataGridView>("dg");
-                Assert.Equal(new[] { "پیچ 4 5", "مهره 0 " }, grid.Rows.Cast<DataGridViewRow>()
+                Assert.Equal(new[] { "پیچ 3 5", "مهره 2 " }, grid.Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["Name_Kala"].Value + " " + decimal.Parse(r.Cells["Mnd_Kala"].Value.ToString()).ToString("0") + " " + r.Cells["Sh1"].Value).ToArray());
             }
         }

@@ -31,10 +31,10 @@ BEGIN
             (SELECT MIN(z.ID_tblVahede_Asli) FROM tbl_Zarayeb z WHERE z.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala) AS ID_tblVahede_Kala,
             (SELECT v.Vahede_Name FROM tblVahede_Kala v WHERE v.ID_tblVahede_Kala = (SELECT MIN(z.ID_tblVahede_Asli) FROM tbl_Zarayeb z WHERE z.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala)) AS Vahede_Name,
             (SELECT ISNULL(SUM(CASE
-                WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'') THEN ISNULL(a.Tedad, 0)
-                WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'') THEN 0 - ISNULL(a.Tedad, 0)
+                WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'') THEN ISNULL(a.Tedad, 0)
+                WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'') THEN 0 - ISNULL(a.Tedad, 0)
                 ELSE 0 END), 0)
-                FROM tbl_F_Aglm a WHERE a.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND a.ID_tbl_Anbar = @ID_tbl_Anbar AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS Mnd_Kala,
+                FROM tbl_F_Aglm a WHERE a.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND a.ID_tbl_Anbar = @ID_tbl_Anbar AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Spnd_tbl_F = 0) AS Mnd_Kala,
             N'''' AS Tag, N'''' AS Sh1, N'''' AS Sh2, N'''' AS Sh3
             FROM tbl_Kala
             INNER JOIN tbl_Anbar ON tbl_Anbar.ID_tbl_Anbar = @ID_tbl_Anbar
