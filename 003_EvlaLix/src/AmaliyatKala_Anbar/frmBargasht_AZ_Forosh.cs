@@ -536,5 +536,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         /// Key of a stored expense row. It is empty for rows not yet saved.
         /// </summary>
         private DataGridViewTextBoxColumn ID_tbl_Haz_Fact;
+        private Label lblSearch;
+        private Label lblMaliyat_Hazine_ByCustomer;
     }
 }
