@@ -2621,7 +2621,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // p10
             // 
             this.p10.Name = "p10";
-            this.p10.Text = "چاپ رسید انبار تعدادی A4";
+            this.p10.Text = "چاپ تعدادی رسید انبار A4";
             // 
             // Nam_Comp_Barbari
             // 
