@@ -481,5 +481,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private DataGridViewTextBoxColumn D_Avarez_Radif;
         private DataGridViewTextBoxColumn M_Avarez_Radif;
         private DataGridViewTextBoxColumn Desc_Haz_Fact;
+        private Label lblSearch;
+        private Label lblDGHazine;
     }
 }
