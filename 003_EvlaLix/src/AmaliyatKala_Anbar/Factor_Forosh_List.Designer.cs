@@ -225,6 +225,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private DataGridViewTextBoxColumn IS_PR_dgForosh;
         private DataGridViewTextBoxColumn ID_tbl_FF;
         private DataGridViewTextBoxColumn ID_tbl_TarafHesab_dgForosh;
+        private Label lblSearch;
+        private MenuStrip menuStrip_PF;
+        private MenuStrip menuStrip_F;
+        private MenuStrip menuStrip_BF;
+        private MenuStrip menuStrip_TF;
         private System.ComponentModel.IContainer components = null;
         #endregion Controls
 

@@ -274,6 +274,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private ToolStripMenuItem p_Print_kh12;
         private ToolStripMenuItem p_mnuPrint_Pkh9;
         private ToolStripMenuItem p_mnuPrint_Pkh10;
+        private Label lblSearch;
+        private MenuStrip menuStrip_PKh;
+        private MenuStrip menuStrip_Kh;
+        private MenuStrip menuStrip_BKh;
+        private MenuStrip menuStrip_TKh;
         private System.ComponentModel.IContainer components = null;
 
 
