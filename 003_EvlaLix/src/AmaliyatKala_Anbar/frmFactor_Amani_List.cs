@@ -278,6 +278,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
 		private ToolStripComboBox toolStripComboBox1;
 
 		private ToolStripMenuItem toolStripMenuItem4;
+		private Label lblSearch;
+		private MenuStrip menuStrip_Am;
+		private MenuStrip menuStrip_BAm;
 
 		public frmFactor_Amani_List(string ThisPage_CallFrom1)
 		{

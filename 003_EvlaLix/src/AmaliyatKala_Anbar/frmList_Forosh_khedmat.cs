@@ -170,6 +170,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private System.Windows.Forms.ToolStripComboBox toolStripComboBox3;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem10;
         private System.Windows.Forms.ToolStripMenuItem p2;
+        private System.Windows.Forms.Label lblSearch;
+        private System.Windows.Forms.MenuStrip menuStrip_PF;
+        private System.Windows.Forms.MenuStrip menuStrip_F;
+        private System.Windows.Forms.MenuStrip menuStrip_BF;
         private System.ComponentModel.IContainer components = null;
 
         ClassLayer.Factor.tbl_PFF_KHed_Class PForosh_Khedmat = new ClassLayer.Factor.tbl_PFF_KHed_Class();
