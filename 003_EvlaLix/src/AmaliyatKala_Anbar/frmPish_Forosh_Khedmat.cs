@@ -206,6 +206,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox txtCoeBranch_TarafHesab;
         private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label lblDev_Code_TarafHesab;
+        private System.Windows.Forms.Label lblMablagh_Takhfif_RadifHaye_KalaHa;
+        private System.Windows.Forms.Label lblSearch;
 
 
         /// <summary>
