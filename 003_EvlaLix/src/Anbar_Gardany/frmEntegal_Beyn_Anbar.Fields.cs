@@ -46,5 +46,14 @@ namespace EvlaLix.Anbar_Gardany
         private DorlaRex.Cyvivan_TexBoxs txtN_EAnb;
         private DorlaRex.Cyvivan_TexBoxs txtTedad_Asli;
         private DorlaRex.Cyvivan_TexBoxs txtTedad_Farei;
+        private System.Windows.Forms.Label lblN_EAnb;
+        private System.Windows.Forms.Label lblDt_EAnb;
+        private System.Windows.Forms.Label lblDt_Cr_EAnb;
+        private System.Windows.Forms.Label lblAnbar_Mabda;
+        private System.Windows.Forms.Label lblAnbar_Magsad;
+        private System.Windows.Forms.Label lblAtf_Sanad;
+        private System.Windows.Forms.Label lblDc_EAnb;
+        private System.Windows.Forms.Label lblTedad_Asli;
+        private System.Windows.Forms.Label lblTedad_Farei;
     }
 }

@@ -54,5 +54,26 @@ namespace EvlaLix.Anbar_Gardany
         private System.Windows.Forms.TextBox txtTime_Daryaft;
         private System.Windows.Forms.TextBox txtTime_Ersal;
         private DorlaRex.Cyvivan_TexBoxs txtVazn_Kodro;
+        private System.Windows.Forms.Label lblNumber_Ers;
+        private System.Windows.Forms.Label lblType_Factor;
+        private System.Windows.Forms.Label lblNumber_Factor;
+        private System.Windows.Forms.Label lblDate_Ersal;
+        private System.Windows.Forms.Label lblTime_Ersal;
+        private System.Windows.Forms.Label lblTedad_Ers;
+        private System.Windows.Forms.Label lblDate_Daryaft;
+        private System.Windows.Forms.Label lblTime_Daryaft;
+        private System.Windows.Forms.Label lblJ_Haj_Ers;
+        private System.Windows.Forms.Label lblTarafHesab_TahvilDahande;
+        private System.Windows.Forms.Label lblTarafHesab_TahvilGirande;
+        private System.Windows.Forms.Label lblJ_Vz_Ers;
+        private System.Windows.Forms.Label lblKhodro;
+        private System.Windows.Forms.Label lblName_Ranande;
+        private System.Windows.Forms.Label lblCode_Kodro;
+        private System.Windows.Forms.Label lblShomare_Pelak_Kodro;
+        private System.Windows.Forms.Label lblVazn_Kodro;
+        private System.Windows.Forms.Label lblHadaksar_Vazn_Ersal_Kodro;
+        private System.Windows.Forms.Label lblHadaksar_Hajm_Ersal_Kodro;
+        private System.Windows.Forms.Label lblDesc_Kodro;
+        private System.Windows.Forms.Label lblDc_Ers;
     }
 }

@@ -42,5 +42,14 @@ namespace EvlaLix.Anbar_Gardany
         private DorlaRex.Cyvivan_TexBoxs txtN_HV;
         private DorlaRex.Cyvivan_TexBoxs txtTedad_Asli;
         private DorlaRex.Cyvivan_TexBoxs txtTedad_Farei;
+        private System.Windows.Forms.Label lblN_HV;
+        private System.Windows.Forms.Label lblAnbar;
+        private System.Windows.Forms.Label lblDt_HV;
+        private System.Windows.Forms.Label lblTarafHesab_TahvilGirande;
+        private System.Windows.Forms.Label lblDc_HV;
+        private System.Windows.Forms.Label lblTyp_HV;
+        private System.Windows.Forms.Label lblN_Typ_HV;
+        private System.Windows.Forms.Label lblTedad_Asli;
+        private System.Windows.Forms.Label lblTedad_Farei;
     }
 }

@@ -31,5 +31,11 @@ namespace EvlaLix.Anbar_Gardany
         private DorlaRex.Cyvivan_TexBoxs txtN_Masraf;
         private DorlaRex.Cyvivan_TexBoxs txtTedad_Asli;
         private DorlaRex.Cyvivan_TexBoxs txtTedad_Farei;
+        private System.Windows.Forms.Label lblN_Masraf;
+        private System.Windows.Forms.Label lblDt_Masraf;
+        private System.Windows.Forms.Label lblDc_Masraf;
+        private System.Windows.Forms.Label lblHesab_Masraf;
+        private System.Windows.Forms.Label lblTedad_Asli;
+        private System.Windows.Forms.Label lblTedad_Farei;
     }
 }
