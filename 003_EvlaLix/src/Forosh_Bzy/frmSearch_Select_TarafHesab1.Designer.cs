@@ -18,6 +18,7 @@ namespace EvlaLix.Search_Select
         private void InitializeComponent()
         {
             this.DG = new System.Windows.Forms.DataGridView();
+            this.lblSearch = new System.Windows.Forms.Label();
             this.Select_Row = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.Code_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -36,7 +37,7 @@ namespace EvlaLix.Search_Select
             // 
             this.txtSearch.Location = new System.Drawing.Point(3, 3);
             this.txtSearch.Name = "txtSearch";
-            this.txtSearch.Size = new System.Drawing.Size(594, 22);
+            this.txtSearch.Size = new System.Drawing.Size(530, 22);
             this.txtSearch.TabIndex = 0;
             this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
             // 
@@ -96,14 +97,14 @@ namespace EvlaLix.Search_Select
             // ID_tbl_TarafHesab
             // 
             this.ID_tbl_TarafHesab.DataPropertyName = "ID_tbl_TarafHesab";
-            this.ID_tbl_TarafHesab.HeaderText = "ID";
+            this.ID_tbl_TarafHesab.HeaderText = "آیدی جدول طرفحساب";
             this.ID_tbl_TarafHesab.Name = "ID_tbl_TarafHesab";
             this.ID_tbl_TarafHesab.Visible = false;
             // 
             // ID_tbl_Partner_Branch
             // 
             this.ID_tbl_Partner_Branch.DataPropertyName = "ID_tbl_Partner_Branch";
-            this.ID_tbl_Partner_Branch.HeaderText = "ID_Branch";
+            this.ID_tbl_Partner_Branch.HeaderText = "آیدی جدول شعبه";
             this.ID_tbl_Partner_Branch.Name = "ID_tbl_Partner_Branch";
             this.ID_tbl_Partner_Branch.Visible = false;
             // 
@@ -136,6 +137,13 @@ namespace EvlaLix.Search_Select
             this.btnBack.UseVisualStyleBackColor = true;
             this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
             // 
+            // lblSearch
+            // 
+            this.lblSearch.AutoSize = true;
+            this.lblSearch.Location = new System.Drawing.Point(540, 6);
+            this.lblSearch.Name = "lblSearch";
+            this.lblSearch.Text = "جستجو :";
+            // 
             // frmSearch_Select_TarafHesab1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
@@ -144,6 +152,7 @@ namespace EvlaLix.Search_Select
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.DG);
             this.Controls.Add(this.txtSearch);
+            this.Controls.Add(this.lblSearch);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.KeyPreview = true;
@@ -175,5 +184,6 @@ namespace EvlaLix.Search_Select
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnBack;
+        private System.Windows.Forms.Label lblSearch;
     }
 }

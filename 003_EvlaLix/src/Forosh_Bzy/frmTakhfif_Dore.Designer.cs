@@ -40,7 +40,7 @@ namespace EvlaLix.Forosh_Bzy
             this.lbltxtTitle_Tkhfif_Dor.AutoSize = true;
             this.lbltxtTitle_Tkhfif_Dor.Location = new System.Drawing.Point(370, 15);
             this.lbltxtTitle_Tkhfif_Dor.Name = "lbltxtTitle_Tkhfif_Dor";
-            this.lbltxtTitle_Tkhfif_Dor.Text = "عنوان تخفیف";
+            this.lbltxtTitle_Tkhfif_Dor.Text = "عنوان تخفیف :";
             // 
             // txtTitle_Tkhfif_Dor
             // 
@@ -54,7 +54,7 @@ namespace EvlaLix.Forosh_Bzy
             this.lbltxtFrm_Dt_Tkhfif_Dor.AutoSize = true;
             this.lbltxtFrm_Dt_Tkhfif_Dor.Location = new System.Drawing.Point(370, 45);
             this.lbltxtFrm_Dt_Tkhfif_Dor.Name = "lbltxtFrm_Dt_Tkhfif_Dor";
-            this.lbltxtFrm_Dt_Tkhfif_Dor.Text = "از تاریخ";
+            this.lbltxtFrm_Dt_Tkhfif_Dor.Text = "از تاریخ :";
             // 
             // txtFrm_Dt_Tkhfif_Dor
             // 
@@ -68,7 +68,7 @@ namespace EvlaLix.Forosh_Bzy
             this.lbltxtEnd_Dt_Tkhfif_Dor.AutoSize = true;
             this.lbltxtEnd_Dt_Tkhfif_Dor.Location = new System.Drawing.Point(370, 75);
             this.lbltxtEnd_Dt_Tkhfif_Dor.Name = "lbltxtEnd_Dt_Tkhfif_Dor";
-            this.lbltxtEnd_Dt_Tkhfif_Dor.Text = "تا تاریخ";
+            this.lbltxtEnd_Dt_Tkhfif_Dor.Text = "تا تاریخ :";
             // 
             // txtEnd_Dt_Tkhfif_Dor
             // 
@@ -82,7 +82,7 @@ namespace EvlaLix.Forosh_Bzy
             this.lblcmbTyp_Tkhfif_Dor.AutoSize = true;
             this.lblcmbTyp_Tkhfif_Dor.Location = new System.Drawing.Point(370, 105);
             this.lblcmbTyp_Tkhfif_Dor.Name = "lblcmbTyp_Tkhfif_Dor";
-            this.lblcmbTyp_Tkhfif_Dor.Text = "نوع تخفیف";
+            this.lblcmbTyp_Tkhfif_Dor.Text = "نوع تخفیف :";
             // 
             // cmbTyp_Tkhfif_Dor
             // 
@@ -97,7 +97,7 @@ namespace EvlaLix.Forosh_Bzy
             this.lbltxtMgdar_Tkhfif_Dor.AutoSize = true;
             this.lbltxtMgdar_Tkhfif_Dor.Location = new System.Drawing.Point(370, 135);
             this.lbltxtMgdar_Tkhfif_Dor.Name = "lbltxtMgdar_Tkhfif_Dor";
-            this.lbltxtMgdar_Tkhfif_Dor.Text = "مقدار تخفیف";
+            this.lbltxtMgdar_Tkhfif_Dor.Text = "مقدار تخفیف :";
             // 
             // txtMgdar_Tkhfif_Dor
             // 
@@ -111,7 +111,7 @@ namespace EvlaLix.Forosh_Bzy
             this.lblcmbG_Tee.AutoSize = true;
             this.lblcmbG_Tee.Location = new System.Drawing.Point(370, 165);
             this.lblcmbG_Tee.Name = "lblcmbG_Tee";
-            this.lblcmbG_Tee.Text = "گروه کالا";
+            this.lblcmbG_Tee.Text = "گروه کالا :";
             // 
             // cmbG_Tee
             // 

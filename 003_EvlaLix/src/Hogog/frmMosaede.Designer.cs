@@ -41,7 +41,7 @@ namespace EvlaLix.Hogog
             this.lbltxtN_Ms.AutoSize = true;
             this.lbltxtN_Ms.Location = new System.Drawing.Point(550, 15);
             this.lbltxtN_Ms.Name = "lbltxtN_Ms";
-            this.lbltxtN_Ms.Text = "شماره مساعده";
+            this.lbltxtN_Ms.Text = "شماره مساعده :";
             // 
             // txtN_Ms
             // 
@@ -55,7 +55,7 @@ namespace EvlaLix.Hogog
             this.lblcmbMh.AutoSize = true;
             this.lblcmbMh.Location = new System.Drawing.Point(550, 45);
             this.lblcmbMh.Name = "lblcmbMh";
-            this.lblcmbMh.Text = "ماه";
+            this.lblcmbMh.Text = "ماه :";
             // 
             // cmbMh
             // 
@@ -70,7 +70,7 @@ namespace EvlaLix.Hogog
             this.lbltxtDt.AutoSize = true;
             this.lbltxtDt.Location = new System.Drawing.Point(550, 75);
             this.lbltxtDt.Name = "lbltxtDt";
-            this.lbltxtDt.Text = "تاریخ";
+            this.lbltxtDt.Text = "تاریخ :";
             // 
             // txtDt
             // 
@@ -168,7 +168,7 @@ namespace EvlaLix.Hogog
             // ID_tbl_TarafHesab
             // 
             this.ID_tbl_TarafHesab.DataPropertyName = "ID_tbl_TarafHesab";
-            this.ID_tbl_TarafHesab.HeaderText = "ID";
+            this.ID_tbl_TarafHesab.HeaderText = "آیدی طرفحساب";
             this.ID_tbl_TarafHesab.Name = "ID_tbl_TarafHesab";
             this.ID_tbl_TarafHesab.ReadOnly = true;
             this.ID_tbl_TarafHesab.Visible = false;
@@ -176,7 +176,7 @@ namespace EvlaLix.Hogog
             // ID_tbl_Sdr_Hkm
             // 
             this.ID_tbl_Sdr_Hkm.DataPropertyName = "ID_tbl_Sdr_Hkm";
-            this.ID_tbl_Sdr_Hkm.HeaderText = "ID_tbl_Sdr_Hkm";
+            this.ID_tbl_Sdr_Hkm.HeaderText = "آیدی صدور حکم";
             this.ID_tbl_Sdr_Hkm.Name = "ID_tbl_Sdr_Hkm";
             this.ID_tbl_Sdr_Hkm.ReadOnly = true;
             this.ID_tbl_Sdr_Hkm.Visible = false;

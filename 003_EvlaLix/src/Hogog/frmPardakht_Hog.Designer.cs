@@ -43,7 +43,7 @@ namespace EvlaLix.Hogog
             this.lbltxtN_Pardakht_Hog.AutoSize = true;
             this.lbltxtN_Pardakht_Hog.Location = new System.Drawing.Point(550, 15);
             this.lbltxtN_Pardakht_Hog.Name = "lbltxtN_Pardakht_Hog";
-            this.lbltxtN_Pardakht_Hog.Text = "شماره پرداخت";
+            this.lbltxtN_Pardakht_Hog.Text = "شماره پرداخت :";
             // 
             // txtN_Pardakht_Hog
             // 
@@ -57,7 +57,7 @@ namespace EvlaLix.Hogog
             this.lblcmbMh.AutoSize = true;
             this.lblcmbMh.Location = new System.Drawing.Point(550, 45);
             this.lblcmbMh.Name = "lblcmbMh";
-            this.lblcmbMh.Text = "ماه";
+            this.lblcmbMh.Text = "ماه :";
             // 
             // cmbMh
             // 
@@ -72,7 +72,7 @@ namespace EvlaLix.Hogog
             this.lbltxtDt.AutoSize = true;
             this.lbltxtDt.Location = new System.Drawing.Point(550, 75);
             this.lbltxtDt.Name = "lbltxtDt";
-            this.lbltxtDt.Text = "تاریخ";
+            this.lbltxtDt.Text = "تاریخ :";
             // 
             // txtDt
             // 
@@ -86,7 +86,7 @@ namespace EvlaLix.Hogog
             this.lbltxtDC.AutoSize = true;
             this.lbltxtDC.Location = new System.Drawing.Point(550, 105);
             this.lbltxtDC.Name = "lbltxtDC";
-            this.lbltxtDC.Text = "شرح";
+            this.lbltxtDC.Text = "شرح :";
             // 
             // txtDC
             // 
@@ -184,7 +184,7 @@ namespace EvlaLix.Hogog
             // ID_tbl_TarafHesab
             // 
             this.ID_tbl_TarafHesab.DataPropertyName = "ID_tbl_TarafHesab";
-            this.ID_tbl_TarafHesab.HeaderText = "ID";
+            this.ID_tbl_TarafHesab.HeaderText = "آیدی طرفحساب";
             this.ID_tbl_TarafHesab.Name = "ID_tbl_TarafHesab";
             this.ID_tbl_TarafHesab.ReadOnly = true;
             this.ID_tbl_TarafHesab.Visible = false;
@@ -192,7 +192,7 @@ namespace EvlaLix.Hogog
             // ID_tbl_VSzman
             // 
             this.ID_tbl_VSzman.DataPropertyName = "ID_tbl_VSzman";
-            this.ID_tbl_VSzman.HeaderText = "ID_tbl_VSzman";
+            this.ID_tbl_VSzman.HeaderText = "آیدی واحد سازمان";
             this.ID_tbl_VSzman.Name = "ID_tbl_VSzman";
             this.ID_tbl_VSzman.ReadOnly = true;
             this.ID_tbl_VSzman.Visible = false;

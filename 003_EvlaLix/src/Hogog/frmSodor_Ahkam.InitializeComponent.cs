@@ -781,13 +781,6 @@ namespace EvlaLix.Hogog
             this.p1.Click += new System.EventHandler(this.p1_Click);
             this.p2.Click += new System.EventHandler(this.p2_Click);
             // 
-            // frmSodor_Ahkam
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1180, 852);
-            // 
             // lblN_Sdr_Hkm
             // 
             this.lblN_Sdr_Hkm.AutoSize = true;
@@ -1053,6 +1046,13 @@ namespace EvlaLix.Hogog
             this.lblMblg_PKasr_Sat.Location = new System.Drawing.Point(165, 567);
             this.lblMblg_PKasr_Sat.Name = "lblMblg_PKasr_Sat";
             this.lblMblg_PKasr_Sat.Text = "مبلغ کسر کار ساعتی :";
+            // 
+            // frmSodor_Ahkam
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(1180, 852);
             this.Controls.Add(this.groupPanel1);
             this.Controls.Add(this.txtCode_TarafHesab);
             this.Controls.Add(this.cmbHokm);

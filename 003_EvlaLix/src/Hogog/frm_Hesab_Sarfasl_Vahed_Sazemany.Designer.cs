@@ -120,7 +120,7 @@ namespace EvlaLix.Hogog
             // Name_tbl_Hesab
             // 
             this.Name_tbl_Hesab.DataPropertyName = "Name_tbl_Hesab";
-            this.Name_tbl_Hesab.HeaderText = "Name_tbl_Hesab";
+            this.Name_tbl_Hesab.HeaderText = "نام جدول پایگاه داده تفصیل انتخاب شده";
             this.Name_tbl_Hesab.Name = "Name_tbl_Hesab";
             this.Name_tbl_Hesab.ReadOnly = true;
             this.Name_tbl_Hesab.Visible = false;
@@ -128,7 +128,7 @@ namespace EvlaLix.Hogog
             // ID_tbl_Hesab
             // 
             this.ID_tbl_Hesab.DataPropertyName = "ID_tbl_Hesab";
-            this.ID_tbl_Hesab.HeaderText = "ID_tbl_Hesab";
+            this.ID_tbl_Hesab.HeaderText = "آی دی جدول پایگاه داده تفصیل انتخاب شده";
             this.ID_tbl_Hesab.Name = "ID_tbl_Hesab";
             this.ID_tbl_Hesab.ReadOnly = true;
             this.ID_tbl_Hesab.Visible = false;
@@ -136,7 +136,7 @@ namespace EvlaLix.Hogog
             // Key_Hesab
             // 
             this.Key_Hesab.DataPropertyName = "Key_Hesab";
-            this.Key_Hesab.HeaderText = "Key_Hesab";
+            this.Key_Hesab.HeaderText = "کلید حساب";
             this.Key_Hesab.Name = "Key_Hesab";
             this.Key_Hesab.ReadOnly = true;
             this.Key_Hesab.Visible = false;

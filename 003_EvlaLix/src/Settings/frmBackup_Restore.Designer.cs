@@ -34,7 +34,7 @@ namespace EvlaLix.Settings
             this.lbltxtTitleBK.AutoSize = true;
             this.lbltxtTitleBK.Location = new System.Drawing.Point(410, 15);
             this.lbltxtTitleBK.Name = "lbltxtTitleBK";
-            this.lbltxtTitleBK.Text = "عنوان";
+            this.lbltxtTitleBK.Text = "عنوان :";
             // 
             // txtTitleBK
             // 
@@ -48,7 +48,7 @@ namespace EvlaLix.Settings
             this.lbltxtPathBK.AutoSize = true;
             this.lbltxtPathBK.Location = new System.Drawing.Point(410, 45);
             this.lbltxtPathBK.Name = "lbltxtPathBK";
-            this.lbltxtPathBK.Text = "مسیر";
+            this.lbltxtPathBK.Text = "مسیر :";
             // 
             // txtPathBK
             // 
@@ -62,7 +62,7 @@ namespace EvlaLix.Settings
             this.lbltxtName_FileBK.AutoSize = true;
             this.lbltxtName_FileBK.Location = new System.Drawing.Point(410, 75);
             this.lbltxtName_FileBK.Name = "lbltxtName_FileBK";
-            this.lbltxtName_FileBK.Text = "نام فایل";
+            this.lbltxtName_FileBK.Text = "نام فایل :";
             // 
             // txtName_FileBK
             // 

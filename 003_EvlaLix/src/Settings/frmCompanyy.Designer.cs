@@ -58,7 +58,7 @@ namespace EvlaLix.Settings
             this.lbltxtName_Comp.AutoSize = true;
             this.lbltxtName_Comp.Location = new System.Drawing.Point(370, 15);
             this.lbltxtName_Comp.Name = "lbltxtName_Comp";
-            this.lbltxtName_Comp.Text = "نام شرکت";
+            this.lbltxtName_Comp.Text = "نام شرکت :";
             // 
             // txtName_Comp
             // 
@@ -72,7 +72,7 @@ namespace EvlaLix.Settings
             this.lbltxtName_EComp.AutoSize = true;
             this.lbltxtName_EComp.Location = new System.Drawing.Point(370, 45);
             this.lbltxtName_EComp.Name = "lbltxtName_EComp";
-            this.lbltxtName_EComp.Text = "نام لاتین شرکت";
+            this.lbltxtName_EComp.Text = "نام لاتین شرکت :";
             // 
             // txtName_EComp
             // 
@@ -86,7 +86,7 @@ namespace EvlaLix.Settings
             this.lbltxtDate_Comp.AutoSize = true;
             this.lbltxtDate_Comp.Location = new System.Drawing.Point(370, 75);
             this.lbltxtDate_Comp.Name = "lbltxtDate_Comp";
-            this.lbltxtDate_Comp.Text = "تاریخ تاسیس";
+            this.lbltxtDate_Comp.Text = "تاریخ تاسیس :";
             // 
             // txtDate_Comp
             // 
@@ -100,7 +100,7 @@ namespace EvlaLix.Settings
             this.lbltxtNSabt_Comp.AutoSize = true;
             this.lbltxtNSabt_Comp.Location = new System.Drawing.Point(370, 105);
             this.lbltxtNSabt_Comp.Name = "lbltxtNSabt_Comp";
-            this.lbltxtNSabt_Comp.Text = "شماره ثبت";
+            this.lbltxtNSabt_Comp.Text = "شماره ثبت :";
             // 
             // txtNSabt_Comp
             // 
@@ -114,7 +114,7 @@ namespace EvlaLix.Settings
             this.lbltxtCode_E_Comp.AutoSize = true;
             this.lbltxtCode_E_Comp.Location = new System.Drawing.Point(370, 135);
             this.lbltxtCode_E_Comp.Name = "lbltxtCode_E_Comp";
-            this.lbltxtCode_E_Comp.Text = "کد اقتصادی";
+            this.lbltxtCode_E_Comp.Text = "کد اقتصادی :";
             // 
             // txtCode_E_Comp
             // 
@@ -128,7 +128,7 @@ namespace EvlaLix.Settings
             this.lbltxtShenase_Comp.AutoSize = true;
             this.lbltxtShenase_Comp.Location = new System.Drawing.Point(370, 165);
             this.lbltxtShenase_Comp.Name = "lbltxtShenase_Comp";
-            this.lbltxtShenase_Comp.Text = "شناسه ملی";
+            this.lbltxtShenase_Comp.Text = "شناسه ملی :";
             // 
             // txtShenase_Comp
             // 
@@ -142,7 +142,7 @@ namespace EvlaLix.Settings
             this.lbltxtType_Faaliyat.AutoSize = true;
             this.lbltxtType_Faaliyat.Location = new System.Drawing.Point(370, 195);
             this.lbltxtType_Faaliyat.Name = "lbltxtType_Faaliyat";
-            this.lbltxtType_Faaliyat.Text = "نوع فعالیت";
+            this.lbltxtType_Faaliyat.Text = "نوع فعالیت :";
             // 
             // txtType_Faaliyat
             // 
@@ -156,7 +156,7 @@ namespace EvlaLix.Settings
             this.lbltxtTell1_Comp.AutoSize = true;
             this.lbltxtTell1_Comp.Location = new System.Drawing.Point(370, 225);
             this.lbltxtTell1_Comp.Name = "lbltxtTell1_Comp";
-            this.lbltxtTell1_Comp.Text = "تلفن 1";
+            this.lbltxtTell1_Comp.Text = "تلفن 1 :";
             // 
             // txtTell1_Comp
             // 
@@ -170,7 +170,7 @@ namespace EvlaLix.Settings
             this.lbltxtTell2_Comp.AutoSize = true;
             this.lbltxtTell2_Comp.Location = new System.Drawing.Point(370, 255);
             this.lbltxtTell2_Comp.Name = "lbltxtTell2_Comp";
-            this.lbltxtTell2_Comp.Text = "تلفن 2";
+            this.lbltxtTell2_Comp.Text = "تلفن 2 :";
             // 
             // txtTell2_Comp
             // 
@@ -184,7 +184,7 @@ namespace EvlaLix.Settings
             this.lbltxtFax_Comp.AutoSize = true;
             this.lbltxtFax_Comp.Location = new System.Drawing.Point(370, 285);
             this.lbltxtFax_Comp.Name = "lbltxtFax_Comp";
-            this.lbltxtFax_Comp.Text = "فکس";
+            this.lbltxtFax_Comp.Text = "فکس :";
             // 
             // txtFax_Comp
             // 
@@ -198,7 +198,7 @@ namespace EvlaLix.Settings
             this.lbltxtCode_P_Comp.AutoSize = true;
             this.lbltxtCode_P_Comp.Location = new System.Drawing.Point(370, 315);
             this.lbltxtCode_P_Comp.Name = "lbltxtCode_P_Comp";
-            this.lbltxtCode_P_Comp.Text = "کد پستی";
+            this.lbltxtCode_P_Comp.Text = "کد پستی :";
             // 
             // txtCode_P_Comp
             // 
@@ -212,7 +212,7 @@ namespace EvlaLix.Settings
             this.lbltxtEmail_Comp.AutoSize = true;
             this.lbltxtEmail_Comp.Location = new System.Drawing.Point(370, 345);
             this.lbltxtEmail_Comp.Name = "lbltxtEmail_Comp";
-            this.lbltxtEmail_Comp.Text = "ایمیل";
+            this.lbltxtEmail_Comp.Text = "ایمیل :";
             // 
             // txtEmail_Comp
             // 
@@ -226,7 +226,7 @@ namespace EvlaLix.Settings
             this.lbltxtSite_Comp.AutoSize = true;
             this.lbltxtSite_Comp.Location = new System.Drawing.Point(370, 375);
             this.lbltxtSite_Comp.Name = "lbltxtSite_Comp";
-            this.lbltxtSite_Comp.Text = "وب سایت";
+            this.lbltxtSite_Comp.Text = "وب سایت :";
             // 
             // txtSite_Comp
             // 
@@ -240,7 +240,7 @@ namespace EvlaLix.Settings
             this.lbltxtName_Boss.AutoSize = true;
             this.lbltxtName_Boss.Location = new System.Drawing.Point(370, 405);
             this.lbltxtName_Boss.Name = "lbltxtName_Boss";
-            this.lbltxtName_Boss.Text = "نام مدیر عامل";
+            this.lbltxtName_Boss.Text = "نام مدیر عامل :";
             // 
             // txtName_Boss
             // 
@@ -254,7 +254,7 @@ namespace EvlaLix.Settings
             this.lbltxtCode_Melli_Boss.AutoSize = true;
             this.lbltxtCode_Melli_Boss.Location = new System.Drawing.Point(370, 435);
             this.lbltxtCode_Melli_Boss.Name = "lbltxtCode_Melli_Boss";
-            this.lbltxtCode_Melli_Boss.Text = "کد ملی مدیر عامل";
+            this.lbltxtCode_Melli_Boss.Text = "کد ملی مدیر عامل :";
             // 
             // txtCode_Melli_Boss
             // 
@@ -266,9 +266,9 @@ namespace EvlaLix.Settings
             // lbltxtAddress1_Comp
             // 
             this.lbltxtAddress1_Comp.AutoSize = true;
-            this.lbltxtAddress1_Comp.Location = new System.Drawing.Point(370, 465);
+            this.lbltxtAddress1_Comp.Location = new System.Drawing.Point(370, 485);
             this.lbltxtAddress1_Comp.Name = "lbltxtAddress1_Comp";
-            this.lbltxtAddress1_Comp.Text = "آدرس";
+            this.lbltxtAddress1_Comp.Text = "آدرس :";
             // 
             // txtAddress1_Comp
             // 

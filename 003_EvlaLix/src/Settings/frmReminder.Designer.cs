@@ -45,7 +45,7 @@ namespace EvlaLix.Settings
             this.lbltxtR_Title.AutoSize = true;
             this.lbltxtR_Title.Location = new System.Drawing.Point(370, 15);
             this.lbltxtR_Title.Name = "lbltxtR_Title";
-            this.lbltxtR_Title.Text = "عنوان";
+            this.lbltxtR_Title.Text = "عنوان :";
             // 
             // txtR_Title
             // 
@@ -57,9 +57,9 @@ namespace EvlaLix.Settings
             // lbltxtR_Descript
             // 
             this.lbltxtR_Descript.AutoSize = true;
-            this.lbltxtR_Descript.Location = new System.Drawing.Point(370, 45);
+            this.lbltxtR_Descript.Location = new System.Drawing.Point(370, 65);
             this.lbltxtR_Descript.Name = "lbltxtR_Descript";
-            this.lbltxtR_Descript.Text = "شرح";
+            this.lbltxtR_Descript.Text = "شرح :";
             // 
             // txtR_Descript
             // 
@@ -74,7 +74,7 @@ namespace EvlaLix.Settings
             this.lblcmbR_Repeat.AutoSize = true;
             this.lblcmbR_Repeat.Location = new System.Drawing.Point(370, 113);
             this.lblcmbR_Repeat.Name = "lblcmbR_Repeat";
-            this.lblcmbR_Repeat.Text = "تکرار";
+            this.lblcmbR_Repeat.Text = "تکرار :";
             // 
             // cmbR_Repeat
             // 
@@ -90,7 +90,7 @@ namespace EvlaLix.Settings
             this.lblcmbR_WeekDay.AutoSize = true;
             this.lblcmbR_WeekDay.Location = new System.Drawing.Point(370, 143);
             this.lblcmbR_WeekDay.Name = "lblcmbR_WeekDay";
-            this.lblcmbR_WeekDay.Text = "روز هفته";
+            this.lblcmbR_WeekDay.Text = "روز هفته :";
             // 
             // cmbR_WeekDay
             // 
@@ -105,7 +105,7 @@ namespace EvlaLix.Settings
             this.lblcmbR_MonthDay.AutoSize = true;
             this.lblcmbR_MonthDay.Location = new System.Drawing.Point(370, 173);
             this.lblcmbR_MonthDay.Name = "lblcmbR_MonthDay";
-            this.lblcmbR_MonthDay.Text = "روز ماه";
+            this.lblcmbR_MonthDay.Text = "روز ماه :";
             // 
             // cmbR_MonthDay
             // 
@@ -120,7 +120,7 @@ namespace EvlaLix.Settings
             this.lbltxtR_Date.AutoSize = true;
             this.lbltxtR_Date.Location = new System.Drawing.Point(370, 203);
             this.lbltxtR_Date.Name = "lbltxtR_Date";
-            this.lbltxtR_Date.Text = "تاریخ (1403/01/01)";
+            this.lbltxtR_Date.Text = "تاریخ (1403/01/01) :";
             // 
             // txtR_Date
             // 
@@ -134,7 +134,7 @@ namespace EvlaLix.Settings
             this.lblnumR_Hour.AutoSize = true;
             this.lblnumR_Hour.Location = new System.Drawing.Point(370, 233);
             this.lblnumR_Hour.Name = "lblnumR_Hour";
-            this.lblnumR_Hour.Text = "ساعت";
+            this.lblnumR_Hour.Text = "ساعت :";
             // 
             // numR_Hour
             // 
@@ -148,7 +148,7 @@ namespace EvlaLix.Settings
             this.lblnumR_Minute.AutoSize = true;
             this.lblnumR_Minute.Location = new System.Drawing.Point(370, 263);
             this.lblnumR_Minute.Name = "lblnumR_Minute";
-            this.lblnumR_Minute.Text = "دقیقه";
+            this.lblnumR_Minute.Text = "دقیقه :";
             // 
             // numR_Minute
             // 

@@ -35,7 +35,7 @@ namespace EvlaLix.SmsEmail
             this.lbltxtEmail_To.AutoSize = true;
             this.lbltxtEmail_To.Location = new System.Drawing.Point(410, 15);
             this.lbltxtEmail_To.Name = "lbltxtEmail_To";
-            this.lbltxtEmail_To.Text = "گیرنده (ها)";
+            this.lbltxtEmail_To.Text = "گیرنده (ها) :";
             // 
             // txtEmail_To
             // 
@@ -49,7 +49,7 @@ namespace EvlaLix.SmsEmail
             this.lbltxtEmail_Subject.AutoSize = true;
             this.lbltxtEmail_Subject.Location = new System.Drawing.Point(410, 45);
             this.lbltxtEmail_Subject.Name = "lbltxtEmail_Subject";
-            this.lbltxtEmail_Subject.Text = "موضوع";
+            this.lbltxtEmail_Subject.Text = "موضوع :";
             // 
             // txtEmail_Subject
             // 
@@ -61,9 +61,9 @@ namespace EvlaLix.SmsEmail
             // lbltxtEmail_Matn
             // 
             this.lbltxtEmail_Matn.AutoSize = true;
-            this.lbltxtEmail_Matn.Location = new System.Drawing.Point(410, 75);
+            this.lbltxtEmail_Matn.Location = new System.Drawing.Point(410, 95);
             this.lbltxtEmail_Matn.Name = "lbltxtEmail_Matn";
-            this.lbltxtEmail_Matn.Text = "متن";
+            this.lbltxtEmail_Matn.Text = "متن :";
             // 
             // txtEmail_Matn
             // 
@@ -78,7 +78,7 @@ namespace EvlaLix.SmsEmail
             this.lbltxtFile.AutoSize = true;
             this.lbltxtFile.Location = new System.Drawing.Point(410, 143);
             this.lbltxtFile.Name = "lbltxtFile";
-            this.lbltxtFile.Text = "فایل پیوست";
+            this.lbltxtFile.Text = "فایل پیوست :";
             // 
             // txtFile
             // 
