@@ -19,7 +19,22 @@ namespace EvlaLix.Forosh_Bzy
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.clmID_tbl_TargetForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmNuTargetForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_tbl_Bzy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmDt1TargetForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmDt2TargetForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_tbl_Users = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmDt_Up = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmTm_Up = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_tbl_Users_Up = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgAglam = new System.Windows.Forms.DataGridView();
+            this.clmID_tbl_Aglm_TargetForosh_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_tbl_TargetForosh_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_tbl_Kala_Khedmat_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmType_Kala_Khedmat_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmVz_TargetForosh_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmMg_TargetForosh_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgAglam)).BeginInit();
@@ -62,6 +77,16 @@ namespace EvlaLix.Forosh_Bzy
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dg.Location = new System.Drawing.Point(0, 44);
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmID_tbl_TargetForosh,
+            this.clmNuTargetForosh,
+            this.clmID_tbl_Bzy,
+            this.clmDt1TargetForosh,
+            this.clmDt2TargetForosh,
+            this.clmID_tbl_Users,
+            this.clmDt_Up,
+            this.clmTm_Up,
+            this.clmID_tbl_Users_Up});
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
             this.dg.TabIndex = 1;
@@ -74,9 +99,106 @@ namespace EvlaLix.Forosh_Bzy
             this.dgAglam.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgAglam.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.dgAglam.Location = new System.Drawing.Point(0, 250);
+            this.dgAglam.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmID_tbl_Aglm_TargetForosh_dgAglam,
+            this.clmID_tbl_TargetForosh_dgAglam,
+            this.clmID_tbl_Kala_Khedmat_dgAglam,
+            this.clmType_Kala_Khedmat_dgAglam,
+            this.clmVz_TargetForosh_dgAglam,
+            this.clmMg_TargetForosh_dgAglam});
             this.dgAglam.Name = "dgAglam";
             this.dgAglam.Size = new System.Drawing.Size(800, 200);
             this.dgAglam.TabIndex = 2;
+            // 
+            // clmID_tbl_TargetForosh
+            // 
+            this.clmID_tbl_TargetForosh.DataPropertyName = "ID_tbl_TargetForosh";
+            this.clmID_tbl_TargetForosh.HeaderText = "آیدی تارگت فروش";
+            this.clmID_tbl_TargetForosh.Name = "ID_tbl_TargetForosh";
+            // 
+            // clmNuTargetForosh
+            // 
+            this.clmNuTargetForosh.DataPropertyName = "NuTargetForosh";
+            this.clmNuTargetForosh.HeaderText = "شماره تارگت";
+            this.clmNuTargetForosh.Name = "NuTargetForosh";
+            // 
+            // clmID_tbl_Bzy
+            // 
+            this.clmID_tbl_Bzy.DataPropertyName = "ID_tbl_Bzy";
+            this.clmID_tbl_Bzy.HeaderText = "بازاریاب";
+            this.clmID_tbl_Bzy.Name = "ID_tbl_Bzy";
+            // 
+            // clmDt1TargetForosh
+            // 
+            this.clmDt1TargetForosh.DataPropertyName = "Dt1TargetForosh";
+            this.clmDt1TargetForosh.HeaderText = "از تاریخ";
+            this.clmDt1TargetForosh.Name = "Dt1TargetForosh";
+            // 
+            // clmDt2TargetForosh
+            // 
+            this.clmDt2TargetForosh.DataPropertyName = "Dt2TargetForosh";
+            this.clmDt2TargetForosh.HeaderText = "تا تاریخ";
+            this.clmDt2TargetForosh.Name = "Dt2TargetForosh";
+            // 
+            // clmID_tbl_Users
+            // 
+            this.clmID_tbl_Users.DataPropertyName = "ID_tbl_Users";
+            this.clmID_tbl_Users.HeaderText = "کد جدول کاربر";
+            this.clmID_tbl_Users.Name = "ID_tbl_Users";
+            // 
+            // clmDt_Up
+            // 
+            this.clmDt_Up.DataPropertyName = "Dt_Up";
+            this.clmDt_Up.HeaderText = "تاریخ آخرین ویرایش";
+            this.clmDt_Up.Name = "Dt_Up";
+            // 
+            // clmTm_Up
+            // 
+            this.clmTm_Up.DataPropertyName = "Tm_Up";
+            this.clmTm_Up.HeaderText = "ساعت آخرین ویرایش";
+            this.clmTm_Up.Name = "Tm_Up";
+            // 
+            // clmID_tbl_Users_Up
+            // 
+            this.clmID_tbl_Users_Up.DataPropertyName = "ID_tbl_Users_Up";
+            this.clmID_tbl_Users_Up.HeaderText = "کد جدول کاربر آخرین ویرایش";
+            this.clmID_tbl_Users_Up.Name = "ID_tbl_Users_Up";
+            // 
+            // clmID_tbl_Aglm_TargetForosh_dgAglam
+            // 
+            this.clmID_tbl_Aglm_TargetForosh_dgAglam.DataPropertyName = "ID_tbl_Aglm_TargetForosh";
+            this.clmID_tbl_Aglm_TargetForosh_dgAglam.HeaderText = "آیدی ردیف";
+            this.clmID_tbl_Aglm_TargetForosh_dgAglam.Name = "ID_tbl_Aglm_TargetForosh";
+            // 
+            // clmID_tbl_TargetForosh_dgAglam
+            // 
+            this.clmID_tbl_TargetForosh_dgAglam.DataPropertyName = "ID_tbl_TargetForosh";
+            this.clmID_tbl_TargetForosh_dgAglam.HeaderText = "آیدی تارگت فروش";
+            this.clmID_tbl_TargetForosh_dgAglam.Name = "ID_tbl_TargetForosh";
+            // 
+            // clmID_tbl_Kala_Khedmat_dgAglam
+            // 
+            this.clmID_tbl_Kala_Khedmat_dgAglam.DataPropertyName = "ID_tbl_Kala_Khedmat";
+            this.clmID_tbl_Kala_Khedmat_dgAglam.HeaderText = "کالا / خدمت";
+            this.clmID_tbl_Kala_Khedmat_dgAglam.Name = "ID_tbl_Kala_Khedmat";
+            // 
+            // clmType_Kala_Khedmat_dgAglam
+            // 
+            this.clmType_Kala_Khedmat_dgAglam.DataPropertyName = "Type_Kala_Khedmat";
+            this.clmType_Kala_Khedmat_dgAglam.HeaderText = "نوع کالا / خدمت";
+            this.clmType_Kala_Khedmat_dgAglam.Name = "Type_Kala_Khedmat";
+            // 
+            // clmVz_TargetForosh_dgAglam
+            // 
+            this.clmVz_TargetForosh_dgAglam.DataPropertyName = "Vz_TargetForosh";
+            this.clmVz_TargetForosh_dgAglam.HeaderText = "مقدار تارگت";
+            this.clmVz_TargetForosh_dgAglam.Name = "Vz_TargetForosh";
+            // 
+            // clmMg_TargetForosh_dgAglam
+            // 
+            this.clmMg_TargetForosh_dgAglam.DataPropertyName = "Mg_TargetForosh";
+            this.clmMg_TargetForosh_dgAglam.HeaderText = "مبلغ تارگت";
+            this.clmMg_TargetForosh_dgAglam.Name = "Mg_TargetForosh";
             // 
             // frmDefineTargetForosh
             // 
@@ -107,5 +229,20 @@ namespace EvlaLix.Forosh_Bzy
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
         private System.Windows.Forms.DataGridView dgAglam;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TargetForosh;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmNuTargetForosh;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Bzy;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmDt1TargetForosh;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmDt2TargetForosh;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Users;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmDt_Up;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmTm_Up;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Users_Up;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Aglm_TargetForosh_dgAglam;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TargetForosh_dgAglam;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Kala_Khedmat_dgAglam;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmType_Kala_Khedmat_dgAglam;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmVz_TargetForosh_dgAglam;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmMg_TargetForosh_dgAglam;
     }
 }

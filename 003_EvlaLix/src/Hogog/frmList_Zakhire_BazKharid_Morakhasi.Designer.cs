@@ -18,6 +18,12 @@ namespace EvlaLix.Hogog
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.clmType_Row = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_Row = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmNumber_Row = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmMh = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmDt_C = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmTm_C = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -49,10 +55,53 @@ namespace EvlaLix.Hogog
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dg.Location = new System.Drawing.Point(0, 44);
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmType_Row,
+            this.clmID_Row,
+            this.clmNumber_Row,
+            this.clmMh,
+            this.clmDt_C,
+            this.clmTm_C});
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
             this.dg.TabIndex = 1;
             this.dg.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_CellDoubleClick);
+            // 
+            // clmType_Row
+            // 
+            this.clmType_Row.DataPropertyName = "Type_Row";
+            this.clmType_Row.HeaderText = "نوع";
+            this.clmType_Row.Name = "Type_Row";
+            // 
+            // clmID_Row
+            // 
+            this.clmID_Row.DataPropertyName = "ID_Row";
+            this.clmID_Row.HeaderText = "آیدی";
+            this.clmID_Row.Name = "ID_Row";
+            // 
+            // clmNumber_Row
+            // 
+            this.clmNumber_Row.DataPropertyName = "Number_Row";
+            this.clmNumber_Row.HeaderText = "شماره";
+            this.clmNumber_Row.Name = "Number_Row";
+            // 
+            // clmMh
+            // 
+            this.clmMh.DataPropertyName = "Mh";
+            this.clmMh.HeaderText = "ماه";
+            this.clmMh.Name = "Mh";
+            // 
+            // clmDt_C
+            // 
+            this.clmDt_C.DataPropertyName = "Dt_C";
+            this.clmDt_C.HeaderText = "تاریخ ثبت";
+            this.clmDt_C.Name = "Dt_C";
+            // 
+            // clmTm_C
+            // 
+            this.clmTm_C.DataPropertyName = "Tm_C";
+            this.clmTm_C.HeaderText = "ساعت ثبت";
+            this.clmTm_C.Name = "Tm_C";
             // 
             // frmList_Zakhire_BazKharid_Morakhasi
             // 
@@ -79,5 +128,11 @@ namespace EvlaLix.Hogog
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmType_Row;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_Row;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmNumber_Row;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmMh;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmDt_C;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmTm_C;
     }
 }

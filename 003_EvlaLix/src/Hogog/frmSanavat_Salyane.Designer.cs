@@ -19,6 +19,14 @@ namespace EvlaLix.Hogog
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.clmID_tbl_Sdr_Hkm = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmN_Sdr_Hkm = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_tbl_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmName_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmDt_Sdr = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmType_Zakh_Mablag = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmZakh_Mablag1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmZakh_Mablag2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -60,9 +68,66 @@ namespace EvlaLix.Hogog
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dg.Location = new System.Drawing.Point(0, 44);
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmID_tbl_Sdr_Hkm,
+            this.clmN_Sdr_Hkm,
+            this.clmID_tbl_TarafHesab,
+            this.clmName_TarafHesab,
+            this.clmDt_Sdr,
+            this.clmType_Zakh_Mablag,
+            this.clmZakh_Mablag1,
+            this.clmZakh_Mablag2});
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
             this.dg.TabIndex = 1;
+            // 
+            // clmID_tbl_Sdr_Hkm
+            // 
+            this.clmID_tbl_Sdr_Hkm.DataPropertyName = "ID_tbl_Sdr_Hkm";
+            this.clmID_tbl_Sdr_Hkm.HeaderText = "آیدی صدور حکم";
+            this.clmID_tbl_Sdr_Hkm.Name = "ID_tbl_Sdr_Hkm";
+            // 
+            // clmN_Sdr_Hkm
+            // 
+            this.clmN_Sdr_Hkm.DataPropertyName = "N_Sdr_Hkm";
+            this.clmN_Sdr_Hkm.HeaderText = "شماره حکم";
+            this.clmN_Sdr_Hkm.Name = "N_Sdr_Hkm";
+            // 
+            // clmID_tbl_TarafHesab
+            // 
+            this.clmID_tbl_TarafHesab.DataPropertyName = "ID_tbl_TarafHesab";
+            this.clmID_tbl_TarafHesab.HeaderText = "آیدی طرفحساب";
+            this.clmID_tbl_TarafHesab.Name = "ID_tbl_TarafHesab";
+            // 
+            // clmName_TarafHesab
+            // 
+            this.clmName_TarafHesab.DataPropertyName = "Name_TarafHesab";
+            this.clmName_TarafHesab.HeaderText = "نام پرسنل";
+            this.clmName_TarafHesab.Name = "Name_TarafHesab";
+            // 
+            // clmDt_Sdr
+            // 
+            this.clmDt_Sdr.DataPropertyName = "Dt_Sdr";
+            this.clmDt_Sdr.HeaderText = "تاریخ صدور";
+            this.clmDt_Sdr.Name = "Dt_Sdr";
+            // 
+            // clmType_Zakh_Mablag
+            // 
+            this.clmType_Zakh_Mablag.DataPropertyName = "Type_Zakh_Mablag";
+            this.clmType_Zakh_Mablag.HeaderText = "نوع ذخیره سنوات";
+            this.clmType_Zakh_Mablag.Name = "Type_Zakh_Mablag";
+            // 
+            // clmZakh_Mablag1
+            // 
+            this.clmZakh_Mablag1.DataPropertyName = "Zakh_Mablag1";
+            this.clmZakh_Mablag1.HeaderText = "مبلغ ذخیره سنوات 1";
+            this.clmZakh_Mablag1.Name = "Zakh_Mablag1";
+            // 
+            // clmZakh_Mablag2
+            // 
+            this.clmZakh_Mablag2.DataPropertyName = "Zakh_Mablag2";
+            this.clmZakh_Mablag2.HeaderText = "مبلغ ذخیره سنوات 2";
+            this.clmZakh_Mablag2.Name = "Zakh_Mablag2";
             // 
             // frmSanavat_Salyane
             // 
@@ -90,5 +155,13 @@ namespace EvlaLix.Hogog
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Sdr_Hkm;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmN_Sdr_Hkm;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TarafHesab;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmName_TarafHesab;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmDt_Sdr;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmType_Zakh_Mablag;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmZakh_Mablag1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmZakh_Mablag2;
     }
 }

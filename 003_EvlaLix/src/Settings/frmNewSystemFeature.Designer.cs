@@ -18,6 +18,9 @@ namespace EvlaLix.Settings
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.clmID_tbl_TK_Tld2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_tbl_TK_Tld1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmTypp = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -49,9 +52,31 @@ namespace EvlaLix.Settings
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dg.Location = new System.Drawing.Point(0, 44);
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmID_tbl_TK_Tld2,
+            this.clmID_tbl_TK_Tld1,
+            this.clmTypp});
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
             this.dg.TabIndex = 1;
+            // 
+            // clmID_tbl_TK_Tld2
+            // 
+            this.clmID_tbl_TK_Tld2.DataPropertyName = "ID_tbl_TK_Tld2";
+            this.clmID_tbl_TK_Tld2.HeaderText = "آیدی";
+            this.clmID_tbl_TK_Tld2.Name = "ID_tbl_TK_Tld2";
+            // 
+            // clmID_tbl_TK_Tld1
+            // 
+            this.clmID_tbl_TK_Tld1.DataPropertyName = "ID_tbl_TK_Tld1";
+            this.clmID_tbl_TK_Tld1.HeaderText = "آیدی قفل نسخه";
+            this.clmID_tbl_TK_Tld1.Name = "ID_tbl_TK_Tld1";
+            // 
+            // clmTypp
+            // 
+            this.clmTypp.DataPropertyName = "Typp";
+            this.clmTypp.HeaderText = "زیر سیستم";
+            this.clmTypp.Name = "Typp";
             // 
             // frmNewSystemFeature
             // 
@@ -78,5 +103,8 @@ namespace EvlaLix.Settings
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TK_Tld2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TK_Tld1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmTypp;
     }
 }

@@ -18,6 +18,7 @@ namespace EvlaLix.Settings
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.clmname = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -49,9 +50,17 @@ namespace EvlaLix.Settings
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dg.Location = new System.Drawing.Point(0, 44);
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmname});
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
             this.dg.TabIndex = 1;
+            // 
+            // clmname
+            // 
+            this.clmname.DataPropertyName = "name";
+            this.clmname.HeaderText = "نام پایگاه داده شرکت";
+            this.clmname.Name = "name";
             // 
             // frmTrans_Info
             // 
@@ -78,5 +87,6 @@ namespace EvlaLix.Settings
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmname;
     }
 }

@@ -18,6 +18,12 @@ namespace EvlaLix.SmsEmail
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.clmID_tbl_SendSms = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_tbl_Users = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_tbl_WebService = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmMatn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmDt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmTm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -49,9 +55,52 @@ namespace EvlaLix.SmsEmail
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dg.Location = new System.Drawing.Point(0, 44);
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmID_tbl_SendSms,
+            this.clmID_tbl_Users,
+            this.clmID_tbl_WebService,
+            this.clmMatn,
+            this.clmDt,
+            this.clmTm});
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
             this.dg.TabIndex = 1;
+            // 
+            // clmID_tbl_SendSms
+            // 
+            this.clmID_tbl_SendSms.DataPropertyName = "ID_tbl_SendSms";
+            this.clmID_tbl_SendSms.HeaderText = "آیدی پیامک";
+            this.clmID_tbl_SendSms.Name = "ID_tbl_SendSms";
+            // 
+            // clmID_tbl_Users
+            // 
+            this.clmID_tbl_Users.DataPropertyName = "ID_tbl_Users";
+            this.clmID_tbl_Users.HeaderText = "کد جدول کاربر";
+            this.clmID_tbl_Users.Name = "ID_tbl_Users";
+            // 
+            // clmID_tbl_WebService
+            // 
+            this.clmID_tbl_WebService.DataPropertyName = "ID_tbl_WebService";
+            this.clmID_tbl_WebService.HeaderText = "آیدی وب سرویس";
+            this.clmID_tbl_WebService.Name = "ID_tbl_WebService";
+            // 
+            // clmMatn
+            // 
+            this.clmMatn.DataPropertyName = "Matn";
+            this.clmMatn.HeaderText = "متن پیامک";
+            this.clmMatn.Name = "Matn";
+            // 
+            // clmDt
+            // 
+            this.clmDt.DataPropertyName = "Dt";
+            this.clmDt.HeaderText = "تاریخ";
+            this.clmDt.Name = "Dt";
+            // 
+            // clmTm
+            // 
+            this.clmTm.DataPropertyName = "Tm";
+            this.clmTm.HeaderText = "ساعت";
+            this.clmTm.Name = "Tm";
             // 
             // frmList_Send_Sms
             // 
@@ -78,5 +127,11 @@ namespace EvlaLix.SmsEmail
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_SendSms;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Users;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_WebService;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmMatn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmDt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmTm;
     }
 }

@@ -19,6 +19,9 @@ namespace EvlaLix.SmsEmail
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.clmID_tbl_TmpSms = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmBody = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -60,9 +63,31 @@ namespace EvlaLix.SmsEmail
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dg.Location = new System.Drawing.Point(0, 44);
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmID_tbl_TmpSms,
+            this.clmTitle,
+            this.clmBody});
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
             this.dg.TabIndex = 1;
+            // 
+            // clmID_tbl_TmpSms
+            // 
+            this.clmID_tbl_TmpSms.DataPropertyName = "ID_tbl_TmpSms";
+            this.clmID_tbl_TmpSms.HeaderText = "آیدی";
+            this.clmID_tbl_TmpSms.Name = "ID_tbl_TmpSms";
+            // 
+            // clmTitle
+            // 
+            this.clmTitle.DataPropertyName = "Title";
+            this.clmTitle.HeaderText = "عنوان";
+            this.clmTitle.Name = "Title";
+            // 
+            // clmBody
+            // 
+            this.clmBody.DataPropertyName = "Body";
+            this.clmBody.HeaderText = "متن پیامک";
+            this.clmBody.Name = "Body";
             // 
             // frmTamplate_Sms
             // 
@@ -90,5 +115,8 @@ namespace EvlaLix.SmsEmail
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TmpSms;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmTitle;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmBody;
     }
 }
