@@ -75,7 +75,7 @@ namespace EvlaLix.Settings
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "انتقال اطلاعات بین شرکت های یکپارچه حسابداری نرم افزار سایسان";
+            this.Text = "انتقال اطلاعات بین شرکت های یکپارچه";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmTrans_Info_FormClosed);
             this.Load += new System.EventHandler(this.frmTrans_Info_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmTrans_Info_KeyDown);
