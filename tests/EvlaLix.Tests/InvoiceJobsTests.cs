@@ -530,5 +530,128 @@ namespace EvlaLix.Tests
             Assert.Equal(new object[] { "110501 3200000 0", "110601 288000 0", "210101 0 3488000" }, Voucher("tbl_F_Kh", "N_F_Kh", 1));
             Assert.Equal(5d, Stock());
         }
+
+        /// <summary>
+        /// A sale's first line for the party (by its id, code and name as the account picker hands it back),
+        /// the goods picked on the line (the goods picker answered, "line") or added from the search panel
+        /// ("panel"), or added from the advanced sales screen's panel ("pro"): its price and its discount
+        /// percentage.
+        /// </summary>
+        private static string Line(string id, string code, string name, string how)
+        {
+            using (Form form = how == "pro" ? (Form)new frmFactor_Forosh_Pro(0L) : new frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                GlobalVars.Global_Name_Hesab_Sarfasl = name;
+                GlobalVars.Global_Code_Hesab_Sarfasl = code;
+                GlobalVars.Global_ID_tbl = id;
+                form.Type("cmbTarafHesab_Factor", name);
+                form.Type("txtDate_Factor", "1405/02/12");
+                var lines = form.Control<DataGridView>(how == "pro" ? "DgFactor" : "DG");
+                if (how != "line")
+                {
+                    var search = form.Control<DataGridView>("DGSearch");
+                    search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
+                    Assert.Empty(form.Press("btnAdd"));
+                }
+                else
+                {
+                    lines.CurrentCell = lines.Rows[0].Cells["Name_Kala"];
+                    Assert.Single(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(lines, new object[] { new DataGridViewCellMouseEventArgs(lines.Columns["Name_Kala"].Index, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) }), "انتخاب (f2)"));
+                }
+                return double.Parse(lines["Fi_Bed_Haz", 0].Value.ToString().Replace(",", "")) + " " + double.Parse(lines["Takhfif_Radif_Darsad_Kala", 0].Value.ToString());
+            }
+        }
+
+        private static string Row(string query) =>
+            string.Join(" ", Company.Read(query).Rows[0].ItemArray.Select(v => v is decimal d ? ((double)d).ToString() : v.ToString()));
+
+        [Fact]
+        public void A_price_list_of_a_party_group_is_saved_listed_reopened_edited_and_deleted_and_prices_the_group_sales_on_the_line_and_from_the_panel()
+        {
+            // no opening stock: the goods cost the 800,000 they are bought at; in a goods group and active, so the
+            // line's goods picker lists them; the customer in party group 1, another in a group with no list; a period
+            // discount of 10% on the goods this year
+            Company.Exec("insert into tbl_G_Tee(Ful_Bach_Nam) values(N'ابزار')");
+            Company.Exec("update tbl_Kala set Avl_Td_Kala=0,Avl_Fi_Kala=0,ID_tbl_G_Tee=1,St_Kala=1");
+            Buy();
+            Company.Exec("update tbl_TarafHesab set ID_tbl_Group_TF=1 where ID_tbl_TarafHesab=2");
+            Company.Exec("insert into tbl_Group_TF(Name_Group) values(N'عمده')");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,ID_tbl_Group_TF) values(N'فروشگاه امید',1002,2)");
+            Company.Exec(@"insert into tbl_Tkhfif_Dor(Title_Tkhfif_Dor,Frm_Dt_Tkhfif_Dor,End_Dt_Tkhfif_Dor,Typ_Tkhfif_Dor,Mgdar_Tkhfif_Dor,St_Tkhfif_Dor)
+                values(N'فروش فصلی',N'1405/01/01',N'1405/12/29',N'تخفیف درصدی',10,1)");
+            Company.Exec("insert into tbl_Aglm_Tkhfif_Dor(ID_tbl_Tkhfif_Dor,ID_tbl_Kala_Khedmat,Type_Kala_Khedmat,Typ_Aglm_Tkhfif_Dor,Mgdar_Aglm_Tkhfif_Dor) values(1,1,N'tbl_Kala',N'تخفیف درصدی',10)");
+            Assert.Equal("1000000 10", Line("2", "1001", "بازرگانی نوین", "panel"));
+            // a list for group 1 with the goods at 950,000 (type 0)
+            using (var form = new frmDefine_Prices_Forosh_Pro())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1", form.Control<Control>("txtNumber_Pricing").Text);
+                form.Type("txtDate_Pricing", "1405/02/12");
+                form.Control<ComboBox>("cmbGroup_TF").SelectedIndex = 0;
+                form.Type("txtDc_Pricing", "همکاران");
+                form.Control<ComboBox>("cmbKala_Khedmat").SelectedIndex = 0;
+                form.Control<ComboBox>("cmbType_Price").SelectedIndex = 0;
+                Assert.Equal(new[] { ".مبلغ یا درصد صحیح نمی باشد" }, form.Press("btnAdd_Row"));
+                Assert.Equal(new[] { ".هیچ کالا / خدمتی در لیست قیمت وارد نشده است" }, form.Press("btnSave_Pricing"));
+                form.Type("txtPrice", "950000");
+                Assert.Empty(form.Press("btnAdd_Row"));
+                Assert.Equal(new[] { ".لیست قیمت ثبت گردید" }, form.Press("btnSave_Pricing"));
+            }
+            Assert.Equal("1 1 1405/02/12 همکاران 1", Row("select Number_Pricing,ID_tbl_Group_TF,Date_Pricing,Dc_Pricing,ID_tbl_SalMaly from tbl_Pricing"));
+            Assert.Equal("1 1 1 tbl_Kala 0 950000", Row("select ID_tbl_Pricing,ID_tbl_Group_TF,ID_tbl_F,Type_tbl,Type_Price,Price from tbl_Aglm_Pricing"));
+            Assert.Equal(new[] { "950000 10", "950000 10", "950000 10", "1000000 10" }, new[] { Line("2", "1001", "بازرگانی نوین", "line"),
+                Line("2", "1001", "بازرگانی نوین", "panel"), Line("2", "1001", "بازرگانی نوین", "pro"), Line("3", "1002", "فروشگاه امید", "panel") });
+            // reopened from the list and edited: 10% on the sale price (type 1), 20% on the cost (type 2), 5% on the
+            // goods' sale price (type 3)
+            string Was = "0 950000";
+            foreach (var edit in new[] { new[] { "1", "10", "1100000" }, new[] { "2", "20", "960000" }, new[] { "3", "5", "1050000" } })
+            {
+                using (var form = new frmDefine_Prices_Forosh_Pro())
+                {
+                    Assert.Empty(Company.Show(form));
+                    var list = form.Control<DataGridView>("dgPricing");
+                    Assert.Equal(1, list.Rows.Count);
+                    Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(list, new object[] { new DataGridViewCellEventArgs(0, 0) })));
+                    Assert.Equal("همکاران", form.Control<Control>("txtDc_Pricing").Text);
+                    var rows = form.Control<DataGridView>("dgAglm_Pricing");
+                    Assert.Equal(1, rows.Rows.Count);
+                    var types = ((DataGridViewComboBoxColumn)rows.Columns["Type_Price"]).Items;
+                    Assert.Equal("پیچ " + Was, rows["Name_F", 0].Value + " " + types.IndexOf(rows["Type_Price", 0].Value) + " " + rows["Price", 0].Value);
+                    rows["Type_Price", 0].Value = types[int.Parse(edit[0])];
+                    rows["Price", 0].Value = edit[1];
+                    Assert.Equal(new[] { ".لیست قیمت ویرایش گردید" }, form.Press("btnSave_Pricing"));
+                }
+                Was = edit[0] + " " + edit[1];
+                Assert.Equal("1 " + Was, Row("select ID_tbl_Pricing,Type_Price,Price from tbl_Aglm_Pricing"));
+                Assert.Equal(new[] { edit[2] + " 10", edit[2] + " 10", edit[2] + " 10" },
+                    new[] { Line("2", "1001", "بازرگانی نوین", "line"), Line("2", "1001", "بازرگانی نوین", "panel"), Line("2", "1001", "بازرگانی نوین", "pro") });
+            }
+            using (var form = new frmDefine_Prices_Forosh_Pro())
+            {
+                Assert.Empty(Company.Show(form));
+                var list = form.Control<DataGridView>("dgPricing");
+                Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(list, new object[] { new DataGridViewCellEventArgs(0, 0) })));
+                Assert.Equal(new[] { "لیست قیمت شماره 1 حذف می شود، آیا مطمئن هستید؟" }, form.Press("btnDel_Pricing", "بله"));
+                Assert.Equal(0, list.Rows.Count);
+            }
+            Assert.Equal(0d, Number("select count(*) from tbl_Pricing") + Number("select count(*) from tbl_Aglm_Pricing"));
+            Assert.Equal("1000000 10", Line("2", "1001", "بازرگانی نوین", "panel"));
+            // the screen's other tab sets the goods' own sale price
+            using (var form = new frmDefine_Prices_Forosh_Pro())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<TabControl>("tabControl1").SelectedIndex = 1;
+                var goods = form.Control<DataGridView>("dg");
+                goods.CurrentCell = goods["Price_Forosh_Kala", 0];
+                goods.BeginEdit(true);
+                goods.EditingControl.Text = "1200000";
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+            }
+            Assert.Equal("1200000 10", Line("2", "1001", "بازرگانی نوین", "panel"));
+        }
     }
 }

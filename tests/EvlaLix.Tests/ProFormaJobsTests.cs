@@ -108,6 +108,19 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { "پیش فاکتور فروش نظر حذف می شود آیا مطمئن هستید" }, list.Press("btnDel_PForosh", "بله"));
             }
             Assert.Equal(0d, Number("select count(*) from tbl_PF"));
+            // a period discount of 10% on the goods this year (itmTakhfif_Dore): the line added from the search panel
+            // takes it, as one picked on the line does; 1 at 1,000,000 less 10% is 900,000, with 9% tax 981,000
+            Company.Exec(@"insert into tbl_Tkhfif_Dor(Title_Tkhfif_Dor,Frm_Dt_Tkhfif_Dor,End_Dt_Tkhfif_Dor,Typ_Tkhfif_Dor,Mgdar_Tkhfif_Dor,St_Tkhfif_Dor)
+                values(N'فروش فصلی',N'1405/01/01',N'1405/12/29',N'تخفیف درصدی',10,1)");
+            Company.Exec("insert into tbl_Aglm_Tkhfif_Dor(ID_tbl_Tkhfif_Dor,ID_tbl_Kala_Khedmat,Type_Kala_Khedmat,Typ_Aglm_Tkhfif_Dor,Mgdar_Aglm_Tkhfif_Dor) values(1,1,N'tbl_Kala',N'تخفیف درصدی',10)");
+            using (var form = new frmPish_Factor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "1");
+                Assert.Equal(10d, double.Parse(form.Control<DataGridView>("DG")["Takhfif_Radif_Darsad_Kala", 0].Value.ToString()));
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(981000d, Number("select J_PF from tbl_PF"));
         }
 
         [Fact]

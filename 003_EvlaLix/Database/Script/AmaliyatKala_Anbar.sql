@@ -1130,9 +1130,9 @@ GO
 
 -- Price lists (tbl_Pricing with its item rows in tbl_Aglm_Pricing, per party group) for the sales
 -- invoice. frmFactor_Forosh sends the party's ID as @ID_tbl_Pricing and the invoice date as @Datee.
--- Select_Price_IN_FF: the row for goods @ID_tbl_Kala of the latest price list dated on or before
--- @Datee for the party's group (Type_Price, Price), with the goods' sale price (Fi_Bed_Haz) that
--- the percentage types build on.
+-- Select_Price_IN_FF: the goods row (Type_tbl tbl_Kala) for @ID_tbl_Kala of the year's latest price
+-- list dated on or before @Datee for the party's group (Type_Price, Price), with the goods' sale
+-- price that the percentage types 1 and 3 build on (Fi_Bed_Haz, Fi_Ba_Haz: 'قیمت کالا فروش').
 -- Select_Last_Bah_Kala_to_next_year: the goods' latest cost snapshot of the year (the Mnd_* columns
 -- of its newest item row that has them).
 CREATE PROCEDURE [Proc_tbl_Pricing]
@@ -1146,13 +1146,13 @@ BEGIN
     IF @Type_Call_Proc = N'Select_Price_IN_FF'
     BEGIN
         SELECT TOP 1 tbl_Aglm_Pricing.ID_tbl_Aglm_Pricing, tbl_Aglm_Pricing.ID_tbl_Pricing, tbl_Aglm_Pricing.Type_Price, tbl_Aglm_Pricing.Price,
-            tbl_Kala.Price_Forosh_Kala AS Fi_Bed_Haz, tbl_Pricing.Date_Pricing
+            tbl_Kala.Price_Forosh_Kala AS Fi_Bed_Haz, tbl_Kala.Price_Forosh_Kala AS Fi_Ba_Haz, tbl_Pricing.Date_Pricing
         FROM tbl_Aglm_Pricing
         INNER JOIN tbl_Pricing ON tbl_Pricing.ID_tbl_Pricing = tbl_Aglm_Pricing.ID_tbl_Pricing
         INNER JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_Group_TF = tbl_Aglm_Pricing.ID_tbl_Group_TF
         LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_Aglm_Pricing.ID_tbl_F
-        WHERE tbl_TarafHesab.ID_tbl_TarafHesab = @ID_tbl_Pricing AND tbl_Aglm_Pricing.ID_tbl_F = @ID_tbl_Kala
-        AND tbl_Pricing.Date_Pricing <= @Datee
+        WHERE tbl_TarafHesab.ID_tbl_TarafHesab = @ID_tbl_Pricing AND tbl_Aglm_Pricing.ID_tbl_F = @ID_tbl_Kala AND tbl_Aglm_Pricing.Type_tbl = N'tbl_Kala'
+        AND tbl_Pricing.Date_Pricing <= @Datee AND tbl_Pricing.ID_tbl_SalMaly = @ID_tbl_SalMaly
         ORDER BY tbl_Pricing.Date_Pricing DESC, tbl_Pricing.ID_tbl_Pricing DESC
         RETURN
     END

@@ -84,7 +84,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         GlobalVars.Global_ID_tbl_Kala = long.Parse(DG["ID_tbl_Kala", DG.CurrentRow.Index].Value.ToString().Trim());
                         Search_Select.frmSearch_Select_Kala f = new Search_Select.frmSearch_Select_Kala("tbl_Kala");
                         f.StartPosition = FormStartPosition.CenterParent;
-                        f.ShowDialog();
+                        if (ID_tbl_Kala_Search == 0) f.ShowDialog(); else GlobalVars.Global_ID_tbl_Kala = ID_tbl_Kala_Search;
 
                         // A zero id after the dialog closes is treated as no product chosen, and
                         // the row is left untouched.

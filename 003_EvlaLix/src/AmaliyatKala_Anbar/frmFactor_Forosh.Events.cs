@@ -280,38 +280,32 @@ namespace EvlaLix.AmaliyatKala_Anbar
         }
 
         /// <summary>
+        /// The goods chosen in the search list, handed to the line's pick (DG_CellMouseDoubleClick)
+        /// in place of the goods picker's choice; 0 outside btnAdd_Click.
+        /// </summary>
+        long ID_tbl_Kala_Search = 0;
+
+        /// <summary>
         /// Puts the item chosen in the list on the grid's last line (a new line when the last
-        /// one is taken), with its stored sale price, tax and levy, in its first store and main
-        /// unit.
+        /// one is taken) as picking it on that line does: its sale price or the party group's
+        /// price list, the period discount, tax and levy, in its first store and main unit.
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
             try
             {
                 if (DGSearch.CurrentRow == null) return;
-                long ID_Kala = long.Parse(DGSearch["ID_tbl_Kala_DGSearch", DGSearch.CurrentRow.Index].Value.ToString());
                 if (DG.Rows.Count == 0 || (DG["ID_tbl_Kala", DG.Rows.Count - 1].Value != null && DG["ID_tbl_Kala", DG.Rows.Count - 1].Value.ToString() != "0" && DG["ID_tbl_Kala", DG.Rows.Count - 1].Value.ToString() != ""))
                     DG_Add_Rows();
-                int r = DG.Rows.Count - 1;
-                DataTable dt = kala_class.select("select Name_Kala,Code_Kala,Price_Forosh_Kala,D_Ma_Kala,D_Av_Kala,MO_Az_FO_Kala from tbl_Kala where ID_tbl_Kala=" + ID_Kala);
-                DG["Name_Kala", r].Value = dt.Rows[0]["Name_Kala"].ToString();
-                DG["Code_Kala", r].Value = dt.Rows[0]["Code_Kala"].ToString();
-                DG["ID_tbl_Kala", r].Value = ID_Kala.ToString();
-                DG["Fi_Bed_Haz", r].Value = dt.Rows[0]["Price_Forosh_Kala"].ToString();
-                DG["MA_Radf_K", r].Value = dt.Rows[0]["D_Ma_Kala"].ToString();
-                DG["AV_Radf_K", r].Value = dt.Rows[0]["D_Av_Kala"].ToString();
-                DG["MO_Az_FO_Kala", r].Value = dt.Rows[0]["MO_Az_FO_Kala"].ToString();
-                DG["V_Asl", r].Value = "1";
-                DG["ID_tbl_F_Aglm", r].Value = "0";
-                Load_cmbVahed_DG(ID_Kala.ToString(), r, "0");
-                Load_cmbAnbar_DG(ID_Kala.ToString(), r, "0");
-                DG.CurrentCell = DG["Name_Kala", r];
-                DG_CellEndEdit(null, null);
+                DG.CurrentCell = DG["Name_Kala", DG.Rows.Count - 1];
+                ID_tbl_Kala_Search = long.Parse(DGSearch["ID_tbl_Kala_DGSearch", DGSearch.CurrentRow.Index].Value.ToString());
+                DG_CellMouseDoubleClick(null, new DataGridViewCellMouseEventArgs(DG.CurrentCell.ColumnIndex, DG.CurrentCell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
             }
             catch (Exception ex)
             {
                 MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
+            ID_tbl_Kala_Search = 0;
         }
 
         /// <summary>

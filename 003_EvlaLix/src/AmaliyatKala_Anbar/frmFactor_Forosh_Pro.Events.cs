@@ -161,7 +161,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         /// <summary>
         /// Puts the goods chosen in the list on the grid's last line (a new line when the last one
-        /// is taken), with its sale price, tax and levy, in its first store and main unit.
+        /// is taken), with its sale price or the party group's price list, the period discount, tax
+        /// and levy, in its first store and main unit.
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
@@ -183,6 +184,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 DgFactor["V_Asl", r].Value = "1";
                 Load_cmbVahed_DG(ID_Kala.ToString(), r, "0");
                 Load_cmbAnbar_DG(ID_Kala.ToString(), r, "0");
+                Price_List_And_Takhfif_Dore(r);
                 DgFactor.CurrentCell = DgFactor["Name_Kala", r];
                 DgFactor_CellEndEdit(null, null);
             }
@@ -190,6 +192,44 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
+        }
+
+        /// <summary>
+        /// The party group's price list and, on a new invoice, the period discount on line r, as the
+        /// sales invoice's line pick applies them (frmFactor_Forosh.2.cs): Type_Price 0 the list's
+        /// price, 1 and 3 the goods' sale price (Fi_Bed_Haz, Fi_Ba_Haz), 2 its cost (or its opening
+        /// cost) plus the list's percentage; an amount or a percentage discount of the period.
+        /// </summary>
+        private void Price_List_And_Takhfif_Dore(int r)
+        {
+            long ID_Kala = long.Parse(DgFactor["ID_tbl_Kala", r].Value.ToString());
+            dtSearch = Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Price_IN_FF", long.Parse(txtID_tbl_TarafHesab.Text), ID_Kala, txtDate_Factor.Text, Global_ID_tbl_SalMaly, "frmFactor_Forosh");
+            if (dtSearch.Rows.Count > 0 && double.Parse(dtSearch.Rows[0]["Price"].ToString()) > 0)
+            {
+                int Type_Price = int.Parse(dtSearch.Rows[0]["Type_Price"].ToString());
+                string Base = Type_Price == 1 ? "Fi_Bed_Haz" : Type_Price == 3 ? "Fi_Ba_Haz" : "Mnd_Fi";
+                dtSearch1 = Type_Price == 2 ? Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Last_Bah_Kala_to_next_year", long.Parse(txtID_tbl_TarafHesab.Text), ID_Kala, txtDate_Factor.Text, Global_ID_tbl_SalMaly, "frmFactor_Forosh") : dtSearch;
+                if (Type_Price == 2 && dtSearch1.Rows.Count == 0)
+                {
+                    dtSearch1 = Exec_Proc_Func_Sql_Taransaction_class.BahKala("Proc_Kala", "Select_Last_Bah_Kala_From_Eftetahye", Global_ID_tbl_SalMaly, ID_Kala, 0, 0, "", "frmFactor_Forosh");
+                    Base = "Last_Bah_Tam_Kala";
+                }
+                if (Type_Price == 0)
+                    DgFactor["Fi_Bed_Haz", r].Value = dtSearch.Rows[0]["Price"].ToString();
+                else if (Type_Price <= 3 && dtSearch1.Rows.Count > 0)
+                {
+                    Mablagh = double.Parse(dtSearch1.Rows[0][Base].ToString()) * double.Parse(dtSearch.Rows[0]["Price"].ToString()) / 100;
+                    DgFactor["Fi_Bed_Haz", r].Value = Math.Round(double.Parse(dtSearch1.Rows[0][Base].ToString()) + Mablagh).ToString();
+                }
+            }
+            if (ID_FF1 > 0) return;
+            string Date_Factor_Literal = txtDate_Factor.Text.Replace("'", "''");
+            dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_Public", "Select_Last_Takhfif_Kala_Khedmat", 0, 0, "AND(Type_Kala_Khedmat=N'tbl_Kala')AND(ID_tbl_Kala_Khedmat=" + ID_Kala.ToString() + ")AND(N'"
+                + Date_Factor_Literal + "'>=Frm_Dt_Tkhfif_Dor AND N'" + Date_Factor_Literal + "'<=End_Dt_Tkhfif_Dor)", "frmFactor_Forosh");
+            if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Typ_Aglm_Tkhfif_Dor"].ToString() == "تخفیف مبلغی")
+                DgFactor["Takhfif_Radif_Megdar_Kala", r].Value = dtSearch.Rows[0]["Mgdar_Aglm_Tkhfif_Dor"].ToString();
+            else if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Typ_Aglm_Tkhfif_Dor"].ToString() == "تخفیف درصدی")
+                DgFactor["Takhfif_Radif_Darsad_Kala", r].Value = dtSearch.Rows[0]["Mgdar_Aglm_Tkhfif_Dor"].ToString();
         }
     }
 }

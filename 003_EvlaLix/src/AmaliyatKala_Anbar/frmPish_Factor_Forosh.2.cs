@@ -202,7 +202,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     Search_Select.frmSearch_Select_Kala f =
                         new Search_Select.frmSearch_Select_Kala("tbl_Kala");
                     f.StartPosition = FormStartPosition.CenterParent;
-                    f.ShowDialog();
+                    if (ID_tbl_Kala_Search == 0) f.ShowDialog(); else GlobalVars.Global_ID_tbl_Kala = ID_tbl_Kala_Search;
                     if (GlobalVars.Global_ID_tbl_Kala == 0) return;
 
                     bool Repeat_ID_tbl_KID = false;

@@ -143,30 +143,31 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void txtSearch_TextChanged(object sender, EventArgs e) { Factor_Grid.Search_Kala(DGSearch, txtSearch.Text); }
 
         /// <summary>
-        /// Puts the goods chosen in the search list on the grid at its sale price, in its main
-        /// store and main unit; as the grid's double-click, not before the customer is chosen.
+        /// The goods chosen in the search list, handed to the line's pick (DG_CellMouseDoubleClick)
+        /// in place of the goods picker's choice; 0 outside btnAdd_Click.
+        /// </summary>
+        long ID_tbl_Kala_Search = 0;
+
+        /// <summary>
+        /// Puts the goods chosen in the search list on the grid's last line as picking them on
+        /// that line does (not before the customer is chosen): the sale price or the party
+        /// group's price list, the period discount, in the main store and main unit.
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (txtID_tbl_TarafHesab.Text.Trim() == "" || txtID_tbl_TarafHesab.Text.Trim() == "0")
-            {
-                MsgBox.ShowMessage(0, ".طرف حساب فاکتور را مشخص نمایید", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                cmbTarafHesab_Factor.Focus();
-                cmbTarafHesab_Factor.SelectAll();
-                return;
-            }
             try
             {
-                int r = Factor_Grid.Add_Kala(DG, DGSearch, "Price_Forosh_Kala", "MO_Az_FO_Kala");
-                if (r < 0) return;
-                Load_cmbVahed_DG(DG["ID_tbl_Kala", r].Value.ToString(), r, "0");
-                Load_cmbAnbar_DG(DG["ID_tbl_Kala", r].Value.ToString(), r, "0");
-                DG_CellEndEdit(null, null);
+                if (DGSearch.CurrentRow == null) return;
+                if (DG.Rows.Count == 0 || Convert.ToString(DG["ID_tbl_Kala", DG.Rows.Count - 1].Value) != "0") Factor_Grid.Add_Row(DG);
+                DG.CurrentCell = DG["Name_Kala", DG.Rows.Count - 1];
+                ID_tbl_Kala_Search = long.Parse(DGSearch["ID_tbl_Kala_DGSearch", DGSearch.CurrentRow.Index].Value.ToString());
+                DG_CellMouseDoubleClick(null, new DataGridViewCellMouseEventArgs(DG.CurrentCell.ColumnIndex, DG.CurrentCell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
             }
             catch (Exception ex)
             {
                 MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
+            ID_tbl_Kala_Search = 0;
         }
     }
 }
