@@ -123,6 +123,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private System.Windows.Forms.Label lblDc_AM;
         private System.Windows.Forms.TextBox txtDc_AM;
         private System.Windows.Forms.Label lblJ_AM;
+        private System.Windows.Forms.Label lblDate_Factor;
         private System.Windows.Forms.TextBox txtJ_AM;
         private System.Windows.Forms.Button btnAdd_Row;
         private System.Windows.Forms.Button btnDel_Row;
