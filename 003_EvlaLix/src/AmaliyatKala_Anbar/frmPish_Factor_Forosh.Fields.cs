@@ -80,6 +80,44 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.TextBox txtSearch;
         private DevComponents.DotNetBar.Controls.DataGridViewX DGSearch;
+        private System.Windows.Forms.Label lblTarafHesab_Factor;
+        private System.Windows.Forms.Label lblDev_Code_TarafHesab;
+        private System.Windows.Forms.Label lblNumber_Factor;
+        private System.Windows.Forms.Label lblDate_Factor;
+        private System.Windows.Forms.Label lblDate_Create;
+        private System.Windows.Forms.Label lblMbg_Arz;
+        private System.Windows.Forms.Label lblNumber_Factor_Forosh;
+        private System.Windows.Forms.Label lblDesc_Factor;
+        private System.Windows.Forms.Label lblShomare_Sofaresh;
+        private System.Windows.Forms.Label lblShomare_Rasid_Anbar;
+        private System.Windows.Forms.Label lblTakhfif_Radif_Darsad_Kala;
+        private System.Windows.Forms.Label lblTakhfif_Radif_Megdar_Kala;
+        private System.Windows.Forms.Label lblTakhfif_Radif_Darsad_Kala2;
+        private System.Windows.Forms.Label lblTakhfif_Radif_Megdar_Kala2;
+        private System.Windows.Forms.Label lblMaliyat;
+        private System.Windows.Forms.Label lblAvarez;
+        private System.Windows.Forms.Label lblKol_Tedad_Asli;
+        private System.Windows.Forms.Label lblMablagh_Khales_Radif;
+        private System.Windows.Forms.Label lblTakhfif_Nagdi_Darsad_Factor;
+        private System.Windows.Forms.Label lblTakhfif_Nagdi_Megdar_Factor;
+        private System.Windows.Forms.Label lblHazine_Factor;
+        private System.Windows.Forms.Label lblTyp_Haz;
+        private System.Windows.Forms.Label lblMablagh_Koll;
+        private System.Windows.Forms.Label lblJam_Takhfifat;
+        private System.Windows.Forms.Label lblMablagh_Maliyat;
+        private System.Windows.Forms.Label lblCount_Kol_Mablagh2;
+        private System.Windows.Forms.Label lblBagimande;
+        private System.Windows.Forms.Label lblPf_F;
+        private System.Windows.Forms.Label lblPorsant_Bzy;
+        private System.Windows.Forms.Label lblCount_Kol_Mablagh3;
+        private System.Windows.Forms.Label lblSearch;
+        private System.Windows.Forms.Label lblT1;
+        private System.Windows.Forms.Label lblT2;
+        private System.Windows.Forms.Label lblT3;
+        private System.Windows.Forms.Label lblT4;
+        private System.Windows.Forms.Label lblT5;
+        private System.Windows.Forms.Label lblT6;
+        private System.Windows.Forms.Label lblT7;
         /// <summary>
         /// Opens the sales pro-forma with this ID (ID_tbl_PF, as the list passes it); 0 opens a new one.
         /// </summary>
