@@ -77,6 +77,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private Button btnSelect_GroupKala;
         private TextBox txtSelected_ID_tbl_G_Tee_Selected;
         private DevComponents.DotNetBar.Controls.DataGridViewX DGSearch;
+        private Label lblDesc_Factor;
+        private Label lblSearch;
         private Button btnClean_Refresh_Search_Kala;
         private DevComponents.DotNetBar.Controls.TextBoxX txtDev_Code_TarafHesab;
         private RadioButton rdoForosh_Khareji;
