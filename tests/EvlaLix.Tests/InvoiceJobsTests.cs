@@ -311,6 +311,8 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
+                // the costs tab sums its (empty) grid on opening
+                Assert.Empty(Dialogs.Answer(() => form.Control<DevComponents.DotNetBar.TabControl>("tabControl2").SelectedTabIndex = 1));
                 Fill(form, "DgFactor", "2");
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }

@@ -832,7 +832,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 // Mablagh is also the fill value for the reset below, so it has to be zero here.
                 Mablagh = 0;
-                if (Old_M_Haz_F.Length != DGHazine.Rows.Count)
+                if (Old_M_Haz_F?.Length != DGHazine.Rows.Count)
                 {
                     Array.Resize(ref Old_M_Haz_F, DGHazine.Rows.Count);
                     Array.Resize(ref Old_D_Maliyat_Radif, DGHazine.Rows.Count);
