@@ -54,6 +54,8 @@ namespace EvlaLix.Amaliyat_Maly
         private ToolTip toolTip1;
         private Label LblMnd1;
         private Label LblMnd2;
+        private Label lblMnd1_Caption;
+        private Label lblMnd2_Caption;
         private Button btnNew;
         private DataGridViewX dg1;
         private Button btnSample_Excell1;
