@@ -12,6 +12,7 @@ namespace EvlaLix.Etelaate_Paye
         private DevComponents.DotNetBar.Controls.DataGridViewX DGBank;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
         private System.Windows.Forms.TextBox TSerach_Bank;
+        private System.Windows.Forms.Label lblTSerach_Bank;
         private System.Windows.Forms.Button btnExport_Excel_Bank;
         private System.Windows.Forms.Button btnSave_Bank;
         private System.Windows.Forms.Button btnCancel_Bank;
