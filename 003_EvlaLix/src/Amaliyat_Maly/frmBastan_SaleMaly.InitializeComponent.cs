@@ -275,6 +275,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.Controls.Add(this.groupPanel2);
             this.Controls.Add(this.groupPanel1);
             this.Text = "بستن سال مالی";
+            this.Name = "frmBastan_SaleMaly";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

@@ -225,6 +225,7 @@ namespace EvlaLix.Etelaate_Paye
             this.tabControl2.Location = new System.Drawing.Point(3, 3);
             this.tabControl2.Size = new System.Drawing.Size(890, 690);
             this.tabControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl2.Name = "tabControl2";
             this.groupPanel2.Location = new System.Drawing.Point(12, 6);
             this.groupPanel2.Size = new System.Drawing.Size(866, 60);
             this.groupPanel2.Name = "groupPanel2";
@@ -554,7 +555,7 @@ namespace EvlaLix.Etelaate_Paye
             this.chkKartkhan_Hesab.Location = new System.Drawing.Point(560, 186);
             this.chkKartkhan_Hesab.Size = new System.Drawing.Size(194, 22);
             this.chkKartkhan_Hesab.Name = "chkKartkhan_Hesab";
-            this.chkKartkhan_Hesab.Text = "متصل به کارتخوان";
+            this.chkKartkhan_Hesab.Text = "کارتخوان";
             this.chkAlw_To_Mnus.Location = new System.Drawing.Point(270, 186);
             this.chkAlw_To_Mnus.Size = new System.Drawing.Size(194, 22);
             this.chkAlw_To_Mnus.Name = "chkAlw_To_Mnus";
@@ -678,15 +679,19 @@ namespace EvlaLix.Etelaate_Paye
             this.DGHesab.Size = new System.Drawing.Size(866, 330);
             this.DGHesab.Name = "DGHesab";
             this.tabPage4.Text = "بانک";
+            this.tabPage4.Name = "tabPage4";
             this.tabPage4.AutoScroll = true;
             this.tabControl2.Controls.Add(this.tabPage4);
             this.tabPage6.Text = "شعبه بانک";
+            this.tabPage6.Name = "tabPage6";
             this.tabPage6.AutoScroll = true;
             this.tabControl2.Controls.Add(this.tabPage6);
             this.tabPage1.Text = "نوع حساب";
+            this.tabPage1.Name = "tabPage1";
             this.tabPage1.AutoScroll = true;
             this.tabControl2.Controls.Add(this.tabPage1);
             this.tabPage7.Text = "حساب بانکی";
+            this.tabPage7.Name = "tabPage7";
             this.tabPage7.AutoScroll = true;
             this.tabControl2.Controls.Add(this.tabPage7);
             this.btnSave_Bank.Click += new System.EventHandler(this.btnSave_Bank_Click);
@@ -759,6 +764,7 @@ namespace EvlaLix.Etelaate_Paye
             this.tabPage1.Controls.Add(this.groupPanel9);
             this.tabPage1.Controls.Add(this.groupPanel8);
             this.Text = "تعریف بانک، شعبه و حساب بانکی";
+            this.Name = "frmBank_Shobe_Hesab";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

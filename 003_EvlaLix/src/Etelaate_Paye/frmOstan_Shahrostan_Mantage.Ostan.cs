@@ -21,6 +21,22 @@ namespace EvlaLix.Etelaate_Paye
         private System.Windows.Forms.TabPage tabPage_Mantage;
         private System.Windows.Forms.TabPage tabPage_Masir;
         private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Label lblName_Ostan;
+        private System.Windows.Forms.Label lblCode_Ostan;
+        private System.Windows.Forms.Label lblName_Search_Ostan;
+        private System.Windows.Forms.Label lblostan;
+        private System.Windows.Forms.Label lblName_Shahrostan;
+        private System.Windows.Forms.Label lblCode_Shahrostan;
+        private System.Windows.Forms.Label lblName_Sharostan;
+        private System.Windows.Forms.Label lblostan_Mantge;
+        private System.Windows.Forms.Label lblShahrostan;
+        private System.Windows.Forms.Label lblName_Mantage;
+        private System.Windows.Forms.Label lblName_Search_Mantage;
+        private System.Windows.Forms.Label lblostan_Masir;
+        private System.Windows.Forms.Label lblShahrostan_Masir;
+        private System.Windows.Forms.Label lblMantage_Masir;
+        private System.Windows.Forms.Label lblName_Masir;
+        private System.Windows.Forms.Label lblName_Search_Masir;
         //---Ostan
         private System.Windows.Forms.TextBox txtName_Ostan;
         private System.Windows.Forms.TextBox txtCode_Ostan;

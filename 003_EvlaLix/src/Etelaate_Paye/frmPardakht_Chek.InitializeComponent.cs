@@ -269,7 +269,7 @@ namespace EvlaLix.Etelaate_Paye
             this.btnAdd_Daste_Chek.Location = new System.Drawing.Point(4, 2);
             this.btnAdd_Daste_Chek.Size = new System.Drawing.Size(140, 24);
             this.btnAdd_Daste_Chek.Name = "btnAdd_Daste_Chek";
-            this.btnAdd_Daste_Chek.Text = "دسته چک جدید";
+            this.btnAdd_Daste_Chek.Text = "دسته چک";
             this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(310, 35);
             this.label5.Name = "label5";
@@ -314,11 +314,11 @@ namespace EvlaLix.Etelaate_Paye
             this.btnSave.Location = new System.Drawing.Point(788, 604);
             this.btnSave.Size = new System.Drawing.Size(100, 28);
             this.btnSave.Name = "btnSave";
-            this.btnSave.Text = "ثبت (Ctrl+S)";
+            this.btnSave.Text = "ثبت";
             this.btnBack.Location = new System.Drawing.Point(682, 604);
             this.btnBack.Size = new System.Drawing.Size(100, 28);
             this.btnBack.Name = "btnBack";
-            this.btnBack.Text = "بازگشت (Esc)";
+            this.btnBack.Text = "بازگشت";
             this.Load += new System.EventHandler(this.frmPardakht_Chek_Load);
             this.cmbHesab.SelectedIndexChanged += new System.EventHandler(this.cmbHesab_SelectedIndexChanged);
             this.rdoPas_Shode.CheckedChanged += new System.EventHandler(this.rdoPas_Shode_CheckedChanged);
@@ -393,6 +393,7 @@ namespace EvlaLix.Etelaate_Paye
             this.groupPanel2.Controls.Add(this.DGBlank_Chek);
             this.groupPanel2.Controls.Add(this.labelX2);
             this.Text = "پرداخت چک";
+            this.Name = "frmPardakht_Chek";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
