@@ -36,5 +36,9 @@ namespace EvlaLix.Tolid
         private System.Windows.Forms.MaskedTextBox txtDt_BS_Tld;
         private System.Windows.Forms.TextBox txtID_tbl_TarafHesab;
         private System.Windows.Forms.TextBox txtNumber_BS_Tld;
+        private System.Windows.Forms.Label lblNumber_BS_Tld;
+        private System.Windows.Forms.Label lblDt_BS_Tld;
+        private System.Windows.Forms.Label lblName_TarafHesab;
+        private System.Windows.Forms.Label lblDc_BS_Tld;
     }
 }
