@@ -69,6 +69,15 @@ namespace EvlaLix.Search_Select
         #region Controls
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TextBox txtSearch;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Shomare_Chek;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Mablagh_Chek;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Dt_S_Chek;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_TarafHesab;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Code_TarafHesab;
+        private System.Windows.Forms.DataGridViewTextBoxColumn rdoPersian_V_Ch;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Desc_Chek;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Daryaft_Chek;
+        private System.Windows.Forms.Label lblSearch;
         private DevComponents.DotNetBar.Controls.DataGridViewX DG;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnBack;

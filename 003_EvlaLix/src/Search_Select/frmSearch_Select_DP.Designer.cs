@@ -17,6 +17,7 @@ namespace EvlaLix.Search_Select
 
         private void InitializeComponent()
         {
+            this.lblSearch = new System.Windows.Forms.Label();
             this.DG = new System.Windows.Forms.DataGridView();
             this.Number = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Dt = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -36,7 +37,7 @@ namespace EvlaLix.Search_Select
             // 
             this.txtSearch.Location = new System.Drawing.Point(3, 3);
             this.txtSearch.Name = "txtSearch";
-            this.txtSearch.Size = new System.Drawing.Size(554, 22);
+            this.txtSearch.Size = new System.Drawing.Size(494, 22);
             this.txtSearch.TabIndex = 0;
             this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
             this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearch_KeyDown);
@@ -92,7 +93,7 @@ namespace EvlaLix.Search_Select
             // ID_tbl
             // 
             this.ID_tbl.DataPropertyName = "ID_tbl";
-            this.ID_tbl.HeaderText = "ID";
+            this.ID_tbl.HeaderText = "آیدی";
             this.ID_tbl.Name = "ID_tbl";
             this.ID_tbl.ReadOnly = true;
             this.ID_tbl.Visible = false;
@@ -100,7 +101,7 @@ namespace EvlaLix.Search_Select
             // Typ
             // 
             this.Typ.DataPropertyName = "Typ";
-            this.Typ.HeaderText = "Typ";
+            this.Typ.HeaderText = "نوع";
             this.Typ.Name = "Typ";
             this.Typ.ReadOnly = true;
             this.Typ.Visible = false;
@@ -150,6 +151,11 @@ namespace EvlaLix.Search_Select
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(560, 306);
+            this.lblSearch.AutoSize = true;
+            this.lblSearch.Location = new System.Drawing.Point(503, 6);
+            this.lblSearch.Name = "lblSearch";
+            this.lblSearch.Text = "جستجو :";
+            this.Controls.Add(this.lblSearch);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.DG);
             this.Controls.Add(this.txtSearch);
@@ -184,5 +190,6 @@ namespace EvlaLix.Search_Select
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnBlank;
         private System.Windows.Forms.Button btnBack;
+        private System.Windows.Forms.Label lblSearch;
     }
 }

@@ -17,6 +17,7 @@ namespace EvlaLix.Search_Select
 
         private void InitializeComponent()
         {
+            this.lblSearch = new System.Windows.Forms.Label();
             this.DG = new System.Windows.Forms.DataGridView();
             this.Descript = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Descript = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -35,7 +36,7 @@ namespace EvlaLix.Search_Select
             // 
             this.txtSearch.Location = new System.Drawing.Point(3, 3);
             this.txtSearch.Name = "txtSearch";
-            this.txtSearch.Size = new System.Drawing.Size(494, 22);
+            this.txtSearch.Size = new System.Drawing.Size(434, 22);
             this.txtSearch.TabIndex = 0;
             this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
             this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearch_KeyDown);
@@ -72,7 +73,7 @@ namespace EvlaLix.Search_Select
             // ID_tbl_Descript
             // 
             this.ID_tbl_Descript.DataPropertyName = "ID_tbl_Descript";
-            this.ID_tbl_Descript.HeaderText = "ID";
+            this.ID_tbl_Descript.HeaderText = "آیدی شرح";
             this.ID_tbl_Descript.Name = "ID_tbl_Descript";
             this.ID_tbl_Descript.ReadOnly = true;
             this.ID_tbl_Descript.Visible = false;
@@ -144,6 +145,11 @@ namespace EvlaLix.Search_Select
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(500, 306);
+            this.lblSearch.AutoSize = true;
+            this.lblSearch.Location = new System.Drawing.Point(443, 6);
+            this.lblSearch.Name = "lblSearch";
+            this.lblSearch.Text = "جستجو :";
+            this.Controls.Add(this.lblSearch);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.DG);
             this.Controls.Add(this.txtSearch);
@@ -177,5 +183,6 @@ namespace EvlaLix.Search_Select
         private System.Windows.Forms.Button btnBack;
         private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Button btnDel;
+        private System.Windows.Forms.Label lblSearch;
     }
 }

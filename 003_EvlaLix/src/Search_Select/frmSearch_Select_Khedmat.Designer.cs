@@ -17,6 +17,7 @@ namespace EvlaLix.Search_Select
 
         private void InitializeComponent()
         {
+            this.lblSearch = new System.Windows.Forms.Label();
             this.DG = new System.Windows.Forms.DataGridView();
             this.Cde_Khedmat = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Khedmat = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -34,7 +35,7 @@ namespace EvlaLix.Search_Select
             // 
             this.txtSearch.Location = new System.Drawing.Point(3, 3);
             this.txtSearch.Name = "txtSearch";
-            this.txtSearch.Size = new System.Drawing.Size(494, 22);
+            this.txtSearch.Size = new System.Drawing.Size(434, 22);
             this.txtSearch.TabIndex = 0;
             this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
             this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearch_KeyDown);
@@ -80,7 +81,7 @@ namespace EvlaLix.Search_Select
             // ID_tbl_Khedmat
             // 
             this.ID_tbl_Khedmat.DataPropertyName = "ID_tbl_Khedmat";
-            this.ID_tbl_Khedmat.HeaderText = "ID";
+            this.ID_tbl_Khedmat.HeaderText = "آیدی خدمت";
             this.ID_tbl_Khedmat.Name = "ID_tbl_Khedmat";
             this.ID_tbl_Khedmat.ReadOnly = true;
             this.ID_tbl_Khedmat.Visible = false;
@@ -130,6 +131,11 @@ namespace EvlaLix.Search_Select
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(500, 306);
+            this.lblSearch.AutoSize = true;
+            this.lblSearch.Location = new System.Drawing.Point(443, 6);
+            this.lblSearch.Name = "lblSearch";
+            this.lblSearch.Text = "جستجو :";
+            this.Controls.Add(this.lblSearch);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.DG);
             this.Controls.Add(this.txtSearch);
@@ -162,5 +168,6 @@ namespace EvlaLix.Search_Select
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnBlank;
         private System.Windows.Forms.Button btnBack;
+        private System.Windows.Forms.Label lblSearch;
     }
 }

@@ -17,6 +17,7 @@ namespace EvlaLix.Search_Select
 
         private void InitializeComponent()
         {
+            this.lblSearch = new System.Windows.Forms.Label();
             this.DG = new System.Windows.Forms.DataGridView();
             this.Code_Hesab_Sarfasl = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Hesab_Sarfasl = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -35,7 +36,7 @@ namespace EvlaLix.Search_Select
             // 
             this.txtSearch.Location = new System.Drawing.Point(3, 3);
             this.txtSearch.Name = "txtSearch";
-            this.txtSearch.Size = new System.Drawing.Size(554, 22);
+            this.txtSearch.Size = new System.Drawing.Size(494, 22);
             this.txtSearch.TabIndex = 0;
             this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
             this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearch_KeyDown);
@@ -90,7 +91,7 @@ namespace EvlaLix.Search_Select
             // ID_tbl_Sarfasl
             // 
             this.ID_tbl_Sarfasl.DataPropertyName = "ID_tbl_Sarfasl";
-            this.ID_tbl_Sarfasl.HeaderText = "ID";
+            this.ID_tbl_Sarfasl.HeaderText = "آیدی سرفصل";
             this.ID_tbl_Sarfasl.Name = "ID_tbl_Sarfasl";
             this.ID_tbl_Sarfasl.ReadOnly = true;
             this.ID_tbl_Sarfasl.Visible = false;
@@ -140,6 +141,11 @@ namespace EvlaLix.Search_Select
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(560, 306);
+            this.lblSearch.AutoSize = true;
+            this.lblSearch.Location = new System.Drawing.Point(503, 6);
+            this.lblSearch.Name = "lblSearch";
+            this.lblSearch.Text = "جستجو :";
+            this.Controls.Add(this.lblSearch);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.DG);
             this.Controls.Add(this.txtSearch);
@@ -173,5 +179,6 @@ namespace EvlaLix.Search_Select
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnBlank;
         private System.Windows.Forms.Button btnBack;
+        private System.Windows.Forms.Label lblSearch;
     }
 }
