@@ -198,5 +198,10 @@ namespace EvlaLix.Search_Select
                 FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
+        private System.Windows.Forms.Label lblNumber;
+        private System.Windows.Forms.Label lblDate;
+        private System.Windows.Forms.Label lblTarafHesab;
+        private System.Windows.Forms.Label lblMablagh;
+        private System.Windows.Forms.Label lblBagimande;
     }
 }
