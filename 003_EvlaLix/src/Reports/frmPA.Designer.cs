@@ -199,54 +199,60 @@ namespace EvlaLix.Reports
             // 
             // btnDate_Mosavi
             // 
-            this.btnDate_Mosavi.Location = new System.Drawing.Point(180, 78);
+            this.btnDate_Mosavi.Location = new System.Drawing.Point(176, 78);
+            this.btnDate_Mosavi.Text = "امروز";
             this.btnDate_Mosavi.Name = "btnDate_Mosavi";
-            this.btnDate_Mosavi.Size = new System.Drawing.Size(23, 24);
+            this.btnDate_Mosavi.Size = new System.Drawing.Size(50, 24);
             this.btnDate_Mosavi.TabIndex = 844;
             this.btnDate_Mosavi.UseVisualStyleBackColor = true;
             this.btnDate_Mosavi.Click += new System.EventHandler(this.btnDate_Mosavi_Click);
             // 
             // btnDate_Bozorgtar
             // 
-            this.btnDate_Bozorgtar.Location = new System.Drawing.Point(180, 106);
+            this.btnDate_Bozorgtar.Location = new System.Drawing.Point(176, 106);
+            this.btnDate_Bozorgtar.Text = "امروز";
             this.btnDate_Bozorgtar.Name = "btnDate_Bozorgtar";
-            this.btnDate_Bozorgtar.Size = new System.Drawing.Size(23, 24);
+            this.btnDate_Bozorgtar.Size = new System.Drawing.Size(50, 24);
             this.btnDate_Bozorgtar.TabIndex = 843;
             this.btnDate_Bozorgtar.UseVisualStyleBackColor = true;
             this.btnDate_Bozorgtar.Click += new System.EventHandler(this.btnDate_Bozorgtar_Click);
             // 
             // btnDate_Kochektar
             // 
-            this.btnDate_Kochektar.Location = new System.Drawing.Point(180, 134);
+            this.btnDate_Kochektar.Location = new System.Drawing.Point(176, 134);
+            this.btnDate_Kochektar.Text = "امروز";
             this.btnDate_Kochektar.Name = "btnDate_Kochektar";
-            this.btnDate_Kochektar.Size = new System.Drawing.Size(23, 24);
+            this.btnDate_Kochektar.Size = new System.Drawing.Size(50, 24);
             this.btnDate_Kochektar.TabIndex = 842;
             this.btnDate_Kochektar.UseVisualStyleBackColor = true;
             this.btnDate_Kochektar.Click += new System.EventHandler(this.btnDate_Kochektar_Click);
             // 
             // btnDel_Date_Mosavi
             // 
-            this.btnDel_Date_Mosavi.Location = new System.Drawing.Point(204, 78);
+            this.btnDel_Date_Mosavi.Location = new System.Drawing.Point(124, 78);
+            this.btnDel_Date_Mosavi.Text = "حذف";
             this.btnDel_Date_Mosavi.Name = "btnDel_Date_Mosavi";
-            this.btnDel_Date_Mosavi.Size = new System.Drawing.Size(22, 24);
+            this.btnDel_Date_Mosavi.Size = new System.Drawing.Size(50, 24);
             this.btnDel_Date_Mosavi.TabIndex = 841;
             this.btnDel_Date_Mosavi.UseVisualStyleBackColor = true;
             this.btnDel_Date_Mosavi.Click += new System.EventHandler(this.btnDel_Date_Mosavi_Click);
             // 
             // btnDel_Date_Bozorgtar
             // 
-            this.btnDel_Date_Bozorgtar.Location = new System.Drawing.Point(203, 106);
+            this.btnDel_Date_Bozorgtar.Location = new System.Drawing.Point(124, 106);
+            this.btnDel_Date_Bozorgtar.Text = "حذف";
             this.btnDel_Date_Bozorgtar.Name = "btnDel_Date_Bozorgtar";
-            this.btnDel_Date_Bozorgtar.Size = new System.Drawing.Size(22, 24);
+            this.btnDel_Date_Bozorgtar.Size = new System.Drawing.Size(50, 24);
             this.btnDel_Date_Bozorgtar.TabIndex = 840;
             this.btnDel_Date_Bozorgtar.UseVisualStyleBackColor = true;
             this.btnDel_Date_Bozorgtar.Click += new System.EventHandler(this.btnDel_Date_Bozorgtar_Click);
             // 
             // btnDel_Date_Kochektar
             // 
-            this.btnDel_Date_Kochektar.Location = new System.Drawing.Point(204, 134);
+            this.btnDel_Date_Kochektar.Location = new System.Drawing.Point(124, 134);
+            this.btnDel_Date_Kochektar.Text = "حذف";
             this.btnDel_Date_Kochektar.Name = "btnDel_Date_Kochektar";
-            this.btnDel_Date_Kochektar.Size = new System.Drawing.Size(22, 24);
+            this.btnDel_Date_Kochektar.Size = new System.Drawing.Size(50, 24);
             this.btnDel_Date_Kochektar.TabIndex = 839;
             this.btnDel_Date_Kochektar.UseVisualStyleBackColor = true;
             this.btnDel_Date_Kochektar.Click += new System.EventHandler(this.btnDel_Date_Kochektar_Click);
@@ -317,6 +323,7 @@ namespace EvlaLix.Reports
             this.Pnl_Rdo.Controls.Add(this.rdo1);
             this.Pnl_Rdo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Pnl_Rdo.Location = new System.Drawing.Point(0, 0);
+            this.Pnl_Rdo.Visible = false;
             this.Pnl_Rdo.Name = "Pnl_Rdo";
             this.Pnl_Rdo.Size = new System.Drawing.Size(469, 395);
             this.Pnl_Rdo.TabIndex = 913;
@@ -633,7 +640,7 @@ namespace EvlaLix.Reports
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(686, 479);
+            this.ClientSize = new System.Drawing.Size(686, 499);
             this.ControlBox = false;
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.splitContainer1);
@@ -642,7 +649,7 @@ namespace EvlaLix.Reports
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MaximumSize = new System.Drawing.Size(800, 700);
-            this.MinimumSize = new System.Drawing.Size(692, 485);
+            this.MinimumSize = new System.Drawing.Size(692, 505);
             this.Name = "frmPA";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ShowIcon = false;
