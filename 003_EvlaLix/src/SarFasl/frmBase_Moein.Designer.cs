@@ -177,9 +177,10 @@ namespace EvlaLix.SarFasl
             // btnPrint_List
             // 
             this.btnPrint_List.Enabled = false;
-            this.btnPrint_List.Location = new System.Drawing.Point(46, 379);
+            this.btnPrint_List.Location = new System.Drawing.Point(106, 379);
+            this.btnPrint_List.Text = "چاپ لیست";
             this.btnPrint_List.Name = "btnPrint_List";
-            this.btnPrint_List.Size = new System.Drawing.Size(32, 29);
+            this.btnPrint_List.Size = new System.Drawing.Size(82, 29);
             this.btnPrint_List.TabIndex = 8;
             this.btnPrint_List.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnPrint_List.UseVisualStyleBackColor = true;
@@ -190,8 +191,9 @@ namespace EvlaLix.SarFasl
             // 
             this.btnGardesh_Hesab.Enabled = false;
             this.btnGardesh_Hesab.Location = new System.Drawing.Point(12, 379);
+            this.btnGardesh_Hesab.Text = "گردش حساب";
             this.btnGardesh_Hesab.Name = "btnGardesh_Hesab";
-            this.btnGardesh_Hesab.Size = new System.Drawing.Size(32, 29);
+            this.btnGardesh_Hesab.Size = new System.Drawing.Size(90, 29);
             this.btnGardesh_Hesab.TabIndex = 9;
             this.btnGardesh_Hesab.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnGardesh_Hesab.UseVisualStyleBackColor = true;
@@ -209,9 +211,10 @@ namespace EvlaLix.SarFasl
             // btnExport_Excel
             // 
             this.btnExport_Excel.Enabled = false;
-            this.btnExport_Excel.Location = new System.Drawing.Point(81, 379);
+            this.btnExport_Excel.Location = new System.Drawing.Point(192, 379);
+            this.btnExport_Excel.Text = "خروجی اکسل";
             this.btnExport_Excel.Name = "btnExport_Excel";
-            this.btnExport_Excel.Size = new System.Drawing.Size(30, 29);
+            this.btnExport_Excel.Size = new System.Drawing.Size(90, 29);
             this.btnExport_Excel.TabIndex = 7;
             this.btnExport_Excel.UseVisualStyleBackColor = true;
             this.btnExport_Excel.Click += new System.EventHandler(this.btnExport_Excel_Click);
