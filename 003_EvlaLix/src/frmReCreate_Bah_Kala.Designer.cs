@@ -171,6 +171,7 @@ namespace EvlaLix
                 this.label5.Name = "label5";
                 this.label5.Size = new System.Drawing.Size(10, 14);
                 this.label5.TabIndex = 13;
+                this.label5.Visible = false;
                 // 
                 // label17
                 // 
@@ -179,6 +180,7 @@ namespace EvlaLix
                 this.label17.Name = "label17";
                 this.label17.Size = new System.Drawing.Size(10, 14);
                 this.label17.TabIndex = 14;
+                this.label17.Visible = false;
                 // 
                 // label48
                 // 
@@ -187,6 +189,7 @@ namespace EvlaLix
                 this.label48.Name = "label48";
                 this.label48.Size = new System.Drawing.Size(10, 14);
                 this.label48.TabIndex = 15;
+                this.label48.Visible = false;
                 // 
                 // btnSave
                 // 
@@ -317,7 +320,7 @@ namespace EvlaLix
                 // ID_tbl_ReC_Bah
                 // 
                 this.ID_tbl_ReC_Bah.DataPropertyName = "ID_tbl_ReC_Bah";
-                this.ID_tbl_ReC_Bah.HeaderText = "ID_tbl_ReC_Bah";
+                this.ID_tbl_ReC_Bah.HeaderText = "کد جدول بهای تمام شده";
                 this.ID_tbl_ReC_Bah.Name = "ID_tbl_ReC_Bah";
                 this.ID_tbl_ReC_Bah.ReadOnly = true;
                 this.ID_tbl_ReC_Bah.Visible = false;

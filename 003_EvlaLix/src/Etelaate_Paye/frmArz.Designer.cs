@@ -192,7 +192,7 @@ namespace EvlaLix.Etelaate_Paye
             // ID_tbl_Arz
             // 
             this.ID_tbl_Arz.DataPropertyName = "ID_tbl_Arz";
-            this.ID_tbl_Arz.HeaderText = "ID";
+            this.ID_tbl_Arz.HeaderText = "کد جدول ارز";
             this.ID_tbl_Arz.Name = "ID_tbl_Arz";
             this.ID_tbl_Arz.ReadOnly = true;
             this.ID_tbl_Arz.Visible = false;

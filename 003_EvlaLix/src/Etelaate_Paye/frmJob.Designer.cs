@@ -114,7 +114,7 @@ namespace EvlaLix.Etelaate_Paye
             // ID_tbl_Job
             // 
             this.ID_tbl_Job.DataPropertyName = "ID_tbl_Job";
-            this.ID_tbl_Job.HeaderText = "ID";
+            this.ID_tbl_Job.HeaderText = "کد جدول شغل";
             this.ID_tbl_Job.Name = "ID_tbl_Job";
             this.ID_tbl_Job.ReadOnly = true;
             this.ID_tbl_Job.Visible = false;
