@@ -19,6 +19,13 @@ namespace EvlaLix.Amaliyat_Maly
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.ID_tbl_S1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Number_S1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Date_S1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Desc_S1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Type_S1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Vazyat_S1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.J_S1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -59,6 +66,28 @@ namespace EvlaLix.Amaliyat_Maly
             this.dg.AllowUserToDeleteRows = false;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ID_tbl_S1, this.Number_S1, this.Date_S1, this.Desc_S1, this.Type_S1, this.Vazyat_S1, this.J_S1 });
+            this.ID_tbl_S1.DataPropertyName = "ID_tbl_S1";
+            this.ID_tbl_S1.HeaderText = "عطف سند";
+            this.ID_tbl_S1.Name = "ID_tbl_S1";
+            this.Number_S1.DataPropertyName = "Number_S1";
+            this.Number_S1.HeaderText = "شماره سند";
+            this.Number_S1.Name = "Number_S1";
+            this.Date_S1.DataPropertyName = "Date_S1";
+            this.Date_S1.HeaderText = "تاریخ سند";
+            this.Date_S1.Name = "Date_S1";
+            this.Desc_S1.DataPropertyName = "Desc_S1";
+            this.Desc_S1.HeaderText = "شرح سند";
+            this.Desc_S1.Name = "Desc_S1";
+            this.Type_S1.DataPropertyName = "Type_S1";
+            this.Type_S1.HeaderText = "نوع سند";
+            this.Type_S1.Name = "Type_S1";
+            this.Vazyat_S1.DataPropertyName = "Vazyat_S1";
+            this.Vazyat_S1.HeaderText = "وضعیت";
+            this.Vazyat_S1.Name = "Vazyat_S1";
+            this.J_S1.DataPropertyName = "J_S1";
+            this.J_S1.HeaderText = "جمع سند";
+            this.J_S1.Name = "J_S1";
             this.dg.Location = new System.Drawing.Point(0, 44);
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
@@ -90,5 +119,12 @@ namespace EvlaLix.Amaliyat_Maly
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_S1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Number_S1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Date_S1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Desc_S1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Type_S1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Vazyat_S1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn J_S1;
     }
 }

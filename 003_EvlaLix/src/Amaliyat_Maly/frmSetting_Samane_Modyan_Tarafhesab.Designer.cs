@@ -19,6 +19,11 @@ namespace EvlaLix.Amaliyat_Maly
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.ID_tbl_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Code_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Type_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Type_TarafHesab_Samane_Moadyan = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -59,6 +64,22 @@ namespace EvlaLix.Amaliyat_Maly
             this.dg.AllowUserToDeleteRows = false;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ID_tbl_TarafHesab, this.Code_TarafHesab, this.Name_TarafHesab, this.Type_TarafHesab, this.Type_TarafHesab_Samane_Moadyan });
+            this.ID_tbl_TarafHesab.DataPropertyName = "ID_tbl_TarafHesab";
+            this.ID_tbl_TarafHesab.HeaderText = "آیدی طرفحساب";
+            this.ID_tbl_TarafHesab.Name = "ID_tbl_TarafHesab";
+            this.Code_TarafHesab.DataPropertyName = "Code_TarafHesab";
+            this.Code_TarafHesab.HeaderText = "کد طرفحساب";
+            this.Code_TarafHesab.Name = "Code_TarafHesab";
+            this.Name_TarafHesab.DataPropertyName = "Name_TarafHesab";
+            this.Name_TarafHesab.HeaderText = "نام طرفحساب";
+            this.Name_TarafHesab.Name = "Name_TarafHesab";
+            this.Type_TarafHesab.DataPropertyName = "Type_TarafHesab";
+            this.Type_TarafHesab.HeaderText = "نوع طرفحساب";
+            this.Type_TarafHesab.Name = "Type_TarafHesab";
+            this.Type_TarafHesab_Samane_Moadyan.DataPropertyName = "Type_TarafHesab_Samane_Moadyan";
+            this.Type_TarafHesab_Samane_Moadyan.HeaderText = "نوع طرفحساب در سامانه مودیان";
+            this.Type_TarafHesab_Samane_Moadyan.Name = "Type_TarafHesab_Samane_Moadyan";
             this.dg.Location = new System.Drawing.Point(0, 44);
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
@@ -90,5 +111,10 @@ namespace EvlaLix.Amaliyat_Maly
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_TarafHesab;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Code_TarafHesab;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_TarafHesab;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Type_TarafHesab;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Type_TarafHesab_Samane_Moadyan;
     }
 }

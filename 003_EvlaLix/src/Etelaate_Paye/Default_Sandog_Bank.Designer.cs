@@ -19,6 +19,9 @@ namespace EvlaLix.Etelaate_Paye
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.ID_tbl_Sandog = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Sandog = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.D_F_Sndg = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -59,6 +62,16 @@ namespace EvlaLix.Etelaate_Paye
             this.dg.AllowUserToDeleteRows = false;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ID_tbl_Sandog, this.Name_Sandog, this.D_F_Sndg });
+            this.ID_tbl_Sandog.DataPropertyName = "ID_tbl_Sandog";
+            this.ID_tbl_Sandog.HeaderText = "کد صندوق";
+            this.ID_tbl_Sandog.Name = "ID_tbl_Sandog";
+            this.Name_Sandog.DataPropertyName = "Name_Sandog";
+            this.Name_Sandog.HeaderText = "نام صندوق";
+            this.Name_Sandog.Name = "Name_Sandog";
+            this.D_F_Sndg.DataPropertyName = "D_F_Sndg";
+            this.D_F_Sndg.HeaderText = "صندوق پیش فرض";
+            this.D_F_Sndg.Name = "D_F_Sndg";
             this.dg.Location = new System.Drawing.Point(0, 44);
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
@@ -90,5 +103,8 @@ namespace EvlaLix.Etelaate_Paye
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Sandog;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Sandog;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn D_F_Sndg;
     }
 }

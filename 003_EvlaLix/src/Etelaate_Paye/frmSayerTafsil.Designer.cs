@@ -19,6 +19,11 @@ namespace EvlaLix.Etelaate_Paye
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.ID_tbl_SayerTafsil = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_SayerTafsil = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Code_SayerTafsil = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.State = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.ID_tbl_Users = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -59,6 +64,23 @@ namespace EvlaLix.Etelaate_Paye
             this.dg.AllowUserToDeleteRows = true;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ID_tbl_SayerTafsil, this.Name_SayerTafsil, this.Code_SayerTafsil, this.State, this.ID_tbl_Users });
+            this.ID_tbl_SayerTafsil.DataPropertyName = "ID_tbl_SayerTafsil";
+            this.ID_tbl_SayerTafsil.HeaderText = "آیدی";
+            this.ID_tbl_SayerTafsil.Name = "ID_tbl_SayerTafsil";
+            this.Name_SayerTafsil.DataPropertyName = "Name_SayerTafsil";
+            this.Name_SayerTafsil.HeaderText = "نام تفصیل";
+            this.Name_SayerTafsil.Name = "Name_SayerTafsil";
+            this.Code_SayerTafsil.DataPropertyName = "Code_SayerTafsil";
+            this.Code_SayerTafsil.HeaderText = "کد تفصیل";
+            this.Code_SayerTafsil.Name = "Code_SayerTafsil";
+            this.State.DataPropertyName = "State";
+            this.State.HeaderText = "فعال";
+            this.State.Name = "State";
+            this.ID_tbl_Users.DataPropertyName = "ID_tbl_Users";
+            this.ID_tbl_Users.HeaderText = "آیدی کاربر";
+            this.ID_tbl_Users.Name = "ID_tbl_Users";
+            this.ID_tbl_Users.Visible = false;
             this.dg.Location = new System.Drawing.Point(0, 44);
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
@@ -90,5 +112,10 @@ namespace EvlaLix.Etelaate_Paye
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_SayerTafsil;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_SayerTafsil;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Code_SayerTafsil;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn State;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Users;
     }
 }

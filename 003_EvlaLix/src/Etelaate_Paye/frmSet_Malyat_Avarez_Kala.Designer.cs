@@ -19,6 +19,12 @@ namespace EvlaLix.Etelaate_Paye
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.dg = new System.Windows.Forms.DataGridView();
+            this.ID_tbl_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.D_Ma_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.D_Av_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Alw_To_Mnus = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -59,6 +65,25 @@ namespace EvlaLix.Etelaate_Paye
             this.dg.AllowUserToDeleteRows = false;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ID_tbl_Kala, this.Code_Kala, this.Name_Kala, this.D_Ma_Kala, this.D_Av_Kala, this.Alw_To_Mnus });
+            this.ID_tbl_Kala.DataPropertyName = "ID_tbl_Kala";
+            this.ID_tbl_Kala.HeaderText = "آیدی کالا";
+            this.ID_tbl_Kala.Name = "ID_tbl_Kala";
+            this.Code_Kala.DataPropertyName = "Code_Kala";
+            this.Code_Kala.HeaderText = "کد کالا";
+            this.Code_Kala.Name = "Code_Kala";
+            this.Name_Kala.DataPropertyName = "Name_Kala";
+            this.Name_Kala.HeaderText = "نام کالا";
+            this.Name_Kala.Name = "Name_Kala";
+            this.D_Ma_Kala.DataPropertyName = "D_Ma_Kala";
+            this.D_Ma_Kala.HeaderText = "درصد مالیات";
+            this.D_Ma_Kala.Name = "D_Ma_Kala";
+            this.D_Av_Kala.DataPropertyName = "D_Av_Kala";
+            this.D_Av_Kala.HeaderText = "درصد عوارض";
+            this.D_Av_Kala.Name = "D_Av_Kala";
+            this.Alw_To_Mnus.DataPropertyName = "Alw_To_Mnus";
+            this.Alw_To_Mnus.HeaderText = "مجاز به منفی شدن";
+            this.Alw_To_Mnus.Name = "Alw_To_Mnus";
             this.dg.Location = new System.Drawing.Point(0, 44);
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
@@ -90,5 +115,11 @@ namespace EvlaLix.Etelaate_Paye
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dg;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Code_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn D_Ma_Kala;
+        private System.Windows.Forms.DataGridViewTextBoxColumn D_Av_Kala;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Alw_To_Mnus;
     }
 }
