@@ -1053,6 +1053,7 @@ namespace EvlaLix.Hogog
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1180, 852);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Controls.Add(this.groupPanel1);
             this.Controls.Add(this.txtCode_TarafHesab);
             this.Controls.Add(this.cmbHokm);
