@@ -207,11 +207,12 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
-        public void Stocktaking_of_the_second_warehouse_lists_its_own_stock()
+        public void Stocktaking_of_the_second_warehouse_lists_its_own_stock_and_posts_its_shortfall()
         {
-            // warehouse 2: a screw sent to outsourcing, 2 nuts received from it, 3 screws on a suspended sale
+            // warehouse 2: a screw sent to outsourcing, 2 nuts received from it at 1,000 (the nuts' running row: 2 worth 2,000), 3 screws on a suspended sale
             Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values
                 (1,2,1,1,1,N'tbl_BS_Tld',0,1),(2,2,1,2,1,N'tbl_DS_Tld',0,1),(1,2,1,3,2,N'tbl_FF',1,1)");
+            Company.Exec("update tbl_F_Aglm set Mnd_Megdar=2,Mnd_Fi=1000,Mnd_Mablagh=2000 where Type_tbl_F=N'tbl_DS_Tld'");
             using (var form = new frmAnbar_Gardany(0))
             {
                 Assert.Empty(Company.Show(form));
@@ -225,6 +226,9 @@ namespace EvlaLix.Tests
                 form.Type("txtID_tbl_TarafHesab", "2");
                 Assert.Empty(form.Press("btnTag"));
                 grid.Rows[0].Cells["Sh1"].Value = "5";
+                // one nut is missing: counted 1 against 2 in the books
+                grid.Rows[1].Cells["Sh1"].Value = "1";
+                grid.Rows[1].Cells["Diff_Mnd_Kala"].Value = "-1";
                 Assert.Empty(form.Press("btnSave"));
             }
             Assert.Equal(2, Company.Read("select ID_tbl_Anbar from tbl_Anb_G").Rows[0][0]);
@@ -233,9 +237,50 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("انبار دوم", form.Control<ComboBox>("cmbAnbar").Text);
                 var grid = form.Control<DataGridView>("dg");
-                Assert.Equal(new[] { "پیچ 3 5", "مهره 2 " }, grid.Rows.Cast<DataGridViewRow>()
+                Assert.Equal(new[] { "پیچ 3 5", "مهره 2 1" }, grid.Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["Name_Kala"].Value + " " + decimal.Parse(r.Cells["Mnd_Kala"].Value.ToString()).ToString("0") + " " + r.Cells["Sh1"].Value).ToArray());
+
+                // with no shortfall account on the settings screen the shortfall is refused and nothing is posted
+                Assert.Equal(new[] { "?سند کسری انبار صادر می شود آیا مطمئن هستید", "ثبت سند کسری امکانپذیر نمی باشد، حساب کسری انبار گردانی را از صفحه تنظیمات سیستم تنظیم نمایید" },
+                    form.Press("btnSabtSanad_Kasr", "بله"));
+                Assert.Equal(0d, Convert.ToDouble(Company.Read("select count(*) from tbl_S1").Rows[0][0]));
+                Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl)
+                    values(N'کسری انبار',N'830101',3,N'8301',0,N'بدهکار')");
+                Company.Exec(@"update tbl_Settings set Cd_Moen_Ksr_Anb=N'830101',Cd_Tafsl_Ksr_Anb=N'',Name_tbl_Hesab_Ksr_Anb=N'tbl_Sarfasl',
+                    ID_tbl_Hesab_Ksr_Anb=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'830101')");
+
+                // the nut leaves at its running cost, 1 x 1,000: a Kasr_Anbar row, the nuts' running row 1 worth 1,000,
+                // and a voucher Dr the shortfall account / Cr the warehouse's account, linked to the count
+                Assert.Equal(new[] { "?سند کسری انبار صادر می شود آیا مطمئن هستید" }, form.Press("btnSabtSanad_Kasr", "بله"));
+                Assert.Equal("ثبت سند کسری انبار.", form.Control<Label>("LState").Text);
+                DataTable shortfall = Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Tedad_Sadere,Fi_Sadere,Mablagh_Sadere,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F from tbl_F_Aglm where Type_tbl_F=N'Kasr_Anbar'");
+                Assert.Equal("2 2 1 1 1000 1000 1 1000 1000 1", string.Join(" ", ((DataRow)Assert.Single(shortfall.Rows)).ItemArray.Select(v => decimal.Parse(v.ToString()).ToString("0"))));
+                DataTable voucher = Company.Read("select Code_HsMt_S2,Name_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1_Kasr from tbl_Anb_G) order by ID_tbl_S2");
+                Assert.Equal(new[] { "830101 tbl_Sarfasl 1000 0", "110501 tbl_Anbar 0 1000" }, voucher.Rows.Cast<DataRow>()
+                    .Select(r => r[0] + " " + r[1] + " " + decimal.Parse(r[2].ToString()).ToString("0") + " " + decimal.Parse(r[3].ToString()).ToString("0")).ToArray());
+                Assert.Equal(1d, NutsInWarehouse2());
+
+                Assert.Equal(new[] { "?سند کسری انبار حذف می شود آیا مطمئن هستید" }, form.Press("btnDelSanad_Kasr", "بله"));
+                Assert.Equal("حذف سند کسری انبار.", form.Control<Label>("LState").Text);
             }
+            // the delete takes the voucher and the Kasr_Anbar row away and brings the nut back
+            Assert.Equal("0 0 0", string.Join(" ", Company.Read(@"select (select count(*) from tbl_S1),(select count(*) from tbl_F_Aglm where Type_tbl_F=N'Kasr_Anbar'),
+                (select ID_tbl_S1_Kasr from tbl_Anb_G)").Rows[0].ItemArray));
+            Assert.Equal(2d, NutsInWarehouse2());
+        }
+
+        /// <summary>The nuts in warehouse 2 as the invoices' stock check (Proc_Mnd_Kala) and the stocktaking screen read them.</summary>
+        private static double NutsInWarehouse2()
+        {
+            double stock = Convert.ToDouble(ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", 2, 2, 1, "One_To_Date", "@frmFactor_Forosh").Rows[0]["Mnd_Kala"]);
+            using (var form = new frmAnbar_Gardany(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(Dialogs.Answer(() => form.Control<ComboBox>("cmbAnbar").SelectedIndex = 1));
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal(stock, Convert.ToDouble(grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name_Kala"].Value.ToString() == "مهره").Cells["Mnd_Kala"].Value.ToString()));
+            }
+            return stock;
         }
 
         [Fact]

@@ -4392,13 +4392,16 @@ BEGIN
         FROM tbl_Settings
         WHERE tbl_Settings.ID_tbl_Settings = @ID_tbl
     END
-    -- 'Sett_Anb': the stock-count surplus account of settings row @ID_tbl with its names.
+    -- 'Sett_Anb': the stock-count surplus and shortfall accounts of settings row @ID_tbl with their names.
     IF @Type_Call_Proc = N'Sett_Anb'
     BEGIN
         SELECT
             Cd_Moen_Ez_Anb, Cd_Tafsl_Ez_Anb, Name_tbl_Hesab_Ez_Anb, ID_tbl_Hesab_Ez_Anb,
             (SELECT Name_Hesab_Sarfasl FROM tbl_Sarfasl WHERE tbl_Sarfasl.Code_Hesab_Sarfasl = tbl_Settings.Cd_Moen_Ez_Anb) AS Nam_Moen_Ez_Anb,
-            dbo.Func_Nam_Tafsl(tbl_Settings.Name_tbl_Hesab_Ez_Anb, tbl_Settings.ID_tbl_Hesab_Ez_Anb, tbl_Settings.Cd_Tafsl_Ez_Anb) AS Nam_Tafsl_Ez_Anb
+            dbo.Func_Nam_Tafsl(tbl_Settings.Name_tbl_Hesab_Ez_Anb, tbl_Settings.ID_tbl_Hesab_Ez_Anb, tbl_Settings.Cd_Tafsl_Ez_Anb) AS Nam_Tafsl_Ez_Anb,
+            Cd_Moen_Ksr_Anb, Cd_Tafsl_Ksr_Anb, Name_tbl_Hesab_Ksr_Anb, ID_tbl_Hesab_Ksr_Anb,
+            (SELECT Name_Hesab_Sarfasl FROM tbl_Sarfasl WHERE tbl_Sarfasl.Code_Hesab_Sarfasl = tbl_Settings.Cd_Moen_Ksr_Anb) AS Nam_Moen_Ksr_Anb,
+            dbo.Func_Nam_Tafsl(tbl_Settings.Name_tbl_Hesab_Ksr_Anb, tbl_Settings.ID_tbl_Hesab_Ksr_Anb, tbl_Settings.Cd_Tafsl_Ksr_Anb) AS Nam_Tafsl_Ksr_Anb
         FROM tbl_Settings
         WHERE tbl_Settings.ID_tbl_Settings = @ID_tbl
     END

@@ -242,6 +242,7 @@ namespace EvlaLix.Anbar_Gardany
             this.btnDelSanad_Kasr.Size = new System.Drawing.Size(150, 24);
             this.btnDelSanad_Kasr.Text = "btnDelSanad_Kasr";
             this.btnDelSanad_Kasr.Click += new System.EventHandler(this.btnDelSanad_Kasr_Click);
+            this.btnSabtSanad_Kasr.Click += new System.EventHandler(this.btnSabtSanad_Kasr_Click);
             // btnDelSanad_Ezafi
             this.btnDelSanad_Ezafi.Location = new System.Drawing.Point(230, 222);
             this.btnDelSanad_Ezafi.Name = "btnDelSanad_Ezafi";
