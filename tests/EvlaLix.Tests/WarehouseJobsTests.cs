@@ -76,6 +76,10 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_F_Kh(N_F_Kh,Date_F_Kh,ID_tbl_TarafHesab,ID_tbl_SalMaly) values(1,N'1405/02/01',2,1)");
             Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values
                 (1,1,1,10,10,0,10,100,1000,1,N'tbl_F_Kh',1),(2,1,1,6,6,0,6,50,300,1,N'tbl_F_Kh',1)");
+            // then a purchase of 5 screws at 500 is suspended: its line's running row (15 worth 3,500, 233.33 each) moves neither stock nor cost
+            Company.Exec("insert into tbl_F_Kh(N_F_Kh,Date_F_Kh,ID_tbl_TarafHesab,ID_tbl_SalMaly) values(2,N'1405/02/02',2,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values
+                (1,1,1,5,5,0,15,3500.0/15,3500,2,N'tbl_F_Kh',1,1)");
             using (var form = new frmEntegal_Beyn_Anbar(0L))
             {
                 Assert.Empty(Company.Show(form));

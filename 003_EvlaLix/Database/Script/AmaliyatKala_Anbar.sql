@@ -1134,7 +1134,7 @@ GO
 -- @Datee for the party's group (Type_Price, Price), with the goods' sale price (Fi_Bed_Haz) that
 -- the percentage types build on.
 -- Select_Last_Bah_Kala_to_next_year: the goods' latest cost snapshot of the year (the Mnd_* columns
--- of its newest item row that has them).
+-- of its newest item row that has them), leaving out suspended and pro-forma lines as Select_Last_Bah_Kala does.
 CREATE PROCEDURE [Proc_tbl_Pricing]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_Pricing bigint = 0,
@@ -1160,7 +1160,7 @@ BEGIN
     BEGIN
         SELECT TOP 1 ID_tbl_F_Aglm, ID_tbl_Kala, Mnd_Megdar, Mnd_Fi, Mnd_Mablagh
         FROM tbl_F_Aglm
-        WHERE ID_tbl_Kala = @ID_tbl_Kala AND ID_tbl_SalMaly = @ID_tbl_SalMaly AND Mnd_Fi IS NOT NULL
+        WHERE ID_tbl_Kala = @ID_tbl_Kala AND ID_tbl_SalMaly = @ID_tbl_SalMaly AND Mnd_Fi IS NOT NULL AND Spnd_tbl_F = 0 AND Type_tbl_F NOT IN (N'tbl_P_Kh', N'tbl_PF')
         ORDER BY ID_tbl_F_Aglm DESC
         RETURN
     END
@@ -1177,7 +1177,7 @@ GO
 -- Select_Last_Bah_Kala_In_ReCreate_Bah (frmReCreate_Bah_Kala): the snapshot of item row @ID_tbl_Users
 -- (the movement before the one being recalculated).
 -- Select_Last_Bah_Kala_to_next_year (year closing, warehouse transfers): the newest snapshot of the
--- year's item rows that @where picks; @where is '<conditions on tbl_F_Aglm>@<where on the
+-- year's item rows that @where picks, leaving out suspended and pro-forma lines; @where is '<conditions on tbl_F_Aglm>@<where on the
 -- snapshot>' (e.g. 'AND ID_tbl_Kala = 5 AND ID_tbl_Anbar = 1@' or 'AND ID_tbl_Kala = 5@where
 -- Datee<=N''1405/02/10'''), Datee being the date of the row's document.
 -- Select_Kala_Aval_Mnd_Not_Zeroo (frmAmaliyat_AvalDore): the year's opening stock (tbl_TF_Kala)
@@ -1238,7 +1238,7 @@ BEGIN
             LEFT JOIN tbl_DS_Tld dt ON a.Type_tbl_F = N''tbl_DS_Tld'' AND dt.ID_tbl_DS_Tld = a.ID_tbl_F
             LEFT JOIN tbl_Masraf m ON a.Type_tbl_F = N''tbl_Masraf'' AND m.ID_tbl_Masraf = a.ID_tbl_F
             LEFT JOIN tbl_Anb_G g ON a.Type_tbl_F IN (N''Kasr_Anbar'', N''Ezafi_Anbar'') AND g.ID_tbl_Anb_G = a.ID_tbl_F
-            WHERE a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Mnd_Fi IS NOT NULL ' + REPLACE(REPLACE(@Cond, N'ID_tbl_Kala', N'a.ID_tbl_Kala'), N'ID_tbl_Anbar', N'a.ID_tbl_Anbar') + N') AS T '
+            WHERE a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Mnd_Fi IS NOT NULL AND a.Spnd_tbl_F = 0 AND a.Type_tbl_F NOT IN (N''tbl_P_Kh'', N''tbl_PF'') ' + REPLACE(REPLACE(@Cond, N'ID_tbl_Kala', N'a.ID_tbl_Kala'), N'ID_tbl_Anbar', N'a.ID_tbl_Anbar') + N') AS T '
             + @Outer + N' ORDER BY T.ID_tbl_F_Aglm DESC'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
