@@ -255,6 +255,7 @@ namespace EvlaLix.Anbar_Gardany
             this.btnDelSanad_Kasr.Size = new System.Drawing.Size(150, 30);
             this.btnDelSanad_Kasr.Text = "حذف سند کسری انبار";
             this.btnDelSanad_Kasr.Click += new System.EventHandler(this.btnDelSanad_Kasr_Click);
+            this.btnSabtSanad_Kasr.Click += new System.EventHandler(this.btnSabtSanad_Kasr_Click);
             // btnDelSanad_Ezafi
             this.btnDelSanad_Ezafi.Location = new System.Drawing.Point(336, 564);
             this.btnDelSanad_Ezafi.Name = "btnDelSanad_Ezafi";
