@@ -538,7 +538,9 @@ namespace EvlaLix.Anbar_Gardany
                     frm_Sanad.ShowDialog();
                     return;
                 }
-                dtSearch = s1_class.select("select ID_tbl_S1_Kasr from tbl_Anb_G where ID_tbl_Anb_G=" + ID_tbl_Anb_G.ToString());
+                s1_class.cmd.Parameters.AddWithValue("@ID_tbl_Anb_G", ID_tbl_Anb_G);
+                dtSearch = s1_class.select("select ID_tbl_S1_Kasr from tbl_Anb_G where ID_tbl_Anb_G=@ID_tbl_Anb_G");
+                s1_class.cmd.Parameters.Clear();
                 if (long.Parse(dtSearch.Rows[0]["ID_tbl_S1_Kasr"].ToString()) > 0)
                 {
                     MsgBox.ShowMessage(0, "سند کسری انبار توسط فرم دیگری برای این انبار گردانی صادر شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -664,12 +666,17 @@ namespace EvlaLix.Anbar_Gardany
                 int YesNowNO = 1;
                 while (YesNowNO == 1)
                 {
-                    dtSearch = s1_class.select_Taransaction("select MAX(Number_S1) AS Last_Number_S1 from tbl_S1 where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
+                    s1_class.cmd1.Parameters.AddWithValue("@ID_tbl_SalMaly", GlobalVars.Global_ID_tbl_SalMaly);
+                    dtSearch = s1_class.select_Taransaction("select MAX(Number_S1) AS Last_Number_S1 from tbl_S1 where ID_tbl_SalMaly=@ID_tbl_SalMaly");
+                    s1_class.cmd1.Parameters.Clear();
                     if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Last_Number_S1"].ToString() != "")
                         number = long.Parse(dtSearch.Rows[0]["Last_Number_S1"].ToString()) + 1;
                     else
                         number = 2;
-                    dtSearch = s1_class.select_Taransaction("select Number_S1 from tbl_S1 where Number_S1=" + number.ToString() + " AND ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
+                    s1_class.cmd1.Parameters.AddWithValue("@Number_S1", number);
+                    s1_class.cmd1.Parameters.AddWithValue("@ID_tbl_SalMaly", GlobalVars.Global_ID_tbl_SalMaly);
+                    dtSearch = s1_class.select_Taransaction("select Number_S1 from tbl_S1 where Number_S1=@Number_S1 AND ID_tbl_SalMaly=@ID_tbl_SalMaly");
+                    s1_class.cmd1.Parameters.Clear();
                     YesNowNO = dtSearch.Rows.Count > 0 ? 1 : 0;
                 }
                 YesNowNO = 1;
@@ -680,7 +687,10 @@ namespace EvlaLix.Anbar_Gardany
                     if (dtSearch.Rows.Count > 0)
                     {
                         Last_ID_tbl_S1 = long.Parse(dtSearch.Rows[0]["Last_ID_tbl_S1"].ToString());
-                        dtSearch = s1_class.select_Taransaction("select ID_tbl_S1 from tbl_S1 where ID_tbl_S1=" + Last_ID_tbl_S1.ToString() + " AND ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
+                        s1_class.cmd1.Parameters.AddWithValue("@ID_tbl_S1", Last_ID_tbl_S1);
+                        s1_class.cmd1.Parameters.AddWithValue("@ID_tbl_SalMaly", GlobalVars.Global_ID_tbl_SalMaly);
+                        dtSearch = s1_class.select_Taransaction("select ID_tbl_S1 from tbl_S1 where ID_tbl_S1=@ID_tbl_S1 AND ID_tbl_SalMaly=@ID_tbl_SalMaly");
+                        s1_class.cmd1.Parameters.Clear();
                         if (dtSearch.Rows.Count > 0)
                         {
                             YesNowNO = 1;
@@ -732,9 +742,11 @@ namespace EvlaLix.Anbar_Gardany
                 s2_class._Created_By_Tb_I_S2 = ID_tbl_Anb_G;
                 if (!s2_class.Insert_Taransaction()) throw new Exception();
                 // Credit: the warehouse's own account.
+                kala_class.cmd1.Parameters.AddWithValue("@ID_tbl_Anbar", int.Parse(cmbAnbar.SelectedValue.ToString()));
                 dtSearch = kala_class.select_Taransaction(@"select tbl_Anbar.*,Name_Hesab_Sarfasl from tbl_Anbar 
                                               inner join tbl_Sarfasl on tbl_Anbar.Code_Hesab_Sarfasl_Moein_Anbar=tbl_Sarfasl.Code_Hesab_Sarfasl
-                                              where ID_tbl_Anbar=" + int.Parse(cmbAnbar.SelectedValue.ToString()).ToString());
+                                              where ID_tbl_Anbar=@ID_tbl_Anbar");
+                kala_class.cmd1.Parameters.Clear();
                 s2_class._Name_Hst_S2 = dtSearch.Rows[0]["Name_Anbar"].ToString();
                 s2_class._Code_Hst_S2 = dtSearch.Rows[0]["Code_Anbar"].ToString();
                 s2_class._Name_HsMt_S2 = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
