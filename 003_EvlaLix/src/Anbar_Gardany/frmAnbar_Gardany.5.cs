@@ -645,6 +645,11 @@ namespace EvlaLix.Anbar_Gardany
                     if (!Aglam_Factor_class.Insert_Taransaction())
                         throw new Exception();
                 }
+                // The surplus handler shares this row object and sets no issued figures, so they
+                // are cleared for its rows.
+                Aglam_Factor_class._Tedad_Sadere = 0;
+                Aglam_Factor_class._Fi_Sadere = 0;
+                Aglam_Factor_class._Mablagh_Sadere = 0;
                 //*** سند ثبت کسری انبار گردانی
                 if (Math.Round(Jam_Bahaye_Tama_Shode_Kalaha) <= 0)
                 {
