@@ -56,14 +56,14 @@ namespace EvlaLix.Tests
             form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
         }
 
-        /// <summary>The user types the quantity of the first line and leaves the cell.</summary>
-        private static void Quantity(Form form, string quantity)
+        /// <summary>The user types the quantity (or another cell) of the first line and leaves the cell.</summary>
+        private static void Quantity(Form form, string quantity, string column = "V_Asl")
         {
             var lines = form.Control<DataGridView>("DG");
-            lines.CurrentCell = lines.Rows[0].Cells["V_Asl"];
+            lines.CurrentCell = lines.Rows[0].Cells[column];
             lines.CurrentCell.Value = quantity;
             Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(lines, new object[] { new DataGridViewCellEventArgs(lines.Columns["V_Asl"].Index, 0) })));
+                .Invoke(lines, new object[] { new DataGridViewCellEventArgs(lines.Columns[column].Index, 0) })));
         }
 
         private static double Number(string query) => System.Convert.ToDouble(Company.Read(query).Rows[0][0]);
@@ -93,14 +93,25 @@ namespace EvlaLix.Tests
                 Assert.Equal("بازرگانی نوین", form.Control<Control>("cmbTarafHesab_Factor").Text);
                 Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DG")["V_Asl", 0].Value.ToString()));
                 Quantity(form, "1");
+                // a 10% line discount: 1 at 1,000,000 less 100,000 is 900,000, with 9% tax 981,000; kept by a second save
+                Quantity(form, "10", "Takhfif_Radif_Darsad_Kala");
                 Assert.Empty(form.Press("btnSave_Nesye"));
                 Assert.Equal("پیش فاکتور فروش ویرایش گردید.", form.Control<Label>("LState").Text);
+                Assert.Equal(10d, Number("select D_T_Radf_K from tbl_F_Aglm where Type_tbl_F='tbl_PF'"));
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal(981000d, Number("select J_PF from tbl_PF where N_PF=1"));
+            }
+            using (var form = new frmPish_Factor_Forosh(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(10d, double.Parse(form.Control<DataGridView>("DG")["Takhfif_Radif_Darsad_Kala", 0].Value.ToString()));
                 Assert.Empty(form.Press("btnConvert_To_Factor_Forosh"));
             }
             Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_PF'"));
             // the invoice's line counts 5 in stock less 1 sold, the pro-forma's line left out
             Assert.Equal(4d, Number("select Mnd_Megdar from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
-            Assert.Equal(1090000d, Number("select J_F from tbl_FF where N_PF=1 and ID_tbl_S1>0"));
+            Assert.Equal(10d, Number("select D_T_Radf_K from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
+            Assert.Equal(981000d, Number("select J_F from tbl_FF where N_PF=1 and ID_tbl_S1>0"));
             using (var list = new Factor_Forosh_List("Pish_Factor_Forosh"))
             {
                 Assert.Empty(Company.Show(list));

@@ -1166,9 +1166,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     Aglam_Factor_class._ID_tblVahede_Kala = int.Parse(DG["ID_tblVahede_Kala", i].Value.ToString().Trim());
                     Aglam_Factor_class._Tedad = Tedad_Radif_Str[i];
                     Aglam_Factor_class._D_T_Radf_K = double.Parse(DG["Takhfif_Radif_Darsad_Kala", i].Value.ToString().Trim());
-                    // Both discount percents are written to _D_T_Radf_K, so the second percent
-                    // replaces the first.
-                    Aglam_Factor_class._D_T_Radf_K = double.Parse(DG["Takhfif_Radif_Darsad_Kala2", i].Value.ToString().Trim());
+                    Aglam_Factor_class._D_T_Radf_K2 = double.Parse(DG["Takhfif_Radif_Darsad_Kala2", i].Value.ToString().Trim());
                     Aglam_Factor_class._V_Asl = double.Parse(DG["V_Asl", i].Value.ToString().Trim());
                     Aglam_Factor_class._V_Fare = double.Parse(DG["V_Fare", i].Value.ToString().Trim());
                     Aglam_Factor_class._Tedad_Sadere = Tedad_Radif_Str[i];
