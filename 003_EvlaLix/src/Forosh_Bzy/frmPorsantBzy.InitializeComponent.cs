@@ -156,6 +156,7 @@ namespace EvlaLix.Forosh_Bzy
             this.Name_Bzy2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Bzy2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Mablagh_Porsant2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Darsad_Porsant2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Type_tbl_F2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_TarafHesab2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.N_F2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -177,6 +178,7 @@ namespace EvlaLix.Forosh_Bzy
             this.Name_Bzy1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Bzy1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Mablagh_Porsant1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Darsad_Porsant1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Type_tbl_F1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_TarafHesab1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.N_F1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -946,6 +948,7 @@ namespace EvlaLix.Forosh_Bzy
             this.Code_Kala,
             this.Name_Kala,
             this.Mablagh_Porsant2,
+            this.Darsad_Porsant2,
             this.Tedad,
             this.M_Kol2,
             this.M_Pas_Takhfif,
@@ -966,6 +969,7 @@ namespace EvlaLix.Forosh_Bzy
             this.Name_Bzy1,
             this.ID_tbl_Bzy1,
             this.Mablagh_Porsant1,
+            this.Darsad_Porsant1,
             this.Type_tbl_F1,
             this.Name_TarafHesab1,
             this.N_F1,
@@ -1605,6 +1609,12 @@ namespace EvlaLix.Forosh_Bzy
             this.Mablagh_Porsant2.HeaderText = "مبلغ پورسانت";
             this.Mablagh_Porsant2.Name = "Mablagh_Porsant2";
             // 
+            // Darsad_Porsant2
+            // 
+            this.Darsad_Porsant2.DataPropertyName = "Darsad_Porsant2";
+            this.Darsad_Porsant2.HeaderText = "درصد پورسانت";
+            this.Darsad_Porsant2.Name = "Darsad_Porsant2";
+            // 
             // Tedad
             // 
             this.Tedad.DataPropertyName = "Tedad";
@@ -1666,6 +1676,12 @@ namespace EvlaLix.Forosh_Bzy
             this.Mablagh_Porsant1.DataPropertyName = "Mablagh_Porsant1";
             this.Mablagh_Porsant1.HeaderText = "مبلغ پورسانت";
             this.Mablagh_Porsant1.Name = "Mablagh_Porsant1";
+            // 
+            // Darsad_Porsant1
+            // 
+            this.Darsad_Porsant1.DataPropertyName = "Darsad_Porsant1";
+            this.Darsad_Porsant1.HeaderText = "درصد پورسانت";
+            this.Darsad_Porsant1.Name = "Darsad_Porsant1";
             // 
             // Type_tbl_F1
             // 
@@ -1874,5 +1890,7 @@ namespace EvlaLix.Forosh_Bzy
         private System.Windows.Forms.Label lblMbg_Porsant_tbl_FBB;
         private System.Windows.Forms.Label lblMbg_Porsant_tbl_FF_KHed;
         private System.Windows.Forms.Label lblMbg_Porsant_tbl_FFB_KHed;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Darsad_Porsant1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Darsad_Porsant2;
     }
 }
