@@ -212,7 +212,7 @@ namespace EvlaLix.Tests
             }
         }
 
-        // way 1 per invoice, 2 all invoices together; basis 1 amount, 2 count; 2% below 2,000,000 (25 pieces), 4% from it
+        // way 1 per invoice, 2 all invoices together, 3 typed by hand; basis 1 amount, 2 count; 2% below 2,000,000 (25 pieces), 4% from it
         [Theory]
         // whole invoices, per invoice: Reza 2,500,000 x 4% + 1,500,000 x 2%, Sara 4,000,000 x 4% + 800,000 x 2%
         [InlineData(1, 1, false, 130000, 176000)]
@@ -222,6 +222,8 @@ namespace EvlaLix.Tests
         [InlineData(2, 2, true, 120000, 128000)]
         // پیچ only, per invoice by count: Reza 20 and 10 pieces, 2% of 2,000,000 and 1,000,000; Sara 32, 4% of 3,200,000
         [InlineData(1, 2, true, 60000, 128000)]
+        // by hand: 150,000 and 60,000 typed on Reza's invoices and 10,000 on his return, 250,000 on Sara's first
+        [InlineData(3, 1, false, 210000, 250000)]
         public void A_marketers_commission_is_computed_on_his_invoices_and_saved_with_its_voucher(int way, int basis, bool screws, int reza, int sara)
         {
             Chart("210209", "پورسانت پرداختنی بازاریابان");
@@ -245,7 +247,18 @@ namespace EvlaLix.Tests
             using (var form = new frmPorsantBzy("Moh_Porsant"))
             {
                 Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "هیچ پورسانتی جهت ثبت وجود ندارد" }, form.Press("btnSave_Moh_Porsant"));
                 Assert.Empty(form.Press("btnMoh_Porsant"));
+                var invoices = form.Control<DataGridView>("dgFactors");
+                // Reza's two invoices and his return, then Sara's two invoices
+                Assert.Equal(new object[] { 2500000m, 1500000m, 500000m, 4000000m, 800000m }, invoices.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["M_Kol1"].Value).ToArray());
+                if (way == 3)
+                    foreach (var typed in new[] { "150000", "60000", "10000", "250000" }.Select((amount, row) => new { amount, row }))
+                    {
+                        invoices.CurrentCell = invoices["Mablagh_Porsant1", typed.row];
+                        invoices.CurrentCell.Value = typed.amount;
+                        Raise(invoices, "OnCellEndEdit", new DataGridViewCellEventArgs(invoices.Columns["Mablagh_Porsant1"].Index, typed.row));
+                    }
                 Assert.Equal((reza + sara).ToString(), form.Control<Label>("Lbl_Mbg_Porsant_tbl_FF").Text);
                 Assert.Equal(new[] { "محاسبه پورسانت با موفقیت ثبت گردید" }, form.Press("btnSave_Moh_Porsant"));
                 Assert.Equal(1, form.Control<ComboBox>("cmbOld_Moh_Porsant").Items.Count);

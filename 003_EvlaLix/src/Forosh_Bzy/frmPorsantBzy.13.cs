@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace EvlaLix.Forosh_Bzy
@@ -9,8 +10,27 @@ namespace EvlaLix.Forosh_Bzy
         #region Events (11)
         private void dgFactors_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-
-
+            // A plan typed by hand (TypeMohasebe_TedMbg_FactorForosh 3): the amounts typed on the
+            // invoices are added up per marketer and kind of invoice into the marketers' grid and
+            // the totals that the save posts, as the computed ways fill them.
+            if (dtPorsant1.Rows.Count == 0 || dtPorsant1.Rows[0]["TypeMohasebe_TedMbg_FactorForosh"].ToString() != "3") return;
+            try
+            {
+                dgBazaryab_Aglm_Moh_Porsant.Rows.Clear();
+                foreach (DataGridViewRow r in dgFactors.Rows)
+                {
+                    DataGridViewRow b = dgBazaryab_Aglm_Moh_Porsant.Rows.Cast<DataGridViewRow>().FirstOrDefault(t => t.Cells["ID_tbl_Bzy3"].Value.ToString() == r.Cells["ID_tbl_Bzy1"].Value.ToString())
+                        ?? dgBazaryab_Aglm_Moh_Porsant.Rows[dgBazaryab_Aglm_Moh_Porsant.Rows.Add(r.Cells["Name_Bzy1"].Value.ToString(), r.Cells["ID_tbl_Bzy1"].Value.ToString(), "0", "0", "0", "0")];
+                    string Clm = "Mbg_Porsant_" + r.Cells["Type_tbl_F11"].Value;
+                    b.Cells[Clm].Value = (double.Parse(b.Cells[Clm].Value.ToString()) + double.Parse(r.Cells["Mablagh_Porsant1"].Value.ToString().Replace(",", ""))).ToString();
+                }
+                foreach (Label Lbl in new[] { Lbl_Mbg_Porsant_tbl_FF, Lbl_Mbg_Porsant_tbl_FBB, Lbl_Mbg_Porsant_tbl_FF_KHed, Lbl_Mbg_Porsant_tbl_FFB_KHed })
+                    Lbl.Text = dgBazaryab_Aglm_Moh_Porsant.Rows.Cast<DataGridViewRow>().Sum(t => double.Parse(t.Cells[Lbl.Name.Substring(4)].Value.ToString())).ToString();
+            }
+            catch (Exception ex)
+            {
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
         }
 
         private void dgFactors_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
