@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using EvlaLix.Amaliyat_Maly;
 using EvlaLix.Etelaate_Paye;
@@ -12,7 +13,7 @@ namespace EvlaLix.Tests
     /// The accounting screens as frmMain opens them, on vouchers entered through frmSanad: the voucher
     /// list (frmSanad_List), the account transfer (frmTransfer_Sarfasl_Sanad), the bank reconciliation
     /// (frmMoghayerat), the profit-and-loss close (frmBastan_Hesab_Sod_Zyan), the opening voucher
-    /// (frmAmaliyat_AvalDore) and the cheques paid (frmPardakht_Chek) and received (frmDaryaft_Chek_New).
+    /// (frmAmaliyat_AvalDore), the year closing (frmBastan_SaleMaly) and the cheques paid (frmPardakht_Chek) and received (frmDaryaft_Chek_New).
     /// </summary>
     [Collection("SqlServer")]
     public class AccountingJobsTests
@@ -237,6 +238,95 @@ namespace EvlaLix.Tests
             Assert.Equal(0, Company.Read("select * from tbl_S2").Rows.Count);
             Assert.Contains("جمع سند  : 900000", Company.Read("select Log_Description from tbl_Log").Rows[0][0].ToString());
         }
+        /// <summary>The fiscal year picked in frmMain's year box: the globals its change sets.</summary>
+        private static void Year(string title)
+        {
+            DataRow year = Company.Read("select * from tbl_SalMaly where Title_SalMaly=@p0", title).Rows[0];
+            ClassLayer.GlobalVars.Global_Title_SalMaly = title;
+            ClassLayer.GlobalVars.Global_ID_tbl_SalMaly = Convert.ToInt32(year["ID_tbl_SalMaly"]);
+            ClassLayer.GlobalVars.Global_BeginDate_SalMaly = year["BeginDate_SalMaly"].ToString();
+            ClassLayer.GlobalVars.Global_EndDate_SalMaly = year["EndDate_SalMaly"].ToString();
+        }
+
+        private static string[] Lines(string query, params object[] values) => Company.Read(query, values).Rows.Cast<DataRow>()
+            .Select(r => string.Join(" ", r.ItemArray.Select(v => v is decimal d ? d.ToString("0") : v.ToString()))).ToArray();
+
+        [Fact]
+        public void The_year_is_closed_and_the_next_year_opens_with_its_balances_and_stock_apart_from_the_old_years_vouchers()
+        {
+            // 1405: ten screws bought at 100 into warehouse 1 on credit (voucher 1, made permanent), the cost rebuilt to the year's end
+            Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=1");
+            ClassLayer.GlobalVars.dtSettings = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مرکزی',N'1',N'110501')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,Alw_To_Mnus) values(N'پیچ',101,N'1',0)");
+            Company.Exec("insert into tbl_F_Kh(N_F_Kh,Date_F_Kh,ID_tbl_TarafHesab,ID_tbl_S1,ID_tbl_SalMaly) values(1,N'1405/02/12',2,1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,Fi_Ba_Haz,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
+                values(1,1,10,100,10,100,1000,1,N'tbl_F_Kh',1)");
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Desc_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly,ID_tbl_Users) values(1,2,N'1405/02/12',N'خرید پیچ',N'Sayer',N'دائم',1000,1,1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsGt_S2,Code_HsKt_S2,Code_HsMt_S2,Name_HsMt_S2,Code_Hst_S2,Name_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
+                values(1,N'11',N'1105',N'110501',N'موجودی کالا',N'1',N'انبار مرکزی',N'tbl_Anbar',1,1000,0,1),(1,N'21',N'2101',N'210101',N'بستانکاران تجاری',N'1001',N'بازرگانی نوین',N'tbl_TarafHesab',2,0,1000,1)");
+            Company.Exec("insert into tbl_ReC_Bah(Begin_Date,End_Date,ID_tbl_SalMaly) values(N'1405/01/01',N'1405/12/29',1)");
+            var main = new frmMain();
+            try
+            {
+                Company.Show(main);
+                using (var form = new EvlaLix.Settings.frmSal_Maly(0))
+                {
+                    Assert.Empty(Company.Show(form));
+                    form.Type("txtTitle_SalMaly", "1406");
+                    form.Type("txtBeginDate_SalMaly", "1406/01/01");
+                    form.Type("txtEndDate_SalMaly", "1406/12/29");
+                    Assert.Empty(form.Press("btnSave"));
+                }
+            }
+            finally { main.Hide(); main.Dispose(); }
+            Year("1405");
+            using (var form = new frmBastan_SaleMaly())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtDesc_S1_Ekhtetamye", "اختتامیه 1405");
+                Assert.Equal(new[] { "عملیات بستن سال مالی انجام می شود، آیا مطمئن هستید؟" }, form.Press("btnBastan", "بله"));
+            }
+            Year("1406");
+            using (var form = new frmBastan_SaleMaly())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { " توضیحات سند افتتاحیه وارد نشده است " }, form.Press("btnCreate_Sanad_Eftetahye", "بله"));
+                Assert.Empty(Company.Read("select * from tbl_S1 where ID_tbl_SalMaly=2").Rows);
+                form.Type("txtDesc_S1_Eftetahye", "افتتاحیه 1406");
+                Assert.Equal(new[] { "سند افتتاحیه سال مالی صادر می شود، آیا مطمئن هستید؟" }, form.Press("btnCreate_Sanad_Eftetahye", "بله"));
+                Assert.Equal(new[] { "سند افتتاحیه سال مالی جاری حذف می شود، آیا مطمئن هستید؟" }, form.Press("btnDel_Sanad_Eftetahye", "بله"));
+                Assert.Empty(Company.Read("select * from tbl_S1 where ID_tbl_SalMaly=2").Rows);
+                Assert.Empty(Company.Read("select * from tbl_TF_Kala").Rows);
+                Assert.Equal(new[] { "سند افتتاحیه سال مالی صادر می شود، آیا مطمئن هستید؟" }, form.Press("btnCreate_Sanad_Eftetahye", "بله"));
+                Assert.Equal("سند افتتاحیه با موفقیت صادر گردید.", form.Control<Control>("LState").Text);
+            }
+            // the closing voucher's lines the other way round, numbered 1 in 1406 (voucher 2 of its own sequence, as 1405's closing voucher is)
+            Assert.Equal(new[] { "2 1 2 210101 0 1000", "2 1 2 110501 1000 0" }, Lines(@"select tbl_S1.ID_tbl_S1,Number_S1,tbl_S1.ID_tbl_SalMaly,Code_HsMt_S2,Bedehkar_S2,Bestankar_S2
+                from tbl_S1 inner join tbl_S2 on tbl_S2.ID_tbl_S1=tbl_S1.ID_tbl_S1 and tbl_S2.ID_tbl_SalMaly=tbl_S1.ID_tbl_SalMaly where Type_ES1=N'Eftetahye' order by ID_tbl_S2"));
+            Assert.Equal(new[] { "1 1 10 100 2" }, Lines("select ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,ID_tbl_SalMaly from tbl_TF_Kala"));
+            Assert.Equal(10d, Convert.ToDouble(ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", 1, 1, 2, "One_To_Date", "@frmFactor_Forosh").Rows[0]["Mnd_Kala"]));
+            // each year lists its own vouchers with their own lines' totals, and reopens a voucher with its own lines
+            using (var form = new frmSanad_List())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "2 1 1000" }, ((DataTable)form.Control<DataGridView>("DGS1").DataSource).Rows.Cast<DataRow>()
+                    .Select(r => r["ID_tbl_S1"] + " " + r["Number_S1"] + " " + Convert.ToDouble(r["J_Bedehkar"])).ToArray());
+            }
+            using (var form = new frmSanad(2, "frmSanad_List", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(2, ((DataGridView)form.Control<Control>("DGS2").Controls[0]).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            }
+            Year("1405");
+            using (var form = new frmSanad_List())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "1 2 1000", "2 3 1000" }, ((DataTable)form.Control<DataGridView>("DGS1").DataSource).Rows.Cast<DataRow>()
+                    .OrderBy(r => r["Number_S1"]).Select(r => r["ID_tbl_S1"] + " " + r["Number_S1"] + " " + Convert.ToDouble(r["J_Bedehkar"])).ToArray());
+            }
+        }
+
         /// <summary>Opens a modal screen by the action and, once it shows, fills and saves it (the message boxes it opens are answered).</summary>
         private static List<string> InDialog<T>(Action open, Action<T> fill) where T : Form
         {

@@ -177,12 +177,12 @@ END
 GO
 
 -- Stock on hand of goods @ID_tbl_Kala in warehouse @ID_tbl_Anbar (frmFactor_Forosh, frmFactor_Kharid,
--- the lists and the waste and consignment forms): Mnd_Kala = the quantities (Tedad) that came in
--- minus those that went out on the item rows (tbl_F_Aglm) of the year, each row dated by its
--- header. @where is the date range ('''<from>'' AND ''<to>'''); rows whose header has no date
--- (warehouse documents) always count. In: purchases (tbl_F_Kh), sales returns (tbl_FBB),
--- consignments received (tbl_Am_D_Nz_Ma), warehouse receipts (tbl_EAnb_Up, Ezafi_Anbar) and
--- production and outsourcing receipts (tbl_Daryaft_Tld, tbl_Daryaft_Tld_Sofaresh, tbl_DS_Tld). Out:
+-- the lists and the waste and consignment forms): Mnd_Kala = the year's opening stock (tbl_TF_Kala,
+-- undated) and the quantities (Tedad) that came in minus those that went out on the item rows
+-- (tbl_F_Aglm) of the year, each row dated by its header. @where is the date range
+-- ('''<from>'' AND ''<to>'''); rows whose header has no date (warehouse documents) always count.
+-- In: purchases (tbl_F_Kh), sales returns (tbl_FBB), consignments received (tbl_Am_D_Nz_Ma),
+-- warehouse receipts (tbl_EAnb_Up, Ezafi_Anbar) and production and outsourcing receipts (tbl_Daryaft_Tld, tbl_Daryaft_Tld_Sofaresh, tbl_DS_Tld). Out:
 -- sales (tbl_FF), purchase returns (tbl_BB), waste (tbl_Z), consignments returned (tbl_BAm_D_Nz_Ma),
 -- warehouse issues (tbl_EAnb_Down, Kasr_Anbar), sends to production and outsourcing (tbl_Send_Tld,
 -- tbl_Send_Tld_Sofaresh, tbl_BS_Tld) and consumption (tbl_Masraf). Pro-forma rows (tbl_PF, tbl_P_Kh) and the rows of a suspended invoice
@@ -246,7 +246,9 @@ BEGIN
             LEFT JOIN tbl_Am_D_Nz_Ma am ON a.Type_tbl_F = N''tbl_Am_D_Nz_Ma'' AND am.ID_tbl_Am_D_Nz_Ma = a.ID_tbl_F
             LEFT JOIN tbl_BAm_D_Nz_Ma bam ON a.Type_tbl_F = N''tbl_BAm_D_Nz_Ma'' AND bam.ID_tbl_BAm_D_Nz_Ma = a.ID_tbl_F
             WHERE a.ID_tbl_Kala = @ID_tbl_Kala AND (@ID_tbl_Anbar IS NULL OR a.ID_tbl_Anbar = @ID_tbl_Anbar)
-            AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Spnd_tbl_F = 0' + @Edit + N') m WHERE 1 = 1' + @Date + N') s
+            AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Spnd_tbl_F = 0' + @Edit + N'
+            UNION ALL SELECT ISNULL(t.Avl_Td_Kala, 0), 0, NULL FROM tbl_TF_Kala t
+            WHERE t.ID_tbl_Kala = @ID_tbl_Kala AND (@ID_tbl_Anbar IS NULL OR t.ID_tbl_Anbar = @ID_tbl_Anbar) AND t.ID_tbl_SalMaly = @ID_tbl_SalMaly) m WHERE 1 = 1' + @Date + N') s
         LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = @ID_tbl_Kala'
     EXEC sp_executesql @Sql, N'@ID_tbl_Kala bigint, @ID_tbl_Anbar int, @ID_tbl_SalMaly int', @ID_tbl_Kala = @ID_tbl_Kala, @ID_tbl_Anbar = @ID_tbl_Anbar, @ID_tbl_SalMaly = @ID_tbl_SalMaly
 END
@@ -326,7 +328,7 @@ BEGIN
             CASE WHEN R.M > 0 THEN N'بدهکار' WHEN R.M < 0 THEN N'بستانکار' ELSE N'بی حساب' END AS Type_Mnd
         FROM (SELECT T.Typee_TarafHesab, T.Aval_Mnd, T.Aval_Type_Mnd,
                 (SELECT ISNULL(SUM(tbl_S2.Bedehkar_S2), 0) - ISNULL(SUM(tbl_S2.Bestankar_S2), 0)
-                 FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+                 FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
                  WHERE tbl_S2.Name_tbl_Self_Hesab_S2 = N'tbl_TarafHesab' AND tbl_S2.ID_tbl_Self_Hesab_S2 = @ID_tbl AND tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly
                    AND (T.Code_HsMt = N'' OR tbl_S2.Code_HsMt_S2 = T.Code_HsMt)) AS M
             FROM (SELECT N'tbl_TarafHesab_Moshtary' AS Typee_TarafHesab, N'110301' AS Code_HsMt, Aval_Mnd_Kharidar AS Aval_Mnd, Aval_Type_Kharidar AS Aval_Type_Mnd
@@ -341,7 +343,7 @@ BEGIN
     IF @Type_Call_Proc = N'ALL_Mnd1'
     BEGIN
         SELECT @Mnd = ISNULL(SUM(tbl_S2.Bedehkar_S2), 0) - ISNULL(SUM(tbl_S2.Bestankar_S2), 0)
-        FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
         WHERE tbl_S2.Name_tbl_Self_Hesab_S2 = N'tbl_TarafHesab' AND tbl_S2.ID_tbl_Self_Hesab_S2 = @ID_tbl AND tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly
         SELECT tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab,
             ISNULL(tbl_TarafHesab.Sagf_Eteb_Ngd_TarafHesab, 0) AS Sagf_Eteb_Ngd_TarafHesab, ISNULL(tbl_TarafHesab.Sagf_Eteb_Snd_TarafHesab, 0) AS Sagf_Eteb_Snd_TarafHesab,
@@ -373,14 +375,14 @@ BEGIN
             SET @Cond1 = LEFT(@Cond1, CHARINDEX(N'@', @Cond1) - 1)
         END
         SET @Sql = N'SELECT @Mnd = ISNULL(SUM(tbl_S2.Bedehkar_S2), 0) - ISNULL(SUM(tbl_S2.Bestankar_S2), 0)
-            FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+            FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
             WHERE tbl_S2.Name_tbl_Self_Hesab_S2 = N''tbl_TarafHesab'' AND tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond1
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int, @Mnd decimal(18, 4) OUTPUT', @ID_tbl_SalMaly = @ID_tbl_SalMaly, @Mnd = @Mnd OUTPUT
         SET @Mnd2 = 0
         IF @Cond2 IS NOT NULL
         BEGIN
             SET @Sql = N'SELECT @Mnd = ISNULL(SUM(tbl_S2.Bedehkar_S2), 0) - ISNULL(SUM(tbl_S2.Bestankar_S2), 0)
-                FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+                FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
                 WHERE tbl_S2.Name_tbl_Self_Hesab_S2 = N''tbl_TarafHesab'' AND tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond2
             EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int, @Mnd decimal(18, 4) OUTPUT', @ID_tbl_SalMaly = @ID_tbl_SalMaly, @Mnd = @Mnd2 OUTPUT
         END
@@ -491,7 +493,7 @@ BEGIN
             LEFT JOIN tbl_Group_TF ON tbl_Group_TF.ID_tbl_Group_TF = tbl_TarafHesab.ID_tbl_Group_TF
             LEFT JOIN tbl_Ostan tbl_Ostan1 ON tbl_Ostan1.ID_tbl_Ostan = tbl_TarafHesab.ID_tbl_Ostan1
             LEFT JOIN tbl_SharOstan tbl_SharOstan1 ON tbl_SharOstan1.ID_tbl_SharOstan = tbl_TarafHesab.ID_tbl_SharOstan1
-            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = (SELECT k.ID_tbl_S1 FROM tbl_F_Kh k WHERE k.ID_tbl_F_Kh = tbl_P_Kh.ID_tbl_F_Kh)
+            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = (SELECT k.ID_tbl_S1 FROM tbl_F_Kh k WHERE k.ID_tbl_F_Kh = tbl_P_Kh.ID_tbl_F_Kh) AND tbl_S1.ID_tbl_SalMaly = (SELECT k.ID_tbl_SalMaly FROM tbl_F_Kh k WHERE k.ID_tbl_F_Kh = tbl_P_Kh.ID_tbl_F_Kh)
             LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_F_Aglm.ID_tbl_Kala
             LEFT JOIN tbl_G_Tee ON tbl_G_Tee.ID_tbl_G_Tee = tbl_Kala.ID_tbl_G_Tee
             LEFT JOIN tbl_Anbar ON tbl_Anbar.ID_tbl_Anbar = tbl_F_Aglm.ID_tbl_Anbar

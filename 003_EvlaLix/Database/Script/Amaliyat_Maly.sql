@@ -43,14 +43,14 @@ BEGIN
             SET @Cond = LEFT(@Cond, CHARINDEX(N'@', @Cond) - 1)
         END
         SET @Sql = N'SELECT ' + @Top + N' tbl_S1.ID_tbl_S1, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Type_S1, tbl_S1.Type_ES1, tbl_S1.Vazyat_S1, tbl_S1.Desc_S1, tbl_S1.J_S1, tbl_Users.Username,
-            (SELECT ISNULL(SUM(a.Bedehkar_S2), 0) FROM tbl_S2 a WHERE a.ID_tbl_S1 = tbl_S1.ID_tbl_S1) AS J_Bedehkar,
-            (SELECT ISNULL(SUM(b.Bestankar_S2), 0) FROM tbl_S2 b WHERE b.ID_tbl_S1 = tbl_S1.ID_tbl_S1) AS J_Bestankar,
+            (SELECT ISNULL(SUM(a.Bedehkar_S2), 0) FROM tbl_S2 a WHERE a.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND a.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly) AS J_Bedehkar,
+            (SELECT ISNULL(SUM(b.Bestankar_S2), 0) FROM tbl_S2 b WHERE b.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND b.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly) AS J_Bestankar,
             SUM(ISNULL(tbl_S1.J_S1, 0)) OVER () AS J_S11
             FROM tbl_S1 LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users
             WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly
-            AND tbl_S1.ID_tbl_S1 IN (SELECT tbl_S1.ID_tbl_S1 FROM tbl_S1 LEFT JOIN tbl_S2 ON tbl_S2.ID_tbl_S1 = tbl_S1.ID_tbl_S1 WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond + N')'
+            AND tbl_S1.ID_tbl_S1 IN (SELECT tbl_S1.ID_tbl_S1 FROM tbl_S1 LEFT JOIN tbl_S2 ON tbl_S2.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND tbl_S2.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond + N')'
         IF @Type_Call_Proc = N'List_S1_Diffrence'
-            SET @Sql = @Sql + N' AND (SELECT ISNULL(SUM(c.Bedehkar_S2), 0) FROM tbl_S2 c WHERE c.ID_tbl_S1 = tbl_S1.ID_tbl_S1) <> (SELECT ISNULL(SUM(d.Bestankar_S2), 0) FROM tbl_S2 d WHERE d.ID_tbl_S1 = tbl_S1.ID_tbl_S1)'
+            SET @Sql = @Sql + N' AND (SELECT ISNULL(SUM(c.Bedehkar_S2), 0) FROM tbl_S2 c WHERE c.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND c.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly) <> (SELECT ISNULL(SUM(d.Bestankar_S2), 0) FROM tbl_S2 d WHERE d.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND d.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly)'
         SET @Sql = @Sql + N' ' + @Order
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
@@ -60,7 +60,7 @@ BEGIN
         SELECT tbl_S1.ID_tbl_S1, tbl_S1.Number_S1
         FROM tbl_S1
         WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly
-        AND (SELECT ISNULL(SUM(a.Bedehkar_S2), 0) FROM tbl_S2 a WHERE a.ID_tbl_S1 = tbl_S1.ID_tbl_S1) <> (SELECT ISNULL(SUM(b.Bestankar_S2), 0) FROM tbl_S2 b WHERE b.ID_tbl_S1 = tbl_S1.ID_tbl_S1)
+        AND (SELECT ISNULL(SUM(a.Bedehkar_S2), 0) FROM tbl_S2 a WHERE a.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND a.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly) <> (SELECT ISNULL(SUM(b.Bestankar_S2), 0) FROM tbl_S2 b WHERE b.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND b.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly)
         ORDER BY tbl_S1.ID_tbl_S1
         RETURN
     END
@@ -84,9 +84,9 @@ BEGIN
             tbl_S2.Code_HsGt_S2, tbl_S2.Name_tbl_Self_Hesab_S2, ISNULL(tbl_S2.ID_tbl_Self_Hesab_S2, 0) AS ID_tbl_Self_Hesab_S2, tbl_S2.Desc_S2,
             ISNULL(tbl_S2.Bedehkar_S2, 0) AS Bedehkar_S2, ISNULL(tbl_S2.Bestankar_S2, 0) AS Bestankar_S2
             FROM tbl_S2
-            INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 '
-            + CASE WHEN @Type_Call_Proc = N'Combination_F_Kh' THEN N'INNER JOIN tbl_F_Kh ON tbl_F_Kh.ID_tbl_S1 = tbl_S1.ID_tbl_S1 '
-                   WHEN @Type_Call_Proc = N'Combination_FF' THEN N'INNER JOIN tbl_FF ON tbl_FF.ID_tbl_S1 = tbl_S1.ID_tbl_S1 ' ELSE N'' END
+            INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly '
+            + CASE WHEN @Type_Call_Proc = N'Combination_F_Kh' THEN N'INNER JOIN tbl_F_Kh ON tbl_F_Kh.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND tbl_F_Kh.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly '
+                   WHEN @Type_Call_Proc = N'Combination_FF' THEN N'INNER JOIN tbl_FF ON tbl_FF.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND tbl_FF.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly ' ELSE N'' END
             + ISNULL(@Where_Query, N'') + N') AS u ORDER BY u.ID_tbl_S1, u.ID_tbl_S2'
         EXEC sp_executesql @Sql
         RETURN
@@ -361,10 +361,10 @@ BEGIN
     IF @Type_Call_Proc = N'Select_All' OR @Type_Call_Proc = N'Select1'
     BEGIN
         SET @Sql = N'SELECT * FROM (SELECT tbl_Sandog.*,
-            (SELECT ISNULL(SUM(ISNULL(s.Bedehkar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1
+            (SELECT ISNULL(SUM(ISNULL(s.Bedehkar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = s.ID_tbl_SalMaly
              WHERE s.Name_tbl_Self_Hesab_S2 = N''tbl_Sandog'' AND s.ID_tbl_Self_Hesab_S2 = tbl_Sandog.ID_tbl_Sandog AND s.ID_tbl_SalMaly = @ID_tbl_SalMaly
              AND ISNULL(tbl_S1.Type_ES1, N'''') <> N''Eftetahye'') AS J_D_To_Sndg,
-            (SELECT ISNULL(SUM(ISNULL(s.Bestankar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1
+            (SELECT ISNULL(SUM(ISNULL(s.Bestankar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = s.ID_tbl_SalMaly
              WHERE s.Name_tbl_Self_Hesab_S2 = N''tbl_Sandog'' AND s.ID_tbl_Self_Hesab_S2 = tbl_Sandog.ID_tbl_Sandog AND s.ID_tbl_SalMaly = @ID_tbl_SalMaly
              AND ISNULL(tbl_S1.Type_ES1, N'''') <> N''Eftetahye'') AS J_P_Frm_Sndg,
             (SELECT ISNULL(SUM(ISNULL(s.Bedehkar_S2, 0) - ISNULL(s.Bestankar_S2, 0)), 0) FROM tbl_S2 s
@@ -423,10 +423,10 @@ BEGIN
     SET @Sql = N'SELECT * FROM (SELECT tbl_Hesab.*, tbl_Bank.Name_Bank, tbl_BanchBank.Name_BanchBank, tbl_TypeHesab.TypeHesab, tbl_Users.Username,
         tbl_Sarfasl.Code_Hesab_Sarfasl, tbl_Sarfasl.Name_Hesab_Sarfasl,
         CASE WHEN tbl_Hesab.Aval_Mnd > 0 THEN N''بدهکار'' WHEN tbl_Hesab.Aval_Mnd < 0 THEN N''بستانکار'' ELSE N''بی حساب'' END AS Aval_Type_Mnd,
-        (SELECT ISNULL(SUM(ISNULL(s.Bedehkar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1
+        (SELECT ISNULL(SUM(ISNULL(s.Bedehkar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = s.ID_tbl_SalMaly
          WHERE s.Name_tbl_Self_Hesab_S2 = N''tbl_Hesab'' AND s.ID_tbl_Self_Hesab_S2 = tbl_Hesab.ID_tbl_Hesab AND s.ID_tbl_SalMaly = @ID_tbl_SalMaly
          AND ISNULL(tbl_S1.Type_ES1, N'''') <> N''Eftetahye'') AS J_D_To_Hesab,
-        (SELECT ISNULL(SUM(ISNULL(s.Bestankar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1
+        (SELECT ISNULL(SUM(ISNULL(s.Bestankar_S2, 0)), 0) FROM tbl_S2 s INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = s.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = s.ID_tbl_SalMaly
          WHERE s.Name_tbl_Self_Hesab_S2 = N''tbl_Hesab'' AND s.ID_tbl_Self_Hesab_S2 = tbl_Hesab.ID_tbl_Hesab AND s.ID_tbl_SalMaly = @ID_tbl_SalMaly
          AND ISNULL(tbl_S1.Type_ES1, N'''') <> N''Eftetahye'') AS J_P_Frm_Hesab,
         (SELECT ISNULL(SUM(ISNULL(s.Bedehkar_S2, 0) - ISNULL(s.Bestankar_S2, 0)), 0) FROM tbl_S2 s
@@ -493,7 +493,7 @@ BEGIN
         tbl_S2.Code_HsMt_S2 AS Code_Hesab_Sarfasl_Moein, tbl_S2.Name_HsMt_S2 AS Name_Hesab_Sarfasl_Moein,
         CASE WHEN ISNULL(tbl_S2.Name_Hst_S2, N'''') <> N'''' THEN tbl_S2.Name_Hst_S2 ELSE tbl_S2.Name_HsMt_S2 END AS Name_Hesab
         FROM tbl_S2
-        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
         LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users
         LEFT JOIN tbl_Sarfasl sg ON sg.Code_Hesab_Sarfasl = tbl_S2.Code_HsGt_S2 AND sg.Code_Level_Sarfasl = 1
         LEFT JOIN tbl_Sarfasl sk ON sk.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND sk.Code_Level_Sarfasl = 2
@@ -631,7 +631,7 @@ BEGIN
         SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) AS Bes_Ta_Konon,
         CASE WHEN SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) > SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) THEN SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) - SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) ELSE 0 END AS Bed_Mnd,
         CASE WHEN SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) > SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) THEN SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) - SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) ELSE 0 END AS Bes_Mnd
-        FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1' + @Join + N'
+        FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly' + @Join + N'
         WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond + ISNULL(@Str_Sod_Zyani, N'') + ISNULL(@Str_Eftetahye, N'') + N'
         GROUP BY ' + @Keys + N') AS t ' + @Filter + N' ORDER BY Code_Hesab_Sarfasl'
     EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
@@ -752,7 +752,7 @@ BEGIN
         LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_Daryaft_Chek.ID_tbl_TarafHesab
         LEFT JOIN tbl_Bank ON tbl_Bank.ID_tbl_Bank = tbl_Daryaft_Chek.ID_tbl_Bank
         LEFT JOIN tbl_BanchBank ON tbl_BanchBank.ID_tbl_BanchBank = tbl_Daryaft_Chek.ID_tbl_BanchBank
-        LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_V_Ch.ID_tbl_S1
+        LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_V_Ch.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_Daryaft_Chek.ID_tbl_SalMaly
         LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_V_Ch.ID_tbl_Users
         WHERE tbl_Daryaft_Chek.ID_tbl_Daryaft_Chek = @ID_tbl
         ORDER BY tbl_V_Ch.ID_tbl_V_Ch
@@ -827,7 +827,7 @@ BEGIN
             CASE WHEN SUM(g.Bedehkar_S2 - g.Bestankar_S2) OVER () < 0 THEN N''بس'' ELSE N''بد'' END AS Type_Mnd
             FROM (SELECT tbl_S2.ID_tbl_S2, tbl_S2.Created_By_Tb_I_S2 AS N_Barge, tbl_S1.ID_tbl_S1, tbl_S1.Date_S1, tbl_S1.Number_S1, tbl_S1.Desc_S1,
                   tbl_S2.Desc_S2, ISNULL(tbl_S2.Bedehkar_S2, 0) AS Bedehkar_S2, ISNULL(tbl_S2.Bestankar_S2, 0) AS Bestankar_S2
-                  FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+                  FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
                   WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly AND tbl_S2.Name_tbl_Self_Hesab_S2 = N''tbl_Hesab'' AND tbl_S2.ID_tbl_Self_Hesab_S2 = @ID_tbl '
                   + ISNULL(@Where_Query, N'') + N') AS g ORDER BY g.Date_S1, g.ID_tbl_S2'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int, @ID_tbl bigint', @ID_tbl_SalMaly = @ID_tbl_SalMaly, @ID_tbl = @ID_tbl
@@ -1032,7 +1032,7 @@ BEGIN
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF.ID_tbl_TarafHesab
             LEFT JOIN tbl_Bzy ON tbl_Bzy.ID_tbl_Bzy = tbl_FF.ID_tbl_Bzy
             LEFT JOIN tbl_TarafHesab tbl_TarafHesab1 ON tbl_TarafHesab1.ID_tbl_TarafHesab = tbl_Bzy.ID_tbl_TarafHesab
-            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_FF.ID_tbl_S1
+            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_FF.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_FF.ID_tbl_SalMaly
             LEFT JOIN tbl_Arz ON tbl_Arz.ID_tbl_Arz = tbl_FF.ID_tbl_Arz
             LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_FF.ID_tbl_Users
             LEFT JOIN tbl_Samane_Moadayan sm ON sm.ID_tbl_Samane_Moadayan = (SELECT MAX(x.ID_tbl_Samane_Moadayan) FROM tbl_Samane_Moadayan x
@@ -1139,7 +1139,7 @@ BEGIN
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF_KHed.ID_tbl_TarafHesab
             LEFT JOIN tbl_Bzy ON tbl_Bzy.ID_tbl_Bzy = tbl_FF_KHed.ID_tbl_Bzy
             LEFT JOIN tbl_TarafHesab tbl_TarafHesab1 ON tbl_TarafHesab1.ID_tbl_TarafHesab = tbl_Bzy.ID_tbl_TarafHesab
-            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_FF_KHed.ID_tbl_S1
+            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_FF_KHed.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_FF_KHed.ID_tbl_SalMaly
             LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_FF_KHed.ID_tbl_Users
             LEFT JOIN tbl_Samane_Moadayan sm ON sm.ID_tbl_Samane_Moadayan = (SELECT MAX(x.ID_tbl_Samane_Moadayan) FROM tbl_Samane_Moadayan x
                 WHERE x.ID_tbl_F = tbl_FF_KHed.ID_tbl_FF_KHed AND x.Type_tbl_F = N''tbl_FF_KHed'')
@@ -1335,7 +1335,7 @@ BEGIN
     SET @Rows = N'SELECT tbl_S1.ID_tbl_S1, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S2.Code_HsKt_S2 AS Code_Hesab_Sarfasl, MAX(k.Name_Hesab_Sarfasl) AS Name_Hesab_Sarfasl,
         SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) AS Bedehkar, SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) AS Bestankar
         FROM tbl_S2
-        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
         LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
         WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly
         GROUP BY tbl_S1.ID_tbl_S1, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S2.Code_HsKt_S2'
@@ -1460,7 +1460,7 @@ BEGIN
         + CASE WHEN @Type_Call_Proc = N'DafaterElektonic_KollMoein' THEN N'MAX(tbl_S2.Name_HsMt_S2)' ELSE N'N''''' END + N' AS Name_Hesab_Sarfasl_Moein,
             SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) AS Bedehkar, SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) AS Bestankar
             FROM tbl_S2
-            INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+            INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
             LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
             WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Kinds + N'
             GROUP BY ' + @Keys + N') AS t WHERE 1=1 ' + @Cond + N' ' + @Order
@@ -1492,7 +1492,7 @@ BEGIN
                      SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) - SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) AS Mande,
                      CASE WHEN SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) >= SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) THEN N'بستانکار' ELSE N'بدهکار' END AS Type_Mande
               FROM tbl_S2
-              INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+              INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
               INNER JOIN tbl_Sarfasl g ON g.Code_Hesab_Sarfasl = tbl_S2.Code_HsGt_S2 AND g.Code_Level_Sarfasl = 1
               LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
               WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly AND g.Mahiyat_Hesab_Sarfasl = N'سود و زیانی'
@@ -1544,7 +1544,7 @@ BEGIN
                      tbl_S2.Code_HsMt_S2 AS Code_Hesab_Sarfasl, tbl_S2.Name_HsMt_S2 AS Name_Hesab_Sarfasl,
                      ISNULL(tbl_S2.Bestankar_S2, 0) - ISNULL(tbl_S2.Bedehkar_S2, 0) AS Mande
               FROM tbl_S2
-              INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+              INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
               INNER JOIN tbl_Sarfasl g ON g.Code_Hesab_Sarfasl = tbl_S2.Code_HsGt_S2 AND g.Code_Level_Sarfasl = 1
               LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
               WHERE g.Mahiyat_Hesab_Sarfasl = N'سود و زیانی'
@@ -1611,7 +1611,7 @@ BEGIN
                        tbl_S2.Code_HsMt_S2 AS Code_Hesab_Sarfasl, tbl_S2.Name_HsMt_S2 AS Name_Hesab_Sarfasl,
                        ISNULL(tbl_S2.Bedehkar_S2, 0) - ISNULL(tbl_S2.Bestankar_S2, 0) AS Mande
                 FROM tbl_S2
-                INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+                INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
                 LEFT JOIN tbl_Sarfasl g ON g.Code_Hesab_Sarfasl = tbl_S2.Code_HsGt_S2 AND g.Code_Level_Sarfasl = 1
                 LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
                 WHERE ISNULL(tbl_S1.Type_ES1, N'') <> N'Ekhtetamye'

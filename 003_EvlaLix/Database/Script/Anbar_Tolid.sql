@@ -433,9 +433,9 @@ BEGIN
                    CASE WHEN Aval > 0 THEN N''بدهکار'' WHEN Aval < 0 THEN N''بستانکار'' ELSE N''بی حساب'' END AS Aval_Type_Mnd,
                    ABS(Koll) AS Mnd, CASE WHEN Koll > 0 THEN N''بدهکار'' WHEN Koll < 0 THEN N''بستانکار'' ELSE N''بی حساب'' END AS Type_Mnd
                    FROM (SELECT tbl_Tld_Prj.*,
-                   (SELECT ISNULL(SUM(ISNULL(Bedehkar_S2, 0) - ISNULL(Bestankar_S2, 0)), 0) FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+                   (SELECT ISNULL(SUM(ISNULL(Bedehkar_S2, 0) - ISNULL(Bestankar_S2, 0)), 0) FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
                     WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly AND Type_ES1 = N''Eftetahye'' AND Name_tbl_Self_Hesab_S2 = N''tbl_Tld_Prj'' AND ID_tbl_Self_Hesab_S2 = tbl_Tld_Prj.ID_tbl_Tld_Prj) AS Aval,
-                   (SELECT ISNULL(SUM(ISNULL(Bedehkar_S2, 0) - ISNULL(Bestankar_S2, 0)), 0) FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+                   (SELECT ISNULL(SUM(ISNULL(Bedehkar_S2, 0) - ISNULL(Bestankar_S2, 0)), 0) FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
                     WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly AND Name_tbl_Self_Hesab_S2 = N''tbl_Tld_Prj'' AND ID_tbl_Self_Hesab_S2 = tbl_Tld_Prj.ID_tbl_Tld_Prj) AS Koll
                    FROM tbl_Tld_Prj ' + ISNULL(@Where_Query, N'') + N') t ORDER BY ID_tbl_Tld_Prj'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly

@@ -1048,7 +1048,7 @@ GO
 
 CREATE TABLE [tbl_DA]
 (
-    [ID_tbl_DA] bigint NOT NULL PRIMARY KEY,
+    [ID_tbl_DA] bigint NOT NULL,
     [ID_tbl_TarafHesab] bigint NULL,
     [Typ_DA] nvarchar(max) NULL,
     [Code_HsMt_S2_DA] nvarchar(max) NULL,
@@ -1077,11 +1077,12 @@ CREATE TABLE [tbl_DA]
     [C_B_frm] nvarchar(max) NULL,
     [ID_tbl_S1] bigint NULL,
     [Trans_Frm_Old_DA] bit NULL DEFAULT 0,
-    [ID_tbl_SalMaly] int NULL,
+    [ID_tbl_SalMaly] int NOT NULL,
     [ID_tbl_Users] int NULL,
     [Dt_Up] nvarchar(max) NULL,
     [Tm_Up] nvarchar(max) NULL,
-    [ID_tbl_Users_Up] int NULL
+    [ID_tbl_Users_Up] int NULL,
+    PRIMARY KEY ([ID_tbl_DA], [ID_tbl_SalMaly])
 )
 GO
 
@@ -2655,7 +2656,7 @@ GO
 
 CREATE TABLE [tbl_PA]
 (
-    [ID_tbl_PA] bigint NOT NULL PRIMARY KEY,
+    [ID_tbl_PA] bigint NOT NULL,
     [ID_tbl_TarafHesab] bigint NULL,
     [Typ_PA] nvarchar(max) NULL,
     [Code_HsMt_S2_PA] nvarchar(max) NULL,
@@ -2683,11 +2684,12 @@ CREATE TABLE [tbl_PA]
     [C_B_frm] nvarchar(max) NULL,
     [ID_tbl_S1] bigint NULL,
     [Trans_Frm_Old_PA] bit NULL DEFAULT 0,
-    [ID_tbl_SalMaly] int NULL,
+    [ID_tbl_SalMaly] int NOT NULL,
     [ID_tbl_Users] int NULL,
     [Dt_Up] nvarchar(max) NULL,
     [Tm_Up] nvarchar(max) NULL,
-    [ID_tbl_Users_Up] int NULL
+    [ID_tbl_Users_Up] int NULL,
+    PRIMARY KEY ([ID_tbl_PA], [ID_tbl_SalMaly])
 )
 GO
 
@@ -3044,7 +3046,7 @@ GO
 
 CREATE TABLE [tbl_S1]
 (
-    [ID_tbl_S1] bigint NOT NULL PRIMARY KEY,
+    [ID_tbl_S1] bigint NOT NULL,
     [Number_S1] bigint NULL,
     [Date_S1] nvarchar(max) NULL,
     [Time_S1] nvarchar(max) NULL,
@@ -3056,11 +3058,12 @@ CREATE TABLE [tbl_S1]
     [Date_C_S1] nvarchar(max) NULL,
     [Time_C_S1] nvarchar(max) NULL,
     [Comb_S1] bit NULL DEFAULT 0,
-    [ID_tbl_SalMaly] int NULL,
+    [ID_tbl_SalMaly] int NOT NULL,
     [ID_tbl_Users] int NULL,
     [Dt_Up] nvarchar(max) NULL,
     [Tm_Up] nvarchar(max) NULL,
-    [ID_tbl_Users_Up] int NULL
+    [ID_tbl_Users_Up] int NULL,
+    PRIMARY KEY ([ID_tbl_S1], [ID_tbl_SalMaly])
 )
 GO
 

@@ -47,11 +47,11 @@ BEGIN
             FROM (SELECT tbl_Tankhah.ID_tbl_Tankhah, tbl_Tankhah.ID_tbl_TarafHesab, tbl_Tankhah.Code_Hesab_Sarfasl_Moein_Tankhah, tbl_Tankhah.Code_Hesab_Sarfasl_Tafsil_Tankhah,
                 tbl_Tankhah.State, tbl_Tankhah.ID_tbl_Users, tbl_TarafHesab.Name_TarafHesab,
                 (SELECT TOP 1 s.Name_Hesab_Sarfasl FROM tbl_Sarfasl s WHERE s.Code_Hesab_Sarfasl = tbl_Tankhah.Code_Hesab_Sarfasl_Moein_Tankhah) AS Name_Hesab_Sarfasl,
-                (SELECT ISNULL(SUM(a.Bedehkar_S2 - a.Bestankar_S2), 0) FROM tbl_S2 a INNER JOIN tbl_S1 b ON b.ID_tbl_S1 = a.ID_tbl_S1
+                (SELECT ISNULL(SUM(a.Bedehkar_S2 - a.Bestankar_S2), 0) FROM tbl_S2 a INNER JOIN tbl_S1 b ON b.ID_tbl_S1 = a.ID_tbl_S1 AND b.ID_tbl_SalMaly = a.ID_tbl_SalMaly
                     WHERE a.Code_Hst_S2 = tbl_Tankhah.Code_Hesab_Sarfasl_Tafsil_Tankhah AND b.ID_tbl_SalMaly = @ID_tbl_SalMaly AND b.Type_ES1 = N''Eftetahye'') AS Aval_Mnd,
-                (SELECT ISNULL(SUM(a.Bedehkar_S2), 0) FROM tbl_S2 a INNER JOIN tbl_S1 b ON b.ID_tbl_S1 = a.ID_tbl_S1
+                (SELECT ISNULL(SUM(a.Bedehkar_S2), 0) FROM tbl_S2 a INNER JOIN tbl_S1 b ON b.ID_tbl_S1 = a.ID_tbl_S1 AND b.ID_tbl_SalMaly = a.ID_tbl_SalMaly
                     WHERE a.Code_Hst_S2 = tbl_Tankhah.Code_Hesab_Sarfasl_Tafsil_Tankhah AND b.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS J_D_Tnakhah_Gardan,
-                (SELECT ISNULL(SUM(a.Bestankar_S2), 0) FROM tbl_S2 a INNER JOIN tbl_S1 b ON b.ID_tbl_S1 = a.ID_tbl_S1
+                (SELECT ISNULL(SUM(a.Bestankar_S2), 0) FROM tbl_S2 a INNER JOIN tbl_S1 b ON b.ID_tbl_S1 = a.ID_tbl_S1 AND b.ID_tbl_SalMaly = a.ID_tbl_SalMaly
                     WHERE a.Code_Hst_S2 = tbl_Tankhah.Code_Hesab_Sarfasl_Tafsil_Tankhah AND b.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS J_P_Tnakhah_Gardan
                 FROM tbl_Tankhah LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_Tankhah.ID_tbl_TarafHesab) T ' + ISNULL(@Where_Query, N'')
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
@@ -199,9 +199,9 @@ BEGIN
         SET @Sql = N'SELECT T.*, T.J_P_Sarmaye - T.J_D_Sarmaye AS Mnd
             FROM (SELECT tbl_SA.*,
                 (SELECT TOP 1 s.Name_Hesab_Sarfasl FROM tbl_Sarfasl s WHERE s.Code_Hesab_Sarfasl = tbl_SA.Code_Hesab_Sarfasl_Moein_SA) AS Name_Hesab_Sarfasl,
-                (SELECT ISNULL(SUM(a.Bedehkar_S2), 0) FROM tbl_S2 a INNER JOIN tbl_S1 b ON b.ID_tbl_S1 = a.ID_tbl_S1
+                (SELECT ISNULL(SUM(a.Bedehkar_S2), 0) FROM tbl_S2 a INNER JOIN tbl_S1 b ON b.ID_tbl_S1 = a.ID_tbl_S1 AND b.ID_tbl_SalMaly = a.ID_tbl_SalMaly
                     WHERE a.Code_Hst_S2 = tbl_SA.Code_Hesab_Sarfasl_Tafsil_SA AND b.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS J_D_Sarmaye,
-                (SELECT ISNULL(SUM(a.Bestankar_S2), 0) FROM tbl_S2 a INNER JOIN tbl_S1 b ON b.ID_tbl_S1 = a.ID_tbl_S1
+                (SELECT ISNULL(SUM(a.Bestankar_S2), 0) FROM tbl_S2 a INNER JOIN tbl_S1 b ON b.ID_tbl_S1 = a.ID_tbl_S1 AND b.ID_tbl_SalMaly = a.ID_tbl_SalMaly
                     WHERE a.Code_Hst_S2 = tbl_SA.Code_Hesab_Sarfasl_Tafsil_SA AND b.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS J_P_Sarmaye
                 FROM tbl_SA) T ' + ISNULL(@Where_Query, N'')
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly

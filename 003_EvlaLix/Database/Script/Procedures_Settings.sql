@@ -186,7 +186,7 @@ BEGIN
                         ELSE N'''' END AS Type_Mande_Hesab
             FROM tbl_TarafHesab
             INNER JOIN tbl_S2 ON tbl_S2.Name_tbl_Self_Hesab_S2 = N''tbl_TarafHesab'' AND tbl_S2.ID_tbl_Self_Hesab_S2 = tbl_TarafHesab.ID_tbl_TarafHesab
-            INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+            INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
             WHERE (tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly) ' + @Condition + N'
             GROUP BY tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.ChelPhone_TarafHesab
         ) AS Mande ' + @Where

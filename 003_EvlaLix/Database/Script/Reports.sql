@@ -374,7 +374,7 @@ BEGIN
         LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_F_Aglm.ID_tbl_Kala
         LEFT JOIN tbl_G_Tee ON tbl_G_Tee.ID_tbl_G_Tee = tbl_Kala.ID_tbl_G_Tee
         LEFT JOIN tbl_Anbar ON tbl_Anbar.ID_tbl_Anbar = tbl_F_Aglm.ID_tbl_Anbar
-        LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_FF.ID_tbl_S1
+        LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_FF.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_FF.ID_tbl_SalMaly
         WHERE tbl_FF.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + REPLACE(ISNULL(@Where_Query, N''), N'@', N' ') + N') AS Rows_Sod '
     SET @Sums = N' SUM(Tedad) AS Tedad, SUM(Mbg_Forosh) AS Mbg_Forosh, SUM(Mbg_Kharid) AS Mbg_Kharid, SUM(Mbg_Forosh) - SUM(Mbg_Kharid) AS Sod '
     -- By goods.
@@ -641,7 +641,7 @@ BEGIN
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FF_KHed.ID_tbl_TarafHesab
             LEFT JOIN tbl_TarafHesab Moj_Rdf ON Moj_Rdf.ID_tbl_TarafHesab = tbl_F_Aglm_Khed.ID_tbl_TarafHesab_Moj_Rdf
             LEFT JOIN tblVahede_Kala ON tblVahede_Kala.ID_tblVahede_Kala = tbl_F_Aglm_Khed.ID_tblVahede_Kala
-            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_FF_KHed.ID_tbl_S1
+            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_FF_KHed.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_FF_KHed.ID_tbl_SalMaly
             LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_FF_KHed.ID_tbl_Users
             WHERE tbl_FF_KHed.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond + N'
             UNION ALL
@@ -654,7 +654,7 @@ BEGIN
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_FFB_KHed.ID_tbl_TarafHesab
             LEFT JOIN tbl_TarafHesab Moj_Rdf ON Moj_Rdf.ID_tbl_TarafHesab = tbl_F_Aglm_Khed.ID_tbl_TarafHesab_Moj_Rdf
             LEFT JOIN tblVahede_Kala ON tblVahede_Kala.ID_tblVahede_Kala = tbl_F_Aglm_Khed.ID_tblVahede_Kala
-            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_FFB_KHed.ID_tbl_S1
+            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_FFB_KHed.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_FFB_KHed.ID_tbl_SalMaly
             LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_FFB_KHed.ID_tbl_Users
             WHERE tbl_FFB_KHed.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @CondB + N'
             ) AS t ' + @Order
@@ -753,7 +753,7 @@ BEGIN
             LEFT JOIN tbl_Anbar ON tbl_Anbar.ID_tbl_Anbar = tbl_F_Aglm.ID_tbl_Anbar
             LEFT JOIN tblVahede_Kala ON tblVahede_Kala.ID_tblVahede_Kala = tbl_F_Aglm.ID_tblVahede_Kala
             LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_Z.ID_tbl_Users
-            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_Z.ID_tbl_S1
+            LEFT JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_Z.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_Z.ID_tbl_SalMaly
             WHERE tbl_Z.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_Z.N_Z, tbl_F_Aglm.ID_tbl_F_Aglm'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
@@ -892,7 +892,7 @@ BEGIN
         tbl_S2.Code_HsKt_S2, k.Name_Hesab_Sarfasl AS Name_HsKt_S2, tbl_S2.Code_HsMt_S2, tbl_S2.Name_HsMt_S2, tbl_S2.Code_Hst_S2, tbl_S2.Name_Hst_S2,
         ISNULL(tbl_S2.Bedehkar_S2, 0) AS Bedehkar_S2, ISNULL(tbl_S2.Bestankar_S2, 0) AS Bestankar_S2
         FROM tbl_S2
-        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
         LEFT JOIN tbl_Sarfasl k ON k.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND k.Code_Level_Sarfasl = 2
         WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly'
     IF @Type_Call_Proc = N'Daftar_Rozname' OR @Type_Call_Proc = N'Daftar_Rozname1'
@@ -979,7 +979,7 @@ BEGIN
         CASE WHEN SUM(ISNULL(tbl_S2.Bedehkar_S2, 0) - ISNULL(tbl_S2.Bestankar_S2, 0)) OVER (PARTITION BY tbl_TarafHesab.ID_tbl_TarafHesab ORDER BY tbl_S1.Date_S1, tbl_S1.Number_S1, tbl_S2.ID_tbl_S2 ROWS UNBOUNDED PRECEDING) > 0 THEN N''بدهکار''
              WHEN SUM(ISNULL(tbl_S2.Bedehkar_S2, 0) - ISNULL(tbl_S2.Bestankar_S2, 0)) OVER (PARTITION BY tbl_TarafHesab.ID_tbl_TarafHesab ORDER BY tbl_S1.Date_S1, tbl_S1.Number_S1, tbl_S2.ID_tbl_S2 ROWS UNBOUNDED PRECEDING) < 0 THEN N''بستانکار'' ELSE N'''' END AS Type_Mande
         FROM tbl_S2
-        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
         INNER JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_S2.ID_tbl_Self_Hesab_S2
         LEFT JOIN tbl_Group_TF ON tbl_Group_TF.ID_tbl_Group_TF = tbl_TarafHesab.ID_tbl_Group_TF
         LEFT JOIN tbl_Ostan ON tbl_Ostan.ID_tbl_Ostan = tbl_TarafHesab.ID_tbl_Ostan

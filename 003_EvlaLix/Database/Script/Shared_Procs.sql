@@ -21,11 +21,15 @@ BEGIN
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
-    -- frmBastan_SaleMaly: the same headers with the name of the user who made each one.
+    -- frmBastan_SaleMaly: one row per line of the year's vouchers that the conditions pick (the
+    -- closing or the opening voucher), each with its header and the name of the user who made it.
     IF @Type_Call_Proc = N'Call_Sanad_By_Type'
     BEGIN
-        SET @Sql = N'SELECT tbl_S1.*, tbl_Users.Username FROM tbl_S1 LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users
-            WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_S1.ID_tbl_S1'
+        SET @Sql = N'SELECT tbl_S1.*, tbl_Users.Username, tbl_S2.ID_tbl_S2, tbl_S2.Name_Hst_S2, tbl_S2.Code_Hst_S2, tbl_S2.Name_HsMt_S2, tbl_S2.Code_HsMt_S2,
+            tbl_S2.Code_HsKt_S2, tbl_S2.Code_HsGt_S2, tbl_S2.Name_tbl_Self_Hesab_S2, tbl_S2.ID_tbl_Self_Hesab_S2, tbl_S2.Bedehkar_S2, tbl_S2.Bestankar_S2
+            FROM tbl_S2 INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
+            LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users
+            WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_S1.ID_tbl_S1, tbl_S2.ID_tbl_S2'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
@@ -41,7 +45,7 @@ BEGIN
                CASE WHEN SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) > SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) THEN N'بدهکار' ELSE N'بستانکار' END AS Type_Mnd,
                ISNULL(tbl_S2.ID_tbl_Self_Hesab_S2, 0) AS ID_tbl, ISNULL(tbl_S2.Name_tbl_Self_Hesab_S2, N'') AS Type_Tafsil_English
         FROM tbl_S2
-        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
         WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly AND ISNULL(tbl_S1.Type_ES1, N'') <> N'Ekhtetamye'
         GROUP BY tbl_S2.Code_HsMt_S2, ISNULL(tbl_S2.Code_Hst_S2, N''), ISNULL(tbl_S2.ID_tbl_Self_Hesab_S2, 0), ISNULL(tbl_S2.Name_tbl_Self_Hesab_S2, N'')
         HAVING SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) <> SUM(ISNULL(tbl_S2.Bestankar_S2, 0))
@@ -53,9 +57,9 @@ BEGIN
     BEGIN
         SELECT tbl_S2.*, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S1.Type_S1, tbl_S1.Type_ES1, tbl_S1.Vazyat_S1, tbl_S1.J_S1, tbl_S1.ID_tbl_Users, tbl_Users.Username
         FROM tbl_S2
-        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
         LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users
-        WHERE tbl_S2.ID_tbl_S1 = @ID_tbl
+        WHERE tbl_S2.ID_tbl_S1 = @ID_tbl AND tbl_S2.ID_tbl_SalMaly = @ID_tbl_SalMaly
         ORDER BY tbl_S2.ID_tbl_S2
         RETURN
     END
@@ -74,13 +78,13 @@ BEGIN
                tbl_S2.Mbg_Arz_Mabna, tbl_S2.Mbg_Arz_Riyal, tbl_S2.Create_By_Frm_P_s2, tbl_S2.Created_By_Tb_N_S2, tbl_S2.Comb_S2,
                tbl_S2.Trans_Frm_Old_V_Ch, tbl_S2.Name_Hst_S2 AS Name_Anbar,
                a1.Name_Arz AS Name_Arz1, a2.Name_Arz AS Name_Arz_Mabna,
-               (SELECT ISNULL(SUM(j.Bedehkar_S2), 0) FROM tbl_S2 j WHERE j.ID_tbl_S1 = tbl_S1.ID_tbl_S1) AS JBedehkar_Bestankar
+               (SELECT ISNULL(SUM(j.Bedehkar_S2), 0) FROM tbl_S2 j WHERE j.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND j.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly) AS JBedehkar_Bestankar
         FROM tbl_S1
-        LEFT JOIN tbl_S2 ON tbl_S2.ID_tbl_S1 = tbl_S1.ID_tbl_S1
+        LEFT JOIN tbl_S2 ON tbl_S2.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND tbl_S2.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly
         LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users
         LEFT JOIN tbl_Arz a1 ON a1.ID_tbl_Arz = tbl_S2.ID_tbl_Arz1
         LEFT JOIN tbl_Arz a2 ON a2.ID_tbl_Arz = tbl_S2.ID_tbl_Arz_Mabna
-        WHERE tbl_S1.ID_tbl_S1 = @ID_tbl
+        WHERE tbl_S1.ID_tbl_S1 = @ID_tbl AND tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly
         ORDER BY tbl_S2.ID_tbl_S2
         RETURN
     END
@@ -89,7 +93,7 @@ BEGIN
     BEGIN
         SELECT ID_tbl_Files_S1, Desc_Files_S1, Extention_Files_S1, Byte_Files_S1, ID_tbl, Typ_Tbl
         FROM tbl_Files_S1
-        WHERE ID_tbl = @ID_tbl AND Typ_Tbl = N'tbl_S1'
+        WHERE ID_tbl = @ID_tbl AND Typ_Tbl = N'tbl_S1' AND ID_tbl_SalMaly = @ID_tbl_SalMaly
         ORDER BY ID_tbl_Files_S1
         RETURN
     END
@@ -103,9 +107,9 @@ BEGIN
             tbl_S1.J_S1, tbl_S1.Date_C_S1, tbl_S1.Time_C_S1, tbl_Users.Username,
             sg.Name_Hesab_Sarfasl AS Name_HsGt_S2, sk.Name_Hesab_Sarfasl AS Name_HsKt_S2,
             a1.Name_Arz AS Name_Arz1, a2.Name_Arz AS Name_Arz_Mabna,
-            (SELECT ISNULL(SUM(j.Bedehkar_S2), 0) FROM tbl_S2 j WHERE j.ID_tbl_S1 = tbl_S1.ID_tbl_S1) AS JBedehkar_Bestankar
+            (SELECT ISNULL(SUM(j.Bedehkar_S2), 0) FROM tbl_S2 j WHERE j.ID_tbl_S1 = tbl_S1.ID_tbl_S1 AND j.ID_tbl_SalMaly = tbl_S1.ID_tbl_SalMaly) AS JBedehkar_Bestankar
             FROM tbl_S2
-            INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+            INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
             LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users
             LEFT JOIN tbl_Sarfasl sg ON sg.Code_Hesab_Sarfasl = tbl_S2.Code_HsGt_S2 AND sg.Code_Level_Sarfasl = 1
             LEFT JOIN tbl_Sarfasl sk ON sk.Code_Hesab_Sarfasl = tbl_S2.Code_HsKt_S2 AND sk.Code_Level_Sarfasl = 2
@@ -127,7 +131,7 @@ BEGIN
                CASE WHEN SUM(ISNULL(tbl_S2.Bedehkar_S2, 0)) - SUM(ISNULL(tbl_S2.Bestankar_S2, 0)) > 0 THEN N'بدهکار' ELSE N'بستانکار' END AS Type_Mande_Hesab,
                MAX(tbl_S2.ID_tbl_Self_Hesab_S2) AS ID_tbl, MAX(tbl_S2.Name_tbl_Self_Hesab_S2) AS Type_Tafsil_English
         FROM tbl_S2
-        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1
+        INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
         INNER JOIN tbl_Sarfasl g ON g.Code_Hesab_Sarfasl = tbl_S2.Code_HsGt_S2 AND g.Code_Level_Sarfasl = 1
         WHERE tbl_S1.ID_tbl_SalMaly = @ID_tbl_SalMaly AND g.Mahiyat_Hesab_Sarfasl = N'سود و زیانی'
         GROUP BY tbl_S2.Code_HsMt_S2, tbl_S2.Code_Hst_S2

@@ -94,7 +94,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     Refuse = "!امکان حذف فاکتور وجود ندارد، فاکتور در سامانه مودیان به ثبت رسیده است";
                 if (Refuse == "" && ID_DA > 0)
                 {
-                    dtSearch = da_class.select("select tbl_DA.ID_tbl_S1,Vazyat_S1 from tbl_DA left join tbl_S1 on tbl_DA.ID_tbl_S1=tbl_S1.ID_tbl_S1 where ID_tbl_DA=" + ID_DA + " and tbl_DA.ID_tbl_SalMaly=" + SalMaly);
+                    dtSearch = da_class.select("select tbl_DA.ID_tbl_S1,Vazyat_S1 from tbl_DA left join tbl_S1 on tbl_DA.ID_tbl_S1=tbl_S1.ID_tbl_S1 and tbl_DA.ID_tbl_SalMaly=tbl_S1.ID_tbl_SalMaly where ID_tbl_DA=" + ID_DA + " and tbl_DA.ID_tbl_SalMaly=" + SalMaly);
                     if (dtSearch.Rows.Count > 0)
                     {
                         ID_S1_DA = long.Parse(dtSearch.Rows[0]["ID_tbl_S1"].ToString());
@@ -106,7 +106,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 }
                 if (Refuse == "")
                 {
-                    dtSearch = s1_class.select("select Created_By_Tb_N_S2,Vazyat_S1 from tbl_S2 inner join tbl_S1 on tbl_S1.ID_tbl_S1=tbl_S2.ID_tbl_S1 where tbl_S1.ID_tbl_S1=" + ID_S1_Factor + " and tbl_S1.ID_tbl_SalMaly=" + SalMaly);
+                    dtSearch = s1_class.select("select Created_By_Tb_N_S2,Vazyat_S1 from tbl_S2 inner join tbl_S1 on tbl_S1.ID_tbl_S1=tbl_S2.ID_tbl_S1 and tbl_S1.ID_tbl_SalMaly=tbl_S2.ID_tbl_SalMaly where tbl_S1.ID_tbl_S1=" + ID_S1_Factor + " and tbl_S1.ID_tbl_SalMaly=" + SalMaly);
                     foreach (DataRow dr in dtSearch.Rows)
                     {
                         if (dr["Vazyat_S1"].ToString() == "دائم") { Refuse = ".سند فاکتور فروش خدمت قطعی شده است، امکان حذف وجود ندارد"; break; }

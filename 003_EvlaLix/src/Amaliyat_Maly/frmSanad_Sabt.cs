@@ -67,7 +67,8 @@ namespace EvlaLix.Amaliyat_Maly
                     dal.cmd.Parameters.AddWithValue("Vazyat_S1", row["Vazyat_S1"]);
                     if (row.RowState == DataRowState.Added) continue;
                     dal.cmd.Parameters.AddWithValue("ID_tbl_S1", row["ID_tbl_S1"]);
-                    dal.docommand("update tbl_S1 set Vazyat_S1=@Vazyat_S1 where ID_tbl_S1=@ID_tbl_S1");
+                    dal.cmd.Parameters.AddWithValue("ID_tbl_SalMaly", GlobalVars.Global_ID_tbl_SalMaly);
+                    dal.docommand("update tbl_S1 set Vazyat_S1=@Vazyat_S1 where ID_tbl_S1=@ID_tbl_S1 AND ID_tbl_SalMaly=@ID_tbl_SalMaly");
                 }
                 dal.cmd.Parameters.Clear();
                 dal.disconnect();
