@@ -81,7 +81,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 dtSearch = factor_Bargasht_AZ_Kharid_class.select(@"select N_BB,Dte_BB,Dsc_BB,tbl_BB.ID_tbl_TarafHesab,Name_TarafHesab,ID_tbl_DA,tbl_BB.ID_tbl_S1,Vazyat_S1
                                                                    from tbl_BB left join tbl_TarafHesab on tbl_BB.ID_tbl_TarafHesab=tbl_TarafHesab.ID_tbl_TarafHesab
-                                                                   left join tbl_S1 on tbl_BB.ID_tbl_S1=tbl_S1.ID_tbl_S1
+                                                                   left join tbl_S1 on tbl_BB.ID_tbl_S1=tbl_S1.ID_tbl_S1 and tbl_BB.ID_tbl_SalMaly=tbl_S1.ID_tbl_SalMaly
                                                                    where ID_tbl_BB=" + ID_tbl_BB1.ToString());
                 if (dtSearch.Rows.Count <= 0)
                 {
