@@ -367,6 +367,161 @@ namespace EvlaLix.Tests
             Assert.Equal(2d, Stock());
         }
 
+        /// <summary>
+        /// The waybill tab as a user fills it: the carrier and the vehicle picked, the date, the weighing
+        /// times (the advanced screen has the full one too) and the weights typed; added without a number
+        /// (refused), then as 7001.
+        /// </summary>
+        private static void Waybill(Form form)
+        {
+            form.Control<ComboBox>("cmbtbl_Comp_Barbari").SelectedIndex = 0;
+            form.Control<ComboBox>("cmbtbl_Khod").SelectedIndex = 0;
+            form.Type("txtN_Barname", "");
+            form.Type("txtDt_Barname", "1405/09/20");
+            form.Type("txtNam_Taraf_Barname", "بازرگانی نوین");
+            form.Control<DateTimePicker>("timPicker_Tm_Barname").Value = DateTime.Today.AddHours(10.5);
+            if (form is frmFactor_Forosh_Pro)
+                form.Control<DateTimePicker>("timPicker_Tm_Barname1").Value = DateTime.Today.AddHours(11.5);
+            form.Type("txtVz_Khali", "3000");
+            form.Type("txtVz_Por", "8000");
+            form.Type("txtVz_Tozin", "5000");
+            form.Type("txtVz_DsK", "0");
+            form.Type("txtVz_MgK", "0");
+            form.Type("txtVz_Khales", "5000");
+            // the waybill's four costs (freight, insurance, weighbridge, other; none paid here) booked to the account
+            // the user types, and on the advanced screen its four incomes (none charged) too
+            foreach (string kind in new[] { "Keraye", "Bim", "Bascol", "Sayer" })
+                foreach (string grid in form is frmFactor_Forosh_Pro ? new[] { "dgBah", "dgDarAmad" } : new[] { "dgBah" })
+                {
+                    form.Control<DataGridView>(grid + kind)["Cd_Moen_" + grid + kind, 0].Value = grid == "dgBah" ? "520207" : "410208";
+                    form.Control<DataGridView>(grid + kind)["Nam_Moen_" + grid + kind, 0].Value = grid == "dgBah" ? "هزینه های پرداختی فاکتور فروش" : "درآمد حمل";
+                }
+            Assert.Equal(new[] { ".موارد ستاره دار را تکمیل نمایید" }, form.Press("btnAdd_Haml_Barname"));
+            form.Type("txtN_Barname", "7001");
+            Assert.Empty(form.Press("btnAdd_Haml_Barname"));
+        }
+
+        /// <summary>The first waybill line on the screen: carrier, number, date, time and net weight.</summary>
+        private static string Waybill_Line(Form form)
+        {
+            var list = form.Control<DataGridView>("dgHaml_Barname");
+            Assert.Equal(1, list.Rows.Count);
+            return string.Join(" ", new[] { "ID_tbl_Comp_Barbari", "ID_tbl_Khod", "N_Barname", "Dt_Barname", "Tm_Barname", "Vz_Khales" }
+                .Select(column => double.TryParse(list[column, 0].Value.ToString(), out double number) ? number.ToString() : list[column, 0].Value.ToString()));
+        }
+
+        [Fact]
+        public void A_waybill_is_added_saved_with_the_purchase_the_advanced_sale_and_the_sales_return_and_comes_back_on_reopening()
+        {
+            using (var form = new EvlaLix.Etelaate_Paye.frm_Comp_Barbari())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtNam_Comp_Barbari", "باربری البرز");
+                form.Type("txtTell1_Comp_Barbari", "02155667788");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            Company.Exec("insert into tbl_Khod(Cod_Khod,Nm_Khod,SH_P_Khod,Vz_Khod,Name_Ranande,Control_VKodro,State_Khod) values(1,N'کامیون',N'45ع678',3000,N'رضایی',0,1)");
+            Account("BF_D", "610104", "برگشت از فروش داخلی");
+            Account(null, "410208", "درآمد حمل");
+            Company.Exec("update tbl_Settings set chkMnd_Kala_From_Rasid_Havale=0");
+            GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            foreach (var screen in new[] { "tbl_F_Kh", "tbl_FF", "tbl_FBB" })
+            {
+                Func<long, Form> Open = id => screen == "tbl_F_Kh" ? new frmFactor_Kharid(id) : screen == "tbl_FF" ? (Form)new frmFactor_Forosh_Pro(id) : new frmBargasht_AZ_Forosh(id);
+                using (var form = Open(0L))
+                {
+                    Assert.Empty(Company.Show(form));
+                    Fill(form, "DgFactor", screen == "tbl_F_Kh" ? "5" : screen == "tbl_FF" ? "2" : "1");
+                    if (screen == "tbl_FF")
+                        Assert.Empty(Dialogs.Answer(() => form.Control<DevComponents.DotNetBar.TabControl>("tabControl2").SelectedTabIndex = 2));
+                    Waybill(form);
+                    Assert.Equal("1 1 7001 1405/09/20 10:30 5000", Waybill_Line(form));
+                    Assert.Empty(form.Press("btnSave_Nesye"));
+                }
+                Assert.Equal("1 1 7001 1405/09/20 10:30 5000 1", Row("select ID_tbl_Comp_Barbari,ID_tbl_Khod,N_Barname,Dt_Barname,Tm_Barname,Vz_Khales,ID_tbl_F from tbl_Barname where Type_tbl_F=N'" + screen + "'"));
+                using (var form = Open(1L))
+                {
+                    Assert.Empty(Company.Show(form));
+                    Assert.Equal("1 1 7001 1405/09/20 10:30 5000", Waybill_Line(form));
+                    // a new invoice starts with no waybill
+                    Assert.Empty(form.Press("btnNew"));
+                    Assert.Equal(0, form.Control<DataGridView>("dgHaml_Barname").Rows.Count);
+                }
+            }
+            Assert.Equal("11:30", Row("select Tm_Barname1 from tbl_Barname where Type_tbl_F=N'tbl_FF'"));
+        }
+
+        /// <summary>
+        /// A freight line of 50,000 paid by the company on the costs tab: a line added, the debit 520207 picked in the
+        /// ledger picker (its code typed into the picker's search), the credit 210101 with پخش آهن as its detail as
+        /// the pickers hand them back (a new company links no details to 210101 for the detail picker to list), the
+        /// company's box ticked and the amount typed.
+        /// </summary>
+        private static void Freight(Form form)
+        {
+            var grid = form.Control<DataGridView>("DGHazine");
+            var tabs = form.Control<DevComponents.DotNetBar.TabControl>("tabControl2");
+            for (int tab = 0; tab < tabs.Tabs.Count; tab++)
+                if (tabs.Tabs[tab].AttachedControl.Contains(grid))
+                    Assert.Empty(Dialogs.Answer(() => tabs.SelectedTabIndex = tab));
+            Assert.Empty(form.Press("btnAdd_Row"));
+            grid.CurrentCell = grid["Cd_Moen_Bed_Haz_Fact", 0];
+            using (var timer = new Timer { Interval = 5 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var picker in Application.OpenForms.OfType<EvlaLix.Search_Select.frmSearch_Select_Moein>().Where(f => f.Visible).ToList())
+                    {
+                        timer.Stop();
+                        picker.Type("txtSearch", "520207");
+                        picker.Control<Button>("btnSave").PerformClick();
+                    }
+                };
+                timer.Start();
+                Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) })));
+            }
+            Assert.Equal("هزینه های پرداختی فاکتور فروش", grid["Nam_Moen_Bed_Haz_Fact", 0].Value);
+            foreach (var cell in new[] { new[] { "Cd_Moen", "210101" }, new[] { "Nam_Moen", "بستانکاران تجاری" }, new[] { "Cd_Tafsl", "1002" },
+                new[] { "Nam_Tafsl", "پخش آهن" }, new[] { "Name_tbl_Hesab", "tbl_TarafHesab" }, new[] { "ID_tbl_Hesab", "3" } })
+                grid[cell[0] + "_Bes_Haz_Fact", 0].Value = cell[1];
+            grid["P_Sh_Haz_Fact", 0].Value = true;
+            Type_Cell(form, "DGHazine", "M_Haz_Fact", "50000");
+        }
+
+        [Fact]
+        public void A_freight_line_paid_by_the_company_is_saved_with_the_purchase_the_advanced_sale_and_the_sales_return_with_its_voucher_lines_and_comes_back()
+        {
+            Account("BF_D", "610104", "برگشت از فروش داخلی");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'پخش آهن',1002)");
+            Company.Exec("update tbl_Settings set chkMnd_Kala_From_Rasid_Havale=0");
+            GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            foreach (var screen in new[] { new[] { "tbl_F_Kh", "N_F_Kh", "J_F_Kh", "5", "4360000" }, new[] { "tbl_FF", "N_F", "J_F", "2", "2180000" }, new[] { "tbl_FBB", "N_FBB", "J_F_FBB", "1", "1090000" } })
+            {
+                Func<long, Form> Open = id => screen[0] == "tbl_F_Kh" ? new frmFactor_Kharid(id) : screen[0] == "tbl_FF" ? (Form)new frmFactor_Forosh_Pro(id) : new frmBargasht_AZ_Forosh(id);
+                using (var form = Open(0L))
+                {
+                    Assert.Empty(Company.Show(form));
+                    Fill(form, "DgFactor", screen[3]);
+                    Freight(form);
+                    Assert.Empty(form.Press("btnSave_Nesye"));
+                }
+                // 5 bought at 800,000, 2 sold and 1 returned at 1,000,000, each with 9% tax: the freight the company
+                // pays adds to no invoice total, its voucher debits the freight cost and credits پخش آهن
+                Assert.Equal(double.Parse(screen[4]), Number("select " + screen[2] + " from " + screen[0] + " where " + screen[1] + "=1"));
+                Assert.Equal("520207 210101 3 50000 True False", Row("select Cd_Moen_Bed_Haz_Fact,Cd_Moen_Bes_Haz_Fact,ID_tbl_Hesab_Bes_Haz_Fact,M_Haz_Fact,P_Sh_Haz_Fact,P_User_Haz_Fact from tbl_Haz_Fact where ID_tbl_F=1 and Type_tbl_F=N'" + screen[0] + "'"));
+                Assert.Equal(new object[] { "520207 50000 0", "210101 0 50000" }, Voucher(screen[0], screen[1], 1).Where(line => line.ToString().Split(' ').Contains("50000")).ToArray());
+                using (var form = Open(1L))
+                {
+                    Assert.Empty(Company.Show(form));
+                    var grid = form.Control<DataGridView>("DGHazine");
+                    Assert.Equal(1, grid.Rows.Count);
+                    Assert.Equal("520207 210101 پخش آهن 50000 True", string.Join(" ", grid["Cd_Moen_Bed_Haz_Fact", 0].Value, grid["Cd_Moen_Bes_Haz_Fact", 0].Value,
+                        grid["Nam_Tafsl_Bes_Haz_Fact", 0].Value, double.Parse(grid["M_Haz_Fact", 0].Value.ToString()), grid["P_Sh_Haz_Fact", 0].Value));
+                }
+            }
+        }
+
         [Fact]
         public void A_sales_return_is_saved_with_its_voucher_reopened_edited_and_listed_with_its_total()
         {

@@ -17,7 +17,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         static readonly ClassLayer.Factor.tbl_Kala_Class kala_class = new ClassLayer.Factor.tbl_Kala_Class();
 
         /// <summary>
-        /// Adds a blank line: text columns empty, ids and amounts "0", tick columns, the tax
+        /// Adds a blank line: text and account (Cd_, Nam_) columns empty, ids and amounts "0", tick columns, the tax
         /// exemption flag (MO_Az_FO_Kala, MO_Az_KH_Kala) and the voucher's warehouse mark (Mogayese_Shode_Ast)
         /// false, so the code that reads each cell's ToString() finds a value; store and unit lists
         /// null, as in the lines the invoices load (none chosen yet).
@@ -30,7 +30,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 if (clm is DataGridViewImageColumn) continue;
                 if (clm is DataGridViewCheckBoxColumn || clm.Name == "MO_Az_FO_Kala" || clm.Name == "MO_Az_KH_Kala" || clm.Name == "Mogayese_Shode_Ast") { dg[clm.Index, r].Value = false; continue; }
                 if (clm is DataGridViewComboBoxColumn) continue;
-                bool IsText = clm.Name.StartsWith("Name_") || clm.Name.StartsWith("Code_") || clm.Name.StartsWith("Cde_") || clm.Name.StartsWith("Vahede_Name") || clm.Name.StartsWith("clm") || clm.Name.StartsWith("Desc");
+                bool IsText = clm.Name.StartsWith("Name_") || clm.Name.StartsWith("Code_") || clm.Name.StartsWith("Cde_") || clm.Name.StartsWith("Vahede_Name") || clm.Name.StartsWith("clm") || clm.Name.StartsWith("Desc") || clm.Name.StartsWith("Cd_") || clm.Name.StartsWith("Nam_");
                 dg[clm.Index, r].Value = IsText ? "" : "0";
             }
         }
@@ -245,6 +245,94 @@ namespace EvlaLix.AmaliyatKala_Anbar
         {
             double Value;
             return dg[clm, row].Value != null && double.TryParse(dg[clm, row].Value.ToString().Trim().Replace(",", ""), out Value) ? Value : 0;
+        }
+
+        /// <summary>
+        /// One line per row of dt, as Add_Row makes it, each column holding the row's value of the
+        /// same name (a tick column its flag); the columns dt lacks keep Add_Row's blank or zero.
+        /// </summary>
+        public static void Load_Rows(DataGridView dg, DataTable dt)
+        {
+            dg.Rows.Clear();
+            foreach (DataRow Row in dt.Rows)
+            {
+                Add_Row(dg);
+                foreach (DataGridViewColumn clm in dg.Columns)
+                    if (dt.Columns.Contains(clm.Name) && !(clm is DataGridViewComboBoxColumn) && !(clm is DataGridViewImageColumn))
+                        dg[clm.Index, dg.Rows.Count - 1].Value = clm is DataGridViewCheckBoxColumn ? (object)(Row[clm.Name] is bool Flag && Flag) : Row[clm.Name].ToString();
+            }
+        }
+
+        /// <summary>
+        /// The invoice's cost lines (tbl_Haz_Fact of its type and id) back in its costs grid, with
+        /// the names of their ledger and detail accounts.
+        /// </summary>
+        public static void Load_Hazine(DataGridView dg, long ID_tbl_F, string Type_tbl_F)
+        {
+            kala_class.cmd.Parameters.AddWithValue("@ID_tbl_F", ID_tbl_F);
+            kala_class.cmd.Parameters.AddWithValue("@Type_tbl_F", Type_tbl_F);
+            Load_Rows(dg, kala_class.select(@"select tbl_Haz_Fact.*,
+                (select Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=Cd_Moen_Bed_Haz_Fact) as Nam_Moen_Bed_Haz_Fact,
+                (select Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=Cd_Moen_Bes_Haz_Fact) as Nam_Moen_Bes_Haz_Fact,
+                dbo.Func_Nam_Tafsl(Name_tbl_Hesab_Bed_Haz_Fact,ID_tbl_Hesab_Bed_Haz_Fact,Cd_Tafsl_Bed_Haz_Fact) as Nam_Tafsl_Bed_Haz_Fact,
+                dbo.Func_Nam_Tafsl(Name_tbl_Hesab_Bes_Haz_Fact,ID_tbl_Hesab_Bes_Haz_Fact,Cd_Tafsl_Bes_Haz_Fact) as Nam_Tafsl_Bes_Haz_Fact
+                from tbl_Haz_Fact where ID_tbl_F=@ID_tbl_F and Type_tbl_F=@Type_tbl_F order by ID_tbl_Haz_Fact"));
+        }
+
+        /// <summary>
+        /// A double-click on an account cell of a costs grid (DGHazine), as the sales return's
+        /// handler takes it (frmBargasht_AZ_Forosh.12.cs): a ledger cell of the debit (Bed) or credit
+        /// (Bes) side opens the ledger picker, a detail cell the picker of that ledger's details; the
+        /// choice is written back with its table and id, and a new ledger drops the old detail.
+        /// </summary>
+        public static void Pick_Hazine_Hesab(DataGridView dg)
+        {
+            if (dg.CurrentCell == null) return;
+            int r = dg.CurrentCell.RowIndex;
+            string Name = dg.Columns[dg.CurrentCell.ColumnIndex].Name;
+            string Side = Name.EndsWith("_Bed_Haz_Fact") ? "_Bed_Haz_Fact" : "_Bes_Haz_Fact";
+            if (!Name.EndsWith(Side) || !(Name.StartsWith("Cd_") || Name.StartsWith("Nam_"))) return;
+            GlobalVars.Global_Search_Str = "";
+            if (Name.Contains("_Moen_"))
+            {
+                GlobalVars.Global_Code_Hesab_Sarfasl = dg["Cd_Moen" + Side, r].Value.ToString().Trim();
+                GlobalVars.Global_Name_Hesab_Sarfasl = dg["Nam_Moen" + Side, r].Value.ToString().Trim();
+                new Search_Select.frmSearch_Select_Moein("frmFactor_Kharid_Pro", "", Name.StartsWith("Cd_") ? "Focus_On_Code" : "Focus_On_Name").ShowDialog();
+                if (dg["Cd_Moen" + Side, r].Value.ToString() != GlobalVars.Global_Code_Hesab_Sarfasl)
+                    dg["Cd_Tafsl" + Side, r].Value = dg["Nam_Tafsl" + Side, r].Value = "";
+                dg["Cd_Moen" + Side, r].Value = GlobalVars.Global_Code_Hesab_Sarfasl;
+                dg["Nam_Moen" + Side, r].Value = GlobalVars.Global_Name_Hesab_Sarfasl;
+                kala_class.cmd.Parameters.AddWithValue("@Code", GlobalVars.Global_Code_Hesab_Sarfasl);
+                DataTable dt = kala_class.select("select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=@Code");
+                dg["Name_tbl_Hesab" + Side, r].Value = dt.Rows.Count > 0 ? "tbl_Sarfasl" : "";
+                dg["ID_tbl_Hesab" + Side, r].Value = dt.Rows.Count > 0 ? dt.Rows[0]["ID_tbl_Sarfasl"].ToString() : "0";
+            }
+            else if (dg["Cd_Moen" + Side, r].Value.ToString().Trim() != "")
+            {
+                GlobalVars.Global_Code_Hesab_Sarfasl = dg["Cd_Tafsl" + Side, r].Value.ToString().Trim();
+                GlobalVars.Global_Name_Hesab_Sarfasl = dg["Nam_Tafsl" + Side, r].Value.ToString().Trim();
+                GlobalVars.Global_Type_Hesab = dg["Name_tbl_Hesab" + Side, r].Value.ToString().Trim();
+                GlobalVars.Global_ID_tbl = dg["ID_tbl_Hesab" + Side, r].Value.ToString().Trim();
+                new Search_Select.frmSearch_Select_Tafsil2("frmFactor_Kharid_Pro", dg["Cd_Moen" + Side, r].Value.ToString(), "Focus_On_Name").ShowDialog();
+                dg["Cd_Tafsl" + Side, r].Value = GlobalVars.Global_Code_Hesab_Sarfasl;
+                dg["Nam_Tafsl" + Side, r].Value = GlobalVars.Global_Name_Hesab_Sarfasl;
+                dg["Name_tbl_Hesab" + Side, r].Value = GlobalVars.Global_Type_Hesab;
+                dg["ID_tbl_Hesab" + Side, r].Value = GlobalVars.Global_ID_tbl;
+            }
+        }
+
+        /// <summary>
+        /// The waybill tab's lists: the active carriers and vehicles, as the advanced sales invoice
+        /// lists them (frmFactor_Forosh_Pro.8.cs, loadBarname_PayeInfo).
+        /// </summary>
+        public static void Load_Comp_Barbari_Khod(ComboBox cmbtbl_Comp_Barbari, ComboBox cmbtbl_Khod)
+        {
+            cmbtbl_Comp_Barbari.DataSource = kala_class.select("select N'شرکت: ' +Nam_Comp_Barbari+ '___' + N'تلفن: '+Tell1_Comp_Barbari as Nam_Comp_Barbari,ID_tbl_Comp_Barbari from tbl_Comp_Barbari where State_Comp_Barbari=1 order by ID_tbl_Comp_Barbari desc");
+            cmbtbl_Comp_Barbari.DisplayMember = "Nam_Comp_Barbari";
+            cmbtbl_Comp_Barbari.ValueMember = "ID_tbl_Comp_Barbari";
+            cmbtbl_Khod.DataSource = kala_class.select("select ID_tbl_Khod,N'خودرو: ' +Nm_Khod+ '___' + N'راننده: '+Name_Ranande+ '___' + N'وزن خودرو: '+convert(nvarchar(100),Vz_Khod) as Nm_Khod from tbl_Khod where State_Khod=1 order by ID_tbl_Khod desc");
+            cmbtbl_Khod.DisplayMember = "Nm_Khod";
+            cmbtbl_Khod.ValueMember = "ID_tbl_Khod";
         }
     }
 }

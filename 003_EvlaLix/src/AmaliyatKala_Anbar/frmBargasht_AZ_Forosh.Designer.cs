@@ -431,6 +431,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.M_Haz_Fact = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.M_Maliyat_Radif = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.D_Maliyat_Radif = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.D_Avarez_Radif = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.M_Avarez_Radif = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Cd_Moen_Bes_Haz_Fact = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Nam_Moen_Bes_Haz_Fact = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Cd_Tafsl_Bes_Haz_Fact = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -2040,6 +2042,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // timPicker_Tm_Barname
             // 
             this.timPicker_Tm_Barname.Name = "timPicker_Tm_Barname";
+            this.timPicker_Tm_Barname.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.timPicker_Tm_Barname.CustomFormat = "HH:mm";
+            this.timPicker_Tm_Barname.ShowUpDown = true;
             this.timPicker_Tm_Barname.Location = new System.Drawing.Point(1023, 110);
             this.timPicker_Tm_Barname.Size = new System.Drawing.Size(170, 20);
             this.timPicker_Tm_Barname.TabIndex = 145;
@@ -3696,6 +3701,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnDel_Row.Location = new System.Drawing.Point(412, 238);
             this.btnDel_Row.Size = new System.Drawing.Size(110, 26);
             this.btnDel_Row.TabIndex = 191;
+            this.btnDel_Row.Click += new System.EventHandler(this.btnDel_Row_Click);
             // 
             // btnAdd_Row
             // 
@@ -3704,6 +3710,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnAdd_Row.Location = new System.Drawing.Point(528, 238);
             this.btnAdd_Row.Size = new System.Drawing.Size(110, 26);
             this.btnAdd_Row.TabIndex = 192;
+            this.btnAdd_Row.Click += new System.EventHandler(this.btnAdd_Row_Click);
             // 
             // label41
             // 
@@ -3736,6 +3743,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.M_Haz_Fact,
                 this.M_Maliyat_Radif,
                 this.D_Maliyat_Radif,
+                this.D_Avarez_Radif,
+                this.M_Avarez_Radif,
                 this.Cd_Moen_Bes_Haz_Fact,
                 this.Nam_Moen_Bes_Haz_Fact,
                 this.Cd_Tafsl_Bes_Haz_Fact,
@@ -3821,6 +3830,18 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.D_Maliyat_Radif.Name = "D_Maliyat_Radif";
             this.D_Maliyat_Radif.HeaderText = "درصد مالیات";
             this.D_Maliyat_Radif.DataPropertyName = "D_Maliyat_Radif";
+            // 
+            // D_Avarez_Radif
+            // 
+            this.D_Avarez_Radif.Name = "D_Avarez_Radif";
+            this.D_Avarez_Radif.HeaderText = "درصد عوارض";
+            this.D_Avarez_Radif.DataPropertyName = "D_Avarez_Radif";
+            // 
+            // M_Avarez_Radif
+            // 
+            this.M_Avarez_Radif.Name = "M_Avarez_Radif";
+            this.M_Avarez_Radif.HeaderText = "مبلغ عوارض";
+            this.M_Avarez_Radif.DataPropertyName = "M_Avarez_Radif";
             // 
             // Cd_Moen_Bes_Haz_Fact
             // 

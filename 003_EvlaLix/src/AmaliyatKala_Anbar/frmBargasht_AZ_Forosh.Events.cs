@@ -19,6 +19,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 dtSetting_Hesab = Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett_F", 1, Global_ID_tbl_SalMaly, "", "frmSettings");
                 DGSearch.AutoGenerateColumns = false;
+                Factor_Grid.Load_Comp_Barbari_Khod(cmbtbl_Comp_Barbari, cmbtbl_Khod);
+                foreach (DataGridView dg in new DataGridView[] { dgBahKeraye, dgBahBim, dgBahBascol, dgBahSayer })
+                    Factor_Grid.Add_Row(dg);
                 if (ID_tbl_FBB1 != 0)
                     Load_Factor_Information();
                 else
@@ -53,7 +56,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
             rdoBargasht_Forosh_Dakheli.Checked = true;
             LState.Text = "";
             Create_Number_Factor();
-            DgFactor_CellEndEdit(null, null);
+            DGHazine.Rows.Clear();
+            dgHaml_Barname.Rows.Clear();
+            Calculate_dgHaml_Barname_DgHazine();
             Save_Final_Factor = "Is_Saved";
         }
 
@@ -96,7 +101,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Factor_Grid.Load_Combo(DgFactor, "Name_Anbar", r, "select Name_Anbar as Name from tbl_Anbar where ID_tbl_Anbar=" + long.Parse(L["ID_tbl_Anbar"].ToString()));
                 Factor_Grid.Load_Combo(DgFactor, "Vahede_Name", r, "select Vahede_Name as Name from tblVahede_Kala where ID_tblVahede_Kala=" + long.Parse(L["ID_tblVahede_Kala"].ToString()));
             }
-            DgFactor_CellEndEdit(null, null);
+            Factor_Grid.Load_Hazine(DGHazine, ID_tbl_FBB1, "tbl_FBB");
+            Factor_Grid.Load_Rows(dgHaml_Barname, Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Barname", "Load_Barname", 0, Global_ID_tbl_SalMaly, "and Type_tbl_F=N'tbl_FBB' and ID_tbl_F=" + ID_tbl_FBB1, "frmBargasht_AZ_Forosh"));
+            Calculate_dgHaml_Barname_DgHazine();
             LState.Text = "";
             Save_Final_Factor = "Is_Saved";
         }
@@ -126,6 +133,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
         }
 
         private void btnBack_Click(object sender, EventArgs e) { Close(); }
+
+        /// <summary>
+        /// A cost line more or less in the costs grid, then the totals again, as on the purchase invoice.
+        /// </summary>
+        private void btnAdd_Row_Click(object sender, EventArgs e) { Factor_Grid.Add_Row(DGHazine); }
+
+        private void btnDel_Row_Click(object sender, EventArgs e)
+        {
+            if (DGHazine.CurrentRow != null) Factor_Grid.Delete_Row(DGHazine, DGHazine.CurrentRow.Index);
+            DGHazine_CellEndEdit(null, null);
+        }
 
         /// <summary>
         /// The customer as the account picker hands it back (the shared search variables); a name

@@ -40,6 +40,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         long ID_tbl_G1 = 0;
         double Old_Mablagh_Pardakht_Factor = 0;
         private System.Windows.Forms.CheckBox chkIsHavale;
+        private System.Windows.Forms.DataGridViewTextBoxColumn D_Avarez_Radif, M_Avarez_Radif;
         string Save_Factor_For_Suspending = "no";
         /// <summary>
         /// Opens the sales return with this ID; 0 opens a new one.

@@ -1960,6 +1960,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // timPicker_Tm_Barname
             // 
             this.timPicker_Tm_Barname.Name = "timPicker_Tm_Barname";
+            this.timPicker_Tm_Barname.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.timPicker_Tm_Barname.CustomFormat = "HH:mm";
+            this.timPicker_Tm_Barname.ShowUpDown = true;
             this.timPicker_Tm_Barname.Location = new System.Drawing.Point(827, 34);
             this.timPicker_Tm_Barname.Size = new System.Drawing.Size(80, 22);
             this.timPicker_Tm_Barname.TabIndex = 140;
@@ -3407,6 +3410,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // timPicker_Tm_Barname1
             // 
             this.timPicker_Tm_Barname1.Name = "timPicker_Tm_Barname1";
+            this.timPicker_Tm_Barname1.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.timPicker_Tm_Barname1.CustomFormat = "HH:mm";
+            this.timPicker_Tm_Barname1.ShowUpDown = true;
             this.timPicker_Tm_Barname1.Location = new System.Drawing.Point(679, 34);
             this.timPicker_Tm_Barname1.Size = new System.Drawing.Size(80, 22);
             this.timPicker_Tm_Barname1.TabIndex = 201;
@@ -4458,6 +4464,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Desc_Haz_Fact,
                 this.ID_tbl_Haz_Fact});
             this.DGHazine.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGHazine_CellEndEdit);
+            this.DGHazine.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGHazine_CellDoubleClick);
             // 
             // btnDel_Row
             // 
@@ -4466,6 +4473,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnDel_Row.Location = new System.Drawing.Point(779, 410);
             this.btnDel_Row.Size = new System.Drawing.Size(100, 28);
             this.btnDel_Row.TabIndex = 217;
+            this.btnDel_Row.Click += new System.EventHandler(this.btnDel_Row_Click);
             // 
             // btnAdd_Row
             // 
@@ -4474,6 +4482,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnAdd_Row.Location = new System.Drawing.Point(885, 410);
             this.btnAdd_Row.Size = new System.Drawing.Size(100, 28);
             this.btnAdd_Row.TabIndex = 218;
+            this.btnAdd_Row.Click += new System.EventHandler(this.btnAdd_Row_Click);
             // 
             // label33
             // 

@@ -20,6 +20,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 First_Load_Page = true;
                 dtSetting_Hesab = Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett_F", 1, Global_ID_tbl_SalMaly, "", "frmSettings");
                 DGSearch.AutoGenerateColumns = false;
+                foreach (DataGridView dg in new DataGridView[] { dgDarAmadKeraye, dgDarAmadBim, dgDarAmadBascol, dgDarAmadSayer, dgBahKeraye, dgBahBim, dgBahBascol, dgBahSayer })
+                    Factor_Grid.Add_Row(dg);
                 if (ID_FF1 != 0)
                     Load_Factor_Information();
                 else
@@ -56,7 +58,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
             rdoForosh_Dakheli.Checked = true;
             LState.Text = "";
             Create_Number_Factor();
-            DgFactor_CellEndEdit(null, null);
+            DGHazine.Rows.Clear();
+            dgHaml_Barname.Rows.Clear();
+            Calculate_dgHaml_Barname();
+            Calculate_DGEzafat();
             Save_Final_Factor = "Is_Saved";
         }
 
@@ -102,7 +107,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Load_cmbVahed_DG(L["ID_tbl_Kala"].ToString(), r, L["ID_tblVahede_Kala"].ToString());
                 Load_cmbAnbar_DG(L["ID_tbl_Kala"].ToString(), r, L["ID_tbl_Anbar"].ToString());
             }
-            DgFactor_CellEndEdit(null, null);
+            Factor_Grid.Load_Hazine(DGHazine, ID_FF1, "tbl_FF");
+            Factor_Grid.Load_Rows(dgHaml_Barname, dtBarname);
+            Calculate_dgHaml_Barname();
+            Calculate_DGEzafat();
             Check_After_Load();
             LState.Text = "";
             Save_Final_Factor = "Is_Saved";
@@ -146,6 +154,33 @@ namespace EvlaLix.AmaliyatKala_Anbar
         }
 
         private void btnBack_Click(object sender, EventArgs e) { Close(); }
+
+        /// <summary>
+        /// A cost line more or less in the costs grid, then the totals again, as on the purchase invoice.
+        /// </summary>
+        private void btnAdd_Row_Click(object sender, EventArgs e) { Factor_Grid.Add_Row(DGHazine); }
+
+        private void btnDel_Row_Click(object sender, EventArgs e)
+        {
+            if (DGHazine.CurrentRow != null) Factor_Grid.Delete_Row(DGHazine, DGHazine.CurrentRow.Index);
+            DGHazine_CellEndEdit(null, null);
+        }
+
+        /// <summary>
+        /// The cost line's ledger or detail account picked as on the sales return, then the totals again.
+        /// </summary>
+        private void DGHazine_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                Factor_Grid.Pick_Hazine_Hesab(DGHazine);
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+            DGHazine_CellEndEdit(null, null);
+        }
 
         /// <summary>
         /// Fills the goods list beside the grid with the goods whose name or code holds the search text.

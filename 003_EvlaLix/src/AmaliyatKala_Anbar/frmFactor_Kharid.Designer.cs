@@ -2112,6 +2112,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // timPicker_Tm_Barname
             // 
             this.timPicker_Tm_Barname.Name = "timPicker_Tm_Barname";
+            this.timPicker_Tm_Barname.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.timPicker_Tm_Barname.CustomFormat = "HH:mm";
+            this.timPicker_Tm_Barname.ShowUpDown = true;
             this.timPicker_Tm_Barname.Location = new System.Drawing.Point(1023, 110);
             this.timPicker_Tm_Barname.Size = new System.Drawing.Size(170, 20);
             this.timPicker_Tm_Barname.TabIndex = 157;

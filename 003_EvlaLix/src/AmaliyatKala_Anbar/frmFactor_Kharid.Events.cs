@@ -19,6 +19,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
             try
             {
                 dtSetting_Hesab = Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett_F_kh", 1, Global_ID_tbl_SalMaly, "", "frmSettings");
+                Factor_Grid.Load_Comp_Barbari_Khod(cmbtbl_Comp_Barbari, cmbtbl_Khod);
+                foreach (DataGridView dg in new DataGridView[] { dgBahKeraye, dgBahBim, dgBahBascol, dgBahSayer })
+                    Factor_Grid.Add_Row(dg);
                 if (ID_tbl_F_Kh1 != 0)
                     Load_Factor_Information();
                 else
@@ -43,6 +46,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
             cmbNumber_Factor.Enabled = true;
             DgFactor.Rows.Clear();
             Factor_Grid.Add_Row(DgFactor);
+            DGHazine.Rows.Clear();
+            dgHaml_Barname.Rows.Clear();
             txtDate_Factor.Text = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now);
             txtDate_Create.Text = Tarikh_Shamsi.miladi_to_shamsi(DateTime.Now) + "_" + DateTime.Now.ToString("HH:mm:ss");
             txtID_tbl_TarafHesab.Text = "0";
@@ -109,7 +114,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Load_Combo_DG("Name_Anbar", r, "select Name_Anbar as Name from tbl_Anbar where ID_tbl_Anbar=" + long.Parse(L["ID_tbl_Anbar"].ToString()));
                 Load_Combo_DG("Vahede_Name", r, "select Vahede_Name as Name from tblVahede_Kala where ID_tblVahede_Kala=" + long.Parse(L["ID_tblVahede_Kala"].ToString()));
             }
-            DgFactor_CellEndEdit(null, null);
+            Factor_Grid.Load_Hazine(DGHazine, ID_tbl_F_Kh1, "tbl_F_Kh");
+            Factor_Grid.Load_Rows(dgHaml_Barname, Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Barname", "Load_Barname", 0, Global_ID_tbl_SalMaly, "and Type_tbl_F=N'tbl_F_Kh' and ID_tbl_F=" + ID_tbl_F_Kh1, "frmFactor_Kharid"));
+            Calculate_dgHaml_Barname_DgHazine();
             LState.Text = "";
             Save_Final_Factor = "Is_Saved";
         }
