@@ -853,7 +853,7 @@ GO
 -- Bills of lading of the invoices (tbl_Barname, one per invoice: ID_tbl_F / Type_tbl_F).
 -- Last_ID_tbl_Barname: the last bill that @Where_Query picks ('and ID_tbl_Users=<id> and
 -- N_Barname=<n>').
--- Load_Barname: the bills that @Where_Query picks ('and Type_tbl_F=N''tbl_FF'' and ID_tbl_F=<id>'),
+-- Load_Barname: the bills that @Where_Query picks ('and Type_tbl_F=N''tbl_FF'' and ID_tbl_F=<id>', or =@ID_tbl with the id passed),
 -- with the totals of their four incomes (freight, insurance, weighbridge, other: Mbg_DarAmad_Barname,
 -- Mbg_Maliyat_DarAmad_Barname) and of their four costs (Mbg_Bah_Barname,
 -- Mbg_Maliyat_Bahaye_DarAmad_Barname).
@@ -904,7 +904,7 @@ BEGIN
             LEFT JOIN tbl_Comp_Barbari ON tbl_Comp_Barbari.ID_tbl_Comp_Barbari = tbl_Barname.ID_tbl_Comp_Barbari
             LEFT JOIN tbl_Khod ON tbl_Khod.ID_tbl_Khod = tbl_Barname.ID_tbl_Khod
             WHERE 1 = 1 ' + ISNULL(@Where_Query, N'') + N' ORDER BY tbl_Barname.ID_tbl_Barname'
-        EXEC sp_executesql @Sql
+        EXEC sp_executesql @Sql, N'@ID_tbl bigint', @ID_tbl = @ID_tbl
         RETURN
     END
 END

@@ -102,7 +102,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Factor_Grid.Load_Combo(DgFactor, "Vahede_Name", r, "select Vahede_Name as Name from tblVahede_Kala where ID_tblVahede_Kala=" + long.Parse(L["ID_tblVahede_Kala"].ToString()));
             }
             Factor_Grid.Load_Hazine(DGHazine, ID_tbl_FBB1, "tbl_FBB");
-            Factor_Grid.Load_Rows(dgHaml_Barname, Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Barname", "Load_Barname", 0, Global_ID_tbl_SalMaly, "and Type_tbl_F=N'tbl_FBB' and ID_tbl_F=" + ID_tbl_FBB1, "frmBargasht_AZ_Forosh"));
+            Factor_Grid.Load_Rows(dgHaml_Barname, Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Barname", "Load_Barname", ID_tbl_FBB1, Global_ID_tbl_SalMaly, "and Type_tbl_F=N'tbl_FBB' and ID_tbl_F=@ID_tbl", "frmBargasht_AZ_Forosh"));
             Calculate_dgHaml_Barname_DgHazine();
             LState.Text = "";
             Save_Final_Factor = "Is_Saved";

@@ -115,7 +115,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Load_Combo_DG("Vahede_Name", r, "select Vahede_Name as Name from tblVahede_Kala where ID_tblVahede_Kala=" + long.Parse(L["ID_tblVahede_Kala"].ToString()));
             }
             Factor_Grid.Load_Hazine(DGHazine, ID_tbl_F_Kh1, "tbl_F_Kh");
-            Factor_Grid.Load_Rows(dgHaml_Barname, Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Barname", "Load_Barname", 0, Global_ID_tbl_SalMaly, "and Type_tbl_F=N'tbl_F_Kh' and ID_tbl_F=" + ID_tbl_F_Kh1, "frmFactor_Kharid"));
+            Factor_Grid.Load_Rows(dgHaml_Barname, Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Barname", "Load_Barname", ID_tbl_F_Kh1, Global_ID_tbl_SalMaly, "and Type_tbl_F=N'tbl_F_Kh' and ID_tbl_F=@ID_tbl", "frmFactor_Kharid"));
             Calculate_dgHaml_Barname_DgHazine();
             LState.Text = "";
             Save_Final_Factor = "Is_Saved";
