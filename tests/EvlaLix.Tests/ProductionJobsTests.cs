@@ -122,6 +122,28 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_formula_clicked_in_the_list_is_the_one_its_row_shows()
+        {
+            Goods();
+            Formula();
+            Formula();
+            // the first formula deleted: the one left has id 2 in the list's first row
+            Company.Exec("delete from tbl_Formol_Tld where ID_tbl_Formol_Tld=1");
+            Company.Exec("update tbl_Formol_Tld set Number_Formol_Tld=2,Name_Formol_Tld=N'نان شیرین'");
+            Company.Exec("update tbl_F_Aglm_Formol_Tld set ID_tbl_Formol_Tld=2");
+            using (var form = new frmFormol_Tolid())
+            {
+                Assert.Empty(Company.Show(form));
+                var list = form.Control<DataGridView>("dg");
+                list.CurrentCell = list["Name_Formol_Tld", 0];
+                // the row number goes to the row column, not to the formula id the click reads
+                Assert.Empty(Dialogs.Answer(() => Raise(list, "OnCellClick", new DataGridViewCellEventArgs(list.CurrentCell.ColumnIndex, 0))));
+                Assert.Equal("1", list["clmRadif", 0].Value.ToString());
+                Assert.Equal("نان شیرین", form.Control<Control>("txtName_Formol_Tld").Text);
+            }
+        }
+
+        [Fact]
         public void An_overhead_of_a_formula_is_saved_with_its_account_and_listed()
         {
             Goods();
@@ -269,6 +291,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 // a new row of each grid: the target of the marketer, then its goods
                 var targets = form.Control<DataGridView>("dg");
+                Assert.Equal("بازاریاب", targets.Columns["ID_tbl_Bzy"].HeaderText);
                 ((DataTable)targets.DataSource).Rows.Add(null, 1, 1L, "1405/01/01", "1405/06/31", 1);
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
                 Assert.Equal("رضا بازاریاب", targets["ID_tbl_Bzy", 0].FormattedValue);

@@ -91,9 +91,11 @@ namespace EvlaLix.Amaliyat_Maly
             this.Nam_Tafsl_maliyat_Amalkardi.Name = "Nam_Tafsl_maliyat_Amalkardi";
             this.Name_tbl_Hesab_maliyat_Amalkardi.DataPropertyName = "Name_tbl_Hesab_maliyat_Amalkardi";
             this.Name_tbl_Hesab_maliyat_Amalkardi.HeaderText = "جدول حساب";
+            this.Name_tbl_Hesab_maliyat_Amalkardi.Visible = false;
             this.Name_tbl_Hesab_maliyat_Amalkardi.Name = "Name_tbl_Hesab_maliyat_Amalkardi";
             this.ID_tbl_Hesab_maliyat_Amalkardi.DataPropertyName = "ID_tbl_Hesab_maliyat_Amalkardi";
             this.ID_tbl_Hesab_maliyat_Amalkardi.HeaderText = "آیدی حساب";
+            this.ID_tbl_Hesab_maliyat_Amalkardi.Visible = false;
             this.ID_tbl_Hesab_maliyat_Amalkardi.Name = "ID_tbl_Hesab_maliyat_Amalkardi";
             this.Code_Moein_Hesab_Sod.DataPropertyName = "Code_Moein_Hesab_Sod";
             this.Code_Moein_Hesab_Sod.HeaderText = "کد معین";
@@ -109,9 +111,11 @@ namespace EvlaLix.Amaliyat_Maly
             this.Name_Tafsil_Hesab_Sod.Name = "Name_Tafsil_Hesab_Sod";
             this.Name_tbl_Self_Hesab_Sod.DataPropertyName = "Name_tbl_Self_Hesab_Sod";
             this.Name_tbl_Self_Hesab_Sod.HeaderText = "جدول حساب";
+            this.Name_tbl_Self_Hesab_Sod.Visible = false;
             this.Name_tbl_Self_Hesab_Sod.Name = "Name_tbl_Self_Hesab_Sod";
             this.ID_tbl_Self_Hesab_Sod.DataPropertyName = "ID_tbl_Self_Hesab_Sod";
             this.ID_tbl_Self_Hesab_Sod.HeaderText = "آیدی حساب";
+            this.ID_tbl_Self_Hesab_Sod.Visible = false;
             this.ID_tbl_Self_Hesab_Sod.Name = "ID_tbl_Self_Hesab_Sod";
             this.clmRadif.DataPropertyName = "clmRadif";
             this.clmRadif.HeaderText = "ردیف";
@@ -139,9 +143,11 @@ namespace EvlaLix.Amaliyat_Maly
             this.E_B_S_Bd.Name = "E_B_S_Bd";
             this.ID_tbl.DataPropertyName = "ID_tbl";
             this.ID_tbl.HeaderText = "کد جدول";
+            this.ID_tbl.Visible = false;
             this.ID_tbl.Name = "ID_tbl";
             this.Type_Tafsil_English.DataPropertyName = "Type_Tafsil_English";
             this.Type_Tafsil_English.HeaderText = "نوع تفصیل";
+            this.Type_Tafsil_English.Visible = false;
             this.Type_Tafsil_English.Name = "Type_Tafsil_English";
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(826, 15);

@@ -137,6 +137,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.Select_dg2.Name = "Select_dg2";
             this.ID_tbl_Aglm_Conflict2.DataPropertyName = "ID_tbl_Aglm_Conflict2";
             this.ID_tbl_Aglm_Conflict2.HeaderText = "آیدی ردیف مغایرت";
+            this.ID_tbl_Aglm_Conflict2.Visible = false;
             this.ID_tbl_Aglm_Conflict2.Name = "ID_tbl_Aglm_Conflict2";
             this.clmRadif.DataPropertyName = "clmRadif";
             this.clmRadif.HeaderText = "ردیف";
@@ -168,6 +169,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.Select_dg1.Name = "Select_dg1";
             this.ID_tbl_Aglm_Conflict1.DataPropertyName = "ID_tbl_Aglm_Conflict1";
             this.ID_tbl_Aglm_Conflict1.HeaderText = "آیدی ردیف مغایرت";
+            this.ID_tbl_Aglm_Conflict1.Visible = false;
             this.ID_tbl_Aglm_Conflict1.Name = "ID_tbl_Aglm_Conflict1";
             this.groupPanel2.Location = new System.Drawing.Point(12, 30);
             this.groupPanel2.Size = new System.Drawing.Size(1184, 22);

@@ -94,9 +94,11 @@ namespace EvlaLix.Amaliyat_Maly
             this.N_Ch_DGBlank_Chek.Name = "N_Ch_DGBlank_Chek";
             this.ID_tbl_D_Ch_DGBlank_Chek.DataPropertyName = "ID_tbl_D_Ch";
             this.ID_tbl_D_Ch_DGBlank_Chek.HeaderText = "کد جدول دسته چک";
+            this.ID_tbl_D_Ch_DGBlank_Chek.Visible = false;
             this.ID_tbl_D_Ch_DGBlank_Chek.Name = "ID_tbl_D_Ch_DGBlank_Chek";
             this.ID_tbl_Hesab.DataPropertyName = "ID_tbl_Hesab";
             this.ID_tbl_Hesab.HeaderText = "کد جدول حساب بانکی";
+            this.ID_tbl_Hesab.Visible = false;
             this.ID_tbl_Hesab.Name = "ID_tbl_Hesab";
             this.Code_Hesab_Sarfasl_Tafsil_Hesab.DataPropertyName = "Code_Hesab_Sarfasl_Tafsil_Hesab";
             this.Code_Hesab_Sarfasl_Tafsil_Hesab.HeaderText = "کد سرفصل حساب بانکی";
@@ -121,12 +123,15 @@ namespace EvlaLix.Amaliyat_Maly
             this.Bedehkar_S2.Name = "Bedehkar_S2";
             this.Name_tbl_Self_Hesab_S2.DataPropertyName = "Name_tbl_Self_Hesab_S2";
             this.Name_tbl_Self_Hesab_S2.HeaderText = "جدول حساب";
+            this.Name_tbl_Self_Hesab_S2.Visible = false;
             this.Name_tbl_Self_Hesab_S2.Name = "Name_tbl_Self_Hesab_S2";
             this.ID_tbl_Self_Hesab_S2.DataPropertyName = "ID_tbl_Self_Hesab_S2";
             this.ID_tbl_Self_Hesab_S2.HeaderText = "آیدی حساب";
+            this.ID_tbl_Self_Hesab_S2.Visible = false;
             this.ID_tbl_Self_Hesab_S2.Name = "ID_tbl_Self_Hesab_S2";
             this.ID_tbl_S2.DataPropertyName = "ID_tbl_S2";
             this.ID_tbl_S2.HeaderText = "آیدی ردیف سند";
+            this.ID_tbl_S2.Visible = false;
             this.ID_tbl_S2.Name = "ID_tbl_S2";
             this.Name_Hesab_Sarfasl.DataPropertyName = "Name_Hesab_Sarfasl";
             this.Name_Hesab_Sarfasl.HeaderText = "نام حساب";
@@ -154,6 +159,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.clmDel.Name = "clmDel";
             this.ID_tbl_V_P_Ch1.DataPropertyName = "ID_tbl_V_P_Ch1";
             this.ID_tbl_V_P_Ch1.HeaderText = "کد جدول نگهدارنده وضعیت چک";
+            this.ID_tbl_V_P_Ch1.Visible = false;
             this.ID_tbl_V_P_Ch1.Name = "ID_tbl_V_P_Ch1";
             this.Use_AvalD_V_P_Ch.DataPropertyName = "Use_AvalD_V_P_Ch";
             this.Use_AvalD_V_P_Ch.HeaderText = "وضعیت چک مربوط به اول دوره اولین سال مالی است یا نه";

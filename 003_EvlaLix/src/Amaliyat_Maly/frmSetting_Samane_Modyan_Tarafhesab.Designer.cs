@@ -67,6 +67,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ID_tbl_TarafHesab, this.Code_TarafHesab, this.Name_TarafHesab, this.Type_TarafHesab, this.Type_TarafHesab_Samane_Moadyan });
             this.ID_tbl_TarafHesab.DataPropertyName = "ID_tbl_TarafHesab";
             this.ID_tbl_TarafHesab.HeaderText = "آیدی طرفحساب";
+            this.ID_tbl_TarafHesab.Visible = false;
             this.ID_tbl_TarafHesab.Name = "ID_tbl_TarafHesab";
             this.Code_TarafHesab.DataPropertyName = "Code_TarafHesab";
             this.Code_TarafHesab.HeaderText = "کد طرفحساب";

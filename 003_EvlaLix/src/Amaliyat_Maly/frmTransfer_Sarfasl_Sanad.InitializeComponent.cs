@@ -122,9 +122,11 @@ namespace EvlaLix.Amaliyat_Maly
             this.Nam_Tafsl_To_Tafsil.Name = "Nam_Tafsl_To_Tafsil";
             this.Name_tbl_Hesab_To_Tafsil.DataPropertyName = "Name_tbl_Hesab_To_Tafsil";
             this.Name_tbl_Hesab_To_Tafsil.HeaderText = "جدول حساب";
+            this.Name_tbl_Hesab_To_Tafsil.Visible = false;
             this.Name_tbl_Hesab_To_Tafsil.Name = "Name_tbl_Hesab_To_Tafsil";
             this.ID_tbl_Hesab_To_Tafsil.DataPropertyName = "ID_tbl_Hesab_To_Tafsil";
             this.ID_tbl_Hesab_To_Tafsil.HeaderText = "آیدی حساب";
+            this.ID_tbl_Hesab_To_Tafsil.Visible = false;
             this.ID_tbl_Hesab_To_Tafsil.Name = "ID_tbl_Hesab_To_Tafsil";
             this.Cd_Moen_Az_Tafsil.DataPropertyName = "Cd_Moen_Az_Tafsil";
             this.Cd_Moen_Az_Tafsil.HeaderText = "کد معین";
@@ -143,9 +145,11 @@ namespace EvlaLix.Amaliyat_Maly
             this.Nam_Tafsl_Az_Tafsil.Name = "Nam_Tafsl_Az_Tafsil";
             this.Name_tbl_Hesab_Az_Tafsil.DataPropertyName = "Name_tbl_Hesab_Az_Tafsil";
             this.Name_tbl_Hesab_Az_Tafsil.HeaderText = "جدول حساب";
+            this.Name_tbl_Hesab_Az_Tafsil.Visible = false;
             this.Name_tbl_Hesab_Az_Tafsil.Name = "Name_tbl_Hesab_Az_Tafsil";
             this.ID_tbl_Hesab_Az_Tafsil.DataPropertyName = "ID_tbl_Hesab_Az_Tafsil";
             this.ID_tbl_Hesab_Az_Tafsil.HeaderText = "آیدی حساب";
+            this.ID_tbl_Hesab_Az_Tafsil.Visible = false;
             this.ID_tbl_Hesab_Az_Tafsil.Name = "ID_tbl_Hesab_Az_Tafsil";
             this.groupPanel11.Location = new System.Drawing.Point(12, 12);
             this.groupPanel11.Size = new System.Drawing.Size(876, 160);

@@ -65,6 +65,7 @@ namespace EvlaLix.Etelaate_Paye
             this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ID_tbl_Sandog, this.Name_Sandog, this.D_F_Sndg });
             this.ID_tbl_Sandog.DataPropertyName = "ID_tbl_Sandog";
             this.ID_tbl_Sandog.HeaderText = "کد صندوق";
+            this.ID_tbl_Sandog.Visible = false;
             this.ID_tbl_Sandog.Name = "ID_tbl_Sandog";
             this.Name_Sandog.DataPropertyName = "Name_Sandog";
             this.Name_Sandog.HeaderText = "نام صندوق";

@@ -67,6 +67,7 @@ namespace EvlaLix.Etelaate_Paye
             this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ID_tbl_SayerTafsil, this.Name_SayerTafsil, this.Code_SayerTafsil, this.State, this.ID_tbl_Users });
             this.ID_tbl_SayerTafsil.DataPropertyName = "ID_tbl_SayerTafsil";
             this.ID_tbl_SayerTafsil.HeaderText = "آیدی";
+            this.ID_tbl_SayerTafsil.Visible = false;
             this.ID_tbl_SayerTafsil.Name = "ID_tbl_SayerTafsil";
             this.Name_SayerTafsil.DataPropertyName = "Name_SayerTafsil";
             this.Name_SayerTafsil.HeaderText = "نام تفصیل";

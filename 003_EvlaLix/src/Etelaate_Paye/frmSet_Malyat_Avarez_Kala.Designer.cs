@@ -68,6 +68,7 @@ namespace EvlaLix.Etelaate_Paye
             this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ID_tbl_Kala, this.Code_Kala, this.Name_Kala, this.D_Ma_Kala, this.D_Av_Kala, this.Alw_To_Mnus });
             this.ID_tbl_Kala.DataPropertyName = "ID_tbl_Kala";
             this.ID_tbl_Kala.HeaderText = "آیدی کالا";
+            this.ID_tbl_Kala.Visible = false;
             this.ID_tbl_Kala.Name = "ID_tbl_Kala";
             this.Code_Kala.DataPropertyName = "Code_Kala";
             this.Code_Kala.HeaderText = "کد کالا";

@@ -114,6 +114,7 @@ namespace EvlaLix.Forosh_Bzy
             // 
             this.clmID_tbl_TargetForosh.DataPropertyName = "ID_tbl_TargetForosh";
             this.clmID_tbl_TargetForosh.HeaderText = "آیدی تارگت فروش";
+            this.clmID_tbl_TargetForosh.Visible = false;
             this.clmID_tbl_TargetForosh.Name = "ID_tbl_TargetForosh";
             // 
             // clmNuTargetForosh
@@ -144,24 +145,28 @@ namespace EvlaLix.Forosh_Bzy
             // 
             this.clmID_tbl_Users.DataPropertyName = "ID_tbl_Users";
             this.clmID_tbl_Users.HeaderText = "کد جدول کاربر";
+            this.clmID_tbl_Users.Visible = false;
             this.clmID_tbl_Users.Name = "ID_tbl_Users";
             // 
             // clmDt_Up
             // 
             this.clmDt_Up.DataPropertyName = "Dt_Up";
             this.clmDt_Up.HeaderText = "تاریخ آخرین ویرایش";
+            this.clmDt_Up.Visible = false;
             this.clmDt_Up.Name = "Dt_Up";
             // 
             // clmTm_Up
             // 
             this.clmTm_Up.DataPropertyName = "Tm_Up";
             this.clmTm_Up.HeaderText = "ساعت آخرین ویرایش";
+            this.clmTm_Up.Visible = false;
             this.clmTm_Up.Name = "Tm_Up";
             // 
             // clmID_tbl_Users_Up
             // 
             this.clmID_tbl_Users_Up.DataPropertyName = "ID_tbl_Users_Up";
             this.clmID_tbl_Users_Up.HeaderText = "کد جدول کاربر آخرین ویرایش";
+            this.clmID_tbl_Users_Up.Visible = false;
             this.clmID_tbl_Users_Up.Name = "ID_tbl_Users_Up";
             // 
             // clmID_tbl_Aglm_TargetForosh_dgAglam

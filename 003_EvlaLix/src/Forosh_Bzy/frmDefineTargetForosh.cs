@@ -59,8 +59,9 @@ namespace EvlaLix.Forosh_Bzy
         {
             if (!grid.Columns.Contains(name)) return;
             int index = grid.Columns[name].Index;
+            string header = grid.Columns[name].HeaderText;
             grid.Columns.RemoveAt(index);
-            grid.Columns.Insert(index, new DataGridViewComboBoxColumn { Name = name, DataPropertyName = name, HeaderText = name, DataSource = items, ValueMember = items.Columns[0].ColumnName, DisplayMember = display });
+            grid.Columns.Insert(index, new DataGridViewComboBoxColumn { Name = name, DataPropertyName = name, HeaderText = header, DataSource = items, ValueMember = items.Columns[0].ColumnName, DisplayMember = display });
             // the cell shows the name of its id (Mono's combo cell shows the id itself)
             grid.CellFormatting += (sender, e) =>
             {

@@ -1485,6 +1485,7 @@ namespace EvlaLix.Forosh_Bzy
             // 
             this.Type_Kala_Khedmat.DataPropertyName = "Type_Kala_Khedmat";
             this.Type_Kala_Khedmat.HeaderText = "نوع جدول";
+            this.Type_Kala_Khedmat.Visible = false;
             this.Type_Kala_Khedmat.Name = "Type_Kala_Khedmat";
             // 
             // ID_tbl_Kala_Khedmat
@@ -1640,6 +1641,7 @@ namespace EvlaLix.Forosh_Bzy
             // 
             this.Type_tbl_F22.DataPropertyName = "Type_tbl_F22";
             this.Type_tbl_F22.HeaderText = "نوع جدول فاکتور";
+            this.Type_tbl_F22.Visible = false;
             this.Type_tbl_F22.Name = "Type_tbl_F22";
             // 
             // clmRadif1
@@ -1726,6 +1728,7 @@ namespace EvlaLix.Forosh_Bzy
             // 
             this.Type_tbl_F11.DataPropertyName = "Type_tbl_F11";
             this.Type_tbl_F11.HeaderText = "نوع جدول فاکتور";
+            this.Type_tbl_F11.Visible = false;
             this.Type_tbl_F11.Name = "Type_tbl_F11";
             // 
             // menuStrip1

@@ -160,6 +160,7 @@ namespace EvlaLix.Hogog
             // 
             this.clmID_tbl_Hkm.DataPropertyName = "ID_tbl_Hkm";
             this.clmID_tbl_Hkm.HeaderText = "آیدی حکم";
+            this.clmID_tbl_Hkm.Visible = false;
             this.clmID_tbl_Hkm.Name = "ID_tbl_Hkm";
             // 
             // clmNam_Hkm
@@ -316,24 +317,28 @@ namespace EvlaLix.Hogog
             // 
             this.clmID_tbl_Users.DataPropertyName = "ID_tbl_Users";
             this.clmID_tbl_Users.HeaderText = "کد جدول کاربر";
+            this.clmID_tbl_Users.Visible = false;
             this.clmID_tbl_Users.Name = "ID_tbl_Users";
             // 
             // clmDt_Up
             // 
             this.clmDt_Up.DataPropertyName = "Dt_Up";
             this.clmDt_Up.HeaderText = "تاریخ آخرین ویرایش";
+            this.clmDt_Up.Visible = false;
             this.clmDt_Up.Name = "Dt_Up";
             // 
             // clmTm_Up
             // 
             this.clmTm_Up.DataPropertyName = "Tm_Up";
             this.clmTm_Up.HeaderText = "ساعت آخرین ویرایش";
+            this.clmTm_Up.Visible = false;
             this.clmTm_Up.Name = "Tm_Up";
             // 
             // clmID_tbl_Users_Up
             // 
             this.clmID_tbl_Users_Up.DataPropertyName = "ID_tbl_Users_Up";
             this.clmID_tbl_Users_Up.HeaderText = "کد جدول کاربر آخرین ویرایش";
+            this.clmID_tbl_Users_Up.Visible = false;
             this.clmID_tbl_Users_Up.Name = "ID_tbl_Users_Up";
             // 
             // clmID_tbl_Aglm_JD_St_Kr_Hkm

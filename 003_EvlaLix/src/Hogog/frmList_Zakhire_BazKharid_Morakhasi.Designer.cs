@@ -77,6 +77,7 @@ namespace EvlaLix.Hogog
             // 
             this.clmID_Row.DataPropertyName = "ID_Row";
             this.clmID_Row.HeaderText = "آیدی";
+            this.clmID_Row.Visible = false;
             this.clmID_Row.Name = "ID_Row";
             // 
             // clmNumber_Row

@@ -1119,6 +1119,7 @@ namespace EvlaLix.Hogog
             // 
             this.Name_tbl_Hesab_Haz_MzyMostr.DataPropertyName = "Name_tbl_Hesab_Haz_MzyMostr";
             this.Name_tbl_Hesab_Haz_MzyMostr.HeaderText = "نام جدول پایگاه داده تفصیل انتخاب شده";
+            this.Name_tbl_Hesab_Haz_MzyMostr.Visible = false;
             this.Name_tbl_Hesab_Haz_MzyMostr.Name = "Name_tbl_Hesab_Haz_MzyMostr";
             // 
             // ID_tbl_Hesab_Haz_MzyMostr
@@ -1156,6 +1157,7 @@ namespace EvlaLix.Hogog
             // 
             this.Name_tbl_Hesab_Haz_KosMostr.DataPropertyName = "Name_tbl_Hesab_Haz_KosMostr";
             this.Name_tbl_Hesab_Haz_KosMostr.HeaderText = "نام جدول پایگاه داده تفصیل انتخاب شده";
+            this.Name_tbl_Hesab_Haz_KosMostr.Visible = false;
             this.Name_tbl_Hesab_Haz_KosMostr.Name = "Name_tbl_Hesab_Haz_KosMostr";
             // 
             // ID_tbl_Hesab_Haz_KosMostr
@@ -1193,6 +1195,7 @@ namespace EvlaLix.Hogog
             // 
             this.Name_tbl_Hesab_Haz_GMzyMostr.DataPropertyName = "Name_tbl_Hesab_Haz_GMzyMostr";
             this.Name_tbl_Hesab_Haz_GMzyMostr.HeaderText = "نام جدول پایگاه داده تفصیل انتخاب شده";
+            this.Name_tbl_Hesab_Haz_GMzyMostr.Visible = false;
             this.Name_tbl_Hesab_Haz_GMzyMostr.Name = "Name_tbl_Hesab_Haz_GMzyMostr";
             // 
             // ID_tbl_Hesab_Haz_GMzyMostr
@@ -1230,6 +1233,7 @@ namespace EvlaLix.Hogog
             // 
             this.Name_tbl_Hesab_Haz_GKosMostr.DataPropertyName = "Name_tbl_Hesab_Haz_GKosMostr";
             this.Name_tbl_Hesab_Haz_GKosMostr.HeaderText = "نام جدول پایگاه داده تفصیل انتخاب شده";
+            this.Name_tbl_Hesab_Haz_GKosMostr.Visible = false;
             this.Name_tbl_Hesab_Haz_GKosMostr.Name = "Name_tbl_Hesab_Haz_GKosMostr";
             // 
             // ID_tbl_Hesab_Haz_GKosMostr

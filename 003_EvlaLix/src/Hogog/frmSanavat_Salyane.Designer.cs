@@ -85,6 +85,7 @@ namespace EvlaLix.Hogog
             // 
             this.clmID_tbl_Sdr_Hkm.DataPropertyName = "ID_tbl_Sdr_Hkm";
             this.clmID_tbl_Sdr_Hkm.HeaderText = "آیدی صدور حکم";
+            this.clmID_tbl_Sdr_Hkm.Visible = false;
             this.clmID_tbl_Sdr_Hkm.Name = "ID_tbl_Sdr_Hkm";
             // 
             // clmN_Sdr_Hkm
@@ -97,6 +98,7 @@ namespace EvlaLix.Hogog
             // 
             this.clmID_tbl_TarafHesab.DataPropertyName = "ID_tbl_TarafHesab";
             this.clmID_tbl_TarafHesab.HeaderText = "آیدی طرفحساب";
+            this.clmID_tbl_TarafHesab.Visible = false;
             this.clmID_tbl_TarafHesab.Name = "ID_tbl_TarafHesab";
             // 
             // clmName_TarafHesab

@@ -93,6 +93,7 @@ namespace EvlaLix.Hogog
             // 
             this.clmID_tbl_Hkm.DataPropertyName = "ID_tbl_Hkm";
             this.clmID_tbl_Hkm.HeaderText = "آیدی حکم";
+            this.clmID_tbl_Hkm.Visible = false;
             this.clmID_tbl_Hkm.Name = "ID_tbl_Hkm";
             // 
             // clmNam_Hkm

@@ -191,6 +191,7 @@ namespace EvlaLix.Search_Select
             // 
             this.ID_tbl_F_Kh.Name = "ID_tbl_F_Kh";
             this.ID_tbl_F_Kh.HeaderText = "آیدی فاکتور";
+            this.ID_tbl_F_Kh.Visible = false;
             this.ID_tbl_F_Kh.DataPropertyName = "ID_tbl_F_Kh";
             // 
             // txtTarafHesab

@@ -64,12 +64,14 @@ namespace EvlaLix.Settings
             // 
             this.clmID_tbl_TK_Tld2.DataPropertyName = "ID_tbl_TK_Tld2";
             this.clmID_tbl_TK_Tld2.HeaderText = "آیدی";
+            this.clmID_tbl_TK_Tld2.Visible = false;
             this.clmID_tbl_TK_Tld2.Name = "ID_tbl_TK_Tld2";
             // 
             // clmID_tbl_TK_Tld1
             // 
             this.clmID_tbl_TK_Tld1.DataPropertyName = "ID_tbl_TK_Tld1";
             this.clmID_tbl_TK_Tld1.HeaderText = "آیدی قفل نسخه";
+            this.clmID_tbl_TK_Tld1.Visible = false;
             this.clmID_tbl_TK_Tld1.Name = "ID_tbl_TK_Tld1";
             // 
             // clmTypp

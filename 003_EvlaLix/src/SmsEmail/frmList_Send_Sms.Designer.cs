@@ -70,18 +70,21 @@ namespace EvlaLix.SmsEmail
             // 
             this.clmID_tbl_SendSms.DataPropertyName = "ID_tbl_SendSms";
             this.clmID_tbl_SendSms.HeaderText = "آیدی پیامک";
+            this.clmID_tbl_SendSms.Visible = false;
             this.clmID_tbl_SendSms.Name = "ID_tbl_SendSms";
             // 
             // clmID_tbl_Users
             // 
             this.clmID_tbl_Users.DataPropertyName = "ID_tbl_Users";
             this.clmID_tbl_Users.HeaderText = "کد جدول کاربر";
+            this.clmID_tbl_Users.Visible = false;
             this.clmID_tbl_Users.Name = "ID_tbl_Users";
             // 
             // clmID_tbl_WebService
             // 
             this.clmID_tbl_WebService.DataPropertyName = "ID_tbl_WebService";
             this.clmID_tbl_WebService.HeaderText = "آیدی وب سرویس";
+            this.clmID_tbl_WebService.Visible = false;
             this.clmID_tbl_WebService.Name = "ID_tbl_WebService";
             // 
             // clmMatn

@@ -75,6 +75,7 @@ namespace EvlaLix.SmsEmail
             // 
             this.clmID_tbl_TmpSms.DataPropertyName = "ID_tbl_TmpSms";
             this.clmID_tbl_TmpSms.HeaderText = "آیدی";
+            this.clmID_tbl_TmpSms.Visible = false;
             this.clmID_tbl_TmpSms.Name = "ID_tbl_TmpSms";
             // 
             // clmTitle

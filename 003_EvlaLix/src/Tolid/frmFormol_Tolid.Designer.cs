@@ -36,6 +36,7 @@ namespace EvlaLix.Tolid
             this.txtSearch = new System.Windows.Forms.TextBox();
             this.txtTedad_Formol_Tld = new DorlaRex.Cyvivan_TexBoxs();
             this.btnSave = new System.Windows.Forms.Button();
+            this.clmRadif = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Formol_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmDel_dg = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Number_Formol_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -80,6 +81,7 @@ namespace EvlaLix.Tolid
             this.dg.AllowUserToAddRows = false;
             this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.clmRadif,
             this.ID_tbl_Formol_Tld,
             this.clmDel_dg,
             this.Number_Formol_Tld,
@@ -155,9 +157,14 @@ namespace EvlaLix.Tolid
             this.btnSave.Size = new System.Drawing.Size(120, 28);
             this.btnSave.Text = "ذخیره";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // clmRadif
+            this.clmRadif.DataPropertyName = "clmRadif";
+            this.clmRadif.HeaderText = "ردیف";
+            this.clmRadif.Name = "clmRadif";
             // ID_tbl_Formol_Tld
             this.ID_tbl_Formol_Tld.DataPropertyName = "ID_tbl_Formol_Tld";
             this.ID_tbl_Formol_Tld.HeaderText = "کد جدول فرمول";
+            this.ID_tbl_Formol_Tld.Visible = false;
             this.ID_tbl_Formol_Tld.Name = "ID_tbl_Formol_Tld";
             // clmDel_dg
             this.clmDel_dg.DataPropertyName = "clmDel_dg";
@@ -182,6 +189,7 @@ namespace EvlaLix.Tolid
             // ID_tbl_Kala_Mavad
             this.ID_tbl_Kala_Mavad.DataPropertyName = "ID_tbl_Kala_Mavad";
             this.ID_tbl_Kala_Mavad.HeaderText = "آیدی جدول مواد";
+            this.ID_tbl_Kala_Mavad.Visible = false;
             this.ID_tbl_Kala_Mavad.Name = "ID_tbl_Kala_Mavad";
             // Name_Kala_Mavad
             this.Name_Kala_Mavad.DataPropertyName = "Name_Kala_Mavad";
@@ -190,14 +198,17 @@ namespace EvlaLix.Tolid
             // ID_tbl_Anbar_Mavad
             this.ID_tbl_Anbar_Mavad.DataPropertyName = "ID_tbl_Anbar_Mavad";
             this.ID_tbl_Anbar_Mavad.HeaderText = "آیدی انبار مواد";
+            this.ID_tbl_Anbar_Mavad.Visible = false;
             this.ID_tbl_Anbar_Mavad.Name = "ID_tbl_Anbar_Mavad";
             // ID_tblVahede_Kala
             this.ID_tblVahede_Kala.DataPropertyName = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.HeaderText = "آیدی جدول واحد کالا";
+            this.ID_tblVahede_Kala.Visible = false;
             this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
             // ID_tbl_Kala_Replace
             this.ID_tbl_Kala_Replace.DataPropertyName = "ID_tbl_Kala_Replace";
             this.ID_tbl_Kala_Replace.HeaderText = "آیدی جدول مواد مشابه";
+            this.ID_tbl_Kala_Replace.Visible = false;
             this.ID_tbl_Kala_Replace.Name = "ID_tbl_Kala_Replace";
             // V_Asl
             this.V_Asl.DataPropertyName = "V_Asl";
@@ -317,6 +328,7 @@ namespace EvlaLix.Tolid
         #endregion
         private System.Windows.Forms.Button btnSave;
 
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmRadif;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Formol_Tld;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmDel_dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn Number_Formol_Tld;

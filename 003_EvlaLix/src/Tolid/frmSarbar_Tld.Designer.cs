@@ -371,6 +371,7 @@ namespace EvlaLix.Tolid
             // ID_tbl_Sarbar_Tld
             this.ID_tbl_Sarbar_Tld.DataPropertyName = "ID_tbl_Sarbar_Tld";
             this.ID_tbl_Sarbar_Tld.HeaderText = "کد جدول سربار";
+            this.ID_tbl_Sarbar_Tld.Visible = false;
             this.ID_tbl_Sarbar_Tld.Name = "ID_tbl_Sarbar_Tld";
             // Dt_Formol_Tld
             this.Dt_Formol_Tld.DataPropertyName = "Dt_Formol_Tld";
@@ -403,6 +404,7 @@ namespace EvlaLix.Tolid
             // ID_tbl_Formol_Tld
             this.ID_tbl_Formol_Tld.DataPropertyName = "ID_tbl_Formol_Tld";
             this.ID_tbl_Formol_Tld.HeaderText = "کد جدول فرمول";
+            this.ID_tbl_Formol_Tld.Visible = false;
             this.ID_tbl_Formol_Tld.Name = "ID_tbl_Formol_Tld";
             // Cd_Moen_Sarbar
             this.Cd_Moen_Sarbar.DataPropertyName = "Cd_Moen_Sarbar";
@@ -423,10 +425,12 @@ namespace EvlaLix.Tolid
             // Name_tbl_Hesab_Sarbar
             this.Name_tbl_Hesab_Sarbar.DataPropertyName = "Name_tbl_Hesab_Sarbar";
             this.Name_tbl_Hesab_Sarbar.HeaderText = "جدول حساب";
+            this.Name_tbl_Hesab_Sarbar.Visible = false;
             this.Name_tbl_Hesab_Sarbar.Name = "Name_tbl_Hesab_Sarbar";
             // ID_tbl_Hesab_Sarbar
             this.ID_tbl_Hesab_Sarbar.DataPropertyName = "ID_tbl_Hesab_Sarbar";
             this.ID_tbl_Hesab_Sarbar.HeaderText = "آیدی حساب";
+            this.ID_tbl_Hesab_Sarbar.Visible = false;
             this.ID_tbl_Hesab_Sarbar.Name = "ID_tbl_Hesab_Sarbar";
             // frmSarbar_Tld
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);

@@ -111,14 +111,17 @@ namespace EvlaLix.Tolid
             // ID_tbl_Kala_Mavad
             this.ID_tbl_Kala_Mavad.DataPropertyName = "ID_tbl_Kala_Mavad";
             this.ID_tbl_Kala_Mavad.HeaderText = "آیدی جدول مواد";
+            this.ID_tbl_Kala_Mavad.Visible = false;
             this.ID_tbl_Kala_Mavad.Name = "ID_tbl_Kala_Mavad";
             // ID_tbl_Anbar_Mavad
             this.ID_tbl_Anbar_Mavad.DataPropertyName = "ID_tbl_Anbar_Mavad";
             this.ID_tbl_Anbar_Mavad.HeaderText = "آیدی انبار مواد";
+            this.ID_tbl_Anbar_Mavad.Visible = false;
             this.ID_tbl_Anbar_Mavad.Name = "ID_tbl_Anbar_Mavad";
             // ID_tblVahede_Kala
             this.ID_tblVahede_Kala.DataPropertyName = "ID_tblVahede_Kala";
             this.ID_tblVahede_Kala.HeaderText = "آیدی جدول واحد کالا";
+            this.ID_tblVahede_Kala.Visible = false;
             this.ID_tblVahede_Kala.Name = "ID_tblVahede_Kala";
             // V_Asl
             this.V_Asl.DataPropertyName = "V_Asl";
@@ -139,6 +142,7 @@ namespace EvlaLix.Tolid
             // ID_tbl_F_Aglm
             this.ID_tbl_F_Aglm.DataPropertyName = "ID_tbl_F_Aglm";
             this.ID_tbl_F_Aglm.HeaderText = "آیدی جدول اقلام";
+            this.ID_tbl_F_Aglm.Visible = false;
             this.ID_tbl_F_Aglm.Name = "ID_tbl_F_Aglm";
             // Vahede_Name
             this.Vahede_Name.DataPropertyName = "Vahede_Name";
