@@ -84,7 +84,7 @@ namespace EvlaLix.Tests
         /// Five of the goods bought on credit through frmFactor_Kharid, the stock taken from the invoices
         /// (chkMnd_Kala_From_Rasid_Havale off), so that an edited sale is checked against it.
         /// </summary>
-        private static void Buy()
+        private static void Buy(string date = "1405/02/12")
         {
             Company.Exec("update tbl_Settings set chkMnd_Kala_From_Rasid_Havale=0");
             GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
@@ -92,6 +92,7 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(form));
                 Fill(form, "DgFactor", "5");
+                form.Type("txtDate_Factor", date);
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
         }
@@ -159,6 +160,34 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
             Assert.Equal(1090000d, Number("select J_F from tbl_FF"));
+        }
+
+        [Fact]
+        public void The_sales_list_reads_its_dates_through_the_mask_and_lists_the_sales_between_them()
+        {
+            Buy("1405/02/01");
+            foreach (var date in new[] { "1405/02/10", "1405/03/05" })
+                using (var form = new frmFactor_Forosh(0L))
+                {
+                    Assert.Empty(Company.Show(form));
+                    Fill(form, "DG", "1");
+                    form.Type("txtDate_Factor", date);
+                    form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
+                    Assert.Empty(form.Press("btnSave_Nesye"));
+                }
+            using (var list = new Factor_Forosh_List("Factor_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                var persian = new System.Globalization.PersianCalendar();
+                Assert.Equal(string.Format("{0}/{1:00}/{2:00}", GlobalVars.Global_EndDate_SalMaly.Substring(0, 4), persian.GetMonth(DateTime.Now), persian.GetDayOfMonth(DateTime.Now)),
+                    list.Control<Control>("txtDate2").Text);
+                list.Control<CheckBox>("chkDate").Checked = true;
+                list.Type("txtDate1", "1405/01/01");
+                list.Type("txtDate2", "1405/02/12");
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal("1", list.Control<Label>("lblTotal_Search_Forosh").Text);
+                Assert.Equal("1405/02/10", list.Control<DataGridView>("dgForosh")["Dt_F", 0].Value);
+            }
         }
 
         [Fact]

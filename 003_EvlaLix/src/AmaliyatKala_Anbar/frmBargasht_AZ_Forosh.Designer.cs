@@ -455,6 +455,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtDate_Factor
             // 
             this.txtDate_Factor.Name = "txtDate_Factor";
+            this.txtDate_Factor.Mask = "####/##/##";
             this.txtDate_Factor.Location = new System.Drawing.Point(371, 34);
             this.txtDate_Factor.Size = new System.Drawing.Size(110, 20);
             this.txtDate_Factor.TabIndex = 0;
@@ -2080,6 +2081,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtDt_Barname
             // 
             this.txtDt_Barname.Name = "txtDt_Barname";
+            this.txtDt_Barname.Mask = "####/##/##";
             this.txtDt_Barname.Location = new System.Drawing.Point(1030, 84);
             this.txtDt_Barname.Size = new System.Drawing.Size(170, 20);
             this.txtDt_Barname.TabIndex = 150;

@@ -581,6 +581,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtDate_Factor
             // 
             this.txtDate_Factor.Name = "txtDate_Factor";
+            this.txtDate_Factor.Mask = "####/##/##";
             this.txtDate_Factor.Location = new System.Drawing.Point(188, 10);
             this.txtDate_Factor.Size = new System.Drawing.Size(90, 22);
             this.txtDate_Factor.TabIndex = 0;
@@ -624,7 +625,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label6.Name = "label6";
             this.label6.Text = "تعداد :";
             this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(953, 461);
+            this.label6.Location = new System.Drawing.Point(953, 381);
             this.label6.TabIndex = 5;
             // 
             // DgFactor
@@ -632,7 +633,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DgFactor.Name = "DgFactor";
             this.DgFactor.AllowUserToAddRows = false;
             this.DgFactor.Location = new System.Drawing.Point(4, 4);
-            this.DgFactor.Size = new System.Drawing.Size(981, 420);
+            this.DgFactor.Size = new System.Drawing.Size(981, 340);
             this.DgFactor.TabIndex = 6;
             this.DgFactor.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.clmRadif,
@@ -711,8 +712,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.panel3.Controls.Add(this.btnErsal);
             this.panel3.Controls.Add(this.btnPeyvast);
             this.panel3.Controls.Add(this.btnBack);
-            this.panel3.Location = new System.Drawing.Point(10, 872);
-            this.panel3.Size = new System.Drawing.Size(1225, 40);
+            this.panel3.Location = new System.Drawing.Point(360, 710);
+            this.panel3.Size = new System.Drawing.Size(875, 72);
             this.panel3.TabIndex = 10;
             // 
             // button8
@@ -728,7 +729,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnSave_Nesye.Name = "btnSave_Nesye";
             this.btnSave_Nesye.Text = "ثبت نسیه (F2)";
-            this.btnSave_Nesye.Location = new System.Drawing.Point(1029, 4);
+            this.btnSave_Nesye.Location = new System.Drawing.Point(675, 2);
             this.btnSave_Nesye.Size = new System.Drawing.Size(100, 32);
             this.btnSave_Nesye.TabIndex = 12;
             // 
@@ -736,7 +737,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnBack.Name = "btnBack";
             this.btnBack.Text = "بازگشت";
-            this.btnBack.Location = new System.Drawing.Point(165, 4);
+            this.btnBack.Location = new System.Drawing.Point(437, 38);
             this.btnBack.Size = new System.Drawing.Size(90, 32);
             this.btnBack.TabIndex = 13;
             // 
@@ -760,7 +761,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnPeyvast.Name = "btnPeyvast";
             this.btnPeyvast.Text = "پیوست";
-            this.btnPeyvast.Location = new System.Drawing.Point(261, 4);
+            this.btnPeyvast.Location = new System.Drawing.Point(533, 38);
             this.btnPeyvast.Size = new System.Drawing.Size(80, 32);
             this.btnPeyvast.TabIndex = 16;
             // 
@@ -768,14 +769,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnNew.Name = "btnNew";
             this.btnNew.Text = "جدید (F5)";
-            this.btnNew.Location = new System.Drawing.Point(1135, 4);
+            this.btnNew.Location = new System.Drawing.Point(781, 2);
             this.btnNew.Size = new System.Drawing.Size(90, 32);
             this.btnNew.TabIndex = 17;
             // 
             // LState
             // 
             this.LState.Name = "LState";
-            this.LState.Location = new System.Drawing.Point(360, 764);
+            this.LState.Location = new System.Drawing.Point(360, 684);
             this.LState.Size = new System.Drawing.Size(640, 20);
             this.LState.TabIndex = 18;
             // 
@@ -853,15 +854,15 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // labelX1
             // 
             this.labelX1.Name = "labelX1";
-            this.labelX1.Location = new System.Drawing.Point(10, 866);
-            this.labelX1.Size = new System.Drawing.Size(1225, 1);
+            this.labelX1.Location = new System.Drawing.Point(360, 706);
+            this.labelX1.Size = new System.Drawing.Size(875, 1);
             this.labelX1.TabIndex = 25;
             // 
             // chkFactor_Controled
             // 
             this.chkFactor_Controled.Name = "chkFactor_Controled";
             this.chkFactor_Controled.Text = "فاکتور کنترل شد";
-            this.chkFactor_Controled.Location = new System.Drawing.Point(442, 676);
+            this.chkFactor_Controled.Location = new System.Drawing.Point(442, 596);
             this.chkFactor_Controled.Size = new System.Drawing.Size(125, 22);
             this.chkFactor_Controled.TabIndex = 26;
             // 
@@ -884,7 +885,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.groupPanel2.Controls.Add(this.label37);
             this.groupPanel2.Controls.Add(this.TBagimande);
             this.groupPanel2.Text = "جمع ها";
-            this.groupPanel2.Location = new System.Drawing.Point(10, 670);
+            this.groupPanel2.Location = new System.Drawing.Point(10, 590);
             this.groupPanel2.Size = new System.Drawing.Size(340, 192);
             this.groupPanel2.TabIndex = 27;
             // 
@@ -893,13 +894,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LblCount_Kol_Mablagh3.Name = "LblCount_Kol_Mablagh3";
             this.LblCount_Kol_Mablagh3.Text = "جمع فاکتور(به حروف) :";
             this.LblCount_Kol_Mablagh3.AutoSize = true;
-            this.LblCount_Kol_Mablagh3.Location = new System.Drawing.Point(897, 735);
+            this.LblCount_Kol_Mablagh3.Location = new System.Drawing.Point(897, 655);
             this.LblCount_Kol_Mablagh3.TabIndex = 28;
             // 
             // TCount_Kol_Mablagh3
             // 
             this.TCount_Kol_Mablagh3.Name = "TCount_Kol_Mablagh3";
-            this.TCount_Kol_Mablagh3.Location = new System.Drawing.Point(375, 732);
+            this.TCount_Kol_Mablagh3.Location = new System.Drawing.Point(375, 652);
             this.TCount_Kol_Mablagh3.Size = new System.Drawing.Size(520, 22);
             this.TCount_Kol_Mablagh3.TabIndex = 29;
             // 
@@ -916,7 +917,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LblTakhfif_Nagdi_Darsad_Factor.Name = "LblTakhfif_Nagdi_Darsad_Factor";
             this.LblTakhfif_Nagdi_Darsad_Factor.Text = "تخفیف نقدی(%) :";
             this.LblTakhfif_Nagdi_Darsad_Factor.AutoSize = true;
-            this.LblTakhfif_Nagdi_Darsad_Factor.Location = new System.Drawing.Point(920, 679);
+            this.LblTakhfif_Nagdi_Darsad_Factor.Location = new System.Drawing.Point(920, 599);
             this.LblTakhfif_Nagdi_Darsad_Factor.TabIndex = 31;
             // 
             // LblTakhfif_Radif_Darsad_Kala
@@ -924,14 +925,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LblTakhfif_Radif_Darsad_Kala.Name = "LblTakhfif_Radif_Darsad_Kala";
             this.LblTakhfif_Radif_Darsad_Kala.Text = "تخفیف ردیف(%) :";
             this.LblTakhfif_Radif_Darsad_Kala.AutoSize = true;
-            this.LblTakhfif_Radif_Darsad_Kala.Location = new System.Drawing.Point(900, 433);
+            this.LblTakhfif_Radif_Darsad_Kala.Location = new System.Drawing.Point(900, 353);
             this.LblTakhfif_Radif_Darsad_Kala.TabIndex = 32;
             // 
             // btnGest
             // 
             this.btnGest.Name = "btnGest";
             this.btnGest.Text = "تقسیط";
-            this.btnGest.Location = new System.Drawing.Point(519, 4);
+            this.btnGest.Location = new System.Drawing.Point(791, 38);
             this.btnGest.Size = new System.Drawing.Size(80, 32);
             this.btnGest.TabIndex = 33;
             // 
@@ -939,7 +940,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnView_Sanad.Name = "btnView_Sanad";
             this.btnView_Sanad.Text = "سند";
-            this.btnView_Sanad.Location = new System.Drawing.Point(433, 4);
+            this.btnView_Sanad.Location = new System.Drawing.Point(705, 38);
             this.btnView_Sanad.Size = new System.Drawing.Size(80, 32);
             this.btnView_Sanad.TabIndex = 34;
             // 
@@ -947,7 +948,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnNagd.Name = "btnNagd";
             this.btnNagd.Text = "دریافت نقدی";
-            this.btnNagd.Location = new System.Drawing.Point(827, 4);
+            this.btnNagd.Location = new System.Drawing.Point(473, 2);
             this.btnNagd.Size = new System.Drawing.Size(100, 32);
             this.btnNagd.TabIndex = 35;
             // 
@@ -1022,7 +1023,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LblAvarez.Name = "LblAvarez";
             this.LblAvarez.Text = "عوارض ردیف(%) :";
             this.LblAvarez.AutoSize = true;
-            this.LblAvarez.Location = new System.Drawing.Point(185, 433);
+            this.LblAvarez.Location = new System.Drawing.Point(185, 353);
             this.LblAvarez.TabIndex = 44;
             // 
             // LblMaliyat
@@ -1030,7 +1031,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LblMaliyat.Name = "LblMaliyat";
             this.LblMaliyat.Text = "مالیات ردیف(%) :";
             this.LblMaliyat.AutoSize = true;
-            this.LblMaliyat.Location = new System.Drawing.Point(332, 433);
+            this.LblMaliyat.Location = new System.Drawing.Point(332, 353);
             this.LblMaliyat.TabIndex = 45;
             // 
             // LblTakhfif_Radif_Megdar_Kala
@@ -1038,7 +1039,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LblTakhfif_Radif_Megdar_Kala.Name = "LblTakhfif_Radif_Megdar_Kala";
             this.LblTakhfif_Radif_Megdar_Kala.Text = "مبلغ :";
             this.LblTakhfif_Radif_Megdar_Kala.AutoSize = true;
-            this.LblTakhfif_Radif_Megdar_Kala.Location = new System.Drawing.Point(813, 433);
+            this.LblTakhfif_Radif_Megdar_Kala.Location = new System.Drawing.Point(813, 353);
             this.LblTakhfif_Radif_Megdar_Kala.TabIndex = 46;
             // 
             // LblTakhfif_Nagdi_Megdar_Factor
@@ -1046,7 +1047,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LblTakhfif_Nagdi_Megdar_Factor.Name = "LblTakhfif_Nagdi_Megdar_Factor";
             this.LblTakhfif_Nagdi_Megdar_Factor.Text = "مبلغ :";
             this.LblTakhfif_Nagdi_Megdar_Factor.AutoSize = true;
-            this.LblTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(829, 679);
+            this.LblTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(829, 599);
             this.LblTakhfif_Nagdi_Megdar_Factor.TabIndex = 47;
             // 
             // label8
@@ -1221,35 +1222,35 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.txtTakhfif_Nagdi_Darsad_Factor.Name = "txtTakhfif_Nagdi_Darsad_Factor";
             this.txtTakhfif_Nagdi_Darsad_Factor.Text = "0";
-            this.txtTakhfif_Nagdi_Darsad_Factor.Location = new System.Drawing.Point(878, 676);
+            this.txtTakhfif_Nagdi_Darsad_Factor.Location = new System.Drawing.Point(878, 596);
             this.txtTakhfif_Nagdi_Darsad_Factor.Size = new System.Drawing.Size(40, 22);
             this.txtTakhfif_Nagdi_Darsad_Factor.TabIndex = 70;
             // 
             // txtTakhfif_Radif_Megdar_Kala
             // 
             this.txtTakhfif_Radif_Megdar_Kala.Name = "txtTakhfif_Radif_Megdar_Kala";
-            this.txtTakhfif_Radif_Megdar_Kala.Location = new System.Drawing.Point(721, 430);
+            this.txtTakhfif_Radif_Megdar_Kala.Location = new System.Drawing.Point(721, 350);
             this.txtTakhfif_Radif_Megdar_Kala.Size = new System.Drawing.Size(90, 22);
             this.txtTakhfif_Radif_Megdar_Kala.TabIndex = 71;
             // 
             // txtTakhfif_Radif_Darsad_Kala
             // 
             this.txtTakhfif_Radif_Darsad_Kala.Name = "txtTakhfif_Radif_Darsad_Kala";
-            this.txtTakhfif_Radif_Darsad_Kala.Location = new System.Drawing.Point(858, 430);
+            this.txtTakhfif_Radif_Darsad_Kala.Location = new System.Drawing.Point(858, 350);
             this.txtTakhfif_Radif_Darsad_Kala.Size = new System.Drawing.Size(40, 22);
             this.txtTakhfif_Radif_Darsad_Kala.TabIndex = 72;
             // 
             // txtAvarez
             // 
             this.txtAvarez.Name = "txtAvarez";
-            this.txtAvarez.Location = new System.Drawing.Point(143, 430);
+            this.txtAvarez.Location = new System.Drawing.Point(143, 350);
             this.txtAvarez.Size = new System.Drawing.Size(40, 22);
             this.txtAvarez.TabIndex = 73;
             // 
             // txtMaliyat
             // 
             this.txtMaliyat.Name = "txtMaliyat";
-            this.txtMaliyat.Location = new System.Drawing.Point(290, 430);
+            this.txtMaliyat.Location = new System.Drawing.Point(290, 350);
             this.txtMaliyat.Size = new System.Drawing.Size(40, 22);
             this.txtMaliyat.TabIndex = 74;
             // 
@@ -1257,7 +1258,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.txtKol_Tedad_Asli.Name = "txtKol_Tedad_Asli";
             this.txtKol_Tedad_Asli.Text = "0";
-            this.txtKol_Tedad_Asli.Location = new System.Drawing.Point(871, 458);
+            this.txtKol_Tedad_Asli.Location = new System.Drawing.Point(871, 378);
             this.txtKol_Tedad_Asli.Size = new System.Drawing.Size(80, 22);
             this.txtKol_Tedad_Asli.TabIndex = 75;
             // 
@@ -1286,14 +1287,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.txtTakhfif_Nagdi_Megdar_Factor.Name = "txtTakhfif_Nagdi_Megdar_Factor";
             this.txtTakhfif_Nagdi_Megdar_Factor.Text = "0";
-            this.txtTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(727, 676);
+            this.txtTakhfif_Nagdi_Megdar_Factor.Location = new System.Drawing.Point(727, 596);
             this.txtTakhfif_Nagdi_Megdar_Factor.Size = new System.Drawing.Size(100, 22);
             this.txtTakhfif_Nagdi_Megdar_Factor.TabIndex = 79;
             // 
             // txtMablagh_Khales_Radif
             // 
             this.txtMablagh_Khales_Radif.Name = "txtMablagh_Khales_Radif";
-            this.txtMablagh_Khales_Radif.Location = new System.Drawing.Point(595, 458);
+            this.txtMablagh_Khales_Radif.Location = new System.Drawing.Point(595, 378);
             this.txtMablagh_Khales_Radif.Size = new System.Drawing.Size(110, 22);
             this.txtMablagh_Khales_Radif.TabIndex = 80;
             // 
@@ -1301,7 +1302,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.txtKol_Tedad_Farei.Name = "txtKol_Tedad_Farei";
             this.txtKol_Tedad_Farei.Text = "0";
-            this.txtKol_Tedad_Farei.Location = new System.Drawing.Point(787, 458);
+            this.txtKol_Tedad_Farei.Location = new System.Drawing.Point(787, 378);
             this.txtKol_Tedad_Farei.Size = new System.Drawing.Size(80, 22);
             this.txtKol_Tedad_Farei.TabIndex = 81;
             // 
@@ -1309,7 +1310,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnErsal.Name = "btnErsal";
             this.btnErsal.Text = "ارسال";
-            this.btnErsal.Location = new System.Drawing.Point(347, 4);
+            this.btnErsal.Location = new System.Drawing.Point(619, 38);
             this.btnErsal.Size = new System.Drawing.Size(80, 32);
             this.btnErsal.TabIndex = 82;
             // 
@@ -1317,7 +1318,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.BtnKart_Khan.Name = "BtnKart_Khan";
             this.BtnKart_Khan.Text = "دریافت کارتخوان";
-            this.BtnKart_Khan.Location = new System.Drawing.Point(711, 4);
+            this.BtnKart_Khan.Location = new System.Drawing.Point(357, 2);
             this.BtnKart_Khan.Size = new System.Drawing.Size(110, 32);
             this.BtnKart_Khan.TabIndex = 83;
             // 
@@ -1325,7 +1326,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnDaryaft.Name = "btnDaryaft";
             this.btnDaryaft.Text = "دریافت فاکتور";
-            this.btnDaryaft.Location = new System.Drawing.Point(605, 4);
+            this.btnDaryaft.Location = new System.Drawing.Point(251, 2);
             this.btnDaryaft.Size = new System.Drawing.Size(100, 32);
             this.btnDaryaft.TabIndex = 84;
             // 
@@ -1368,7 +1369,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.chkHaz_Shekan.Name = "chkHaz_Shekan";
             this.chkHaz_Shekan.Text = "سرشکن کردن هزینه ها";
-            this.chkHaz_Shekan.Location = new System.Drawing.Point(363, 413);
+            this.chkHaz_Shekan.Location = new System.Drawing.Point(363, 333);
             this.chkHaz_Shekan.Size = new System.Drawing.Size(170, 22);
             this.chkHaz_Shekan.TabIndex = 89;
             // 
@@ -1377,7 +1378,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LblPf_F.Name = "LblPf_F";
             this.LblPf_F.Text = "سود فاکتور :";
             this.LblPf_F.AutoSize = true;
-            this.LblPf_F.Location = new System.Drawing.Point(945, 707);
+            this.LblPf_F.Location = new System.Drawing.Point(945, 627);
             this.LblPf_F.TabIndex = 90;
             // 
             // lblPorsant_Bzy
@@ -1385,7 +1386,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.lblPorsant_Bzy.Name = "lblPorsant_Bzy";
             this.lblPorsant_Bzy.Text = "پورسانت بازاریاب :";
             this.lblPorsant_Bzy.AutoSize = true;
-            this.lblPorsant_Bzy.Location = new System.Drawing.Point(701, 707);
+            this.lblPorsant_Bzy.Location = new System.Drawing.Point(701, 627);
             this.lblPorsant_Bzy.TabIndex = 91;
             // 
             // txtNumber_PishFactor
@@ -1399,7 +1400,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnSuspend.Name = "btnSuspend";
             this.btnSuspend.Text = "تعلیق (F6)";
-            this.btnSuspend.Location = new System.Drawing.Point(933, 4);
+            this.btnSuspend.Location = new System.Drawing.Point(579, 2);
             this.btnSuspend.Size = new System.Drawing.Size(90, 32);
             this.btnSuspend.TabIndex = 93;
             // 
@@ -1415,13 +1416,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LblMablagh_Khales_Radif.Name = "LblMablagh_Khales_Radif";
             this.LblMablagh_Khales_Radif.Text = "مبلغ ناخالص :";
             this.LblMablagh_Khales_Radif.AutoSize = true;
-            this.LblMablagh_Khales_Radif.Location = new System.Drawing.Point(707, 461);
+            this.LblMablagh_Khales_Radif.Location = new System.Drawing.Point(707, 381);
             this.LblMablagh_Khales_Radif.TabIndex = 95;
             // 
             // cmbTyp_Haz
             // 
             this.cmbTyp_Haz.Name = "cmbTyp_Haz";
-            this.cmbTyp_Haz.Location = new System.Drawing.Point(543, 413);
+            this.cmbTyp_Haz.Location = new System.Drawing.Point(543, 333);
             this.cmbTyp_Haz.Size = new System.Drawing.Size(120, 21);
             this.cmbTyp_Haz.TabIndex = 96;
             // 
@@ -1586,7 +1587,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.chkIsHavale.Name = "chkIsHavale";
             this.chkIsHavale.Text = "صدور حواله خروج";
-            this.chkIsHavale.Location = new System.Drawing.Point(577, 676);
+            this.chkIsHavale.Location = new System.Drawing.Point(577, 596);
             this.chkIsHavale.Size = new System.Drawing.Size(130, 22);
             this.chkIsHavale.TabIndex = 106;
             // 
@@ -1594,7 +1595,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnDel_Row_DarAmad.Name = "btnDel_Row_DarAmad";
             this.btnDel_Row_DarAmad.Text = "حذف ردیف";
-            this.btnDel_Row_DarAmad.Location = new System.Drawing.Point(779, 430);
+            this.btnDel_Row_DarAmad.Location = new System.Drawing.Point(779, 350);
             this.btnDel_Row_DarAmad.Size = new System.Drawing.Size(100, 28);
             this.btnDel_Row_DarAmad.TabIndex = 107;
             this.btnDel_Row_DarAmad.Click += new System.EventHandler(this.btnDel_Row_DarAmad_Click);
@@ -1603,7 +1604,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnAdd_Row_DarAmad.Name = "btnAdd_Row_DarAmad";
             this.btnAdd_Row_DarAmad.Text = "ردیف جدید";
-            this.btnAdd_Row_DarAmad.Location = new System.Drawing.Point(885, 430);
+            this.btnAdd_Row_DarAmad.Location = new System.Drawing.Point(885, 350);
             this.btnAdd_Row_DarAmad.Size = new System.Drawing.Size(100, 28);
             this.btnAdd_Row_DarAmad.TabIndex = 108;
             this.btnAdd_Row_DarAmad.Click += new System.EventHandler(this.btnAdd_Row_DarAmad_Click);
@@ -1666,7 +1667,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtPf_F
             // 
             this.txtPf_F.Name = "txtPf_F";
-            this.txtPf_F.Location = new System.Drawing.Point(813, 704);
+            this.txtPf_F.Location = new System.Drawing.Point(813, 624);
             this.txtPf_F.Size = new System.Drawing.Size(130, 22);
             this.txtPf_F.TabIndex = 116;
             // 
@@ -1674,7 +1675,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.txtPorsant_Bzy.Name = "txtPorsant_Bzy";
             this.txtPorsant_Bzy.Text = "0";
-            this.txtPorsant_Bzy.Location = new System.Drawing.Point(569, 704);
+            this.txtPorsant_Bzy.Location = new System.Drawing.Point(569, 624);
             this.txtPorsant_Bzy.Size = new System.Drawing.Size(130, 22);
             this.txtPorsant_Bzy.TabIndex = 117;
             // 
@@ -1784,6 +1785,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtDt_Barname
             // 
             this.txtDt_Barname.Name = "txtDt_Barname";
+            this.txtDt_Barname.Mask = "####/##/##";
             this.txtDt_Barname.Location = new System.Drawing.Point(166, 6);
             this.txtDt_Barname.Size = new System.Drawing.Size(90, 22);
             this.txtDt_Barname.TabIndex = 131;
@@ -1827,8 +1829,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.dgHaml_Barname.Name = "dgHaml_Barname";
             this.dgHaml_Barname.AllowUserToAddRows = false;
-            this.dgHaml_Barname.Location = new System.Drawing.Point(4, 398);
-            this.dgHaml_Barname.Size = new System.Drawing.Size(981, 110);
+            this.dgHaml_Barname.Location = new System.Drawing.Point(4, 358);
+            this.dgHaml_Barname.Size = new System.Drawing.Size(981, 72);
             this.dgHaml_Barname.TabIndex = 137;
             this.dgHaml_Barname.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.Nam_Comp_Barbari,
@@ -1944,7 +1946,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnDel_Haml_Barname.Name = "btnDel_Haml_Barname";
             this.btnDel_Haml_Barname.Text = "حذف بارنامه";
-            this.btnDel_Haml_Barname.Location = new System.Drawing.Point(643, 364);
+            this.btnDel_Haml_Barname.Location = new System.Drawing.Point(643, 324);
             this.btnDel_Haml_Barname.Size = new System.Drawing.Size(110, 28);
             this.btnDel_Haml_Barname.TabIndex = 138;
             // 
@@ -1952,7 +1954,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnAdd_Haml_Barname.Name = "btnAdd_Haml_Barname";
             this.btnAdd_Haml_Barname.Text = "افزودن بارنامه";
-            this.btnAdd_Haml_Barname.Location = new System.Drawing.Point(759, 364);
+            this.btnAdd_Haml_Barname.Location = new System.Drawing.Point(759, 324);
             this.btnAdd_Haml_Barname.Size = new System.Drawing.Size(110, 28);
             this.btnAdd_Haml_Barname.TabIndex = 139;
             this.btnAdd_Haml_Barname.Click += new System.EventHandler(this.btnAdd_Haml_Barname_Click);
@@ -2024,7 +2026,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnNew_Haml_Barname.Name = "btnNew_Haml_Barname";
             this.btnNew_Haml_Barname.Text = "بارنامه جدید";
-            this.btnNew_Haml_Barname.Location = new System.Drawing.Point(875, 364);
+            this.btnNew_Haml_Barname.Location = new System.Drawing.Point(875, 324);
             this.btnNew_Haml_Barname.Size = new System.Drawing.Size(110, 28);
             this.btnNew_Haml_Barname.TabIndex = 148;
             this.btnNew_Haml_Barname.Click += new System.EventHandler(this.btnNew_Haml_Barname_Click);
@@ -2033,7 +2035,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnPrint_Haml_Barname.Name = "btnPrint_Haml_Barname";
             this.btnPrint_Haml_Barname.Text = "چاپ بارنامه";
-            this.btnPrint_Haml_Barname.Location = new System.Drawing.Point(527, 364);
+            this.btnPrint_Haml_Barname.Location = new System.Drawing.Point(527, 324);
             this.btnPrint_Haml_Barname.Size = new System.Drawing.Size(110, 28);
             this.btnPrint_Haml_Barname.TabIndex = 149;
             // 
@@ -2055,7 +2057,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.tabControl2.Controls.Add(this.tabControlPanel4);
             this.tabControl2.Controls.Add(this.tabControlPanel5);
             this.tabControl2.Location = new System.Drawing.Point(10, 124);
-            this.tabControl2.Size = new System.Drawing.Size(995, 540);
+            this.tabControl2.Size = new System.Drawing.Size(995, 460);
             this.tabControl2.TabIndex = 150;
             this.tabControl2.SelectedTabChanged += new DevComponents.DotNetBar.TabStrip.SelectedTabChangedEventHandler(this.tabControl2_SelectedTabChanged);
             // 
@@ -2213,7 +2215,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.txtMbg_Maliyat_DarAmad.Name = "txtMbg_Maliyat_DarAmad";
             this.txtMbg_Maliyat_DarAmad.Text = "0";
-            this.txtMbg_Maliyat_DarAmad.Location = new System.Drawing.Point(370, 436);
+            this.txtMbg_Maliyat_DarAmad.Location = new System.Drawing.Point(370, 356);
             this.txtMbg_Maliyat_DarAmad.Size = new System.Drawing.Size(110, 17);
             this.txtMbg_Maliyat_DarAmad.TabIndex = 154;
             // 
@@ -2221,7 +2223,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.txtMbg_DarAmad.Name = "txtMbg_DarAmad";
             this.txtMbg_DarAmad.Text = "0";
-            this.txtMbg_DarAmad.Location = new System.Drawing.Point(587, 436);
+            this.txtMbg_DarAmad.Location = new System.Drawing.Point(587, 356);
             this.txtMbg_DarAmad.Size = new System.Drawing.Size(110, 17);
             this.txtMbg_DarAmad.TabIndex = 155;
             // 
@@ -2229,7 +2231,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Name = "TMablagh_Takhfif_RadifHaye_KalaHa";
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Text = "0";
-            this.TMablagh_Takhfif_RadifHaye_KalaHa.Location = new System.Drawing.Point(359, 462);
+            this.TMablagh_Takhfif_RadifHaye_KalaHa.Location = new System.Drawing.Point(359, 382);
             this.TMablagh_Takhfif_RadifHaye_KalaHa.Size = new System.Drawing.Size(100, 17);
             this.TMablagh_Takhfif_RadifHaye_KalaHa.TabIndex = 156;
             // 
@@ -2361,7 +2363,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.dgDarAmadKeraye.Name = "dgDarAmadKeraye";
             this.dgDarAmadKeraye.AllowUserToAddRows = false;
             this.dgDarAmadKeraye.Location = new System.Drawing.Point(745, 138);
-            this.dgDarAmadKeraye.Size = new System.Drawing.Size(240, 84);
+            this.dgDarAmadKeraye.Size = new System.Drawing.Size(240, 64);
             this.dgDarAmadKeraye.TabIndex = 172;
             this.dgDarAmadKeraye.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.Cd_Moen_dgDarAmadKeraye,
@@ -2386,8 +2388,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.dgBahKeraye.Name = "dgBahKeraye";
             this.dgBahKeraye.AllowUserToAddRows = false;
-            this.dgBahKeraye.Location = new System.Drawing.Point(745, 246);
-            this.dgBahKeraye.Size = new System.Drawing.Size(240, 84);
+            this.dgBahKeraye.Location = new System.Drawing.Point(745, 226);
+            this.dgBahKeraye.Size = new System.Drawing.Size(240, 64);
             this.dgBahKeraye.TabIndex = 174;
             this.dgBahKeraye.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.dataGridViewImageColumn1,
@@ -2410,7 +2412,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label50.Name = "label50";
             this.label50.Text = "بهای کرایه";
             this.label50.AutoSize = true;
-            this.label50.Location = new System.Drawing.Point(936, 228);
+            this.label50.Location = new System.Drawing.Point(936, 208);
             this.label50.TabIndex = 175;
             // 
             // Cd_Moen_dgBahKeraye
@@ -2644,7 +2646,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtMbg_Bahaye_DarAmad_Barname
             // 
             this.txtMbg_Bahaye_DarAmad_Barname.Name = "txtMbg_Bahaye_DarAmad_Barname";
-            this.txtMbg_Bahaye_DarAmad_Barname.Location = new System.Drawing.Point(368, 340);
+            this.txtMbg_Bahaye_DarAmad_Barname.Location = new System.Drawing.Point(368, 300);
             this.txtMbg_Bahaye_DarAmad_Barname.Size = new System.Drawing.Size(100, 17);
             this.txtMbg_Bahaye_DarAmad_Barname.TabIndex = 176;
             // 
@@ -2652,7 +2654,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Name = "txtMbg_Maliyat_Bahaye_DarAmad_Barname";
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Text = "0";
-            this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Location = new System.Drawing.Point(153, 340);
+            this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Location = new System.Drawing.Point(153, 300);
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.Size = new System.Drawing.Size(100, 17);
             this.txtMbg_Maliyat_Bahaye_DarAmad_Barname.TabIndex = 177;
             // 
@@ -2660,7 +2662,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.txtMbg_Maliyat_DarAmad_Barname.Name = "txtMbg_Maliyat_DarAmad_Barname";
             this.txtMbg_Maliyat_DarAmad_Barname.Text = "0";
-            this.txtMbg_Maliyat_DarAmad_Barname.Location = new System.Drawing.Point(574, 340);
+            this.txtMbg_Maliyat_DarAmad_Barname.Location = new System.Drawing.Point(574, 300);
             this.txtMbg_Maliyat_DarAmad_Barname.Size = new System.Drawing.Size(100, 17);
             this.txtMbg_Maliyat_DarAmad_Barname.TabIndex = 178;
             // 
@@ -2668,7 +2670,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.txtMbg_DarAmad_Barname.Name = "txtMbg_DarAmad_Barname";
             this.txtMbg_DarAmad_Barname.Text = "0";
-            this.txtMbg_DarAmad_Barname.Location = new System.Drawing.Point(794, 340);
+            this.txtMbg_DarAmad_Barname.Location = new System.Drawing.Point(794, 300);
             this.txtMbg_DarAmad_Barname.Size = new System.Drawing.Size(100, 17);
             this.txtMbg_DarAmad_Barname.TabIndex = 179;
             // 
@@ -2677,7 +2679,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label55.Name = "label55";
             this.label55.Text = "جمع درآمد بارنامه :";
             this.label55.AutoSize = true;
-            this.label55.Location = new System.Drawing.Point(896, 341);
+            this.label55.Location = new System.Drawing.Point(896, 301);
             this.label55.TabIndex = 180;
             // 
             // label66
@@ -2685,7 +2687,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label66.Name = "label66";
             this.label66.Text = "مالیات درآمد بارنامه :";
             this.label66.AutoSize = true;
-            this.label66.Location = new System.Drawing.Point(676, 341);
+            this.label66.Location = new System.Drawing.Point(676, 301);
             this.label66.TabIndex = 181;
             // 
             // label67
@@ -2693,7 +2695,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label67.Name = "label67";
             this.label67.Text = "جمع بهای بارنامه :";
             this.label67.AutoSize = true;
-            this.label67.Location = new System.Drawing.Point(470, 341);
+            this.label67.Location = new System.Drawing.Point(470, 301);
             this.label67.TabIndex = 182;
             // 
             // label68
@@ -2701,7 +2703,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label68.Name = "label68";
             this.label68.Text = "مالیات بهای بارنامه :";
             this.label68.AutoSize = true;
-            this.label68.Location = new System.Drawing.Point(255, 341);
+            this.label68.Location = new System.Drawing.Point(255, 301);
             this.label68.TabIndex = 183;
             // 
             // label2
@@ -2732,7 +2734,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.dgDarAmadBim.Name = "dgDarAmadBim";
             this.dgDarAmadBim.AllowUserToAddRows = false;
             this.dgDarAmadBim.Location = new System.Drawing.Point(498, 138);
-            this.dgDarAmadBim.Size = new System.Drawing.Size(240, 84);
+            this.dgDarAmadBim.Size = new System.Drawing.Size(240, 64);
             this.dgDarAmadBim.TabIndex = 187;
             this.dgDarAmadBim.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.dataGridViewTextBoxColumn12,
@@ -2835,8 +2837,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.dgBahBim.Name = "dgBahBim";
             this.dgBahBim.AllowUserToAddRows = false;
-            this.dgBahBim.Location = new System.Drawing.Point(498, 246);
-            this.dgBahBim.Size = new System.Drawing.Size(240, 84);
+            this.dgBahBim.Location = new System.Drawing.Point(498, 226);
+            this.dgBahBim.Size = new System.Drawing.Size(240, 64);
             this.dgBahBim.TabIndex = 190;
             this.dgBahBim.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.Cd_Moen_dgBahBim,
@@ -2939,15 +2941,15 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label54.Name = "label54";
             this.label54.Text = "بهای بیمه";
             this.label54.AutoSize = true;
-            this.label54.Location = new System.Drawing.Point(694, 228);
+            this.label54.Location = new System.Drawing.Point(694, 208);
             this.label54.TabIndex = 191;
             // 
             // dgBahBascol
             // 
             this.dgBahBascol.Name = "dgBahBascol";
             this.dgBahBascol.AllowUserToAddRows = false;
-            this.dgBahBascol.Location = new System.Drawing.Point(251, 246);
-            this.dgBahBascol.Size = new System.Drawing.Size(240, 84);
+            this.dgBahBascol.Location = new System.Drawing.Point(251, 226);
+            this.dgBahBascol.Size = new System.Drawing.Size(240, 64);
             this.dgBahBascol.TabIndex = 192;
             this.dgBahBascol.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.Cd_Moen_dgBahBascol,
@@ -2969,7 +2971,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.dgDarAmadBascol.Name = "dgDarAmadBascol";
             this.dgDarAmadBascol.AllowUserToAddRows = false;
             this.dgDarAmadBascol.Location = new System.Drawing.Point(251, 138);
-            this.dgDarAmadBascol.Size = new System.Drawing.Size(240, 84);
+            this.dgDarAmadBascol.Size = new System.Drawing.Size(240, 64);
             this.dgDarAmadBascol.TabIndex = 193;
             this.dgDarAmadBascol.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.Cd_Moen_dgDarAmadBascol,
@@ -3133,15 +3135,15 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label70.Name = "label70";
             this.label70.Text = "بهای باسکول";
             this.label70.AutoSize = true;
-            this.label70.Location = new System.Drawing.Point(430, 228);
+            this.label70.Location = new System.Drawing.Point(430, 208);
             this.label70.TabIndex = 195;
             // 
             // dgBahSayer
             // 
             this.dgBahSayer.Name = "dgBahSayer";
             this.dgBahSayer.AllowUserToAddRows = false;
-            this.dgBahSayer.Location = new System.Drawing.Point(4, 246);
-            this.dgBahSayer.Size = new System.Drawing.Size(240, 84);
+            this.dgBahSayer.Location = new System.Drawing.Point(4, 226);
+            this.dgBahSayer.Size = new System.Drawing.Size(240, 64);
             this.dgBahSayer.TabIndex = 196;
             this.dgBahSayer.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.Cd_Moen_dgBahSayer,
@@ -3163,7 +3165,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.dgDarAmadSayer.Name = "dgDarAmadSayer";
             this.dgDarAmadSayer.AllowUserToAddRows = false;
             this.dgDarAmadSayer.Location = new System.Drawing.Point(4, 138);
-            this.dgDarAmadSayer.Size = new System.Drawing.Size(240, 84);
+            this.dgDarAmadSayer.Size = new System.Drawing.Size(240, 64);
             this.dgDarAmadSayer.TabIndex = 197;
             this.dgDarAmadSayer.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.Cd_Moen_dgDarAmadSayer,
@@ -3182,7 +3184,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label71.Name = "label71";
             this.label71.Text = "بهای سایر وجوه";
             this.label71.AutoSize = true;
-            this.label71.Location = new System.Drawing.Point(170, 228);
+            this.label71.Location = new System.Drawing.Point(170, 208);
             this.label71.TabIndex = 198;
             // 
             // Cd_Moen_dgBahSayer
@@ -3326,7 +3328,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnSayer_Vojoh.Name = "btnSayer_Vojoh";
             this.btnSayer_Vojoh.Text = "سایر وجوه";
-            this.btnSayer_Vojoh.Location = new System.Drawing.Point(411, 364);
+            this.btnSayer_Vojoh.Location = new System.Drawing.Point(411, 324);
             this.btnSayer_Vojoh.Size = new System.Drawing.Size(110, 28);
             this.btnSayer_Vojoh.TabIndex = 199;
             // 
@@ -4086,7 +4088,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.BtnTakhfifat.Name = "BtnTakhfifat";
             this.BtnTakhfifat.Text = "تخفیفات";
-            this.BtnTakhfifat.Location = new System.Drawing.Point(4, 456);
+            this.BtnTakhfifat.Location = new System.Drawing.Point(4, 376);
             this.BtnTakhfifat.Size = new System.Drawing.Size(100, 28);
             this.BtnTakhfifat.TabIndex = 202;
             // 
@@ -4103,7 +4105,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LblTakhfif_Radif_Darsad_Kala2.Name = "LblTakhfif_Radif_Darsad_Kala2";
             this.LblTakhfif_Radif_Darsad_Kala2.Text = "تخفیف 2 ردیف(%) :";
             this.LblTakhfif_Radif_Darsad_Kala2.AutoSize = true;
-            this.LblTakhfif_Radif_Darsad_Kala2.Location = new System.Drawing.Point(610, 433);
+            this.LblTakhfif_Radif_Darsad_Kala2.Location = new System.Drawing.Point(610, 353);
             this.LblTakhfif_Radif_Darsad_Kala2.TabIndex = 204;
             // 
             // LblTakhfif_Radif_Megdar_Kala2
@@ -4111,20 +4113,20 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.LblTakhfif_Radif_Megdar_Kala2.Name = "LblTakhfif_Radif_Megdar_Kala2";
             this.LblTakhfif_Radif_Megdar_Kala2.Text = "مبلغ :";
             this.LblTakhfif_Radif_Megdar_Kala2.AutoSize = true;
-            this.LblTakhfif_Radif_Megdar_Kala2.Location = new System.Drawing.Point(523, 433);
+            this.LblTakhfif_Radif_Megdar_Kala2.Location = new System.Drawing.Point(523, 353);
             this.LblTakhfif_Radif_Megdar_Kala2.TabIndex = 205;
             // 
             // txtTakhfif_Radif_Megdar_Kala2
             // 
             this.txtTakhfif_Radif_Megdar_Kala2.Name = "txtTakhfif_Radif_Megdar_Kala2";
-            this.txtTakhfif_Radif_Megdar_Kala2.Location = new System.Drawing.Point(431, 430);
+            this.txtTakhfif_Radif_Megdar_Kala2.Location = new System.Drawing.Point(431, 350);
             this.txtTakhfif_Radif_Megdar_Kala2.Size = new System.Drawing.Size(90, 22);
             this.txtTakhfif_Radif_Megdar_Kala2.TabIndex = 206;
             // 
             // txtTakhfif_Radif_Darsad_Kala2
             // 
             this.txtTakhfif_Radif_Darsad_Kala2.Name = "txtTakhfif_Radif_Darsad_Kala2";
-            this.txtTakhfif_Radif_Darsad_Kala2.Location = new System.Drawing.Point(568, 430);
+            this.txtTakhfif_Radif_Darsad_Kala2.Location = new System.Drawing.Point(568, 350);
             this.txtTakhfif_Radif_Darsad_Kala2.Size = new System.Drawing.Size(40, 22);
             this.txtTakhfif_Radif_Darsad_Kala2.TabIndex = 207;
             // 
@@ -4133,7 +4135,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label20.Name = "label20";
             this.label20.Text = "تخفیف کل ردیف ها :";
             this.label20.AutoSize = true;
-            this.label20.Location = new System.Drawing.Point(484, 462);
+            this.label20.Location = new System.Drawing.Point(484, 382);
             this.label20.TabIndex = 208;
             // 
             // clmRadif
@@ -4371,7 +4373,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DGDarAmad.Name = "DGDarAmad";
             this.DGDarAmad.AllowUserToAddRows = false;
             this.DGDarAmad.Location = new System.Drawing.Point(4, 4);
-            this.DGDarAmad.Size = new System.Drawing.Size(981, 420);
+            this.DGDarAmad.Size = new System.Drawing.Size(981, 340);
             this.DGDarAmad.TabIndex = 211;
             this.DGDarAmad.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.clmRadif_DgDarAmad,
@@ -4402,7 +4404,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label25.Name = "label25";
             this.label25.Text = "جمع درآمدها :";
             this.label25.AutoSize = true;
-            this.label25.Location = new System.Drawing.Point(699, 437);
+            this.label25.Location = new System.Drawing.Point(699, 357);
             this.label25.TabIndex = 212;
             // 
             // label17
@@ -4410,7 +4412,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label17.Name = "label17";
             this.label17.Text = "مالیات درآمدها :";
             this.label17.AutoSize = true;
-            this.label17.Location = new System.Drawing.Point(482, 437);
+            this.label17.Location = new System.Drawing.Point(482, 357);
             this.label17.TabIndex = 213;
             // 
             // pictureBox1
@@ -4426,7 +4428,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label26.Name = "label26";
             this.label26.Text = "نحوه سرشکن هزینه :";
             this.label26.AutoSize = true;
-            this.label26.Location = new System.Drawing.Point(665, 416);
+            this.label26.Location = new System.Drawing.Point(665, 336);
             this.label26.TabIndex = 215;
             // 
             // DGHazine
@@ -4434,7 +4436,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DGHazine.Name = "DGHazine";
             this.DGHazine.AllowUserToAddRows = false;
             this.DGHazine.Location = new System.Drawing.Point(4, 4);
-            this.DGHazine.Size = new System.Drawing.Size(981, 400);
+            this.DGHazine.Size = new System.Drawing.Size(981, 320);
             this.DGHazine.TabIndex = 216;
             this.DGHazine.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.clmRadif_DGHazine,
@@ -4463,7 +4465,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnDel_Row.Name = "btnDel_Row";
             this.btnDel_Row.Text = "حذف ردیف";
-            this.btnDel_Row.Location = new System.Drawing.Point(779, 410);
+            this.btnDel_Row.Location = new System.Drawing.Point(779, 330);
             this.btnDel_Row.Size = new System.Drawing.Size(100, 28);
             this.btnDel_Row.TabIndex = 217;
             // 
@@ -4471,7 +4473,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.btnAdd_Row.Name = "btnAdd_Row";
             this.btnAdd_Row.Text = "ردیف جدید";
-            this.btnAdd_Row.Location = new System.Drawing.Point(885, 410);
+            this.btnAdd_Row.Location = new System.Drawing.Point(885, 330);
             this.btnAdd_Row.Size = new System.Drawing.Size(100, 28);
             this.btnAdd_Row.TabIndex = 218;
             // 
@@ -4480,14 +4482,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label33.Name = "label33";
             this.label33.Text = "هزینه های پرداختی توسط مشتری :";
             this.label33.AutoSize = true;
-            this.label33.Location = new System.Drawing.Point(823, 449);
+            this.label33.Location = new System.Drawing.Point(823, 369);
             this.label33.TabIndex = 219;
             // 
             // txtMaliyat_Hazine_ByCustomer
             // 
             this.txtMaliyat_Hazine_ByCustomer.Name = "txtMaliyat_Hazine_ByCustomer";
             this.txtMaliyat_Hazine_ByCustomer.Text = "0";
-            this.txtMaliyat_Hazine_ByCustomer.Location = new System.Drawing.Point(531, 448);
+            this.txtMaliyat_Hazine_ByCustomer.Location = new System.Drawing.Point(531, 368);
             this.txtMaliyat_Hazine_ByCustomer.Size = new System.Drawing.Size(110, 17);
             this.txtMaliyat_Hazine_ByCustomer.TabIndex = 220;
             // 
@@ -4495,7 +4497,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // 
             this.txtHazine_ByCustomer.Name = "txtHazine_ByCustomer";
             this.txtHazine_ByCustomer.Text = "0";
-            this.txtHazine_ByCustomer.Location = new System.Drawing.Point(711, 448);
+            this.txtHazine_ByCustomer.Location = new System.Drawing.Point(711, 368);
             this.txtHazine_ByCustomer.Size = new System.Drawing.Size(110, 17);
             this.txtHazine_ByCustomer.TabIndex = 221;
             // 
@@ -4504,7 +4506,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label24.Name = "label24";
             this.label24.Text = "مالیات :";
             this.label24.AutoSize = true;
-            this.label24.Location = new System.Drawing.Point(643, 449);
+            this.label24.Location = new System.Drawing.Point(643, 369);
             this.label24.TabIndex = 222;
             // 
             // clmRadif_DgDarAmad
@@ -4752,7 +4754,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtHazine_ByCompany
             // 
             this.txtHazine_ByCompany.Name = "txtHazine_ByCompany";
-            this.txtHazine_ByCompany.Location = new System.Drawing.Point(714, 474);
+            this.txtHazine_ByCompany.Location = new System.Drawing.Point(714, 394);
             this.txtHazine_ByCompany.Size = new System.Drawing.Size(110, 17);
             this.txtHazine_ByCompany.TabIndex = 223;
             // 
@@ -4761,13 +4763,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label9.Name = "label9";
             this.label9.Text = "هزینه های پرداختی توسط شرکت :";
             this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(826, 475);
+            this.label9.Location = new System.Drawing.Point(826, 395);
             this.label9.TabIndex = 224;
             // 
             // txtMaliyat_Hazine_ByCompany
             // 
             this.txtMaliyat_Hazine_ByCompany.Name = "txtMaliyat_Hazine_ByCompany";
-            this.txtMaliyat_Hazine_ByCompany.Location = new System.Drawing.Point(534, 474);
+            this.txtMaliyat_Hazine_ByCompany.Location = new System.Drawing.Point(534, 394);
             this.txtMaliyat_Hazine_ByCompany.Size = new System.Drawing.Size(110, 17);
             this.txtMaliyat_Hazine_ByCompany.TabIndex = 225;
             // 
@@ -4776,7 +4778,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.label12.Name = "label12";
             this.label12.Text = "مالیات :";
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(646, 475);
+            this.label12.Location = new System.Drawing.Point(646, 395);
             this.label12.TabIndex = 226;
             // 
             // lblDesc_Factor
@@ -4798,7 +4800,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1245, 918);
+            this.ClientSize = new System.Drawing.Size(1245, 788);
             this.Controls.Add(this.label29);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.cmbTarafHesab_Factor);

@@ -168,6 +168,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtDate_Factor
             // 
             this.txtDate_Factor.Name = "txtDate_Factor";
+            this.txtDate_Factor.Mask = "####/##/##";
             this.txtDate_Factor.Location = new System.Drawing.Point(642, 12);
             this.txtDate_Factor.Size = new System.Drawing.Size(110, 22);
             this.txtDate_Factor.TabIndex = 9;

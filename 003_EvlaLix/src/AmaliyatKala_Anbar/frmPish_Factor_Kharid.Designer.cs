@@ -422,6 +422,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // TDate_Factor
             // 
             this.TDate_Factor.Name = "TDate_Factor";
+            this.TDate_Factor.Mask = "####/##/##";
             this.TDate_Factor.Location = new System.Drawing.Point(226, 10);
             this.TDate_Factor.Size = new System.Drawing.Size(90, 22);
             this.TDate_Factor.TabIndex = 38;

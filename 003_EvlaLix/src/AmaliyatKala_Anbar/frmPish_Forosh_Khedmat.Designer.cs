@@ -653,6 +653,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // txtDate_Factor
             // 
             this.txtDate_Factor.Name = "txtDate_Factor";
+            this.txtDate_Factor.Mask = "####/##/##";
             this.txtDate_Factor.Location = new System.Drawing.Point(300, 10);
             this.txtDate_Factor.Size = new System.Drawing.Size(86, 22);
             this.txtDate_Factor.TabIndex = 57;

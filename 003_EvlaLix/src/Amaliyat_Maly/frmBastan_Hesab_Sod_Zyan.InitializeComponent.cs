@@ -164,6 +164,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.txtDt.Location = new System.Drawing.Point(392, 12);
             this.txtDt.Size = new System.Drawing.Size(90, 20);
             this.txtDt.Name = "txtDt";
+            this.txtDt.Mask = "####/##/##";
             this.label13.AutoSize = true;
             this.label13.Location = new System.Drawing.Point(350, 15);
             this.label13.Name = "label13";

@@ -78,6 +78,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.txtDate_Ekhtetamye.Location = new System.Drawing.Point(248, 4);
             this.txtDate_Ekhtetamye.Size = new System.Drawing.Size(90, 20);
             this.txtDate_Ekhtetamye.Name = "txtDate_Ekhtetamye";
+            this.txtDate_Ekhtetamye.Mask = "####/##/##";
             this.label10.AutoSize = true;
             this.label10.Location = new System.Drawing.Point(680, 33);
             this.label10.Name = "label10";
@@ -85,6 +86,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.txtBeginDate_SalMaly_Ekhtetamye.Location = new System.Drawing.Point(574, 30);
             this.txtBeginDate_SalMaly_Ekhtetamye.Size = new System.Drawing.Size(100, 20);
             this.txtBeginDate_SalMaly_Ekhtetamye.Name = "txtBeginDate_SalMaly_Ekhtetamye";
+            this.txtBeginDate_SalMaly_Ekhtetamye.Mask = "####/##/##";
             this.label9.AutoSize = true;
             this.label9.Location = new System.Drawing.Point(490, 33);
             this.label9.Name = "label9";
@@ -92,6 +94,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.txtEndDate_SalMaly_Ekhtetamye.Location = new System.Drawing.Point(394, 30);
             this.txtEndDate_SalMaly_Ekhtetamye.Size = new System.Drawing.Size(90, 20);
             this.txtEndDate_SalMaly_Ekhtetamye.Name = "txtEndDate_SalMaly_Ekhtetamye";
+            this.txtEndDate_SalMaly_Ekhtetamye.Mask = "####/##/##";
             this.label32.AutoSize = true;
             this.label32.Location = new System.Drawing.Point(680, 59);
             this.label32.Name = "label32";
@@ -164,6 +167,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.txtDate_Eftetahye.Location = new System.Drawing.Point(248, 4);
             this.txtDate_Eftetahye.Size = new System.Drawing.Size(90, 20);
             this.txtDate_Eftetahye.Name = "txtDate_Eftetahye";
+            this.txtDate_Eftetahye.Mask = "####/##/##";
             this.label7.AutoSize = true;
             this.label7.Location = new System.Drawing.Point(680, 33);
             this.label7.Name = "label7";

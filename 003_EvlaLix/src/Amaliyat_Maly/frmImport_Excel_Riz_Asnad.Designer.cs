@@ -110,7 +110,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.dg.ReadOnly = true;
             this.dg.RowHeadersVisible = false;
             this.dg.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dg.Size = new System.Drawing.Size(796, 380);
+            this.dg.Size = new System.Drawing.Size(796, 346);
             this.dg.TabIndex = 5;
             // 
             // Code_HsMt_S2

@@ -187,6 +187,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.txtDt_Conflict.Location = new System.Drawing.Point(860, 58);
             this.txtDt_Conflict.Size = new System.Drawing.Size(90, 20);
             this.txtDt_Conflict.Name = "txtDt_Conflict";
+            this.txtDt_Conflict.Mask = "####/##/##";
             this.label6.AutoSize = true;
             this.label6.Location = new System.Drawing.Point(820, 61);
             this.label6.Name = "label6";
@@ -213,6 +214,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.txtDt1_Conflict.Location = new System.Drawing.Point(1020, 86);
             this.txtDt1_Conflict.Size = new System.Drawing.Size(100, 20);
             this.txtDt1_Conflict.Name = "txtDt1_Conflict";
+            this.txtDt1_Conflict.Mask = "####/##/##";
             this.label4.AutoSize = true;
             this.label4.Location = new System.Drawing.Point(956, 89);
             this.label4.Name = "label4";
@@ -220,6 +222,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.txtDt2_Conflict.Location = new System.Drawing.Point(860, 86);
             this.txtDt2_Conflict.Size = new System.Drawing.Size(90, 20);
             this.txtDt2_Conflict.Name = "txtDt2_Conflict";
+            this.txtDt2_Conflict.Mask = "####/##/##";
             this.label12.AutoSize = true;
             this.label12.Location = new System.Drawing.Point(820, 89);
             this.label12.Name = "label12";

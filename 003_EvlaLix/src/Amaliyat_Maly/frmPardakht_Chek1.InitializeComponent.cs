@@ -233,6 +233,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.TDate_Pardakht_Chek.Location = new System.Drawing.Point(240, 66);
             this.TDate_Pardakht_Chek.Size = new System.Drawing.Size(100, 20);
             this.TDate_Pardakht_Chek.Name = "TDate_Pardakht_Chek";
+            this.TDate_Pardakht_Chek.Mask = "####/##/##";
             this.label4.AutoSize = true;
             this.label4.Location = new System.Drawing.Point(346, 95);
             this.label4.Name = "label4";
@@ -240,6 +241,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.TDate_Saresid_Chek.Location = new System.Drawing.Point(240, 92);
             this.TDate_Saresid_Chek.Size = new System.Drawing.Size(100, 20);
             this.TDate_Saresid_Chek.Name = "TDate_Saresid_Chek";
+            this.TDate_Saresid_Chek.Mask = "####/##/##";
             this.label6.AutoSize = true;
             this.label6.Location = new System.Drawing.Point(226, 95);
             this.label6.Name = "label6";
@@ -272,6 +274,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.txtDate_Sabt_Sanad.Location = new System.Drawing.Point(240, 196);
             this.txtDate_Sabt_Sanad.Size = new System.Drawing.Size(100, 20);
             this.txtDate_Sabt_Sanad.Name = "txtDate_Sabt_Sanad";
+            this.txtDate_Sabt_Sanad.Mask = "####/##/##";
             this.rdoPas_Nashode.Location = new System.Drawing.Point(290, 4);
             this.rdoPas_Nashode.Size = new System.Drawing.Size(130, 22);
             this.rdoPas_Nashode.Name = "rdoPas_Nashode";

@@ -196,6 +196,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.TDate1_Moein.Location = new System.Drawing.Point(640, 78);
             this.TDate1_Moein.Size = new System.Drawing.Size(100, 20);
             this.TDate1_Moein.Name = "TDate1_Moein";
+            this.TDate1_Moein.Mask = "####/##/##";
             this.label9.AutoSize = true;
             this.label9.Location = new System.Drawing.Point(604, 81);
             this.label9.Name = "label9";
@@ -203,6 +204,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.TDate2_Moein.Location = new System.Drawing.Point(498, 78);
             this.TDate2_Moein.Size = new System.Drawing.Size(100, 20);
             this.TDate2_Moein.Name = "TDate2_Moein";
+            this.TDate2_Moein.Mask = "####/##/##";
             this.chkSanad_Moein.Location = new System.Drawing.Point(746, 105);
             this.chkSanad_Moein.Size = new System.Drawing.Size(120, 20);
             this.chkSanad_Moein.Name = "chkSanad_Moein";
@@ -274,6 +276,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.TDate1_Tafsil.Location = new System.Drawing.Point(640, 116);
             this.TDate1_Tafsil.Size = new System.Drawing.Size(100, 20);
             this.TDate1_Tafsil.Name = "TDate1_Tafsil";
+            this.TDate1_Tafsil.Mask = "####/##/##";
             this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(604, 119);
             this.label5.Name = "label5";
@@ -281,6 +284,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.TDate2_Tafsil.Location = new System.Drawing.Point(498, 116);
             this.TDate2_Tafsil.Size = new System.Drawing.Size(100, 20);
             this.TDate2_Tafsil.Name = "TDate2_Tafsil";
+            this.TDate2_Tafsil.Mask = "####/##/##";
             this.chkSanad_Tafsil.Location = new System.Drawing.Point(746, 143);
             this.chkSanad_Tafsil.Size = new System.Drawing.Size(120, 20);
             this.chkSanad_Tafsil.Name = "chkSanad_Tafsil";

@@ -139,6 +139,7 @@ namespace EvlaLix.Anbar_Gardany
             // txtDt
             this.txtDt.Location = new System.Drawing.Point(645, 12);
             this.txtDt.Name = "txtDt";
+            this.txtDt.Mask = "####/##/##";
             this.txtDt.Size = new System.Drawing.Size(190, 22);
             // label9
             this.label9.Location = new System.Drawing.Point(838, 16);

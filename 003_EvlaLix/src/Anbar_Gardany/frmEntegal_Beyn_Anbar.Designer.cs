@@ -123,6 +123,7 @@ namespace EvlaLix.Anbar_Gardany
             // txtDt_EAnb
             this.txtDt_EAnb.Location = new System.Drawing.Point(325, 12);
             this.txtDt_EAnb.Name = "txtDt_EAnb";
+            this.txtDt_EAnb.Mask = "####/##/##";
             this.txtDt_EAnb.Size = new System.Drawing.Size(190, 22);
             // txtN_EAnb
             this.txtN_EAnb.Location = new System.Drawing.Point(645, 12);

@@ -164,11 +164,13 @@ namespace EvlaLix.Anbar_Gardany
             // txtDate_Daryaft
             this.txtDate_Daryaft.Location = new System.Drawing.Point(645, 72);
             this.txtDate_Daryaft.Name = "txtDate_Daryaft";
+            this.txtDate_Daryaft.Mask = "####/##/##";
             this.txtDate_Daryaft.Size = new System.Drawing.Size(190, 22);
             this.txtDate_Daryaft.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDate_Daryaft_KeyDown);
             // txtDate_Ersal
             this.txtDate_Ersal.Location = new System.Drawing.Point(645, 42);
             this.txtDate_Ersal.Name = "txtDate_Ersal";
+            this.txtDate_Ersal.Mask = "####/##/##";
             this.txtDate_Ersal.Size = new System.Drawing.Size(190, 22);
             this.txtDate_Ersal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDate_Ersal_KeyDown);
             // txtDc_Ers

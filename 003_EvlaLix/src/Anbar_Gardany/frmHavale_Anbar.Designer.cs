@@ -136,6 +136,7 @@ namespace EvlaLix.Anbar_Gardany
             // txtDt_HV
             this.txtDt_HV.Location = new System.Drawing.Point(12, 12);
             this.txtDt_HV.Name = "txtDt_HV";
+            this.txtDt_HV.Mask = "####/##/##";
             this.txtDt_HV.Size = new System.Drawing.Size(180, 22);
             // txtID_Typ_HV
             this.txtID_Typ_HV.Location = new System.Drawing.Point(310, 102);

@@ -96,6 +96,7 @@ namespace EvlaLix.Anbar_Gardany
             // txtDt_Masraf
             this.txtDt_Masraf.Location = new System.Drawing.Point(325, 12);
             this.txtDt_Masraf.Name = "txtDt_Masraf";
+            this.txtDt_Masraf.Mask = "####/##/##";
             this.txtDt_Masraf.Size = new System.Drawing.Size(190, 22);
             // txtN_Masraf
             this.txtN_Masraf.Location = new System.Drawing.Point(645, 12);

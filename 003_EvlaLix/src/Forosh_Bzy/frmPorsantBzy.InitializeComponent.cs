@@ -342,6 +342,7 @@ namespace EvlaLix.Forosh_Bzy
             this.txtDate_Create_Bazaryab.Location = new System.Drawing.Point(420, 9);
             this.txtDate_Create_Bazaryab.Size = new System.Drawing.Size(100, 22);
             this.txtDate_Create_Bazaryab.Name = "txtDate_Create_Bazaryab";
+            this.txtDate_Create_Bazaryab.Mask = "####/##/##";
             this.txtDate_Create_Bazaryab.TabIndex = 14;
             // 
             // groupPanel11
@@ -553,6 +554,7 @@ namespace EvlaLix.Forosh_Bzy
             this.txtDt1Porsant.Location = new System.Drawing.Point(370, 9);
             this.txtDt1Porsant.Size = new System.Drawing.Size(85, 22);
             this.txtDt1Porsant.Name = "txtDt1Porsant";
+            this.txtDt1Porsant.Mask = "####/##/##";
             this.txtDt1Porsant.TabIndex = 41;
             // 
             // txtDt2Porsant
@@ -560,6 +562,7 @@ namespace EvlaLix.Forosh_Bzy
             this.txtDt2Porsant.Location = new System.Drawing.Point(220, 9);
             this.txtDt2Porsant.Size = new System.Drawing.Size(85, 22);
             this.txtDt2Porsant.Name = "txtDt2Porsant";
+            this.txtDt2Porsant.Mask = "####/##/##";
             this.txtDt2Porsant.TabIndex = 42;
             // 
             // txtNaPorsant
@@ -756,6 +759,7 @@ namespace EvlaLix.Forosh_Bzy
             this.txtDtSetMoh_Porsant_Bazaryab.Location = new System.Drawing.Point(680, 9);
             this.txtDtSetMoh_Porsant_Bazaryab.Size = new System.Drawing.Size(85, 22);
             this.txtDtSetMoh_Porsant_Bazaryab.Name = "txtDtSetMoh_Porsant_Bazaryab";
+            this.txtDtSetMoh_Porsant_Bazaryab.Mask = "####/##/##";
             this.txtDtSetMoh_Porsant_Bazaryab.TabIndex = 64;
             // 
             // btnDel_Bzy_SetMoh_Porsant_Bazaryab
@@ -830,6 +834,7 @@ namespace EvlaLix.Forosh_Bzy
             this.txtDt2_Moh_Porsant.Location = new System.Drawing.Point(530, 9);
             this.txtDt2_Moh_Porsant.Size = new System.Drawing.Size(85, 22);
             this.txtDt2_Moh_Porsant.Name = "txtDt2_Moh_Porsant";
+            this.txtDt2_Moh_Porsant.Mask = "####/##/##";
             this.txtDt2_Moh_Porsant.TabIndex = 73;
             // 
             // txtDt1_Moh_Porsant
@@ -837,6 +842,7 @@ namespace EvlaLix.Forosh_Bzy
             this.txtDt1_Moh_Porsant.Location = new System.Drawing.Point(680, 9);
             this.txtDt1_Moh_Porsant.Size = new System.Drawing.Size(85, 22);
             this.txtDt1_Moh_Porsant.Name = "txtDt1_Moh_Porsant";
+            this.txtDt1_Moh_Porsant.Mask = "####/##/##";
             this.txtDt1_Moh_Porsant.TabIndex = 74;
             // 
             // txtDc_Moh_Porsant

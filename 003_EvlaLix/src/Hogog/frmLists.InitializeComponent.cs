@@ -276,6 +276,7 @@ namespace EvlaLix.Hogog
             this.txtDate2.Location = new System.Drawing.Point(10, 57);
             this.txtDate2.Size = new System.Drawing.Size(79, 22);
             this.txtDate2.Name = "txtDate2";
+            this.txtDate2.Mask = "####/##/##";
             this.txtDate2.TabIndex = 6;
             // 
             // txtDate1
@@ -283,6 +284,7 @@ namespace EvlaLix.Hogog
             this.txtDate1.Location = new System.Drawing.Point(139, 57);
             this.txtDate1.Size = new System.Drawing.Size(79, 22);
             this.txtDate1.Name = "txtDate1";
+            this.txtDate1.Mask = "####/##/##";
             this.txtDate1.TabIndex = 7;
             // 
             // txtShamel

@@ -259,6 +259,7 @@ namespace EvlaLix.Hogog
             this.txtDt_Sdr.Location = new System.Drawing.Point(20, 60);
             this.txtDt_Sdr.Size = new System.Drawing.Size(140, 22);
             this.txtDt_Sdr.Name = "txtDt_Sdr";
+            this.txtDt_Sdr.Mask = "####/##/##";
             this.txtDt_Sdr.TabIndex = 12;
             // 
             // txtDt_RSdr
@@ -266,6 +267,7 @@ namespace EvlaLix.Hogog
             this.txtDt_RSdr.Location = new System.Drawing.Point(420, 88);
             this.txtDt_RSdr.Size = new System.Drawing.Size(140, 22);
             this.txtDt_RSdr.Name = "txtDt_RSdr";
+            this.txtDt_RSdr.Mask = "####/##/##";
             this.txtDt_RSdr.TabIndex = 13;
             // 
             // txtDt_ESdr
@@ -273,6 +275,7 @@ namespace EvlaLix.Hogog
             this.txtDt_ESdr.Location = new System.Drawing.Point(20, 88);
             this.txtDt_ESdr.Size = new System.Drawing.Size(140, 22);
             this.txtDt_ESdr.Name = "txtDt_ESdr";
+            this.txtDt_ESdr.Mask = "####/##/##";
             this.txtDt_ESdr.TabIndex = 14;
             // 
             // txtDt_TSdr
@@ -280,6 +283,7 @@ namespace EvlaLix.Hogog
             this.txtDt_TSdr.Location = new System.Drawing.Point(20, 116);
             this.txtDt_TSdr.Size = new System.Drawing.Size(140, 22);
             this.txtDt_TSdr.Name = "txtDt_TSdr";
+            this.txtDt_TSdr.Mask = "####/##/##";
             this.txtDt_TSdr.TabIndex = 15;
             // 
             // txtGrp
@@ -315,6 +319,7 @@ namespace EvlaLix.Hogog
             this.txtDt_BSdr.Location = new System.Drawing.Point(420, 116);
             this.txtDt_BSdr.Size = new System.Drawing.Size(140, 22);
             this.txtDt_BSdr.Name = "txtDt_BSdr";
+            this.txtDt_BSdr.Mask = "####/##/##";
             this.txtDt_BSdr.TabIndex = 20;
             // 
             // cmbMashagel_Sazemany

@@ -131,6 +131,7 @@ namespace EvlaLix.Tolid
             // txtDt_Formol_Tld
             this.txtDt_Formol_Tld.Location = new System.Drawing.Point(820, 12);
             this.txtDt_Formol_Tld.Name = "txtDt_Formol_Tld";
+            this.txtDt_Formol_Tld.Mask = "####/##/##";
             this.txtDt_Formol_Tld.Size = new System.Drawing.Size(84, 22);
             // txtID_tbl_Kala_Product
             this.txtID_tbl_Kala_Product.Location = new System.Drawing.Point(12, 42);

@@ -242,6 +242,7 @@ namespace EvlaLix.Tolid
             // txtDt_Sarbar_Tld
             this.txtDt_Sarbar_Tld.Location = new System.Drawing.Point(190, 12);
             this.txtDt_Sarbar_Tld.Name = "txtDt_Sarbar_Tld";
+            this.txtDt_Sarbar_Tld.Mask = "####/##/##";
             this.txtDt_Sarbar_Tld.Size = new System.Drawing.Size(100, 23);
             // label28
             this.label28.AutoSize = true;

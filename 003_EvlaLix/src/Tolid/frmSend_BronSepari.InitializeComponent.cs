@@ -88,6 +88,7 @@ namespace EvlaLix.Tolid
             // txtDt_BS_Tld
             this.txtDt_BS_Tld.Location = new System.Drawing.Point(680, 12);
             this.txtDt_BS_Tld.Name = "txtDt_BS_Tld";
+            this.txtDt_BS_Tld.Mask = "####/##/##";
             this.txtDt_BS_Tld.Size = new System.Drawing.Size(84, 23);
             // txtID_tbl_TarafHesab
             this.txtID_tbl_TarafHesab.Location = new System.Drawing.Point(410, 12);
