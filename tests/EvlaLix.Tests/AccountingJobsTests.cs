@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using EvlaLix.Amaliyat_Maly;
 using EvlaLix.Etelaate_Paye;
@@ -12,7 +13,8 @@ namespace EvlaLix.Tests
     /// The accounting screens as frmMain opens them, on vouchers entered through frmSanad: the voucher
     /// list (frmSanad_List), the account transfer (frmTransfer_Sarfasl_Sanad), the bank reconciliation
     /// (frmMoghayerat), the profit-and-loss close (frmBastan_Hesab_Sod_Zyan), the opening voucher
-    /// (frmAmaliyat_AvalDore) and the cheques paid (frmPardakht_Chek) and received (frmDaryaft_Chek_New).
+    /// (frmAmaliyat_AvalDore), the cheques paid (frmPardakht_Chek) and received (frmDaryaft_Chek_New) and the
+    /// group payment by cheques (frmPardakht1 with frmPardakht_Chek1).
     /// </summary>
     [Collection("SqlServer")]
     public class AccountingJobsTests
@@ -325,6 +327,165 @@ namespace EvlaLix.Tests
             Assert.Equal(2, lines.Rows.Count);
             Assert.Equal(new object[] { "110101", "110101001", "1101", "11", 2500000d, 0d }, Plain(lines.Rows[0]));
             Assert.Equal(new object[] { "110302", "110302001", "1103", "11", 0d, 2500000d }, Plain(lines.Rows[1]));
+        }
+
+        /// <summary>A double click on the grid's cell, as the user gives it.</summary>
+        private static void DoubleClick(DataGridView grid, string column, int row)
+        {
+            grid.CurrentCell = grid[column, row];
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
+        /// <summary>A cheque added to the group payment (btnAdd_Pardakht_Chek): the first blank leaf picked, its amount and due date typed and saved.</summary>
+        private static List<string> AddCheque(frmPardakht1 payment, string amount, string due) =>
+            InDialog<frmPardakht_Chek1>(() => payment.Control<Button>("btnAdd_Pardakht_Chek").PerformClick(), cheque =>
+            {
+                var leaves = cheque.Control<DataGridView>("DGBlank_Chek");
+                leaves.CurrentCell = leaves["N_Ch_DGBlank_Chek", 0];
+                cheque.Type("TMablagh_Chek", amount);
+                cheque.Type("TDate_Saresid_Chek", due);
+                cheque.Press("btnSave");
+            });
+
+        [Fact]
+        public void A_group_payment_by_two_cheques_of_the_cheque_book_is_saved_with_its_voucher_and_reopens_from_its_list()
+        {
+            // the cheque book 5001-5005 of the bank account, entered on frmChek (itmPardakht_Chek1)
+            using (var book = new frmChek("Pardakht_Chek1"))
+            {
+                Assert.Empty(Company.Show(book));
+                Field<TabControl>(book, "tabControl2").SelectedIndex = 0;
+                Assert.Empty(Dialogs.Answer(() => book.GetType().GetMethod("tabControl2_SelectedIndexChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(book, new object[] { null, EventArgs.Empty })));
+                book.Type("TSerial_Shoro", "5001");
+                book.Type("TSerial_Payan", "5005");
+                Assert.Empty(book.Press("btnSave_DasteChek"));
+            }
+            // the cheque dialog as the payment opens it: a leaf picked and no amount typed
+            using (var cheque = new frmPardakht_Chek1(0, 0, "1405/09/20", 1, false, "frmPardakht1"))
+            {
+                Assert.Empty(Company.Show(cheque));
+                var leaves = cheque.Control<DataGridView>("DGBlank_Chek");
+                Assert.Equal(new[] { "5001", "5002", "5003", "5004", "5005" }, leaves.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToString(row.Cells["N_Ch_DGBlank_Chek"].Value)));
+                Assert.Empty(Dialogs.Answer(() => leaves.CurrentCell = leaves["N_Ch_DGBlank_Chek", 0]));
+                Assert.Equal("5001", cheque.Control<Control>("TN_Chek").Text);
+                Assert.Equal(new[] { ".قسمت های ستاره دار را تکمیل نمایید" }, cheque.Press("btnSave"));
+            }
+            Assert.Equal(0, Company.Read("select * from tbl_P_Ch1").Rows.Count);
+
+            // 5,000,000 to the party (its creditor account 210101 and the party as the pickers hand them back) by two cheques
+            using (var payment = new frmPardakht1(0, 0, ""))
+            {
+                Assert.Empty(Company.Show(payment));
+                payment.Type("txtDate_PA", "1405/09/20");
+                Assert.Empty(payment.Press("btnAdd_Daryaft_Konandegan"));
+                var payees = payment.Control<DataGridView>("dgDaryaft_Konandegan");
+                payees["Code_HsMt_Riz_PA1", 0].Value = "210101";
+                payees["Name_HsMt_Riz_PA1", 0].Value = "بستانکاران تجاری";
+                payees["Code_Hst_Riz_PA1", 0].Value = "1001";
+                payees["Name_Hst_Riz_PA1", 0].Value = "بازرگانی نوین";
+                payees["Name_tbl_Self_Hesab_Riz_PA1", 0].Value = "tbl_TarafHesab";
+                payees["ID_tbl_Self_Hesab_Riz_PA1", 0].Value = Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where Code_TarafHesab=1001").Rows[0][0].ToString();
+                Assert.Empty(TypeCell(payees, 0, "Mbg", "5000000"));
+                Assert.Empty(AddCheque(payment, "3000000", "1405/10/30"));
+                Assert.Empty(AddCheque(payment, "2000000", "1405/11/30"));
+                Assert.Equal(2, payment.Control<DataGridView>("DGChek").Rows.Count);
+                Assert.Empty(payment.Press("btnSave"));
+                Assert.Equal(" برگه پرداخت گروهی به شماره 1 ذخیره گردید.", payment.Control<Label>("LState").Text);
+            }
+            DataTable cheques = Company.Read(@"select N_Ch,M_P_Ch,Dt_S_P_Ch,L_rdoPersian_V_P_Ch,ID_tbl_PA1 from tbl_P_Ch1
+                inner join tbl_D_Ch on tbl_P_Ch1.ID_tbl_D_Ch=tbl_D_Ch.ID_tbl_D_Ch order by N_Ch");
+            Assert.Equal(2, cheques.Rows.Count);
+            Assert.Equal(new object[] { 5001L, 3000000d, "1405/10/30", "پاس نشده", 1L }, Plain(cheques.Rows[0]));
+            Assert.Equal(new object[] { 5002L, 2000000d, "1405/11/30", "پاس نشده", 1L }, Plain(cheques.Rows[1]));
+            Assert.Equal(new object[] { true, true, false, false, false }, Array.ConvertAll(Company.Read("select Used_N_Ch from tbl_D_Ch order by N_Ch").Select(), row => row[0]));
+            // the voucher: the party debited with the payment, the cheques payable credited with each cheque
+            DataTable lines = Company.Read("select Code_HsMt_S2,Code_Hst_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 order by ID_tbl_S2");
+            Assert.Equal(3, lines.Rows.Count);
+            Assert.Equal(new object[] { "210101", "1001", 5000000d, 0d }, Plain(lines.Rows[0]));
+            Assert.Equal(new object[] { "210102", "210102001", 0d, 3000000d }, Plain(lines.Rows[1]));
+            Assert.Equal(new object[] { "210102", "210102001", 0d, 2000000d }, Plain(lines.Rows[2]));
+
+            // listed on itmList_Pardakht1 and reopened with a double click
+            using (var list = new frmList_Pardakht1())
+            {
+                Assert.Empty(Company.Show(list));
+                var grid = list.Control<DataGridView>("dg");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Empty(Dialogs.Answer(() => DoubleClick(grid, "N_PA1", 0)));
+                using (var payment = Application.OpenForms.OfType<frmPardakht1>().Single())
+                {
+                    var rows = payment.Control<DataGridView>("DGChek");
+                    Assert.Equal(2, rows.Rows.Count);
+                    Assert.Equal(new object[] { "5001", 3000000d, "1405/10/30", "5002", 2000000d, "1405/11/30" }, new object[] {
+                        rows["N_Ch", 0].Value, Convert.ToDouble(rows["M_P_Ch", 0].Value), rows["Dt_S_P_Ch", 0].Value,
+                        rows["N_Ch", 1].Value, Convert.ToDouble(rows["M_P_Ch", 1].Value), rows["Dt_S_P_Ch", 1].Value });
+                    Assert.Equal(1, payment.Control<DataGridView>("dgDaryaft_Konandegan").Rows.Count);
+                }
+            }
+        }
+
+        [Fact]
+        public void A_cheque_of_a_saved_group_payment_is_edited_from_the_payment_and_from_the_cheque_list()
+        {
+            // a saved group payment of 3,000,000 to the party by cheque 5001, with its voucher
+            Company.Exec("insert into tbl_D_Ch(S_Shoro,S_Payan,N_Ch,Used_N_Ch,ID_tbl_Hesab) values(5001,5005,5001,1,1)");
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly) values(1,2,N'1405/09/20',N'Sayer',N'موقت',3000000,1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Code_Hst_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
+                values(1,N'210101',N'1001',3000000,0,1),(1,N'210102',N'210102001',0,3000000,1)");
+            Company.Exec(@"insert into tbl_PA1(N_PA1,Date_PA,ID_tbl_Sandog,M_Frm_S,J_PA_Chek,J_PA_H,J_PA,Use_AvalD,C_B_frm,ID_tbl_S1,Trans_Frm_Old_PA,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,N'1405/09/20',0,0,3000000,0,3000000,0,N'BG_P',1,0,1,1)");
+            Company.Exec(@"insert into tbl_Riz_PA1(Code_HsMt_Riz_PA1,Code_Hst_Riz_PA1,Name_tbl_Self_Hesab_Riz_PA1,ID_tbl_Self_Hesab_Riz_PA1,Mbg,ID_tbl_PA1)
+                select N'210101',N'1001',N'tbl_TarafHesab',ID_tbl_TarafHesab,3000000,1 from tbl_TarafHesab where Code_TarafHesab=1001");
+            Company.Exec(@"insert into tbl_P_Ch1(M_P_Ch,Dt_P_P_Ch,Dt_S_P_Ch,Desc_P_Ch,ID_tbl_D_Ch,ID_tbl_PA1,L_rdoPersian_V_P_Ch,Is_Final_Reg,Trans_Frm_Old_PCh,ID_tbl_SalMaly,ID_tbl_Users)
+                values(3000000,N'1405/09/20',N'1405/10/30',N'',1,1,N'پاس نشده',1,0,1,1)");
+            Company.Exec(@"insert into tbl_V_P_Ch1(ID_tbl_P_Ch1,Code_Hesab_Sarfasl_Tafsil_V_P_Ch,Code_Hesab_Sarfasl_Moein_V_P_Ch,rdoEnglish_V_P_Ch,rdoPersian_V_P_Ch,Dat_V_P_Ch,Tim_V_P_Ch,ID_tbl_Users,Use_AvalD_V_P_Ch,Trans_Frm_Old,ID_tbl_S1)
+                values(1,N'210102001',N'210102',N'rdoPas_Nashode',N'پاس نشده',N'1405/09/20',N'10:00:00',1,0,0,1)");
+
+            // the cheque as the payment opens it for editing: its fields, its payee and its status history, each once
+            using (var cheque = new frmPardakht_Chek1(1, 1, "1405/09/20", 1, false, "frmPardakht1"))
+            {
+                Assert.Empty(Company.Show(cheque));
+                Assert.Equal(new[] { "5001", "3,000,000", "1405/10/30" },
+                    new[] { cheque.Control<Control>("TN_Chek").Text, cheque.Control<Control>("TMablagh_Chek").Text, cheque.Control<Control>("TDate_Saresid_Chek").Text });
+                var payees = cheque.Control<DataGridView>("dgDaryaft_Konandegan");
+                Assert.Equal(1, payees.Rows.Count);
+                Assert.Equal(new object[] { "210101", "1001", "بازرگانی نوین", 3000000d },
+                    new object[] { payees["Code_HsMt_S2", 0].Value, payees["Code_Hst_S2", 0].Value, payees["Name_Hst_S2", 0].Value, Convert.ToDouble(payees["Bedehkar_S2", 0].Value) });
+                var history = cheque.Control<DataGridView>("DGSabege_Chek");
+                Assert.Equal(1, history.Rows.Count);
+                Assert.Equal("پاس نشده", history["rdoPersian_V_P_Ch", 0].Value);
+            }
+
+            // edited from the payment as its list opens it: the cheque double-clicked in its grid
+            using (var payment = new frmPardakht1(1, 0, ""))
+            {
+                Assert.Empty(Company.Show(payment));
+                var rows = payment.Control<DataGridView>("DGChek");
+                Assert.Equal(1, rows.Rows.Count);
+                Assert.Empty(InDialog<frmPardakht_Chek1>(() => DoubleClick(rows, "N_Ch", 0), cheque =>
+                {
+                    cheque.Type("TDesc_Chek", "تحویل به نماینده فروشنده");
+                    cheque.Press("btnSave");
+                }));
+            }
+            Assert.Equal("تحویل به نماینده فروشنده", Company.Read("select Desc_P_Ch from tbl_P_Ch1").Rows[0][0]);
+
+            // edited from the paid-cheque list (itmPardakht_Chek1 -> frmChek), its Edit button
+            using (var list = new frmChek("Pardakht_Chek1"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Equal(1, list.Control<DataGridView>("DGPardakht_Chek1").Rows.Count);
+                Assert.Empty(InDialog<frmPardakht_Chek1>(() => list.Control<Button>("btnEdit_Pardakht_Chek1").PerformClick(), cheque =>
+                {
+                    cheque.Type("TDesc_Chek", "وصول در سررسید");
+                    cheque.Press("btnSave");
+                }));
+            }
+            DataTable saved = Company.Read("select Desc_P_Ch,Dt_S_P_Ch,M_P_Ch,L_rdoPersian_V_P_Ch from tbl_P_Ch1");
+            Assert.Equal(new object[] { "وصول در سررسید", "1405/10/30", 3000000d, "پاس نشده" }, Plain(saved.Rows[0]));
+            Assert.Equal(1, Company.Read("select * from tbl_V_P_Ch1").Rows.Count);
         }
     }
 }

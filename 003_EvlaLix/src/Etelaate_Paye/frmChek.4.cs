@@ -67,7 +67,7 @@ namespace EvlaLix.Etelaate_Paye
         {
             if (DGPardakht_Chek1.Rows.Count > 0)
             {
-                dtSearch = Daste_chek_class.select(@"select ID_tbl_PA1 from tbl_PA1 where ID_tbl_PA1=" + DGPardakht_Chek1["ID_tbl_PA1", DGPardakht_Chek1.CurrentRow.Index].Value.ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
+                dtSearch = Daste_chek_class.select(@"select ID_tbl_PA1,Use_AvalD from tbl_PA1 where ID_tbl_PA1=" + DGPardakht_Chek1["ID_tbl_PA1", DGPardakht_Chek1.CurrentRow.Index].Value.ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                 if (dtSearch.Rows.Count > 0)
                 {
                     frmPardakht_Chek1 frm_Pardakht_chek1 = new frmPardakht_Chek1(long.Parse(DGPardakht_Chek1["ID_tbl_P_Ch1", DGPardakht_Chek1.CurrentRow.Index].Value.ToString()), long.Parse(DGPardakht_Chek1["ID_tbl_PA1", DGPardakht_Chek1.CurrentRow.Index].Value.ToString()), DGPardakht_Chek1["Date_PA1", DGPardakht_Chek1.CurrentRow.Index].Value.ToString(), int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString()), Convert.ToBoolean(dtSearch.Rows[0]["Use_AvalD"].ToString()), "frmPardakht1");
