@@ -336,6 +336,9 @@ namespace EvlaLix.Tests
         public void An_advanced_sale_is_saved_reopened_and_edited_and_another_saved_after_a_suspended_one()
         {
             Buy();
+            Account(null, "410208", "درآمد حمل");
+            // the customer's lines and the income's on the voucher of the first invoice
+            Func<object[]> Customer_Income = () => Voucher("tbl_FF", "N_F", 1).Where(line => line.ToString().StartsWith("110301") || line.ToString().StartsWith("410208")).ToArray();
             using (var form = new frmFactor_Forosh_Pro(0L))
             {
                 Assert.Empty(Company.Show(form));
@@ -343,17 +346,38 @@ namespace EvlaLix.Tests
                 // the costs tab sums its (empty) grid on opening
                 Assert.Empty(Dialogs.Answer(() => form.Control<DevComponents.DotNetBar.TabControl>("tabControl2").SelectedTabIndex = 1));
                 Fill(form, "DgFactor", "2");
+                // an income of 30,000 charged to the customer on the income tab, credited to 410208 as the ledger picker hands it back
+                Assert.Empty(Dialogs.Answer(() => form.Control<DevComponents.DotNetBar.TabControl>("tabControl2").SelectedTabIndex = 3));
+                Assert.Empty(form.Press("btnAdd_Row_DarAmad"));
+                form.Control<DataGridView>("DGDarAmad")["Cd_Moen_DarAmad_Bes", 0].Value = "410208";
+                form.Control<DataGridView>("DGDarAmad")["Nam_Moen_DarAmad_Bes", 0].Value = "درآمد حمل";
+                Type_Cell(form, "DGDarAmad", "Mbg_DarAmad1", "30000");
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
             Assert.Equal(2180000d, Number("select J_F from tbl_FF where N_F=1 and ID_tbl_S1>0"));
             Assert.Equal(2d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
+            // 2 at 1,000,000 with 9% tax and the income: the customer owes 2,210,000
+            Assert.Equal(new object[] { "110301 2210000 0", "410208 0 30000" }, Customer_Income());
             using (var form = new frmFactor_Forosh_Pro(1L))
             {
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("بازرگانی نوین", form.Control<Control>("cmbTarafHesab_Factor").Text);
                 Assert.Equal(2d, double.Parse(form.Control<DataGridView>("DgFactor")["V_Asl", 0].Value.ToString()));
+                // the income comes back and a save with no change keeps it
+                var income = form.Control<DataGridView>("DGDarAmad");
+                Assert.Equal("30,000 410208 درآمد حمل 30000", form.Control<Label>("txtMbg_DarAmad").Text + " " + income["Cd_Moen_DarAmad_Bes", 0].Value
+                    + " " + income["Nam_Moen_DarAmad_Bes", 0].Value + " " + double.Parse(income["Mbg_DarAmad1", 0].Value.ToString()));
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal(1d, Number("select count(*) from tbl_DarAmad_Factor"));
+                Assert.Equal(new object[] { "110301 2210000 0", "410208 0 30000" }, Customer_Income());
+                // the income deleted with the edit
+                Assert.Empty(Dialogs.Answer(() => form.Control<DevComponents.DotNetBar.TabControl>("tabControl2").SelectedTabIndex = 3));
+                income.CurrentCell = income["Mbg_DarAmad1", 0];
+                Assert.Equal(new[] { "ردیف مورد نظر حذف می شود، آیا مطمئن هستید؟" }, form.Press("btnDel_Row_DarAmad", "بله"));
                 Type_Cell(form, "DgFactor", "V_Asl", "1");
                 Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal(0d, Number("select count(*) from tbl_DarAmad_Factor"));
+                Assert.Equal(new object[] { "110301 1090000 0" }, Customer_Income());
                 Assert.Empty(form.Press("btnNew"));
                 Assert.Equal("2", form.Control<Control>("cmbNumber_Factor").Text);
                 Fill(form, "DgFactor", "1");
@@ -398,25 +422,27 @@ namespace EvlaLix.Tests
 
         /// <summary>
         /// The waybill tab as a user fills it: the carrier and the vehicle picked, the date, the weighing
-        /// times (the advanced screen has the full one too) and the weights typed; added without a number
-        /// (refused), then as 7001.
+        /// times (the advanced screen has the full one too) and the weights (the truck 3,000 empty) typed;
+        /// added without a number (refused), then under its number.
         /// </summary>
-        private static void Waybill(Form form)
+        private static void Waybill(Form form, string number, string date, string from, string to, int net)
         {
+            if (form is frmFactor_Forosh_Pro)
+                Assert.Empty(Dialogs.Answer(() => form.Control<DevComponents.DotNetBar.TabControl>("tabControl2").SelectedTabIndex = 2));
             form.Control<ComboBox>("cmbtbl_Comp_Barbari").SelectedIndex = 0;
             form.Control<ComboBox>("cmbtbl_Khod").SelectedIndex = 0;
             form.Type("txtN_Barname", "");
-            form.Type("txtDt_Barname", "1405/09/20");
+            form.Type("txtDt_Barname", date);
             form.Type("txtNam_Taraf_Barname", "بازرگانی نوین");
-            form.Control<DateTimePicker>("timPicker_Tm_Barname").Value = DateTime.Today.AddHours(10.5);
+            form.Control<DateTimePicker>("timPicker_Tm_Barname").Value = DateTime.Today + TimeSpan.Parse(from);
             if (form is frmFactor_Forosh_Pro)
-                form.Control<DateTimePicker>("timPicker_Tm_Barname1").Value = DateTime.Today.AddHours(11.5);
+                form.Control<DateTimePicker>("timPicker_Tm_Barname1").Value = DateTime.Today + TimeSpan.Parse(to);
             form.Type("txtVz_Khali", "3000");
-            form.Type("txtVz_Por", "8000");
-            form.Type("txtVz_Tozin", "5000");
+            form.Type("txtVz_Por", (3000 + net).ToString());
+            form.Type("txtVz_Tozin", net.ToString());
             form.Type("txtVz_DsK", "0");
             form.Type("txtVz_MgK", "0");
-            form.Type("txtVz_Khales", "5000");
+            form.Type("txtVz_Khales", net.ToString());
             // the waybill's four costs (freight, insurance, weighbridge, other; none paid here) booked to the account
             // the user types, and on the advanced screen its four incomes (none charged) too
             foreach (string kind in new[] { "Keraye", "Bim", "Bascol", "Sayer" })
@@ -426,17 +452,16 @@ namespace EvlaLix.Tests
                     form.Control<DataGridView>(grid + kind)["Nam_Moen_" + grid + kind, 0].Value = grid == "dgBah" ? "هزینه های پرداختی فاکتور فروش" : "درآمد حمل";
                 }
             Assert.Equal(new[] { ".موارد ستاره دار را تکمیل نمایید" }, form.Press("btnAdd_Haml_Barname"));
-            form.Type("txtN_Barname", "7001");
+            form.Type("txtN_Barname", number);
             Assert.Empty(form.Press("btnAdd_Haml_Barname"));
         }
 
-        /// <summary>The first waybill line on the screen: carrier, number, date, time and net weight.</summary>
+        /// <summary>The waybill lines on the screen: carrier, number, date, time and net weight.</summary>
         private static string Waybill_Line(Form form)
         {
             var list = form.Control<DataGridView>("dgHaml_Barname");
-            Assert.Equal(1, list.Rows.Count);
-            return string.Join(" ", new[] { "ID_tbl_Comp_Barbari", "ID_tbl_Khod", "N_Barname", "Dt_Barname", "Tm_Barname", "Vz_Khales" }
-                .Select(column => double.TryParse(list[column, 0].Value.ToString(), out double number) ? number.ToString() : list[column, 0].Value.ToString()));
+            return string.Join(" / ", list.Rows.Cast<DataGridViewRow>().Select(row => string.Join(" ", new[] { "ID_tbl_Comp_Barbari", "ID_tbl_Khod", "N_Barname", "Dt_Barname", "Tm_Barname", "Vz_Khales" }
+                .Select(column => double.TryParse(row.Cells[column].Value.ToString(), out double number) ? number.ToString() : row.Cells[column].Value.ToString()))));
         }
 
         [Fact]
@@ -461,23 +486,25 @@ namespace EvlaLix.Tests
                 {
                     Assert.Empty(Company.Show(form));
                     Fill(form, "DgFactor", screen == "tbl_F_Kh" ? "5" : screen == "tbl_FF" ? "2" : "1");
-                    if (screen == "tbl_FF")
-                        Assert.Empty(Dialogs.Answer(() => form.Control<DevComponents.DotNetBar.TabControl>("tabControl2").SelectedTabIndex = 2));
-                    Waybill(form);
-                    Assert.Equal("1 1 7001 1405/09/20 10:30 5000", Waybill_Line(form));
+                    Waybill(form, "8101", "1405/09/20", "09:15", "09:45", 5000);
+                    Waybill(form, "8102", "1405/09/21", "16:40", "17:10", 3500);
+                    Assert.Equal("1 1 8101 1405/09/20 09:15 5000 / 1 1 8102 1405/09/21 16:40 3500", Waybill_Line(form));
                     Assert.Empty(form.Press("btnSave_Nesye"));
                 }
-                Assert.Equal("1 1 7001 1405/09/20 10:30 5000 1", Row("select ID_tbl_Comp_Barbari,ID_tbl_Khod,N_Barname,Dt_Barname,Tm_Barname,Vz_Khales,ID_tbl_F from tbl_Barname where Type_tbl_F=N'" + screen + "'"));
+                Assert.Equal("1 1 8102 1405/09/21 16:40 3500 1", Row("select ID_tbl_Comp_Barbari,ID_tbl_Khod,N_Barname,Dt_Barname,Tm_Barname,Vz_Khales,ID_tbl_F from tbl_Barname where Type_tbl_F=N'" + screen + "' and N_Barname=N'8102'"));
                 using (var form = Open(1L))
                 {
                     Assert.Empty(Company.Show(form));
-                    Assert.Equal("1 1 7001 1405/09/20 10:30 5000", Waybill_Line(form));
+                    Assert.Equal("1 1 8101 1405/09/20 09:15 5000 / 1 1 8102 1405/09/21 16:40 3500", Waybill_Line(form));
+                    Waybill(form, "8103", "1405/09/22", "08:00", "08:30", 2000);
+                    Assert.Empty(form.Press("btnSave_Nesye"));
                     // a new invoice starts with no waybill
                     Assert.Empty(form.Press("btnNew"));
                     Assert.Equal(0, form.Control<DataGridView>("dgHaml_Barname").Rows.Count);
                 }
+                Assert.Equal(3d, Number("select count(*) from tbl_Barname where Type_tbl_F=N'" + screen + "'"));
             }
-            Assert.Equal("11:30", Row("select Tm_Barname1 from tbl_Barname where Type_tbl_F=N'tbl_FF'"));
+            Assert.Equal("09:45 17:10", Row("select (select Tm_Barname1 from tbl_Barname where Type_tbl_F=N'tbl_FF' and N_Barname=N'8101'),(select Tm_Barname1 from tbl_Barname where Type_tbl_F=N'tbl_FF' and N_Barname=N'8102')"));
         }
 
         /// <summary>

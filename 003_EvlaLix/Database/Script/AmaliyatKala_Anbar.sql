@@ -912,7 +912,8 @@ GO
 
 -- Other incomes of an invoice (tbl_DarAmad_Factor: ID_tbl_F / Type_tbl_F).
 -- LastId: the last row that user @ID_tbl saved among those that @Where_Query picks.
--- LoadDarAmad_Factor: the rows of invoice @ID_tbl that @Where_Query picks ('and Type_tbl_F=N''tbl_FF''').
+-- LoadDarAmad_Factor: the rows of invoice @ID_tbl that @Where_Query picks ('and Type_tbl_F=N''tbl_FF'''),
+-- with the names of their ledger and detail accounts.
 CREATE PROCEDURE [Proc_tbl_DarAmad_Factor]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -929,7 +930,11 @@ BEGIN
     END
     IF @Type_Call_Proc = N'LoadDarAmad_Factor'
     BEGIN
-        SET @Sql = N'SELECT * FROM tbl_DarAmad_Factor WHERE ID_tbl_F = @ID_tbl ' + ISNULL(@Where_Query, N'') + N' ORDER BY ID_tbl_DarAmad_Factor'
+        SET @Sql = N'SELECT *, (SELECT Name_Hesab_Sarfasl FROM tbl_Sarfasl WHERE Code_Hesab_Sarfasl = Cd_Moen_DarAmad_Bed) AS Nam_Moen_DarAmad_Bed,
+            dbo.Func_Nam_Tafsl(Name_tbl_Hesab_DarAmad_Bed, ID_tbl_Hesab_DarAmad_Bed, Cd_Tafsl_DarAmad_Bed) AS Nam_Tafsl_DarAmad_Bed,
+            (SELECT Name_Hesab_Sarfasl FROM tbl_Sarfasl WHERE Code_Hesab_Sarfasl = Cd_Moen_DarAmad_Bes) AS Nam_Moen_DarAmad_Bes,
+            dbo.Func_Nam_Tafsl(Name_tbl_Hesab_DarAmad_Bes, ID_tbl_Hesab_DarAmad_Bes, Cd_Tafsl_DarAmad_Bes) AS Nam_Tafsl_DarAmad_Bes
+            FROM tbl_DarAmad_Factor WHERE ID_tbl_F = @ID_tbl ' + ISNULL(@Where_Query, N'') + N' ORDER BY ID_tbl_DarAmad_Factor'
         EXEC sp_executesql @Sql, N'@ID_tbl bigint', @ID_tbl = @ID_tbl
         RETURN
     END

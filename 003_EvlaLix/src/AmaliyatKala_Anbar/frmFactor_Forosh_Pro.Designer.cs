@@ -2395,7 +2395,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.dgBahKeraye.Size = new System.Drawing.Size(240, 64);
             this.dgBahKeraye.TabIndex = 174;
             this.dgBahKeraye.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-                this.dataGridViewImageColumn1,
                 this.Cd_Moen_dgBahKeraye,
                 this.Nam_Moen_dgBahKeraye,
                 this.Cd_Tafsl_dgBahKeraye,

@@ -59,6 +59,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             LState.Text = "";
             Create_Number_Factor();
             DGHazine.Rows.Clear();
+            DGDarAmad.Rows.Clear();
             dgHaml_Barname.Rows.Clear();
             Calculate_dgHaml_Barname();
             Calculate_DGEzafat();
@@ -108,6 +109,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Load_cmbAnbar_DG(L["ID_tbl_Kala"].ToString(), r, L["ID_tbl_Anbar"].ToString());
             }
             Factor_Grid.Load_Hazine(DGHazine, ID_FF1, "tbl_FF");
+            Factor_Grid.Load_Rows(DGDarAmad, dtDarAmad);
+            DgFactor_CellEndEdit(null, null);
+            DGDarAmad_CellEndEdit(null, null);
             Factor_Grid.Load_Rows(dgHaml_Barname, dtBarname);
             Calculate_dgHaml_Barname();
             Calculate_DGEzafat();
