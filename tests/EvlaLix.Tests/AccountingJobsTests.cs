@@ -267,6 +267,13 @@ namespace EvlaLix.Tests
             Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsGt_S2,Code_HsKt_S2,Code_HsMt_S2,Name_HsMt_S2,Code_Hst_S2,Name_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
                 values(1,N'11',N'1105',N'110501',N'موجودی کالا',N'1',N'انبار مرکزی',N'tbl_Anbar',1,1000,0,1),(1,N'21',N'2101',N'210101',N'بستانکاران تجاری',N'1001',N'بازرگانی نوین',N'tbl_TarafHesab',2,0,1000,1)");
             Company.Exec("insert into tbl_ReC_Bah(Begin_Date,End_Date,ID_tbl_SalMaly) values(N'1405/01/01',N'1405/12/29',1)");
+            // a cash receipt of 700 from بازرگانی نوین and a cash payment of 300 to پخش آهن, each id 1 of 1405, with no voucher
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'پخش آهن',1002)");
+            Company.Exec("insert into tbl_Sandog(Name_Sandog,Alw_To_Mnus,Code_Hesab_Sarfasl_Moein_Sandog,Code_Hesab_Sarfasl_Tafsil_Sandog,Aval_Mnd,State) values(N'صندوق فروشگاه',1,N'110103',N'110103001',0,1)");
+            Company.Exec(@"insert into tbl_DA(ID_tbl_DA,ID_tbl_TarafHesab,Typ_DA,Code_HsMt_S2_DA,ID_tbl_Arz,Dt_DA,ID_tbl_Sandog,M_to_S,J_DA,Use_AvalD,C_B_frm,ID_tbl_S1,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,2,N'Typ_DA_MSH',N'110301',0,N'1405/03/01',1,700,700,0,N'BG_D',0,1,1)");
+            Company.Exec(@"insert into tbl_PA(ID_tbl_PA,ID_tbl_TarafHesab,Typ_PA,Code_HsMt_S2_PA,ID_tbl_Arz,Date_PA,ID_tbl_Sandog,M_Frm_S,J_PA,Use_AvalD,C_B_frm,ID_tbl_S1,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,3,N'Typ_PA_TA',N'210101',0,N'1405/03/05',1,300,300,0,N'BG_P',0,1,1)");
             var main = new frmMain();
             try
             {
@@ -325,6 +332,61 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal(new[] { "1 2 1000", "2 3 1000" }, ((DataTable)form.Control<DataGridView>("DGS1").DataSource).Rows.Cast<DataRow>()
                     .OrderBy(r => r["Number_S1"]).Select(r => r["ID_tbl_S1"] + " " + r["Number_S1"] + " " + Convert.ToDouble(r["J_Bedehkar"])).ToArray());
+            }
+            // 1406's first receipt (500) and payment (200) are ids 1 too: each reopens from its list as itself, saves unchanged, prints alone and is deleted alone
+            Year("1406");
+            using (var form = new frmDaryaft(0, 0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("cmbTarafHesab", "بازرگانی نوین");
+                form.Type("txtCode_TarafHesab", "1001");
+                form.Type("txtID_tbl_TarafHesab", "2");
+                form.Type("txtDate_DA", "1406/01/15");
+                form.Type("TDate_Daryaft_Be_Sandog", "1406/01/15");
+                Assert.Empty(Dialogs.Answer(() => form.Type("T_Mablag_to_S", "500")));
+                Assert.Empty(form.Press("btnSave"));
+            }
+            using (var form = new frmPardakht(0, 0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(Dialogs.Answer(() => form.Control<ComboBox>("cmbType_Pardakht").SelectedIndex = 1));
+                form.Type("cmbTaraf_Hesab", "پخش آهن");
+                form.Type("txtCode_TarafHesab", "1002");
+                form.Type("txtID_tbl_TarafHesab", "3");
+                form.Type("txtDate_PA", "1406/01/20");
+                form.Type("TDate_Pardakht_Be_Sandog", "1406/01/20");
+                Assert.Empty(Dialogs.Answer(() => form.Type("T_Mablag_From_S", "200")));
+                Assert.Empty(form.Press("btnSave"));
+            }
+            Reopen<frmList_Daryaft, frmDaryaft>("ID_tbl_DA", "txtDate_DA", "T_J_DA", "Dt_DA", "J_DA", "1406/01/15 500", "برگه دریافت جاری به همراه سند مربوطه حذف خواهد شد ، آیا مطمئن هستید؟");
+            Reopen<frmList_Pardakht, frmPardakht>("ID_tbl_PA", "txtDate_PA", "T_J_PA", "Date_PA", "J_PA", "1406/01/20 200", "برگه پرداخت جاری به همراه سند مربوطه حذف خواهد شد ، آیا مطمئن هستید؟");
+            Assert.Equal(new[] { "1 1 700" }, Lines("select ID_tbl_DA,ID_tbl_SalMaly,J_DA from tbl_DA"));
+            Assert.Equal(new[] { "1 1 300" }, Lines("select ID_tbl_PA,ID_tbl_SalMaly,J_PA from tbl_PA"));
+            Year("1405");
+            Reopen<frmList_Daryaft, frmDaryaft>("ID_tbl_DA", "txtDate_DA", "T_J_DA", "Dt_DA", "J_DA", "1405/03/01 700", null);
+            Reopen<frmList_Pardakht, frmPardakht>("ID_tbl_PA", "txtDate_PA", "T_J_PA", "Date_PA", "J_PA", "1405/03/05 300", null);
+        }
+
+        /// <summary>
+        /// The year's first receipt or payment double-clicked in its list: its date and total on the screen and in each print layout's
+        /// rows (menu items p1 to p4); given the delete question, it is saved unchanged first and deleted after.
+        /// </summary>
+        private static void Reopen<TList, TForm>(string id, string date, string total, string dateColumn, string totalColumn, string expected, string delete)
+            where TList : Form, new() where TForm : Form
+        {
+            using (var list = new TList())
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(Dialogs.Answer(() => DoubleClick(list.Control<DataGridView>("dg"), id, 0)));
+                using (var form = Application.OpenForms.OfType<TForm>().Single())
+                {
+                    Assert.Equal(expected, form.Control<Control>(date).Text + " " + form.Control<Control>(total).Text);
+                    if (delete != null) Assert.Empty(form.Press("btnSave"));
+                    foreach (string item in new[] { "p1", "p2", "p3", "p4" })
+                        Assert.Equal(new[] { expected }, ReportTests.Print(() => Field<ToolStripMenuItem>(form, item).PerformClick()).Single().Rows.Cast<DataRow>()
+                            .Select(r => r[dateColumn] + " " + Convert.ToDouble(r[totalColumn])));
+                    if (delete != null) Assert.Equal(new[] { delete }, form.Press("btnDel", "بله"));
+                }
             }
         }
 

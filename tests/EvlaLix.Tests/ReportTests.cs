@@ -49,7 +49,7 @@ namespace EvlaLix.Tests
         }
 
         /// <summary>Runs the user's print and returns the rows of each report window it opened; any other box fails.</summary>
-        private static List<DataTable> Print(Action press)
+        internal static List<DataTable> Print(Action press)
         {
             var shown = new List<DataTable>();
             var boxes = new List<string>();

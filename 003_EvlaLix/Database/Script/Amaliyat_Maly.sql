@@ -94,7 +94,7 @@ BEGIN
 END
 GO
 
--- Receipts (frmDaryaft: tbl_DA).
+-- Receipts (frmDaryaft: tbl_DA); a receipt is its id in year @ID_tbl_SalMaly (ids restart each year).
 -- Loadt_DT_Daryaft: the receipt that @Where_Query picks ('where ID_tbl_DA=<id>'), with its party's
 -- name and code, its cash box's name and active flag (State), its currency's name and code and
 -- the ID and name of its moein account (Code_HsMt_S2_DA).
@@ -121,13 +121,13 @@ BEGIN
         LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_DA.ID_tbl_Users '
     IF @Type_Call_Proc = N'Loadt_DT_Daryaft'
     BEGIN
-        SET @Sql = @Select + ISNULL(@Where_Query, N'')
-        EXEC sp_executesql @Sql
+        SET @Sql = @Select + ISNULL(@Where_Query, N'') + N' AND tbl_DA.ID_tbl_SalMaly = @ID_tbl_SalMaly'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
     IF @Type_Call_Proc = N'Print_DA' OR @Type_Call_Proc = N'Print_DA3'
     BEGIN
-        SET @Sql = @Select + N' WHERE tbl_DA.ID_tbl_DA = @ID_tbl ' + ISNULL(@Where_Query, N'')
+        SET @Sql = @Select + N' WHERE tbl_DA.ID_tbl_DA = @ID_tbl AND tbl_DA.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'')
         IF @ID_tbl = 0
             SET @Sql = N'SELECT * FROM (' + @Select + N') AS t WHERE t.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'') + N' ORDER BY t.Dt_DA, t.ID_tbl_DA'
         EXEC sp_executesql @Sql, N'@ID_tbl bigint, @ID_tbl_SalMaly int', @ID_tbl = @ID_tbl, @ID_tbl_SalMaly = @ID_tbl_SalMaly
@@ -137,14 +137,14 @@ BEGIN
     BEGIN
         SELECT ID_tbl_Files_S1, Desc_Files_S1, Extention_Files_S1, Byte_Files_S1, ID_tbl, Typ_Tbl
         FROM tbl_Files_S1
-        WHERE ID_tbl = @ID_tbl AND Typ_Tbl = N'tbl_DA'
+        WHERE ID_tbl = @ID_tbl AND Typ_Tbl = N'tbl_DA' AND ID_tbl_SalMaly = @ID_tbl_SalMaly
         ORDER BY ID_tbl_Files_S1
         RETURN
     END
 END
 GO
 
--- Payments (frmPardakht: tbl_PA), in the same shapes as Proc_tbl_DA: Loadt_DT_Pardakht
+-- Payments (frmPardakht: tbl_PA), in the same shapes and years as Proc_tbl_DA: Loadt_DT_Pardakht
 -- ('where ID_tbl_PA=<id>'), Call_Files, Print_PA (payment @ID_tbl) and Print_PA1 (@ID_tbl 0,
 -- the payment picked by @Where_Query ' and ID_tbl_PA=<id>').
 -- Search_Pardakht_Check (frmChek's paid cheques): the year's cheques of payments (tbl_P_Ch) with
@@ -182,7 +182,7 @@ BEGIN
                 (SELECT TOP 1 v.rdoEnglish_V_P_Ch FROM tbl_V_P_Ch v WHERE v.ID_tbl_P_Ch = tbl_P_Ch.ID_tbl_P_Ch ORDER BY v.ID_tbl_V_P_Ch DESC) AS rdoEnglish_V_P_Ch,
                 (SELECT TOP 1 v.rdoPersian_V_P_Ch FROM tbl_V_P_Ch v WHERE v.ID_tbl_P_Ch = tbl_P_Ch.ID_tbl_P_Ch ORDER BY v.ID_tbl_V_P_Ch DESC) AS L_rdoPersian_V_P_Ch
             FROM tbl_P_Ch
-            INNER JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_P_Ch.ID_tbl_PA
+            INNER JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_P_Ch.ID_tbl_PA AND tbl_PA.ID_tbl_SalMaly = tbl_P_Ch.ID_tbl_SalMaly
             LEFT JOIN tbl_D_Ch ON tbl_D_Ch.ID_tbl_D_Ch = tbl_P_Ch.ID_tbl_D_Ch
             LEFT JOIN tbl_Hesab ON tbl_Hesab.ID_tbl_Hesab = tbl_D_Ch.ID_tbl_Hesab
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_P_Ch.ID_tbl_TarafHesab
@@ -208,7 +208,7 @@ BEGIN
             FROM tbl_D_Ch
             LEFT JOIN tbl_Hesab ON tbl_Hesab.ID_tbl_Hesab = tbl_D_Ch.ID_tbl_Hesab
             LEFT JOIN tbl_P_Ch ON tbl_P_Ch.ID_tbl_D_Ch = tbl_D_Ch.ID_tbl_D_Ch
-            LEFT JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_P_Ch.ID_tbl_PA
+            LEFT JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_P_Ch.ID_tbl_PA AND tbl_PA.ID_tbl_SalMaly = tbl_P_Ch.ID_tbl_SalMaly
             LEFT JOIN tbl_P_Ch1 ON tbl_P_Ch1.ID_tbl_D_Ch = tbl_D_Ch.ID_tbl_D_Ch
             LEFT JOIN tbl_PA1 ON tbl_PA1.ID_tbl_PA1 = tbl_P_Ch1.ID_tbl_PA1
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_P_Ch.ID_tbl_TarafHesab
@@ -226,14 +226,14 @@ BEGIN
         LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_PA.ID_tbl_Users '
     IF @Type_Call_Proc = N'Loadt_DT_Pardakht'
     BEGIN
-        SET @Sql = @Select + ISNULL(@Where_Query, N'')
-        EXEC sp_executesql @Sql
+        SET @Sql = @Select + ISNULL(@Where_Query, N'') + N' AND tbl_PA.ID_tbl_SalMaly = @ID_tbl_SalMaly'
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
     IF @Type_Call_Proc = N'Print_PA'
     BEGIN
-        SET @Sql = @Select + N' WHERE tbl_PA.ID_tbl_PA = @ID_tbl ' + ISNULL(@Where_Query, N'')
-        EXEC sp_executesql @Sql, N'@ID_tbl bigint', @ID_tbl = @ID_tbl
+        SET @Sql = @Select + N' WHERE tbl_PA.ID_tbl_PA = @ID_tbl AND tbl_PA.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + ISNULL(@Where_Query, N'')
+        EXEC sp_executesql @Sql, N'@ID_tbl bigint, @ID_tbl_SalMaly int', @ID_tbl = @ID_tbl, @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
     IF @Type_Call_Proc = N'Print_PA1'
@@ -246,7 +246,7 @@ BEGIN
     BEGIN
         SELECT ID_tbl_Files_S1, Desc_Files_S1, Extention_Files_S1, Byte_Files_S1, ID_tbl, Typ_Tbl
         FROM tbl_Files_S1
-        WHERE ID_tbl = @ID_tbl AND Typ_Tbl = N'tbl_PA'
+        WHERE ID_tbl = @ID_tbl AND Typ_Tbl = N'tbl_PA' AND ID_tbl_SalMaly = @ID_tbl_SalMaly
         ORDER BY ID_tbl_Files_S1
         RETURN
     END
@@ -344,7 +344,7 @@ GO
 -- balance is one of those rows (frmSandog writes it into the opening voucher).
 -- Select2: box @ID_tbl with Mnd and the name of its moein account.
 -- Select_By_Code_Hesab_Tafsil_Sandog: the box whose detail-account code is @Where_Query.
--- Select_By_DA (tbl_Sandog_Class's receipt delete check): receipt @ID_tbl's cash amount (M_to_S)
+-- Select_By_DA (tbl_Sandog_Class's receipt delete check): the cash amount (M_to_S) of the year's receipt @ID_tbl
 -- with its box's Mnd and Alw_To_Mnus.
 -- Select_All (frmSandog's list, frmBastan_SaleMaly's negative-balance check): every box with its
 -- opening balance as entered (Aval_Mnd), the year's debits and credits outside the opening voucher
@@ -394,7 +394,7 @@ BEGIN
                 WHERE s.Name_tbl_Self_Hesab_S2 = N'tbl_Sandog' AND s.ID_tbl_Self_Hesab_S2 = tbl_Sandog.ID_tbl_Sandog AND s.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS Mnd
         FROM tbl_DA
         INNER JOIN tbl_Sandog ON tbl_Sandog.ID_tbl_Sandog = tbl_DA.ID_tbl_Sandog
-        WHERE tbl_DA.ID_tbl_DA = @ID_tbl
+        WHERE tbl_DA.ID_tbl_DA = @ID_tbl AND tbl_DA.ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
 END
@@ -863,7 +863,7 @@ GO
 -- end date), @ID_tbl_Chek and @ID_tbl_SalMaly.
 -- select_V_Ch: the state rows (tbl_V_Ch) of received cheque @ID_tbl_Chek, oldest first, with the
 -- ID of the moein account they name. select_V_PCh: the same for paid cheque @ID_tbl_Chek
--- (tbl_V_P_Ch). select_NameCode_TarafHesab_DA / _PA: the party of receipt / payment @ID_tbl_Chek.
+-- (tbl_V_P_Ch). select_NameCode_TarafHesab_DA / _PA: the party of receipt / payment @ID_tbl_Chek of year @ID_tbl_SalMaly.
 -- select_Rsd_d_To_Ins: the received cheques of year @ID_tbl_SalMaly with their receipt's fields
 -- and their latest state (rdoEnglish_V_Ch, L_rdoPersian_V_Ch as stored), by receipt then cheque;
 -- the screen picks the states it carries. select_Rsd_P_To_Ins: the same for the payments' own
@@ -907,7 +907,7 @@ BEGIN
                tbl_Daryaft_Chek.ID_tbl_Bank, tbl_Daryaft_Chek.ID_tbl_BanchBank, tbl_Daryaft_Chek.Desc_Chek, tbl_Daryaft_Chek.L_rdoPersian_V_Ch,
                ISNULL((SELECT TOP 1 v.rdoEnglish_V_Ch FROM tbl_V_Ch v WHERE v.ID_tbl_Daryaft_Chek = tbl_Daryaft_Chek.ID_tbl_Daryaft_Chek ORDER BY v.ID_tbl_V_Ch DESC), N'') AS rdoEnglish_V_Ch
         FROM tbl_DA
-        INNER JOIN tbl_Daryaft_Chek ON tbl_Daryaft_Chek.ID_tbl_DA = tbl_DA.ID_tbl_DA
+        INNER JOIN tbl_Daryaft_Chek ON tbl_Daryaft_Chek.ID_tbl_DA = tbl_DA.ID_tbl_DA AND tbl_Daryaft_Chek.ID_tbl_SalMaly = tbl_DA.ID_tbl_SalMaly
         WHERE tbl_DA.ID_tbl_SalMaly = @ID_tbl_SalMaly
         ORDER BY tbl_DA.ID_tbl_DA, tbl_Daryaft_Chek.ID_tbl_Daryaft_Chek
         RETURN
@@ -918,7 +918,7 @@ BEGIN
                tbl_P_Ch.ID_tbl_P_Ch, tbl_P_Ch.M_P_Ch, tbl_P_Ch.Dt_P_P_Ch, tbl_P_Ch.Dt_S_P_Ch, tbl_P_Ch.Desc_P_Ch, tbl_P_Ch.ID_tbl_D_Ch, tbl_P_Ch.L_rdoPersian_V_P_Ch,
                ISNULL((SELECT TOP 1 v.rdoEnglish_V_P_Ch FROM tbl_V_P_Ch v WHERE v.ID_tbl_P_Ch = tbl_P_Ch.ID_tbl_P_Ch ORDER BY v.ID_tbl_V_P_Ch DESC), N'') AS rdoEnglish_V_P_Ch
         FROM tbl_PA
-        INNER JOIN tbl_P_Ch ON tbl_P_Ch.ID_tbl_PA = tbl_PA.ID_tbl_PA
+        INNER JOIN tbl_P_Ch ON tbl_P_Ch.ID_tbl_PA = tbl_PA.ID_tbl_PA AND tbl_P_Ch.ID_tbl_SalMaly = tbl_PA.ID_tbl_SalMaly
         WHERE tbl_PA.ID_tbl_SalMaly = @ID_tbl_SalMaly
         ORDER BY tbl_PA.ID_tbl_PA, tbl_P_Ch.ID_tbl_P_Ch
         RETURN
@@ -930,7 +930,7 @@ BEGIN
                tbl_Daryaft_Chek.Mablagh_Chek AS M_P_Ch,
                ISNULL((SELECT TOP 1 v.rdoEnglish_V_Khrj_Ch FROM tbl_V_Khrj_Ch v WHERE v.ID_tbl_Khrj_Ch = tbl_Khrj_Ch.ID_tbl_Khrj_Ch ORDER BY v.ID_tbl_V_Khrj_Ch DESC), N'') AS rdoEnglish_V_Khrj_Ch
         FROM tbl_Khrj_Ch
-        INNER JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_Khrj_Ch.ID_tbl_PA
+        INNER JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_Khrj_Ch.ID_tbl_PA AND tbl_PA.ID_tbl_SalMaly = tbl_Khrj_Ch.ID_tbl_SalMaly
         INNER JOIN tbl_Daryaft_Chek ON tbl_Daryaft_Chek.ID_tbl_Daryaft_Chek = tbl_Khrj_Ch.ID_tbl_Daryaft_Chek
         WHERE tbl_PA.ID_tbl_SalMaly = @ID_tbl_SalMaly
         ORDER BY tbl_PA.ID_tbl_PA, tbl_Khrj_Ch.ID_tbl_Khrj_Ch
@@ -940,7 +940,7 @@ BEGIN
     BEGIN
         SELECT tbl_DA.ID_tbl_DA, tbl_DA.ID_tbl_S1, tbl_Daryaft_Chek.ID_tbl_Daryaft_Chek
         FROM tbl_DA
-        INNER JOIN tbl_Daryaft_Chek ON tbl_Daryaft_Chek.ID_tbl_DA = tbl_DA.ID_tbl_DA
+        INNER JOIN tbl_Daryaft_Chek ON tbl_Daryaft_Chek.ID_tbl_DA = tbl_DA.ID_tbl_DA AND tbl_Daryaft_Chek.ID_tbl_SalMaly = tbl_DA.ID_tbl_SalMaly
         WHERE tbl_DA.ID_tbl_SalMaly = @ID_tbl_SalMaly AND ISNULL(tbl_DA.Trans_Frm_Old_DA, 0) = 1
         ORDER BY tbl_DA.ID_tbl_DA, tbl_Daryaft_Chek.ID_tbl_Daryaft_Chek
         RETURN
@@ -949,7 +949,7 @@ BEGIN
     BEGIN
         SELECT tbl_PA.ID_tbl_PA, tbl_PA.ID_tbl_S1, tbl_P_Ch.ID_tbl_P_Ch
         FROM tbl_PA
-        INNER JOIN tbl_P_Ch ON tbl_P_Ch.ID_tbl_PA = tbl_PA.ID_tbl_PA
+        INNER JOIN tbl_P_Ch ON tbl_P_Ch.ID_tbl_PA = tbl_PA.ID_tbl_PA AND tbl_P_Ch.ID_tbl_SalMaly = tbl_PA.ID_tbl_SalMaly
         WHERE tbl_PA.ID_tbl_SalMaly = @ID_tbl_SalMaly AND ISNULL(tbl_PA.Trans_Frm_Old_PA, 0) = 1
         ORDER BY tbl_PA.ID_tbl_PA, tbl_P_Ch.ID_tbl_P_Ch
         RETURN
@@ -959,7 +959,7 @@ BEGIN
         SELECT tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, N'tbl_TarafHesab' AS Name_tbl_Self_Hesab_S2
         FROM tbl_DA
         INNER JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_DA.ID_tbl_TarafHesab
-        WHERE tbl_DA.ID_tbl_DA = @ID_tbl_Chek
+        WHERE tbl_DA.ID_tbl_DA = @ID_tbl_Chek AND tbl_DA.ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
     IF @Type_Call_Procedure = N'select_NameCode_TarafHesab_PA'
@@ -967,7 +967,7 @@ BEGIN
         SELECT tbl_TarafHesab.ID_tbl_TarafHesab, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, N'tbl_TarafHesab' AS Name_tbl_Self_Hesab_S2
         FROM tbl_PA
         INNER JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_PA.ID_tbl_TarafHesab
-        WHERE tbl_PA.ID_tbl_PA = @ID_tbl_Chek
+        WHERE tbl_PA.ID_tbl_PA = @ID_tbl_Chek AND tbl_PA.ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
 END

@@ -171,7 +171,7 @@ BEGIN
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_Daryaft_Chek.ID_tbl_TarafHesab
             LEFT JOIN tbl_Bank ON tbl_Bank.ID_tbl_Bank = tbl_Daryaft_Chek.ID_tbl_Bank
             LEFT JOIN tbl_BanchBank ON tbl_BanchBank.ID_tbl_BanchBank = tbl_Daryaft_Chek.ID_tbl_BanchBank
-            LEFT JOIN tbl_DA ON tbl_DA.ID_tbl_DA = tbl_Daryaft_Chek.ID_tbl_DA
+            LEFT JOIN tbl_DA ON tbl_DA.ID_tbl_DA = tbl_Daryaft_Chek.ID_tbl_DA AND tbl_DA.ID_tbl_SalMaly = tbl_Daryaft_Chek.ID_tbl_SalMaly
             LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_Daryaft_Chek.ID_tbl_Users
             WHERE tbl_Daryaft_Chek.ID_tbl_SalMaly = @ID_tbl_SalMaly'
         SET @Sql = N'SELECT T.*, (SELECT ISNULL(SUM(U.Mablagh_Chek), 0) FROM (' + @Inner + N') U WHERE 1 = 1 ' + @Cond + N') AS J_F

@@ -834,7 +834,7 @@ BEGIN
                 tbl_Daryaft_Chek.Dt_D_Chek, tbl_Daryaft_Chek.Dt_S_Chek, tbl_FF.N_F, tbl_Daryaft_Chek.ID_tbl_DA, tbl_BanchBank.Name_BanchBank AS Name_BankBanch,
                 tbl_Daryaft_Chek.L_rdoPersian_V_Ch, tbl_Daryaft_Chek.ID_tbl_Users
             FROM tbl_Daryaft_Chek
-            INNER JOIN tbl_FF ON tbl_FF.ID_tbl_DA = tbl_Daryaft_Chek.ID_tbl_DA
+            INNER JOIN tbl_FF ON tbl_FF.ID_tbl_DA = tbl_Daryaft_Chek.ID_tbl_DA AND tbl_FF.ID_tbl_SalMaly = tbl_Daryaft_Chek.ID_tbl_SalMaly
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_Daryaft_Chek.ID_tbl_TarafHesab
             LEFT JOIN tbl_BanchBank ON tbl_BanchBank.ID_tbl_BanchBank = tbl_Daryaft_Chek.ID_tbl_BanchBank
             WHERE tbl_FF.ID_tbl_SalMaly = @ID_tbl_SalMaly AND tbl_FF.ID_tbl_Bzy = @ID_tbl_Bzy AND tbl_FF.Spnd_F = 0 ' + @Where + N'
@@ -852,7 +852,7 @@ BEGIN
             SELECT tbl_P_Ch.ID_tbl_P_Ch, tbl_TarafHesab.Name_TarafHesab, tbl_Hesab.Number_Hesab, tbl_D_Ch.N_Ch, tbl_P_Ch.M_P_Ch, tbl_P_Ch.Dt_P_P_Ch,
                 tbl_P_Ch.Dt_S_P_Ch, tbl_P_Ch.L_rdoPersian_V_P_Ch, tbl_FBB.N_FBB, tbl_P_Ch.ID_tbl_PA, tbl_FBB.ID_tbl_Users
             FROM tbl_P_Ch
-            INNER JOIN tbl_FBB ON tbl_FBB.ID_tbl_PA = tbl_P_Ch.ID_tbl_PA
+            INNER JOIN tbl_FBB ON tbl_FBB.ID_tbl_PA = tbl_P_Ch.ID_tbl_PA AND tbl_FBB.ID_tbl_SalMaly = tbl_P_Ch.ID_tbl_SalMaly
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_P_Ch.ID_tbl_TarafHesab
             LEFT JOIN tbl_D_Ch ON tbl_D_Ch.ID_tbl_D_Ch = tbl_P_Ch.ID_tbl_D_Ch
             LEFT JOIN tbl_Hesab ON tbl_Hesab.ID_tbl_Hesab = tbl_D_Ch.ID_tbl_Hesab

@@ -144,7 +144,7 @@ GO
 
 -- Shared reads. Select_Last_Up: the last-edit stamp of row @ID_tbl of table @Where_Query (the
 -- callers pass a table name such as tbl_Eyd whose key is ID_<table name>), for
--- Chek_AllReady_Updated.
+-- Chek_AllReady_Updated; a receipt's or payment's (tbl_DA, tbl_PA) of year @ID_tbl_SalMaly.
 CREATE PROCEDURE [Proc_Public]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -156,7 +156,9 @@ BEGIN
     IF @Type_Call_Proc = N'Select_Last_Up'
     BEGIN
         SET @Sql = N'SELECT Dt_Up, Tm_Up, ID_tbl_Users_Up FROM [' + @Where_Query + N'] WHERE [ID_' + @Where_Query + N'] = @ID_tbl'
-        EXEC sp_executesql @Sql, N'@ID_tbl bigint', @ID_tbl = @ID_tbl
+        IF @Where_Query IN (N'tbl_DA', N'tbl_PA')
+            SET @Sql = @Sql + N' AND ID_tbl_SalMaly = @ID_tbl_SalMaly'
+        EXEC sp_executesql @Sql, N'@ID_tbl bigint, @ID_tbl_SalMaly int', @ID_tbl = @ID_tbl, @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
     -- The warehouses of product @ID_tbl: tbl_Kala.ID_tbl_AnbarHa holds their IDs joined by '-'.

@@ -97,7 +97,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             ID_tbl_PA = long.Parse(F["ID_tbl_PA"].ToString());
             ID_tbl_G1 = long.Parse(F["ID_tbl_G1"].ToString());
             Old_Mablagh_Pardakht_Factor = double.Parse("0" + F["J_PA"]) + double.Parse("0" + F["J_G1"]);
-            dtSearch = s1_class.select("select C_B_frm from tbl_PA where ID_tbl_PA=" + ID_tbl_PA);
+            dtSearch = s1_class.select("select C_B_frm from tbl_PA where ID_tbl_PA=" + ID_tbl_PA + " and ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly);
             C_B_frm = dtSearch.Rows.Count > 0 ? dtSearch.Rows[0]["C_B_frm"].ToString() : "";
             dt_Old_S = Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Select_S11", Variable_ID_tbl_S1, Global_ID_tbl_SalMaly, "", "frmFactor_Kharid");
             DgFactor.Rows.Clear();
