@@ -246,6 +246,8 @@ namespace EvlaLix.Tests
         [InlineData(1, 2, true, 60000, 128000)]
         // by hand: 150,000 and 60,000 typed on Reza's invoices and 10,000 on his return, 250,000 on Sara's first
         [InlineData(3, 1, false, 210000, 250000)]
+        // by hand on the پیچ lines: 100,000 and 200,000 on Reza's invoices and 10,000 on his return, 300,000 on Sara's
+        [InlineData(3, 1, true, 300000, 300000)]
         public void A_marketers_commission_is_computed_on_his_invoices_and_saved_with_its_voucher(int way, int basis, bool screws, int reza, int sara)
         {
             Chart("210209", "پورسانت پرداختنی بازاریابان");
@@ -274,12 +276,14 @@ namespace EvlaLix.Tests
                 var invoices = form.Control<DataGridView>("dgFactors");
                 // Reza's two invoices and his return, then Sara's two invoices
                 Assert.Equal(new object[] { 2500000m, 1500000m, 500000m, 4000000m, 800000m }, invoices.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["M_Kol1"].Value).ToArray());
+                var typedOn = screws ? form.Control<DataGridView>("dgAglam_Factors") : invoices;
+                string column = screws ? "Mablagh_Porsant2" : "Mablagh_Porsant1";
                 if (way == 3)
-                    foreach (var typed in new[] { "150000", "60000", "10000", "250000" }.Select((amount, row) => new { amount, row }))
+                    foreach (var typed in (screws ? new[] { "100000", "200000", "10000", "300000" } : new[] { "150000", "60000", "10000", "250000" }).Select((amount, row) => new { amount, row }))
                     {
-                        invoices.CurrentCell = invoices["Mablagh_Porsant1", typed.row];
-                        invoices.CurrentCell.Value = typed.amount;
-                        Raise(invoices, "OnCellEndEdit", new DataGridViewCellEventArgs(invoices.Columns["Mablagh_Porsant1"].Index, typed.row));
+                        typedOn.CurrentCell = typedOn[column, typed.row];
+                        typedOn.CurrentCell.Value = typed.amount;
+                        Raise(typedOn, "OnCellEndEdit", new DataGridViewCellEventArgs(typedOn.Columns[column].Index, typed.row));
                     }
                 Assert.Equal((reza + sara).ToString(), form.Control<Label>("Lbl_Mbg_Porsant_tbl_FF").Text);
                 Assert.Equal(new[] { "محاسبه پورسانت با موفقیت ثبت گردید" }, form.Press("btnSave_Moh_Porsant"));

@@ -11,18 +11,19 @@ namespace EvlaLix.Forosh_Bzy
         private void dgFactors_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             // A plan typed by hand (TypeMohasebe_TedMbg_FactorForosh 3): the amounts typed on the
-            // invoices are added up per marketer and kind of invoice into the marketers' grid and
-            // the totals that the save posts, as the computed ways fill them.
+            // invoices (or goods lines) are added up per marketer and kind of invoice into the
+            // marketers' grid and the totals that the save posts, as the computed ways fill them.
             if (dtPorsant1.Rows.Count == 0 || dtPorsant1.Rows[0]["TypeMohasebe_TedMbg_FactorForosh"].ToString() != "3") return;
+            string n = sender == dgFactors ? "1" : "2";
             try
             {
                 dgBazaryab_Aglm_Moh_Porsant.Rows.Clear();
-                foreach (DataGridViewRow r in dgFactors.Rows)
+                foreach (DataGridViewRow r in ((DataGridView)sender).Rows)
                 {
-                    DataGridViewRow b = dgBazaryab_Aglm_Moh_Porsant.Rows.Cast<DataGridViewRow>().FirstOrDefault(t => t.Cells["ID_tbl_Bzy3"].Value.ToString() == r.Cells["ID_tbl_Bzy1"].Value.ToString())
-                        ?? dgBazaryab_Aglm_Moh_Porsant.Rows[dgBazaryab_Aglm_Moh_Porsant.Rows.Add(r.Cells["Name_Bzy1"].Value.ToString(), r.Cells["ID_tbl_Bzy1"].Value.ToString(), "0", "0", "0", "0")];
-                    string Clm = "Mbg_Porsant_" + r.Cells["Type_tbl_F11"].Value;
-                    b.Cells[Clm].Value = (double.Parse(b.Cells[Clm].Value.ToString()) + double.Parse(r.Cells["Mablagh_Porsant1"].Value.ToString().Replace(",", ""))).ToString();
+                    DataGridViewRow b = dgBazaryab_Aglm_Moh_Porsant.Rows.Cast<DataGridViewRow>().FirstOrDefault(t => t.Cells["ID_tbl_Bzy3"].Value.ToString() == r.Cells["ID_tbl_Bzy" + n].Value.ToString())
+                        ?? dgBazaryab_Aglm_Moh_Porsant.Rows[dgBazaryab_Aglm_Moh_Porsant.Rows.Add(r.Cells["Name_Bzy" + n].Value.ToString(), r.Cells["ID_tbl_Bzy" + n].Value.ToString(), "0", "0", "0", "0")];
+                    string Clm = "Mbg_Porsant_" + r.Cells["Type_tbl_F" + n + n].Value;
+                    b.Cells[Clm].Value = (double.Parse(b.Cells[Clm].Value.ToString()) + double.Parse(r.Cells["Mablagh_Porsant" + n].Value.ToString().Replace(",", ""))).ToString();
                 }
                 foreach (Label Lbl in new[] { Lbl_Mbg_Porsant_tbl_FF, Lbl_Mbg_Porsant_tbl_FBB, Lbl_Mbg_Porsant_tbl_FF_KHed, Lbl_Mbg_Porsant_tbl_FFB_KHed })
                     Lbl.Text = dgBazaryab_Aglm_Moh_Porsant.Rows.Cast<DataGridViewRow>().Sum(t => double.Parse(t.Cells[Lbl.Name.Substring(4)].Value.ToString())).ToString();
@@ -72,8 +73,7 @@ namespace EvlaLix.Forosh_Bzy
         }
         private void dgAglam_Factors_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-
-
+            dgFactors_CellEndEdit(sender, e);
         }
         private void dgAglam_Factors_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
