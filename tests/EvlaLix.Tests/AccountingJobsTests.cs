@@ -319,12 +319,83 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal(2, ((DataGridView)form.Control<Control>("DGS2").Controls[0]).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             }
+            // 1406's stocktaking counts the opening stock, its first sale is costed at it and the second at the first's
+            // running row, and the cost-of-goods screen opens with it (the sales accounts set, screws sold at 200 a unit)
+            foreach (var kind in new[] { "F_D", "Mal_F_D", "AV_F_D", "Tkh_F_D", "Jayeze_F_D", "Bah_F_D" })
+                Company.Exec("update tbl_Settings set Cd_Moen_" + kind + "=@p0,Name_tbl_Hesab_" + kind + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + kind + "=@p1",
+                    kind == "Bah_F_D" ? "710101" : "610101", Id(kind == "Bah_F_D" ? "710101" : "610101"));
+            Company.Exec("update tbl_Kala set ID_tbl_A_P=1,Price_Forosh_Kala=200,Price_Forosh_Kala_Farei=0,Price_Kharid_Kala_Farei=0,D_Ma_Kala=0,D_Av_Kala=0,MO_Az_FO_Kala=0,Fo_Payn_Kh_No=0");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد')");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1)");
+            Assert.Equal("10", Count(null));
+            Sell("3");
+            Assert.Equal("7", Count("7"));
+            Assert.Equal(new[] { "7 7" }, Lines("select Mnd_Kala_In_Sys,Sh1 from tbl_F_Aglm_Anb_G"));
+            Assert.Equal("10 100 1000 3 300 7 700", Cost());
+            Sell("2");
+            Assert.Equal(new[] { "7 100 700", "5 100 500" }, Lines("select Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF' order by ID_tbl_F_Aglm"));
+            Assert.Equal(new[] { "710101 300 0", "110501 0 300", "710101 200 0", "110501 0 200" }, Lines(@"select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
+                where Created_By_Tb_N_S2=N'tbl_FF' and Code_HsMt_S2 in (N'710101',N'110501') order by ID_tbl_S2"));
             Year("1405");
             using (var form = new frmSanad_List())
             {
                 Assert.Empty(Company.Show(form));
                 Assert.Equal(new[] { "1 2 1000", "2 3 1000" }, ((DataTable)form.Control<DataGridView>("DGS1").DataSource).Rows.Cast<DataRow>()
                     .OrderBy(r => r["Number_S1"]).Select(r => r["ID_tbl_S1"] + " " + r["Number_S1"] + " " + Convert.ToDouble(r["J_Bedehkar"])).ToArray());
+            }
+            Assert.Equal("0 0 0 0 0 10 1000", Cost());
+        }
+
+        /// <summary>The screws' stock on the stocktaking screen (warehouse 1); with a count, the count tagged, typed and saved.</summary>
+        private static string Count(string counted)
+        {
+            using (var form = new EvlaLix.Anbar_Gardany.frmAnbar_Gardany(0))
+            {
+                Assert.Empty(Company.Show(form));
+                var grid = form.Control<DataGridView>("dg");
+                string stock = decimal.Parse(grid.Rows[0].Cells["Mnd_Kala"].Value.ToString()).ToString("0");
+                if (counted != null)
+                {
+                    form.Type("txtDt", "1406/03/01");
+                    form.Type("cmbTaraf_Hesab", "بازرگانی نوین");
+                    form.Type("txtID_tbl_TarafHesab", "2");
+                    Assert.Empty(form.Press("btnTag"));
+                    grid.Rows[0].Cells["Sh1"].Value = counted;
+                    Assert.Empty(form.Press("btnSave"));
+                }
+                return stock;
+            }
+        }
+
+        /// <summary>Screws sold on credit to بازرگانی نوین on 1406/02/12 (frmFactor_Forosh), the party as its picker hands it back.</summary>
+        private static void Sell(string quantity)
+        {
+            ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
+            ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
+            ClassLayer.GlobalVars.Global_ID_tbl = "2";
+            using (var form = new EvlaLix.AmaliyatKala_Anbar.frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
+                form.Type("txtDate_Factor", "1406/02/12");
+                form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
+                var search = form.Control<DataGridView>("DGSearch");
+                search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
+                Assert.Empty(form.Press("btnAdd"));
+                Assert.Empty(TypeCell(form.Control<DataGridView>("DG"), 0, "V_Asl", quantity));
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+        }
+
+        /// <summary>The screws' row of the cost-of-goods screen: opening quantity, unit cost and value, sold and its cost, closing quantity and value.</summary>
+        private static string Cost()
+        {
+            using (var form = new EvlaLix.Anbar_Gardany.frmBahaye_Tamam_Shode())
+            {
+                Assert.Empty(Company.Show(form));
+                var row = form.Control<DataGridView>("dg").Rows[0];
+                return string.Join(" ", new[] { "Avl_Td_Kala", "Avl_Fi_Kala", "Avl_Mablagh", "Forosh", "Bahaye_Tamam_Shode", "Mojodi_Payan", "Mablagh_Mojodi_Payan" }
+                    .Select(c => decimal.Parse(row.Cells[c].Value.ToString()).ToString("0")));
             }
         }
 

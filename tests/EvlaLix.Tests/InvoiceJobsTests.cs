@@ -40,8 +40,9 @@ namespace EvlaLix.Tests
             GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
             Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مرکزی',N'1',N'110501')");
             Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد'),(N'کارتن')");
-            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Kharid_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_FO_Kala,MO_Az_KH_Kala,Fo_Payn_Kh_No,Alw_To_Mnus,Avl_ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala)
-                values(N'پیچ',101,N'1',1,1000000,800000,0,0,9,0,0,0,0,0,1,3,600000)");
+            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Kharid_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_FO_Kala,MO_Az_KH_Kala,Fo_Payn_Kh_No,Alw_To_Mnus)
+                values(N'پیچ',101,N'1',1,1000000,800000,0,0,9,0,0,0,0,0)");
+            Company.Exec("insert into tbl_TF_Kala(ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,Last_Bah_Tam_Kala,ID_tbl_SalMaly) values(1,1,3,600000,600000,1)");
             Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,2,12)");
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
         }
@@ -365,8 +366,8 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF' and ID_tbl_F=1"));
             Assert.Equal(1d, Number("select count(*) from tbl_FF where N_F=2 and Spnd_F=1"));
-            // 5 bought, 1 sold and 1 more saved after the suspended one
-            Assert.Equal(3d, Stock());
+            // 3 opening, 5 bought, 1 sold and 1 more saved after the suspended one
+            Assert.Equal(6d, Stock());
             // the suspended one reopened and saved on credit, then the first (with its voucher) suspended
             using (var form = new frmFactor_Forosh_Pro(2L))
             {
@@ -384,7 +385,7 @@ namespace EvlaLix.Tests
             // at the average cost, 3 opening at 600,000 and 5 bought at 800,000 being 8 at 5,800,000, 725,000 each
             Assert.Equal(1d, Number("select count(*) from tbl_FF where N_F=2 and IsHavale=1"));
             Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000", "710101 725000 0", "110501 0 725000" }, Voucher("tbl_FF", "N_F", 2));
-            Assert.Equal(3d, Stock());
+            Assert.Equal(6d, Stock());
             // the first posted again: a new voucher header with its lines, and its good leaves the warehouse
             using (var form = new frmFactor_Forosh_Pro(1L))
             {
@@ -393,7 +394,7 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(1d, Number("select count(*) from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_FF where N_F=1)"));
             Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000" }, Voucher("tbl_FF", "N_F", 1));
-            Assert.Equal(2d, Stock());
+            Assert.Equal(5d, Stock());
         }
 
         /// <summary>
@@ -608,7 +609,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
             Assert.Equal(1d, Number("select count(*) from tbl_FF where Spnd_F=1 and ID_tbl_S1=0"));
-            Assert.Equal(8d, Stock());
+            Assert.Equal(11d, Stock());
             // the goods leave the warehouse at the average cost of the stock, the suspended purchase left out:
             // 3 opening at 600,000 and 10 bought at 800,000 are 13 at 9,800,000, 753,846 each (2 for 1,507,692)
             Assert.Equal(new object[] { "110301 2180000 0", "610101 0 2000000", "210201 0 180000", "710101 1507692 0", "110501 0 1507692" }, Voucher("tbl_FF", "N_F", 2));
@@ -628,7 +629,7 @@ namespace EvlaLix.Tests
                 Assert.Equal("0", list.Control<Label>("lblTotal_TForosh").Text);
             }
             // posted: the customer owes 1,090,000 for sales and tax; the good leaves the warehouse at 753,846
-            Assert.Equal(7d, Stock());
+            Assert.Equal(10d, Stock());
             Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000", "710101 753846 0", "110501 0 753846" }, Voucher("tbl_FF", "N_F", 1));
             // the posted sale of 2 suspended, then posted again: a new voucher header with its lines, at the same average cost
             foreach (string button in new[] { "btnSuspend", "btnSave_Nesye" })
@@ -639,7 +640,7 @@ namespace EvlaLix.Tests
                 }
             Assert.Equal(1d, Number("select count(*) from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_FF where N_F=2)"));
             Assert.Equal(new object[] { "110301 2180000 0", "610101 0 2000000", "210201 0 180000", "710101 1507692 0", "110501 0 1507692" }, Voucher("tbl_FF", "N_F", 2));
-            Assert.Equal(7d, Stock());
+            Assert.Equal(10d, Stock());
             // a third sale of 1 suspended, reopened from the list and sent: posted as the first
             using (var form = new frmFactor_Forosh(0L))
             {
@@ -658,7 +659,7 @@ namespace EvlaLix.Tests
                 using (var form = Application.OpenForms.OfType<frmFactor_Forosh>().Single())
                     Assert.Empty(form.Press("btnErsal"));
             }
-            Assert.Equal(6d, Stock());
+            Assert.Equal(9d, Stock());
             Assert.Equal(new object[] { "110301 1090000 0", "610101 0 1000000", "210201 0 90000", "710101 753846 0", "110501 0 753846" }, Voucher("tbl_FF", "N_F", 3));
         }
 
@@ -690,7 +691,7 @@ namespace EvlaLix.Tests
             Assert.Equal(4d, Number("select Tedad from tbl_F_Aglm where ID_tbl_F=1 and Type_tbl_F='tbl_F_Kh'"));
             Assert.Equal(3488000d, Number("select J_F_Kh from tbl_F_Kh where N_F_Kh=1"));
             Assert.Equal(1d, Number("select count(*) from tbl_F_Kh where N_F_Kh=2 and Is_Suspend_F_Kh=1"));
-            Assert.Equal(4d, Stock());
+            Assert.Equal(7d, Stock());
             using (var list = new frmFactor_List("Factor_Talig_Kharid"))
             {
                 Assert.Empty(Company.Show(list));
@@ -703,7 +704,7 @@ namespace EvlaLix.Tests
                 Assert.Equal(0, ((DataTable)grid.DataSource).Rows.Count);
             }
             // posted: the good enters the warehouse at 800,000 and 72,000 tax is claimed; the supplier is owed 872,000
-            Assert.Equal(5d, Stock());
+            Assert.Equal(8d, Stock());
             Assert.Equal(new object[] { "110501 800000 0", "110601 72000 0", "210101 0 872000" }, Voucher("tbl_F_Kh", "N_F_Kh", 2));
             // the first (4 at 800,000 and 288,000 tax) suspended, then posted again under a new voucher header
             foreach (string button in new[] { "btnSuspend", "btnSave_Nesye" })
@@ -714,7 +715,7 @@ namespace EvlaLix.Tests
                 }
             Assert.Equal(1d, Number("select count(*) from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_F_Kh where N_F_Kh=1)"));
             Assert.Equal(new object[] { "110501 3200000 0", "110601 288000 0", "210101 0 3488000" }, Voucher("tbl_F_Kh", "N_F_Kh", 1));
-            Assert.Equal(5d, Stock());
+            Assert.Equal(8d, Stock());
         }
 
         /// <summary>
@@ -760,7 +761,8 @@ namespace EvlaLix.Tests
             // line's goods picker lists them; the customer in party group 1, another in a group with no list; a period
             // discount of 10% on the goods this year
             Company.Exec("insert into tbl_G_Tee(Ful_Bach_Nam) values(N'ابزار')");
-            Company.Exec("update tbl_Kala set Avl_Td_Kala=0,Avl_Fi_Kala=0,ID_tbl_G_Tee=1,St_Kala=1");
+            Company.Exec("delete from tbl_TF_Kala");
+            Company.Exec("update tbl_Kala set ID_tbl_G_Tee=1,St_Kala=1");
             Buy();
             Company.Exec("update tbl_TarafHesab set ID_tbl_Group_TF=1 where ID_tbl_TarafHesab=2");
             Company.Exec("insert into tbl_Group_TF(Name_Group) values(N'عمده')");

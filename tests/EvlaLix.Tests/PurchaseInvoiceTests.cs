@@ -26,8 +26,9 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مرکزی',N'1',N'110501')");
             Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد'),(N'کارتن')");
             // bought at 800,000 with 9% tax; three carried over from last year at 600,000 each
-            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Kharid_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_KH_Kala,Alw_To_Mnus,Avl_ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala)
-                values(N'پیچ',101,N'1',1,1000000,800000,0,0,9,0,0,0,1,3,600000)");
+            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Kharid_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_KH_Kala,Alw_To_Mnus)
+                values(N'پیچ',101,N'1',1,1000000,800000,0,0,9,0,0,0)");
+            Company.Exec("insert into tbl_TF_Kala(ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,Last_Bah_Tam_Kala,ID_tbl_SalMaly) values(1,1,3,600000,600000,1)");
             Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,2,12)");
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'پخش آهن',1001)");
         }

@@ -271,6 +271,32 @@ namespace EvlaLix.Tests
             Assert.Equal("0 0 0", string.Join(" ", Company.Read(@"select (select count(*) from tbl_S1),(select count(*) from tbl_F_Aglm where Type_tbl_F=N'Kasr_Anbar'),
                 (select ID_tbl_S1_Kasr from tbl_Anb_G)").Rows[0].ItemArray));
             Assert.Equal(2d, NutsInWarehouse2());
+            // 5 washers at 50 entered as opening stock in warehouse 1 on the goods screen, 1405's opening voucher being made: counted there
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,N'1405/01/01',N'Eftetahye',N'موقت',1,1)");
+            Company.Exec("update tblVahede_Kala set ID_tblVahede_Kala_Moadyan=1");
+            using (var form = new EvlaLix.Etelaate_Paye.fmKala("Kala"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("cmbKala_Selected_Group", "قطعات");
+                form.Type("TSelected_ID_tbl_G_Tee_Selected", "1");
+                form.Type("TName_Kala", "واشر");
+                form.Type("TCode_Kala", "103");
+                form.Control<ComboBox>("cmbVahed_Kala").Text = "عدد";
+                form.Control<DataGridView>("DGAnbar_Mortabet")["clmSelect_Anbar", 0].Value = true;
+                form.Control<DataGridView>("DGAnbar_Mortabet")["Selected_Anbar_Pishfarz", 0].Value = true;
+                form.Control<ComboBox>("cmbAnbar").SelectedIndex = 0;
+                form.Type("TTedad_Aval_Dore", "5");
+                form.Type("TGimat_Fi_Aval_Dore", "50");
+                form.Type("TGimat_Kol_Aval_Dore", "250");
+                // asked whether to go on though the opening voucher no longer balances (its first line shown), then saved
+                Assert.Equal(new[] { "بدلیل صادر شدن سند افتتاحیه", ".کالا با موفقیت ثبت گرديد" }, form.Press("btnSave_Kala", "بله").Select(t => t.Split('\n')[0].Trim()));
+            }
+            using (var form = new frmAnbar_Gardany(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "پیچ 7", "واشر 5" }, form.Control<DataGridView>("dg").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Name_Kala"].Value + " " + decimal.Parse(r.Cells["Mnd_Kala"].Value.ToString()).ToString("0")).ToArray());
+            }
         }
 
         /// <summary>The nuts in warehouse 2 as the invoices' stock check (Proc_Mnd_Kala) and the stocktaking screen read them.</summary>

@@ -1174,8 +1174,8 @@ GO
 -- Select_Last_Bah_Kala / Select_Last_Bah_Kala1: the newest snapshot of goods @ID_tbl_Kala in the year, leaving out lines of suspended invoices (Spnd_tbl_F) and of pro-formas (tbl_P_Kh, tbl_PF)
 -- (in warehouse @ID_tbl_Anbar when one is given), Last_Bah_Tam_Kala and Price being its unit cost.
 -- Select_Last_Bah_Kala11: the same, older than row @ID_tbl_Users (the row being saved again).
--- Select_Last_Bah_Kala_From_Eftetahye: the goods' opening balance (tbl_Kala.Avl_Td_Kala at
--- Avl_Fi_Kala), when it has one, in the same columns and as Avl_Td_Kala.
+-- Select_Last_Bah_Kala_From_Eftetahye: the goods' opening balance of the year (its tbl_TF_Kala row:
+-- Avl_Td_Kala at Avl_Fi_Kala), when it has one, in the same columns and as Avl_Td_Kala.
 -- Select_Last_Bah_Kala_In_ReCreate_Bah (frmReCreate_Bah_Kala): the snapshot of item row @ID_tbl_Users
 -- (the movement before the one being recalculated).
 -- Select_Last_Bah_Kala_to_next_year (year closing, warehouse transfers): the newest snapshot of the
@@ -1273,11 +1273,11 @@ BEGIN
     END
     IF @Type_Call_Proc = N'Select_Last_Bah_Kala_From_Eftetahye'
     BEGIN
-        SELECT ID_tbl_Kala, Avl_ID_tbl_Anbar AS ID_tbl_Anbar, Avl_Td_Kala, Avl_Td_Kala AS Mnd_Megdar, Avl_Fi_Kala AS Mnd_Fi,
-            ISNULL(Avl_Td_Kala, 0) * ISNULL(Avl_Fi_Kala, 0) AS Mnd_Mablagh, Avl_Fi_Kala AS Last_Bah_Tam_Kala, Avl_Fi_Kala AS Price
-        FROM tbl_Kala
-        WHERE ID_tbl_Kala = @ID_tbl_Kala AND (ISNULL(Avl_Td_Kala, 0) <> 0 OR ISNULL(Avl_Fi_Kala, 0) <> 0)
-        AND (ISNULL(@ID_tbl_Anbar, 0) = 0 OR Avl_ID_tbl_Anbar = @ID_tbl_Anbar)
+        SELECT ID_tbl_Kala, ID_tbl_Anbar, Avl_Td_Kala, Avl_Td_Kala AS Mnd_Megdar, Avl_Fi_Kala AS Mnd_Fi,
+            ISNULL(Avl_Td_Kala, 0) * ISNULL(Avl_Fi_Kala, 0) AS Mnd_Mablagh, Last_Bah_Tam_Kala, Avl_Fi_Kala AS Price
+        FROM tbl_TF_Kala
+        WHERE ID_tbl_Kala = @ID_tbl_Kala AND ID_tbl_SalMaly = @ID_tbl_SalMaly AND (ISNULL(Avl_Td_Kala, 0) <> 0 OR ISNULL(Avl_Fi_Kala, 0) <> 0)
+        AND (ISNULL(@ID_tbl_Anbar, 0) = 0 OR ID_tbl_Anbar = @ID_tbl_Anbar)
         RETURN
     END
     IF @Type_Call_Proc = N'Select_Last_Bah_Kala_In_ReCreate_Bah'

@@ -7,8 +7,9 @@
 -- tbl_F_Aglm_Anb_G). The caller sends @Type_Call_Proc, @Where_Query, @ID_tbl_Anb_G, @ID_tbl_Anbar
 -- and @ID_tbl_SalMaly.
 -- Show_Kala: the goods of warehouse @ID_tbl_Anbar (its ID in the goods' ID_tbl_AnbarHa, joined by
--- '-') with their main unit and their stock there in the year (Mnd_Kala: the quantities of the
--- item rows in tbl_F_Aglm that came in minus those that went out, as Proc_Mnd_Kala counts them);
+-- '-') with their main unit and their stock there in the year (Mnd_Kala: the year's opening stock
+-- in tbl_TF_Kala and the quantities of the item rows in tbl_F_Aglm that came in minus those that
+-- went out, as Proc_Mnd_Kala counts them);
 -- Tag, Sh1, Sh2 and Sh3 start empty. @Where_Query is the caller's ' where (...) order by ...'
 -- on these columns.
 -- Load_AnabarGardany / Print_AnabarGardany / Print_Tag: count @ID_tbl_Anb_G, one row per counted
@@ -34,7 +35,8 @@ BEGIN
                 WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'') THEN ISNULL(a.Tedad, 0)
                 WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'') THEN 0 - ISNULL(a.Tedad, 0)
                 ELSE 0 END), 0)
-                FROM tbl_F_Aglm a WHERE a.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND a.ID_tbl_Anbar = @ID_tbl_Anbar AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Spnd_tbl_F = 0) AS Mnd_Kala,
+                FROM tbl_F_Aglm a WHERE a.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND a.ID_tbl_Anbar = @ID_tbl_Anbar AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Spnd_tbl_F = 0)
+                + (SELECT ISNULL(SUM(t.Avl_Td_Kala), 0) FROM tbl_TF_Kala t WHERE t.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND t.ID_tbl_Anbar = @ID_tbl_Anbar AND t.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS Mnd_Kala,
             N'''' AS Tag, N'''' AS Sh1, N'''' AS Sh2, N'''' AS Sh3
             FROM tbl_Kala
             INNER JOIN tbl_Anbar ON tbl_Anbar.ID_tbl_Anbar = @ID_tbl_Anbar
