@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EvlaLix.Amaliyat_Maly;
+using EvlaLix.Anbar_Gardany;
 using EvlaLix.Hogog;
 using EvlaLix.Settings;
 using EvlaLix.Tolid;
@@ -31,7 +33,7 @@ namespace EvlaLix.Tests
                 select @p0,@p1,3,@p2,@p3,N'بدهکار' where not exists (select 1 from tbl_Sarfasl where Code_Hesab_Sarfasl=@p1)", name, code, code.Substring(0, 4), detailed);
 
         [Fact]
-        public void A_receipt_reopened_from_its_list_keeps_its_cash_box_and_saves_the_change()
+        public void A_receipt_and_a_group_payment_reopened_keep_their_cash_box_and_a_delivery_note_from_a_sale_takes_its_warehouse_and_number()
         {
             Company.Open(server);
             Account("110103", "صندوق");
@@ -61,6 +63,54 @@ namespace EvlaLix.Tests
             }
             DataTable receipt = Company.Read("select ID_tbl_Sandog,J_DA from tbl_DA");
             Assert.Equal(new object[] { 2, 4000000m }, receipt.Rows[0].ItemArray);
+
+            // a group payment (itmPardakht1) of 3,000,000 to the party in cash from the second box, re-saved unchanged as its list reopens it
+            using (var form = new frmPardakht1(0, 0, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtDate_PA", "1405/02/20");
+                Assert.Empty(form.Press("btnAdd_Daryaft_Konandegan"));
+                var payees = form.Control<DataGridView>("dgDaryaft_Konandegan");
+                foreach (var (column, value) in new[] { ("Code_HsMt_Riz_PA1", "110301"), ("Name_HsMt_Riz_PA1", "حساب های دریافتنی تجاری"), ("Code_Hst_Riz_PA1", "1001"),
+                    ("Name_Hst_Riz_PA1", "بازرگانی نوین"), ("Name_tbl_Self_Hesab_Riz_PA1", "tbl_TarafHesab"), ("ID_tbl_Self_Hesab_Riz_PA1", "2") })
+                    payees[column, 0].Value = value;
+                Assert.Empty(TypeCell(payees, 0, "Mbg", "3000000"));
+                form.Control<ComboBox>("cmbSandog").SelectedIndex = 1;
+                form.Type("T_Mablag_From_S", "3000000");
+                form.Type("TDate_Pardakht_Be_Sandog", "1405/02/20");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            string voucher = "select Code_HsMt_S2,Code_Hst_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_PA1) order by ID_tbl_S2";
+            object[] lines = Company.Read(voucher).Rows.Cast<DataRow>().SelectMany(row => row.ItemArray).ToArray();
+            Assert.Equal(new object[] { "110301", "1001", 3000000m, 0m, "110103", "110103001", 0m, 3000000m }, lines);
+            using (var form = new frmPardakht1(1, 0, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("صندوق فروشگاه", form.Control<ComboBox>("cmbSandog").Text);
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal(" برگه پرداخت گروهی به شماره 1 ویرایش گردید.", form.Control<Label>("LState").Text);
+            }
+            Assert.Equal(new object[] { 2, 3000000m }, Company.Read("select ID_tbl_Sandog,M_Frm_S from tbl_PA1").Rows[0].ItemArray);
+            Assert.Equal(lines, Company.Read(voucher).Rows.Cast<DataRow>().SelectMany(row => row.ItemArray));
+
+            // a delivery note (itmHavale_Anbar) of sale 7, whose 3 screws left the second warehouse, picked on the note
+            Account("110501", "موجودی کالا");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مرکزی',N'1',N'110501'),(N'انبار دوم',N'2',N'110501')");
+            Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa) values(N'پیچ',101,N'1-2')");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1)");
+            Company.Exec("insert into tbl_FF(N_F,Dt_F,ID_tbl_TarafHesab,Type_Forosh,ID_tbl_SalMaly) values(7,N'1405/02/05',2,N'Forosh_Dakheli',1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
+                values(1,2,1,10,10,0,1,N'tbl_F_Kh',1),(1,2,1,3,3,0,1,N'tbl_FF',1)");
+            using (var form = new frmHavale_Anbar(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "انتخاب فاکتور" }, Pick(form, "cmbN_Typ_HV", "انتخاب (F2)"));
+                Assert.Equal(new[] { "انبار دوم", "7", "بازرگانی نوین" }, new[] { "cmbAnbar", "txtN_HV", "cmbTarafHesab_TahvilGirande" }.Select(name => form.Control<Control>(name).Text));
+                form.Type("txtDt_HV", "1405/02/10");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            Assert.Equal(new object[] { "7", "Forosh_Dakheli", 1L, 2, 2L }, Company.Read("select N_HV,Typ_HV,ID_Typ_HV,ID_tbl_Anbar,ID_tbl_Taraf_T_Girande from tbl_HV").Rows[0].ItemArray);
         }
 
         [Fact]

@@ -38,7 +38,7 @@ namespace EvlaLix.Amaliyat_Maly
                         LState.Text = " صندوق استفاده شده " + dt_Old_PA.Rows[0]["Name_Sandog"].ToString()  + " در قسمت برداشت نقدی غیر فعال شده است ";
                         Change_Enable_tools(false);
                     }
-                    this.cmbSandog.SelectedValue = this.dt_Old_PA.Rows[0]["ID_tbl_Sandog"].ToString();
+                    this.cmbSandog.SelectedValue = int.Parse(this.dt_Old_PA.Rows[0]["ID_tbl_Sandog"].ToString());
                 }
                 this.T_Mablag_From_S.Text = this.dt_Old_PA.Rows[0]["M_Frm_S"].ToString();
                 this.TDate_Pardakht_Be_Sandog.Text = this.dt_Old_PA.Rows[0]["Dat_T_S"].ToString();

@@ -86,6 +86,7 @@ namespace EvlaLix.Anbar_Gardany
             this.cmbN_Typ_HV.Location = new System.Drawing.Point(325, 102);
             this.cmbN_Typ_HV.Name = "cmbN_Typ_HV";
             this.cmbN_Typ_HV.Size = new System.Drawing.Size(190, 22);
+            this.cmbN_Typ_HV.Text = "0";
             this.cmbN_Typ_HV.DropDown += new System.EventHandler(this.cmbN_Typ_HV_DropDown);
             this.cmbN_Typ_HV.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbN_Typ_HV_KeyDown);
             this.cmbN_Typ_HV.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbN_Typ_HV_KeyPress);

@@ -109,7 +109,7 @@ namespace EvlaLix.Anbar_Gardany {
                 // The ID is parsed as long before it is concatenated, so non-numeric text throws
                 // before any query runs.
                 string Sql = @"select tbl_FF.ID_tbl_TarafHesab,Name_TarafHesab,Code_TarafHesab,
-										    Tedad,V_Asl,V_Fare,
+										    Tedad,V_Asl,V_Fare,N_F,
 										    tbl_F_Aglm.ID_tbl_Anbar,tbl_F_Aglm.ID_tblVahede_Kala,tbl_F_Aglm.ID_tbl_Kala,
 											Name_Kala,Code_Kala
                                                    from tbl_FF
@@ -120,7 +120,7 @@ namespace EvlaLix.Anbar_Gardany {
                                                    where tbl_F_Aglm.Type_tbl_F=N'tbl_FF' AND ID_tbl_F=" + long.Parse(txtID_Typ_HV.Text.Trim());
                 Dt = HavaleAnbar_class.select(Sql);
                 //-------------------------------------
-                cmbAnbar.SelectedValue = Dt.Rows[0]["ID_tbl_Anbar"].ToString();
+                cmbAnbar.SelectedValue = int.Parse(Dt.Rows[0]["ID_tbl_Anbar"].ToString());
                 cmbTarafHesab_TahvilGirande.Text = Dt.Rows[0]["Name_TarafHesab"].ToString();
                 lblCode_TarafHesab_TahvilGirande.Text = Dt.Rows[0]["Code_TarafHesab"].ToString();
                 txtID_tbl_TarafHesab_TahvilGirande.Text = Dt.Rows[0]["ID_tbl_TarafHesab"].ToString();

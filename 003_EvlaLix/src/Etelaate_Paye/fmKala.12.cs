@@ -323,7 +323,7 @@ namespace EvlaLix.Etelaate_Paye
                         // 30000. It is recomputed from the stored fields rather than read back,
                         // and it throws if either field is not a number.
                         TGimat_Kol_Aval_Dore.Text = (double.Parse(dtOld_Kala.Rows[0]["Avl_Tedad_Kala"].ToString()) * double.Parse(dtOld_Kala.Rows[0]["Avl_Fii_Kala"].ToString())).ToString();
-                        cmbAnbar.SelectedValue = dtOld_Kala.Rows[0]["Avl_ID_tbl_Anbar"].ToString();
+                        cmbAnbar.SelectedValue = int.Parse(dtOld_Kala.Rows[0]["Avl_ID_tbl_Anbar"].ToString());
 
                         GlobalVars.Global_Ful_Bach_Nam = dtOld_Kala.Rows[0]["Ful_Bach_Nam"].ToString();
                         GlobalVars.Global_ID_tbl_G_Tee = int.Parse(dtOld_Kala.Rows[0]["ID_tbl_G_Tee"].ToString());
@@ -548,7 +548,7 @@ namespace EvlaLix.Etelaate_Paye
                 dtSearch = kala_class.select(@"select ID_tblVahede_Asli,ID_tbl_Zarayeb from tbl_Zarayeb 
                                                inner join tblVahede_Kala on tbl_Zarayeb.ID_tblVahede_Asli=tblVahede_Kala.ID_tblVahede_Kala
                                                where ID_tbl_Kala=" + dtOld_Kala.Rows[0]["ID_tbl_Kala"].ToString());
-                cmbVahed_Kala.SelectedValue = dtSearch.Rows[0]["ID_tblVahede_Asli"].ToString();
+                cmbVahed_Kala.SelectedValue = int.Parse(dtSearch.Rows[0]["ID_tblVahede_Asli"].ToString());
                 Old_ID_tblVahede_Kala = int.Parse(dtSearch.Rows[0]["ID_tblVahede_Asli"].ToString());
                 Old_ID_tbl_Zarayeb = int.Parse(dtSearch.Rows[0]["ID_tbl_Zarayeb"].ToString());
 

@@ -61,7 +61,6 @@ namespace EvlaLix.SmsEmail
                 {
                     dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Sms_Email", "Load_Sms", ID_tbl_SendSms1, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "", "frmSend_Sms");
 
-                    cmbWebService.SelectedValue = dtSearch.Rows[0]["ID_tbl_WebService"].ToString();
                     txtMatn.Text = dtSearch.Rows[0]["Matn"].ToString();
                     txtDt.Text = dtSearch.Rows[0]["Dt"].ToString();
                     txtTm.Text = dtSearch.Rows[0]["Tm"].ToString();
@@ -71,6 +70,7 @@ namespace EvlaLix.SmsEmail
                     {
                         dg.Rows.Add("", "True", dtSearch.Rows[i]["NG"].ToString(), dtSearch.Rows[i]["TG"].ToString(), dtSearch.Rows[i]["State_Send"].ToString());
                     }
+                    cmbWebService.SelectedValue = long.Parse(dtSearch.Rows[0]["ID_tbl_WebService"].ToString());
 
                     cmbWebService_SelectedIndexChanged(null, null);
 

@@ -182,9 +182,8 @@ namespace EvlaLix.Tolid
                     // Loads the dispatch details from txtID_tbl_Send_Tld_Sofaresh, so that text
                     // box must be filled before this call.
                     this.Load_Send_Tolid_Info();
-                    // The store id is passed as a string. Selection works only if it matches the
-                    // type of ID_tbl_Anbar in dtAnbar.
-                    this.cmbAnbar.SelectedValue = (object)this.dtOld_Daryaft_Tolid.Rows[0]["ID_tbl_Anbar"].ToString();
+                    // The store id is parsed to the type of ID_tbl_Anbar in dtAnbar, so it selects.
+                    this.cmbAnbar.SelectedValue = int.Parse(this.dtOld_Daryaft_Tolid.Rows[0]["ID_tbl_Anbar"].ToString());
                     // long.Parse throws on an empty ID_tbl_S1, so a saved receipt must already be
                     // linked to a voucher.
                     this.Variable_ID_tbl_S1 = long.Parse(this.dtOld_Daryaft_Tolid.Rows[0]["ID_tbl_S1"].ToString());

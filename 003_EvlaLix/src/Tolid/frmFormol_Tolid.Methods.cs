@@ -127,7 +127,7 @@ namespace EvlaLix.Tolid
                 txtID_tbl_Kala_Product.Text = dtOld_Formol_Tolid.Rows[0]["ID_tbl_Kala_Product"].ToString();
                 cmbName_Kala.Text = dtOld_Formol_Tolid.Rows[0]["Name_Kala"].ToString();
                 txtCode_Kala.Text = dtOld_Formol_Tolid.Rows[0]["Code_Kala"].ToString();
-                cmbAnbar_Product.SelectedValue = dtOld_Formol_Tolid.Rows[0]["ID_tbl_Anbar"].ToString();
+                cmbAnbar_Product.SelectedValue = int.Parse(dtOld_Formol_Tolid.Rows[0]["ID_tbl_Anbar"].ToString());
                 cmbUseReplace_Alarm_Prevent_IS_Less_Mavad.SelectedIndex = Math.Max(0, Array.IndexOf(Codes_IS_Less_Mavad, dtOld_Formol_Tolid.Rows[0]["UseReplace_Alarm_Prevent_IS_Less_Mavad"].ToString()));
                 rdoActive.Checked = Convert.ToBoolean(dtOld_Formol_Tolid.Rows[0]["St_Formol_Tld"].ToString());
                 rdoPassive.Checked = !rdoActive.Checked;
@@ -199,6 +199,9 @@ namespace EvlaLix.Tolid
                 }
                 else
                 {
+                    Formol_Tolid_class._Number_Formol_Tld = int.Parse(dtOld_Formol_Tolid.Rows[0]["Number_Formol_Tld"].ToString());
+                    Formol_Tolid_class._Dt_C_Formol_Tld = dtOld_Formol_Tolid.Rows[0]["Dt_C_Formol_Tld"].ToString();
+                    Formol_Tolid_class._Tm_C_Formol_Tld = dtOld_Formol_Tolid.Rows[0]["Tm_C_Formol_Tld"].ToString();
                     if (Formol_Tolid_class.Update_Taransaction() == false) throw new Exception();
                     Aglam_Tolid_class._ID_tbl_Formol_Tld = ID_tbl_Formol_Tld1;
                     if (Aglam_Tolid_class.Delete_By_ID_Formol_Tld_Taransaction() == false) throw new Exception();

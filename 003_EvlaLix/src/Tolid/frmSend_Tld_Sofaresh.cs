@@ -386,11 +386,11 @@ namespace EvlaLix.Tolid
 				txtID_tbl_S1.Text = dtOld_Send.Rows[0]["ID_tbl_S1"].ToString();
 				// SelectedValue only finds a match because Load_CmbKhat has already run in the
 				// Load handler.
-				cmbKhat_Tld.SelectedValue = dtOld_Send.Rows[0]["ID_tbl_Khat_Tld"].ToString();
+				cmbKhat_Tld.SelectedValue = int.Parse(dtOld_Send.Rows[0]["ID_tbl_Khat_Tld"].ToString());
 				// An empty or zero warehouse id leaves the warehouse combo at its default choice.
 				if (dtOld_Send.Rows[0]["ID_tbl_Anbar"].ToString() != "" && dtOld_Send.Rows[0]["ID_tbl_Anbar"].ToString() != "0")
 				{
-					cmbAnbar_Mavad.SelectedValue = dtOld_Send.Rows[0]["ID_tbl_Anbar"].ToString();
+					cmbAnbar_Mavad.SelectedValue = int.Parse(dtOld_Send.Rows[0]["ID_tbl_Anbar"].ToString());
 				}
 				// The voucher id is parsed with long.Parse, so an empty ID_tbl_S1 throws here.
 				Variable_ID_tbl_S1 = long.Parse(dtOld_Send.Rows[0]["ID_tbl_S1"].ToString());

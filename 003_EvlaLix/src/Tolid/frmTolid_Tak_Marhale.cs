@@ -257,7 +257,7 @@ namespace EvlaLix.Tolid
 
                 txtNumber_TK_Tld.Text = dtOld_TK_Tolid.Rows[0]["Number_TK_Tld"].ToString();
                 txtDt_TK_Tld.Text = dtOld_TK_Tolid.Rows[0]["Dt_TK_Tld"].ToString();
-                cmbKhat_Tld.SelectedValue = dtOld_TK_Tolid.Rows[0]["ID_tbl_Khat_Tld"].ToString();
+                cmbKhat_Tld.SelectedValue = int.Parse(dtOld_TK_Tolid.Rows[0]["ID_tbl_Khat_Tld"].ToString());
                 // Reset so the unit cost reads 0 when neither overhead radio is checked at the end
                 // of this method.
                 txtFi.Text = "0";
@@ -269,14 +269,14 @@ namespace EvlaLix.Tolid
                 // The warehouse list must be bound before SelectedValue is set; otherwise the
                 // stored warehouse id does not select anything.
                 Load_Cmb_Anbar_Product();
-                cmbAnbar_Product.SelectedValue = dtOld_TK_Tolid.Rows[0]["ID_tbl_Anbar_Product"].ToString();
+                cmbAnbar_Product.SelectedValue = int.Parse(dtOld_TK_Tolid.Rows[0]["ID_tbl_Anbar_Product"].ToString());
                 txtDc_TK_Tld.Text = dtOld_TK_Tolid.Rows[0]["Dc_TK_Tld"].ToString();
 
                 Load_CmbVahed();
 
                 // This runs after Load_CmbVahed for the same reason: the unit id only selects once
                 // the list is bound.
-                CmbVahed.SelectedValue = dtOld_TK_Tolid.Rows[0]["ID_tblVahede_Kala_Product"].ToString();
+                CmbVahed.SelectedValue = int.Parse(dtOld_TK_Tolid.Rows[0]["ID_tblVahede_Kala_Product"].ToString());
                 txtV_Asl_TK_Tld.Text = dtOld_TK_Tolid.Rows[0]["V_Asl_TK_Tld"].ToString();
                 txtV_Fare_TK_Tld.Text = dtOld_TK_Tolid.Rows[0]["V_Fare_TK_Tld"].ToString();
                 txtTedad_TK_Tld.Text = dtOld_TK_Tolid.Rows[0]["Tedad_TK_Tld"].ToString();
