@@ -291,6 +291,14 @@ namespace EvlaLix.Tests
                 // asked whether to go on though the opening voucher no longer balances (its first line shown), then saved
                 Assert.Equal(new[] { "بدلیل صادر شدن سند افتتاحیه", ".کالا با موفقیت ثبت گرديد" }, form.Press("btnSave_Kala", "بله").Select(t => t.Split('\n')[0].Trim()));
             }
+            // the opening-voucher screen lists the goods screen's opening stock with its value, also of goods entered before the voucher
+            Company.Exec("update tbl_Kala set Avl_Tedad_Kala=10,Avl_Fii_Kala=100,Avl_ID_tbl_Anbar=1 where ID_tbl_Kala=1");
+            using (var form = new EvlaLix.Amaliyat_Maly.frmAmaliyat_AvalDore())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "پیچ انبار مرکزی 1000", "واشر انبار مرکزی 250" }, form.Control<DataGridView>("DGKala").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells[2].Value + " " + r.Cells[4].Value + " " + decimal.Parse(r.Cells[5].Value.ToString()).ToString("0")).ToArray());
+            }
             using (var form = new frmAnbar_Gardany(0))
             {
                 Assert.Empty(Company.Show(form));

@@ -53,7 +53,7 @@ BEGIN
         LEFT JOIN tbl_TarafHesab tbl_TarafHesab1 ON tbl_TarafHesab1.ID_tbl_TarafHesab = tbl_Bzy.ID_tbl_TarafHesab
         LEFT JOIN tblVahede_Kala ON tblVahede_Kala.ID_tblVahede_Kala = tbl_F_Aglm.ID_tblVahede_Kala
         LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_FF.ID_tbl_Users
-        LEFT JOIN tbl_DA ON tbl_DA.ID_tbl_DA = tbl_FF.ID_tbl_DA
+        LEFT JOIN tbl_DA ON tbl_DA.ID_tbl_DA = tbl_FF.ID_tbl_DA AND tbl_DA.ID_tbl_SalMaly = tbl_FF.ID_tbl_SalMaly
         LEFT JOIN tbl_G1 ON tbl_G1.ID_tbl_G1 = tbl_FF.ID_tbl_G1 '
     IF @Type_Call_Proc = N'N_F'
     BEGIN
@@ -126,7 +126,7 @@ BEGIN
     END
     IF @Type_Call_Proc = N'Load_PF' OR @Type_Call_Proc = N'Report_Print_PF'
     BEGIN
-        SET @Sql = REPLACE(REPLACE(REPLACE(REPLACE(@Select, N'ISNULL(tbl_DA.J_DA, 0) AS J_DA, tbl_DA.C_B_frm, ISNULL(tbl_G1.J_G1, 0) AS J_G1', N'NULL AS J_DA, NULL AS J_G1, tbl_FF.Dt_PF AS Dt_F'), N'tbl_FF', N'tbl_PF'), N'LEFT JOIN tbl_DA ON tbl_DA.ID_tbl_DA = tbl_PF.ID_tbl_DA', N''), N'LEFT JOIN tbl_G1 ON tbl_G1.ID_tbl_G1 = tbl_PF.ID_tbl_G1', N'')
+        SET @Sql = REPLACE(REPLACE(REPLACE(REPLACE(@Select, N'ISNULL(tbl_DA.J_DA, 0) AS J_DA, tbl_DA.C_B_frm, ISNULL(tbl_G1.J_G1, 0) AS J_G1', N'NULL AS J_DA, NULL AS J_G1, tbl_FF.Dt_PF AS Dt_F'), N'tbl_FF', N'tbl_PF'), N'LEFT JOIN tbl_DA ON tbl_DA.ID_tbl_DA = tbl_PF.ID_tbl_DA AND tbl_DA.ID_tbl_SalMaly = tbl_PF.ID_tbl_SalMaly', N''), N'LEFT JOIN tbl_G1 ON tbl_G1.ID_tbl_G1 = tbl_PF.ID_tbl_G1', N'')
         IF @Type_Call_Proc = N'Load_PF'
             SET @Sql = @Sql + N' WHERE tbl_PF.ID_tbl_PF = @ID_tbl'
         ELSE
@@ -452,7 +452,7 @@ BEGIN
             LEFT JOIN tbl_Arz ON tbl_Arz.ID_tbl_Arz = tbl_F_Kh.ID_tbl_Arz
             LEFT JOIN tblVahede_Kala ON tblVahede_Kala.ID_tblVahede_Kala = tbl_F_Aglm.ID_tblVahede_Kala
             LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_F_Kh.ID_tbl_Users
-            LEFT JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_F_Kh.ID_tbl_PA
+            LEFT JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_F_Kh.ID_tbl_PA AND tbl_PA.ID_tbl_SalMaly = tbl_F_Kh.ID_tbl_SalMaly
             LEFT JOIN tbl_G1 ON tbl_G1.ID_tbl_G1 = tbl_F_Kh.ID_tbl_G1 '
         IF @Type_Call_Proc = N'Print_F'
             SET @Sql = @Sql + N' WHERE tbl_F_Kh.ID_tbl_F_Kh = @ID_tbl'
@@ -721,14 +721,14 @@ BEGIN
     IF @Type_Call_Proc = N'Tagsit_Factors_DA'
     BEGIN
         SELECT ISNULL(tbl_G2.ID_tbl_D_P_A, 0) AS ID_tbl_D_P_A, tbl_DA.Dt_DA
-        FROM tbl_G2 LEFT JOIN tbl_DA ON tbl_DA.ID_tbl_DA = tbl_G2.ID_tbl_D_P_A
+        FROM tbl_G2 LEFT JOIN tbl_DA ON tbl_DA.ID_tbl_DA = tbl_G2.ID_tbl_D_P_A AND tbl_DA.ID_tbl_SalMaly = @ID_tbl_SalMaly
         WHERE tbl_G2.ID_tbl_G2 = @ID_tbl
         RETURN
     END
     IF @Type_Call_Proc = N'Tagsit_Factors_PA'
     BEGIN
         SELECT ISNULL(tbl_G2.ID_tbl_D_P_A, 0) AS ID_tbl_D_P_A, tbl_PA.Date_PA
-        FROM tbl_G2 LEFT JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_G2.ID_tbl_D_P_A
+        FROM tbl_G2 LEFT JOIN tbl_PA ON tbl_PA.ID_tbl_PA = tbl_G2.ID_tbl_D_P_A AND tbl_PA.ID_tbl_SalMaly = @ID_tbl_SalMaly
         WHERE tbl_G2.ID_tbl_G2 = @ID_tbl
         RETURN
     END
@@ -1187,9 +1187,9 @@ GO
 -- year's item rows that @where picks, leaving out suspended and pro-forma lines; @where is '<conditions on tbl_F_Aglm>@<where on the
 -- snapshot>' (e.g. 'AND ID_tbl_Kala = 5 AND ID_tbl_Anbar = 1@' or 'AND ID_tbl_Kala = 5@where
 -- Datee<=N''1405/02/10'''), Datee being the date of the row's document.
--- Select_Kala_Aval_Mnd_Not_Zeroo (frmAmaliyat_AvalDore): the year's opening stock (tbl_TF_Kala)
--- with a quantity, with item and warehouse codes and names, its amount (Bed) and the total of all
--- (J_Bedehkar). Select_Kala_To_Del_S1_Eftetahye (deleting the opening voucher) and
+-- Select_Kala_Aval_Mnd_Not_Zeroo (frmAmaliyat_AvalDore): the opening stock typed on the goods
+-- screen (tbl_Kala.Avl_*) with a quantity, with item and warehouse codes and names, its amount (Bed)
+-- and the total of all (J_Bedehkar); the opening voucher copies it into tbl_TF_Kala. Select_Kala_To_Del_S1_Eftetahye (deleting the opening voucher) and
 -- Select_Kala_Snd_T_Nxt_Yr (undoing the carry into this year): every opening-stock row of the year,
 -- the quantity also as Avl_Tedad_Kala.
 CREATE PROCEDURE [Proc_Kala]
@@ -1250,7 +1250,19 @@ BEGIN
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
     END
-    IF @Type_Call_Proc = N'Select_Kala_Aval_Mnd_Not_Zeroo' OR @Type_Call_Proc = N'Select_Kala_To_Del_S1_Eftetahye' OR @Type_Call_Proc = N'Select_Kala_Snd_T_Nxt_Yr'
+    IF @Type_Call_Proc = N'Select_Kala_Aval_Mnd_Not_Zeroo'
+    BEGIN
+        SELECT tbl_Kala.ID_tbl_Kala, tbl_Kala.Avl_ID_tbl_Anbar, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, tbl_Kala.ID_tbl_A_P, tbl_Anbar.Code_Anbar, tbl_Anbar.Name_Anbar,
+            tbl_Kala.Avl_Tedad_Kala, tbl_Kala.Avl_Fii_Kala, tbl_Kala.Avl_Tedad_Kala * ISNULL(tbl_Kala.Avl_Fii_Kala, 0) AS Bed,
+            (SELECT ISNULL(SUM(k.Avl_Tedad_Kala * ISNULL(k.Avl_Fii_Kala, 0)), 0) FROM tbl_Kala k WHERE ISNULL(k.Avl_Tedad_Kala, 0) <> 0) AS J_Bedehkar,
+            N'False' AS Mogayese_Shode_Ast
+        FROM tbl_Kala
+        LEFT JOIN tbl_Anbar ON tbl_Anbar.ID_tbl_Anbar = tbl_Kala.Avl_ID_tbl_Anbar
+        WHERE ISNULL(tbl_Kala.Avl_Tedad_Kala, 0) <> 0
+        ORDER BY tbl_Kala.ID_tbl_Kala
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Select_Kala_To_Del_S1_Eftetahye' OR @Type_Call_Proc = N'Select_Kala_Snd_T_Nxt_Yr'
     BEGIN
         SELECT tbl_TF_Kala.ID_tbl_Kala, tbl_TF_Kala.ID_tbl_Anbar, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, tbl_Kala.ID_tbl_A_P, tbl_Anbar.Code_Anbar, tbl_Anbar.Name_Anbar,
             tbl_TF_Kala.Avl_Td_Kala, tbl_TF_Kala.Avl_Td_Kala AS Avl_Tedad_Kala, tbl_TF_Kala.Avl_Fi_Kala, tbl_TF_Kala.Last_Bah_Tam_Kala,
@@ -1261,7 +1273,6 @@ BEGIN
         INNER JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_TF_Kala.ID_tbl_Kala
         LEFT JOIN tbl_Anbar ON tbl_Anbar.ID_tbl_Anbar = tbl_TF_Kala.ID_tbl_Anbar
         WHERE tbl_TF_Kala.ID_tbl_SalMaly = @ID_tbl_SalMaly
-        AND (@Type_Call_Proc <> N'Select_Kala_Aval_Mnd_Not_Zeroo' OR ISNULL(tbl_TF_Kala.Avl_Td_Kala, 0) <> 0)
         ORDER BY tbl_TF_Kala.ID_tbl_Kala, tbl_TF_Kala.ID_tbl_Anbar
         RETURN
     END
