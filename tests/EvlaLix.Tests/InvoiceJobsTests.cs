@@ -191,6 +191,37 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void Five_invoice_lists_search_by_date_and_by_party_and_total_what_they_find()
+        {
+            // of each kind (purchase, purchase pro-forma, purchase return, consignment, service sale) پخش آهن's of
+            // 1405/02/10 for 1,000 and بازرگانی نوین's of 1405/03/20 for 2,000; the service sales' commission a tenth
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'پخش آهن',1002)");
+            foreach (var t in new[] { "F_Kh(N_F_Kh,Date_F_Kh,J_F_Kh", "P_Kh(N_P_Kh,Dte_P_Kh,J_P_Kh", "BB(N_BB,Dte_BB,J_F_BB", "Am_D_Nz_Ma(N_AM,Dt_AM,J_AM", "FF_KHed(N_FF_KHed,Dt_FF_KHed,J_FF_KHed" })
+                Company.Exec("insert into tbl_" + t + ",ID_tbl_TarafHesab,ID_tbl_SalMaly) values(1,N'1405/02/10',1000,3,1),(2,N'1405/03/20',2000,2,1)");
+            Company.Exec("update tbl_FF_KHed set Pors_Mbg=J_FF_KHed/10");
+            foreach (var (form, tab) in new (Form, string)[] { (new frmFactor_List("Factor_Kharid"), "_Kharid"), (new frmFactor_List("Pish_Factor_Kharid"), "_PKharid"),
+                (new frmFactor_List("Factor_BargashtAz_Kharid"), "_BKharid"), (new frmFactor_Amani_List("tbl_Am_D_Nz_Ma"), "1"), (new frmList_Forosh_Khedmat("frmForosh_Khedmat"), "_Forosh") })
+                using (form)
+                {
+                    Assert.Empty(Company.Show(form));
+                    Func<string> found = () => string.Join(" ", ((DataTable)form.Control<DataGridView>("dg" + tab.TrimStart('_')).DataSource).Rows.Cast<DataRow>().Select(r => r["Name_TarafHesab"]))
+                        + " " + form.Control<Label>("lblTotal_Search" + tab).Text + " " + double.Parse(form.Control<Label>("lblTotal_Mablagh_Search" + tab).Text)
+                        + (tab == "_Forosh" ? " " + form.Control<Label>("lblPorsant_Search_Forosh").Text : "");
+                    form.Control<CheckBox>("chkDate").Checked = true;
+                    form.Type("txtDate1", "1405/03/01");
+                    form.Type("txtDate2", "1405/03/31");
+                    Assert.Empty(form.Press("btnSearch"));
+                    Assert.Equal("بازرگانی نوین 1 2000" + (tab == "_Forosh" ? " 200" : ""), found());
+                    form.Control<CheckBox>("chkDate").Checked = false;
+                    form.Control<ComboBox>("cmbSearch").SelectedIndex = 0;
+                    form.Control<RadioButton>("rdoShamel").Checked = true;
+                    form.Type("txtShamel", "پخش");
+                    Assert.Empty(form.Press("btnSearch"));
+                    Assert.Equal("پخش آهن 1 1000" + (tab == "_Forosh" ? " 100" : ""), found());
+                }
+        }
+
+        [Fact]
         public void The_card_reader_and_the_instalment_plan_open_on_the_sale_they_are_called_for()
         {
             Account(null, "410206", "درآمد بهره اقساط");

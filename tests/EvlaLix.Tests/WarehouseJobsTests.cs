@@ -140,20 +140,28 @@ namespace EvlaLix.Tests
         public void A_cost_price_rebuild_for_all_goods_costs_the_sale_and_is_recorded()
         {
             Invoices();
-            using (var form = new frmReCreate_Bah_Kala())
+            // the second purchase's 4 at 400 left suspended: the sale costs 3 of the 10 at 100 (7 left worth 700);
+            // posted, 3 at 2,600 / 14 = 186 rounded, 11 left worth 2,600 - 558
+            Company.Exec("update tbl_F_Aglm set Fi_Ba_Haz=400,Spnd_tbl_F=1 where ID_tbl_F=2 and Type_tbl_F=N'tbl_F_Kh'");
+            foreach (var cost in new[] { "100 300 7 700", "186 558 11 2042" })
             {
-                Assert.Empty(Company.Show(form));
-                Assert.True(form.Control<CheckBox>("chkAll_Kala").Checked);
-                Assert.True(form.Control<Button>("btnSave").Enabled);
-                Assert.Single(form.Press("btnSave", "بله"));
+                using (var form = new frmReCreate_Bah_Kala())
+                {
+                    Assert.Empty(Company.Show(form));
+                    Assert.True(form.Control<CheckBox>("chkAll_Kala").Checked);
+                    Assert.True(form.Control<Button>("btnSave").Enabled);
+                    form.Type("txtBegin_Date", "1405/01/01"); // the next run starts after the last one's end
+                    Assert.Single(form.Press("btnSave", "بله"));
+                }
+                DataTable sale = Company.Read("select Fi_Sadere,Mablagh_Sadere,Mnd_Megdar,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF'");
+                Assert.Equal(cost, string.Join(" ", sale.Rows[0].ItemArray.Select(v => decimal.Parse(v.ToString()).ToString("0"))));
+                DataTable voucher = Company.Read("select Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=1 order by ID_tbl_S2");
+                Assert.Equal(new[] { cost.Split(' ')[1] + " 0", "0 " + cost.Split(' ')[1] }, voucher.Rows.Cast<DataRow>().Select(r => decimal.Parse(r[0].ToString()).ToString("0") + " " + decimal.Parse(r[1].ToString()).ToString("0")).ToArray());
+                Company.Exec("update tbl_F_Aglm set Spnd_tbl_F=0");
             }
             DataTable run = Company.Read("select Type_ReC_Bah,Begin_Date,End_Date from tbl_ReC_Bah");
             Assert.Equal(new object[] { " اصلاح بهای تمام شده برای همه کالاها", ClassLayer.GlobalVars.Global_BeginDate_SalMaly, ClassLayer.GlobalVars.Global_EndDate_SalMaly },
-                ((DataRow)Assert.Single(run.Rows)).ItemArray);
-            DataTable sale = Company.Read("select Fi_Sadere,Mablagh_Sadere from tbl_F_Aglm where Type_tbl_F=N'tbl_FF'");
-            Assert.Equal(new[] { 100m, 300m }, sale.Rows[0].ItemArray.Select(v => decimal.Parse(v.ToString())).ToArray());
-            DataTable voucher = Company.Read("select Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=1 order by ID_tbl_S2");
-            Assert.Equal(new[] { "300 0", "0 300" }, voucher.Rows.Cast<DataRow>().Select(r => decimal.Parse(r[0].ToString()).ToString("0") + " " + decimal.Parse(r[1].ToString()).ToString("0")).ToArray());
+                run.Rows[0].ItemArray);
         }
 
         [Fact]

@@ -523,7 +523,7 @@ BEGIN
         BEGIN
             IF @Order = N''
                 SET @Order = N'ORDER BY tbl_P_Kh.N_P_Kh DESC'
-            SET @Sql = N'SELECT ' + @Top + N' tbl_P_Kh.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_Arz.Name_Arz, tbl_Arz.Code_Arz, tbl_Users.Username, N''False'' AS Selectt, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dgPKharid, tbl_P_Kh.N_F_Kh AS N_F_Kh_dgPKharid, tbl_Arz.Name_Arz AS Name_Arz_dgPKharid, tbl_P_Kh.Mbg_Arz AS Mbg_Arz_dgPKharid, tbl_Users.Username AS Username_dgPKharid, tbl_P_Kh.IS_PR AS IS_PR_dgPKharid, tbl_P_Kh.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dgPKharid
+            SET @Sql = N'SELECT ' + @Top + N' tbl_P_Kh.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_Arz.Name_Arz, tbl_Arz.Code_Arz, tbl_Users.Username, N''False'' AS Selectt, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dgPKharid, tbl_P_Kh.N_F_Kh AS N_F_Kh_dgPKharid, tbl_Arz.Name_Arz AS Name_Arz_dgPKharid, tbl_P_Kh.Mbg_Arz AS Mbg_Arz_dgPKharid, tbl_Users.Username AS Username_dgPKharid, tbl_P_Kh.IS_PR AS IS_PR_dgPKharid, tbl_P_Kh.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dgPKharid, SUM(tbl_P_Kh.J_P_Kh) OVER () AS Total_Mablagh_Search_PKharid
                 FROM tbl_P_Kh
                 LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_P_Kh.ID_tbl_TarafHesab
                 LEFT JOIN tbl_Arz ON tbl_Arz.ID_tbl_Arz = tbl_P_Kh.ID_tbl_Arz
@@ -534,7 +534,7 @@ BEGIN
         BEGIN
             IF @Order = N''
                 SET @Order = N'ORDER BY tbl_F_Kh.N_F_Kh DESC'
-            SET @Sql = N'SELECT ' + @Top + N' tbl_F_Kh.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_Arz.Name_Arz, tbl_Arz.Code_Arz, tbl_Users.Username, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dgKharid, tbl_F_Kh.ID_tbl_S1 AS ID_tbl_S1_dgKharid, tbl_F_Kh.ID_tbl_PA AS ID_tbl_PA_dgKharid, tbl_F_Kh.ID_tbl_G1 AS ID_tbl_G1_dgKharid, tbl_Arz.Name_Arz AS Name_Arz_dgKharid, tbl_F_Kh.Mbg_Arz AS Mbg_Arz_dgKharid, tbl_Users.Username AS Username_dgKharid, tbl_F_Kh.IS_PR AS IS_PR_dgKharid, tbl_F_Kh.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dgKharid, tbl_F_Kh.N_F_Kh AS N_F_Kh_dgTKharid, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dgTKharid, tbl_F_Kh.Date_F_Kh AS Date_F_Kh_dgTKharid, tbl_F_Kh.Tkh_A_F_Kh AS Tkh_A_F_Kh_dgTKharid, tbl_F_Kh.J_F_Kh AS J_F_Kh_dgTKharid, tbl_F_Kh.BAG_F_Kh AS BAG_F_Kh_dgTKharid, tbl_F_Kh.Desc_F_Kh AS Desc_F_Kh_dgTKharid, tbl_Users.Username AS Username_dgTKharid, tbl_F_Kh.IS_PR AS IS_PR_dgTKharid, tbl_F_Kh.ID_tbl_F_Kh AS ID_tbl_F_Kh_dgTKharid
+            SET @Sql = N'SELECT ' + @Top + N' tbl_F_Kh.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_Arz.Name_Arz, tbl_Arz.Code_Arz, tbl_Users.Username, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dgKharid, tbl_F_Kh.ID_tbl_S1 AS ID_tbl_S1_dgKharid, tbl_F_Kh.ID_tbl_PA AS ID_tbl_PA_dgKharid, tbl_F_Kh.ID_tbl_G1 AS ID_tbl_G1_dgKharid, tbl_Arz.Name_Arz AS Name_Arz_dgKharid, tbl_F_Kh.Mbg_Arz AS Mbg_Arz_dgKharid, tbl_Users.Username AS Username_dgKharid, tbl_F_Kh.IS_PR AS IS_PR_dgKharid, tbl_F_Kh.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dgKharid, tbl_F_Kh.N_F_Kh AS N_F_Kh_dgTKharid, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dgTKharid, tbl_F_Kh.Date_F_Kh AS Date_F_Kh_dgTKharid, tbl_F_Kh.Tkh_A_F_Kh AS Tkh_A_F_Kh_dgTKharid, tbl_F_Kh.J_F_Kh AS J_F_Kh_dgTKharid, tbl_F_Kh.BAG_F_Kh AS BAG_F_Kh_dgTKharid, tbl_F_Kh.Desc_F_Kh AS Desc_F_Kh_dgTKharid, tbl_Users.Username AS Username_dgTKharid, tbl_F_Kh.IS_PR AS IS_PR_dgTKharid, tbl_F_Kh.ID_tbl_F_Kh AS ID_tbl_F_Kh_dgTKharid, SUM(tbl_F_Kh.J_F_Kh) OVER () AS Total_Mablagh_Search_Kharid
                 FROM tbl_F_Kh
                 LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_F_Kh.ID_tbl_TarafHesab
                 LEFT JOIN tbl_Arz ON tbl_Arz.ID_tbl_Arz = tbl_F_Kh.ID_tbl_Arz
@@ -680,7 +680,7 @@ BEGIN
         END
         IF @Order = N''
             SET @Order = N'ORDER BY tbl_BB.N_BB DESC'
-        SET @Sql = N'SELECT ' + @Top + N' tbl_BB.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_F_Kh.N_F_Kh, tbl_Users.Username, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dgBKharid, tbl_BB.ID_tbl_S1 AS ID_tbl_S1_dgBKharid, tbl_BB.ID_tbl_DA AS ID_tbl_DA_dgBKharid, tbl_BB.ID_tbl_G1 AS ID_tbl_G1_dgBKharid, tbl_Users.Username AS Username_dgBKharid, tbl_BB.IS_PR AS IS_PR_dgBKharid, tbl_BB.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dgBKharid
+        SET @Sql = N'SELECT ' + @Top + N' tbl_BB.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_F_Kh.N_F_Kh, tbl_Users.Username, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dgBKharid, tbl_BB.ID_tbl_S1 AS ID_tbl_S1_dgBKharid, tbl_BB.ID_tbl_DA AS ID_tbl_DA_dgBKharid, tbl_BB.ID_tbl_G1 AS ID_tbl_G1_dgBKharid, tbl_Users.Username AS Username_dgBKharid, tbl_BB.IS_PR AS IS_PR_dgBKharid, tbl_BB.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dgBKharid, SUM(tbl_BB.J_F_BB) OVER () AS Total_Mablagh_Search_BKharid
             FROM tbl_BB
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_BB.ID_tbl_TarafHesab
             LEFT JOIN tbl_F_Kh ON tbl_F_Kh.ID_tbl_F_Kh = tbl_BB.ID_tbl_F_Kh
@@ -974,14 +974,14 @@ BEGIN
         IF @Order = N''
             SET @Order = N'ORDER BY ' + @Tbl + N'.N_AM DESC'
         IF @Tbl = N'tbl_Am_D_Nz_Ma'
-            SET @Sql = N'SELECT ' + @Top + N' tbl_Am_D_Nz_Ma.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_F_Kh.N_F_Kh, tbl_Users.Username, tbl_Am_D_Nz_Ma.N_AM AS N_AM_dg1, tbl_Am_D_Nz_Ma.ID_tbl_S1 AS ID_tbl_S1_dg1, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dg1, tbl_Am_D_Nz_Ma.Dt_AM AS Dt_AM_dg1, tbl_Am_D_Nz_Ma.J_AM AS J_AM_dg1, tbl_Am_D_Nz_Ma.Dc_AM AS Dc_AM_dg1, tbl_Users.Username AS Username_dg1, tbl_Am_D_Nz_Ma.IS_PR AS IS_PR_dg1, tbl_Am_D_Nz_Ma.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dg1
+            SET @Sql = N'SELECT ' + @Top + N' tbl_Am_D_Nz_Ma.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_F_Kh.N_F_Kh, tbl_Users.Username, tbl_Am_D_Nz_Ma.N_AM AS N_AM_dg1, tbl_Am_D_Nz_Ma.ID_tbl_S1 AS ID_tbl_S1_dg1, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dg1, tbl_Am_D_Nz_Ma.Dt_AM AS Dt_AM_dg1, tbl_Am_D_Nz_Ma.J_AM AS J_AM_dg1, tbl_Am_D_Nz_Ma.Dc_AM AS Dc_AM_dg1, tbl_Users.Username AS Username_dg1, tbl_Am_D_Nz_Ma.IS_PR AS IS_PR_dg1, tbl_Am_D_Nz_Ma.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dg1, SUM(tbl_Am_D_Nz_Ma.J_AM) OVER () AS Total_Mablagh_Search
                 FROM tbl_Am_D_Nz_Ma
                 LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_Am_D_Nz_Ma.ID_tbl_TarafHesab
                 LEFT JOIN tbl_F_Kh ON tbl_F_Kh.ID_tbl_F_Kh = tbl_Am_D_Nz_Ma.ID_tbl_F_Kh
                 LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_Am_D_Nz_Ma.ID_tbl_Users
                 WHERE tbl_Am_D_Nz_Ma.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @Cond + N' ' + @Order
         ELSE
-            SET @Sql = N'SELECT ' + @Top + N' tbl_BAm_D_Nz_Ma.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_Am_D_Nz_Ma.N_AM AS N_AM1, tbl_Users.Username, tbl_BAm_D_Nz_Ma.N_AM AS N_AM_dg2, tbl_BAm_D_Nz_Ma.ID_tbl_S1 AS ID_tbl_S1_dg2, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dg2, tbl_BAm_D_Nz_Ma.Dt_AM AS Dt_AM_dg2, tbl_BAm_D_Nz_Ma.J_AM AS J_AM_dg2, tbl_BAm_D_Nz_Ma.Dc_AM AS Dc_AM_dg2, tbl_Users.Username AS Username_dg2, tbl_BAm_D_Nz_Ma.IS_PR AS IS_PR_dg2, tbl_BAm_D_Nz_Ma.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dg2
+            SET @Sql = N'SELECT ' + @Top + N' tbl_BAm_D_Nz_Ma.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, tbl_Am_D_Nz_Ma.N_AM AS N_AM1, tbl_Users.Username, tbl_BAm_D_Nz_Ma.N_AM AS N_AM_dg2, tbl_BAm_D_Nz_Ma.ID_tbl_S1 AS ID_tbl_S1_dg2, tbl_TarafHesab.Name_TarafHesab AS Name_TarafHesab_dg2, tbl_BAm_D_Nz_Ma.Dt_AM AS Dt_AM_dg2, tbl_BAm_D_Nz_Ma.J_AM AS J_AM_dg2, tbl_BAm_D_Nz_Ma.Dc_AM AS Dc_AM_dg2, tbl_Users.Username AS Username_dg2, tbl_BAm_D_Nz_Ma.IS_PR AS IS_PR_dg2, tbl_BAm_D_Nz_Ma.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dg2, SUM(tbl_BAm_D_Nz_Ma.J_AM) OVER () AS Total_Mablagh_Search
                 FROM tbl_BAm_D_Nz_Ma
                 LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_BAm_D_Nz_Ma.ID_tbl_TarafHesab
                 LEFT JOIN tbl_Am_D_Nz_Ma ON tbl_Am_D_Nz_Ma.ID_tbl_Am_D_Nz_Ma = tbl_BAm_D_Nz_Ma.ID_tbl_Am_D_Nz_Ma
@@ -1105,7 +1105,7 @@ BEGIN
                 tbl_Users.Username AS Username_dgBForosh, tbl_FFB_KHed.IS_PR AS IS_PR_dgBForosh, tbl_FFB_KHed.ID_tbl_TarafHesab AS ID_tbl_TarafHesab_dgBForosh,
                 (SELECT ISNULL(SUM(r.Pors_Mbg_Rdf), 0) FROM tbl_F_Aglm_Khed r WHERE r.ID_tbl_F = tbl_FFB_KHed.ID_tbl_FFB_KHed AND r.Type_tbl_F = N''tbl_FFB_KHed'') AS Pors_Mbg_B'
         SET @Sql = N'SELECT ' + @Top + N' ' + @Tbl + N'.*, tbl_TarafHesab.Name_TarafHesab, tbl_TarafHesab.Code_TarafHesab, Moj.Name_TarafHesab AS Name_TarafHesab_Moj,
-            tbl_TarafHesab1.Name_TarafHesab AS Name_Bzy, tbl_Users.Username' + @Alias + N'
+            tbl_TarafHesab1.Name_TarafHesab AS Name_Bzy, tbl_Users.Username, SUM(' + @Tbl + N'.J_' + @Base + N') OVER () AS Total_Mablagh_Search, SUM(' + @Tbl + N'.Pors_Mbg) OVER () AS Total_Mablagh_Porsant' + @Alias + N'
             FROM ' + @Tbl + N'
             LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = ' + @Tbl + N'.ID_tbl_TarafHesab
             LEFT JOIN tbl_TarafHesab Moj ON Moj.ID_tbl_TarafHesab = ' + @Tbl + N'.ID_tbl_TarafHesab_Moj

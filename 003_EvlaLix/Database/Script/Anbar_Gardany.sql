@@ -280,8 +280,8 @@ GO
 -- Ezafi_Anbar), production receipts and sends, custom ones too. Each row gives Datee (its header's
 -- date), ID_tbl (its header), Tedad, Fi and M_Kol (its price and amount), the stored cost snapshot
 -- (Mnd_Megdar, Mnd_Fi, Mnd_Mablagh, Tedad_Sadere, Fi_Sadere), Name_Kala and N_F / N_AM (the header's
--- number). @where is thirteen '<conditions>@' parts, one per source in that order, then the
--- caller's 'order by t...'.
+-- number); the lines of a suspended invoice (Spnd_tbl_F) are no movement. @where is thirteen
+-- '<conditions>@' parts, one per source in that order, then the caller's 'order by t...'.
 CREATE PROCEDURE [Proc_Kala1]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -349,7 +349,7 @@ BEGIN
             tbl_Kala.Name_Kala, tbl_F_Kh.N_F_Kh AS N_F, 0 AS N_AM FROM tbl_F_Aglm
             INNER JOIN tbl_F_Kh ON tbl_F_Kh.ID_tbl_F_Kh = tbl_F_Aglm.ID_tbl_F AND tbl_F_Aglm.Type_tbl_F IN (N''tbl_F_Kh'')
             LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_F_Aglm.ID_tbl_Kala
-            WHERE tbl_F_Aglm.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @W1
+            WHERE tbl_F_Aglm.ID_tbl_SalMaly = @ID_tbl_SalMaly AND tbl_F_Aglm.Spnd_tbl_F = 0 ' + @W1
             + N' UNION ALL SELECT tbl_F_Aglm.Type_tbl_F, tbl_F_Aglm.ID_tbl_F, tbl_F_Aglm.ID_tbl_F_Aglm, tbl_FBB.Dt_FBB, tbl_F_Aglm.Tedad, tbl_F_Aglm.Fi_Ba_Haz,
             ISNULL(tbl_F_Aglm.Tedad, 0) * ISNULL(tbl_F_Aglm.Fi_Ba_Haz, 0), tbl_F_Aglm.Mnd_Megdar, tbl_F_Aglm.Mnd_Fi, tbl_F_Aglm.Mnd_Mablagh, tbl_F_Aglm.Tedad_Sadere, tbl_F_Aglm.Fi_Sadere,
             tbl_Kala.Name_Kala, tbl_FBB.N_FBB AS N_F, 0 AS N_AM FROM tbl_F_Aglm
@@ -367,7 +367,7 @@ BEGIN
             tbl_Kala.Name_Kala, tbl_FF.N_F AS N_F, 0 AS N_AM FROM tbl_F_Aglm
             INNER JOIN tbl_FF ON tbl_FF.ID_tbl_FF = tbl_F_Aglm.ID_tbl_F AND tbl_F_Aglm.Type_tbl_F IN (N''tbl_FF'')
             LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_F_Aglm.ID_tbl_Kala
-            WHERE tbl_F_Aglm.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @W4
+            WHERE tbl_F_Aglm.ID_tbl_SalMaly = @ID_tbl_SalMaly AND tbl_F_Aglm.Spnd_tbl_F = 0 ' + @W4
             + N' UNION ALL SELECT tbl_F_Aglm.Type_tbl_F, tbl_F_Aglm.ID_tbl_F, tbl_F_Aglm.ID_tbl_F_Aglm, tbl_Z.Dt_Z, tbl_F_Aglm.Tedad, tbl_F_Aglm.Fi_Ba_Haz,
             ISNULL(tbl_F_Aglm.Tedad, 0) * ISNULL(tbl_F_Aglm.Fi_Ba_Haz, 0), tbl_F_Aglm.Mnd_Megdar, tbl_F_Aglm.Mnd_Fi, tbl_F_Aglm.Mnd_Mablagh, tbl_F_Aglm.Tedad_Sadere, tbl_F_Aglm.Fi_Sadere,
             tbl_Kala.Name_Kala, tbl_Z.N_Z AS N_F, 0 AS N_AM FROM tbl_F_Aglm
