@@ -73,7 +73,7 @@ public partial class frmBargasht_AZ_Forosh : Form
             // removed. These two early returns leave Save_Final_Factor unchanged.
             if (ID_tbl_PA != 0L)
             {
-                dtSearch = kala_class.select("select J_PA from tbl_PA where ID_tbl_PA=" + ID_tbl_PA);
+                dtSearch = kala_class.select("select J_PA from tbl_PA where ID_tbl_PA=" + ID_tbl_PA + " AND ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly);
                 if (double.Parse(dtSearch.Rows[0]["J_PA"].ToString()) <
                     double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", "")))
                 {

@@ -70,7 +70,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 //اینجا چک می کنیم که بخش پرداخت مغایرتی با فاکتور خرید نداشته باشد
                 if (ID_tbl_PA != 0)
                 {
-                    dtSearch = kala_class.select("select J_PA from tbl_PA where ID_tbl_PA=" + ID_tbl_PA.ToString());
+                    dtSearch = kala_class.select("select J_PA from tbl_PA where ID_tbl_PA=" + ID_tbl_PA.ToString() + " AND ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly);
 
                     // The save stops when the total stored for ID_tbl_PA is smaller than the
                     // invoice total. A zero ID_tbl_PA skips this check. A non-zero id with no row
