@@ -70,6 +70,9 @@ namespace EvlaLix.Tests
             Company.Exec(@"insert into tbl_Send_Tld(Number_Send_Tld,ID_tbl_Formol_Tld,ID_tbl_Sarbar_Tld,Mablag_Sarbar,Dt_Send_Tld,Tedad_Send_Tld,Trns_F_Old,ID_tbl_SalMaly)
                 values(1,1,1,50,N'1405/02/10',4,0,1),(2,1,1,50,N'1405/02/11',20,0,1)");
             Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,Tedad,Tedad_Sadere,Mablagh_Sadere,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values(1,4,4,400,1,N'tbl_Send_Tld',1),(1,20,20,2000,2,N'tbl_Send_Tld',1)");
+            // flour's 1405 opening of 20 at 900 as the goods screen writes it, and 100 bought at 1,000
+            Company.Exec("insert into tbl_TF_Kala(ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,ID_tbl_SalMaly) values(1,1,20,900,1)");
+            Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,Tedad,M_KHLS,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values(1,100,100000,1,N'tbl_F_Kh',1)");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
             using (var form = new frmBaha_Kala_In_Tolid())
             {
@@ -81,6 +84,45 @@ namespace EvlaLix.Tests
             // the flour row: 24 cakes at 100 = 2,400 under the wage header, 4 x 50 + 20 x 50 = 1,200 under the overhead one
             Assert.Equal(new[] { " هزینه دستمزد طی دوره(مبلغی) برای کیک", " سربار طی دوره(مبلغی) برای کیک" }, new[] { cell(1, 16), cell(1, 17) });
             Assert.Equal(new[] { 2400m, 1200m }, new[] { cell(2, 16), cell(2, 17) }.Select(decimal.Parse));
+            // opening 20 and 20 x 900 = 18,000; ready for use 20 + 100 = 120 and 18,000 + 100,000 = 118,000
+            Assert.Equal(new[] { 20m, 120m, 18000m, 118000m }, new[] { cell(2, 3), cell(2, 5), cell(2, 6), cell(2, 8) }.Select(decimal.Parse));
+        }
+
+        [Fact]
+        public void An_order_receipt_saved_again_unchanged_keeps_its_running_figures()
+        {
+            // an order for 5 cakes that took 10 of flour issued at 50,000, so a cake costs 10,000
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار',N'1',N'110501')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'آرد',101),(N'کیک',102)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(2,1,1,1)");
+            Company.Exec("insert into tbl_Send_Tld_Sofaresh(Number_Send_Tld_Sofaresh,ID_tbl_Kala_Product,Dt_Begin,Tedad_Send_Tld_Sofaresh,ID_tbl_SalMaly,ID_tbl_Users) values(1,2,N'1405/02/10',5,1,1)");
+            Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,Tedad_Sadere,Mablagh_Sadere,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values(1,1,10,10,50000,1,N'tbl_Send_Tld_Sofaresh',0,1)");
+            using (var form = new frmDaryaft_Tld_Sofaresh_Sofaresh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                // the user drops the order list down, puts the cursor on its row and selects it
+                using (var timer = new Timer { Interval = 5 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        if (Form.ActiveForm != null && Form.ActiveForm.Modal && Form.ActiveForm.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid && grid.Rows.Count > 0 && grid.CurrentRow == null)
+                            grid.CurrentCell = grid.Rows[0].Cells["Number"];
+                    };
+                    timer.Start();
+                    Assert.Equal(new[] { "انتخاب ارسال به تولید سفارشی" }, Dialogs.Answer(() => typeof(ComboBox).GetMethod("OnDropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form.Control<ComboBox>("cmbNumber_Send_Tld_Sofaresh"), new object[] { EventArgs.Empty }), "انتخاب (Enter)"));
+                }
+                form.Type("txtDt_Daryaft_Tld_Sofaresh", "1405/02/15");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            // reopened as its list opens it and saved again unchanged: 5 at 10,000 = 50,000 stays
+            using (var form = new frmDaryaft_Tld_Sofaresh_Sofaresh(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal("دریافت از تولید سفارشی ویرایش گردید.", form.Control<Label>("LState").Text);
+            }
+            Assert.Equal(new object[] { 5m, 10000m, 50000m }, Company.Read("select Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_Daryaft_Tld_Sofaresh'").Rows[0].ItemArray);
         }
 
         [Fact]

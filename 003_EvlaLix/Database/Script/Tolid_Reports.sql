@@ -357,9 +357,10 @@ BEGIN
         LEFT JOIN tbl_Sarbar_Tld ON tbl_Sarbar_Tld.ID_tbl_Sarbar_Tld = tbl_Send_Tld.ID_tbl_Sarbar_Tld
         WHERE tbl_Send_Tld.ID_tbl_SalMaly = @ID_tbl_SalMaly) t '
 
-    -- The goods used as material in a formula, "<top>@<conditions>@<order by>": the opening
-    -- balance (Avl_Td_Kala at Avl_Fi_Kala), the year's purchases (rows of tbl_F_Kh, amount
-    -- M_KHLS), their sum (ready for use) and the latest moving-average cost Mnd_Fi of the year.
+    -- The goods used as material in a formula, "<top>@<conditions>@<order by>": the year's opening
+    -- balance (its tbl_TF_Kala rows, Avl_Td_Kala at Avl_Fi_Kala), the year's purchases (rows of
+    -- tbl_F_Kh, amount M_KHLS), their sum (ready for use) and the latest moving-average cost Mnd_Fi
+    -- of the year (the opening unit cost when no row of the year has one).
     IF @Type_Call_Proc = N'List_Mavad'
     BEGIN
         SET @Top = N''
@@ -377,10 +378,12 @@ BEGIN
         END
         SET @Sql = N'SELECT ' + @Top + N' *, Tedad_AvalDore + Tedad_TeyDore AS Tedad_Amade_Baraye_Masraf, Mablagh_AvalDore + Mablagh_TeyDore AS Mablagh_Amade_Baraye_Masraf
             FROM (SELECT tbl_Kala.ID_tbl_Kala, tbl_Kala.Name_Kala, tbl_Kala.Code_Kala,
-                ISNULL(tbl_Kala.Avl_Td_Kala, 0) AS Tedad_AvalDore, ISNULL(tbl_Kala.Avl_Td_Kala, 0) * ISNULL(tbl_Kala.Avl_Fi_Kala, 0) AS Mablagh_AvalDore,
+                (SELECT ISNULL(SUM(o.Avl_Td_Kala), 0) FROM tbl_TF_Kala o WHERE o.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND o.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS Tedad_AvalDore,
+                (SELECT ISNULL(SUM(ISNULL(o.Avl_Td_Kala, 0) * ISNULL(o.Avl_Fi_Kala, 0)), 0) FROM tbl_TF_Kala o WHERE o.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND o.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS Mablagh_AvalDore,
                 (SELECT ISNULL(SUM(a.Tedad), 0) FROM tbl_F_Aglm a WHERE a.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND a.Type_tbl_F = N''tbl_F_Kh'' AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS Tedad_TeyDore,
                 (SELECT ISNULL(SUM(a.M_KHLS), 0) FROM tbl_F_Aglm a WHERE a.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND a.Type_tbl_F = N''tbl_F_Kh'' AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS Mablagh_TeyDore,
-                ISNULL((SELECT TOP 1 m.Mnd_Fi FROM tbl_F_Aglm m WHERE m.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND m.ID_tbl_SalMaly = @ID_tbl_SalMaly AND m.Mnd_Fi IS NOT NULL ORDER BY m.ID_tbl_F_Aglm DESC), ISNULL(tbl_Kala.Avl_Fi_Kala, 0)) AS Mnd_Fi
+                ISNULL((SELECT TOP 1 m.Mnd_Fi FROM tbl_F_Aglm m WHERE m.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND m.ID_tbl_SalMaly = @ID_tbl_SalMaly AND m.Mnd_Fi IS NOT NULL ORDER BY m.ID_tbl_F_Aglm DESC),
+                    ISNULL((SELECT TOP 1 o.Avl_Fi_Kala FROM tbl_TF_Kala o WHERE o.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND o.ID_tbl_SalMaly = @ID_tbl_SalMaly), 0)) AS Mnd_Fi
                 FROM tbl_Kala
                 WHERE tbl_Kala.ID_tbl_Kala IN (SELECT ID_tbl_Kala_Mavad FROM tbl_F_Aglm_Formol_Tld) ' + @Cond + N') t ' + @Order
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly

@@ -450,8 +450,8 @@ namespace EvlaLix.Tolid
                     if (dtOld_Send_Tolid.Rows[0]["ID_tbl_Kala"].ToString() != "" && dtOld_Send_Tolid.Rows[0]["ID_tbl_Kala"].ToString() != "0")
                     {
                         dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala",
-                            "Select_Last_Bah_Kala", ClassLayer.GlobalVars.Global_ID_tbl_SalMaly,
-                            long.Parse(txtID_tbl_Kala_Product.Text), 0, "", "frmDaryaft_Tld_Sofaresh");
+                            "Select_Last_Bah_Kala11", ClassLayer.GlobalVars.Global_ID_tbl_SalMaly,
+                            long.Parse(txtID_tbl_Kala_Product.Text), long.Parse(Daeta2.Rows[0]["ID_tbl_F_Aglm"].ToString()), "", "frmDaryaft_Tld_Sofaresh");
 
                         dtSearch1 = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala",
                             "Select_Last_Bah_Kala_From_Eftetahye", ClassLayer.GlobalVars.Global_ID_tbl_SalMaly,
