@@ -255,14 +255,16 @@ namespace EvlaLix.Tests
         [Fact]
         public void The_year_is_closed_and_the_next_year_opens_with_its_balances_and_stock_apart_from_the_old_years_vouchers()
         {
-            // 1405: ten screws bought at 100 into warehouse 1 on credit (voucher 1, made permanent), the cost rebuilt to the year's end
+            // 1405: ten screws bought at 100 into warehouse 1 on credit (voucher 1, made permanent) and ten at 200 into warehouse 2 (invoice 2,
+            // no voucher), costed on one running average over both (20 at 150, 3,000), the cost rebuilt to the year's end
             Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=1");
             ClassLayer.GlobalVars.dtSettings = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
-            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مرکزی',N'1',N'110501')");
-            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,Alw_To_Mnus) values(N'پیچ',101,N'1',0)");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار مرکزی',N'1',N'110501'),(N'انبار فروشگاه',N'2',N'110501')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,Alw_To_Mnus) values(N'پیچ',101,N'1-2',0)");
             Company.Exec("insert into tbl_F_Kh(N_F_Kh,Date_F_Kh,ID_tbl_TarafHesab,ID_tbl_S1,ID_tbl_SalMaly) values(1,N'1405/02/12',2,1,1)");
+            Company.Exec("insert into tbl_F_Kh(N_F_Kh,Date_F_Kh,ID_tbl_TarafHesab,ID_tbl_S1,ID_tbl_SalMaly) values(2,N'1405/02/20',2,0,1)");
             Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,Fi_Ba_Haz,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
-                values(1,1,10,100,10,100,1000,1,N'tbl_F_Kh',1)");
+                values(1,1,10,100,10,100,1000,1,N'tbl_F_Kh',1),(1,2,10,200,20,150,3000,2,N'tbl_F_Kh',1)");
             Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Desc_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly,ID_tbl_Users) values(1,2,N'1405/02/12',N'خرید پیچ',N'Sayer',N'دائم',1000,1,1)");
             Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsGt_S2,Code_HsKt_S2,Code_HsMt_S2,Name_HsMt_S2,Code_Hst_S2,Name_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
                 values(1,N'11',N'1105',N'110501',N'موجودی کالا',N'1',N'انبار مرکزی',N'tbl_Anbar',1,1000,0,1),(1,N'21',N'2101',N'210101',N'بستانکاران تجاری',N'1001',N'بازرگانی نوین',N'tbl_TarafHesab',2,0,1000,1)");
@@ -312,7 +314,8 @@ namespace EvlaLix.Tests
             // the closing voucher's lines the other way round, numbered 1 in 1406 (voucher 2 of its own sequence, as 1405's closing voucher is)
             Assert.Equal(new[] { "2 1 2 210101 0 1000", "2 1 2 110501 1000 0" }, Lines(@"select tbl_S1.ID_tbl_S1,Number_S1,tbl_S1.ID_tbl_SalMaly,Code_HsMt_S2,Bedehkar_S2,Bestankar_S2
                 from tbl_S1 inner join tbl_S2 on tbl_S2.ID_tbl_S1=tbl_S1.ID_tbl_S1 and tbl_S2.ID_tbl_SalMaly=tbl_S1.ID_tbl_SalMaly where Type_ES1=N'Eftetahye' order by ID_tbl_S2"));
-            Assert.Equal(new[] { "1 1 10 100 2" }, Lines("select ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,ID_tbl_SalMaly from tbl_TF_Kala"));
+            // each warehouse carried at its last row's cost: 10 at 100 and 10 at 150, 2,500 in all
+            Assert.Equal(new[] { "1 1 10 100 2", "1 2 10 150 2" }, Lines("select ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,ID_tbl_SalMaly from tbl_TF_Kala order by ID_tbl_Anbar"));
             Assert.Equal(10d, Convert.ToDouble(ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", 1, 1, 2, "One_To_Date", "@frmFactor_Forosh").Rows[0]["Mnd_Kala"]));
             // each year lists its own vouchers with their own lines' totals, and reopens a voucher with its own lines
             using (var form = new frmSanad_List())
@@ -326,22 +329,23 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal(2, ((DataGridView)form.Control<Control>("DGS2").Controls[0]).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             }
-            // 1406's stocktaking counts the opening stock, its first sale is costed at it and the second at the first's
-            // running row, and the cost-of-goods screen opens with it (the sales accounts set, screws sold at 200 a unit)
+            // 1406's stocktaking counts warehouse 2's opening stock, its first sale from warehouse 2 is costed at the goods' whole opening
+            // (20 at 2,500 / 20 = 125: 3 cost 375, 17 left worth 2,125) and the second at the first's running row (2 cost 250, 15 left
+            // worth 1,875), and the cost-of-goods screen opens with it (the sales accounts set, screws sold at 200 a unit)
             foreach (var kind in new[] { "F_D", "Mal_F_D", "AV_F_D", "Tkh_F_D", "Jayeze_F_D", "Bah_F_D" })
                 Company.Exec("update tbl_Settings set Cd_Moen_" + kind + "=@p0,Name_tbl_Hesab_" + kind + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + kind + "=@p1",
                     kind == "Bah_F_D" ? "710101" : "610101", Id(kind == "Bah_F_D" ? "710101" : "610101"));
-            Company.Exec("update tbl_Kala set ID_tbl_A_P=1,Price_Forosh_Kala=200,Price_Forosh_Kala_Farei=0,Price_Kharid_Kala_Farei=0,D_Ma_Kala=0,D_Av_Kala=0,MO_Az_FO_Kala=0,Fo_Payn_Kh_No=0");
+            Company.Exec("update tbl_Kala set ID_tbl_A_P=2,Price_Forosh_Kala=200,Price_Forosh_Kala_Farei=0,Price_Kharid_Kala_Farei=0,D_Ma_Kala=0,D_Av_Kala=0,MO_Az_FO_Kala=0,Fo_Payn_Kh_No=0");
             Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد')");
             Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1)");
             Assert.Equal("10", Count(null));
             Sell("3");
             Assert.Equal("7", Count("7"));
             Assert.Equal(new[] { "7 7" }, Lines("select Mnd_Kala_In_Sys,Sh1 from tbl_F_Aglm_Anb_G"));
-            Assert.Equal("10 100 1000 3 300 7 700", Cost());
+            Assert.Equal("20 125 2500 3 375 17 2125", Cost());
             Sell("2");
-            Assert.Equal(new[] { "7 100 700", "5 100 500" }, Lines("select Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF' order by ID_tbl_F_Aglm"));
-            Assert.Equal(new[] { "710101 300 0", "110501 0 300", "710101 200 0", "110501 0 200" }, Lines(@"select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
+            Assert.Equal(new[] { "17 125 2125", "15 125 1875" }, Lines("select Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF' order by ID_tbl_F_Aglm"));
+            Assert.Equal(new[] { "710101 375 0", "110501 0 375", "710101 250 0", "110501 0 250" }, Lines(@"select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
                 where Created_By_Tb_N_S2=N'tbl_FF' and Code_HsMt_S2 in (N'710101',N'110501') order by ID_tbl_S2"));
             Year("1405");
             using (var form = new frmSanad_List())
@@ -382,7 +386,7 @@ namespace EvlaLix.Tests
             Year("1405");
             Reopen<frmList_Daryaft, frmDaryaft>("ID_tbl_DA", "txtDate_DA", "T_J_DA", "Dt_DA", "J_DA", "1405/03/01 700", null);
             Reopen<frmList_Pardakht, frmPardakht>("ID_tbl_PA", "txtDate_PA", "T_J_PA", "Date_PA", "J_PA", "1405/03/05 300", null);
-            Assert.Equal("0 0 0 0 0 10 1000", Cost());
+            Assert.Equal("0 0 0 0 0 20 3000", Cost());
         }
 
         /// <summary>
@@ -408,12 +412,13 @@ namespace EvlaLix.Tests
             }
         }
 
-        /// <summary>The screws' stock on the stocktaking screen (warehouse 1); with a count, the count tagged, typed and saved.</summary>
+        /// <summary>The screws' stock on the stocktaking screen (warehouse 2, picked); with a count, the count tagged, typed and saved.</summary>
         private static string Count(string counted)
         {
             using (var form = new EvlaLix.Anbar_Gardany.frmAnbar_Gardany(0))
             {
                 Assert.Empty(Company.Show(form));
+                form.Control<ComboBox>("cmbAnbar").SelectedIndex = 1;
                 var grid = form.Control<DataGridView>("dg");
                 string stock = decimal.Parse(grid.Rows[0].Cells["Mnd_Kala"].Value.ToString()).ToString("0");
                 if (counted != null)

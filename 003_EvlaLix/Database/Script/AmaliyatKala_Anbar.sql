@@ -1179,8 +1179,10 @@ GO
 -- Select_Last_Bah_Kala / Select_Last_Bah_Kala1: the newest snapshot of goods @ID_tbl_Kala in the year, leaving out lines of suspended invoices (Spnd_tbl_F) and of pro-formas (tbl_P_Kh, tbl_PF)
 -- (in warehouse @ID_tbl_Anbar when one is given), Last_Bah_Tam_Kala and Price being its unit cost.
 -- Select_Last_Bah_Kala11: the same, older than row @ID_tbl_Users (the row being saved again).
--- Select_Last_Bah_Kala_From_Eftetahye: the goods' opening balance of the year (its tbl_TF_Kala row:
--- Avl_Td_Kala at Avl_Fi_Kala), when it has one, in the same columns and as Avl_Td_Kala.
+-- Select_Last_Bah_Kala_From_Eftetahye: the goods' opening balance of the year in warehouse @ID_tbl_Anbar
+-- (its tbl_TF_Kala row: Avl_Td_Kala at Avl_Fi_Kala), when it has one, in the same columns and as Avl_Td_Kala;
+-- with no warehouse given, one row of its whole opening: the quantities and values summed over its
+-- warehouses, at the value over the quantity (the highest unit cost when the quantities sum to 0).
 -- Select_Last_Bah_Kala_In_ReCreate_Bah (frmReCreate_Bah_Kala): the snapshot of item row @ID_tbl_Users
 -- (the movement before the one being recalculated).
 -- Select_Last_Bah_Kala_to_next_year (year closing, warehouse transfers): the newest snapshot of the
@@ -1285,6 +1287,17 @@ BEGIN
         FROM tbl_F_Aglm
         WHERE ID_tbl_Kala = @ID_tbl_Kala AND ID_tbl_SalMaly = @ID_tbl_SalMaly AND Mnd_Fi IS NOT NULL AND ID_tbl_F_Aglm < @ID_tbl_Users
         ORDER BY ID_tbl_F_Aglm DESC
+        RETURN
+    END
+    IF @Type_Call_Proc = N'Select_Last_Bah_Kala_From_Eftetahye' AND ISNULL(@ID_tbl_Anbar, 0) = 0
+    BEGIN
+        SELECT ID_tbl_Kala, 0 AS ID_tbl_Anbar, Avl_Td_Kala, Avl_Td_Kala AS Mnd_Megdar, Fi AS Mnd_Fi, Mnd_Mablagh, Fi AS Last_Bah_Tam_Kala, Fi AS Price
+        FROM (SELECT ID_tbl_Kala, SUM(ISNULL(Avl_Td_Kala, 0)) AS Avl_Td_Kala, SUM(ISNULL(Avl_Td_Kala, 0) * ISNULL(Avl_Fi_Kala, 0)) AS Mnd_Mablagh,
+            CASE WHEN SUM(ISNULL(Avl_Td_Kala, 0)) = 0 THEN MAX(Avl_Fi_Kala)
+            ELSE SUM(ISNULL(Avl_Td_Kala, 0) * ISNULL(Avl_Fi_Kala, 0)) / SUM(ISNULL(Avl_Td_Kala, 0)) END AS Fi
+            FROM tbl_TF_Kala
+            WHERE ID_tbl_Kala = @ID_tbl_Kala AND ID_tbl_SalMaly = @ID_tbl_SalMaly AND (ISNULL(Avl_Td_Kala, 0) <> 0 OR ISNULL(Avl_Fi_Kala, 0) <> 0)
+            GROUP BY ID_tbl_Kala) a
         RETURN
     END
     IF @Type_Call_Proc = N'Select_Last_Bah_Kala_From_Eftetahye'

@@ -49,7 +49,7 @@ namespace EvlaLix.Anbar_Gardany
                 from (select tbl_Kala.ID_tbl_Kala,Code_Kala,Name_Kala,isnull(a.Avl_Td_Kala,0) as Avl_Td_Kala,isnull(a.Avl_Fi_Kala,0) as Avl_Fi_Kala,
                 isnull(a.Avl_Mablagh,0) as Avl_Mablagh,isnull(Vorod,0) as Vorod,isnull(Vorod_Mablagh,0) as Vorod_Mablagh,
                 isnull(Khoroj,0) as Khoroj,isnull(Khoroj_Mablagh,0) as Khoroj_Mablagh,isnull(Forosh,0) as Forosh,isnull(Bahaye_Tamam_Shode,0) as Bahaye_Tamam_Shode
-                from tbl_Kala left join (select ID_tbl_Kala,sum(Avl_Td_Kala) as Avl_Td_Kala,max(Avl_Fi_Kala) as Avl_Fi_Kala,sum(Avl_Td_Kala*Avl_Fi_Kala) as Avl_Mablagh
+                from tbl_Kala left join (select ID_tbl_Kala,sum(Avl_Td_Kala) as Avl_Td_Kala,sum(Avl_Td_Kala*Avl_Fi_Kala)/nullif(sum(Avl_Td_Kala),0) as Avl_Fi_Kala,sum(Avl_Td_Kala*Avl_Fi_Kala) as Avl_Mablagh
                 from tbl_TF_Kala where ID_tbl_SalMaly=@ID_tbl_SalMaly group by ID_tbl_Kala) a on a.ID_tbl_Kala=tbl_Kala.ID_tbl_Kala left join (select ID_tbl_Kala,
                 sum(case when Type_tbl_F in (N'tbl_F_Kh',N'tbl_FBB',N'tbl_Am_D_Nz_Ma',N'tbl_EAnb_Up',N'Ezafi_Anbar',N'tbl_Daryaft_Tld',N'tbl_Daryaft_Tld_Sofaresh') then isnull(Tedad,0) else 0 end) as Vorod,
                 sum(case when Type_tbl_F in (N'tbl_F_Kh',N'tbl_FBB',N'tbl_Am_D_Nz_Ma',N'tbl_EAnb_Up',N'Ezafi_Anbar',N'tbl_Daryaft_Tld',N'tbl_Daryaft_Tld_Sofaresh') then isnull(Tedad,0)*isnull(Fi_Ba_Haz,0) else 0 end) as Vorod_Mablagh,
