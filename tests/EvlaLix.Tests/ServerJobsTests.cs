@@ -36,7 +36,7 @@ namespace EvlaLix.Tests
         private readonly Process servers;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "evlalix-outside-" + Guid.NewGuid().ToString("N"));
         private readonly string url;
-        private static readonly string[] keys = { "Tax_Gateway", "Tax_Server", "Sms_Farazsms", "Update_Server", "WinRAR" };
+        private static readonly string[] keys = { "Tax_Gateway", "Tax_Server", "Sms_Farazsms", "Sms_Shasfa", "Update_Server", "WinRAR" };
 
         public ServerJobsTests(SqlServerFixture server)
         {
@@ -131,45 +131,67 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
-        public void An_sms_to_two_numbers_reaches_the_gateway_and_is_listed_as_sent()
+        public void Two_sms_each_to_two_numbers_reach_their_gateways_are_listed_and_open_on_a_double_click()
         {
+            // Mono: the shasfa client (a SoapHttpClientProtocol), when first made, puts System.Web's configuration in place
+            // and drops the settings set before; made once first, the two settings below hold
+            new ClassLayer.MimeRel.sms.Send();
             Setting("Sms_Farazsms", url + "/services.jspd");
-            Company.Exec("insert into tbl_WebService(Default_WebService,Name_WebService,Username_WebService,Password_WebService,Number_WebService) values(1,N'farazsms',N'evlalix',@p0,N'30005006')",
-                new Encryptor_Decryptor_Text__CS_.AZ_Encryptor_Decryptor().Encryption_Text("sms-pass", "DECRYPTION_KEY_PLACEHOLDER"));
-            using (var form = new frmSend_Sms(0))
+            Setting("Sms_Shasfa", url + "/webservice/send.php");
+            var secret = new Encryptor_Decryptor_Text__CS_.AZ_Encryptor_Decryptor();
+            Company.Exec("insert into tbl_WebService(Default_WebService,Name_WebService,Username_WebService,Password_WebService,Number_WebService) values(1,N'farazsms',N'evlalix',@p0,N'30005006'),(0,N'shasfa',N'evlalix2',@p1,N'10002000')",
+                secret.Encryption_Text("sms-pass", "DECRYPTION_KEY_PLACEHOLDER"), secret.Encryption_Text("shasfa-pass", "DECRYPTION_KEY_PLACEHOLDER"));
+            // the first message through farazsms (web service 1), the second through shasfa (2), each to two numbers
+            var messages = new[]
             {
-                Assert.Empty(Company.Show(form));
-                form.Type("txtMatn", "جلسه فردا ساعت ده");
-                var grid = form.Control<DataGridView>("dg");
-                foreach (var (name, phone) in new[] { ("علی رضایی", "09121234567"), ("مریم احمدی", "09351234567") })
+                (service: "farazsms", number: "30005006", text: "جلسه فردا ساعت ده", to: new[] { ("علی رضایی", "09121234567"), ("مریم احمدی", "09351234567") }),
+                (service: "shasfa", number: "10002000", text: "سفارش شما ارسال شد", to: new[] { ("رضا کریمی", "09131112233"), ("سارا نوری", "09141112233") }),
+            };
+            foreach (var message in messages)
+                using (var form = new frmSend_Sms(0))
                 {
-                    Assert.Empty(form.Press("btnAdd_Row"));
-                    int row = grid.Rows.Count - 1;
-                    grid["Selectt", row].Value = true;
-                    grid["NG", row].Value = name;
-                    grid["TG", row].Value = phone;
+                    Assert.Empty(Company.Show(form));
+                    form.Control<ComboBox>("cmbWebService").Text = message.service;
+                    form.Type("txtMatn", message.text);
+                    var grid = form.Control<DataGridView>("dg");
+                    foreach (var (name, phone) in message.to)
+                    {
+                        Assert.Empty(form.Press("btnAdd_Row"));
+                        int row = grid.Rows.Count - 1;
+                        grid["Selectt", row].Value = true;
+                        grid["NG", row].Value = name;
+                        grid["TG", row].Value = phone;
+                    }
+                    Assert.Empty(form.Press("btnSave"));
                 }
-                Assert.Empty(form.Press("btnSave"));
-            }
 
             JToken sms = Assert.Single(Received("services.jspd"));
             Assert.Equal(new[] { "09121234567", "09351234567" }, sms["recipients"].Select(n => (string)n));
             Assert.Equal("جلسه فردا ساعت ده", (string)sms["message"]);
             Assert.Equal("sms-pass", (string)sms["pass"]);
             Assert.Equal("30005006", (string)sms["from"]);
+            JToken soap = Assert.Single(Received("webservice/send.php"));
+            Assert.Equal(new[] { "09131112233", "09141112233" }, soap["recipients"].Select(n => (string)n));
+            Assert.Equal(new[] { "سفارش شما ارسال شد", "shasfa-pass", "10002000" }, new[] { (string)soap["Content"], (string)soap["Password"], (string)soap["fromNum"] });
 
-            long id;
+            // listed in the order sent; a double-click on a row opens that message: its text, web service and recipients
             using (var list = new frmList_Send_Sms())
             {
                 Assert.Empty(Company.Show(list));
-                DataGridViewRow sent = Assert.Single(list.Control<DataGridView>("dg").Rows.Cast<DataGridViewRow>());
-                Assert.Equal("جلسه فردا ساعت ده", sent.Cells["Matn"].Value.ToString());
-                id = Convert.ToInt64(sent.Cells["ID_tbl_SendSms"].Value);
-            }
-            using (var form = new frmSend_Sms(id))
-            {
-                Assert.Empty(Company.Show(form));
-                Assert.Equal(new[] { "09121234567", "09351234567" }, form.Control<DataGridView>("dg").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TG"].Value.ToString()));
+                var rows = list.Control<DataGridView>("dg");
+                Assert.Equal(new[] { "جلسه فردا ساعت ده", "سفارش شما ارسال شد" }, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Matn"].Value.ToString()));
+                for (int row = 0; row < 2; row++)
+                {
+                    rows.CurrentCell = rows["Matn", row];
+                    Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(rows, new object[] { new DataGridViewCellEventArgs(rows.Columns["Matn"].Index, row) })));
+                    using (var form = Application.OpenForms.OfType<frmSend_Sms>().Single())
+                    {
+                        Assert.Equal(new[] { messages[row].text, messages[row].service, messages[row].number },
+                            new[] { form.Control<Control>("txtMatn").Text, form.Control<ComboBox>("cmbWebService").Text, form.Control<Control>("txtNumber_WebService").Text });
+                        Assert.Equal(messages[row].to, form.Control<DataGridView>("dg").Rows.Cast<DataGridViewRow>().Select(r => (r.Cells["NG"].Value.ToString(), r.Cells["TG"].Value.ToString())));
+                    }
+                }
             }
 
             // a service invoice's SMS to its customer, from the invoice's SMS menu: its text goes form-encoded

@@ -65,6 +65,7 @@ namespace EvlaLix.SmsEmail
             this.dg.Name = "dg";
             this.dg.Size = new System.Drawing.Size(800, 406);
             this.dg.TabIndex = 1;
+            this.dg.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_CellDoubleClick);
             // 
             // clmID_tbl_SendSms
             // 

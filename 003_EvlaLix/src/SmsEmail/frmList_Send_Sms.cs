@@ -57,6 +57,14 @@ namespace EvlaLix.SmsEmail
             }
         }
 
+        private void dg_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dg.Rows.Count <= 0 || e.RowIndex < 0) return;
+            frmSend_Sms fr = new frmSend_Sms(long.Parse(dg["ID_tbl_SendSms", dg.CurrentRow.Index].Value.ToString()));
+            fr.Owner = Class1.main_frm;
+            fr.Show();
+        }
+
         private void frmList_Send_Sms_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
