@@ -123,8 +123,23 @@ namespace EvlaLix.Tests
         private static double Number(string query) => Convert.ToDouble(Company.Read(query).Rows[0][0]);
 
         /// <summary>The goods' stock in the warehouse as the invoices' stock check reads it (Proc_Mnd_Kala).</summary>
-        private static double Stock() =>
-            Convert.ToDouble(GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", 1, 1, 1, "One_To_Date", "@frmFactor_Forosh").Rows[0]["Mnd_Kala"]);
+        private static double Stock(int warehouse = 1) =>
+            Convert.ToDouble(GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", 1, warehouse, 1, "One_To_Date", "@frmFactor_Forosh").Rows[0]["Mnd_Kala"]);
+
+        /// <summary>A second warehouse, and the goods kept in both (the central one its main).</summary>
+        private static void Two_Warehouses()
+        {
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار دوم',N'2',N'110501')");
+            Company.Exec("update tbl_Kala set ID_tbl_AnbarHa=N'1-2'");
+        }
+
+        /// <summary>The first line's warehouse list offers the goods' two warehouses; the second is picked.</summary>
+        private static void Second_Warehouse(Form form)
+        {
+            var line = (DataGridViewComboBoxCell)form.Control<DataGridView>("DgFactor")["Name_Anbar", 0];
+            Assert.Equal(new[] { "انبار مرکزی", "انبار دوم" }, line.DataSource as string[]);
+            Type_Cell(form, "DgFactor", "Name_Anbar", "انبار دوم");
+        }
 
         /// <summary>The voucher lines (account, debit, credit) of the invoice of the table with the number.</summary>
         private static object[] Voucher(string table, string column, int number) =>
@@ -614,12 +629,14 @@ namespace EvlaLix.Tests
         public void A_sales_return_is_saved_with_its_voucher_reopened_edited_and_listed_with_its_total()
         {
             Account("BF_D", "610104", "برگشت از فروش داخلی");
+            Two_Warehouses();
             Sell();
             using (var form = new frmBargasht_AZ_Forosh(0L))
             {
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("1", form.Control<Control>("cmbNumber_Factor").Text);
                 Fill(form, "DgFactor", "2");
+                Second_Warehouse(form);
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
             Assert.Equal(2180000d, Number("select J_F_FBB from tbl_FBB where N_FBB=1 and ID_tbl_S1>0"));
@@ -631,6 +648,8 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
             Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FBB'"));
+            // returned into the second warehouse: the central one keeps 3 opening + 5 bought - 2 sold
+            Assert.Equal(new[] { 6d, 1d }, new[] { Stock(), Stock(2) });
             using (var list = new Factor_Forosh_List("Factor_BargashtAz_Forosh"))
             {
                 Assert.Empty(Company.Show(list));
@@ -727,6 +746,7 @@ namespace EvlaLix.Tests
             // as in PurchaseInvoiceTests: the purchase posts its own stock
             Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=0,chkMnd_Kala_From_Rasid_Havale=0");
             GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            Two_Warehouses();
             using (var form = new frmFactor_Kharid(0L))
             {
                 Assert.Empty(Company.Show(form));
@@ -744,6 +764,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnNew"));
                 Assert.Equal("2", form.Control<Control>("cmbNumber_Factor").Text);
                 Fill(form, "DgFactor", "1");
+                Second_Warehouse(form);
                 Assert.Empty(form.Press("btnSuspend"));
             }
             Assert.Equal(4d, Number("select Tedad from tbl_F_Aglm where ID_tbl_F=1 and Type_tbl_F='tbl_F_Kh'"));
@@ -761,8 +782,8 @@ namespace EvlaLix.Tests
                 Assert.Empty(list.Press("btnRefresh_TKharid"));
                 Assert.Equal(0, ((DataTable)grid.DataSource).Rows.Count);
             }
-            // posted: the good enters the warehouse at 800,000 and 72,000 tax is claimed; the supplier is owed 872,000
-            Assert.Equal(8d, Stock());
+            // posted: the good enters the second warehouse at 800,000 and 72,000 tax is claimed; the supplier is owed 872,000
+            Assert.Equal(new[] { 7d, 1d }, new[] { Stock(), Stock(2) });
             Assert.Equal(new object[] { "110501 800000 0", "110601 72000 0", "210101 0 872000" }, Voucher("tbl_F_Kh", "N_F_Kh", 2));
             // the first (4 at 800,000 and 288,000 tax) suspended, then posted again under a new voucher header
             foreach (string button in new[] { "btnSuspend", "btnSave_Nesye" })
@@ -773,7 +794,7 @@ namespace EvlaLix.Tests
                 }
             Assert.Equal(1d, Number("select count(*) from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_F_Kh where N_F_Kh=1)"));
             Assert.Equal(new object[] { "110501 3200000 0", "110601 288000 0", "210101 0 3488000" }, Voucher("tbl_F_Kh", "N_F_Kh", 1));
-            Assert.Equal(8d, Stock());
+            Assert.Equal(new[] { 7d, 1d }, new[] { Stock(), Stock(2) });
         }
 
         /// <summary>

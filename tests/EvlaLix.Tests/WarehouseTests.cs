@@ -27,6 +27,12 @@ namespace EvlaLix.Tests
             var search = form.Control<DataGridView>("DGSearch");
             search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
             Assert.Empty(form.Press("btnAdd"));
+            Type_Quantity(form, quantity);
+        }
+
+        /// <summary>The user types the first line's main-unit quantity and leaves the cell.</summary>
+        private static void Type_Quantity(frmRasid_Anbar form, string quantity)
+        {
             var grid = form.Control<DataGridView>("dg");
             grid.CurrentCell = grid.Rows[0].Cells["V_Asl"];
             grid.CurrentCell.Value = quantity;
@@ -65,6 +71,20 @@ namespace EvlaLix.Tests
             DataTable stock = GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala1", 1, 1, GlobalVars.Global_ID_tbl_SalMaly, "One_To_Date",
                 "'" + GlobalVars.Global_BeginDate_SalMaly + "' AND '" + GlobalVars.Global_EndDate_SalMaly + "'@frmRasid_Anbar");
             Assert.Equal(5m, System.Convert.ToDecimal(stock.Rows[0]["Mnd_Kala"]));
+
+            // 4 issued the same day leave 1: the reopened receipt saves again unchanged, but lowered to 3 it would leave -1
+            Company.Exec("insert into tbl_HV(N_HV,ID_tbl_Anbar,Dt_HV,ID_tbl_SalMaly) values(N'1',1,N'1405/02/10',1)");
+            Company.Exec("insert into tbl_F_Aglm_Rsd_HV(ID_tbl_F,Type_tbl_F,ID_tbl_Kala,ID_tbl_Anbar,Tedad,ID_tbl_SalMaly) values(1,N'tbl_HV',1,1,4,1)");
+            using (var form = new frmRasid_Anbar(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal("رسید انبار ویرایش گردید.", form.Control<Label>("LState").Text);
+                Type_Quantity(form, "3");
+                Assert.Equal(new[] { string.Join(System.Environment.NewLine, "امکان کاهش موجودی کالا وجود ندارد:پیچ", " تا تاریخ رسید انبار جاری : 1405/02/10",
+                    ".موجوی کالا منفی می شود", ".کالا مجوز موجودی منفی ندارد", "") }, form.Press("btnSave"));
+            }
+            Assert.Equal(5m, Company.Read("select Tedad from tbl_F_Aglm_Rsd_HV where Type_tbl_F=N'tbl_Rsd'").Rows[0][0]);
         }
 
         [Fact]

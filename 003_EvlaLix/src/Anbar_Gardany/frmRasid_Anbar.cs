@@ -100,7 +100,7 @@ namespace EvlaLix.Anbar_Gardany
 
 
                     // Runs for every row, after the branch above has passed without returning.
-                    if (double.Parse(dtSearch1.Rows[0]["Mnd_Kala"].ToString()) < double.Parse(dtSearch.Rows[0]["Tedad"].ToString()))//تدادکل کالای جاری جمع بسته
+                    if (double.Parse(dtSearch.Rows[0]["Mnd_Kala"].ToString()) < Tedad)//تدادکل کالای جاری جمع بسته
                     {
                         string st;
                         if (!Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))
