@@ -11,7 +11,8 @@ namespace EvlaLix.Tests
 {
     /// <summary>
     /// Production by formula as frmMain opens it: new frmSend_Tld(0) sends the formula's materials
-    /// to a production line, new frmDaryaft_Tld(0) takes the product from that send into stock.
+    /// to a production line, new frmDaryaft_Tld(0) takes the product from that send into stock;
+    /// new frmTolid_Tak_Marhale(0, "") does both in one step.
     /// </summary>
     [Collection("SqlServer")]
     public class ProductionTests
@@ -94,6 +95,62 @@ namespace EvlaLix.Tests
             Assert.Equal(new object[] { 1, 1L, 5m, 2 }, received.Rows[0].ItemArray);
             DataTable product = Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Fi_Ba_Haz from tbl_F_Aglm where Type_tbl_F=N'tbl_Daryaft_Tld'");
             Assert.Equal(new object[] { 2L, 2, 5m, 2100m }, product.Rows[0].ItemArray);
+        }
+
+        private static void Leave(Form form, string box) =>
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.Control<Control>(box), new object[] { EventArgs.Empty });
+
+        /// <summary>
+        /// 5 loaves on 1405/02/15 take 10 kilos of the 100 bought at 1,000 (10,000) and cost
+        /// 10,000 + overhead 5 x 50 + wage 5 x 100 = 10,750, or 2,150 a loaf: the flour row leaves
+        /// 90 worth 90,000, the bread row 5 at 2,150 worth 10,750, and saving it again unchanged
+        /// keeps both rows and figures. 50 more loaves need 100 kilos with 90 left: refused.
+        /// </summary>
+        [Fact]
+        public void A_single_stage_production_moves_its_flour_and_bread_at_cost()
+        {
+            Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl) values(N'سربار تولید',N'210103')");
+            Company.Exec("update tbl_Sarbar_Tld set Rate1=50,Cd_Moen_Sarbar=N'210103'");
+            using (var form = new frmTolid_Tak_Marhale(0L, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Single(Pick(form, "cmbFormol_Tld", "انتخاب (f2)"));
+                form.Control<RadioButton>("rdoHaz1").Checked = true;
+                form.Type("txtDt_TK_Tld", "1405/02/15");
+                form.Type("txtV_Asl_TK_Tld", "5");
+                Leave(form, "txtV_Asl_TK_Tld");
+                Assert.Equal(new[] { ".تولید تک مرحله ای ثبت گردید" }, form.Press("btnSave"));
+                Assert.Equal("2,150", form.Control<TextBox>("txtFi").Text);
+            }
+            const string Rows = "select ID_tbl_F_Aglm,Type_tbl_F,ID_tbl_Kala,Tedad,Fi_Ba_Haz,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F like N'tbl_TK_Tld%' order by ID_tbl_F_Aglm";
+            DataTable rows = Company.Read(Rows);
+            Assert.Equal(new object[] { 2L, "tbl_TK_Tld_snd", 1L, 10m, 0m, 90m, 1000m, 90000m }, rows.Rows[0].ItemArray);
+            Assert.Equal(new object[] { 3L, "tbl_TK_Tld_Dr", 2L, 5m, 2150m, 5m, 2150m, 10750m }, rows.Rows[1].ItemArray);
+            DataTable voucher = Company.Read("select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where Created_By_Tb_N_S2=N'tbl_TK_Tld_Dr' order by ID_tbl_S2");
+            Assert.Equal(new[] { "110201 10750 0", "110201 0 10000", "210103 0 250", "210101 0 500" },
+                voucher.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1]) + " " + Convert.ToDouble(r[2])));
+            Assert.Equal(5d, Convert.ToDouble(ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", 2, 2, 1, "One_To_Date", "@frmFactor_Forosh").Rows[0]["Mnd_Kala"]));
+
+            using (var form = new frmTolid_Tak_Marhale(1L, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { ".تولید تک مرحله ای ویرایش گردید" }, form.Press("btnSave"));
+            }
+            DataTable again = Company.Read(Rows);
+            Assert.Equal(rows.Rows.Cast<DataRow>().Select(r => r.ItemArray), again.Rows.Cast<DataRow>().Select(r => r.ItemArray));
+
+            using (var form = new frmTolid_Tak_Marhale(0L, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Single(Pick(form, "cmbFormol_Tld", "انتخاب (f2)"));
+                form.Type("txtDt_TK_Tld", "1405/02/16");
+                form.Type("txtV_Asl_TK_Tld", "50");
+                Leave(form, "txtV_Asl_TK_Tld");
+                Assert.Equal("90", form.Control<DataGridView>("dg")["Mnd_Kala_Ta_Tarikh_Jary", 0].Value);
+                Assert.Equal(new[] { " موجودی مواد آرد" + Environment.NewLine + " تا تاریخ تولید جاری : 1405/02/16" + Environment.NewLine
+                    + " جهت استفاده کمتر می باشد، مواد مجوز موجودی منفی ندارد " + Environment.NewLine }, form.Press("btnSave"));
+            }
+            Assert.Single(Company.Read("select * from tbl_TK_Tld").Rows);
         }
 
         [Fact]

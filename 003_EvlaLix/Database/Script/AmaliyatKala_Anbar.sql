@@ -182,10 +182,11 @@ GO
 -- (tbl_F_Aglm) of the year, each row dated by its header. @where is the date range
 -- ('''<from>'' AND ''<to>'''); rows whose header has no date (warehouse documents) always count.
 -- In: purchases (tbl_F_Kh), sales returns (tbl_FBB), consignments received (tbl_Am_D_Nz_Ma),
--- warehouse receipts (tbl_EAnb_Up, Ezafi_Anbar) and production and outsourcing receipts (tbl_Daryaft_Tld, tbl_Daryaft_Tld_Sofaresh, tbl_DS_Tld). Out:
+-- warehouse receipts (tbl_EAnb_Up, Ezafi_Anbar) and production and outsourcing receipts (tbl_Daryaft_Tld, tbl_Daryaft_Tld_Sofaresh, tbl_DS_Tld,
+-- a single-stage production's product tbl_TK_Tld_Dr). Out:
 -- sales (tbl_FF), purchase returns (tbl_BB), waste (tbl_Z), consignments returned (tbl_BAm_D_Nz_Ma),
 -- warehouse issues (tbl_EAnb_Down, Kasr_Anbar), sends to production and outsourcing (tbl_Send_Tld,
--- tbl_Send_Tld_Sofaresh, tbl_BS_Tld) and consumption (tbl_Masraf). Pro-forma rows (tbl_PF, tbl_P_Kh) and the rows of a suspended invoice
+-- tbl_Send_Tld_Sofaresh, tbl_BS_Tld, a single-stage production's materials tbl_TK_Tld_snd) and consumption (tbl_Masraf). Pro-forma rows (tbl_PF, tbl_P_Kh) and the rows of a suspended invoice
 -- (Spnd_tbl_F) do not move stock. Alw_To_Mnus is
 -- the goods' own setting (tbl_Kala) whether its stock may go below zero.
 -- Proc_Mnd_Kala1 (called when chkMnd_Kala_From_Rasid_Havale takes stock from the warehouse documents)
@@ -211,10 +212,10 @@ BEGIN
     IF @Type_Call_Proc = N'All_1'
     BEGIN
         SET @Sql = N'SELECT t.*, t.Mnd_Kala * t.Mnd_Fi AS Mnd_Mablagh FROM (SELECT tbl_Kala.ID_tbl_Kala, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, tbl_Anbar.ID_tbl_Anbar, tbl_Anbar.Name_Anbar,
-            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'') THEN ISNULL(a.Tedad, 0) ELSE 0 END) AS Vorod_Kala,
-            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'') THEN ISNULL(a.Tedad, 0) ELSE 0 END) AS Khoroj_Kala,
-            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'') THEN ISNULL(a.Tedad, 0)
-                     WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'') THEN -ISNULL(a.Tedad, 0) ELSE 0 END) AS Mnd_Kala,
+            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'', N''tbl_TK_Tld_Dr'') THEN ISNULL(a.Tedad, 0) ELSE 0 END) AS Vorod_Kala,
+            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'', N''tbl_TK_Tld_snd'') THEN ISNULL(a.Tedad, 0) ELSE 0 END) AS Khoroj_Kala,
+            SUM(CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'', N''tbl_TK_Tld_Dr'') THEN ISNULL(a.Tedad, 0)
+                     WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'', N''tbl_TK_Tld_snd'') THEN -ISNULL(a.Tedad, 0) ELSE 0 END) AS Mnd_Kala,
             ISNULL((SELECT TOP 1 l.Mnd_Fi FROM tbl_F_Aglm l WHERE l.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND l.ID_tbl_SalMaly = @ID_tbl_SalMaly AND l.Mnd_Fi IS NOT NULL ORDER BY l.ID_tbl_F_Aglm DESC), 0) AS Mnd_Fi
             FROM tbl_F_Aglm a
             INNER JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = a.ID_tbl_Kala
@@ -234,8 +235,8 @@ BEGIN
     SET @Sql = N'SELECT s.*, tbl_Kala.Alw_To_Mnus FROM (SELECT @ID_tbl_Kala AS ID_tbl_Kala, @ID_tbl_Anbar AS ID_tbl_Anbar, ISNULL(SUM(Vorod), 0) - ISNULL(SUM(Khoroj), 0) AS Mnd_Kala,
         ISNULL(SUM(Vorod), 0) AS Vorod_Kala, ISNULL(SUM(Khoroj), 0) AS Khoroj_Kala
         FROM (SELECT
-            CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Vorod,
-            CASE WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Khoroj,
+            CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'', N''tbl_TK_Tld_Dr'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Vorod,
+            CASE WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'', N''tbl_TK_Tld_snd'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Khoroj,
             COALESCE(f.Dt_F, k.Date_F_Kh, r.Dt_FBB, b.Dte_BB, z.Dt_Z, am.Dt_AM, bam.Dt_AM) AS Dt
             FROM tbl_F_Aglm a
             LEFT JOIN tbl_FF f ON a.Type_tbl_F = N''tbl_FF'' AND f.ID_tbl_FF = a.ID_tbl_F
@@ -1227,7 +1228,7 @@ BEGIN
             SET @Cond = LEFT(@Cond, CHARINDEX(N'@', @Cond) - 1)
         END
         SET @Sql = N'SELECT TOP 1 * FROM (SELECT a.ID_tbl_F_Aglm, a.ID_tbl_Kala, a.ID_tbl_Anbar, a.Type_tbl_F, a.ID_tbl_F, a.Mnd_Megdar, a.Mnd_Fi, a.Mnd_Mablagh,
-                COALESCE(f.Dt_F, k.Date_F_Kh, r.Dt_FBB, b.Dte_BB, z.Dt_Z, am.Dt_AM, bam.Dt_AM, e.Dt_EAnb, s.Dt_Send_Tld, ss.Dt_Begin, d.Dt_Daryaft_Tld, ds.Dt_Daryaft_Tld_Sofaresh, bs.Dt_BS_Tld, dt.Dt_DS_Tld, m.Dt_Masraf, g.Dt) AS Datee
+                COALESCE(f.Dt_F, k.Date_F_Kh, r.Dt_FBB, b.Dte_BB, z.Dt_Z, am.Dt_AM, bam.Dt_AM, e.Dt_EAnb, s.Dt_Send_Tld, ss.Dt_Begin, d.Dt_Daryaft_Tld, ds.Dt_Daryaft_Tld_Sofaresh, bs.Dt_BS_Tld, dt.Dt_DS_Tld, m.Dt_Masraf, g.Dt, tk.Dt_TK_Tld) AS Datee
             FROM tbl_F_Aglm a
             LEFT JOIN tbl_FF f ON a.Type_tbl_F = N''tbl_FF'' AND f.ID_tbl_FF = a.ID_tbl_F
             LEFT JOIN tbl_F_Kh k ON a.Type_tbl_F = N''tbl_F_Kh'' AND k.ID_tbl_F_Kh = a.ID_tbl_F
@@ -1245,6 +1246,7 @@ BEGIN
             LEFT JOIN tbl_DS_Tld dt ON a.Type_tbl_F = N''tbl_DS_Tld'' AND dt.ID_tbl_DS_Tld = a.ID_tbl_F
             LEFT JOIN tbl_Masraf m ON a.Type_tbl_F = N''tbl_Masraf'' AND m.ID_tbl_Masraf = a.ID_tbl_F
             LEFT JOIN tbl_Anb_G g ON a.Type_tbl_F IN (N''Kasr_Anbar'', N''Ezafi_Anbar'') AND g.ID_tbl_Anb_G = a.ID_tbl_F
+            LEFT JOIN tbl_TK_Tld tk ON a.Type_tbl_F IN (N''tbl_TK_Tld_snd'', N''tbl_TK_Tld_Dr'') AND tk.ID_tbl_TK_Tld = a.ID_tbl_F
             WHERE a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Mnd_Fi IS NOT NULL AND a.Spnd_tbl_F = 0 AND a.Type_tbl_F NOT IN (N''tbl_P_Kh'', N''tbl_PF'') ' + REPLACE(REPLACE(@Cond, N'ID_tbl_Kala', N'a.ID_tbl_Kala'), N'ID_tbl_Anbar', N'a.ID_tbl_Anbar') + N') AS T '
             + @Outer + N' ORDER BY T.ID_tbl_F_Aglm DESC'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly

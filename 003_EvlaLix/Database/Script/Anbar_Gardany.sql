@@ -32,8 +32,8 @@ BEGIN
             (SELECT MIN(z.ID_tblVahede_Asli) FROM tbl_Zarayeb z WHERE z.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala) AS ID_tblVahede_Kala,
             (SELECT v.Vahede_Name FROM tblVahede_Kala v WHERE v.ID_tblVahede_Kala = (SELECT MIN(z.ID_tblVahede_Asli) FROM tbl_Zarayeb z WHERE z.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala)) AS Vahede_Name,
             (SELECT ISNULL(SUM(CASE
-                WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'') THEN ISNULL(a.Tedad, 0)
-                WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'') THEN 0 - ISNULL(a.Tedad, 0)
+                WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'', N''tbl_TK_Tld_Dr'') THEN ISNULL(a.Tedad, 0)
+                WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'', N''tbl_TK_Tld_snd'') THEN 0 - ISNULL(a.Tedad, 0)
                 ELSE 0 END), 0)
                 FROM tbl_F_Aglm a WHERE a.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND a.ID_tbl_Anbar = @ID_tbl_Anbar AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Spnd_tbl_F = 0)
                 + (SELECT ISNULL(SUM(t.Avl_Td_Kala), 0) FROM tbl_TF_Kala t WHERE t.ID_tbl_Kala = tbl_Kala.ID_tbl_Kala AND t.ID_tbl_Anbar = @ID_tbl_Anbar AND t.ID_tbl_SalMaly = @ID_tbl_SalMaly) AS Mnd_Kala,
@@ -279,7 +279,8 @@ GO
 -- the year, one row per item row, for the cost chain: the opening balance (tbl_TF_Kala, dated by the
 -- year's opening voucher, Type_tbl_F 'Eftetahye', ID_tbl_F_Aglm 0), purchases, sales returns, purchase
 -- returns, sales, waste, consignments in and back, stocktaking shortages and surpluses (Kasr_Anbar,
--- Ezafi_Anbar), production receipts and sends, custom ones too. Each row gives Datee (its header's
+-- Ezafi_Anbar), production receipts and sends, custom ones too, and the single-stage productions'
+-- material and product rows (tbl_TK_Tld_snd, tbl_TK_Tld_Dr, filtered as the sends are). Each row gives Datee (its header's
 -- date), ID_tbl (its header), Tedad, Fi and M_Kol (its price and amount), the stored cost snapshot
 -- (Mnd_Megdar, Mnd_Fi, Mnd_Mablagh, Tedad_Sadere, Fi_Sadere), Name_Kala and N_F / N_AM (the header's
 -- number); the lines of a suspended invoice (Spnd_tbl_F) are no movement. @where is thirteen
@@ -418,6 +419,12 @@ BEGIN
             INNER JOIN tbl_Send_Tld_Sofaresh ON tbl_Send_Tld_Sofaresh.ID_tbl_Send_Tld_Sofaresh = tbl_F_Aglm.ID_tbl_F AND tbl_F_Aglm.Type_tbl_F IN (N''tbl_Send_Tld_Sofaresh'')
             LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_F_Aglm.ID_tbl_Kala
             WHERE tbl_F_Aglm.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + @W12
+            + N' UNION ALL SELECT tbl_F_Aglm.Type_tbl_F, tbl_F_Aglm.ID_tbl_F, tbl_F_Aglm.ID_tbl_F_Aglm, tbl_TK_Tld.Dt_TK_Tld, tbl_F_Aglm.Tedad, tbl_F_Aglm.Fi_Ba_Haz,
+            ISNULL(tbl_F_Aglm.Tedad, 0) * ISNULL(tbl_F_Aglm.Fi_Ba_Haz, 0), tbl_F_Aglm.Mnd_Megdar, tbl_F_Aglm.Mnd_Fi, tbl_F_Aglm.Mnd_Mablagh, tbl_F_Aglm.Tedad_Sadere, tbl_F_Aglm.Fi_Sadere,
+            tbl_Kala.Name_Kala, tbl_TK_Tld.Number_TK_Tld AS N_F, 0 AS N_AM FROM tbl_F_Aglm
+            INNER JOIN tbl_TK_Tld ON tbl_TK_Tld.ID_tbl_TK_Tld = tbl_F_Aglm.ID_tbl_F AND tbl_F_Aglm.Type_tbl_F IN (N''tbl_TK_Tld_snd'', N''tbl_TK_Tld_Dr'')
+            LEFT JOIN tbl_Kala ON tbl_Kala.ID_tbl_Kala = tbl_F_Aglm.ID_tbl_Kala
+            WHERE tbl_F_Aglm.ID_tbl_SalMaly = @ID_tbl_SalMaly ' + REPLACE(@W10, N'Dt_Send_Tld', N'Dt_TK_Tld')
             + N') t ' + @Rest
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN
@@ -472,6 +479,7 @@ BEGIN
                 WHEN tbl_F_Aglm.Type_tbl_F = N''tbl_Daryaft_Tld_Sofaresh'' THEN (SELECT h.Dt_Daryaft_Tld_Sofaresh FROM tbl_Daryaft_Tld_Sofaresh h WHERE h.ID_tbl_Daryaft_Tld_Sofaresh = tbl_F_Aglm.ID_tbl_F)
                 WHEN tbl_F_Aglm.Type_tbl_F = N''tbl_Send_Tld_Sofaresh'' THEN (SELECT h.Dt_Begin FROM tbl_Send_Tld_Sofaresh h WHERE h.ID_tbl_Send_Tld_Sofaresh = tbl_F_Aglm.ID_tbl_F)
                 WHEN tbl_F_Aglm.Type_tbl_F IN (N''Kasr_Anbar'', N''Ezafi_Anbar'') THEN (SELECT h.Dt FROM tbl_Anb_G h WHERE h.ID_tbl_Anb_G = tbl_F_Aglm.ID_tbl_F)
+                WHEN tbl_F_Aglm.Type_tbl_F IN (N''tbl_TK_Tld_snd'', N''tbl_TK_Tld_Dr'') THEN (SELECT h.Dt_TK_Tld FROM tbl_TK_Tld h WHERE h.ID_tbl_TK_Tld = tbl_F_Aglm.ID_tbl_F)
                 END AS Datee,
             CASE
                 WHEN tbl_F_Aglm.Type_tbl_F = N''tbl_F_Kh'' THEN (SELECT h.N_F_Kh FROM tbl_F_Kh h WHERE h.ID_tbl_F_Kh = tbl_F_Aglm.ID_tbl_F)
@@ -487,6 +495,7 @@ BEGIN
                 WHEN tbl_F_Aglm.Type_tbl_F = N''tbl_Daryaft_Tld_Sofaresh'' THEN (SELECT h.Number_Daryaft_Tld_Sofaresh FROM tbl_Daryaft_Tld_Sofaresh h WHERE h.ID_tbl_Daryaft_Tld_Sofaresh = tbl_F_Aglm.ID_tbl_F)
                 WHEN tbl_F_Aglm.Type_tbl_F = N''tbl_Send_Tld_Sofaresh'' THEN (SELECT h.Number_Send_Tld_Sofaresh FROM tbl_Send_Tld_Sofaresh h WHERE h.ID_tbl_Send_Tld_Sofaresh = tbl_F_Aglm.ID_tbl_F)
                 WHEN tbl_F_Aglm.Type_tbl_F IN (N''Kasr_Anbar'', N''Ezafi_Anbar'') THEN (SELECT h.ID_tbl_Anb_G FROM tbl_Anb_G h WHERE h.ID_tbl_Anb_G = tbl_F_Aglm.ID_tbl_F)
+                WHEN tbl_F_Aglm.Type_tbl_F IN (N''tbl_TK_Tld_snd'', N''tbl_TK_Tld_Dr'') THEN (SELECT h.Number_TK_Tld FROM tbl_TK_Tld h WHERE h.ID_tbl_TK_Tld = tbl_F_Aglm.ID_tbl_F)
                 END AS N_Sanad,
             tbl_Kala.Name_Kala, tbl_Kala.Code_Kala, tbl_G_Tee.G_Nam AS Name_Group, tbl_Anbar.Name_Anbar, tblVahede_Kala.Vahede_Name
             FROM tbl_F_Aglm

@@ -121,7 +121,7 @@ GO
 
 -- Single-stage production (tbl_TK_Tld): material rows are tbl_F_Aglm rows of type
 -- tbl_TK_Tld_snd (with their waste/extra in tbl_Aglm_TK_Tld), the product row is of type
--- tbl_TK_Tld; the cost lines are tbl_Aglm_Haz_TK_Tld.
+-- tbl_TK_Tld_Dr; the cost lines are tbl_Aglm_Haz_TK_Tld.
 CREATE PROCEDURE [Proc_tbl_TK_Tld]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -176,7 +176,7 @@ BEGIN
                    LEFT JOIN tbl_Khat_Tld ON tbl_Khat_Tld.ID_tbl_Khat_Tld = tbl_TK_Tld.ID_tbl_Khat_Tld
                    LEFT JOIN tbl_Kala Product ON Product.ID_tbl_Kala = tbl_TK_Tld.ID_tbl_Kala_Product
                    LEFT JOIN tbl_Anbar AnbarProduct ON AnbarProduct.ID_tbl_Anbar = tbl_TK_Tld.ID_tbl_Anbar_Product
-                   INNER JOIN tbl_F_Aglm ON tbl_F_Aglm.ID_tbl_F = tbl_TK_Tld.ID_tbl_TK_Tld AND tbl_F_Aglm.Type_tbl_F IN (N''tbl_TK_Tld_snd'', N''tbl_TK_Tld'')
+                   INNER JOIN tbl_F_Aglm ON tbl_F_Aglm.ID_tbl_F = tbl_TK_Tld.ID_tbl_TK_Tld AND tbl_F_Aglm.Type_tbl_F IN (N''tbl_TK_Tld_snd'', N''tbl_TK_Tld_Dr'')
                    LEFT JOIN tbl_Aglm_TK_Tld ON tbl_Aglm_TK_Tld.ID_tbl_F_Aglm = tbl_F_Aglm.ID_tbl_F_Aglm
                    LEFT JOIN tbl_Kala Mavad ON Mavad.ID_tbl_Kala = tbl_F_Aglm.ID_tbl_Kala
                    LEFT JOIN tbl_Anbar AnbarMavad ON AnbarMavad.ID_tbl_Anbar = tbl_F_Aglm.ID_tbl_Anbar

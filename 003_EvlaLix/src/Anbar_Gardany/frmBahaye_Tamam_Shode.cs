@@ -51,10 +51,10 @@ namespace EvlaLix.Anbar_Gardany
                 isnull(Khoroj,0) as Khoroj,isnull(Khoroj_Mablagh,0) as Khoroj_Mablagh,isnull(Forosh,0) as Forosh,isnull(Bahaye_Tamam_Shode,0) as Bahaye_Tamam_Shode
                 from tbl_Kala left join (select ID_tbl_Kala,sum(Avl_Td_Kala) as Avl_Td_Kala,max(Avl_Fi_Kala) as Avl_Fi_Kala,sum(Avl_Td_Kala*Avl_Fi_Kala) as Avl_Mablagh
                 from tbl_TF_Kala where ID_tbl_SalMaly=@ID_tbl_SalMaly group by ID_tbl_Kala) a on a.ID_tbl_Kala=tbl_Kala.ID_tbl_Kala left join (select ID_tbl_Kala,
-                sum(case when Type_tbl_F in (N'tbl_F_Kh',N'tbl_FBB',N'tbl_Am_D_Nz_Ma',N'tbl_EAnb_Up',N'Ezafi_Anbar',N'tbl_Daryaft_Tld',N'tbl_Daryaft_Tld_Sofaresh') then isnull(Tedad,0) else 0 end) as Vorod,
-                sum(case when Type_tbl_F in (N'tbl_F_Kh',N'tbl_FBB',N'tbl_Am_D_Nz_Ma',N'tbl_EAnb_Up',N'Ezafi_Anbar',N'tbl_Daryaft_Tld',N'tbl_Daryaft_Tld_Sofaresh') then isnull(Tedad,0)*isnull(Fi_Ba_Haz,0) else 0 end) as Vorod_Mablagh,
-                sum(case when Type_tbl_F in (N'tbl_FF',N'tbl_BB',N'tbl_Z',N'tbl_BAm_D_Nz_Ma',N'tbl_EAnb_Down',N'Kasr_Anbar',N'tbl_Send_Tld',N'tbl_Send_Tld_Sofaresh',N'tbl_Masraf') then isnull(Tedad,0) else 0 end) as Khoroj,
-                sum(case when Type_tbl_F in (N'tbl_FF',N'tbl_BB',N'tbl_Z',N'tbl_BAm_D_Nz_Ma',N'tbl_EAnb_Down',N'Kasr_Anbar',N'tbl_Send_Tld',N'tbl_Send_Tld_Sofaresh',N'tbl_Masraf') then isnull(Mablagh_Sadere,0) else 0 end) as Khoroj_Mablagh,
+                sum(case when Type_tbl_F in (N'tbl_F_Kh',N'tbl_FBB',N'tbl_Am_D_Nz_Ma',N'tbl_EAnb_Up',N'Ezafi_Anbar',N'tbl_Daryaft_Tld',N'tbl_Daryaft_Tld_Sofaresh',N'tbl_TK_Tld_Dr') then isnull(Tedad,0) else 0 end) as Vorod,
+                sum(case when Type_tbl_F in (N'tbl_F_Kh',N'tbl_FBB',N'tbl_Am_D_Nz_Ma',N'tbl_EAnb_Up',N'Ezafi_Anbar',N'tbl_Daryaft_Tld',N'tbl_Daryaft_Tld_Sofaresh',N'tbl_TK_Tld_Dr') then isnull(Tedad,0)*isnull(Fi_Ba_Haz,0) else 0 end) as Vorod_Mablagh,
+                sum(case when Type_tbl_F in (N'tbl_FF',N'tbl_BB',N'tbl_Z',N'tbl_BAm_D_Nz_Ma',N'tbl_EAnb_Down',N'Kasr_Anbar',N'tbl_Send_Tld',N'tbl_Send_Tld_Sofaresh',N'tbl_Masraf',N'tbl_TK_Tld_snd') then isnull(Tedad,0) else 0 end) as Khoroj,
+                sum(case when Type_tbl_F in (N'tbl_FF',N'tbl_BB',N'tbl_Z',N'tbl_BAm_D_Nz_Ma',N'tbl_EAnb_Down',N'Kasr_Anbar',N'tbl_Send_Tld',N'tbl_Send_Tld_Sofaresh',N'tbl_Masraf',N'tbl_TK_Tld_snd') then isnull(Mablagh_Sadere,0) else 0 end) as Khoroj_Mablagh,
                 sum(case when Type_tbl_F=N'tbl_FF' then isnull(Tedad,0) else 0 end) as Forosh,
                 sum(case when Type_tbl_F=N'tbl_FF' then isnull(Mablagh_Sadere,0) else 0 end) as Bahaye_Tamam_Shode
                 from tbl_F_Aglm where ID_tbl_SalMaly=@ID_tbl_SalMaly group by ID_tbl_Kala) m on m.ID_tbl_Kala=tbl_Kala.ID_tbl_Kala) t order by ID_tbl_Kala");

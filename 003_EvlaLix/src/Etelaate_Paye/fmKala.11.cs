@@ -159,7 +159,7 @@ namespace EvlaLix.Etelaate_Paye
                             FarsiMessageBox.MsgBox.ShowMessage(0, M, "!خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
-                        if (dtSearch.Rows[j]["Type_tbl_F"].ToString() == "tbl_TK_Tld")
+                        if (dtSearch.Rows[j]["Type_tbl_F"].ToString().StartsWith("tbl_TK_Tld"))
                         {
                             M = M + " از این کالا در تولید تک مرحله، سال مالی " + dt_SalMaly.Rows[i]["Title_SalMaly"].ToString() + Environment.NewLine;
                             M = M + " .استفاده شده است " + Environment.NewLine;

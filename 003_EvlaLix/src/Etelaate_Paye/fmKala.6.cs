@@ -151,7 +151,7 @@ namespace EvlaLix.Etelaate_Paye {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " مجاز به برداشتن تیک انبار در ردیف شماره " + (i + 1).ToString() + " نمی باشید، از این انبار در دریافت از تولید سفارشی برای کالای جاری استفاده شده است ", "!خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return false;
                             }
-                            if (dtSearch.Rows[j]["Type_tbl_F"].ToString() == "tbl_TK_Tld") {
+                            if (dtSearch.Rows[j]["Type_tbl_F"].ToString().StartsWith("tbl_TK_Tld")) {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " مجاز به برداشتن تیک انبار در ردیف شماره " + (i + 1).ToString() + " نمی باشید، از این انبار در تولید تک مرحله برای کالای جاری استفاده شده است ", "!خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 return false;
                             }

@@ -470,7 +470,7 @@ namespace EvlaLix.Etelaate_Paye
                             break;
 
                         // Single-stage production.
-                        case "tbl_TK_Tld":
+                        case "tbl_TK_Tld_snd": case "tbl_TK_Tld_Dr":
 
                             dtSearch = anbar_class.select(@"select Number_TK_Tld,Title_SalMaly from tbl_TK_Tld 
                                                                 inner join tbl_SalMaly on tbl_TK_Tld.ID_tbl_SalMaly=tbl_SalMaly.ID_tbl_SalMaly

@@ -10,8 +10,9 @@ namespace EvlaLix.Tolid
 {
     public partial class frmTolid_Tak_Marhale : Form
     {
-        // Product row of the items table (the materials are "tbl_TK_Tld_snd").
-        const string Type_Product = "tbl_TK_Tld";
+        // Product row of the items table (the materials are "tbl_TK_Tld_snd"), the names the
+        // goods' reports, the stock counts and the ledger's double-click read.
+        const string Type_Product = "tbl_TK_Tld_Dr";
 
         #region Load
         // The next production number is the fiscal year's highest number plus one.
@@ -365,7 +366,7 @@ namespace EvlaLix.Tolid
                     string Proc = Convert.ToBoolean(GlobalVars.dtSettings.Rows[0]["chkMnd_Kala_From_Rasid_Havale"].ToString()) ? "Proc_Mnd_Kala1" : "Proc_Mnd_Kala";
                     dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala(Proc, long.Parse(dg["ID_tbl_Kala_Mavad", i].Value.ToString()), int.Parse(dg["ID_tbl_Anbar_Mavad", i].Value.ToString()), GlobalVars.Global_ID_tbl_SalMaly, "One_To_Date", xxx + "@frmTolid_Tak_Marhale");
                     dg["Mnd_Kala_Ta_Tarikh_Jary", i].Value = dtSearch.Rows.Count > 0 ? dtSearch.Rows[0]["Mnd_Kala"].ToString() : "0";
-                    double Fi = Last_Fi(long.Parse(dg["ID_tbl_Kala_Mavad", i].Value.ToString()));
+                    double Fi = Last_Fi(long.Parse(dg["ID_tbl_Kala_Mavad", i].Value.ToString()), (long)Num(dg["ID_tbl_F_Aglm", i].Value));
                     dg["Fi", i].Value = Fi.ToString();
                     dg["Mablagh_Koll", i].Value = Math.Round(Fi * Tedad_Radif_Nahayi[i]).ToString();
                     Mablagh_Bahaye_Tamam_Shode += Math.Round(Fi * Tedad_Radif_Nahayi[i]);
@@ -383,10 +384,11 @@ namespace EvlaLix.Tolid
             }
         }
 
-        // The item's last unit cost, or its opening cost when it has none yet.
-        double Last_Fi(long ID_tbl_Kala)
+        // The item's last unit cost (for a saved row, the last one before the row itself), or its
+        // opening cost when it has none yet.
+        double Last_Fi(long ID_tbl_Kala, long ID_tbl_F_Aglm)
         {
-            dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_class.Kala("Proc_Kala", "Select_Last_Bah_Kala", GlobalVars.Global_ID_tbl_SalMaly, ID_tbl_Kala, 0, "", "frmTolid_Tak_Marhale");
+            dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_class.Kala("Proc_Kala", ID_tbl_F_Aglm > 0 ? "Select_Last_Bah_Kala11" : "Select_Last_Bah_Kala", GlobalVars.Global_ID_tbl_SalMaly, ID_tbl_Kala, ID_tbl_F_Aglm, "", "frmTolid_Tak_Marhale");
             if (dtSearch1.Rows.Count > 0) return Num(dtSearch1.Rows[0]["Mnd_Fi"]);
             dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_class.Kala("Proc_Kala", "Select_Last_Bah_Kala_From_Eftetahye", GlobalVars.Global_ID_tbl_SalMaly, ID_tbl_Kala, 0, "", "frmTolid_Tak_Marhale");
             return dtSearch1.Rows.Count > 0 ? Num(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"]) : 0;
@@ -501,12 +503,15 @@ namespace EvlaLix.Tolid
         }
 
         // Writes the production in the shared transaction: the header, the material rows (out of
-        // their warehouses at their last unit cost) with their waste and extra, the product row
+        // their warehouses at their running unit cost) with their waste and extra, the product row
         // (into its warehouse at the unit cost), the cost lines and the voucher (product
         // warehouse debited; material warehouses, overhead and wage or the cost lines'
-        // accounts credited). An edit rewrites the rows and the voucher lines of the saved one.
+        // accounts credited). An edit rewrites the saved item rows in place on the stock before
+        // them, drops the material rows taken out of the grid, and rewrites the voucher lines.
         private void Write_TK_Tld(bool New)
         {
+            string[] ID_Aglm_Gabl = new string[dg.Rows.Count];
+            for (int i = 0; i < dg.Rows.Count; i++) ID_Aglm_Gabl[i] = Convert.ToString(dg["ID_tbl_F_Aglm", i].Value);
             try
             {
                 if (dtFormol_Tolid.Rows.Count == 0)
@@ -516,7 +521,7 @@ namespace EvlaLix.Tolid
                 double Sarbar = rdoHaz1.Checked ? Sarbar_Rate() : 0;
                 double Dastmozd = rdoHaz1.Checked ? Num(txtMblg_Dastmozd_Tld.Text) : 0;
                 double Haz = rdoHaz2.Checked ? Num(txtMblg_Haz.Text) : Math.Round(Sarbar * Tedad) + Math.Round(Dastmozd * Tedad);
-                double Mablagh_Koll = Mablagh_Bahaye_Tamam_Shode + Haz;
+                long ID_Product_Aglm = 0;
                 string Desc = " تولید تک مرحله ای به شماره " + txtNumber_TK_Tld.Text + " - فرمول " + cmbFormol_Tld.Text + " - محصول " + cmbName_Kala_Product.Text + " - خط تولید " + cmbKhat_Tld.Text;
 
                 Tolid_Tak_Marhale_class._Number_TK_Tld = long.Parse(txtNumber_TK_Tld.Text.Trim());
@@ -545,10 +550,6 @@ namespace EvlaLix.Tolid
                     if (!Tolid_Tak_Marhale_class.Insert_Taransaction()) throw new Exception();
                     dtSearch = s1_class.select_Taransaction("select ID_tbl_TK_Tld from tbl_TK_Tld where Number_TK_Tld=" + long.Parse(txtNumber_TK_Tld.Text.Trim()).ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                     ID_tbl_TK_Tld1 = long.Parse(dtSearch.Rows[0]["ID_tbl_TK_Tld"].ToString());
-                    Variable_ID_tbl_S1 = New_Sanad(Mablagh_Koll, Desc);
-                    Tolid_Tak_Marhale_class._ID_tbl_TK_Tld = ID_tbl_TK_Tld1;
-                    Tolid_Tak_Marhale_class._ID_tbl_S1 = Variable_ID_tbl_S1;
-                    if (!Tolid_Tak_Marhale_class.Update_ID_tbl_S1_Taransaction()) throw new Exception();
                 }
                 else
                 {
@@ -563,11 +564,16 @@ namespace EvlaLix.Tolid
                     if (!Aglm_TK_Tld_class.Delete_By_ID_tbl_TK_Tld_Taransaction()) throw new Exception();
                     Aglm_Haz_Tolid_class._ID_tbl_TK_Tld = ID_tbl_TK_Tld1;
                     if (!Aglm_Haz_Tolid_class.Delete_By_ID_tbl_TK_Tld_Taransaction()) throw new Exception();
-                    foreach (string Type in new[] { "tbl_TK_Tld_snd", Type_Product })
+                    for (int i = 0; i < dtOld_TK_Tolid.Rows.Count; i++)
                     {
-                        Aglam_Factor_class._ID_tbl_F = ID_tbl_TK_Tld1;
-                        Aglam_Factor_class._Type_tbl_F = Type;
-                        if (!Aglam_Factor_class.Delete_BY_ID_And_Type_tbl_Factor_Taransaction()) throw new Exception();
+                        long ID_Old = long.Parse(dtOld_TK_Tolid.Rows[i]["ID_tbl_F_Aglm"].ToString());
+                        if (dtOld_TK_Tolid.Rows[i]["Type_tbl_F"].ToString() == Type_Product) { ID_Product_Aglm = ID_Old; continue; }
+                        bool In_Grid = false;
+                        for (int j = 0; j < dg.Rows.Count; j++)
+                            if (Num(dg["ID_tbl_F_Aglm", j].Value) == ID_Old) In_Grid = true;
+                        if (In_Grid) continue;
+                        Aglam_Factor_class._ID_tbl_F_Aglm = ID_Old;
+                        if (!Aglam_Factor_class.Delete_Taransaction()) throw new Exception();
                     }
                     dtSearch = s1_class.select_Taransaction("select ID_tbl_S2 from tbl_S2 where ID_tbl_S1=" + Variable_ID_tbl_S1.ToString() + " AND ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                     for (int i = 0; i < dtSearch.Rows.Count; i++)
@@ -575,18 +581,17 @@ namespace EvlaLix.Tolid
                         s2_class._ID_tbl_S2 = long.Parse(dtSearch.Rows[i]["ID_tbl_S2"].ToString());
                         if (!s2_class.Delete_Taransaction()) throw new Exception();
                     }
-                    s1_class._ID_tbl_S1 = Variable_ID_tbl_S1;
-                    s1_class._Date_S1 = txtDt_TK_Tld.Text;
-                    s1_class._Time_S1 = DateTime.Now.ToString("HH:mm:ss");
-                    s1_class._Desc_S1 = Desc;
-                    s1_class._J_S1 = Mablagh_Koll;
-                    if (!s1_class.Update_Taransaction()) throw new Exception();
                 }
 
+                Mablagh_Bahaye_Tamam_Shode = 0;
                 for (int i = 0; i < dg.Rows.Count; i++)
                 {
-                    dg["ID_tbl_F_Aglm", i].Value = Insert_Aglm(long.Parse(dg["ID_tbl_Kala_Mavad", i].Value.ToString()), int.Parse(dg["ID_tbl_Anbar_Mavad", i].Value.ToString()),
-                        int.Parse(dg["ID_tblVahede_Kala", i].Value.ToString()), Num(dg["V_Asl", i].Value), Num(dg["V_Fare", i].Value), Tedad_Radif_Nahayi[i], Num(dg["Fi", i].Value), "tbl_TK_Tld_snd").ToString();
+                    double Fi_Radif;
+                    dg["ID_tbl_F_Aglm", i].Value = Write_Aglm((long)Num(dg["ID_tbl_F_Aglm", i].Value), long.Parse(dg["ID_tbl_Kala_Mavad", i].Value.ToString()), int.Parse(dg["ID_tbl_Anbar_Mavad", i].Value.ToString()),
+                        int.Parse(dg["ID_tblVahede_Kala", i].Value.ToString()), Num(dg["V_Asl", i].Value), Num(dg["V_Fare", i].Value), Tedad_Radif_Nahayi[i], 0, "tbl_TK_Tld_snd", out Fi_Radif).ToString();
+                    dg["Fi", i].Value = Fi_Radif.ToString();
+                    dg["Mablagh_Koll", i].Value = Math.Round(Fi_Radif * Tedad_Radif_Nahayi[i]).ToString();
+                    Mablagh_Bahaye_Tamam_Shode += Math.Round(Fi_Radif * Tedad_Radif_Nahayi[i]);
                     Aglm_TK_Tld_class._ID_tbl_TK_Tld = ID_tbl_TK_Tld1;
                     Aglm_TK_Tld_class._ID_tbl_F_Aglm = long.Parse(dg["ID_tbl_F_Aglm", i].Value.ToString());
                     Aglm_TK_Tld_class._Tedad_Gabl_Afzayesh_Kahesh = Tedad_Radif_Gabl_Afzayesh_Kahesh[i];
@@ -596,8 +601,26 @@ namespace EvlaLix.Tolid
                     Aglm_TK_Tld_class._D_A_M = Num(dg["D_A_M", i].Value);
                     if (!Aglm_TK_Tld_class.Insert_Taransaction()) throw new Exception();
                 }
-                Insert_Aglm(long.Parse(txtID_tbl_Kala_Product.Text), int.Parse(cmbAnbar_Product.SelectedValue.ToString()), int.Parse(CmbVahed.SelectedValue.ToString()),
-                    Num(txtV_Asl_TK_Tld.Text), Num(txtV_Fare_TK_Tld.Text), Tedad, Tedad > 0 ? Mablagh_Koll / Tedad : 0, Type_Product);
+                double Mablagh_Koll = Mablagh_Bahaye_Tamam_Shode + Haz;
+                if (New)
+                {
+                    Variable_ID_tbl_S1 = New_Sanad(Mablagh_Koll, Desc);
+                    Tolid_Tak_Marhale_class._ID_tbl_TK_Tld = ID_tbl_TK_Tld1;
+                    Tolid_Tak_Marhale_class._ID_tbl_S1 = Variable_ID_tbl_S1;
+                    if (!Tolid_Tak_Marhale_class.Update_ID_tbl_S1_Taransaction()) throw new Exception();
+                }
+                else
+                {
+                    s1_class._ID_tbl_S1 = Variable_ID_tbl_S1;
+                    s1_class._Date_S1 = txtDt_TK_Tld.Text;
+                    s1_class._Time_S1 = DateTime.Now.ToString("HH:mm:ss");
+                    s1_class._Desc_S1 = Desc;
+                    s1_class._J_S1 = Mablagh_Koll;
+                    if (!s1_class.Update_Taransaction()) throw new Exception();
+                }
+                double Fi_Product;
+                Write_Aglm(ID_Product_Aglm, long.Parse(txtID_tbl_Kala_Product.Text), int.Parse(cmbAnbar_Product.SelectedValue.ToString()), int.Parse(CmbVahed.SelectedValue.ToString()),
+                    Num(txtV_Asl_TK_Tld.Text), Num(txtV_Fare_TK_Tld.Text), Tedad, Mablagh_Koll, Type_Product, out Fi_Product);
 
                 if (rdoHaz2.Checked)
                     for (int i = 0; i < dgHaz.Rows.Count; i++)
@@ -652,6 +675,8 @@ namespace EvlaLix.Tolid
             catch (Exception ex)
             {
                 if (New) ID_tbl_TK_Tld1 = 0;
+                // The rows written in the rolled-back transaction keep the ids they had before it.
+                for (int i = 0; i < dg.Rows.Count && i < ID_Aglm_Gabl.Length; i++) dg["ID_tbl_F_Aglm", i].Value = ID_Aglm_Gabl[i];
                 Save_Final_Factor = "Not_Saved";
                 if (DataAccessLayer.objTrans != null)
                 {
@@ -667,22 +692,73 @@ namespace EvlaLix.Tolid
             }
         }
 
-        // One row of the items table in the transaction; returns its id.
-        long Insert_Aglm(long ID_tbl_Kala, int ID_tbl_Anbar, int ID_tblVahede_Kala, double V_Asl, double V_Fare, double Tedad, double Fi, string Type_tbl_F)
+        // The goods' stock before a row as the multi-stage send and receipt read it: the newest
+        // running figures (for a saved row, those older than the row itself), else the year's
+        // opening; false when the goods have neither.
+        bool Last_Mnd(long ID_tbl_Kala, long ID_tbl_F_Aglm, out double Megdar, out double Fi, out double Mablagh)
         {
+            Megdar = 0; Fi = 0; Mablagh = 0;
+            dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala", ID_tbl_F_Aglm > 0 ? "Select_Last_Bah_Kala11" : "Select_Last_Bah_Kala", GlobalVars.Global_ID_tbl_SalMaly, ID_tbl_Kala, ID_tbl_F_Aglm, "", "frmTolid_Tak_Marhale");
+            if (dtSearch1.Rows.Count > 0)
+            {
+                Megdar = Num(dtSearch1.Rows[0]["Mnd_Megdar"]);
+                Fi = Num(dtSearch1.Rows[0]["Mnd_Fi"]);
+                Mablagh = Num(dtSearch1.Rows[0]["Mnd_Mablagh"]);
+                return true;
+            }
+            dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala", "Select_Last_Bah_Kala_From_Eftetahye", GlobalVars.Global_ID_tbl_SalMaly, ID_tbl_Kala, 0, "", "frmTolid_Tak_Marhale");
+            if (dtSearch1.Rows.Count <= 0) return false;
+            Megdar = Num(dtSearch1.Rows[0]["Avl_Td_Kala"]);
+            Fi = Num(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"]);
+            Mablagh = Num(dtSearch1.Rows[0]["Mnd_Mablagh"]);
+            return true;
+        }
+
+        // One row of the items table in the transaction with the goods' running stock after it
+        // (Mnd_Megdar, Mnd_Fi, Mnd_Mablagh): a material row goes out at the running unit cost as
+        // the multi-stage send's rows do, the product row comes in at Mablagh (its unit cost in
+        // Fi_Ba_Haz) and averages in as the multi-stage receipt's row does. A saved row
+        // (ID_tbl_F_Aglm > 0) is rewritten in place; returns the row's id and its unit cost.
+        long Write_Aglm(long ID_tbl_F_Aglm, long ID_tbl_Kala, int ID_tbl_Anbar, int ID_tblVahede_Kala, double V_Asl, double V_Fare, double Tedad, double Mablagh, string Type_tbl_F, out double Fi)
+        {
+            double Mnd_Megdar, Mnd_Fi, Mnd_Mablagh;
+            bool Has_Mnd = Last_Mnd(ID_tbl_Kala, ID_tbl_F_Aglm, out Mnd_Megdar, out Mnd_Fi, out Mnd_Mablagh);
+            if (Type_tbl_F == Type_Product)
+            {
+                Fi = Tedad > 0 ? Math.Round(Mablagh / Tedad) : 0;
+                Aglam_Factor_class._Mnd_Megdar = Mnd_Megdar + Tedad;
+                Aglam_Factor_class._Mnd_Mablagh = Mnd_Mablagh + Mablagh;
+                Aglam_Factor_class._Mnd_Fi = Has_Mnd ? (Mnd_Mablagh + Mablagh) / (Mnd_Megdar + Tedad) : Fi;
+            }
+            else
+            {
+                Fi = Has_Mnd ? Mnd_Fi : 0;
+                Mablagh = Math.Round(Fi * Tedad);
+                Aglam_Factor_class._Mnd_Megdar = Mnd_Megdar - Tedad;
+                Aglam_Factor_class._Mnd_Mablagh = Mnd_Mablagh - Mablagh;
+                Aglam_Factor_class._Mnd_Fi = Fi;
+            }
             Aglam_Factor_class._ID_tbl_Kala = ID_tbl_Kala;
             Aglam_Factor_class._ID_tbl_Anbar = ID_tbl_Anbar;
             Aglam_Factor_class._ID_tblVahede_Kala = ID_tblVahede_Kala;
             Aglam_Factor_class._Tedad = Tedad;
             Aglam_Factor_class._V_Asl = V_Asl;
             Aglam_Factor_class._V_Fare = V_Fare;
+            Aglam_Factor_class._Fi_Bed_Haz = Type_tbl_F == Type_Product ? Fi : 0;
+            Aglam_Factor_class._Fi_Ba_Takh = Aglam_Factor_class._Fi_Bed_Haz;
+            Aglam_Factor_class._Fi_Ba_Haz = Aglam_Factor_class._Fi_Bed_Haz;
             Aglam_Factor_class._Tedad_Sadere = Tedad;
             Aglam_Factor_class._Fi_Sadere = Fi;
-            Aglam_Factor_class._Mablagh_Sadere = Math.Round(Fi * Tedad);
-            Aglam_Factor_class._Mnd_Fi = Fi;
+            Aglam_Factor_class._Mablagh_Sadere = Mablagh;
             Aglam_Factor_class._ID_tbl_F = ID_tbl_TK_Tld1;
             Aglam_Factor_class._Type_tbl_F = Type_tbl_F;
             Aglam_Factor_class._Spnd_tbl_F = false;
+            if (ID_tbl_F_Aglm > 0)
+            {
+                Aglam_Factor_class._ID_tbl_F_Aglm = ID_tbl_F_Aglm;
+                if (!Aglam_Factor_class.Update_Taransaction()) throw new Exception();
+                return ID_tbl_F_Aglm;
+            }
             if (!Aglam_Factor_class.Insert_Taransaction()) throw new Exception();
             dtSearch = s1_class.select_Taransaction("select ID_tbl_F_Aglm from tbl_F_Aglm where ID_tbl_F=" + ID_tbl_TK_Tld1.ToString() + " AND Type_tbl_F=N'" + Type_tbl_F + "' order by ID_tbl_F_Aglm desc");
             return long.Parse(dtSearch.Rows[0]["ID_tbl_F_Aglm"].ToString());
@@ -734,7 +810,7 @@ namespace EvlaLix.Tolid
             s2_class._Bestankar_S2 = Bes;
             s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
             s2_class._Create_By_Frm_P_s2 = "فرم تولید تک مرحله ای";
-            s2_class._Created_By_Tb_N_S2 = "tbl_TK_Tld";
+            s2_class._Created_By_Tb_N_S2 = Type_Product;
             s2_class._Created_By_Tb_I_S2 = ID_tbl_TK_Tld1;
             if (!s2_class.Insert_Taransaction()) throw new Exception();
         }
