@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using EvlaLix.Etelaate_Paye;
 using EvlaLix.Hogog;
@@ -23,6 +24,15 @@ namespace EvlaLix.Tests
             grid.CurrentCell = grid.Rows[row + 1].Cells[column];
         }
 
+        /// <summary>The user types the text into a cell as keys do: the cell is edited and left.</summary>
+        internal static void TypeCell(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
         /// <summary>A click on a cell (CurrentCell, then the grid's CellClick).</summary>
         internal static void ClickCell(DataGridView grid, int row, string column)
         {
@@ -37,17 +47,22 @@ namespace EvlaLix.Tests
             using (var form = new frmTamplate_Sms())
             {
                 Assert.Empty(Company.Show(form));
-                // a new row of the grid
-                ((DataTable)Grid(form).DataSource).Rows.Add(null, "تبریک", "عید مبارک");
-                ((DataTable)Grid(form).DataSource).Rows.Add(null, "یادآوری", "سررسید چک");
+                // two lines typed into the grid's new row, one after the other
+                TypeCell(Grid(form), Grid(form).NewRowIndex, "Title", "تبریک");
+                TypeCell(Grid(form), 0, "Body", "عید مبارک");
+                TypeCell(Grid(form), Grid(form).NewRowIndex, "Title", "یادآوری");
+                TypeCell(Grid(form), 1, "Body", "سررسید چک");
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
 
                 Edit(Grid(form), 0, "Body", "نوروز مبارک");
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
             }
-            DataTable rows = Company.Read("select Title,Body from tbl_TmpSms order by ID_tbl_TmpSms");
-            Assert.Equal(2, rows.Rows.Count);
-            Assert.Equal(new object[] { "تبریک", "نوروز مبارک" }, rows.Rows[0].ItemArray);
+            using (var form = new frmTamplate_Sms())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "تبریک", "نوروز مبارک", "یادآوری", "سررسید چک", null, null },
+                    Grid(form).Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells["Title"].Value as string, r.Cells["Body"].Value as string }));
+            }
         }
 
         [Fact]

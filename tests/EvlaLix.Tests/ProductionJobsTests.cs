@@ -170,21 +170,30 @@ namespace EvlaLix.Tests
         [Fact]
         public void A_production_shortfall_and_extra_document_is_saved_listed_and_reopened()
         {
-            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Karmand_TarafHesab,State) values(N'علی رضایی',1001,1,1)");
+            // two employees on a decree with Azar's attendance, as the pay run reads them
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Karmand_TarafHesab,State) values(N'علی رضایی',1001,1,1),(N'سارا احمدی',1002,1,1)");
+            PayrollTests.KindUnitTax();
+            PayrollTests.Insurance(200000000);
+            PayrollTests.Decree(5000000);
+            PayrollTests.Decree(5000000, 3);
+            PayrollTests.Attendance(30, 9, 2);
             using (var form = new frmKasar_Ezaf_Tolid(0))
             {
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("1", form.Control<TextBox>("txtN_Ksr_Ezf_Tld").Text);
-                form.Control<ComboBox>("cmbMh").SelectedIndex = 1;
-                form.Type("txtDt", "1405/02/31");
-                // a new row of the grid: the employee's shortfall and extra production
-                DataTable lines = (DataTable)form.Control<DataGridView>("dg").DataSource;
-                lines.Rows.Add(null, 2, null, 200000, 500000);
+                form.Control<ComboBox>("cmbMh").SelectedIndex = 8;
+                form.Type("txtDt", "1405/09/30");
+                // two lines typed into the grid's new row: Ali's shortfall, then Sara's surplus
+                var lines = form.Control<DataGridView>("dg");
+                BaseTablesTests.TypeCell(lines, lines.NewRowIndex, "ID_tbl_TarafHesab", "علی رضایی");
+                BaseTablesTests.TypeCell(lines, 0, "Ksr_Tld", "120000");
+                BaseTablesTests.TypeCell(lines, lines.NewRowIndex, "ID_tbl_TarafHesab", "سارا احمدی");
+                BaseTablesTests.TypeCell(lines, 1, "Ezf_Tld", "30000");
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
             }
-            Assert.Equal(new object[] { 1L, 2, "1405/02/31", 1, 2L, 200000m, 500000m },
-                Company.Read(@"select N_Ksr_Ezf_Tld,Mh,Dt,ID_tbl_SalMaly,ID_tbl_TarafHesab,Ksr_Tld,Ezf_Tld from tbl_Ksr_Ezf_Tld
-                    inner join tbl_Aglm_Ksr_Ezf_Tld on tbl_Ksr_Ezf_Tld.ID_tbl_Ksr_Ezf_Tld=tbl_Aglm_Ksr_Ezf_Tld.ID_tbl_Ksr_Ezf_Tld").Rows[0].ItemArray);
+            Assert.Equal(new object[] { 1L, 9, "1405/09/30", 1 }, Company.Read("select N_Ksr_Ezf_Tld,Mh,Dt,ID_tbl_SalMaly from tbl_Ksr_Ezf_Tld").Rows[0].ItemArray);
+            Assert.Equal(new object[] { 2L, 120000m, 0m, 3L, 0m, 30000m }, Company.Read("select ID_tbl_TarafHesab,Ksr_Tld,Ezf_Tld from tbl_Aglm_Ksr_Ezf_Tld where ID_tbl_Ksr_Ezf_Tld=1 order by ID_tbl_Aglm_Ksr_Ezf_Tld")
+                .Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
             using (var list = new frmLists1("tbl_Ksr_Ezf_Tld"))
             {
                 Assert.Empty(Company.Show(list));
@@ -193,10 +202,21 @@ namespace EvlaLix.Tests
                 using (var form = new frmKasar_Ezaf_Tolid((long)grid["ID_tbl_Ksr_Ezf_Tld", 0].Value))
                 {
                     Assert.Empty(Company.Show(form));
-                    Assert.Equal("اردیبهشت", form.Control<ComboBox>("cmbMh").Text);
-                    Assert.Equal(500000m, form.Control<DataGridView>("dg")["Ezf_Tld", 0].Value);
+                    Assert.Equal("آذر", form.Control<ComboBox>("cmbMh").Text);
+                    var lines = form.Control<DataGridView>("dg");
+                    Assert.Equal(new object[] { "علی رضایی", "سارا احمدی" }, new[] { lines["ID_tbl_TarafHesab", 0].FormattedValue, lines["ID_tbl_TarafHesab", 1].FormattedValue });
                 }
             }
+            // Azar's pay run of both: the shortfall and the surplus of each one's line
+            using (var form = new frmMohasebe(0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<RadioButton>("rdo9").Checked = true;
+                foreach (DataGridViewRow employee in form.Control<DataGridView>("dg").Rows) employee.Cells["Select_TarafHesab"].Value = true;
+                Assert.Equal(new[] { ".محاسبه حقوق با موفقیت ثبت گردید" }, form.Press("btnMohasebe"));
+            }
+            Assert.Equal(new object[] { 2L, 120000m, 0m, 3L, 0m, 30000m }, Company.Read("select ID_tbl_TarafHesab,Mbg_Kasr_Tolid,Mbg_Ezafe_Tolid from tbl_Aglm_Moh_Hog order by ID_tbl_TarafHesab")
+                .Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
         }
 
         [Fact]

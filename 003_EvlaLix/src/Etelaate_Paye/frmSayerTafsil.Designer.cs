@@ -18,7 +18,7 @@ namespace EvlaLix.Etelaate_Paye
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new EvlaLix.Grid_DataTable();
             this.ID_tbl_SayerTafsil = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_SayerTafsil = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Code_SayerTafsil = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -112,7 +112,7 @@ namespace EvlaLix.Etelaate_Paye
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private EvlaLix.Grid_DataTable dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_SayerTafsil;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_SayerTafsil;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_SayerTafsil;

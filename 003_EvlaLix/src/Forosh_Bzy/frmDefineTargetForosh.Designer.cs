@@ -18,7 +18,7 @@ namespace EvlaLix.Forosh_Bzy
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new EvlaLix.Grid_DataTable();
             this.clmID_tbl_TargetForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmNuTargetForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_Bzy = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -232,7 +232,7 @@ namespace EvlaLix.Forosh_Bzy
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private EvlaLix.Grid_DataTable dg;
         private System.Windows.Forms.DataGridView dgAglam;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TargetForosh;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmNuTargetForosh;

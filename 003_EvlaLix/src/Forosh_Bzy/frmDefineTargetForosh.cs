@@ -53,7 +53,8 @@ namespace EvlaLix.Forosh_Bzy
         }
 
         /// <summary>
-        /// Shows the id column of a grid as a combo of the names the table gives for each id.
+        /// Shows the id column of a grid as a combo of the names the table gives for each id; its cell
+        /// shows the name of its id and reads a chosen name back as its id (Mono's combo cell does neither).
         /// </summary>
         private static void Combo_Column(DataGridView grid, string name, DataTable items, string display)
         {
@@ -61,14 +62,7 @@ namespace EvlaLix.Forosh_Bzy
             int index = grid.Columns[name].Index;
             string header = grid.Columns[name].HeaderText;
             grid.Columns.RemoveAt(index);
-            grid.Columns.Insert(index, new DataGridViewComboBoxColumn { Name = name, DataPropertyName = name, HeaderText = header, DataSource = items, ValueMember = items.Columns[0].ColumnName, DisplayMember = display });
-            // the cell shows the name of its id (Mono's combo cell shows the id itself)
-            grid.CellFormatting += (sender, e) =>
-            {
-                if (e.ColumnIndex < 0 || grid.Columns[e.ColumnIndex].Name != name || !long.TryParse(Convert.ToString(e.Value), out long id)) return;
-                DataRow[] found = items.Select(items.Columns[0].ColumnName + "=" + id);
-                if (found.Length > 0) { e.Value = found[0][display].ToString(); e.FormattingApplied = true; }
-            };
+            grid.Columns.Insert(index, new DataGridViewComboBoxColumn { CellTemplate = new Grid_DataTable.Combo_Cell(), Name = name, DataPropertyName = name, HeaderText = header, DataSource = items, ValueMember = items.Columns[0].ColumnName, DisplayMember = display });
         }
 
         /// <summary>

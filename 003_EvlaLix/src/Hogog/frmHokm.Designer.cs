@@ -18,7 +18,7 @@ namespace EvlaLix.Hogog
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new EvlaLix.Grid_DataTable();
             this.clmID_tbl_Hkm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmNam_Hkm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmCod_Hkm = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -416,7 +416,7 @@ namespace EvlaLix.Hogog
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private EvlaLix.Grid_DataTable dg;
         private System.Windows.Forms.DataGridView dgJadval;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Hkm;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmNam_Hkm;

@@ -31,6 +31,8 @@ namespace EvlaLix.Hogog
         {
             try
             {
+                // each line's employee, chosen by name from the active employees
+                clmID_tbl_TarafHesab.DataSource = Ksr_Ezf_Tld_Class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where State=1 and Karmand_TarafHesab=1 order by ID_tbl_TarafHesab");
                 Load_List();
             }
             catch (Exception ex)
@@ -63,6 +65,9 @@ namespace EvlaLix.Hogog
             dtList = dal.dataselect("select * from tbl_Aglm_Ksr_Ezf_Tld where ID_tbl_Ksr_Ezf_Tld=" + ID_tbl_Ksr_Ezf_Tld);
             dal.cmd.Parameters.Clear();
             dal.disconnect();
+            // a new line's shortfall and surplus start at 0, as the payroll run parses both
+            dtList.Columns["Ksr_Tld"].DefaultValue = 0;
+            dtList.Columns["Ezf_Tld"].DefaultValue = 0;
             dg.DataSource = dtList;
             if (dg.Columns.Contains("ID_tbl_Aglm_Ksr_Ezf_Tld")) dg.Columns["ID_tbl_Aglm_Ksr_Ezf_Tld"].ReadOnly = true;
             if (dg.Columns.Contains("ID_tbl_Ksr_Ezf_Tld")) dg.Columns["ID_tbl_Ksr_Ezf_Tld"].Visible = false;

@@ -18,7 +18,7 @@ namespace EvlaLix.SmsEmail
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new EvlaLix.Grid_DataTable();
             this.clmID_tbl_TmpSms = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmBody = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -115,7 +115,7 @@ namespace EvlaLix.SmsEmail
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private EvlaLix.Grid_DataTable dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TmpSms;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmTitle;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmBody;
