@@ -111,6 +111,28 @@ namespace EvlaLix.AmaliyatKala_Anbar
         }
 
         /// <summary>
+        /// Gives one line's store list the goods' stores (ID_tbl_AnbarHa, ids joined by '-') and picks the
+        /// saved store, or the goods' main one (ID_tbl_A_P) for "0", as the sale's Load_cmbAnbar_DG does.
+        /// </summary>
+        public static void Load_cmbAnbar_DG(DataGridView dg, string ID_tbl_Kala_Str, int Row_Index, string ID_Selected_Anbar)
+        {
+            try
+            {
+                DataTable dt = kala_class.select("select ID_tbl_AnbarHa,ID_tbl_A_P from tbl_Kala where ID_tbl_Kala=" + long.Parse(ID_tbl_Kala_Str));
+                string[] Items = Array.ConvertAll(dt.Rows[0]["ID_tbl_AnbarHa"].ToString().Split('-'), a => Name_Anbar(a));
+                ((DataGridViewComboBoxCell)dg["Name_Anbar", Row_Index]).DataSource = Items;
+                dg["Name_Anbar", Row_Index].Value = Name_Anbar(ID_Selected_Anbar != "0" ? ID_Selected_Anbar : dt.Rows[0]["ID_tbl_A_P"].ToString());
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+            }
+        }
+
+        static string Name_Anbar(string ID_tbl_Anbar) =>
+            kala_class.select("select Name_Anbar from tbl_Anbar where ID_tbl_Anbar=" + long.Parse(ID_tbl_Anbar)).Rows[0]["Name_Anbar"].ToString();
+
+        /// <summary>
         /// Puts the service on the service grid's last line (a new line when the last one is
         /// taken): its name, code, unit, sale price, tax and levy rates and exemption, quantity 1.
         /// </summary>

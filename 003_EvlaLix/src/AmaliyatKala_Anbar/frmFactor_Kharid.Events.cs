@@ -111,7 +111,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 DgFactor["Takhfif_Radif_Darsad_Kala", r].Value = L["D_T_Radf_K"].ToString();
                 DgFactor["Mablagh_Khales_Radif", r].Value = L["M_KHLS"].ToString();
                 DgFactor["MO_Az_KH_Kala", r].Value = L["MO_Az_KH_Kala"] != DBNull.Value && Convert.ToBoolean(L["MO_Az_KH_Kala"]);
-                Load_cmbAnbar_DG(L["ID_tbl_Kala"].ToString(), r, L["ID_tbl_Anbar"].ToString());
+                Factor_Grid.Load_cmbAnbar_DG(DgFactor, L["ID_tbl_Kala"].ToString(), r, L["ID_tbl_Anbar"].ToString());
                 Load_Combo_DG("Vahede_Name", r, "select Vahede_Name as Name from tblVahede_Kala where ID_tblVahede_Kala=" + long.Parse(L["ID_tblVahede_Kala"].ToString()));
             }
             Factor_Grid.Load_Hazine(DGHazine, ID_tbl_F_Kh1, "tbl_F_Kh");
@@ -255,7 +255,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 DgFactor["AV_Radf_K", r].Value = dt.Rows[0]["D_Av_Kala"].ToString();
                 DgFactor["MO_Az_KH_Kala", r].Value = dt.Rows[0]["MO_Az_KH_Kala"] != DBNull.Value && (bool)dt.Rows[0]["MO_Az_KH_Kala"];
                 DgFactor["V_Asl", r].Value = "1";
-                Load_cmbAnbar_DG(ID_Kala.ToString(), r, "0");
+                Factor_Grid.Load_cmbAnbar_DG(DgFactor, ID_Kala.ToString(), r, "0");
                 Load_Combo_DG("Vahede_Name", r, @"select Vahede_Name as Name from tbl_Zarayeb inner join tblVahede_Kala on tbl_Zarayeb.ID_tblVahede_Asli=tblVahede_Kala.ID_tblVahede_Kala where ID_tbl_Kala=" + ID_Kala
                     + @" union select Vahede_Name from tbl_Zarayeb inner join tblVahede_Kala on tbl_Zarayeb.ID_tblVahede_Farei=tblVahede_Kala.ID_tblVahede_Kala where ID_tbl_Kala=" + ID_Kala);
                 dt = kala_class.select(@"select top(1) Vahede_Name from tbl_Zarayeb inner join tblVahede_Kala on tbl_Zarayeb.ID_tblVahede_Asli=tblVahede_Kala.ID_tblVahede_Kala where ID_tbl_Kala=" + ID_Kala);
@@ -272,45 +272,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void Load_Combo_DG(string Column, int Row_Index, string Sql)
         {
             Factor_Grid.Load_Combo(DgFactor, Column, Row_Index, Sql);
-        }
-
-        /// <summary>
-        /// Fills the warehouse list of one grid line from the goods' warehouses (ID_tbl_AnbarHa, ids joined
-        /// by '-') and picks the saved warehouse, or the goods' main one (ID_tbl_A_P) for "0", as the sale's
-        /// Load_cmbAnbar_DG does.
-        /// </summary>
-        void Load_cmbAnbar_DG(string ID_tbl_Kala_Str, int Row_Index, string ID_Selected_Anbar)
-        {
-            try
-            {
-                arr_Vahed = null;
-                string Anbar_Parent = "";
-                dtSearch = s1_class.select("select ID_tbl_AnbarHa,ID_tbl_A_P from tbl_Kala where ID_tbl_Kala=" + long.Parse(ID_tbl_Kala_Str));
-                Anbar_Parent = dtSearch.Rows[0]["ID_tbl_A_P"].ToString();
-                string[] Arr_Anbar_Ha = dtSearch.Rows[0]["ID_tbl_AnbarHa"].ToString().Split('-');
-                arr_Vahed = new string[Arr_Anbar_Ha.Length];
-                for (int a = 0; a < Arr_Anbar_Ha.Length; a++)
-                {
-                    dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where ID_tbl_Anbar=" + long.Parse(Arr_Anbar_Ha[a]));
-                    arr_Vahed[a] = dtSearch.Rows[0]["Name_Anbar"].ToString();
-                }
-                DataGridViewComboBoxCell R = (DataGridViewComboBoxCell)DgFactor.Rows[Row_Index].Cells[3];
-                R.DataSource = arr_Vahed;
-                if (ID_Selected_Anbar != "0")
-                {
-                    dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where ID_tbl_Anbar=" + long.Parse(ID_Selected_Anbar));
-                    DgFactor["Name_Anbar", Row_Index].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
-                }
-                else
-                {
-                    dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where ID_tbl_Anbar=" + long.Parse(Anbar_Parent));
-                    DgFactor["Name_Anbar", Row_Index].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
-                }
-            }
-            catch (Exception ex)
-            {
-                MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-            }
         }
     }
 }
