@@ -314,8 +314,8 @@ namespace EvlaLix.Tests
             // the closing voucher's lines the other way round, numbered 1 in 1406 (voucher 2 of its own sequence, as 1405's closing voucher is)
             Assert.Equal(new[] { "2 1 2 210101 0 1000", "2 1 2 110501 1000 0" }, Lines(@"select tbl_S1.ID_tbl_S1,Number_S1,tbl_S1.ID_tbl_SalMaly,Code_HsMt_S2,Bedehkar_S2,Bestankar_S2
                 from tbl_S1 inner join tbl_S2 on tbl_S2.ID_tbl_S1=tbl_S1.ID_tbl_S1 and tbl_S2.ID_tbl_SalMaly=tbl_S1.ID_tbl_SalMaly where Type_ES1=N'Eftetahye' order by ID_tbl_S2"));
-            // each warehouse carried at its last row's cost: 10 at 100 and 10 at 150, 2,500 in all
-            Assert.Equal(new[] { "1 1 10 100 2", "1 2 10 150 2" }, Lines("select ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,ID_tbl_SalMaly from tbl_TF_Kala order by ID_tbl_Anbar"));
+            // each warehouse carried at the goods' last running cost over both: 10 at 150 and 10 at 150, 3,000 in all
+            Assert.Equal(new[] { "1 1 10 150 2", "1 2 10 150 2" }, Lines("select ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,ID_tbl_SalMaly from tbl_TF_Kala order by ID_tbl_Anbar"));
             Assert.Equal(10d, Convert.ToDouble(ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", 1, 1, 2, "One_To_Date", "@frmFactor_Forosh").Rows[0]["Mnd_Kala"]));
             // each year lists its own vouchers with their own lines' totals, and reopens a voucher with its own lines
             using (var form = new frmSanad_List())
@@ -330,8 +330,8 @@ namespace EvlaLix.Tests
                 Assert.Equal(2, ((DataGridView)form.Control<Control>("DGS2").Controls[0]).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             }
             // 1406's stocktaking counts warehouse 2's opening stock, its first sale from warehouse 2 is costed at the goods' whole opening
-            // (20 at 2,500 / 20 = 125: 3 cost 375, 17 left worth 2,125) and the second at the first's running row (2 cost 250, 15 left
-            // worth 1,875), and the cost-of-goods screen opens with it (the sales accounts set, screws sold at 200 a unit)
+            // (20 at 3,000 / 20 = 150: 3 cost 450, 17 left worth 2,550) and the second at the first's running row (2 cost 300, 15 left
+            // worth 2,250), and the cost-of-goods screen opens with it (the sales accounts set, screws sold at 200 a unit)
             foreach (var kind in new[] { "F_D", "Mal_F_D", "AV_F_D", "Tkh_F_D", "Jayeze_F_D", "Bah_F_D" })
                 Company.Exec("update tbl_Settings set Cd_Moen_" + kind + "=@p0,Name_tbl_Hesab_" + kind + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + kind + "=@p1",
                     kind == "Bah_F_D" ? "710101" : "610101", Id(kind == "Bah_F_D" ? "710101" : "610101"));
@@ -342,10 +342,10 @@ namespace EvlaLix.Tests
             Sell("3");
             Assert.Equal("7", Count("7"));
             Assert.Equal(new[] { "7 7" }, Lines("select Mnd_Kala_In_Sys,Sh1 from tbl_F_Aglm_Anb_G"));
-            Assert.Equal("20 125 2500 3 375 17 2125", Cost());
+            Assert.Equal("20 150 3000 3 450 17 2550", Cost());
             Sell("2");
-            Assert.Equal(new[] { "17 125 2125", "15 125 1875" }, Lines("select Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF' order by ID_tbl_F_Aglm"));
-            Assert.Equal(new[] { "710101 375 0", "110501 0 375", "710101 250 0", "110501 0 250" }, Lines(@"select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
+            Assert.Equal(new[] { "17 150 2550", "15 150 2250" }, Lines("select Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF' order by ID_tbl_F_Aglm"));
+            Assert.Equal(new[] { "710101 450 0", "110501 0 450", "710101 300 0", "110501 0 300" }, Lines(@"select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
                 where Created_By_Tb_N_S2=N'tbl_FF' and Code_HsMt_S2 in (N'710101',N'110501') order by ID_tbl_S2"));
             Year("1405");
             using (var form = new frmSanad_List())

@@ -432,7 +432,7 @@ namespace EvlaLix.Amaliyat_Maly
                             // used as both the opening unit cost and the last cost price.
                             dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.BahKala("Proc_Kala", "Select_Last_Bah_Kala_to_next_year", Old_ID_tbl_SalMaly, 0, 0, 0, 
                                 "AND ID_tbl_Kala = " + dtKala.Rows[gg]["ID_tbl_Kala"].ToString() +
-                                 " AND ID_tbl_Anbar = " + dtAnbar.Rows[vv]["ID_tbl_Anbar"].ToString() + "@", "frmBastan_SaleMaly");
+                                 "@", "frmBastan_SaleMaly");
 
                             if (dtSearch.Rows.Count > 0)
                             {

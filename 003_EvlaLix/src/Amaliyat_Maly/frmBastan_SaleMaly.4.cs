@@ -42,14 +42,13 @@ namespace EvlaLix.Amaliyat_Maly
                         if (double.Parse(dtTmp.Rows[0]["Mnd_Kala"].ToString()) > 0)
                         {
                             // The preferred unit cost is the last cost recorded in the old year
-                            // for this item and warehouse. The filter string ends with '@', which
+                            // for this item, over all its warehouses. The filter string ends with '@', which
                             // the procedure call passes along as part of its criteria.
-                            dtSearch = Exec_Proc_Func_Sql_class.BahKala("Proc_Kala", "Select_Last_Bah_Kala_to_next_year", Old_ID_tbl_SalMaly, 0, 0, 0, "AND ID_tbl_Kala = " + dt_Kala.Rows[i]["ID_tbl_Kala"].ToString() + " AND ID_tbl_Anbar = " + dt_Anbar.Rows[j]["ID_tbl_Anbar"].ToString() + "@", "frmBastan_SaleMaly");
+                            dtSearch = Exec_Proc_Func_Sql_class.BahKala("Proc_Kala", "Select_Last_Bah_Kala_to_next_year", Old_ID_tbl_SalMaly, 0, 0, 0, "AND ID_tbl_Kala = " + dt_Kala.Rows[i]["ID_tbl_Kala"].ToString() + "@", "frmBastan_SaleMaly");
                             if (dtSearch.Rows.Count > 0)
                             {
                                 // The same figure is stored both as the opening unit cost and as
-                                // the last cost, so the new year starts with one cost per item and
-                                // warehouse.
+                                // the last cost, so the new year starts with one cost per item.
                                 Tedad_Fi_Kala_class._Avl_Fi_Kala = double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString());
                                 Tedad_Fi_Kala_class._Last_Bah_Tam_Kala = double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString());
                                 Tedad_Fi_Kala_class._ID_tbl_Kala = long.Parse(dt_Kala.Rows[i]["ID_tbl_Kala"].ToString());
