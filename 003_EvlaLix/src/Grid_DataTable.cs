@@ -15,6 +15,34 @@ namespace EvlaLix
     /// </summary>
     public class Grid_DataTable : DataGridView
     {
+        bool entering_new_row;
+
+        /// <summary>
+        /// Mono's grid, entering its new row, sets the list's position to the new row's index, which the
+        /// list (with no line there) takes as its last line; when that is not the current line, the
+        /// position change moves the current cell into the last line and the typed cells land in it.
+        /// That move is refused until the new row is entered (OnRowEnter).
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (entering_new_row) return false;
+            entering_new_row = rowIndex == NewRowIndex && CurrentCellAddress.Y != rowIndex && DataSource is DataTable;
+            try
+            {
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
+            finally
+            {
+                entering_new_row = false;
+            }
+        }
+
+        protected override void OnRowEnter(DataGridViewCellEventArgs e)
+        {
+            entering_new_row = false;
+            base.OnRowEnter(e);
+        }
+
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
             if (!(DataSource is DataTable)) base.OnUserAddedRow(e);

@@ -62,7 +62,13 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(form));
                 Assert.Equal(new[] { "تبریک", "نوروز مبارک", "یادآوری", "سررسید چک", null, null },
                     Grid(form).Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells["Title"].Value as string, r.Cells["Body"].Value as string }));
+                // a third line typed into the new row under the two saved ones
+                TypeCell(Grid(form), Grid(form).NewRowIndex, "Title", "تولد");
+                TypeCell(Grid(form), 2, "Body", "تولدت مبارک");
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
             }
+            Assert.Equal(new[] { "تبریک", "نوروز مبارک", "یادآوری", "سررسید چک", "تولد", "تولدت مبارک" },
+                Company.Read("select Title,Body from tbl_TmpSms order by ID_tbl_TmpSms").Rows.Cast<DataRow>().SelectMany(r => new[] { r[0] as string, r[1] as string }));
         }
 
         [Fact]

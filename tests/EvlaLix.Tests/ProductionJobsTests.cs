@@ -322,34 +322,42 @@ namespace EvlaLix.Tests
         {
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001)");
             Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(2,1,1)");
-            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'آرد',101),(N'نان',102)");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'آرد',101),(N'نان',102),(N'شیرینی',103)");
             using (var form = new frmDefineTargetForosh())
             {
                 Assert.Empty(Company.Show(form));
-                // a new row of each grid: the target of the marketer, then its goods
+                // a new row of the target grid, saved; then its number typed over and two goods lines typed, saved together
                 var targets = form.Control<DataGridView>("dg");
                 Assert.Equal("بازاریاب", targets.Columns["ID_tbl_Bzy"].HeaderText);
                 ((DataTable)targets.DataSource).Rows.Add(null, 1, 1L, "1405/01/01", "1405/06/31", 1);
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
                 Assert.Equal("رضا بازاریاب", targets["ID_tbl_Bzy", 0].FormattedValue);
-                targets.CurrentCell = targets["NuTargetForosh", 0];
-                DataTable goods = (DataTable)form.Control<DataGridView>("dgAglam").DataSource;
-                DataRow line = goods.NewRow();
-                line["ID_tbl_Kala_Khedmat"] = 2L;
-                line["Vz_TargetForosh"] = 500;
-                line["Mg_TargetForosh"] = 250000000;
-                goods.Rows.Add(line);
+                BaseTablesTests.TypeCell(targets, 0, "NuTargetForosh", "11");
+                Line(form, "آرد", "5", "500000");
+                Line(form, "نان", "7", "700000");
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
             }
-            Assert.Equal(new object[] { 1L, 1L, 2L, "tbl_Kala", 500m, 250000000m }, Company.Read(@"select NuTargetForosh,ID_tbl_Bzy,ID_tbl_Kala_Khedmat,Type_Kala_Khedmat,Vz_TargetForosh,Mg_TargetForosh
-                from tbl_TargetForosh inner join tbl_Aglm_TargetForosh on tbl_TargetForosh.ID_tbl_TargetForosh=tbl_Aglm_TargetForosh.ID_tbl_TargetForosh").Rows[0].ItemArray);
             using (var form = new frmDefineTargetForosh())
             {
                 Assert.Empty(Company.Show(form));
                 var goods = form.Control<DataGridView>("dgAglam");
-                Assert.Equal("نان", goods["ID_tbl_Kala_Khedmat", 0].FormattedValue);
-                Assert.Equal(250000000m, goods["Mg_TargetForosh", 0].Value);
+                Assert.Equal(new object[] { "آرد", "نان" }, new[] { goods["ID_tbl_Kala_Khedmat", 0].FormattedValue, goods["ID_tbl_Kala_Khedmat", 1].FormattedValue });
+                Line(form, "شیرینی", "3", "300000");
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
             }
+            Assert.Equal(new object[] { 11L, 1L, 1L, "tbl_Kala", 5m, 500000m, 11L, 1L, 2L, "tbl_Kala", 7m, 700000m, 11L, 1L, 3L, "tbl_Kala", 3m, 300000m },
+                Company.Read(@"select NuTargetForosh,ID_tbl_Bzy,ID_tbl_Kala_Khedmat,Type_Kala_Khedmat,Vz_TargetForosh,Mg_TargetForosh from tbl_TargetForosh
+                inner join tbl_Aglm_TargetForosh on tbl_TargetForosh.ID_tbl_TargetForosh=tbl_Aglm_TargetForosh.ID_tbl_TargetForosh order by ID_tbl_Aglm_TargetForosh").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+        }
+
+        /// <summary>A goods line of the shown target typed into its grid's new row: the goods picked by name, quantity, amount.</summary>
+        private static void Line(Form form, string goods, string quantity, string amount)
+        {
+            var lines = form.Control<DataGridView>("dgAglam");
+            int row = lines.NewRowIndex;
+            BaseTablesTests.TypeCell(lines, row, "ID_tbl_Kala_Khedmat", goods);
+            BaseTablesTests.TypeCell(lines, row, "Vz_TargetForosh", quantity);
+            BaseTablesTests.TypeCell(lines, row, "Mg_TargetForosh", amount);
         }
     }
 }

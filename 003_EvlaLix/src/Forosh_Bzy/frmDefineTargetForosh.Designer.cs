@@ -28,7 +28,7 @@ namespace EvlaLix.Forosh_Bzy
             this.clmDt_Up = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmTm_Up = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_Users_Up = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dgAglam = new System.Windows.Forms.DataGridView();
+            this.dgAglam = new EvlaLix.Grid_DataTable();
             this.clmID_tbl_Aglm_TargetForosh_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_TargetForosh_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_Kala_Khedmat_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -233,7 +233,7 @@ namespace EvlaLix.Forosh_Bzy
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
         private EvlaLix.Grid_DataTable dg;
-        private System.Windows.Forms.DataGridView dgAglam;
+        private EvlaLix.Grid_DataTable dgAglam;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TargetForosh;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmNuTargetForosh;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Bzy;
