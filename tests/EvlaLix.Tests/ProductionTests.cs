@@ -105,6 +105,9 @@ namespace EvlaLix.Tests
         /// 10,000 + overhead 5 x 50 + wage 5 x 100 = 10,750, or 2,150 a loaf: the flour row leaves
         /// 90 worth 90,000, the bread row 5 at 2,150 worth 10,750, and saving it again unchanged
         /// keeps both rows and figures. 50 more loaves need 100 kilos with 90 left: refused.
+        /// Reopened and changed to 3 loaves, it shows 6 kilos (6,000) and 6,000 + 3 x 50 + 3 x 100
+        /// = 6,450, or 2,150 a loaf, before saving, and saves the flour row as 6 leaving 94 worth
+        /// 94,000 and the bread row as 3 at 2,150 worth 6,450.
         /// </summary>
         [Fact]
         public void A_single_stage_production_moves_its_flour_and_bread_at_cost()
@@ -151,6 +154,19 @@ namespace EvlaLix.Tests
                     + " جهت استفاده کمتر می باشد، مواد مجوز موجودی منفی ندارد " + Environment.NewLine }, form.Press("btnSave"));
             }
             Assert.Single(Company.Read("select * from tbl_TK_Tld").Rows);
+
+            using (var form = new frmTolid_Tak_Marhale(1L, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtV_Asl_TK_Tld", "3");
+                Leave(form, "txtV_Asl_TK_Tld");
+                Assert.Equal("6", form.Control<DataGridView>("dg")["Tedad", 0].Value);
+                Assert.Equal(new[] { "6,450", "2,150" }, new[] { form.Control<TextBox>("txtMablagh_Bahaye_Tamam_Shode").Text, form.Control<TextBox>("txtFi").Text });
+                Assert.Equal(new[] { ".تولید تک مرحله ای ویرایش گردید" }, form.Press("btnSave"));
+            }
+            rows = Company.Read(Rows);
+            Assert.Equal(new object[] { 2L, "tbl_TK_Tld_snd", 1L, 6m, 0m, 94m, 1000m, 94000m }, rows.Rows[0].ItemArray);
+            Assert.Equal(new object[] { 3L, "tbl_TK_Tld_Dr", 2L, 3m, 2150m, 3m, 2150m, 6450m }, rows.Rows[1].ItemArray);
         }
 
         [Fact]

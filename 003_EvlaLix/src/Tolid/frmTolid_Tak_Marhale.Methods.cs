@@ -318,6 +318,9 @@ namespace EvlaLix.Tolid
                 Mablagh_Bahaye_Tamam_Shode = 0;
                 double Tedad_Formol = Num(txtTedad_Formol_Tld.Text);
                 double Tedad_Product = Num(txtTedad_TK_Tld.Text);
+                // A saved production, opened with no formula picked, reads its formula's rows here.
+                if (dtFormol_Tolid.Rows.Count == 0 && Num(txtID_tbl_Formol_Tld.Text) > 0)
+                    dtFormol_Tolid = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Formol_Tld", "SelectList1", 0, GlobalVars.Global_ID_tbl_SalMaly, " where tbl_Formol_Tld.ID_tbl_Formol_Tld=" + long.Parse(txtID_tbl_Formol_Tld.Text).ToString(), "frmTolid_Tak_Marhale");
                 for (i = 0; i < dg.Rows.Count; i++)
                 {
                     if (dg["ID_tbl_Kala_Mavad", i].Value == null || Num(dg["ID_tbl_Kala_Mavad", i].Value) <= 0) continue;
@@ -514,8 +517,6 @@ namespace EvlaLix.Tolid
             for (int i = 0; i < dg.Rows.Count; i++) ID_Aglm_Gabl[i] = Convert.ToString(dg["ID_tbl_F_Aglm", i].Value);
             try
             {
-                if (dtFormol_Tolid.Rows.Count == 0)
-                    dtFormol_Tolid = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Formol_Tld", "SelectList1", 0, GlobalVars.Global_ID_tbl_SalMaly, " where tbl_Formol_Tld.ID_tbl_Formol_Tld=" + long.Parse(txtID_tbl_Formol_Tld.Text).ToString(), "frmTolid_Tak_Marhale");
                 dg_CellEndEdit(null, null);
                 double Tedad = Num(txtTedad_TK_Tld.Text);
                 double Sarbar = rdoHaz1.Checked ? Sarbar_Rate() : 0;
