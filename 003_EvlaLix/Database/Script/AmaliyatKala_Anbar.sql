@@ -180,7 +180,7 @@ GO
 -- the lists and the waste and consignment forms): Mnd_Kala = the year's opening stock (tbl_TF_Kala,
 -- undated) and the quantities (Tedad) that came in minus those that went out on the item rows
 -- (tbl_F_Aglm) of the year, each row dated by its header. @where is the date range
--- ('''<from>'' AND ''<to>'''); rows whose header has no date (warehouse documents) always count.
+-- ('''<from>'' AND ''<to>'''); the undated opening stock always counts.
 -- In: purchases (tbl_F_Kh), sales returns (tbl_FBB), consignments received (tbl_Am_D_Nz_Ma),
 -- warehouse receipts (tbl_EAnb_Up, Ezafi_Anbar) and production and outsourcing receipts (tbl_Daryaft_Tld, tbl_Daryaft_Tld_Sofaresh, tbl_DS_Tld,
 -- a single-stage production's product tbl_TK_Tld_Dr). Out:
@@ -237,7 +237,7 @@ BEGIN
         FROM (SELECT
             CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'', N''tbl_TK_Tld_Dr'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Vorod,
             CASE WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'', N''tbl_TK_Tld_snd'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Khoroj,
-            COALESCE(f.Dt_F, k.Date_F_Kh, r.Dt_FBB, b.Dte_BB, z.Dt_Z, am.Dt_AM, bam.Dt_AM) AS Dt
+            COALESCE(f.Dt_F, k.Date_F_Kh, r.Dt_FBB, b.Dte_BB, z.Dt_Z, am.Dt_AM, bam.Dt_AM, e.Dt_EAnb, s.Dt_Send_Tld, ss.Dt_Begin, d.Dt_Daryaft_Tld, ds.Dt_Daryaft_Tld_Sofaresh, bs.Dt_BS_Tld, dt.Dt_DS_Tld, m.Dt_Masraf, g.Dt, tk.Dt_TK_Tld) AS Dt
             FROM tbl_F_Aglm a
             LEFT JOIN tbl_FF f ON a.Type_tbl_F = N''tbl_FF'' AND f.ID_tbl_FF = a.ID_tbl_F
             LEFT JOIN tbl_F_Kh k ON a.Type_tbl_F = N''tbl_F_Kh'' AND k.ID_tbl_F_Kh = a.ID_tbl_F
@@ -246,6 +246,16 @@ BEGIN
             LEFT JOIN tbl_Z z ON a.Type_tbl_F = N''tbl_Z'' AND z.ID_tbl_Z = a.ID_tbl_F
             LEFT JOIN tbl_Am_D_Nz_Ma am ON a.Type_tbl_F = N''tbl_Am_D_Nz_Ma'' AND am.ID_tbl_Am_D_Nz_Ma = a.ID_tbl_F
             LEFT JOIN tbl_BAm_D_Nz_Ma bam ON a.Type_tbl_F = N''tbl_BAm_D_Nz_Ma'' AND bam.ID_tbl_BAm_D_Nz_Ma = a.ID_tbl_F
+            LEFT JOIN tbl_EAnb e ON a.Type_tbl_F IN (N''tbl_EAnb_Up'', N''tbl_EAnb_Down'') AND e.ID_tbl_EAnb = a.ID_tbl_F
+            LEFT JOIN tbl_Send_Tld s ON a.Type_tbl_F = N''tbl_Send_Tld'' AND s.ID_tbl_Send_Tld = a.ID_tbl_F
+            LEFT JOIN tbl_Send_Tld_Sofaresh ss ON a.Type_tbl_F = N''tbl_Send_Tld_Sofaresh'' AND ss.ID_tbl_Send_Tld_Sofaresh = a.ID_tbl_F
+            LEFT JOIN tbl_Daryaft_Tld d ON a.Type_tbl_F = N''tbl_Daryaft_Tld'' AND d.ID_tbl_Daryaft_Tld = a.ID_tbl_F
+            LEFT JOIN tbl_Daryaft_Tld_Sofaresh ds ON a.Type_tbl_F = N''tbl_Daryaft_Tld_Sofaresh'' AND ds.ID_tbl_Daryaft_Tld_Sofaresh = a.ID_tbl_F
+            LEFT JOIN tbl_BS_Tld bs ON a.Type_tbl_F = N''tbl_BS_Tld'' AND bs.ID_tbl_BS_Tld = a.ID_tbl_F
+            LEFT JOIN tbl_DS_Tld dt ON a.Type_tbl_F = N''tbl_DS_Tld'' AND dt.ID_tbl_DS_Tld = a.ID_tbl_F
+            LEFT JOIN tbl_Masraf m ON a.Type_tbl_F = N''tbl_Masraf'' AND m.ID_tbl_Masraf = a.ID_tbl_F
+            LEFT JOIN tbl_Anb_G g ON a.Type_tbl_F IN (N''Kasr_Anbar'', N''Ezafi_Anbar'') AND g.ID_tbl_Anb_G = a.ID_tbl_F
+            LEFT JOIN tbl_TK_Tld tk ON a.Type_tbl_F IN (N''tbl_TK_Tld_snd'', N''tbl_TK_Tld_Dr'') AND tk.ID_tbl_TK_Tld = a.ID_tbl_F
             WHERE a.ID_tbl_Kala = @ID_tbl_Kala AND (@ID_tbl_Anbar IS NULL OR a.ID_tbl_Anbar = @ID_tbl_Anbar)
             AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Spnd_tbl_F = 0' + @Edit + N'
             UNION ALL SELECT ISNULL(t.Avl_Td_Kala, 0), 0, NULL FROM tbl_TF_Kala t

@@ -293,13 +293,13 @@ namespace EvlaLix.Tolid
             return Num(dtSearch1.Rows[0]["Rate" + (cmbSarbar_Tld.SelectedIndex + 1).ToString()]);
         }
 
-        // The product's unit cost: materials plus overhead and wage (first cost option) or plus
+        // The materials' total, and the product's unit cost: materials plus overhead and wage (first cost option) or plus
         // the cost lines (second option), over the produced quantity.
         void Calc_Fi()
         {
             double Tedad = Num(txtTedad_TK_Tld.Text);
             double Haz = rdoHaz2.Checked ? Num(txtMblg_Haz.Text) : Sarbar_Rate() * Tedad + Num(txtMblg_Dastmozd_Tld.Text) * Tedad;
-            txtMablagh_Bahaye_Tamam_Shode.Text = Math.Round(Mablagh_Bahaye_Tamam_Shode + Haz).ToString();
+            txtMablagh_Bahaye_Tamam_Shode.Text = Math.Round(Mablagh_Bahaye_Tamam_Shode).ToString();
             txtFi.Text = Tedad > 0 ? Math.Round((Mablagh_Bahaye_Tamam_Shode + Haz) / Tedad).ToString() : "0";
         }
 
