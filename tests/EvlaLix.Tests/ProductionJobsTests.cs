@@ -320,8 +320,8 @@ namespace EvlaLix.Tests
         [Fact]
         public void A_marketers_sales_target_is_saved_with_its_goods_and_reopened()
         {
-            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001)");
-            Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(2,1,1)");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001),(N'سارا بازاریاب',1002)");
+            Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(2,1,1),(3,1,1)");
             Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'آرد',101),(N'نان',102),(N'شیرینی',103)");
             using (var form = new frmDefineTargetForosh())
             {
@@ -336,18 +336,51 @@ namespace EvlaLix.Tests
                 Line(form, "آرد", "5", "500000");
                 Line(form, "نان", "7", "700000");
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+                // on the same opening: a second target typed into the grid's new row, its marketer picked by name, saved;
+                // then chosen and a line typed for it, saved
+                BaseTablesTests.TypeCell(targets, targets.NewRowIndex, "NuTargetForosh", "12");
+                BaseTablesTests.TypeCell(targets, 1, "ID_tbl_Bzy", "سارا بازاریاب");
+                BaseTablesTests.TypeCell(targets, 1, "Dt1TargetForosh", "1405/07/01");
+                BaseTablesTests.TypeCell(targets, 1, "Dt2TargetForosh", "1405/12/29");
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+                BaseTablesTests.ClickCell(targets, 1, "NuTargetForosh");
+                Line(form, "شیرینی", "3", "300000");
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+                Assert.Equal(new object[] { 3L, 3m, 300000m }, Company.Read("select ID_tbl_Kala_Khedmat,Vz_TargetForosh,Mg_TargetForosh from tbl_Aglm_TargetForosh where ID_tbl_TargetForosh=2").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+                // a line typed for each of the two targets, one chosen after the other, and one save
+                BaseTablesTests.ClickCell(targets, 0, "NuTargetForosh");
+                Line(form, "شیرینی", "1", "100000");
+                BaseTablesTests.ClickCell(targets, 1, "NuTargetForosh");
+                Line(form, "آرد", "2", "200000");
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+                BaseTablesTests.ClickCell(targets, 0, "NuTargetForosh");
+                Assert.Equal(new object[] { "آرد", "نان", "شیرینی" }, Goods_Shown(form));
+                BaseTablesTests.ClickCell(targets, 1, "NuTargetForosh");
+                Assert.Equal(new object[] { "شیرینی", "آرد" }, Goods_Shown(form));
             }
             using (var form = new frmDefineTargetForosh())
             {
                 Assert.Empty(Company.Show(form));
-                var goods = form.Control<DataGridView>("dgAglam");
-                Assert.Equal(new object[] { "آرد", "نان" }, new[] { goods["ID_tbl_Kala_Khedmat", 0].FormattedValue, goods["ID_tbl_Kala_Khedmat", 1].FormattedValue });
+                var targets = form.Control<DataGridView>("dg");
+                Assert.Equal("سارا بازاریاب", targets["ID_tbl_Bzy", 1].FormattedValue);
+                Assert.Equal(new object[] { "آرد", "نان", "شیرینی" }, Goods_Shown(form));
                 Line(form, "شیرینی", "3", "300000");
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
+                BaseTablesTests.ClickCell(targets, 1, "NuTargetForosh");
+                Assert.Equal(new object[] { "شیرینی", "آرد" }, Goods_Shown(form));
             }
-            Assert.Equal(new object[] { 11L, 1L, 1L, "tbl_Kala", 5m, 500000m, 11L, 1L, 2L, "tbl_Kala", 7m, 700000m, 11L, 1L, 3L, "tbl_Kala", 3m, 300000m },
+            // each target's lines in the order typed: 11 (Reza) آرد, نان, شیرینی 1 and the reopened شیرینی 3; 12 (Sara) شیرینی 3, آرد 2
+            Assert.Equal(new object[] { 11L, 1L, 1L, "tbl_Kala", 5m, 500000m, 11L, 1L, 2L, "tbl_Kala", 7m, 700000m, 11L, 1L, 3L, "tbl_Kala", 1m, 100000m, 11L, 1L, 3L, "tbl_Kala", 3m, 300000m,
+                12L, 2L, 3L, "tbl_Kala", 3m, 300000m, 12L, 2L, 1L, "tbl_Kala", 2m, 200000m },
                 Company.Read(@"select NuTargetForosh,ID_tbl_Bzy,ID_tbl_Kala_Khedmat,Type_Kala_Khedmat,Vz_TargetForosh,Mg_TargetForosh from tbl_TargetForosh
-                inner join tbl_Aglm_TargetForosh on tbl_TargetForosh.ID_tbl_TargetForosh=tbl_Aglm_TargetForosh.ID_tbl_TargetForosh order by ID_tbl_Aglm_TargetForosh").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+                inner join tbl_Aglm_TargetForosh on tbl_TargetForosh.ID_tbl_TargetForosh=tbl_Aglm_TargetForosh.ID_tbl_TargetForosh order by NuTargetForosh,ID_tbl_Aglm_TargetForosh").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+        }
+
+        /// <summary>The goods of the shown target's lines, by name.</summary>
+        private static object[] Goods_Shown(Form form)
+        {
+            var lines = form.Control<DataGridView>("dgAglam");
+            return lines.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["ID_tbl_Kala_Khedmat"].FormattedValue).ToArray();
         }
 
         /// <summary>A goods line of the shown target typed into its grid's new row: the goods picked by name, quantity, amount.</summary>

@@ -21,7 +21,7 @@ namespace EvlaLix.Forosh_Bzy
             this.dg = new EvlaLix.Grid_DataTable();
             this.clmID_tbl_TargetForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmNuTargetForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.clmID_tbl_Bzy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_tbl_Bzy = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.clmDt1TargetForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmDt2TargetForosh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_Users = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -31,7 +31,7 @@ namespace EvlaLix.Forosh_Bzy
             this.dgAglam = new EvlaLix.Grid_DataTable();
             this.clmID_tbl_Aglm_TargetForosh_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_TargetForosh_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.clmID_tbl_Kala_Khedmat_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmID_tbl_Kala_Khedmat_dgAglam = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.clmType_Kala_Khedmat_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmVz_TargetForosh_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmMg_TargetForosh_dgAglam = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -125,7 +125,10 @@ namespace EvlaLix.Forosh_Bzy
             // 
             // clmID_tbl_Bzy
             // 
+            this.clmID_tbl_Bzy.CellTemplate = new EvlaLix.Grid_DataTable.Combo_Cell();
             this.clmID_tbl_Bzy.DataPropertyName = "ID_tbl_Bzy";
+            this.clmID_tbl_Bzy.DisplayMember = "Name_TarafHesab";
+            this.clmID_tbl_Bzy.ValueMember = "ID_tbl_Bzy";
             this.clmID_tbl_Bzy.HeaderText = "بازاریاب";
             this.clmID_tbl_Bzy.Name = "ID_tbl_Bzy";
             // 
@@ -183,7 +186,10 @@ namespace EvlaLix.Forosh_Bzy
             // 
             // clmID_tbl_Kala_Khedmat_dgAglam
             // 
+            this.clmID_tbl_Kala_Khedmat_dgAglam.CellTemplate = new EvlaLix.Grid_DataTable.Combo_Cell();
             this.clmID_tbl_Kala_Khedmat_dgAglam.DataPropertyName = "ID_tbl_Kala_Khedmat";
+            this.clmID_tbl_Kala_Khedmat_dgAglam.DisplayMember = "Name_Kala";
+            this.clmID_tbl_Kala_Khedmat_dgAglam.ValueMember = "ID_tbl_Kala";
             this.clmID_tbl_Kala_Khedmat_dgAglam.HeaderText = "کالا / خدمت";
             this.clmID_tbl_Kala_Khedmat_dgAglam.Name = "ID_tbl_Kala_Khedmat";
             // 
@@ -236,7 +242,7 @@ namespace EvlaLix.Forosh_Bzy
         private EvlaLix.Grid_DataTable dgAglam;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TargetForosh;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmNuTargetForosh;
-        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Bzy;
+        private System.Windows.Forms.DataGridViewComboBoxColumn clmID_tbl_Bzy;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmDt1TargetForosh;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmDt2TargetForosh;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Users;
@@ -245,7 +251,7 @@ namespace EvlaLix.Forosh_Bzy
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Users_Up;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Aglm_TargetForosh_dgAglam;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TargetForosh_dgAglam;
-        private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Kala_Khedmat_dgAglam;
+        private System.Windows.Forms.DataGridViewComboBoxColumn clmID_tbl_Kala_Khedmat_dgAglam;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmType_Kala_Khedmat_dgAglam;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmVz_TargetForosh_dgAglam;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmMg_TargetForosh_dgAglam;

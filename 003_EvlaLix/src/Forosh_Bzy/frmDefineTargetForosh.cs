@@ -16,6 +16,7 @@ namespace EvlaLix.Forosh_Bzy
         DataAccessLayer dal = new DataAccessLayer();
         DataTable dtList = new DataTable();
         DataTable dtAglam = new DataTable();
+        System.Collections.Generic.Dictionary<long, DataTable> dtAglam_Targets = new System.Collections.Generic.Dictionary<long, DataTable>();
         ClassLayer.Forosh_Bzy.tbl_Aglm_TargetForosh_Class Aglam_class = new ClassLayer.Forosh_Bzy.tbl_Aglm_TargetForosh_Class();
         long ID_tbl_TargetForosh_Aglam = 0;
 
@@ -28,6 +29,9 @@ namespace EvlaLix.Forosh_Bzy
         {
             try
             {
+                // each target's marketer and each line's goods, chosen by name
+                clmID_tbl_Bzy.DataSource = Aglam_class.select("select tbl_Bzy.ID_tbl_Bzy,Name_TarafHesab from tbl_Bzy left join tbl_TarafHesab on tbl_TarafHesab.ID_tbl_TarafHesab=tbl_Bzy.ID_tbl_TarafHesab");
+                clmID_tbl_Kala_Khedmat_dgAglam.DataSource = Aglam_class.select("select ID_tbl_Kala,Name_Kala from tbl_Kala");
                 Load_List();
             }
             catch (Exception ex)
@@ -47,26 +51,14 @@ namespace EvlaLix.Forosh_Bzy
             dal.disconnect();
             dg.DataSource = dtList;
             if (dg.Columns.Contains("ID_tbl_TargetForosh")) dg.Columns["ID_tbl_TargetForosh"].ReadOnly = true;
-            Combo_Column(dg, "ID_tbl_Bzy", Aglam_class.select("select tbl_Bzy.ID_tbl_Bzy,Name_TarafHesab from tbl_Bzy left join tbl_TarafHesab on tbl_TarafHesab.ID_tbl_TarafHesab=tbl_Bzy.ID_tbl_TarafHesab"), "Name_TarafHesab");
+            dtAglam_Targets.Clear();
             ID_tbl_TargetForosh_Aglam = -1;
             dg_CurrentCellChanged(null, null);
         }
 
         /// <summary>
-        /// Shows the id column of a grid as a combo of the names the table gives for each id; its cell
-        /// shows the name of its id and reads a chosen name back as its id (Mono's combo cell does neither).
-        /// </summary>
-        private static void Combo_Column(DataGridView grid, string name, DataTable items, string display)
-        {
-            if (!grid.Columns.Contains(name)) return;
-            int index = grid.Columns[name].Index;
-            string header = grid.Columns[name].HeaderText;
-            grid.Columns.RemoveAt(index);
-            grid.Columns.Insert(index, new DataGridViewComboBoxColumn { CellTemplate = new Grid_DataTable.Combo_Cell(), Name = name, DataPropertyName = name, HeaderText = header, DataSource = items, ValueMember = items.Columns[0].ColumnName, DisplayMember = display });
-        }
-
-        /// <summary>
-        /// Shows the goods of the target in the current row; a target not yet saved has none.
+        /// Shows the goods of the target in the current row; a target not yet saved has none. The lines
+        /// typed for a target stay with it until the save writes them, when another target is chosen.
         /// </summary>
         private void dg_CurrentCellChanged(object sender, EventArgs e)
         {
@@ -77,11 +69,14 @@ namespace EvlaLix.Forosh_Bzy
                     long.TryParse(view["ID_tbl_TargetForosh"].ToString(), out id);
                 if (id == ID_tbl_TargetForosh_Aglam) return;
                 ID_tbl_TargetForosh_Aglam = id;
-                dtAglam = Aglam_class.select("select * from tbl_Aglm_TargetForosh where ID_tbl_TargetForosh=" + id.ToString());
-                dtAglam.Columns["ID_tbl_TargetForosh"].DefaultValue = id;
-                dtAglam.Columns["Type_Kala_Khedmat"].DefaultValue = "tbl_Kala";
+                if (!dtAglam_Targets.TryGetValue(id, out dtAglam))
+                {
+                    dtAglam = Aglam_class.select("select * from tbl_Aglm_TargetForosh where ID_tbl_TargetForosh=" + id.ToString());
+                    dtAglam.Columns["ID_tbl_TargetForosh"].DefaultValue = id;
+                    dtAglam.Columns["Type_Kala_Khedmat"].DefaultValue = "tbl_Kala";
+                    dtAglam_Targets.Add(id, dtAglam);
+                }
                 dgAglam.DataSource = dtAglam;
-                Combo_Column(dgAglam, "ID_tbl_Kala_Khedmat", Aglam_class.select("select ID_tbl_Kala,Name_Kala from tbl_Kala"), "Name_Kala");
                 foreach (string key in new[] { "ID_tbl_Aglm_TargetForosh", "ID_tbl_TargetForosh", "Type_Kala_Khedmat" })
                     if (dgAglam.Columns.Contains(key)) dgAglam.Columns[key].Visible = false;
                 dgAglam.Visible = id > 0;
@@ -93,39 +88,44 @@ namespace EvlaLix.Forosh_Bzy
         }
 
         /// <summary>
-        /// Writes the shown target's goods through tbl_Aglm_TargetForosh_Class in one transaction.
+        /// Writes the goods typed for each target shown since the list was read, through
+        /// tbl_Aglm_TargetForosh_Class in one transaction.
         /// </summary>
         private void Save_Aglam()
         {
             dgAglam.EndEdit();
-            foreach (DataRow edited in dtAglam.Rows) edited.EndEdit();
-            DataTable dtChanges = dtAglam.GetChanges();
-            if (ID_tbl_TargetForosh_Aglam <= 0 || dtChanges == null) return;
             try
             {
-                foreach (DataRow row in dtChanges.Rows)
+                foreach (var target in dtAglam_Targets)
                 {
-                    if (row.RowState == DataRowState.Deleted)
+                    foreach (DataRow edited in target.Value.Rows) edited.EndEdit();
+                    DataTable dtChanges = target.Value.GetChanges();
+                    if (target.Key <= 0 || dtChanges == null) continue;
+                    foreach (DataRow row in dtChanges.Rows)
                     {
-                        Aglam_class._ID_tbl_Aglm_TargetForosh = long.Parse(row["ID_tbl_Aglm_TargetForosh", DataRowVersion.Original].ToString());
-                        if (!Aglam_class.Delete_Taransaction()) throw new Exception();
-                        continue;
-                    }
-                    Aglam_class._ID_tbl_TargetForosh = ID_tbl_TargetForosh_Aglam;
-                    Aglam_class._ID_tbl_Kala_Khedmat = long.Parse(row["ID_tbl_Kala_Khedmat"].ToString());
-                    Aglam_class._Type_Kala_Khedmat = row["Type_Kala_Khedmat"].ToString();
-                    Aglam_class._Vz_TargetForosh = double.Parse(row["Vz_TargetForosh"].ToString() == "" ? "0" : row["Vz_TargetForosh"].ToString());
-                    Aglam_class._Mg_TargetForosh = double.Parse(row["Mg_TargetForosh"].ToString() == "" ? "0" : row["Mg_TargetForosh"].ToString());
-                    if (row.RowState == DataRowState.Added)
-                    {
-                        if (!Aglam_class.Insert_Taransaction()) throw new Exception();
-                    }
-                    else
-                    {
-                        Aglam_class._ID_tbl_Aglm_TargetForosh = long.Parse(row["ID_tbl_Aglm_TargetForosh"].ToString());
-                        if (!Aglam_class.Update_Taransaction()) throw new Exception();
+                        if (row.RowState == DataRowState.Deleted)
+                        {
+                            Aglam_class._ID_tbl_Aglm_TargetForosh = long.Parse(row["ID_tbl_Aglm_TargetForosh", DataRowVersion.Original].ToString());
+                            if (!Aglam_class.Delete_Taransaction()) throw new Exception();
+                            continue;
+                        }
+                        Aglam_class._ID_tbl_TargetForosh = target.Key;
+                        Aglam_class._ID_tbl_Kala_Khedmat = long.Parse(row["ID_tbl_Kala_Khedmat"].ToString());
+                        Aglam_class._Type_Kala_Khedmat = row["Type_Kala_Khedmat"].ToString();
+                        Aglam_class._Vz_TargetForosh = double.Parse(row["Vz_TargetForosh"].ToString() == "" ? "0" : row["Vz_TargetForosh"].ToString());
+                        Aglam_class._Mg_TargetForosh = double.Parse(row["Mg_TargetForosh"].ToString() == "" ? "0" : row["Mg_TargetForosh"].ToString());
+                        if (row.RowState == DataRowState.Added)
+                        {
+                            if (!Aglam_class.Insert_Taransaction()) throw new Exception();
+                        }
+                        else
+                        {
+                            Aglam_class._ID_tbl_Aglm_TargetForosh = long.Parse(row["ID_tbl_Aglm_TargetForosh"].ToString());
+                            if (!Aglam_class.Update_Taransaction()) throw new Exception();
+                        }
                     }
                 }
+                if (DataAccessLayer.objTrans == null) return;
                 DataAccessLayer.objTrans.Commit();
                 DataAccessLayer.objTrans.Dispose();
                 DataAccessLayer.objTrans = null;
