@@ -339,11 +339,11 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tblVahede_Kala(Vahede_Name) values(N'عدد')");
             Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(1,1,1,1)");
             Assert.Equal("10", Count(null));
-            Sell("3");
+            Assert.Empty(WarehouseJobsTests.Sell("بازرگانی نوین", "1406/02/12", "پیچ", "3"));
             Assert.Equal("7", Count("7"));
             Assert.Equal(new[] { "7 7" }, Lines("select Mnd_Kala_In_Sys,Sh1 from tbl_F_Aglm_Anb_G"));
             Assert.Equal("20 150 3000 3 450 17 2550", Cost());
-            Sell("2");
+            Assert.Empty(WarehouseJobsTests.Sell("بازرگانی نوین", "1406/02/12", "پیچ", "2"));
             Assert.Equal(new[] { "17 150 2550", "15 150 2250" }, Lines("select Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF' order by ID_tbl_F_Aglm"));
             Assert.Equal(new[] { "710101 450 0", "110501 0 450", "710101 300 0", "110501 0 300" }, Lines(@"select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
                 where Created_By_Tb_N_S2=N'tbl_FF' and Code_HsMt_S2 in (N'710101',N'110501') order by ID_tbl_S2"));
@@ -431,26 +431,6 @@ namespace EvlaLix.Tests
                     Assert.Empty(form.Press("btnSave"));
                 }
                 return stock;
-            }
-        }
-
-        /// <summary>Screws sold on credit to بازرگانی نوین on 1406/02/12 (frmFactor_Forosh), the party as its picker hands it back.</summary>
-        private static void Sell(string quantity)
-        {
-            ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
-            ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
-            ClassLayer.GlobalVars.Global_ID_tbl = "2";
-            using (var form = new EvlaLix.AmaliyatKala_Anbar.frmFactor_Forosh(0L))
-            {
-                Assert.Empty(Company.Show(form));
-                form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
-                form.Type("txtDate_Factor", "1406/02/12");
-                form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
-                var search = form.Control<DataGridView>("DGSearch");
-                search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
-                Assert.Empty(form.Press("btnAdd"));
-                Assert.Empty(TypeCell(form.Control<DataGridView>("DG"), 0, "V_Asl", quantity));
-                Assert.Empty(form.Press("btnSave_Nesye"));
             }
         }
 

@@ -170,47 +170,15 @@ namespace EvlaLix.Tests
             Assert.Equal(new object[] { 3L, "tbl_TK_Tld_Dr", 2L, 3m, 2150m, 3m, 2150m, 6450m }, rows.Rows[1].ItemArray);
 
             // the 3 loaves sold on credit from warehouse 2, the sale checking their stock up to its date (the goods' cost posted with it)
-            Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl) values(N'فروش',N'610101'),(N'بهای تمام شده کالای فروش رفته',N'710101')");
-            foreach (var kind in new[] { "F_D", "Mal_F_D", "AV_F_D", "Tkh_F_D", "Jayeze_F_D", "Bah_F_D" })
-                Company.Exec("update tbl_Settings set Cd_Moen_" + kind + "=@p0,Name_tbl_Hesab_" + kind + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + kind + "=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)",
-                    kind == "Bah_F_D" ? "710101" : "610101");
-            Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=1");
-            ClassLayer.GlobalVars.dtSettings = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            WarehouseJobsTests.Sales_Accounts();
             Company.Exec("update tbl_Kala set ID_tbl_A_P=2,Price_Forosh_Kala=3000,Price_Forosh_Kala_Farei=0,Price_Kharid_Kala_Farei=0,D_Ma_Kala=0,D_Av_Kala=0,MO_Az_FO_Kala=0,Fo_Payn_Kh_No=0 where ID_tbl_Kala=2");
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
             Assert.Equal(new[] { " موجودی کالای نان" + Environment.NewLine + " تا تاریخ فاکتور جاری : 1405/02/14" + Environment.NewLine
-                + " جهت فروش کمتر می باشد، کالا مجوز موجودی منفی ندارد " + Environment.NewLine }, Sell("1405/02/14", "3"));
+                + " جهت فروش کمتر می باشد، کالا مجوز موجودی منفی ندارد " + Environment.NewLine }, WarehouseJobsTests.Sell("بازرگانی نوین", "1405/02/14", "نان", "3"));
             Assert.Empty(Company.Read("select * from tbl_FF").Rows);
-            Assert.Empty(Sell("1405/02/16", "3"));
+            Assert.Empty(WarehouseJobsTests.Sell("بازرگانی نوین", "1405/02/16", "نان", "3"));
             Assert.Equal(new object[] { "1405/02/16", 9000m }, ((DataRow)Assert.Single(Company.Read("select Dt_F,J_F from tbl_FF").Rows)).ItemArray);
             Assert.Equal(new object[] { 2L, 2, 3m, 0m, 2150m, 0m }, Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF'").Rows[0].ItemArray);
-        }
-
-        /// <summary>
-        /// Bread sold on credit to بازرگانی نوین (frmFactor_Forosh) on the date, the party as its picker hands it back, the bread picked
-        /// in the search list and its quantity typed; the texts of the boxes its save shows.
-        /// </summary>
-        private static List<string> Sell(string date, string quantity)
-        {
-            ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
-            ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
-            ClassLayer.GlobalVars.Global_ID_tbl = "2";
-            using (var form = new EvlaLix.AmaliyatKala_Anbar.frmFactor_Forosh(0L))
-            {
-                Assert.Empty(Company.Show(form));
-                form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
-                form.Type("txtDate_Factor", date);
-                form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
-                var search = form.Control<DataGridView>("DGSearch");
-                search.CurrentCell = search.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Name_Kala_DGSearch"].Value) == "نان").Cells["Name_Kala_DGSearch"];
-                Assert.Empty(form.Press("btnAdd"));
-                var lines = form.Control<DataGridView>("DG");
-                lines.CurrentCell = lines.Rows[0].Cells["V_Asl"];
-                lines.CurrentCell.Value = quantity;
-                Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(lines, new object[] { new DataGridViewCellEventArgs(lines.Columns["V_Asl"].Index, 0) })));
-                return form.Press("btnSave_Nesye");
-            }
         }
 
         [Fact]

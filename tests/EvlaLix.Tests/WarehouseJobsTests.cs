@@ -130,41 +130,51 @@ namespace EvlaLix.Tests
 
             // the 2 screws sold on credit from warehouse 2 at 200, the sale checking their stock there up to its date (the goods' cost posted with it):
             // on 1405/02/09, before the transfer brought them, refused; on 1405/02/11 saved (400), taking 2 of the 10 at 100, 8 left worth 800
+            Sales_Accounts();
+            Company.Exec("update tbl_Kala set ID_tbl_A_P=1,Price_Forosh_Kala=200,Price_Forosh_Kala_Farei=0,Price_Kharid_Kala_Farei=0,D_Ma_Kala=0,D_Av_Kala=0,MO_Az_FO_Kala=0,Fo_Payn_Kh_No=0,Alw_To_Mnus=0");
+            Assert.Equal(new[] { " موجودی کالای پیچ" + Environment.NewLine + " تا تاریخ فاکتور جاری : 1405/02/09" + Environment.NewLine
+                + " جهت فروش کمتر می باشد، کالا مجوز موجودی منفی ندارد " + Environment.NewLine }, Sell("مشتری", "1405/02/09", "پیچ", "2", "انبار دوم"));
+            Assert.Empty(Company.Read("select * from tbl_FF").Rows);
+            Assert.Empty(Sell("مشتری", "1405/02/11", "پیچ", "2", "انبار دوم"));
+            Assert.Equal(new object[] { "1405/02/11", 400m }, ((DataRow)Assert.Single(Company.Read("select Dt_F,J_F from tbl_FF").Rows)).ItemArray);
+            Assert.Equal(new object[] { 1L, 2, 2m, 8m, 100m, 800m }, Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF'").Rows[0].ItemArray);
+        }
+
+        /// <summary>
+        /// The sales accounts set (sales 610101, the goods' cost 710101), the goods' cost posted with each sale, and the settings
+        /// read again as the splash reads them.
+        /// </summary>
+        internal static void Sales_Accounts()
+        {
             Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl) values(N'فروش',N'610101'),(N'بهای تمام شده کالای فروش رفته',N'710101')");
             foreach (var kind in new[] { "F_D", "Mal_F_D", "AV_F_D", "Tkh_F_D", "Jayeze_F_D", "Bah_F_D" })
                 Company.Exec("update tbl_Settings set Cd_Moen_" + kind + "=@p0,Name_tbl_Hesab_" + kind + "=N'tbl_Sarfasl',ID_tbl_Hesab_" + kind + "=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)",
                     kind == "Bah_F_D" ? "710101" : "610101");
             Company.Exec("update tbl_Settings set chkGenerate_And_Sanad_Baha_Kala=1");
             ClassLayer.GlobalVars.dtSettings = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
-            Company.Exec("update tbl_Kala set ID_tbl_A_P=1,Price_Forosh_Kala=200,Price_Forosh_Kala_Farei=0,Price_Kharid_Kala_Farei=0,D_Ma_Kala=0,D_Av_Kala=0,MO_Az_FO_Kala=0,Fo_Payn_Kh_No=0,Alw_To_Mnus=0");
-            Assert.Equal(new[] { " موجودی کالای پیچ" + Environment.NewLine + " تا تاریخ فاکتور جاری : 1405/02/09" + Environment.NewLine
-                + " جهت فروش کمتر می باشد، کالا مجوز موجودی منفی ندارد " + Environment.NewLine }, Sell("1405/02/09", "2"));
-            Assert.Empty(Company.Read("select * from tbl_FF").Rows);
-            Assert.Empty(Sell("1405/02/11", "2"));
-            Assert.Equal(new object[] { "1405/02/11", 400m }, ((DataRow)Assert.Single(Company.Read("select Dt_F,J_F from tbl_FF").Rows)).ItemArray);
-            Assert.Equal(new object[] { 1L, 2, 2m, 8m, 100m, 800m }, Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF'").Rows[0].ItemArray);
         }
 
         /// <summary>
-        /// Screws sold on credit to مشتری (frmFactor_Forosh) on the date from warehouse 2, the party as its picker hands it back, the screws
-        /// picked in the search list, their warehouse picked in the line and their quantity typed; the texts of the boxes its save shows.
+        /// The goods sold on credit to the party coded 1001 (frmFactor_Forosh) on the date, the party as its picker hands it back, the goods
+        /// picked by name in the search list, the warehouse picked in the line where one is given and the quantity typed; the texts of
+        /// the boxes its save shows.
         /// </summary>
-        private static List<string> Sell(string date, string quantity)
+        internal static List<string> Sell(string party, string date, string goods, string quantity, string warehouse = null)
         {
-            ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl = "مشتری";
+            ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl = party;
             ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
             ClassLayer.GlobalVars.Global_ID_tbl = "2";
             using (var form = new EvlaLix.AmaliyatKala_Anbar.frmFactor_Forosh(0L))
             {
                 Assert.Empty(Company.Show(form));
-                form.Type("cmbTarafHesab_Factor", "مشتری");
+                form.Type("cmbTarafHesab_Factor", party);
                 form.Type("txtDate_Factor", date);
                 form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
                 var search = form.Control<DataGridView>("DGSearch");
-                search.CurrentCell = search.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Name_Kala_DGSearch"].Value) == "پیچ").Cells["Name_Kala_DGSearch"];
+                search.CurrentCell = search.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Name_Kala_DGSearch"].Value) == goods).Cells["Name_Kala_DGSearch"];
                 Assert.Empty(form.Press("btnAdd"));
                 var lines = form.Control<DataGridView>("DG");
-                lines.Rows[0].Cells["Name_Anbar"].Value = "انبار دوم";
+                if (warehouse != null) lines.Rows[0].Cells["Name_Anbar"].Value = warehouse;
                 lines.CurrentCell = lines.Rows[0].Cells["V_Asl"];
                 lines.CurrentCell.Value = quantity;
                 Assert.Empty(Dialogs.Answer(() => Invoke(lines, "OnCellEndEdit", new DataGridViewCellEventArgs(lines.Columns["V_Asl"].Index, 0))));
