@@ -176,6 +176,30 @@ BEGIN
 END
 GO
 
+-- Each item row (tbl_F_Aglm) with the date of its document (Dt): the header of its sale, purchase, return, waste,
+-- consignment, transfer, stocktaking, production, outsourcing or consumption; an undated row has no such header.
+CREATE VIEW [vw_F_Aglm_Dt] AS
+SELECT a.*, COALESCE(f.Dt_F, k.Date_F_Kh, r.Dt_FBB, b.Dte_BB, z.Dt_Z, am.Dt_AM, bam.Dt_AM, e.Dt_EAnb, s.Dt_Send_Tld, ss.Dt_Begin, d.Dt_Daryaft_Tld, ds.Dt_Daryaft_Tld_Sofaresh, bs.Dt_BS_Tld, dt.Dt_DS_Tld, m.Dt_Masraf, g.Dt, tk.Dt_TK_Tld) AS Dt
+FROM tbl_F_Aglm a
+    LEFT JOIN tbl_FF f ON a.Type_tbl_F = N'tbl_FF' AND f.ID_tbl_FF = a.ID_tbl_F
+    LEFT JOIN tbl_F_Kh k ON a.Type_tbl_F = N'tbl_F_Kh' AND k.ID_tbl_F_Kh = a.ID_tbl_F
+    LEFT JOIN tbl_FBB r ON a.Type_tbl_F = N'tbl_FBB' AND r.ID_tbl_FBB = a.ID_tbl_F
+    LEFT JOIN tbl_BB b ON a.Type_tbl_F = N'tbl_BB' AND b.ID_tbl_BB = a.ID_tbl_F
+    LEFT JOIN tbl_Z z ON a.Type_tbl_F = N'tbl_Z' AND z.ID_tbl_Z = a.ID_tbl_F
+    LEFT JOIN tbl_Am_D_Nz_Ma am ON a.Type_tbl_F = N'tbl_Am_D_Nz_Ma' AND am.ID_tbl_Am_D_Nz_Ma = a.ID_tbl_F
+    LEFT JOIN tbl_BAm_D_Nz_Ma bam ON a.Type_tbl_F = N'tbl_BAm_D_Nz_Ma' AND bam.ID_tbl_BAm_D_Nz_Ma = a.ID_tbl_F
+    LEFT JOIN tbl_EAnb e ON a.Type_tbl_F IN (N'tbl_EAnb_Up', N'tbl_EAnb_Down') AND e.ID_tbl_EAnb = a.ID_tbl_F
+    LEFT JOIN tbl_Send_Tld s ON a.Type_tbl_F = N'tbl_Send_Tld' AND s.ID_tbl_Send_Tld = a.ID_tbl_F
+    LEFT JOIN tbl_Send_Tld_Sofaresh ss ON a.Type_tbl_F = N'tbl_Send_Tld_Sofaresh' AND ss.ID_tbl_Send_Tld_Sofaresh = a.ID_tbl_F
+    LEFT JOIN tbl_Daryaft_Tld d ON a.Type_tbl_F = N'tbl_Daryaft_Tld' AND d.ID_tbl_Daryaft_Tld = a.ID_tbl_F
+    LEFT JOIN tbl_Daryaft_Tld_Sofaresh ds ON a.Type_tbl_F = N'tbl_Daryaft_Tld_Sofaresh' AND ds.ID_tbl_Daryaft_Tld_Sofaresh = a.ID_tbl_F
+    LEFT JOIN tbl_BS_Tld bs ON a.Type_tbl_F = N'tbl_BS_Tld' AND bs.ID_tbl_BS_Tld = a.ID_tbl_F
+    LEFT JOIN tbl_DS_Tld dt ON a.Type_tbl_F = N'tbl_DS_Tld' AND dt.ID_tbl_DS_Tld = a.ID_tbl_F
+    LEFT JOIN tbl_Masraf m ON a.Type_tbl_F = N'tbl_Masraf' AND m.ID_tbl_Masraf = a.ID_tbl_F
+    LEFT JOIN tbl_Anb_G g ON a.Type_tbl_F IN (N'Kasr_Anbar', N'Ezafi_Anbar') AND g.ID_tbl_Anb_G = a.ID_tbl_F
+    LEFT JOIN tbl_TK_Tld tk ON a.Type_tbl_F IN (N'tbl_TK_Tld_snd', N'tbl_TK_Tld_Dr') AND tk.ID_tbl_TK_Tld = a.ID_tbl_F
+GO
+
 -- Stock on hand of goods @ID_tbl_Kala in warehouse @ID_tbl_Anbar (frmFactor_Forosh, frmFactor_Kharid,
 -- the lists and the waste and consignment forms): Mnd_Kala = the year's opening stock (tbl_TF_Kala,
 -- undated) and the quantities (Tedad) that came in minus those that went out on the item rows
@@ -237,25 +261,8 @@ BEGIN
         FROM (SELECT
             CASE WHEN a.Type_tbl_F IN (N''tbl_F_Kh'', N''tbl_FBB'', N''tbl_Am_D_Nz_Ma'', N''tbl_EAnb_Up'', N''Ezafi_Anbar'', N''tbl_Daryaft_Tld'', N''tbl_Daryaft_Tld_Sofaresh'', N''tbl_DS_Tld'', N''tbl_TK_Tld_Dr'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Vorod,
             CASE WHEN a.Type_tbl_F IN (N''tbl_FF'', N''tbl_BB'', N''tbl_Z'', N''tbl_BAm_D_Nz_Ma'', N''tbl_EAnb_Down'', N''Kasr_Anbar'', N''tbl_Send_Tld'', N''tbl_Send_Tld_Sofaresh'', N''tbl_Masraf'', N''tbl_BS_Tld'', N''tbl_TK_Tld_snd'') THEN ISNULL(a.Tedad, 0) ELSE 0 END AS Khoroj,
-            COALESCE(f.Dt_F, k.Date_F_Kh, r.Dt_FBB, b.Dte_BB, z.Dt_Z, am.Dt_AM, bam.Dt_AM, e.Dt_EAnb, s.Dt_Send_Tld, ss.Dt_Begin, d.Dt_Daryaft_Tld, ds.Dt_Daryaft_Tld_Sofaresh, bs.Dt_BS_Tld, dt.Dt_DS_Tld, m.Dt_Masraf, g.Dt, tk.Dt_TK_Tld) AS Dt
-            FROM tbl_F_Aglm a
-            LEFT JOIN tbl_FF f ON a.Type_tbl_F = N''tbl_FF'' AND f.ID_tbl_FF = a.ID_tbl_F
-            LEFT JOIN tbl_F_Kh k ON a.Type_tbl_F = N''tbl_F_Kh'' AND k.ID_tbl_F_Kh = a.ID_tbl_F
-            LEFT JOIN tbl_FBB r ON a.Type_tbl_F = N''tbl_FBB'' AND r.ID_tbl_FBB = a.ID_tbl_F
-            LEFT JOIN tbl_BB b ON a.Type_tbl_F = N''tbl_BB'' AND b.ID_tbl_BB = a.ID_tbl_F
-            LEFT JOIN tbl_Z z ON a.Type_tbl_F = N''tbl_Z'' AND z.ID_tbl_Z = a.ID_tbl_F
-            LEFT JOIN tbl_Am_D_Nz_Ma am ON a.Type_tbl_F = N''tbl_Am_D_Nz_Ma'' AND am.ID_tbl_Am_D_Nz_Ma = a.ID_tbl_F
-            LEFT JOIN tbl_BAm_D_Nz_Ma bam ON a.Type_tbl_F = N''tbl_BAm_D_Nz_Ma'' AND bam.ID_tbl_BAm_D_Nz_Ma = a.ID_tbl_F
-            LEFT JOIN tbl_EAnb e ON a.Type_tbl_F IN (N''tbl_EAnb_Up'', N''tbl_EAnb_Down'') AND e.ID_tbl_EAnb = a.ID_tbl_F
-            LEFT JOIN tbl_Send_Tld s ON a.Type_tbl_F = N''tbl_Send_Tld'' AND s.ID_tbl_Send_Tld = a.ID_tbl_F
-            LEFT JOIN tbl_Send_Tld_Sofaresh ss ON a.Type_tbl_F = N''tbl_Send_Tld_Sofaresh'' AND ss.ID_tbl_Send_Tld_Sofaresh = a.ID_tbl_F
-            LEFT JOIN tbl_Daryaft_Tld d ON a.Type_tbl_F = N''tbl_Daryaft_Tld'' AND d.ID_tbl_Daryaft_Tld = a.ID_tbl_F
-            LEFT JOIN tbl_Daryaft_Tld_Sofaresh ds ON a.Type_tbl_F = N''tbl_Daryaft_Tld_Sofaresh'' AND ds.ID_tbl_Daryaft_Tld_Sofaresh = a.ID_tbl_F
-            LEFT JOIN tbl_BS_Tld bs ON a.Type_tbl_F = N''tbl_BS_Tld'' AND bs.ID_tbl_BS_Tld = a.ID_tbl_F
-            LEFT JOIN tbl_DS_Tld dt ON a.Type_tbl_F = N''tbl_DS_Tld'' AND dt.ID_tbl_DS_Tld = a.ID_tbl_F
-            LEFT JOIN tbl_Masraf m ON a.Type_tbl_F = N''tbl_Masraf'' AND m.ID_tbl_Masraf = a.ID_tbl_F
-            LEFT JOIN tbl_Anb_G g ON a.Type_tbl_F IN (N''Kasr_Anbar'', N''Ezafi_Anbar'') AND g.ID_tbl_Anb_G = a.ID_tbl_F
-            LEFT JOIN tbl_TK_Tld tk ON a.Type_tbl_F IN (N''tbl_TK_Tld_snd'', N''tbl_TK_Tld_Dr'') AND tk.ID_tbl_TK_Tld = a.ID_tbl_F
+            a.Dt
+            FROM vw_F_Aglm_Dt a
             WHERE a.ID_tbl_Kala = @ID_tbl_Kala AND (@ID_tbl_Anbar IS NULL OR a.ID_tbl_Anbar = @ID_tbl_Anbar)
             AND a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Spnd_tbl_F = 0' + @Edit + N'
             UNION ALL SELECT ISNULL(t.Avl_Td_Kala, 0), 0, NULL FROM tbl_TF_Kala t
@@ -1240,25 +1247,8 @@ BEGIN
             SET @Cond = LEFT(@Cond, CHARINDEX(N'@', @Cond) - 1)
         END
         SET @Sql = N'SELECT TOP 1 * FROM (SELECT a.ID_tbl_F_Aglm, a.ID_tbl_Kala, a.ID_tbl_Anbar, a.Type_tbl_F, a.ID_tbl_F, a.Mnd_Megdar, a.Mnd_Fi, a.Mnd_Mablagh,
-                COALESCE(f.Dt_F, k.Date_F_Kh, r.Dt_FBB, b.Dte_BB, z.Dt_Z, am.Dt_AM, bam.Dt_AM, e.Dt_EAnb, s.Dt_Send_Tld, ss.Dt_Begin, d.Dt_Daryaft_Tld, ds.Dt_Daryaft_Tld_Sofaresh, bs.Dt_BS_Tld, dt.Dt_DS_Tld, m.Dt_Masraf, g.Dt, tk.Dt_TK_Tld) AS Datee
-            FROM tbl_F_Aglm a
-            LEFT JOIN tbl_FF f ON a.Type_tbl_F = N''tbl_FF'' AND f.ID_tbl_FF = a.ID_tbl_F
-            LEFT JOIN tbl_F_Kh k ON a.Type_tbl_F = N''tbl_F_Kh'' AND k.ID_tbl_F_Kh = a.ID_tbl_F
-            LEFT JOIN tbl_FBB r ON a.Type_tbl_F = N''tbl_FBB'' AND r.ID_tbl_FBB = a.ID_tbl_F
-            LEFT JOIN tbl_BB b ON a.Type_tbl_F = N''tbl_BB'' AND b.ID_tbl_BB = a.ID_tbl_F
-            LEFT JOIN tbl_Z z ON a.Type_tbl_F = N''tbl_Z'' AND z.ID_tbl_Z = a.ID_tbl_F
-            LEFT JOIN tbl_Am_D_Nz_Ma am ON a.Type_tbl_F = N''tbl_Am_D_Nz_Ma'' AND am.ID_tbl_Am_D_Nz_Ma = a.ID_tbl_F
-            LEFT JOIN tbl_BAm_D_Nz_Ma bam ON a.Type_tbl_F = N''tbl_BAm_D_Nz_Ma'' AND bam.ID_tbl_BAm_D_Nz_Ma = a.ID_tbl_F
-            LEFT JOIN tbl_EAnb e ON a.Type_tbl_F IN (N''tbl_EAnb_Up'', N''tbl_EAnb_Down'') AND e.ID_tbl_EAnb = a.ID_tbl_F
-            LEFT JOIN tbl_Send_Tld s ON a.Type_tbl_F = N''tbl_Send_Tld'' AND s.ID_tbl_Send_Tld = a.ID_tbl_F
-            LEFT JOIN tbl_Send_Tld_Sofaresh ss ON a.Type_tbl_F = N''tbl_Send_Tld_Sofaresh'' AND ss.ID_tbl_Send_Tld_Sofaresh = a.ID_tbl_F
-            LEFT JOIN tbl_Daryaft_Tld d ON a.Type_tbl_F = N''tbl_Daryaft_Tld'' AND d.ID_tbl_Daryaft_Tld = a.ID_tbl_F
-            LEFT JOIN tbl_Daryaft_Tld_Sofaresh ds ON a.Type_tbl_F = N''tbl_Daryaft_Tld_Sofaresh'' AND ds.ID_tbl_Daryaft_Tld_Sofaresh = a.ID_tbl_F
-            LEFT JOIN tbl_BS_Tld bs ON a.Type_tbl_F = N''tbl_BS_Tld'' AND bs.ID_tbl_BS_Tld = a.ID_tbl_F
-            LEFT JOIN tbl_DS_Tld dt ON a.Type_tbl_F = N''tbl_DS_Tld'' AND dt.ID_tbl_DS_Tld = a.ID_tbl_F
-            LEFT JOIN tbl_Masraf m ON a.Type_tbl_F = N''tbl_Masraf'' AND m.ID_tbl_Masraf = a.ID_tbl_F
-            LEFT JOIN tbl_Anb_G g ON a.Type_tbl_F IN (N''Kasr_Anbar'', N''Ezafi_Anbar'') AND g.ID_tbl_Anb_G = a.ID_tbl_F
-            LEFT JOIN tbl_TK_Tld tk ON a.Type_tbl_F IN (N''tbl_TK_Tld_snd'', N''tbl_TK_Tld_Dr'') AND tk.ID_tbl_TK_Tld = a.ID_tbl_F
+                a.Dt AS Datee
+            FROM vw_F_Aglm_Dt a
             WHERE a.ID_tbl_SalMaly = @ID_tbl_SalMaly AND a.Mnd_Fi IS NOT NULL AND a.Spnd_tbl_F = 0 AND a.Type_tbl_F NOT IN (N''tbl_P_Kh'', N''tbl_PF'') ' + REPLACE(REPLACE(@Cond, N'ID_tbl_Kala', N'a.ID_tbl_Kala'), N'ID_tbl_Anbar', N'a.ID_tbl_Anbar') + N') AS T '
             + @Outer + N' ORDER BY T.ID_tbl_F_Aglm DESC'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
