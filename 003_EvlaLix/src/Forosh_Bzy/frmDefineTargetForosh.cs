@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using FarsiMessageBox;
@@ -16,7 +17,7 @@ namespace EvlaLix.Forosh_Bzy
         DataAccessLayer dal = new DataAccessLayer();
         DataTable dtList = new DataTable();
         DataTable dtAglam = new DataTable();
-        System.Collections.Generic.Dictionary<long, DataTable> dtAglam_Targets = new System.Collections.Generic.Dictionary<long, DataTable>();
+        Dictionary<long, DataTable> dtAglam_Targets = new Dictionary<long, DataTable>();
         ClassLayer.Forosh_Bzy.tbl_Aglm_TargetForosh_Class Aglam_class = new ClassLayer.Forosh_Bzy.tbl_Aglm_TargetForosh_Class();
         long ID_tbl_TargetForosh_Aglam = 0;
 
