@@ -392,5 +392,45 @@ namespace EvlaLix.Tests
             BaseTablesTests.TypeCell(lines, row, "Vz_TargetForosh", quantity);
             BaseTablesTests.TypeCell(lines, row, "Mg_TargetForosh", amount);
         }
+
+        /// <summary>
+        /// 5 loaves at 2 kilos of flour sent to order production on 1405/02/15: 10 of the 100 kilos out at 1,000 (10,000).
+        /// 85 kilos sold on 1405/02/20 leave 5, so a send of 10 back-dated 1405/02/16 (90 on hand then) is refused on the year's stock.
+        /// </summary>
+        [Fact]
+        public void An_order_production_send_is_saved_and_a_back_dated_one_is_refused_on_the_years_stock()
+        {
+            Goods();
+            Company.Exec("insert into tbl_Tld_Prj(Name_Tld_Prj,Code_Tld_Prj,State) values(N'سفارش نانوایی',N'1',1)");
+            List<string> Send(string date)
+            {
+                using (var form = new frmSend_Tld_Sofaresh(0))
+                {
+                    Assert.Empty(Company.Show(form));
+                    Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Kala_Product"), "OnDropDown", EventArgs.Empty), "انتخاب (f2)", value: "نان"));
+                    Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Tld_Prj"), "OnDropDown", EventArgs.Empty), "انتخاب (f2)"));
+                    form.Type("txtDt_Begin", date);
+                    form.Type("txtTedad_Send_Tld_Sofaresh", "5");
+                    form.Control<TabControl>("tabControl2").SelectedIndex = 1;
+                    Assert.Empty(form.Press("btnAdd_Mavad"));
+                    var materials = form.Control<DataGridView>("dgMavad");
+                    materials.CurrentCell = materials["Name_Kala", 0];
+                    Assert.Single(Pick(form, () => Raise(materials, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))), "انتخاب (f2)", value: "آرد"));
+                    materials["V_Asl", 0].Value = "2";
+                    Raise(materials, "OnCellEndEdit", new DataGridViewCellEventArgs(materials.Columns["V_Asl"].Index, 0));
+                    return form.Press("btnSave");
+                }
+            }
+            Assert.Empty(Send("1405/02/15"));
+            Assert.Equal(new object[] { "1405/02/15", 5m, 1L, 1, 10m, 1000m, 10000m }, Company.Read(@"select Dt_Begin,Tedad_Send_Tld_Sofaresh,ID_tbl_Kala,ID_tbl_Anbar,Tedad,Fi_Sadere,Mablagh_Sadere
+                from tbl_Send_Tld_Sofaresh inner join tbl_F_Aglm on ID_tbl_F=ID_tbl_Send_Tld_Sofaresh and Type_tbl_F=N'tbl_Send_Tld_Sofaresh'").Rows[0].ItemArray);
+            WarehouseJobsTests.Sales_Accounts();
+            Company.Exec("update tbl_Kala set ID_tbl_A_P=1,Price_Forosh_Kala=1500,Price_Forosh_Kala_Farei=0,Price_Kharid_Kala_Farei=0,D_Ma_Kala=0,D_Av_Kala=0,MO_Az_FO_Kala=0,Fo_Payn_Kh_No=0 where ID_tbl_Kala=1");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
+            Assert.Empty(WarehouseJobsTests.Sell("بازرگانی نوین", "1405/02/20", "آرد", "85"));
+            Assert.Equal(new[] { " موجودی مواد اولیه جهت ارسال به تولید سفارشی " + Environment.NewLine + " در حالت کلی " + Environment.NewLine
+                + " .در ردیف 1 ناقص می باشد " + Environment.NewLine + " .و مواد مجوز موجودی منفی را ندارد " + Environment.NewLine }, Send("1405/02/16"));
+            Assert.Single(Company.Read("select * from tbl_Send_Tld_Sofaresh").Rows);
+        }
     }
 }

@@ -315,7 +315,7 @@ namespace EvlaLix.Tolid
 
                         // The date range runs from the start of the fiscal year to the send date
                         // and is passed to the procedure as quoted text ahead of the form tag.
-                        Cond = ("'" + GlobalVars.Global_BeginDate_SalMaly + "' AND '" + txtDt_Begin.ToString() + "'");
+                        Cond = ("'" + GlobalVars.Global_BeginDate_SalMaly + "' AND '" + txtDt_Begin.Text + "'");
 
                         if (!Convert.ToBoolean(GlobalVars.dtSettings.Rows[0]["chkMnd_Kala_From_Rasid_Havale"].ToString()))
                         {
