@@ -62,6 +62,18 @@ namespace EvlaLix
         }
 
         /// <summary>
+        /// Mono focuses a clicked grid only while the form holds the focus: clicked while another grid's
+        /// cell is being edited, that grid, left first, removes its focused editor, and after a message
+        /// box with no window manager nothing holds it; the grid then takes none and the keys typed next
+        /// reach no control. A click gives it the focus, as .NET's grid takes it.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!ContainsFocus) Focus();
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>
         /// The cell of a combo column that holds an id of the table and lists its items from a
         /// DataTable (DataSource, ValueMember, DisplayMember). Mono's combo cell shows the id itself and
         /// reads the chosen item's text back as the id, which fails; this one shows the DisplayMember of

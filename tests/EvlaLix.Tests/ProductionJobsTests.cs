@@ -347,10 +347,13 @@ namespace EvlaLix.Tests
                 Line(form, "شیرینی", "3", "300000");
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
                 Assert.Equal(new object[] { 3L, 3m, 300000m }, Company.Read("select ID_tbl_Kala_Khedmat,Vz_TargetForosh,Mg_TargetForosh from tbl_Aglm_TargetForosh where ID_tbl_TargetForosh=2").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
-                // a line typed for each of the two targets, one chosen after the other, and one save
+                // a line typed for each of the two targets, the other chosen by a click while the amount is still being edited, and one save:
+                // the clicked grid takes the focus that the amount's editor had, so the keys typed next reach the screen
                 BaseTablesTests.ClickCell(targets, 0, "NuTargetForosh");
                 Line(form, "شیرینی", "1", "100000");
-                BaseTablesTests.ClickCell(targets, 1, "NuTargetForosh");
+                Assert.True(form.Control<DataGridView>("dgAglam").EditingControl.Focused);
+                Click(targets, 1, "NuTargetForosh");
+                Assert.True(targets.Focused);
                 Line(form, "آرد", "2", "200000");
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ذخیره شد" }, form.Press("btnSave"));
                 BaseTablesTests.ClickCell(targets, 0, "NuTargetForosh");
@@ -383,14 +386,24 @@ namespace EvlaLix.Tests
             return lines.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["ID_tbl_Kala_Khedmat"].FormattedValue).ToArray();
         }
 
-        /// <summary>A goods line of the shown target typed into its grid's new row: the goods picked by name, quantity, amount.</summary>
+        /// <summary>A goods line of the shown target typed into its grid's new row: the goods picked by name, quantity, amount (left in edit).</summary>
         private static void Line(Form form, string goods, string quantity, string amount)
         {
             var lines = form.Control<DataGridView>("dgAglam");
             int row = lines.NewRowIndex;
             BaseTablesTests.TypeCell(lines, row, "ID_tbl_Kala_Khedmat", goods);
             BaseTablesTests.TypeCell(lines, row, "Vz_TargetForosh", quantity);
-            BaseTablesTests.TypeCell(lines, row, "Mg_TargetForosh", amount);
+            lines.CurrentCell = lines["Mg_TargetForosh", row];
+            lines.BeginEdit(true);
+            lines.EditingControl.Text = amount;
+        }
+
+        /// <summary>A click on a cell as Mono's grid takes it: the grid made the form's active control, then its MouseDown on the cell.</summary>
+        private static void Click(DataGridView grid, int row, string column)
+        {
+            grid.FindForm().ActiveControl = grid;
+            var cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
         }
     }
 }
