@@ -13,7 +13,7 @@ namespace EvlaLix
     /// above the new row, and edits that line's cell instead, as .NET's grid turns its new row into a
     /// line of the list.
     /// </summary>
-    public class Grid_DataTable : DataGridView
+    public class Grid_DataTable : DevComponents.DotNetBar.Controls.DataGridViewX
     {
         bool entering_new_row;
 
@@ -59,18 +59,6 @@ namespace EvlaLix
             table.Rows.Add(table.NewRow());
             CurrentCell = this[e.ColumnIndex, e.RowIndex];
             BeginEdit(true);
-        }
-
-        /// <summary>
-        /// Mono focuses a clicked grid only while the form holds the focus: clicked while another grid's
-        /// cell is being edited, that grid, left first, removes its focused editor, and after a message
-        /// box with no window manager nothing holds it; the grid then takes none and the keys typed next
-        /// reach no control. A click gives it the focus, as .NET's grid takes it.
-        /// </summary>
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            if (!ContainsFocus) Focus();
-            base.OnMouseDown(e);
         }
 
         /// <summary>

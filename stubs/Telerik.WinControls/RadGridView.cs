@@ -196,6 +196,13 @@ namespace Telerik.WinControls.UI
 
             protected override bool IsInputKey(Keys keyData) => (keyData & Keys.KeyCode) != Keys.Enter && base.IsInputKey(keyData);
 
+            /// <summary>Mono focuses a clicked grid only while the form holds the focus; a click gives it the focus, as .NET's grid takes it.</summary>
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                if (!ContainsFocus) Focus();
+                base.OnMouseDown(e);
+            }
+
             protected override bool ProcessDialogKey(Keys keyData)
             {
                 if ((keyData & Keys.KeyCode) != Keys.Enter) return base.ProcessDialogKey(keyData);

@@ -69,6 +69,12 @@ namespace EvlaLix.Tests
                 var hours = form.Control<DataGridView>("dgJadval");
                 Assert.Equal(12, hours.Rows.Count);
                 Assert.Equal(31, hours["Rz", 0].Value);
+                // the kind's code left in edit, then a month clicked: the table takes the focus that the code's editor had, so the keys typed next reach it
+                kinds.CurrentCell = kinds["Cod_Hkm", 0];
+                kinds.BeginEdit(true);
+                Assert.True(kinds.EditingControl.Focused);
+                ProductionJobsTests.Click(hours, 0, "Td_Rz_Kar");
+                Assert.True(hours.Focused);
                 for (int month = 0; month < 12; month++)
                 {
                     TypeCell(hours, month, "Td_Rz_Kar", 22);

@@ -399,7 +399,7 @@ namespace EvlaLix.Tests
         }
 
         /// <summary>A click on a cell as Mono's grid takes it: the grid made the form's active control, then its MouseDown on the cell.</summary>
-        private static void Click(DataGridView grid, int row, string column)
+        internal static void Click(DataGridView grid, int row, string column)
         {
             grid.FindForm().ActiveControl = grid;
             var cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);

@@ -18,7 +18,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnNew = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.ID_tbl_Z = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.N_Z = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Dt_Z = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -130,7 +130,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Z;
         private System.Windows.Forms.DataGridViewTextBoxColumn N_Z;
         private System.Windows.Forms.DataGridViewTextBoxColumn Dt_Z;

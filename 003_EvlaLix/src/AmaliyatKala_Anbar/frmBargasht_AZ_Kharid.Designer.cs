@@ -35,7 +35,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.btnAdd_Kala = new System.Windows.Forms.Button();
             this.btnDel_Row = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Tedad = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -321,7 +321,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private System.Windows.Forms.Button btnAdd_Kala;
         private System.Windows.Forms.Button btnDel_Row;
         private System.Windows.Forms.Button btnBack;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_Kala;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala;
         private System.Windows.Forms.DataGridViewTextBoxColumn Tedad;

@@ -17,7 +17,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         private void InitializeComponent()
         {
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Desc_Files_F = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Extention_Files_F = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnAdd = new System.Windows.Forms.Button();
@@ -129,7 +129,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         #endregion
 
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn Desc_Files_F;
         private System.Windows.Forms.DataGridViewTextBoxColumn Extention_Files_F;
         private System.Windows.Forms.Button btnAdd;

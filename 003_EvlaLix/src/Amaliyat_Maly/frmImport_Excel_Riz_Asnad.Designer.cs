@@ -24,7 +24,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.btnSelect_Excel = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Code_HsMt_S2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Code_Hst_S2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Desc_S2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -190,7 +190,7 @@ namespace EvlaLix.Amaliyat_Maly
         private System.Windows.Forms.Button btnSelect_Excel;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnBack;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_HsMt_S2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_Hst_S2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Desc_S2;

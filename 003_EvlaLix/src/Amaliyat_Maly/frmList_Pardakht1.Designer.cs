@@ -18,7 +18,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnNew = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.ID_tbl_PA1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.N_PA1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Date_PA = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -193,7 +193,7 @@ namespace EvlaLix.Amaliyat_Maly
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_PA1;
         private System.Windows.Forms.DataGridViewTextBoxColumn N_PA1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Date_PA;

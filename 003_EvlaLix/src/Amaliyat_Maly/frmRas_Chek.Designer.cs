@@ -15,7 +15,7 @@ namespace EvlaLix.Amaliyat_Maly
 
         private void InitializeComponent()
         {
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Name_Ras = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Date_Ras = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Amount_Ras = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -139,7 +139,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_Ras;
         private System.Windows.Forms.DataGridViewTextBoxColumn Date_Ras;
         private System.Windows.Forms.DataGridViewTextBoxColumn Amount_Ras;

@@ -18,7 +18,7 @@ namespace EvlaLix.Amaliyat_Maly
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.ID_tbl_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Code_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -111,7 +111,7 @@ namespace EvlaLix.Amaliyat_Maly
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_TarafHesab;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_TarafHesab;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_TarafHesab;

@@ -17,7 +17,7 @@ namespace EvlaLix.Amaliyat_Maly
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.ID_tbl_TArz = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Arz1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Arz2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -124,7 +124,7 @@ namespace EvlaLix.Amaliyat_Maly
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_TArz;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Arz1;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Arz2;

@@ -17,7 +17,7 @@ namespace EvlaLix.Anbar_Gardany
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.ID_tbl_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Code_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Kala = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -127,7 +127,7 @@ namespace EvlaLix.Anbar_Gardany
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Kala;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_Kala;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_Kala;

@@ -24,7 +24,7 @@ namespace EvlaLix.Anbar_Gardany
             this.btnSelect_Kala = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Type_tbl_F = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_F = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Anbar = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -242,7 +242,7 @@ namespace EvlaLix.Anbar_Gardany
         private System.Windows.Forms.Button btnSelect_Kala;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Button btnBack;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn Type_tbl_F;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_F;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_Anbar;

@@ -29,7 +29,7 @@ namespace EvlaLix.Etelaate_Paye
             this.btnSave = new System.Windows.Forms.Button();
             this.btnDel = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Name_Arz = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Code_Arz = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Ashar_Arz = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -244,7 +244,7 @@ namespace EvlaLix.Etelaate_Paye
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnDel;
         private System.Windows.Forms.Button btnBack;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_Arz;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_Arz;
         private System.Windows.Forms.DataGridViewTextBoxColumn Ashar_Arz;

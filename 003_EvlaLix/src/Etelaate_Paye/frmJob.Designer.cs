@@ -23,7 +23,7 @@ namespace EvlaLix.Etelaate_Paye
             this.btnSave = new System.Windows.Forms.Button();
             this.btnDel = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Title_Job = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Job = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
@@ -154,7 +154,7 @@ namespace EvlaLix.Etelaate_Paye
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnDel;
         private System.Windows.Forms.Button btnBack;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn Title_Job;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Job;
     }

@@ -17,7 +17,7 @@ namespace EvlaLix.Search_Select
 
         private void InitializeComponent()
         {
-            this.DG = new System.Windows.Forms.DataGridView();
+            this.DG = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.lblSearch = new System.Windows.Forms.Label();
             this.Select_Row = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.Code_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -173,7 +173,7 @@ namespace EvlaLix.Search_Select
 
         #endregion
 
-        private System.Windows.Forms.DataGridView DG;
+        private DevComponents.DotNetBar.Controls.DataGridViewX DG;
         private System.Windows.Forms.DataGridViewCheckBoxColumn Select_Row;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_TarafHesab;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_TarafHesab;

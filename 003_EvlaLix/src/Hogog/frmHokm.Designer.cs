@@ -49,7 +49,7 @@ namespace EvlaLix.Hogog
             this.clmDt_Up = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmTm_Up = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_Users_Up = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dgJadval = new System.Windows.Forms.DataGridView();
+            this.dgJadval = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.clmID_tbl_Aglm_JD_St_Kr_Hkm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_JD_Sat_Kr_Hkm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmMh = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -417,7 +417,7 @@ namespace EvlaLix.Hogog
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
         private EvlaLix.Grid_DataTable dg;
-        private System.Windows.Forms.DataGridView dgJadval;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dgJadval;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Hkm;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmNam_Hkm;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmCod_Hkm;

@@ -17,7 +17,7 @@ namespace EvlaLix.Hogog
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.clmType_Row = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_Row = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmNumber_Row = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -128,7 +128,7 @@ namespace EvlaLix.Hogog
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmType_Row;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_Row;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmNumber_Row;

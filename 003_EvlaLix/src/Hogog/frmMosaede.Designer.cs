@@ -27,7 +27,7 @@ namespace EvlaLix.Hogog
             this.btnDel = new System.Windows.Forms.Button();
             this.btnPardakht = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Code_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Mbg = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -224,7 +224,7 @@ namespace EvlaLix.Hogog
         private System.Windows.Forms.Button btnDel;
         private System.Windows.Forms.Button btnPardakht;
         private System.Windows.Forms.Button btnBack;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_TarafHesab;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_TarafHesab;
         private System.Windows.Forms.DataGridViewTextBoxColumn Mbg;

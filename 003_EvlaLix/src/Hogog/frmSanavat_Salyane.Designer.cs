@@ -18,7 +18,7 @@ namespace EvlaLix.Hogog
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.clmID_tbl_Sdr_Hkm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmN_Sdr_Hkm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_TarafHesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -156,7 +156,7 @@ namespace EvlaLix.Hogog
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Sdr_Hkm;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmN_Sdr_Hkm;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TarafHesab;

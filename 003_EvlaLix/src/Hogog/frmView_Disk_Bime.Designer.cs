@@ -17,7 +17,7 @@ namespace EvlaLix.Hogog
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnOpen = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
             this.SuspendLayout();
@@ -75,6 +75,6 @@ namespace EvlaLix.Hogog
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnOpen;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
     }
 }

@@ -18,7 +18,7 @@ namespace EvlaLix.Hogog
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.clmID_tbl_Hkm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmNam_Hkm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmZar_Ezaf_Sat = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -187,7 +187,7 @@ namespace EvlaLix.Hogog
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Hkm;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmNam_Hkm;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmZar_Ezaf_Sat;

@@ -19,7 +19,7 @@ namespace EvlaLix.Hogog
         {
             this.btnSave = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Title_Hesab = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Cd_Moen = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Nam_Moen = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -168,7 +168,7 @@ namespace EvlaLix.Hogog
 
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnBack;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn Title_Hesab;
         private System.Windows.Forms.DataGridViewTextBoxColumn Cd_Moen;
         private System.Windows.Forms.DataGridViewTextBoxColumn Nam_Moen;

@@ -18,7 +18,7 @@ namespace EvlaLix.Search_Select
         private void InitializeComponent()
         {
             this.lblSearch = new System.Windows.Forms.Label();
-            this.DG = new System.Windows.Forms.DataGridView();
+            this.DG = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Number = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Dt = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Dc = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -179,7 +179,7 @@ namespace EvlaLix.Search_Select
 
         #endregion
 
-        private System.Windows.Forms.DataGridView DG;
+        private DevComponents.DotNetBar.Controls.DataGridViewX DG;
         private System.Windows.Forms.DataGridViewTextBoxColumn Number;
         private System.Windows.Forms.DataGridViewTextBoxColumn Dt;
         private System.Windows.Forms.DataGridViewTextBoxColumn Dc;

@@ -18,7 +18,7 @@ namespace EvlaLix.Search_Select
         private void InitializeComponent()
         {
             this.lblSearch = new System.Windows.Forms.Label();
-            this.DG = new System.Windows.Forms.DataGridView();
+            this.DG = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Descript = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Descript = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.txtSearch = new System.Windows.Forms.TextBox();
@@ -173,7 +173,7 @@ namespace EvlaLix.Search_Select
 
         #endregion
 
-        private System.Windows.Forms.DataGridView DG;
+        private DevComponents.DotNetBar.Controls.DataGridViewX DG;
         private System.Windows.Forms.DataGridViewTextBoxColumn Descript;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Descript;
         private System.Windows.Forms.TextBox txtSearch;

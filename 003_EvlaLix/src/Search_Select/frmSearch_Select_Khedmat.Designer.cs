@@ -18,7 +18,7 @@ namespace EvlaLix.Search_Select
         private void InitializeComponent()
         {
             this.lblSearch = new System.Windows.Forms.Label();
-            this.DG = new System.Windows.Forms.DataGridView();
+            this.DG = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Cde_Khedmat = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Khedmat = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Khedmat = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -159,7 +159,7 @@ namespace EvlaLix.Search_Select
 
         #endregion
 
-        private System.Windows.Forms.DataGridView DG;
+        private DevComponents.DotNetBar.Controls.DataGridViewX DG;
         private System.Windows.Forms.DataGridViewTextBoxColumn Cde_Khedmat;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_Khedmat;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Khedmat;

@@ -18,7 +18,7 @@ namespace EvlaLix.Search_Select
         private void InitializeComponent()
         {
             this.lblSearch = new System.Windows.Forms.Label();
-            this.DG = new System.Windows.Forms.DataGridView();
+            this.DG = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.Code_Hesab_Sarfasl = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Name_Hesab_Sarfasl = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Mahiyat_Hesab_Sarfasl = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -169,7 +169,7 @@ namespace EvlaLix.Search_Select
 
         #endregion
 
-        private System.Windows.Forms.DataGridView DG;
+        private DevComponents.DotNetBar.Controls.DataGridViewX DG;
         private System.Windows.Forms.DataGridViewTextBoxColumn Code_Hesab_Sarfasl;
         private System.Windows.Forms.DataGridViewTextBoxColumn Name_Hesab_Sarfasl;
         private System.Windows.Forms.DataGridViewTextBoxColumn Mahiyat_Hesab_Sarfasl;

@@ -17,7 +17,7 @@ namespace EvlaLix.Settings
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.clmID_tbl_TK_Tld2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_TK_Tld1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmTypp = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -104,7 +104,7 @@ namespace EvlaLix.Settings
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TK_Tld2;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_TK_Tld1;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmTypp;

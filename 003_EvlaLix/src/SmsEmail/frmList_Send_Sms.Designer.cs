@@ -17,7 +17,7 @@ namespace EvlaLix.SmsEmail
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.clmID_tbl_SendSms = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_Users = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmID_tbl_WebService = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -130,7 +130,7 @@ namespace EvlaLix.SmsEmail
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_SendSms;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_Users;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmID_tbl_WebService;

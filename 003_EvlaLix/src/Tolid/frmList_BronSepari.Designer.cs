@@ -17,7 +17,7 @@ namespace EvlaLix.Tolid
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.ID_tbl_BS_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Number_BS_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_S1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -138,7 +138,7 @@ namespace EvlaLix.Tolid
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_BS_Tld;
         private System.Windows.Forms.DataGridViewTextBoxColumn Number_BS_Tld;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_S1;

@@ -18,7 +18,7 @@ namespace EvlaLix.Tolid
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnNew = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.ID_tbl_Daryaft_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Number_Daryaft_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Send_Tld = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -160,7 +160,7 @@ namespace EvlaLix.Tolid
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Daryaft_Tld;
         private System.Windows.Forms.DataGridViewTextBoxColumn Number_Daryaft_Tld;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Send_Tld;

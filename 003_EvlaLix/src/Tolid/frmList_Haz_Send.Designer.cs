@@ -18,7 +18,7 @@ namespace EvlaLix.Tolid
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnNew = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.ID_tbl_Haz_STld_Sofaresh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Dc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Dt = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -156,7 +156,7 @@ namespace EvlaLix.Tolid
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Haz_STld_Sofaresh;
         private System.Windows.Forms.DataGridViewTextBoxColumn Dc;
         private System.Windows.Forms.DataGridViewTextBoxColumn Dt;

@@ -18,7 +18,7 @@ namespace EvlaLix.Tolid
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnNew = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
-            this.dg = new System.Windows.Forms.DataGridView();
+            this.dg = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.ID_tbl_Send_Tld_Sofaresh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Number_Send_Tld_Sofaresh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID_tbl_Tld_Prj = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -183,7 +183,7 @@ namespace EvlaLix.Tolid
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Button btnRefresh;
-        private System.Windows.Forms.DataGridView dg;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dg;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Send_Tld_Sofaresh;
         private System.Windows.Forms.DataGridViewTextBoxColumn Number_Send_Tld_Sofaresh;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID_tbl_Tld_Prj;

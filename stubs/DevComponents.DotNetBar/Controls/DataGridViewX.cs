@@ -13,6 +13,18 @@ namespace DevComponents.DotNetBar.Controls
         }
 
         /// <summary>
+        /// Mono focuses a clicked grid only while the form holds the focus: clicked while another grid's
+        /// cell is being edited, that grid, left first, removes its focused editor, and after a message
+        /// box with no window manager nothing holds it; the grid then takes none and the keys typed next
+        /// reach no control. A click gives it the focus, as .NET's grid takes it.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!ContainsFocus) Focus();
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>
         /// On .NET a cell set to the value it holds is not repainted, so screens may set cells while they are
         /// formatted (the invoices number their rows so). Mono's grid repaints every cell that is set, which
         /// paints again without end; a paint that left every shown value as it was leaves nothing to repaint.
