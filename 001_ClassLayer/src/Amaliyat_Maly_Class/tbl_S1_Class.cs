@@ -121,7 +121,8 @@ namespace ClassLayer.Amaliyat_Maly_Class
         public void Update_x()
         {
             connect();
-            string query = @"update tbl_S2 set ID_tbl_S1=1,Created_By_Tb_I_S2=1";
+            string query = @"update tbl_S2 set ID_tbl_S1=1,Created_By_Tb_I_S2=1 where ID_tbl_S1=@_ID_tbl_S1";
+            cmd.Parameters.AddWithValue("_ID_tbl_S1", SqlDbType.BigInt).Value = _ID_tbl_S1;
             docommand(query);
             cmd.Parameters.Clear();
             disconnect();
@@ -504,7 +505,8 @@ namespace ClassLayer.Amaliyat_Maly_Class
         {
            try
             {
-                string query = @"update tbl_S2 set ID_tbl_S1=1,Created_By_Tb_I_S2=1";
+                string query = @"update tbl_S2 set ID_tbl_S1=1,Created_By_Tb_I_S2=1 where ID_tbl_S1=@_ID_tbl_S1";
+                cmd1.Parameters.AddWithValue("_ID_tbl_S1", SqlDbType.BigInt).Value = _ID_tbl_S1;
                 if (docommand1(query) == true)
                 {
                     cmd1.Parameters.Clear();
