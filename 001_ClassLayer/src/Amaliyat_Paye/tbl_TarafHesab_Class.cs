@@ -135,7 +135,7 @@ namespace ClassLayer.Amaliyat_Paye
         /// Inserts every mapped column except the identity key from the current field values. The
         /// new row's ID_tbl_TarafHesab is not read back into _ID_tbl_TarafHesab.
         /// </summary>
-        public void Insert()
+        public bool Insert()
         {
             DataAccessLayer.connect();
             string query1 = @"insert into tbl_TarafHesab(Code_TarafHesab,
@@ -383,9 +383,10 @@ namespace ClassLayer.Amaliyat_Paye
 
             // cmd is shared by the base class. Its parameters are cleared after each run so that
             // the next query on cmd does not inherit these names.
-            docommand(query1);
+            bool done = docommand(query1);
             cmd.Parameters.Clear();
             disconnect();
+            return done;
         }
         /// <summary>
         /// Rewrites the whole row matched by _ID_tbl_TarafHesab. Type_TarafHesab_Samane_Moadyan,
@@ -781,10 +782,8 @@ namespace ClassLayer.Amaliyat_Paye
 
                 _Typ_Mal = 0;
                 _Location_TarafHesab = "";
-                // Insert throws on a database error. That exception reaches the catch below, which
-                // is what turns it into a false return.
-                Insert();
-                return true;
+                // Insert returns false when the database refuses the row.
+                return Insert();
             }
             catch (Exception e)
             {
@@ -1539,8 +1538,7 @@ namespace ClassLayer.Amaliyat_Paye
                 // This differs from the "" written by Save_TarafHesab, so rows created by the two
                 // paths store different Location values.
                 _Location_TarafHesab = "0";
-                Insert_Taransaction();
-                return true;
+                return Insert_Taransaction();
             }
             catch (Exception e)
             {
