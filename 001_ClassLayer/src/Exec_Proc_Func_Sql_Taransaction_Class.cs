@@ -65,7 +65,7 @@ namespace ClassLayer
                     break;
             }
             //------------------
-            cmd_Stored_Procedure.Parameters.AddWithValue("@ID_tbl_SalMaly", System.Data.SqlDbType.Int).Value = ID_tbl_SalMaly;
+            cmd_Stored_Procedure1.Parameters.AddWithValue("@ID_tbl_SalMaly", System.Data.SqlDbType.Int).Value = ID_tbl_SalMaly;
 
             //------------------
             da1.SelectCommand = cmd_Stored_Procedure1;
