@@ -325,13 +325,14 @@ namespace ClassLayer.Factor
             disconnect();
         }// finish function
         /// <summary>
-        /// Deletes every row with this number across all fiscal years, not one invoice by ID.
+        /// Deletes every row with this number in the current fiscal year, not one invoice by ID.
         /// </summary>
         public void Delete_N_BB()
         {
             connect();
-            string q = @"delete tbl_BB where N_BB=@_N_BB";
+            string q = @"delete tbl_BB where N_BB=@_N_BB AND ID_tbl_SalMaly=@_ID_tbl_SalMaly";
             cmd.Parameters.AddWithValue("_N_BB", SqlDbType.BigInt).Value = _N_BB;
+            cmd.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
             docommand(q);
             cmd.Parameters.Clear();
             disconnect();
@@ -794,15 +795,16 @@ namespace ClassLayer.Factor
             }
         }// finish function
         /// <summary>
-        /// Like Delete_N_BB, this removes every row with the number in all fiscal years, but as
-        /// part of the caller's transaction.
+        /// Like Delete_N_BB, this removes every row with the number in the current fiscal year, but
+        /// as part of the caller's transaction.
         /// </summary>
         public bool Delete_N_BB_Taransaction()
         {
             try
             {
-                string q = @"delete tbl_BB where N_BB=@_N_BB";
+                string q = @"delete tbl_BB where N_BB=@_N_BB AND ID_tbl_SalMaly=@_ID_tbl_SalMaly";
                 cmd1.Parameters.AddWithValue("_N_BB", SqlDbType.BigInt).Value = _N_BB;
+                cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
                 if (docommand1(q))
                 {
                     cmd1.Parameters.Clear();
