@@ -389,14 +389,14 @@ namespace ClassLayer.Factor
             disconnect();
         }
         /// <summary>
-        /// Deletes by invoice number rather than by key. Every row with that N_FBB is removed, and
-        /// there is no filter on fiscal year, so rows from other years with the same number are
-        /// deleted too.
+        /// Deletes by invoice number rather than by key. Every row with that N_FBB in the session's
+        /// current fiscal year is removed. Rows from other years with the same number are kept.
         /// </summary>
         public void Delete_N_FBB()
         {
             DataAccessLayer.connect();
-            string cmdtext = @"delete tbl_FBB where N_FBB=@_N_FBB";
+            cmd.Parameters.AddWithValue("_ID_tbl_SalMaly",SqlDbType.Int).Value=GlobalVars.Global_ID_tbl_SalMaly;
+            string cmdtext = @"delete tbl_FBB where N_FBB=@_N_FBB and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
                                                
             cmd.Parameters.AddWithValue("_N_FBB",SqlDbType.BigInt).Value=_N_FBB;
           
@@ -942,13 +942,14 @@ namespace ClassLayer.Factor
         }
         /// <summary>
         /// Transactional delete by number. Like Delete_N_FBB, it removes every row with that N_FBB
-        /// in any fiscal year.
+        /// in the session's current fiscal year.
         /// </summary>
         public bool Delete_N_FBB_Taransaction()
         {
             try 
             {
-                string cmdtext = @"delete tbl_FBB where N_FBB=@_N_FBB";
+                string cmdtext = @"delete tbl_FBB where N_FBB=@_N_FBB and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
+                cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly",SqlDbType.Int).Value=GlobalVars.Global_ID_tbl_SalMaly;
                 cmd1.Parameters.AddWithValue("_N_FBB",SqlDbType.BigInt).Value=_N_FBB;
 
                 if (docommand1(cmdtext))
