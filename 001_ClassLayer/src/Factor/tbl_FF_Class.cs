@@ -24,8 +24,8 @@ namespace ClassLayer.Factor
         public string _Type_tbl_F;
         public string _Type_Forosh;
         /// <summary>
-        /// Invoice number. Delete_N_F and Delete_N_F_Taransaction filter on this value alone, so
-        /// every row that shares the number is removed.
+        /// Invoice number. Delete_N_F and Delete_N_F_Taransaction filter on this value within the
+        /// active fiscal year.
         /// </summary>
         public long _N_F = 0;
         public long _ID_tbl_TarafHesab = 0;
@@ -658,18 +658,19 @@ namespace ClassLayer.Factor
         }
 
         /// <summary>
-        /// The filter is N_F only, with no fiscal year or invoice type. If the same number exists
-        /// in several years or types, all of those rows are deleted.
+        /// The filter is N_F within the active fiscal year. Rows with the same number in other
+        /// years are kept.
         /// </summary>
         public void Delete_N_F()
         {
             DataLayer.DataAccessLayer.connect();
 
             #region Query
-            string query = @"delete tbl_FF where N_F=@_N_F";
+            string query = @"delete tbl_FF where N_F=@_N_F and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
             #endregion
             #region Parameters
             cmd.Parameters.AddWithValue("_N_F", System.Data.SqlDbType.BigInt).Value = _N_F;
+            cmd.Parameters.AddWithValue("_ID_tbl_SalMaly", System.Data.SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
             #endregion 
             base.docommand(query);
 
@@ -1441,18 +1442,19 @@ namespace ClassLayer.Factor
         }
 
         /// <summary>
-        /// Same rule as Delete_N_F: every row with this number is removed, across all fiscal years
-        /// and types.
+        /// Same rule as Delete_N_F: rows with this number are removed only within the active fiscal
+        /// year.
         /// </summary>
         public bool Delete_N_F_Taransaction()
         {
             try
             {
                 #region Query
-                string query = @"delete tbl_FF where N_F=@_N_F";
+                string query = @"delete tbl_FF where N_F=@_N_F and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
                 #endregion
                 #region Parameters
                 cmd1.Parameters.AddWithValue("_N_F", System.Data.SqlDbType.BigInt).Value = _N_F;
+                cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly", System.Data.SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
                 #endregion 
                 if (base.docommand1(query))
                 {
