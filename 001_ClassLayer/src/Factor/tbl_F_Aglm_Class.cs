@@ -195,30 +195,30 @@ namespace ClassLayer.Factor
             cmd.Parameters.AddWithValue("_M_KHLS", SqlDbType.Decimal).Value = _M_KHLS;
             cmd.Parameters.AddWithValue("_M_KHLS_Az", SqlDbType.Decimal).Value = _M_KHLS_Az;
 
-            // Here only positive or negative infinity is replaced with 0, for the six issued and
-            // remaining values. A value such as a quantity divided by zero therefore reaches the
+            // Here positive or negative infinity and NaN are replaced with 0, for the six issued
+            // and remaining values. A value such as a quantity divided by zero therefore reaches the
             // database as 0.
-            if (Double.IsInfinity(_Tedad_Sadere))
+            if (Double.IsInfinity(_Tedad_Sadere) || Double.IsNaN(_Tedad_Sadere))
                 cmd.Parameters.AddWithValue("_Tedad_Sadere", SqlDbType.Decimal).Value = 0;
             else
                 cmd.Parameters.AddWithValue("_Tedad_Sadere", SqlDbType.Decimal).Value = _Tedad_Sadere;
-            if (Double.IsInfinity(_Fi_Sadere))
+            if (Double.IsInfinity(_Fi_Sadere) || Double.IsNaN(_Fi_Sadere))
                 cmd.Parameters.AddWithValue("_Fi_Sadere", SqlDbType.Decimal).Value = 0;
             else
                 cmd.Parameters.AddWithValue("_Fi_Sadere", SqlDbType.Decimal).Value = _Fi_Sadere;
-            if (Double.IsInfinity(_Mablagh_Sadere))
+            if (Double.IsInfinity(_Mablagh_Sadere) || Double.IsNaN(_Mablagh_Sadere))
                 cmd.Parameters.AddWithValue("_Mablagh_Sadere", SqlDbType.Decimal).Value = 0;
             else
                 cmd.Parameters.AddWithValue("_Mablagh_Sadere", SqlDbType.Decimal).Value = _Mablagh_Sadere;
-            if (Double.IsInfinity(_Mnd_Megdar))
+            if (Double.IsInfinity(_Mnd_Megdar) || Double.IsNaN(_Mnd_Megdar))
                 cmd.Parameters.AddWithValue("_Mnd_Megdar", SqlDbType.Decimal).Value = 0;
             else
                 cmd.Parameters.AddWithValue("_Mnd_Megdar", SqlDbType.Decimal).Value = _Mnd_Megdar;
-            if (Double.IsInfinity(_Mnd_Fi))
+            if (Double.IsInfinity(_Mnd_Fi) || Double.IsNaN(_Mnd_Fi))
                 cmd.Parameters.AddWithValue("_Mnd_Fi", SqlDbType.Decimal).Value = 0;
             else
                 cmd.Parameters.AddWithValue("_Mnd_Fi", SqlDbType.Decimal).Value = _Mnd_Fi;
-            if (Double.IsInfinity(_Mnd_Mablagh))
+            if (Double.IsInfinity(_Mnd_Mablagh) || Double.IsNaN(_Mnd_Mablagh))
                 cmd.Parameters.AddWithValue("_Mnd_Mablagh", SqlDbType.Decimal).Value = 0;
             else
                 cmd.Parameters.AddWithValue("_Mnd_Mablagh", SqlDbType.Decimal).Value = _Mnd_Mablagh;
@@ -977,28 +977,28 @@ namespace ClassLayer.Factor
                 cmd1.Parameters.AddWithValue("_M_KHLS", SqlDbType.Decimal).Value = _M_KHLS;
                 cmd1.Parameters.AddWithValue("_M_KHLS_Az", SqlDbType.Decimal).Value = _M_KHLS_Az;
 
-                // Only infinity is replaced here. A NaN value is not replaced.
-                if (Double.IsInfinity(_Tedad_Sadere))
+                // Infinity and NaN are both replaced with 0 here.
+                if (Double.IsInfinity(_Tedad_Sadere) || Double.IsNaN(_Tedad_Sadere))
                     cmd1.Parameters.AddWithValue("_Tedad_Sadere", SqlDbType.Decimal).Value = 0;
                 else
                     cmd1.Parameters.AddWithValue("_Tedad_Sadere", SqlDbType.Decimal).Value = _Tedad_Sadere;
-                if (Double.IsInfinity(_Fi_Sadere))
+                if (Double.IsInfinity(_Fi_Sadere) || Double.IsNaN(_Fi_Sadere))
                     cmd1.Parameters.AddWithValue("_Fi_Sadere", SqlDbType.Decimal).Value = 0;
                 else
                     cmd1.Parameters.AddWithValue("_Fi_Sadere", SqlDbType.Decimal).Value = _Fi_Sadere;
-                if (Double.IsInfinity(_Mablagh_Sadere))
+                if (Double.IsInfinity(_Mablagh_Sadere) || Double.IsNaN(_Mablagh_Sadere))
                     cmd1.Parameters.AddWithValue("_Mablagh_Sadere", SqlDbType.Decimal).Value = 0;
                 else
                     cmd1.Parameters.AddWithValue("_Mablagh_Sadere", SqlDbType.Decimal).Value = _Mablagh_Sadere;
-                if (Double.IsInfinity(_Mnd_Megdar))
+                if (Double.IsInfinity(_Mnd_Megdar) || Double.IsNaN(_Mnd_Megdar))
                     cmd1.Parameters.AddWithValue("_Mnd_Megdar", SqlDbType.Decimal).Value = 0;
                 else
                     cmd1.Parameters.AddWithValue("_Mnd_Megdar", SqlDbType.Decimal).Value = _Mnd_Megdar;
-                if (Double.IsInfinity(_Mnd_Fi))
+                if (Double.IsInfinity(_Mnd_Fi) || Double.IsNaN(_Mnd_Fi))
                     cmd1.Parameters.AddWithValue("_Mnd_Fi", SqlDbType.Decimal).Value = 0;
                 else
                     cmd1.Parameters.AddWithValue("_Mnd_Fi", SqlDbType.Decimal).Value = _Mnd_Fi;
-                if (Double.IsInfinity(_Mnd_Mablagh))
+                if (Double.IsInfinity(_Mnd_Mablagh) || Double.IsNaN(_Mnd_Mablagh))
                     cmd1.Parameters.AddWithValue("_Mnd_Mablagh", SqlDbType.Decimal).Value = 0;
                 else
                     cmd1.Parameters.AddWithValue("_Mnd_Mablagh", SqlDbType.Decimal).Value = _Mnd_Mablagh;
