@@ -323,14 +323,15 @@ namespace ClassLayer.Factor
             disconnect();
         }
         /// <summary>
-        /// Removes every row with this number. The filter has no fiscal-year or type condition, so
-        /// identical numbers in other years match as well.
+        /// Removes every row with this number in the current fiscal year. The filter has no type
+        /// condition.
         /// </summary>
         public void Delete_N_PFF_KHed()
         {
             connect();
-            string _Query = @"delete tbl_PFF_KHed where N_PFF_KHed=@_N_PFF_KHed";
+            string _Query = @"delete tbl_PFF_KHed where N_PFF_KHed=@_N_PFF_KHed and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
             cmd.Parameters.AddWithValue("_N_PFF_KHed", SqlDbType.BigInt).Value = _N_PFF_KHed;
+            cmd.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
             docommand(_Query);
             cmd.Parameters.Clear();
             disconnect();
@@ -831,15 +832,16 @@ namespace ClassLayer.Factor
             }
         }
         /// <summary>
-        /// Transactional delete of every row with this number, with no year filter, the same as
-        /// Delete_N_PFF_KHed.
+        /// Transactional delete of every row with this number in the current fiscal year, the same
+        /// as Delete_N_PFF_KHed.
         /// </summary>
         public bool Delete_N_PFF_KHed_Taransaction()
         {
             try
             {
-                string _Query = @"delete tbl_PFF_KHed where N_PFF_KHed=@_N_PFF_KHed";
+                string _Query = @"delete tbl_PFF_KHed where N_PFF_KHed=@_N_PFF_KHed and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
                 cmd1.Parameters.AddWithValue("_N_PFF_KHed", SqlDbType.BigInt).Value = _N_PFF_KHed;
+                cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
                 if (docommand1(_Query) == true)
                 {
                     cmd1.Parameters.Clear();
