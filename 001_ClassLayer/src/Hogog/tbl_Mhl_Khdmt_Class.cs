@@ -71,20 +71,20 @@ namespace ClassLayer.Hogog
                                                 @_Addres_Mhl_Khdmt,
                                                 @_St_Mhl_Khdmt)";
             // Each parameter name must match a placeholder in the query above. A field left null
-            // has no value to send.
-            cmd.Parameters.AddWithValue("_Nam_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._Nam_Mhl_Khdmt;
+            // is sent as a database null.
+            cmd.Parameters.AddWithValue("_Nam_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._Nam_Mhl_Khdmt ?? System.DBNull.Value;
             cmd.Parameters.AddWithValue("_Cod_Mhl_Khdmt", System.Data.SqlDbType.Int).Value = this._Cod_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_Nu_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._Nu_Mhl_Khdmt;
+            cmd.Parameters.AddWithValue("_Nu_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._Nu_Mhl_Khdmt ?? System.DBNull.Value;
             cmd.Parameters.AddWithValue("_Typ_K", System.Data.SqlDbType.Int).Value = this._Typ_K;
             cmd.Parameters.AddWithValue("_Typ_Hog_K", System.Data.SqlDbType.Int).Value = this._Typ_Hog_K;
-            cmd.Parameters.AddWithValue("_RdifP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._RdifP_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_NamK_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._NamK_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_Nam_Sherkat_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._Nam_Sherkat_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_Code_Eg_Mel", System.Data.SqlDbType.NVarChar).Value = this._Code_Eg_Mel;
-            cmd.Parameters.AddWithValue("_CodeP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._CodeP_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_NuP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._NuP_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_Tel_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._Tel_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_Addres_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._Addres_Mhl_Khdmt;
+            cmd.Parameters.AddWithValue("_RdifP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._RdifP_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_NamK_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._NamK_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_Nam_Sherkat_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._Nam_Sherkat_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_Code_Eg_Mel", System.Data.SqlDbType.NVarChar).Value = (object)this._Code_Eg_Mel ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_CodeP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._CodeP_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_NuP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._NuP_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_Tel_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._Tel_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_Addres_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._Addres_Mhl_Khdmt ?? System.DBNull.Value;
             cmd.Parameters.AddWithValue("_St_Mhl_Khdmt", System.Data.SqlDbType.Int).Value = this._St_Mhl_Khdmt;
             docommand(query);
             // Cleared so the fourteen parameters do not pile up on the shared cmd before the next
@@ -118,19 +118,19 @@ namespace ClassLayer.Hogog
             // Added first here, but SqlClient matches parameters by name, so their order does not
             // need to follow the query.
             cmd.Parameters.AddWithValue("_ID_tbl_Mhl_Khdmt", System.Data.SqlDbType.Int).Value = _ID_tbl_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_Nam_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._Nam_Mhl_Khdmt;
+            cmd.Parameters.AddWithValue("_Nam_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._Nam_Mhl_Khdmt ?? System.DBNull.Value;
             cmd.Parameters.AddWithValue("_Cod_Mhl_Khdmt", System.Data.SqlDbType.Int).Value = this._Cod_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_Nu_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._Nu_Mhl_Khdmt;
+            cmd.Parameters.AddWithValue("_Nu_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._Nu_Mhl_Khdmt ?? System.DBNull.Value;
             cmd.Parameters.AddWithValue("_Typ_K", System.Data.SqlDbType.Int).Value = this._Typ_K;
             cmd.Parameters.AddWithValue("_Typ_Hog_K", System.Data.SqlDbType.Int).Value = this._Typ_Hog_K;
-            cmd.Parameters.AddWithValue("_RdifP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._RdifP_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_NamK_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._NamK_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_Nam_Sherkat_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._Nam_Sherkat_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_Code_Eg_Mel", System.Data.SqlDbType.NVarChar).Value = this._Code_Eg_Mel;
-            cmd.Parameters.AddWithValue("_CodeP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._CodeP_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_NuP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._NuP_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_Tel_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._Tel_Mhl_Khdmt;
-            cmd.Parameters.AddWithValue("_Addres_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = this._Addres_Mhl_Khdmt;
+            cmd.Parameters.AddWithValue("_RdifP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._RdifP_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_NamK_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._NamK_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_Nam_Sherkat_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._Nam_Sherkat_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_Code_Eg_Mel", System.Data.SqlDbType.NVarChar).Value = (object)this._Code_Eg_Mel ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_CodeP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._CodeP_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_NuP_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._NuP_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_Tel_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._Tel_Mhl_Khdmt ?? System.DBNull.Value;
+            cmd.Parameters.AddWithValue("_Addres_Mhl_Khdmt", System.Data.SqlDbType.NVarChar).Value = (object)this._Addres_Mhl_Khdmt ?? System.DBNull.Value;
             cmd.Parameters.AddWithValue("_St_Mhl_Khdmt", System.Data.SqlDbType.Int).Value = this._St_Mhl_Khdmt;
             docommand(query);
             cmd.Parameters.Clear();
