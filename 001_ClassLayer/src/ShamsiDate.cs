@@ -7,8 +7,8 @@ namespace ClassLayer
 {
     /// <summary>
     /// Converts between Gregorian DateTime values and Shamsi strings and validates and compares
-    /// "yyyy/MM/dd" strings. Every parse uses int.Parse, so a non-numeric part throws instead of
-    /// returning false.
+    /// "yyyy/MM/dd" strings. Apart from Check_Date, every parse uses int.Parse, so a non-numeric
+    /// part throws instead of returning false.
     /// </summary>
     public class ShamsiDate
     {
@@ -70,16 +70,18 @@ namespace ClassLayer
         public bool Check_Date(string Date_Str)
         {
             // Only the slash is a separator. A string with a single slash such as "1402/05" splits
-            // into two parts and throws an IndexOutOfRangeException below, because index 2 is
-            // read.
+            // into two parts and is rejected below.
             string[] Date_Str1 = Date_Str.Trim().Split('/');
 
-            // An empty string or a string with no slash gives one part and is rejected here.
-            if (Date_Str1.Length <= 1) return false;
+            // An empty string or a string with fewer than two slashes is rejected here.
+            if (Date_Str1.Length < 3) return false;
             if (Date_Str1[0] == "" || Date_Str1[1] == "" || Date_Str1[2] == "")
             { return false; }
             // This is a minimum length only, so "01402" still passes on to the numeric checks.
             if (Date_Str1[0].Length < 4 || Date_Str1[1].Length < 2 || Date_Str1[2].Length < 2)
+            { return false; }
+            int Year_Num, Month_Num, Day_Num;
+            if (!int.TryParse(Date_Str1[0], out Year_Num) || !int.TryParse(Date_Str1[1], out Month_Num) || !int.TryParse(Date_Str1[2], out Day_Num))
             { return false; }
             // Years are accepted from 1300 through 9999.
             if (int.Parse(Date_Str1[0]) < 1300 || int.Parse(Date_Str1[0]) > 9999)
@@ -116,6 +118,7 @@ namespace ClassLayer
             // Only the month part is trimmed here. A year or day that is only spaces is not
             // treated as empty.
             Date_Str1[1] = Date_Str1[1].Trim();
+            if (Date_Str1.Length == 2) return Date_Str1[0] == "" && Date_Str1[1] == "";
 
             //چک کردن خالي بودن هر سه فيلد تاريخ
             if (Date_Str1[0] == "" && Date_Str1[1] == "" && Date_Str1[2] == "") return true;
@@ -205,8 +208,8 @@ namespace ClassLayer
 
             // Returns true only when year, month and day are numerically equal, so "1402/1/5"
             // matches "1402/01/05".
-            if (Date_Str1.Length <= 1) return false;
-            if (Date_Str2.Length <= 1) return false;
+            if (Date_Str1.Length < 3) return false;
+            if (Date_Str2.Length < 3) return false;
 
             if (Date_Str1[0].Trim() == "" || Date_Str1[1].Trim() == "" || Date_Str1[2].Trim() == "")
             { return false; }
@@ -241,8 +244,8 @@ namespace ClassLayer
             string[] Date_Str1 = Date1.Split('/');//From Control to Check
             string[] Date_Str2 = Date2.Split('/');//From Global_EndDate_SalMaly
 
-            if (Date_Str1.Length <= 1) return false;
-            if (Date_Str2.Length <= 1) return false;
+            if (Date_Str1.Length < 3) return false;
+            if (Date_Str2.Length < 3) return false;
 
             if (Date_Str1[0].Trim() == "" || Date_Str1[1].Trim() == "" || Date_Str1[2].Trim() == "")
             { return false; }
@@ -304,8 +307,8 @@ namespace ClassLayer
             string[] Date_Str1 = Date1.Split('/');//From Control to Check
             string[] Date_Str2 = Date2.Split('/');//From Global_EndDate_SalMaly
 
-            if (Date_Str1.Length <= 1) return false;
-            if (Date_Str2.Length <= 1) return false;
+            if (Date_Str1.Length < 3) return false;
+            if (Date_Str2.Length < 3) return false;
 
             if (Date_Str1[0].Trim() == "" || Date_Str1[1].Trim() == "" || Date_Str1[2].Trim() == "")
             { return false; }
@@ -341,8 +344,8 @@ namespace ClassLayer
             string[] Date_Str1 = Date1.Split('/');//From Control to Check
             string[] Date_Str2 = Date2.Split('/');//From Global_EndDate_SalMaly
 
-            if (Date_Str1.Length <= 1) return false;
-            if (Date_Str2.Length <= 1) return false;
+            if (Date_Str1.Length < 3) return false;
+            if (Date_Str2.Length < 3) return false;
 
             if (Date_Str1[0].Trim() == "" || Date_Str1[1].Trim() == "" || Date_Str1[2].Trim() == "")
             { return false; }
@@ -397,16 +400,16 @@ namespace ClassLayer
             return true;
         }
         /// <summary>
-        /// Date1 must be strictly before Date2. Line 376 also requires a strictly smaller year, so
-        /// any two dates in the same year return false.
+        /// Date1 must be strictly before Date2. When the years or months are equal, the later
+        /// parts decide.
         /// </summary>
         public bool Check_Date_IS_HigherEqual_Or_No(string Date1, string Date2)
         {
             string[] Date_Str1 = Date1.Split('/');//From Control to Check
             string[] Date_Str2 = Date2.Split('/');//From Global_EndDate_SalMaly
 
-            if (Date_Str1.Length <= 1) return false;
-            if (Date_Str2.Length <= 1) return false;
+            if (Date_Str1.Length < 3) return false;
+            if (Date_Str2.Length < 3) return false;
 
             if (Date_Str1[0].Trim() == "" || Date_Str1[1].Trim() == "" || Date_Str1[2].Trim() == "")
             { return false; }
@@ -414,12 +417,12 @@ namespace ClassLayer
             if (Date_Str2[0].Trim() == "" || Date_Str2[1].Trim() == "" || Date_Str2[2].Trim() == "")
             { return false; }
 
-            if (!(int.Parse(Date_Str1[0]) < int.Parse(Date_Str2[0])))
+            if (int.Parse(Date_Str1[0]) > int.Parse(Date_Str2[0]))
             { return false; }
 
             if (int.Parse(Date_Str1[0]) == int.Parse(Date_Str2[0]))
             {
-                if (!(int.Parse(Date_Str1[1]) < int.Parse(Date_Str2[1])))
+                if (int.Parse(Date_Str1[1]) > int.Parse(Date_Str2[1]))
                 { return false; }
             }
 
