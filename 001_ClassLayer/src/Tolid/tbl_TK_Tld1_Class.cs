@@ -227,12 +227,12 @@ namespace ClassLayer.Tolid
                 cmd.Parameters.AddWithValue("_Vx", SqlDbType.NVarChar).Value = _Vx;
 
 
-                this.docommand(quere);
+                bool ok = this.docommand(quere);
                 cmd.Parameters.Clear();
 
                 disconnect();
 
-                return true;
+                return ok;
 
 
             }
