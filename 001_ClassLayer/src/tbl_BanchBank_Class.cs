@@ -146,10 +146,9 @@ namespace ClassLayer
                 string query = @"update tbl_BanchBank set Name_BanchBank=@_Name_BanchBank
                                                       where ID_tbl_Sarfasl=@_ID_tbl_Sarfasl";
 
-                // Parameters are added to cmd, but the query runs on cmd1 and only cmd1 is
-                // cleared, so cmd keeps these two parameters.
-                cmd.Parameters.AddWithValue("_Name_BanchBank", SqlDbType.NVarChar).Value = _Name_BanchBank;
-                cmd.Parameters.AddWithValue("_ID_tbl_Sarfasl", SqlDbType.BigInt).Value = _ID_tbl_Bank;
+                // Parameters are added to cmd1, where the query runs, and cmd1 is cleared after it.
+                cmd1.Parameters.AddWithValue("_Name_BanchBank", SqlDbType.NVarChar).Value = _Name_BanchBank;
+                cmd1.Parameters.AddWithValue("_ID_tbl_Sarfasl", SqlDbType.BigInt).Value = _ID_tbl_Bank;
 
                 if (docommand1(query))
                 {
