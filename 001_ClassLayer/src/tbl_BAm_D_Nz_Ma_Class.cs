@@ -258,14 +258,15 @@ namespace ClassLayer
             }
 
             /// <summary>
-            /// Removes every row with this N_AM, with no fiscal-year condition in the SQL.
+            /// Removes every row with this N_AM in the current fiscal year.
             /// </summary>
             public void Delete_N_AM()
             {
                 DataAccessLayer.connect();
-                string sqlquery = @"delete tbl_BAm_D_Nz_Ma where N_AM=@_N_AM";
+                string sqlquery = @"delete tbl_BAm_D_Nz_Ma where N_AM=@_N_AM and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
 
                 cmd.Parameters.AddWithValue("_N_AM", SqlDbType.BigInt).Value = _N_AM;
+                cmd.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
 
 
                 docommand(sqlquery);
@@ -647,15 +648,16 @@ namespace ClassLayer
             }
 
             /// <summary>
-            /// Transactional delete of every row with this N_AM, in any fiscal year.
+            /// Transactional delete of every row with this N_AM in the current fiscal year.
             /// </summary>
             public bool Delete_N_AM_Taransaction()
             {
                 try
                 {
-                    string sqlquery = @"delete tbl_BAm_D_Nz_Ma where N_AM=@_N_AM";
+                    string sqlquery = @"delete tbl_BAm_D_Nz_Ma where N_AM=@_N_AM and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
 
                     cmd1.Parameters.AddWithValue("_N_AM", SqlDbType.BigInt).Value = _N_AM;
+                    cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
 
 
                     if (docommand1(sqlquery))

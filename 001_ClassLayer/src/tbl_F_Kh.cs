@@ -484,14 +484,14 @@ namespace ClassLayer
             disconnect();
         }
         /// <summary>
-        /// Deletes every row whose invoice number equals _N_F_Kh. There is no filter on fiscal year
-        /// or invoice type, so all matches in the table are removed.
+        /// Deletes every row whose invoice number equals _N_F_Kh in the open fiscal year.
         /// </summary>
         public void Delete_N_F_Kh()
         {
             connect();
-            string strSql = @"delete tbl_F_Kh where N_F_Kh=@_N_F_Kh";
+            string strSql = @"delete tbl_F_Kh where N_F_Kh=@_N_F_Kh and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
             cmd.Parameters.AddWithValue("_N_F_Kh", SqlDbType.BigInt).Value = _N_F_Kh;
+            cmd.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
             docommand(strSql);
             cmd.Parameters.Clear();
             disconnect();
@@ -1048,15 +1048,16 @@ namespace ClassLayer
             }
         }
         /// <summary>
-        /// Deletes every row with this invoice number, across all fiscal years, within the caller's
+        /// Deletes every row with this invoice number in the open fiscal year, within the caller's
         /// transaction.
         /// </summary>
         public bool Delete_N_F_Kh_Taransaction()
         {
             try
             {
-                string strSql = @"delete tbl_F_Kh where N_F_Kh=@_N_F_Kh";
+                string strSql = @"delete tbl_F_Kh where N_F_Kh=@_N_F_Kh and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
                 cmd1.Parameters.AddWithValue("_N_F_Kh", SqlDbType.BigInt).Value = _N_F_Kh;
+                cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
 
                 if (docommand1(strSql))
                 {

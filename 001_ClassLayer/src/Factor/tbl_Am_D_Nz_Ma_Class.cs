@@ -294,14 +294,14 @@ namespace ClassLayer.Factor
         #endregion
         #region "Delete_N_AM"
         /// <summary>
-        /// Deletes every row with this N_AM, with no fiscal year filter, so matching numbers in
-        /// other years are removed too.
+        /// Deletes every row with this N_AM in the current fiscal year.
         /// </summary>
         public void Delete_N_AM()
         {
             DataAccessLayer.connect();
-            string query = "delete tbl_Am_D_Nz_Ma where N_AM=@_N_AM";
+            string query = "delete tbl_Am_D_Nz_Ma where N_AM=@_N_AM and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
             cmd.Parameters.AddWithValue("_N_AM", SqlDbType.BigInt).Value = _N_AM;
+            cmd.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
             this.docommand(query);
             cmd.Parameters.Clear();
 
@@ -674,15 +674,16 @@ namespace ClassLayer.Factor
         #endregion
         #region "Delete_N_AM_Taransaction"
         /// <summary>
-        /// Transaction form of Delete_N_AM. It removes every row with this N_AM, in every fiscal
-        /// year.
+        /// Transaction form of Delete_N_AM. It removes every row with this N_AM in the current
+        /// fiscal year.
         /// </summary>
         public bool Delete_N_AM_Taransaction()
         {
             try
             {
-                string query = "delete tbl_Am_D_Nz_Ma where N_AM=@_N_AM";
+                string query = "delete tbl_Am_D_Nz_Ma where N_AM=@_N_AM and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
                 cmd1.Parameters.AddWithValue("_N_AM", SqlDbType.BigInt).Value = _N_AM;
+                cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
                 if (this.docommand1(query))
                 {
                     cmd1.Parameters.Clear();

@@ -321,14 +321,15 @@ namespace ClassLayer.Factor
             disconnect();
         }
         /// <summary>
-        /// Deletes by invoice number, with no filter on fiscal year or type. Every row in
-        /// tbl_FFB_KHed carrying this N_FFB_KHed is removed.
+        /// Deletes by invoice number in the current fiscal year, with no filter on type. Every row
+        /// of that year in tbl_FFB_KHed carrying this N_FFB_KHed is removed.
         /// </summary>
         public void Delete_N_FFB_KHed()
         {
             connect();
-            string str = @"delete tbl_FFB_KHed where N_FFB_KHed=@_N_FFB_KHed";
+            string str = @"delete tbl_FFB_KHed where N_FFB_KHed=@_N_FFB_KHed and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
             cmd.Parameters.AddWithValue("_N_FFB_KHed", System.Data.SqlDbType.BigInt).Value = _N_FFB_KHed;
+            cmd.Parameters.AddWithValue("_ID_tbl_SalMaly", System.Data.SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
             docommand(str);
             cmd.Parameters.Clear();
             disconnect();
@@ -821,15 +822,16 @@ namespace ClassLayer.Factor
             }
         }
         /// <summary>
-        /// Transactional delete by number. Like Delete_N_FFB_KHed, it removes every row carrying
-        /// this N_FFB_KHed.
+        /// Transactional delete by number. Like Delete_N_FFB_KHed, it removes every row of the
+        /// current fiscal year carrying this N_FFB_KHed.
         /// </summary>
         public bool Delete_N_FFB_KHed_Taransaction()
         {
             try
             {
-                string str = @"delete tbl_FFB_KHed where N_FFB_KHed=@_N_FFB_KHed";
+                string str = @"delete tbl_FFB_KHed where N_FFB_KHed=@_N_FFB_KHed and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
                 cmd1.Parameters.AddWithValue("_N_FFB_KHed", System.Data.SqlDbType.BigInt).Value = _N_FFB_KHed;
+                cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly", System.Data.SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
                 if (docommand1(str))
                 {
                     cmd1.Parameters.Clear();

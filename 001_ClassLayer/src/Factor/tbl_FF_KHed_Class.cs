@@ -403,16 +403,17 @@ namespace ClassLayer.Factor
         }
 
         /// <summary>
-        /// Removes every row whose N_FF_KHed equals _N_FF_KHed, with no filter on Type_tbl_F or
-        /// fiscal year. Every match in the table is deleted.
+        /// Removes every row whose N_FF_KHed equals _N_FF_KHed in the current fiscal year, with no
+        /// filter on Type_tbl_F.
         /// </summary>
         public void Delete_N_FF_KHed()
         {
             connect();
 
-            string query = @"delete tbl_FF_KHed where N_FF_KHed=@_N_FF_KHed";
+            string query = @"delete tbl_FF_KHed where N_FF_KHed=@_N_FF_KHed and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
 
             cmd.Parameters.AddWithValue("_N_FF_KHed", SqlDbType.BigInt).Value = _N_FF_KHed;
+            cmd.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
 
             docommand(query);
             cmd.Parameters.Clear();
@@ -928,16 +929,17 @@ namespace ClassLayer.Factor
         }
 
         /// <summary>
-        /// Like Delete_N_FF_KHed, it removes every row with this number across all types and fiscal
-        /// years, all within the caller's transaction.
+        /// Like Delete_N_FF_KHed, it removes every row with this number across all types in the
+        /// current fiscal year, all within the caller's transaction.
         /// </summary>
         public bool Delete_N_FF_KHed_Taransaction()
         {
             try
             {
-                string query = @"delete tbl_FF_KHed where N_FF_KHed=@_N_FF_KHed";
+                string query = @"delete tbl_FF_KHed where N_FF_KHed=@_N_FF_KHed and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
 
                 cmd1.Parameters.AddWithValue("_N_FF_KHed", SqlDbType.BigInt).Value = _N_FF_KHed;
+                cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
 
                 if (docommand1(query))
                 {

@@ -466,10 +466,10 @@ namespace ClassLayer.Factor
         {
             connect();
 
-            // Every row with this number is deleted, whatever its fiscal year or type, so this can
-            // remove more than one invoice.
-            string query = @"delete tbl_PF where N_PF=@_N_PF";
+            // Every row with this number in the current fiscal year is deleted, whatever its type.
+            string query = @"delete tbl_PF where N_PF=@_N_PF and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
             cmd.Parameters.AddWithValue("_N_PF", SqlDbType.BigInt).Value = this._N_PF;
+            cmd.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
             base.docommand(query);
             cmd.Parameters.Clear();
             base.disconnect();
@@ -1068,10 +1068,11 @@ namespace ClassLayer.Factor
         {
             try
             {
-                // Same as Delete_N_PF: every row with this N_PF goes, inside the caller's
-                // transaction.
-                string query = @"delete tbl_PF where N_PF=@_N_PF";
+                // Same as Delete_N_PF: every row with this N_PF in the current fiscal year goes,
+                // inside the caller's transaction.
+                string query = @"delete tbl_PF where N_PF=@_N_PF and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
                 cmd1.Parameters.AddWithValue("_N_PF", SqlDbType.BigInt).Value = this._N_PF;
+                cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
                 if (base.docommand1(query) == true)
                 {
                     cmd1.Parameters.Clear();

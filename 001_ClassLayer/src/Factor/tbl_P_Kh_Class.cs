@@ -45,8 +45,7 @@ namespace ClassLayer.Factor
 
         /// <summary>
         /// Number of the pre-invoice. Delete_N_P_Kh and Delete_N_P_Kh_Taransaction match on this
-        /// value alone, with no fiscal-year or type filter. Every row that shares the number is
-        /// removed.
+        /// value in the current fiscal year, with no type filter.
         /// </summary>
         public long _N_P_Kh = 0;
 
@@ -739,8 +738,8 @@ namespace ClassLayer.Factor
 
 
         /// <summary>
-        /// Removes every row whose number equals _N_P_Kh, across all fiscal years and all values of
-        /// Type_tbl_F.
+        /// Removes every row whose number equals _N_P_Kh in the current fiscal year, for all values
+        /// of Type_tbl_F.
         /// </summary>
         public void Delete_N_P_Kh()
 
@@ -750,11 +749,12 @@ namespace ClassLayer.Factor
 
 
 
-            string query = @"delete tbl_P_Kh where N_P_Kh=@_N_P_Kh";
+            string query = @"delete tbl_P_Kh where N_P_Kh=@_N_P_Kh and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
 
 
 
             cmd.Parameters.AddWithValue("_N_P_Kh", SqlDbType.BigInt).Value = _N_P_Kh;
+            cmd.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
 
 
 
@@ -1733,7 +1733,7 @@ namespace ClassLayer.Factor
 
 
         /// <summary>
-        /// Deletes every row with this number, in every year, inside the transaction.
+        /// Deletes every row with this number in the current fiscal year, inside the transaction.
         /// </summary>
         public bool Delete_N_P_Kh_Taransaction()
 
@@ -1743,11 +1743,12 @@ namespace ClassLayer.Factor
 
             {
 
-                string query = @"delete tbl_P_Kh where N_P_Kh=@_N_P_Kh";
+                string query = @"delete tbl_P_Kh where N_P_Kh=@_N_P_Kh and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
 
 
 
                 cmd1.Parameters.AddWithValue("_N_P_Kh", SqlDbType.BigInt).Value = _N_P_Kh;
+                cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
 
 
 

@@ -402,15 +402,16 @@ namespace ClassLayer.Factor
             disconnect();
         }
         /// <summary>
-        /// Deletes every row carrying this number, with no filter on fiscal year or type. If the
-        /// number repeats across years, all matching rows go.
+        /// Deletes every row carrying this number in the current fiscal year, with no filter on
+        /// type.
         /// </summary>
         public void Delete_N_Z()
         {
             connect();
-            string q = @"delete tbl_Z where N_Z=@_N_Z";
+            string q = @"delete tbl_Z where N_Z=@_N_Z and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
 
             cmd.Parameters.AddWithValue("_N_Z", SqlDbType.BigInt).Value = _N_Z;
+            cmd.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
 
             docommand(q);
             cmd.Parameters.Clear();
@@ -921,16 +922,17 @@ namespace ClassLayer.Factor
             }
         }
         /// <summary>
-        /// Transaction twin of Delete_N_Z. It removes every row with this number, regardless of
+        /// Transaction twin of Delete_N_Z. It removes every row with this number in the current
         /// fiscal year.
         /// </summary>
         public bool Delete_N_Z_Taransaction()
         {
             try
             {
-                string q = @"delete tbl_Z where N_Z=@_N_Z";
+                string q = @"delete tbl_Z where N_Z=@_N_Z and ID_tbl_SalMaly=@_ID_tbl_SalMaly";
 
                 cmd1.Parameters.AddWithValue("_N_Z", SqlDbType.BigInt).Value = _N_Z;
+                cmd1.Parameters.AddWithValue("_ID_tbl_SalMaly", SqlDbType.Int).Value = GlobalVars.Global_ID_tbl_SalMaly;
 
                 if (docommand1(q))
                 {
