@@ -62,11 +62,11 @@ namespace ClassLayer
                                                  @_ID_tbl_PA,
                                                  @_ID_tbl_SalMaly)";
 
-                cmd.Parameters.AddWithValue("_Code_Hst_S2_PA_Sayer", SqlDbType.NVarChar).Value = _Code_Hst_S2_PA_Sayer;
-                cmd.Parameters.AddWithValue("_Code_HsMt_S2_PA_Sayer", SqlDbType.NVarChar).Value = _Code_HsMt_S2_PA_Sayer;
+                cmd.Parameters.AddWithValue("_Code_Hst_S2_PA_Sayer", SqlDbType.NVarChar).Value = (object)_Code_Hst_S2_PA_Sayer ?? DBNull.Value;
+                cmd.Parameters.AddWithValue("_Code_HsMt_S2_PA_Sayer", SqlDbType.NVarChar).Value = (object)_Code_HsMt_S2_PA_Sayer ?? DBNull.Value;
                 cmd.Parameters.AddWithValue("_Name_tbl_Self_Hesab_S2_PA_Sayer", SqlDbType.NVarChar).Value = _Name_tbl_Self_Hesab_S2_PA_Sayer;
                 cmd.Parameters.AddWithValue("_ID_tbl_Self_Hesab_S2_PA_Sayer", SqlDbType.BigInt).Value = _ID_tbl_Self_Hesab_S2_PA_Sayer;
-                cmd.Parameters.AddWithValue("_Desc_S2_PA_Sayer", SqlDbType.NVarChar).Value = _Desc_S2_PA_Sayer;
+                cmd.Parameters.AddWithValue("_Desc_S2_PA_Sayer", SqlDbType.NVarChar).Value = (object)_Desc_S2_PA_Sayer ?? DBNull.Value;
                 cmd.Parameters.AddWithValue("_Mblg_S2_PA_Sayer", SqlDbType.Decimal).Value = _Mblg_S2_PA_Sayer;
                 cmd.Parameters.AddWithValue("_Mblg_S2_PA_Sayer_Az", SqlDbType.Decimal).Value = _Mblg_S2_PA_Sayer_Az;       
                 cmd.Parameters.AddWithValue("_ID_tbl_PA", SqlDbType.BigInt).Value = _ID_tbl_PA;
@@ -210,11 +210,11 @@ namespace ClassLayer
                                                  @_ID_tbl_PA,
                                                  @_ID_tbl_SalMaly)";
 
-                    cmd1.Parameters.AddWithValue("_Code_Hst_S2_PA_Sayer", SqlDbType.NVarChar).Value = _Code_Hst_S2_PA_Sayer;
-                    cmd1.Parameters.AddWithValue("_Code_HsMt_S2_PA_Sayer", SqlDbType.NVarChar).Value = _Code_HsMt_S2_PA_Sayer;
+                    cmd1.Parameters.AddWithValue("_Code_Hst_S2_PA_Sayer", SqlDbType.NVarChar).Value = (object)_Code_Hst_S2_PA_Sayer ?? DBNull.Value;
+                    cmd1.Parameters.AddWithValue("_Code_HsMt_S2_PA_Sayer", SqlDbType.NVarChar).Value = (object)_Code_HsMt_S2_PA_Sayer ?? DBNull.Value;
                     cmd1.Parameters.AddWithValue("_Name_tbl_Self_Hesab_S2_PA_Sayer", SqlDbType.NVarChar).Value = _Name_tbl_Self_Hesab_S2_PA_Sayer;
                     cmd1.Parameters.AddWithValue("_ID_tbl_Self_Hesab_S2_PA_Sayer", SqlDbType.BigInt).Value = _ID_tbl_Self_Hesab_S2_PA_Sayer;
-                    cmd1.Parameters.AddWithValue("_Desc_S2_PA_Sayer", SqlDbType.NVarChar).Value = _Desc_S2_PA_Sayer;
+                    cmd1.Parameters.AddWithValue("_Desc_S2_PA_Sayer", SqlDbType.NVarChar).Value = (object)_Desc_S2_PA_Sayer ?? DBNull.Value;
                     cmd1.Parameters.AddWithValue("_Mblg_S2_PA_Sayer", SqlDbType.Decimal).Value = _Mblg_S2_PA_Sayer;
                     cmd1.Parameters.AddWithValue("_Mblg_S2_PA_Sayer_Az", SqlDbType.Decimal).Value = _Mblg_S2_PA_Sayer_Az;       
                     cmd1.Parameters.AddWithValue("_ID_tbl_PA", SqlDbType.BigInt).Value = _ID_tbl_PA;
