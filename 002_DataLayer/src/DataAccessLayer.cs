@@ -51,12 +51,12 @@ namespace DataLayer
 
         /// <summary>
         /// con and con1 are static, so creating any instance replaces the connections that every
-        /// other instance and the static methods use.
+        /// other instance and the static methods use; con1 is kept while objTrans is open on it.
         /// </summary>
         public DataAccessLayer()
         {
             //First Section--------------------------
-            con1 = new SqlConnection(Main_ConnectionString);
+            if (objTrans == null) con1 = new SqlConnection(Main_ConnectionString);
             cmd1 = new SqlCommand();
             cmd_Stored_Procedure1 = new SqlCommand();
             da1 = new SqlDataAdapter();
@@ -149,7 +149,7 @@ namespace DataLayer
             // Sets up only the transactional section. cmd, da, cmd_Stored_Procedure1, da1 and the
             // Access objects stay null, so dataselect1 or the Access methods on an instance built
             // this way throw NullReferenceException.
-            con1 = new SqlConnection(Main_ConnectionString);
+            if (objTrans == null) con1 = new SqlConnection(Main_ConnectionString);
             cmd1 = new SqlCommand();
 
         }
