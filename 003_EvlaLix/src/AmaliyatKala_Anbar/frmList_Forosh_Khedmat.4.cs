@@ -209,15 +209,15 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     tbl_V_Khrj_Ch_Class v_int_b_ch = new tbl_V_Khrj_Ch_Class();
                     tbl_Daryaft_Chek_Class new_b_ch = new tbl_Daryaft_Chek_Class();
 
-                    // Collects every voucher line generated from this invoice, in ascending ID
-                    // order, together with the voucher state.
+                    // Collects every line of this invoice's voucher, whichever table created it,
+                    // in ascending ID order, together with the voucher state.
                     dtSearch = s1_class.select(@"select tbl_S1.ID_tbl_S1,tbl_S2.ID_tbl_S2,Bedehkar_S2,
                                                         Code_Hsmt_S2,Created_By_Tb_N_S2, 
                                                         Vazyat_S1 
                                                         from tbl_S2
                                                         INNER JOIN tbl_S1 ON
                                                         tbl_S1.ID_tbl_S1=tbl_S2.ID_tbl_S1
-                                                        where  Created_By_Tb_N_S2=N'tbl_FFB_KHed' and Created_By_Tb_I_S2=" + id_tbl_FFB_KHed + " AND tbl_S1.ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly + " AND tbl_S2.ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly + " order by ID_tbl_S2 asc");
+                                                        where tbl_S2.ID_tbl_S1=" + id_tbl_S1 + " AND tbl_S1.ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly + " AND tbl_S2.ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly + " order by ID_tbl_S2 asc");
                     // The invoice voucher must not be in the permanent state. Only the first row's
                     // state is checked because every row joins to the same voucher.
                     if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
