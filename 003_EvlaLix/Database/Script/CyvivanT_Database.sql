@@ -2843,7 +2843,7 @@ CREATE TABLE [tbl_PF]
     [JAv_PF_Az] decimal(18, 4) NULL,
     [J_Hz_PF] decimal(18, 4) NULL,
     [J_Hz_PF_Az] decimal(18, 4) NULL,
-    [Typ_Haz] decimal(18, 4) NULL,
+    [Typ_Haz] int NULL,
     [J_PF] decimal(18, 4) NULL,
     [J_PF_Az] decimal(18, 4) NULL,
     [J_Tedad_Asl_PF] decimal(18, 4) NULL,

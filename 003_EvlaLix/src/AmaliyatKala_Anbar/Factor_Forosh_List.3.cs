@@ -51,12 +51,12 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 {
                     // Rows whose tick cell is null, blank or false are skipped. Any other text in
                     // the cell makes Convert.ToBoolean throw, and the catch stops the batch.
-                    if (dgPForosh["selectt", j].Value == null) { continue; }
-                    if (dgPForosh["selectt", j].Value.ToString().Trim() == string.Empty)
+                    if (dgPForosh["Selectt", j].Value == null) { continue; }
+                    if (dgPForosh["Selectt", j].Value.ToString().Trim() == string.Empty)
                     {
                         continue;
                     }
-                    if (!Convert.ToBoolean(dgPForosh["selectt", j].Value.ToString()))
+                    if (!Convert.ToBoolean(dgPForosh["Selectt", j].Value.ToString()))
                     {
                         continue;
                     }
@@ -100,13 +100,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             {
                                 DialogResult dr = FarsiMessageBox.MsgBox.ShowMessage(0, " مبلغ فاکتور از سقف اعتبار نقدی طرفحساب  " + dt11.Rows[0]["Name_TarafHesab"].ToString() + " بیشتر می باشد در ردیف شماره " + (j + 1).ToString() + " آیا مایل به ثبت فاکتور می باشید ", "پرســـش؟",
                                  "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
-                                // Whichever answer the user gives, the method returns. Exceeding
-                                // the limit therefore ends the whole batch at this row, and
-                                // nothing of this row has been written yet.
+                                // The "بله" button answers No here. Confirming proceeds unless the
+                                // customer's blocking flag is set; declining ("خیر", Yes) ends the
+                                // whole batch at this row, before anything of this row is written.
                                 if (dr == DialogResult.No)
                                 {
-                                    // The blocking flag only decides whether a second warning box
-                                    // is shown before returning. Both branches return.
                                     if (Convert.ToBoolean(dtSearch.Rows[0]["Jelogiri_Had_Etebar_TarafHesab"].ToString()))
                                     {
                                         FarsiMessageBox.MsgBox.ShowMessage(0, " مبلغ فاکتور از سقف اعتبار نقدی طرفحساب  " + dt11.Rows[0]["Name_TarafHesab"].ToString() + " بیشتر می باشد در ردیف شماره " + (j + 1).ToString() + " آیا مایل به ثبت فاکتور می باشید ", "خطا",
@@ -115,17 +113,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                         Cursor = Cursors.Default;
                                         return;
                                     }
-                                    else
-                                    {
-                                        Cursor = Cursors.Default;
-                                        return;
-                                    }
                                 }
                                 else if (dr == DialogResult.Yes)
                                 {
                                     Cursor = Cursors.Default;
                                     return;
-
                                 }
                             }
                         }
@@ -154,17 +146,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                             Cursor = Cursors.Default;
                                             return;
                                         }
-                                        else
-                                        {
-                                            Cursor = Cursors.Default;
-                                            return;
-                                        }
                                     }
                                     else if (dr == DialogResult.Yes)
                                     {
                                         Cursor = Cursors.Default;
                                         return;
-
                                     }
                                 }
                             }
@@ -322,10 +308,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dt11.Rows[i]["Tedad"].ToString()) * double.Parse(dt11.Rows[i]["Fi_Ba_Haz"].ToString()) * -1);
                             Calculation_Factor_Sadereh_Buy[i] = double.Parse(dt11.Rows[i]["Tedad"].ToString()) * double.Parse(dt11.Rows[i]["Fi_Ba_Haz"].ToString());
                             mbg_sadr += double.Parse(dt11.Rows[i]["Tedad"].ToString()) * double.Parse(dt11.Rows[i]["Fi_Ba_Haz"].ToString().ToString());
-                            // With no cost history, mbg_davr is reduced by the full sale amount of
-                            // the line, not by a margin. Selling 5 at 2000 lowers mbg_davr by
-                            // 10000.
-                            mbg_davr += double.Parse(dt11.Rows[i]["Fi_Ba_Haz"].ToString()) * double.Parse(dt11.Rows[i]["Tedad"].ToString()) * -1;
+                            // With no cost history, the cost equals the sale amount of the line,
+                            // so the line adds no margin to mbg_davr.
+                            mbg_davr += double.Parse(dt11.Rows[i]["Fi_Ba_Haz"].ToString()) * double.Parse(dt11.Rows[i]["Tedad"].ToString()) - Calculation_Factor_Sadereh_Buy[i];
                         }
                         else
                         {
