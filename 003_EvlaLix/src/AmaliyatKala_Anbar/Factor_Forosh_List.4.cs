@@ -654,8 +654,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 }
 
                 // Permission checks can only disable buttons, never enable them, so they must run
-                // after the row-count states. The sub-system block that follows can switch the new
-                // and edit buttons back on, whatever these permissions say.
+                // after the row-count states. The sub-system block that follows switches the plain
+                // new and edit buttons on only where these permissions allow it.
                 DataRow dtr_GlobalVars_Global_Sub_Systems = GlobalVars.userr_class.GetUserPermission("itmFactor_Forosh_Save");
                 if (dtr_GlobalVars_Global_Sub_Systems == null)
                     btnNew_Forosh.Enabled = false;
@@ -685,8 +685,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     dtr_GlobalVars_Global_Sub_Systems = GlobalVars.userr_class.GetSubSystems("chkForoshSade");
                     if (dtr_GlobalVars_Global_Sub_Systems != null)
                     {
-                        btnNew_Forosh.Enabled = true;
-                        btnEdit_Forosh.Enabled = true;
+                        btnNew_Forosh.Enabled = GlobalVars.userr_class.GetUserPermission("itmFactor_Forosh_Save") != null;
+                        btnEdit_Forosh.Enabled = GlobalVars.userr_class.GetUserPermission("itmFactor_Forosh_Edit") != null;
                         btnNew_Forosh_Pro.Enabled = false;
                         btnEdit_Forosh_Pro.Enabled = false;
                     }
