@@ -27,17 +27,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // the N'...' literal of the where clause.
                         string condition = "where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + dt_Old_V_ch[Index_Row].Rows[a]["Code_Hesab_Sarfasl_Tafsil_Kh_Chek"].ToString().Replace("'", "''") + "'";
                         dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Hesab", "Select1", 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, condition, "Factor_Forosh_List");
-                        // The amount subtracted always comes from row 0 of dt_Old_Chek, whatever
-                        // Index_Row is. Example: Mnd 500, cheque 800 gives -300, which blocks the
+                        // The amount subtracted comes from row Index_Row of dt_Old_Chek.
+                        // Example: Mnd 500, cheque 800 gives -300, which blocks the
                         // deletion when Alw_To_Mnus is false.
-                        if ((double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[0]["Mablagh_Chek"].ToString()) < 0 && !(Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))))
+                        if ((double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[Index_Row]["Mablagh_Chek"].ToString()) < 0 && !(Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))))
                         {
                             FarsiMessageBox.MsgBox.ShowMessage(0, "امکان حذف چک در برگه دریافت مربوط به فاکتور فروش، وجود ندارد زیرا چک در وضعیت پاس شده به یک حساب بانکی می باشد، و با این کار موجودی حساب بانکی منفی می شود. و حساب بانکی اجازه موجودی منفی را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                         // This is reached only when the account allows a negative balance. A Yes
                         // result returns false.
-                        if ((double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[0]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString())))
+                        if ((double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[Index_Row]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString())))
                         {
                             DialogResult Result = FarsiMessageBox.MsgBox.ShowMessage(0, "با حذف چک  در برگه دریافت مربوط به فاکتور فروش، که در وضعیت پاس شده می باشد، موجودی حساب بانکی منفی می شود، و حساب بانکی اجازه موجودی منفی را دارد. آیا مایل به ادامه عملیات می باشید", "پرســــــش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                             if (Result == DialogResult.Yes) return false;
@@ -51,12 +51,12 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Sandog", "Select1", 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, condition, "Factor_Forosh_List");
                         // The balance rule is the same as for the bank account, with the values
                         // read from Proc_tbl_Sandog.
-                        if ((double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[0]["Mablagh_Chek"].ToString()) < 0 && !(Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))))
+                        if ((double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[Index_Row]["Mablagh_Chek"].ToString()) < 0 && !(Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))))
                         {
                             FarsiMessageBox.MsgBox.ShowMessage(0, "امکان حذف چک در برگه دریافت مربوط به فاکتور فروش، وجود ندارد زیرا چک در وضعیت نقدی به یک صندوق می باشد، و با این کار موجودی صندوق منفی می شود. و صندوق اجازه موجودی منفی را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
-                        if ((double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[0]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString())))
+                        if ((double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[Index_Row]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString())))
                         {
                             DialogResult Result = FarsiMessageBox.MsgBox.ShowMessage(0, "با حذف چک در برگه دریافت مربوط به فاکتور فروش، که در وضعیت نقدی می باشد، موجودی صندوق منفی می شود، و صندوق اجازه موجودی منفی را دارد. آیا مایل به ادامه عملیات می باشید", "پرســــــش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                             if (Result == DialogResult.Yes) return false;
