@@ -267,8 +267,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                         + @"Code_Hsmt_S2,Created_By_Tb_N_S2,Vazyat_S1 
                                                         from tbl_S2
                                                         INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1=tbl_S2.ID_tbl_S1
-                                                        where Created_By_Tb_N_S2=N'tbl_FF' 
-                                                        AND Created_By_Tb_I_S2=" + ID_FF + " AND tbl_S1.ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly + " AND tbl_S2.ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly+" order by ID_tbl_S2 asc");
+                                                        where tbl_S2.ID_tbl_S1=" + Id_S1_Factor + " AND tbl_S1.ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly + " AND tbl_S2.ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly+" order by ID_tbl_S2 asc");
 
                             // A permanent ("دائم") invoice voucher blocks deletion. Only the first
                             // row is read here, because all rows returned by this query belong to
