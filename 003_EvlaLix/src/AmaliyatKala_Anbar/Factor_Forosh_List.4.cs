@@ -699,6 +699,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Where_Querey_In_Forosh = "";
                 Report_Query_Persian_Conditions = "";
                 CheckButton_Enabled_Tab_Forosh();
+                DataRow userPermission = GlobalVars.userr_class.GetUserPermission("itmFactor_Forosh_Save");
+                if (userPermission == null)
+                    btnNew_Forosh.Enabled = false;
+                userPermission = GlobalVars.userr_class.GetUserPermission("itmFactor_Forosh_Edit");
+                if (userPermission == null)
+                    btnEdit_Forosh.Enabled = false;
+                userPermission = GlobalVars.userr_class.GetUserPermission("itmFactor_Forosh_List_Print");
+                if (userPermission == null)
+                {
+                    btnPrint_List_Forosh.Enabled = false;
+                    btnExport_Excel_Forosh.Enabled = false;
+                    btnExport_Excel_Riz_Forosh.Enabled = false;
+                }
                 dgForosh.DataSource = dtFactor_Forosh;
                 lblTotal_Search_Forosh.Text = "0";
                 lblTotal_Mablagh_Search_Forosh.Text = "0";

@@ -62,6 +62,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         this.btnPrint_List_PForosh.Enabled = false;
                         this.btnExport_Excel_PForosh.Enabled = false;
+                        this.btnExport_Excel_Riz_PForosh.Enabled = false;
                     }
 
                     // This runs last because it sets cmbSearch.SelectedIndex. That can raise
@@ -523,7 +524,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 }
                 // Only the first checked mode that has non-empty trimmed text is applied. The
                 // else-if chain ignores the other text boxes.
-                if (this.rdoShamel.Checked && (this.txtShamel.Text.Trim() != ""))
+                if (this.cmbSearch.SelectedIndex == 9)
+                {
+                    // Case 9 has already built a complete condition, which is kept as is.
+                }
+                else if (this.rdoShamel.Checked && (this.txtShamel.Text.Trim() != ""))
                 {
                     // Sql_Text doubles single quotes before the value goes inside N'...'. The N
                     // prefix sends the text as Unicode so Persian input compares correctly.
@@ -705,6 +710,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Where_Querey_In_PForosh = "";
                 this.Report_Query_Persian_Conditions = "";
                 this.CheckButton_Enabled_Tab_PForosh();
+                DataRow userPermission = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmPish_Factor_Forosh_Edit");
+                if (userPermission == null)
+                {
+                    this.btnEdit_PForosh.Enabled = false;
+                }
+
+                userPermission = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmPish_Factor_Forosh_List_Print");
+                if (userPermission == null)
+                {
+                    this.btnPrint_List_PForosh.Enabled = false;
+                    this.btnExport_Excel_PForosh.Enabled = false;
+                    this.btnExport_Excel_Riz_PForosh.Enabled = false;
+                }
                 this.dgPForosh.DataSource = this.dtFactor_PForosh;
                 this.lblTotal_Search_PForosh.Text = "0";
                 this.lblTotal_Mablagh_Search_PForosh.Text = "0";
