@@ -88,10 +88,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     {
                                         DGDarAmad["Name_tbl_Hesab_DarAmad_Bed", i].Value = "tbl_Sarfasl";
                                         DGDarAmad["ID_tbl_Hesab_DarAmad_Bed", i].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
-                                        // continue ends this loop pass. Because the loop has only
-                                        // row 0, the credit-side checks below are not reached, and
-                                        // the method goes straight to return true.
-                                        continue;
+                                        // The debit side is settled here, and the credit-side
+                                        // checks below still run for row 0.
                                     }
                                     else if ((DGDarAmad["Cd_Tafsl_DarAmad_Bed", i].Value.ToString().Trim() != "" && DGDarAmad["Nam_Tafsl_DarAmad_Bed", i].Value.ToString().Trim() == "") || (DGDarAmad["Cd_Tafsl_DarAmad_Bed", i].Value.ToString().Trim() == "" && DGDarAmad["Nam_Tafsl_DarAmad_Bed", i].Value.ToString().Trim() != ""))
                                     {
@@ -232,8 +230,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                         }
                                         else
                                         {
-                                            // Any other table name. dtSearch still holds the
-                                            // result of the last lookup made before this branch.
+                                            // Any other table name. No lookup is made for it, so
+                                            // dtSearch is emptied and the sub-ledger is rejected.
+                                            dtSearch = new DataTable();
                                             if (dtSearch.Rows.Count <= 0)
                                             {
                                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای بدهکاری اضافات و درآمد نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -242,9 +241,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                         }
                                     }
                                 }
-                                // Credit side. It is reached only when the debit side passed
-                                // without taking the continue above. It follows the same steps as
-                                // the debit side, against the _Bes columns.
+                                // Credit side. It is reached only when the debit side passed.
+                                // It follows the same steps as the debit side, against the _Bes
+                                // columns.
                                 if (DGDarAmad["Cd_Moen_DarAmad_Bes", i].Value.ToString().Trim() == "" || DGDarAmad["Nam_Moen_DarAmad_Bes", i].Value.ToString().Trim() == "")
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای بستانکار اضافات و درآمد انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -269,8 +268,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                         // or "False" throws and ends the method with false.
                                         if (Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()) == true)
                                         {
-                                            // There is no continue here, unlike the debit side, so
-                                            // the loop simply ends after these assignments.
+                                            // There is no continue here, so the loop simply ends
+                                            // after these assignments.
                                             if (DGDarAmad["Cd_Tafsl_DarAmad_Bes", i].Value.ToString().Trim() == "" && DGDarAmad["Nam_Tafsl_DarAmad_Bes", i].Value.ToString().Trim() == "")
                                             {
                                                 DGDarAmad["Name_tbl_Hesab_DarAmad_Bes", i].Value = "tbl_Sarfasl";
@@ -402,8 +401,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                 }
                                                 else
                                                 {
-                                                    // Unknown table name. dtSearch still holds the most
-                                                    // recent lookup result.
+                                                    // Unknown table name. No lookup is made for it, so
+                                                    // dtSearch is emptied and the sub-ledger is rejected.
+                                                    dtSearch = new DataTable();
                                                     if (dtSearch.Rows.Count <= 0)
                                                     {
                                                         FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای بستانکار اضافات و درآمد نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
