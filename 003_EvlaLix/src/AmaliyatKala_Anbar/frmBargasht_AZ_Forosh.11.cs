@@ -27,8 +27,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // throw, which lands in the catch and returns false with no message.
                 if (double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", "")) > 0)
                 {
-                    // This runs before the Convert.ToBoolean checks below because those call
-                    // ToString on the cell values. A row where neither payer cell was ever touched
+                    // This runs before the Convert.ToBoolean checks below, which read a null cell
+                    // as false. A row where neither payer cell was ever touched
                     // is reported here with a message.
                     if (DGHazine["P_User_Haz_Fact", i].Value == null && DGHazine["P_Sh_Haz_Fact", i].Value == null)
                     {
@@ -39,7 +39,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // When both payer cells hold values, at least one of them must be true.
                     // Together with the next check, this means exactly one payer is allowed per
                     // row.
-                    if (Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value.ToString()) == false && Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value.ToString()) == false)
+                    if (Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value) == false && Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value) == false)
                     {
                         FarsiMessageBox.MsgBox.ShowMessage(0, ".گزینه ای جهت پرداخت هزینه در ردیف شماره " + (i + 1).ToString() + " انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
@@ -48,7 +48,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                     // Selecting both payers is refused with a separate "choose a correct option"
                     // message rather than the "choose an option" text.
-                    if (Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value.ToString()) && Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value.ToString()))
+                    if (Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value) && Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value))
                     {
                         FarsiMessageBox.MsgBox.ShowMessage(0, ".گزینه درستی جهت پرداخت هزینه در ردیف شماره " + (i + 1).ToString() + " انتخاب نمایید ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
@@ -214,7 +214,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
-                            if (!(dtSearch.Rows.Count > 0))
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای بدهکار هزینه در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
@@ -362,7 +361,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
-                            if(!(dtSearch.Rows.Count>0))
+
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای بستانکار هزینه در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;

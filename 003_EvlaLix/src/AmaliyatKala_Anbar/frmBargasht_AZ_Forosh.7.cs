@@ -309,9 +309,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 }
                                 else
                                 {
-                                    // In this branch dtSearch still holds the earlier tbl_Sarfasl
-                                    // result.
-                                    if (dtSearch.Rows.Count <= 0)
                                     {
                                         FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                         return;
@@ -484,7 +481,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 }
                                 else
                                 {
-                                    if (dtSearch.Rows.Count <= 0)
                                     {
                                         FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                         return;
@@ -648,7 +644,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 }
                                 else
                                 {
-                                    if (dtSearch.Rows.Count <= 0)
                                     {
                                         FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                         return;
@@ -814,7 +809,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 }
                                 else
                                 {
-                                    if (dtSearch.Rows.Count <= 0)
                                     {
                                         FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                         return;

@@ -238,7 +238,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             }
                             dgHaml_Barname["Nam_Tafsl_BahKeraye", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
                         }
-                        else if (dtSearch.Rows.Count <= 0)
+                        else
                         {
                             FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
@@ -366,7 +366,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             }
                             dgHaml_Barname["Nam_Tafsl_BahBim", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
                         }
-                        else if (dtSearch.Rows.Count <= 0)
+                        else
                         {
                             FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
@@ -490,7 +490,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             }
                             dgHaml_Barname["Nam_Tafsl_BahBascol", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
                         }
-                        else if (dtSearch.Rows.Count <= 0)
+                        else
                         {
                             FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
@@ -614,7 +614,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             }
                             dgHaml_Barname["Nam_Tafsl_BahSayer", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
                         }
-                        else if (dtSearch.Rows.Count <= 0)
+                        else
                         {
                             FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در ردیف " + (i + 1) + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;

@@ -465,7 +465,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
-                            if (dtSearch.Rows.Count <= 0)
                             {
                                 MsgBox.ShowMessage(0, ".تفصیل وارد شده دیرکرد نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
@@ -592,7 +591,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
-                            if (dtSearch.Rows.Count <= 0)
                             {
                                 MsgBox.ShowMessage(0, ".تفصیل وارد شده برای بهره نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
