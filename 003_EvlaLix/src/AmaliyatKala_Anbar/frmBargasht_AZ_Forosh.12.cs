@@ -81,8 +81,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // left as they were. A warning with the 1-based row number is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            DGHazine["Name_tbl_Hesab_Bed_Haz_Fact", DGHazine.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            DGHazine["ID_tbl_Hesab_Bed_Haz_Fact", DGHazine.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (DGHazine["Cd_Tafsl_Bed_Haz_Fact", DGHazine.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                DGHazine["Name_tbl_Hesab_Bed_Haz_Fact", DGHazine.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                DGHazine["ID_tbl_Hesab_Bed_Haz_Fact", DGHazine.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, " حساب معین انتخاب شده برای هزینه در ردیف" + "  " + (DGHazine.CurrentRow.Index + 1).ToString() +
@@ -239,8 +242,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // a fresh ID, and the user is warned.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            DGHazine["Name_tbl_Hesab_Bes_Haz_Fact", DGHazine.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            DGHazine["ID_tbl_Hesab_Bes_Haz_Fact", DGHazine.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (DGHazine["Cd_Tafsl_Bes_Haz_Fact", DGHazine.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                DGHazine["Name_tbl_Hesab_Bes_Haz_Fact", DGHazine.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                DGHazine["ID_tbl_Hesab_Bes_Haz_Fact", DGHazine.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, " حساب معین انتخاب شده برای طرف بستانکار هزینه در ردیف" + "  " + (DGHazine.CurrentRow.Index + 1).ToString() +

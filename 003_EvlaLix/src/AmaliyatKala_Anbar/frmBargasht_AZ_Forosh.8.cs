@@ -85,9 +85,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             // earlier values.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                DGDarAmad["Name_tbl_Hesab_DarAmad_Bed", DGDarAmad.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                DGDarAmad["ID_tbl_Hesab_DarAmad_Bed", DGDarAmad.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
-
+                                if (DGDarAmad["Cd_Tafsl_DarAmad_Bed", DGDarAmad.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    DGDarAmad["Name_tbl_Hesab_DarAmad_Bed", DGDarAmad.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    DGDarAmad["ID_tbl_Hesab_DarAmad_Bed", DGDarAmad.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب بدهکاری اضافات و درآمد از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -243,9 +245,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = s1_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                DGDarAmad["Name_tbl_Hesab_DarAmad_Bes", DGDarAmad.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                DGDarAmad["ID_tbl_Hesab_DarAmad_Bes", DGDarAmad.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
-
+                                if (DGDarAmad["Cd_Tafsl_DarAmad_Bes", DGDarAmad.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    DGDarAmad["Name_tbl_Hesab_DarAmad_Bes", DGDarAmad.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    DGDarAmad["ID_tbl_Hesab_DarAmad_Bes", DGDarAmad.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب بستانکار اضافات و درآمد از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -88,12 +88,15 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             dtSearch = gest1_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                // Records which table the row's account ID refers to. Here it is
-                                // always tbl_Sarfasl for a general-ledger account. The sub-ledger
-                                // branch below overwrites it with whatever type the sub-ledger
-                                // dialog returns.
-                                dg1["Name_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dg1["ID_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                // Records which table the row's account ID refers to: tbl_Sarfasl
+                                // for a general-ledger account with no sub-ledger kept. The
+                                // sub-ledger branch below overwrites it with whatever type the
+                                // sub-ledger dialog returns.
+                                if (dg1["Cd_Tafsl_DirKard", dg1.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dg1["Name_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dg1["ID_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب دیرکرد از سیستم حذف شده است", "خطا");
@@ -276,8 +279,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         dtSearch = gest1_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dg1["Name_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dg1["ID_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dg1["Cd_Tafsl_DirKard", dg1.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dg1["Name_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dg1["ID_tbl_Hesab_DirKard", dg1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب دیرکرد از سیستم حذف شده است", "خطا");

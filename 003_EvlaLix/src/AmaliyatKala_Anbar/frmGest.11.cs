@@ -82,8 +82,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dg2["Name_tbl_Hesab_Bahre", dg2.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dg2["ID_tbl_Hesab_Bahre", dg2.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dg2["Cd_Tafsl_Bahre", dg2.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dg2["Name_tbl_Hesab_Bahre", dg2.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dg2["ID_tbl_Hesab_Bahre", dg2.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {
@@ -258,8 +261,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dg2["Name_tbl_Hesab_Bahre", dg2.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dg2["ID_tbl_Hesab_Bahre", dg2.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dg2["Cd_Tafsl_Bahre", dg2.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dg2["Name_tbl_Hesab_Bahre", dg2.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dg2["ID_tbl_Hesab_Bahre", dg2.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {
