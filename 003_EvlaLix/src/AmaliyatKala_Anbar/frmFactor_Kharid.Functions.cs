@@ -665,6 +665,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     if (DGHazine["Desc_Haz_Fact", i].Value == null || DGHazine["Desc_Haz_Fact", i].Value.ToString().Trim() == "")
                         DGHazine["Desc_Haz_Fact", i].Value = string.Empty;
 
+                    double prev_M_Haz_F = Old_M_Haz_F[i];
                     Old_M_Haz_F[i] = double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", ""));
                     // A changed percentage takes priority over a changed tax amount in the same
                     // pass.
@@ -718,7 +719,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
-                            if (Old_M_Haz_F[i] != double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", "")))
+                            if (prev_M_Haz_F != double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", "")))
                             {
                                 if (double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim()) == 0 || double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Replace(",", "").Trim()) == 0)
                                 {
