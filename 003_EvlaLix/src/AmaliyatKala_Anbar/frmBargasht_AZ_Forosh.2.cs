@@ -91,12 +91,15 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             DgFactor["ID_tblVahede_Kala", i].Value = dtSearch.Rows[0]["ID_tblVahede_Kala"].ToString();
                         else
                         {
-                            // An unknown unit only skips this row: main and secondary counts are
-                            // zeroed and the loop moves on without computing its amounts.
+                            // An unknown unit only skips this row: main and secondary counts and
+                            // its amounts are zeroed and the loop moves on.
                             MsgBox.ShowMessage(0, ".واحد سنجش انتخاب شده در ردیف " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             DgFactor["V_Asl", i].Value = "0";
                             DgFactor["V_Fare", i].Value = "0";
                             DgFactor["V_Fare", i].ReadOnly = true;
+                            DgFactor["Mablagh_Kol_Radif", i].Value = "0";
+                            DgFactor["Mablagh_PasAz_Takhfif_Radif", i].Value = "0";
+                            DgFactor["M_P_AZ_TK_Haz", i].Value = "0";
                             i += 1;
                             continue;
                         }
@@ -325,6 +328,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             DgFactor["Mablagh_Kol_Radif", i].Value = double.Parse(DgFactor["Fi_Ba_Takh", i].Value.ToString().Trim().Replace(",", "")) * Tedad_Radif_Str[i];
                             DgFactor["Mablagh_PasAz_Takhfif_Radif", i].Value = DgFactor["Mablagh_Kol_Radif", i].Value.ToString();
                             DgFactor["M_P_AZ_TK_Haz", i].Value = DgFactor["Mablagh_Kol_Radif", i].Value.ToString();
+                        }
+                        else
+                        {
+                            DgFactor["M_P_AZ_TK_Haz", i].Value = DgFactor["Mablagh_PasAz_Takhfif_Radif", i].Value.ToString();
                         }
                         //---------------------------------------------------------_________________-----------------------------------------------------
                     }
