@@ -252,7 +252,8 @@ public partial class frmBargasht_AZ_Forosh : Form
                         // The balance amount, however, starts from Mnd_Mablagh of the same row.
                         Aglam_Factor_class._Mnd_Megdar =
                             double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) + Tedad_Radif_Str[i];
-                        Aglam_Factor_class._Mnd_Fi = (double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()) +
+                        Aglam_Factor_class._Mnd_Fi = (double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) *
+                                                      double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()) +
                                                       Tedad_Radif_Str[i] *
                                                       double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString())) /
                                                      (double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) +
