@@ -689,14 +689,14 @@ public partial class frmBargasht_AZ_Forosh : Form
             if (txtID_tbl_TarafHesab_Bzy.Text.Trim() != "" && txtID_tbl_TarafHesab_Bzy.Text.Trim() != "0" &&
                 long.Parse(txtID_tbl_TarafHesab_Bzy.Text.Trim()) != 0L)
                 if (!Kasr_Darsad_Forosh_Bazaryab()) throw new Exception();
-            // An expense row is stored only when its amount is positive and both flag cells are
-            // non-null. A null cell makes the OR test throw.
+            // An expense row is stored only when its amount is positive and one of its payers is
+            // ticked. A null cell counts as not ticked.
             for (var i = 0; i < DGHazine.Rows.Count; i++)
             {
-                if ((DGHazine["P_Sh_Haz_Fact", i].Value != null ||
-                     Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value.ToString())) &&
-                    (DGHazine["P_User_Haz_Fact", i].Value != null ||
-                     Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value.ToString())) &&
+                if (((DGHazine["P_Sh_Haz_Fact", i].Value != null &&
+                      Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value.ToString())) ||
+                     (DGHazine["P_User_Haz_Fact", i].Value != null &&
+                      Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value.ToString()))) &&
                     double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", "")) > 0.0)
                 {
                     hazine_Fact_class._Cd_Moen_Bed_Haz_Fact = DGHazine["Cd_Moen_Bed_Haz_Fact", i].Value.ToString();
@@ -722,9 +722,9 @@ public partial class frmBargasht_AZ_Forosh : Form
                             long.Parse(DGHazine["ID_tbl_Hesab_Bed_Haz_Fact", i].Value.ToString());
                     }
 
-                    hazine_Fact_class._P_User_Haz_Fact =
+                    hazine_Fact_class._P_User_Haz_Fact = DGHazine["P_User_Haz_Fact", i].Value != null &&
                         Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value.ToString());
-                    hazine_Fact_class._P_Sh_Haz_Fact =
+                    hazine_Fact_class._P_Sh_Haz_Fact = DGHazine["P_Sh_Haz_Fact", i].Value != null &&
                         Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value.ToString());
                     hazine_Fact_class._M_Haz_Fact =
                         double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", ""));

@@ -244,7 +244,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         else if (dtSearch1.Rows.Count > 0)
                         {
                             Aglam_Factor_class._Mnd_Megdar = double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) + Tedad_Radif_Str[i];
-                            Aglam_Factor_class._Mnd_Fi = (double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()) + Tedad_Radif_Str[i] * double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString())) / (double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) + Tedad_Radif_Str[i]);
+                            Aglam_Factor_class._Mnd_Fi = (double.Parse(dtSearch1.Rows[0]["Mnd_Mablagh"].ToString()) + Tedad_Radif_Str[i] * double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString())) / (double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) + Tedad_Radif_Str[i]);
                             Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dtSearch1.Rows[0]["Mnd_Mablagh"].ToString()) + Tedad_Radif_Str[i] * double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()));
                             Mablagh_Bahaye_Tamam_Shode += Math.Round(Tedad_Radif_Str[i] * Aglam_Factor_class._Mnd_Fi);
                             DgFactor["Mablagh_Bah_Radif", i].Value = Math.Round(Tedad_Radif_Str[i] * Aglam_Factor_class._Mnd_Fi);
@@ -641,8 +641,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 string Nam_Moen = "";
                 for (i = 0; i < DGHazine.Rows.Count; i++)
                 {
-                    if ((DGHazine["P_Sh_Haz_Fact", i].Value != null || Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value.ToString())) &&
-                        (DGHazine["P_User_Haz_Fact", i].Value != null || Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value.ToString())) &&
+                    if (((DGHazine["P_Sh_Haz_Fact", i].Value != null && Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value.ToString())) ||
+                        (DGHazine["P_User_Haz_Fact", i].Value != null && Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value.ToString()))) &&
                         double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", "")) > 0)
                     {
                         // Nam_Moen is built as "ledger _ detail", or as the ledger name alone when
@@ -669,8 +669,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             hazine_Fact_class._Name_tbl_Hesab_Bed_Haz_Fact = DGHazine["Name_tbl_Hesab_Bed_Haz_Fact", i].Value.ToString();
                             hazine_Fact_class._ID_tbl_Hesab_Bed_Haz_Fact = long.Parse(DGHazine["ID_tbl_Hesab_Bed_Haz_Fact", i].Value.ToString());
                         }
-                        hazine_Fact_class._P_User_Haz_Fact = Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value.ToString());
-                        hazine_Fact_class._P_Sh_Haz_Fact = Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value.ToString());
+                        hazine_Fact_class._P_User_Haz_Fact = DGHazine["P_User_Haz_Fact", i].Value != null && Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value.ToString());
+                        hazine_Fact_class._P_Sh_Haz_Fact = DGHazine["P_Sh_Haz_Fact", i].Value != null && Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value.ToString());
                         hazine_Fact_class._M_Haz_Fact = double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", ""));
                         hazine_Fact_class._M_Haz_Fact_Az = 0;
                         hazine_Fact_class._D_Maliyat_Radif = double.Parse(DGHazine["D_Maliyat_Radif", i].Value.ToString().Trim().Replace(",", ""));
