@@ -1300,7 +1300,7 @@ namespace EvlaLix
                     // appended.
                     if (dgHaml_Barname.Enabled == false && dgHaml_Barname.Rows.Count > 0)
                     {
-                        dgHaml_Barname["Nm_Khod", dgHaml_Barname.CurrentRow.Index].Value = cmbtbl_Comp_Barbari.Text;
+                        dgHaml_Barname[0, dgHaml_Barname.CurrentRow.Index].Value = cmbtbl_Comp_Barbari.Text;
                         dgHaml_Barname["Nm_Khod", dgHaml_Barname.CurrentRow.Index].Value = cmbtbl_Khod.Text;
 
                         dgHaml_Barname["ID_tbl_Comp_Barbari", dgHaml_Barname.CurrentRow.Index].Value = cmbtbl_Comp_Barbari.SelectedValue;

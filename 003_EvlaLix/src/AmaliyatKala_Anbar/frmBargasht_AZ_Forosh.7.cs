@@ -836,7 +836,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // place. Otherwise a new row is appended.
                 if (dgHaml_Barname.Enabled == false && dgHaml_Barname.Rows.Count > 0)
                 {
-                    dgHaml_Barname["Nm_Khod", dgHaml_Barname.CurrentRow.Index].Value = cmbtbl_Comp_Barbari.Text;
+                    dgHaml_Barname[0, dgHaml_Barname.CurrentRow.Index].Value = cmbtbl_Comp_Barbari.Text;
                     dgHaml_Barname["Nm_Khod", dgHaml_Barname.CurrentRow.Index].Value = cmbtbl_Khod.Text;
                     // The combo SelectedValue objects are stored as they are, while the text
                     // fields are stored as strings.
