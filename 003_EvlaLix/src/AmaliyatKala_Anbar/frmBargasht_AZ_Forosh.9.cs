@@ -71,7 +71,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         r.Cells["Cd_Moen_DarAmad_Bed"].Value.ToString() == "110301" &&
                         r.Cells["Name_tbl_Hesab_DarAmad_Bed"].Value.ToString() == "tbl_TarafHesab" &&
                         r.Cells["ID_tbl_Hesab_DarAmad_Bed"].Value.ToString() == txtID_tbl_TarafHesab.Text.Trim())
-                        .Sum(t => Convert.ToDouble(t.Cells["Mbg_DarAmad1"].Value.ToString())).ToString("N0");
+                        .Sum(t => Convert.ToDouble(t.Cells["Mbg_DarAmad1"].Value.ToString().Trim().Replace(",", ""))).ToString("N0");
                 txtMbg_Maliyat_DarAmad.Text = DGDarAmad.Rows.Cast<DataGridViewRow>().Where(r =>
                         r.Cells["Cd_Moen_DarAmad_Bed"].Value.ToString() == "110301" &&
                         r.Cells["Name_tbl_Hesab_DarAmad_Bed"].Value.ToString() == "tbl_TarafHesab" &&
