@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -32,6 +33,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         DataTable dtPardakht_Chek = new DataTable();
         DataTable dtFiles_TarafHesab = new DataTable();
         string Path_To_Show = "";
+        List<string> Files_Written_TempFile = new List<string>();
         #endregion
 
         private void frmDetail_TarafHesab_Load(object sender, EventArgs e)
@@ -176,6 +178,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // so opening twice in the same second reuses the same name.
                         Path_To_Show = Application.StartupPath + "\\TempFile\\" + ss + "_Cyvivan_" + DateTime.Now.ToString("HHmmss") + ".pdf";
                         File.WriteAllBytes(Path_To_Show, Byte_Show);
+                        Files_Written_TempFile.Add(Path.GetFullPath(Path_To_Show));
                         // Hands the file to the shell, which opens it in the program associated
                         // with its extension.
                         System.Diagnostics.Process.Start(Path_To_Show);
@@ -192,6 +195,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // opens it with the viewer associated with .jpg.
                         Path_To_Show = Application.StartupPath + "\\TempFile\\picture_Cyvivan_" + DateTime.Now.ToString("HHmmss") + ".jpg";
                         pictureBox1.Image.Save(Path_To_Show);
+                        Files_Written_TempFile.Add(Path.GetFullPath(Path_To_Show));
                         System.Diagnostics.Process.Start(Path_To_Show);
                     }
                 }
@@ -544,12 +548,22 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         private void frmDetail_TarafHesab_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Clears every file in TempFile, not only the ones this form wrote. The folder must
-            // exist, or GetFiles throws while the form is closing.
+            // Clears only the files in TempFile that this form wrote, skipping any still held
+            // open by a viewer. The folder must exist, or GetFiles throws while the form is closing.
             string s = Application.StartupPath + "\\TempFile";
             DirectoryInfo Temp_directory = new DirectoryInfo(s);
             foreach (FileInfo fi in Temp_directory.GetFiles())
-                fi.Delete();
+            {
+                if (!Files_Written_TempFile.Contains(fi.FullName))
+                    continue;
+                try
+                {
+                    fi.Delete();
+                }
+                catch (IOException)
+                {
+                }
+            }
         }
     }
 }
