@@ -217,11 +217,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                         }
                                                         else
                                                         {
-                                                            if (!(dtSearch.Rows.Count > 0))
-                                                            {
-                                                                FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای اضافات و درآمد نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                                                return false;
-                                                            }
+                                                            FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای اضافات و درآمد نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                                            return false;
                                                         }
                         }
                         // The cost-of-sale accounts are checked only when P_Sh is ticked and the
@@ -363,11 +360,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                             }
                                                             else
                                                             {
-                                                                if (!(dtSearch.Rows.Count > 0))
-                                                                {
-                                                                    FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای بهای تمام شده اضافات و درآمد نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                                                    return false;
-                                                                }
+                                                                FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای بهای تمام شده اضافات و درآمد نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                                                return false;
                                                             }
                             }
                         }
