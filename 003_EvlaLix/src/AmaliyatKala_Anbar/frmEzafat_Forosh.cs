@@ -334,8 +334,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // Parsing uses the current culture. "#,##0" rounds to whole units and
                         // groups thousands, so 1234567.6 is shown as 1,234,568. Only the displayed
                         // text changes; the cell value stays as it is.
-                        double Mbg = double.Parse(e.Value.ToString().Trim());
-                        e.Value = Mbg.ToString("#,##0");
+                        double Mbg;
+                        if (double.TryParse(e.Value.ToString().Trim(), out Mbg))
+                            e.Value = Mbg.ToString("#,##0");
                     }
                 }
                 if (e.ColumnIndex == DGHazine["Darsad_Maliyat_DarAmad", e.RowIndex].ColumnIndex || e.ColumnIndex == DGHazine["Darsad_Maliyat_Bahaye_DarAmad", e.RowIndex].ColumnIndex)
@@ -346,7 +347,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         {
                             // "0.##" drops trailing zeros and keeps at most two decimals, so 9
                             // shows as 9 and 9.125 shows as 9.13. An empty rate stays blank.
-                            e.Value = double.Parse(e.Value.ToString()).ToString("0.##");
+                            double Darsad;
+                            if (double.TryParse(e.Value.ToString(), out Darsad))
+                                e.Value = Darsad.ToString("0.##");
                         }
                     }
                 }
