@@ -61,6 +61,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // An empty main quantity is treated as zero so the parses below do not fail.
                     if (DG["V_Asl", i].Value == null || DG["V_Asl", i].Value.ToString().Trim() == string.Empty)
                         DG["V_Asl", i].Value = "0";
+                    Convert_Result_Tedad = "Converting_Tedad";
+                    double.Parse(DG["V_Asl", i].Value.ToString().Trim());
+                    Convert_Result_Tedad = "Converted_Tedad";
                     if (DG["Vahede_Name", i].Value != null && DG["Vahede_Name", i].Value.ToString() != "")
                     {
                         dtSearch = anbar_class.select("select ID_tblVahede_Kala from tblVahede_Kala where Vahede_Name=N'" + DG["Vahede_Name", i].Value.ToString().Replace("'", "''") + "'");
@@ -132,7 +135,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         DG["Fi_Bed_Haz", i].Value = "0";
                     Convert_Result_Fi = "Converted_Fi";
 
-                    if (DG["Fi_Ba_Haz", i].Value.ToString().Trim() != string.Empty)
+                    if (DG["Fi_Ba_Haz", i].Value != null && DG["Fi_Ba_Haz", i].Value.ToString().Trim() != string.Empty)
                     {
                         // Same marker for the price-with-tax cell.
                         Convert_Result_Fi = "Converting_Fi";

@@ -95,7 +95,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                     if (DG["Fi_Bed_Haz", i].Value == null || DG["Fi_Bed_Haz", i].Value.ToString().Trim() == string.Empty)
                         DG["Fi_Bed_Haz", i].Value = "0";
-                    if (DG["Fi_Ba_Haz", i].Value.ToString().Trim() == string.Empty)
+                    if (DG["Fi_Ba_Haz", i].Value == null || DG["Fi_Ba_Haz", i].Value.ToString().Trim() == string.Empty)
                         DG["Fi_Ba_Haz", i].Value = "0";
 
                     if (!chkArz.Checked)
