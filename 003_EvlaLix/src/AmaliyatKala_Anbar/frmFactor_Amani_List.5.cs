@@ -109,7 +109,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                         Code_Hsmt_S2,Created_By_Tb_N_S2,Vazyat_S1 
                                                         from tbl_S2
                                                         INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1=tbl_S2.ID_tbl_S1
-                                                        where Created_By_Tb_N_S2=N'tbl_BAm_D_Nz_Ma' AND Created_By_Tb_I_S2=" + id + " AND tbl_S1.ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly + " AND tbl_S2.ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly + " order by ID_tbl_S2 asc");
+                                                        where tbl_S2.ID_tbl_S1=" + id_tbl_s1 + " AND tbl_S1.ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly + " AND tbl_S2.ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly + " order by ID_tbl_S2 asc");
 
                                 // A voucher in the "دائم" state is final and must not be removed
                                 // together with the invoice.
@@ -277,7 +277,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 {
                     if (dg2.Rows.Count > 0)
                     {
-                        DataRow dAccess = userr_class.GetUserPermission("itmFactor_Kharid_Edit");
+                        DataRow dAccess = userr_class.GetUserPermission("itmAm_BD_Save_Edit");
                         if (dAccess == null)
                         {
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش فاکتور را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -383,8 +383,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     frm.Show();
 
                     // This uses the same delta update of the total as the double-click path, with
-                    // the example above. The permission key checked here differs from the one used
-                    // on double-click.
+                    // the example above. The permission key checked here is the same one used on
+                    // double-click.
                     Temp = double.Parse(dg2["J_AM_dg2", dg2.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));
                     string a = "@AND(ID_tbl_BAm_D_Nz_Ma=" + long.Parse(dg2["ID_tbl_BAm_D_Nz_Ma", dg2.CurrentRow.Index].Value.ToString()) + ")";
                     dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_tbl_AM", "List_BAm_D_Nz_Ma", 0, Global_ID_tbl_SalMaly, a, "frmFactor_Amani_List");
