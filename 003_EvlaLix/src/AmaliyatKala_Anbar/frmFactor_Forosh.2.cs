@@ -93,6 +93,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         // بررسی اینکه کالا قبلا وارد فاکتور نشده باشد
                         bool Repeat = false;
+                        int Radif_Price = DG.CurrentRow.Index;
                         // When repeats are not allowed, every row holding the chosen product gets
                         // its quantity V_Asl raised by one instead of a new row being filled. With
                         // two matching rows, each goes up by one and Up_DG runs twice.
@@ -107,6 +108,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     if (long.Parse(DG["ID_tbl_Kala", Ghable].Value.ToString().Trim()) == GlobalVars.Global_ID_tbl_Kala)
                                     {
                                         Repeat = true;
+                                        Radif_Price = Ghable;
                                         DG["V_Asl", Ghable].Value = long.Parse(DG["V_Asl", Ghable].Value.ToString()) + 1;
                                         Up_DG();
                                     }
@@ -158,9 +160,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         //'--------محاسبه قیمت کل--تخفیف مبلغی و درصصدی
 
-                        dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Price_IN_FF", long.Parse(txtID_tbl_TarafHesab.Text), int.Parse(DG["ID_tbl_Kala", DG.Rows.Count - 1].Value.ToString()), txtDate_Factor.Text, GlobalVars.Global_ID_tbl_SalMaly, "frmFactor_Forosh");
+                        dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Price_IN_FF", long.Parse(txtID_tbl_TarafHesab.Text), int.Parse(DG["ID_tbl_Kala", Radif_Price].Value.ToString()), txtDate_Factor.Text, GlobalVars.Global_ID_tbl_SalMaly, "frmFactor_Forosh");
                         // Pricing rules and their fallback lookups are keyed on the product in the
-                        // grid's last row, DG.Rows.Count - 1, not on DG.CurrentRow. A rule price
+                        // row just filled, or the row holding the repeated product. A rule price
                         // of zero or less leaves the list price in place.
                         if (dtSearch.Rows.Count > 0 && double.Parse(dtSearch.Rows[0]["Price"].ToString()) > 0)
                         {
@@ -168,7 +170,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             {
                                 // Type 0 uses Price as the unit price as is.
                                 case 0: //'فروش نقدی
-                                    DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = dtSearch.Rows[0]["Price"].ToString();
+                                    DG["Fi_Bed_Haz", Radif_Price].Value = dtSearch.Rows[0]["Price"].ToString();
                                     break;
 
                                 // Types 1 to 3 treat Price as a percentage markup on a base
@@ -176,7 +178,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 // with Price 15 gives 200000 + 30000 = 230000.
                                 case 1: //'فروش اقساطی
                                     Mablagh = double.Parse(dtSearch.Rows[0]["Fi_Bed_Haz"].ToString()) * double.Parse(dtSearch.Rows[0]["Price"].ToString()) / 100;
-                                    DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = Math.Round(double.Parse(dtSearch.Rows[0]["Fi_Bed_Haz"].ToString()) + Mablagh).ToString();
+                                    DG["Fi_Bed_Haz", Radif_Price].Value = Math.Round(double.Parse(dtSearch.Rows[0]["Fi_Bed_Haz"].ToString()) + Mablagh).ToString();
                                     break;
 
                                 // The base is Mnd_Fi from Select_Last_Bah_Kala_to_next_year. When
@@ -184,19 +186,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 // Select_Last_Bah_Kala_From_Eftetahye is used. When both are
                                 // empty, the price is left unchanged.
                                 case 2:  // 'قیمت قبل از تاریخ
-                                    dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Last_Bah_Kala_to_next_year", long.Parse(txtID_tbl_TarafHesab.Text), int.Parse(DG["ID_tbl_Kala", DG.Rows.Count - 1].Value.ToString()), txtDate_Factor.Text, GlobalVars.Global_ID_tbl_SalMaly, "frmFactor_Forosh");
+                                    dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Last_Bah_Kala_to_next_year", long.Parse(txtID_tbl_TarafHesab.Text), int.Parse(DG["ID_tbl_Kala", Radif_Price].Value.ToString()), txtDate_Factor.Text, GlobalVars.Global_ID_tbl_SalMaly, "frmFactor_Forosh");
                                     if (dtSearch1.Rows.Count > 0)
                                     {
                                         Mablagh = double.Parse(dtSearch1.Rows[0]["Mnd_Fi"].ToString()) * double.Parse(dtSearch.Rows[0]["Price"].ToString()) / 100;
-                                        DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = Math.Round(double.Parse(dtSearch1.Rows[0]["Mnd_Fi"].ToString()) + Mablagh).ToString();
+                                        DG["Fi_Bed_Haz", Radif_Price].Value = Math.Round(double.Parse(dtSearch1.Rows[0]["Mnd_Fi"].ToString()) + Mablagh).ToString();
                                     }
                                     else
                                     {
-                                        dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.BahKala("Proc_Kala", "Select_Last_Bah_Kala_From_Eftetahye", GlobalVars.Global_ID_tbl_SalMaly, long.Parse(DG["ID_tbl_Kala", DG.Rows.Count - 1].Value.ToString().Trim()), 0, 0, "", "frmFactor_Forosh");
+                                        dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.BahKala("Proc_Kala", "Select_Last_Bah_Kala_From_Eftetahye", GlobalVars.Global_ID_tbl_SalMaly, long.Parse(DG["ID_tbl_Kala", Radif_Price].Value.ToString().Trim()), 0, 0, "", "frmFactor_Forosh");
                                         if (dtSearch1.Rows.Count > 0)
                                         {
                                             Mablagh = double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()) * double.Parse(dtSearch.Rows[0]["Price"].ToString()) / 100;
-                                            DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = Math.Round(double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()) + Mablagh).ToString();
+                                            DG["Fi_Bed_Haz", Radif_Price].Value = Math.Round(double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()) + Mablagh).ToString();
                                         }
                                         else
                                             break;
@@ -204,7 +206,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     break;
                                 case 3: //'قیمت کالا فروش
                                     Mablagh = double.Parse(dtSearch.Rows[0]["Fi_Ba_Haz"].ToString()) * double.Parse(dtSearch.Rows[0]["Price"].ToString()) / 100;
-                                    DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = Math.Round(double.Parse(dtSearch.Rows[0]["Fi_Ba_Haz"].ToString()) + Mablagh).ToString();
+                                    DG["Fi_Bed_Haz", Radif_Price].Value = Math.Round(double.Parse(dtSearch.Rows[0]["Fi_Ba_Haz"].ToString()) + Mablagh).ToString();
                                     break;
                             }
                         }
