@@ -98,6 +98,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             if (GlobalVars.Global_ID_tbl_Kala == 0) return;
 
                             bool hh = false;
+                            int Radif_Price = DG.CurrentRow.Index;
 
                             // When the setting forbids repeating goods, picking goods already on
                             // the invoice adds 1 to V_Asl on the existing row instead of filling
@@ -111,6 +112,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                         if (long.Parse(DG["ID_tbl_Kala", j].Value.ToString().Trim()) == GlobalVars.Global_ID_tbl_Kala)
                                         {
                                             hh = true;
+                                            Radif_Price = j;
                                             // V_Asl must hold a whole number here, because
                                             // long.Parse throws on a value such as "1.5".
                                             DG["V_Asl", j].Value = long.Parse(DG["V_Asl", j].Value.ToString()) + 1;
@@ -165,7 +167,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                             // تعیین فی قیمت گذاری
 
-                            dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Price_IN_FF", long.Parse(txtID_tbl_TarafHesab.Text), int.Parse(DG["ID_tbl_Kala", DG.Rows.Count - 1].Value.ToString()), txtDate_Factor.Text, GlobalVars.Global_ID_tbl_SalMaly, "frmFactor_Forosh");
+                            dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Price_IN_FF", long.Parse(txtID_tbl_TarafHesab.Text), int.Parse(DG["ID_tbl_Kala", Radif_Price].Value.ToString()), txtDate_Factor.Text, GlobalVars.Global_ID_tbl_SalMaly, "frmFactor_Forosh");
                             // A pricing rule is used only when one exists and its Price is above
                             // zero. Otherwise the row keeps Price_Forosh_Kala from tbl_Kala.
                             if (dtSearch.Rows.Count > 0 && double.Parse(dtSearch.Rows[0]["Price"].ToString()) > 0)
@@ -176,24 +178,24 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     case 0:
                                         // Type 0 is a fixed price that replaces the sale price
                                         // outright.
-                                        DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = dtSearch.Rows[0]["Price"].ToString();
+                                        DG["Fi_Bed_Haz", Radif_Price].Value = dtSearch.Rows[0]["Price"].ToString();
                                         break;
                                     case 1:
                                         // Type 1 adds Price as a percent of the Fi_Bed_Haz the
                                         // rule returns. For example, 200000 with Price 10 gives
                                         // 20000, so the cell becomes 220000.
                                         Mablagh = (double.Parse(dtSearch.Rows[0]["Fi_Bed_Haz"].ToString()) * double.Parse(dtSearch.Rows[0]["Price"].ToString())) / 100;
-                                        DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = Math.Round(double.Parse(dtSearch.Rows[0]["Fi_Bed_Haz"].ToString()) + Mablagh).ToString();
+                                        DG["Fi_Bed_Haz", Radif_Price].Value = Math.Round(double.Parse(dtSearch.Rows[0]["Fi_Bed_Haz"].ToString()) + Mablagh).ToString();
                                         break;
                                     case 2:
                                         // Type 2 applies the percent to a stock cost rather than
                                         // to a list price. It first looks up Mnd_Fi carried into
                                         // the next year.
-                                        dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Last_Bah_Kala_to_next_year", long.Parse(txtID_tbl_TarafHesab.Text), int.Parse(DG["ID_tbl_Kala", DG.Rows.Count - 1].Value.ToString()), txtDate_Factor.Text, GlobalVars.Global_ID_tbl_SalMaly, "frmFactor_Forosh");
+                                        dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Last_Bah_Kala_to_next_year", long.Parse(txtID_tbl_TarafHesab.Text), int.Parse(DG["ID_tbl_Kala", Radif_Price].Value.ToString()), txtDate_Factor.Text, GlobalVars.Global_ID_tbl_SalMaly, "frmFactor_Forosh");
                                         if (dtSearch1.Rows.Count > 0)
                                         {
                                             Mablagh = (double.Parse(dtSearch1.Rows[0]["Mnd_Fi"].ToString()) * double.Parse(dtSearch.Rows[0]["Price"].ToString())) / 100;
-                                            DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = Math.Round(double.Parse(dtSearch1.Rows[0]["Mnd_Fi"].ToString())
+                                            DG["Fi_Bed_Haz", Radif_Price].Value = Math.Round(double.Parse(dtSearch1.Rows[0]["Mnd_Fi"].ToString())
                                                                                         + Mablagh).ToString();
                                         }
                                         else
@@ -204,12 +206,12 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                             // the price set earlier.
                                             dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.BahKala("Proc_Kala", "Select_Last_Bah_Kala_From_Eftetahye",
                                                                                                 GlobalVars.Global_ID_tbl_SalMaly,
-                                                                                                long.Parse(DG["ID_tbl_Kala", DG.Rows.Count - 1].Value.ToString().Trim()),
+                                                                                                long.Parse(DG["ID_tbl_Kala", Radif_Price].Value.ToString().Trim()),
                                                                                                 0, 0, "", "frmFactor_Forosh");
                                             if (dtSearch1.Rows.Count > 0)
                                             {
                                                 Mablagh = (double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()) * double.Parse(dtSearch.Rows[0]["Price"].ToString())) / 100;
-                                                DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = Math.Round(double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString())
+                                                DG["Fi_Bed_Haz", Radif_Price].Value = Math.Round(double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString())
                                                                                            + Mablagh).ToString();
                                             }
                                         }
@@ -218,7 +220,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                         // Type 3 uses the same percent rule, but applied to the
                                         // Fi_Ba_Haz the pricing rule returns.
                                         Mablagh = (double.Parse(dtSearch.Rows[0]["Fi_Ba_Haz"].ToString()) * double.Parse(dtSearch.Rows[0]["Price"].ToString())) / 100;
-                                        DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = Math.Round(double.Parse(dtSearch.Rows[0]["Fi_Ba_Haz"].ToString()) + Mablagh).ToString();
+                                        DG["Fi_Bed_Haz", Radif_Price].Value = Math.Round(double.Parse(dtSearch.Rows[0]["Fi_Ba_Haz"].ToString()) + Mablagh).ToString();
                                         break;
                                 }
                             }
@@ -474,7 +476,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         {
             if (!Char.IsControl(e.KeyChar)
                 && !Char.IsDigit(e.KeyChar)
-                && Char.IsDigit('/'))
+                && e.KeyChar != '/')
 
             {
                 e.Handled = true;

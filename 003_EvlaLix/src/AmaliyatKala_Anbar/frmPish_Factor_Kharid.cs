@@ -280,7 +280,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         {
             if (!Char.IsControl(e.KeyChar)
                 && !Char.IsDigit(e.KeyChar)
-                && Char.IsDigit('/'))
+                && e.KeyChar != '/')
             {
                 e.Handled = true;
             }
