@@ -87,13 +87,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         if (dtSearch.Rows[0]["Type_Mnd"].ToString() == "بستانکار" || dtSearch.Rows[0]["Type_Mnd"].ToString() == "بی حساب")
                         {
                             // For a creditor or settled balance, the amount compared with the
-                            // limit is the invoice total minus the balance, taken as an absolute
-                            // value. A 1000 invoice with a 300 balance gives 700. With a 1500
-                            // balance it gives -500, which becomes 500.
+                            // limit is the invoice total minus the balance, at least 0. A 1000
+                            // invoice with a 300 balance gives 700. With a 1500 balance it gives
+                            // -500, which counts as 0.
                             sum_vam_manade = double.Parse(dt11.Rows[0]["J_PF"].ToString());
 
                             sum_vam_manade -= double.Parse(dtSearch.Rows[0]["Mnd"].ToString());
-                            if (sum_vam_manade < 0) { sum_vam_manade *= -1; }
+                            if (sum_vam_manade < 0) { sum_vam_manade = 0; }
 
                             //بابت سقف اعتبار نقدی طرف حساب موجود در حساب
                             if (sum_vam_manade > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))

@@ -373,11 +373,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             Mablagh = double.Parse(TBagimande.Text.Trim().Replace(",", ""));
                             Mablagh -= double.Parse(dtSearch.Rows[0]["Mnd"].ToString());
                             if (Mablagh < 0)
-                                Mablagh *= -1;
+                                Mablagh = 0;
 
                             // Example for a customer whose balance type is creditor or settled:
-                            // the invoice is 500 and Mnd is 200, so |500 − 200| = 300, which is
-                            // then compared with the credit limit.
+                            // the invoice is 500 and Mnd is 200, so 500 − 200 = 300, which is
+                            // then compared with the credit limit. A result below zero counts as 0.
                             if (Mablagh > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))
                             {
                                 // When the total is over the limit, the user's answer decides the
@@ -458,7 +458,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                             Mablagh -= double.Parse(dtSearch.Rows[0]["Mnd"].ToString());
                             if (Mablagh < 0)
-                                Mablagh *= -1;
+                                Mablagh = 0;
 
                             if (Mablagh > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))
                             {

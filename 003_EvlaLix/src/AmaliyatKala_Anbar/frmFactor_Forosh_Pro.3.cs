@@ -476,7 +476,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             if (double.Parse(dtOld_Factor.Rows[0]["BG_F"].ToString()) >= Mablagh)
                                 return true;
                             Mablagh -= double.Parse(dtSearch.Rows[0]["Mnd"].ToString());
-                            if (Mablagh < 0) Mablagh *= -1;
+                            if (Mablagh < 0) Mablagh = 0;
                             if (Mablagh > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))
                             {
                                 var result1 = FarsiMessageBox.MsgBox.ShowMessage(0, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید"

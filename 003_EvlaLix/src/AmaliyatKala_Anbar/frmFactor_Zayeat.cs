@@ -242,11 +242,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         if ((dtSearch.Rows[0]["Type_Mnd"].ToString() == "بستانکار") || (dtSearch.Rows[0]["Type_Mnd"].ToString() == "بی حساب"))
                         {
-                            // For a creditor or settled balance, the figure is |remaining −
-                            // balance|. For example, |5,000,000 − 2,000,000| = 3,000,000, which is
+                            // For a creditor or settled balance, the figure is remaining −
+                            // balance, at least 0. For example, 5,000,000 − 2,000,000 = 3,000,000, which is
                             // then compared with the cap.
                             Mablagh = double.Parse(TBagimande.Text.Trim().Replace(",", ""));
-                            Mablagh -= double.Parse(dtSearch.Rows[0]["Mnd"].ToString()); if (Mablagh < 0) Mablagh *= -1;
+                            Mablagh -= double.Parse(dtSearch.Rows[0]["Mnd"].ToString()); if (Mablagh < 0) Mablagh = 0;
                             if (Mablagh > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))
                             {
                                 DialogResult DR = MsgBox.ShowMessage(0, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
@@ -307,7 +307,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             // without the cap test.
                             if (double.Parse(dtOld_Factor.Rows[0]["BG_F"].ToString()) >= Mablagh) return true;
                             Mablagh -= double.Parse(dtSearch.Rows[0]["Mnd"].ToString());
-                            if (Mablagh < 0) Mablagh *= -1;
+                            if (Mablagh < 0) Mablagh = 0;
                             if (Mablagh > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))
                             {
                                 DialogResult DR = MsgBox.ShowMessage(0, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);

@@ -270,15 +270,15 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // A limit of 0 or less means no limit is set, and the check is skipped.
                     if (double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()) > 0)
                     {
-                        // The counterparty is in credit or settled. The exposure is |invoice
-                        // balance - current balance|. Example: invoice 500, credit 200, limit 250
-                        // gives |500-200| = 300, which is over 250, so the user is asked.
+                        // The counterparty is in credit or settled. The exposure is invoice
+                        // balance - current balance, at least 0. Example: invoice 500, credit 200,
+                        // limit 250 gives 500-200 = 300, which is over 250, so the user is asked.
                         if (dtSearch.Rows[0]["Type_Mnd"].ToString() == "بستانکار" || dtSearch.Rows[0]["Type_Mnd"].ToString() == "بی حساب")
                         {
                             Mablagh = double.Parse(TBagimande.Text.Trim().Replace(",", ""));
                             Mablagh = Mablagh - double.Parse(dtSearch.Rows[0]["Mnd"].ToString());
                             if (Mablagh < 0)
-                                Mablagh = Mablagh * -1;
+                                Mablagh = 0;
 
                             if (Mablagh > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))
                             {
