@@ -227,7 +227,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         Aglam_Factor_class._Mnd_Mablagh = Tedad_Radif_Str[i] * double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * -1;
                         if (!Aglam_Factor_class._jj) Mablagh_Bahaye_Tamam_Shode += Math.Round(Tedad_Radif_Str[i] * double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")));
                         DG["Mablagh_Bah_Radif", i].Value = Math.Round(Tedad_Radif_Str[i] * double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")));
-                        Profit_Factor += double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * (Tedad_Radif_Str[i] * -1);
+                        Profit_Factor += double.Parse(DG["M_P_AZ_TK_Haz", i].Value.ToString().Trim().Replace(",", "")) - Tedad_Radif_Str[i] * double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", ""));
                     }
                     else
                     {
@@ -498,10 +498,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_F_D"].ToString());
                         s2_class._Desc_S2 = " بابت فاکتور فروش داخلی به شماره " + cmbNumber_Factor.Text + " - طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
                         s2_class._Bedehkar_S2 = 0;
-                        // Sales is credited with txtMablagh_Koll, before any discount. The cash
-                        // discount is debited separately below and the general discount is only
-                        // netted out of the customer debit.
-                        s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", ""));
+                        // Sales is credited with txtMablagh_Koll less the general discount. The cash
+                        // discount is debited separately below.
+                        s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) - double.Parse(txtTakhfif_Koly_Megdar_Factor.Text.Trim().Replace(",", ""));
                         s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
                         s2_class._Create_By_Frm_P_s2 = "فرم فاکتور فروش";
                         s2_class._Created_By_Tb_N_S2 = "tbl_FF";
@@ -640,7 +639,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_F_V"].ToString());
                         s2_class._Desc_S2 = " بابت فاکتور فروش خارجی به شماره " + cmbNumber_Factor.Text + " - طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
                         s2_class._Bedehkar_S2 = 0;
-                        s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", ""));
+                        s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) - double.Parse(txtTakhfif_Koly_Megdar_Factor.Text.Trim().Replace(",", ""));
                         s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
                         s2_class._Create_By_Frm_P_s2 = "فرم فاکتور فروش";
                         s2_class._Created_By_Tb_N_S2 = "tbl_FF";

@@ -203,10 +203,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         Aglam_Factor_class._Mnd_Mablagh = Tedad_Radif_Str[kk] * ((double.Parse(DG["Fi_Ba_Haz", kk].Value.ToString().Trim().Replace(",", ""))) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))) * (-1);
                         if (!Aglam_Factor_class._jj) Mablagh_Bahaye_Tamam_Shode += Math.Round(Tedad_Radif_Str[kk] * ((double.Parse(DG["Fi_Ba_Haz", kk].Value.ToString().Trim().Replace(",", ""))) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))));
                         DG["Mablagh_Bah_Radif", kk].Value = Math.Round(Tedad_Radif_Str[kk] * ((double.Parse(DG["Fi_Ba_Haz", kk].Value.ToString().Trim().Replace(",", ""))) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))));
-                        // When there is no cost history, profit is taken as minus the sale-price
-                        // total of the row. With 4 units at 10 and a rate of 1000 this adds
-                        // -40000.
-                        Profit_Factor += double.Parse(DG["Fi_Ba_Haz", kk].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")) * (Tedad_Radif_Str[kk] * (-1));
+                        // When there is no cost history, profit is the row amount less the
+                        // sale-price total of the row, both in rial.
+                        Profit_Factor += (double.Parse(DG["M_P_AZ_TK_Haz", kk].Value.ToString().Trim().Replace(",", "")) - double.Parse(DG["Fi_Ba_Haz", kk].Value.ToString().Trim().Replace(",", "")) * Tedad_Radif_Str[kk]) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""));
                     }
 
                     else
@@ -532,9 +531,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_F_D"].ToString());
                     s2_class._Desc_S2 = " بابت فاکتور فروش داخلی به شماره " + cmbNumber_Factor.Text + " - طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
                     s2_class._Bedehkar_S2 = 0;
-                    // The sales credit uses the item total before discounts. The customer debit
-                    // nets the discounts, and the cash discount is debited separately below.
-                    s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) * Convert.ToDouble(txtMbg_Arz.Text.Trim().Replace(",", ""));
+                    // The sales credit uses the item total less the general discount. The cash
+                    // discount is debited separately below.
+                    s2_class._Bestankar_S2 = (double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) - double.Parse(txtTakhfif_Koly_Megdar_Factor.Text.Trim().Replace(",", ""))) * Convert.ToDouble(txtMbg_Arz.Text.Trim().Replace(",", ""));
                     s2_class.Set_Arz_Fields();
                     s2_class._ID_tbl_Arz1 = int.Parse(txtID_tbl_Arz.Text);
                     s2_class._Mbg_Arz1 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", ""));
@@ -681,7 +680,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_F_V"].ToString());
                     s2_class._Desc_S2 = " بابت فاکتور فروش خارجی به شماره " + cmbNumber_Factor.Text + " - طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
                     s2_class._Bedehkar_S2 = 0;
-                    s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) * Convert.ToDouble(txtMbg_Arz.Text.Trim().Replace(",", ""));
+                    s2_class._Bestankar_S2 = (double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) - double.Parse(txtTakhfif_Koly_Megdar_Factor.Text.Trim().Replace(",", ""))) * Convert.ToDouble(txtMbg_Arz.Text.Trim().Replace(",", ""));
                     s2_class.Set_Arz_Fields();
                     s2_class._ID_tbl_Arz1 = int.Parse(txtID_tbl_Arz.Text);
                     s2_class._Mbg_Arz1 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", ""));

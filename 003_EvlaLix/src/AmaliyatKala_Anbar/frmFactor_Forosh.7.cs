@@ -258,9 +258,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                             DG["Mablagh_Bah_Radif", i].Value = Math.Round(Tedad_Radif_Str[i] * double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")));
 
-                            // In this fallback the row adds minus (price times quantity) to
-                            // profit. For example, 4 units at 50,000 reduce profit by 200,000.
-                            Profit_Factor += (double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * Tedad_Radif_Str[i] * (-1));
+                            // In this fallback the row adds its amount less price times quantity
+                            // to profit, like the branches below.
+                            Profit_Factor += double.Parse(DG["M_P_AZ_TK_Haz", i].Value.ToString().Trim().Replace(",", "")) - double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * Tedad_Radif_Str[i];
                         }
 
                         else
@@ -705,9 +705,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_F_D"].ToString());
                         s2_class._Desc_S2 = " بابت فاکتور فروش داخلی به شماره " + cmbNumber_Factor.Text + " - طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
                         s2_class._Bedehkar_S2 = 0;
-                        // The sales credit is the gross amount before discounts. The cash discount
-                        // is posted as its own debit further down.
-                        s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", ""));
+                        // The sales credit is the gross amount less the general discount. The cash
+                        // discount is posted as its own debit further down.
+                        s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) - double.Parse(txtTakhfif_Koly_Megdar_Factor.Text.Trim().Replace(",", ""));
 
                         s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
                         s2_class._Create_By_Frm_P_s2 = "فرم فاکتور فروش";
@@ -859,7 +859,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_F_V"].ToString());
                         s2_class._Desc_S2 = " بابت فاکتور فروش خارجی به شماره " + cmbNumber_Factor.Text + " - طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
                         s2_class._Bedehkar_S2 = 0;
-                        s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", ""));
+                        s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) - double.Parse(txtTakhfif_Koly_Megdar_Factor.Text.Trim().Replace(",", ""));
 
 
                         s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
