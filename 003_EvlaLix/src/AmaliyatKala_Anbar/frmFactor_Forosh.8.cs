@@ -138,6 +138,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 factor_Forosh_class._Tkh_N_F = Math.Round(double.Parse(txtTakhfif_Nagdi_Megdar_Factor.Text.Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")));
                 factor_Forosh_class._Tkh_N_F_Az = double.Parse(txtTakhfif_Nagdi_Megdar_Factor.Text.Trim().Replace(",", ""));
 
+                // Tkh_K_F has no _Az column: it keeps the amount as entered, which the reopen reads back.
                 factor_Forosh_class._Tkh_K_F = double.Parse(txtTakhfif_Koly_Megdar_Factor.Text.Trim().Replace(",", ""));
 
                 // The total discount is row discounts + cash discount + general discount,
@@ -273,10 +274,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 Aglam_Factor_class._Mnd_Mablagh = (Tedad_Radif_Str[i]) * (double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))) * -1;
                                 if (!Aglam_Factor_class._jj) Mablagh_Bahaye_Tamam_Shode += Math.Round((Tedad_Radif_Str[i]) * (double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))));
                                 DG["Mablagh_Bah_Radif", i].Value = Math.Round((Tedad_Radif_Str[i]) * (double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))));
-                                // In this no-history case the profit added is −(price × rate ×
-                                // quantity). The sale revenue is not added back here, unlike the
-                                // other branches.
-                                Profit_Factor += (double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")) * ((Tedad_Radif_Str[i]) * -1));
+                                // In this no-history case the profit added is the row amount less
+                                // price × quantity, both times the rate, like the other branches.
+                                Profit_Factor += (double.Parse(DG["M_P_AZ_TK_Haz", i].Value.ToString().Trim().Replace(",", "")) - double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * Tedad_Radif_Str[i]) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""));
                             }
                         }
                         else
@@ -651,10 +651,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     s2_class._Name_tbl_Self_Hesab_S2 = dtSetting_Hesab.Rows[0]["Name_tbl_Hesab_F_D"].ToString();
                     s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_F_D"].ToString());
                     s2_class._Desc_S2 = " بابت فاکتور فروش داخلی به شماره " + cmbNumber_Factor.Text + " - طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
-                    // The sales credit is the gross amount before tax, levy and discounts. Tax and
-                    // levy are credited separately, and the cash discount is debited, so that the
-                    // voucher offsets the customer debit.
-                    s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) * Convert.ToDouble(txtMbg_Arz.Text.Trim().Replace(",", ""));
+                    // The sales credit is the gross amount less the general discount, before tax
+                    // and levy. Tax and levy are credited separately, and the cash discount is
+                    // debited, so that the voucher offsets the customer debit.
+                    s2_class._Bedehkar_S2 = 0;
+                    s2_class._Bestankar_S2 = (double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) - double.Parse(txtTakhfif_Koly_Megdar_Factor.Text.Trim().Replace(",", ""))) * Convert.ToDouble(txtMbg_Arz.Text.Trim().Replace(",", ""));
                     s2_class.Set_Arz_Fields();
                     s2_class._ID_tbl_Arz1 = int.Parse(txtID_tbl_Arz.Text);
                     s2_class._Mbg_Arz1 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", ""));
@@ -786,7 +787,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     s2_class._Name_tbl_Self_Hesab_S2 = dtSetting_Hesab.Rows[0]["Name_tbl_Hesab_F_V"].ToString();
                     s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_F_V"].ToString());
                     s2_class._Desc_S2 = " بابت فاکتور فروش خارجی به شماره " + cmbNumber_Factor.Text + " - طرف حساب " + cmbTarafHesab_Factor.Text.Trim();
-                    s2_class._Bestankar_S2 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) * Convert.ToDouble(txtMbg_Arz.Text.Trim().Replace(",", ""));
+                    s2_class._Bedehkar_S2 = 0;
+                    s2_class._Bestankar_S2 = (double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", "")) - double.Parse(txtTakhfif_Koly_Megdar_Factor.Text.Trim().Replace(",", ""))) * Convert.ToDouble(txtMbg_Arz.Text.Trim().Replace(",", ""));
                     s2_class.Set_Arz_Fields();
                     s2_class._ID_tbl_Arz1 = int.Parse(txtID_tbl_Arz.Text);
                     s2_class._Mbg_Arz1 = double.Parse(txtMablagh_Koll.Text.Trim().Replace(",", ""));
