@@ -218,7 +218,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 {
                     if (DG["jj", i].Value == null || DG["jj", i].Value.ToString() == "" || !Convert.ToBoolean(DG["jj", i].Value.ToString()))
                     {
-                        for (i = 0; i < DG.Rows.Count; i++)
                         {
                             Maliyat_DarAmad = 0;
                             Mablagh = 0;
@@ -264,8 +263,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             catch (Exception ex)
             {
-                DG["Takhfif_Radif_Megdar_Kala", i].Value = "0";
-                DG["Takhfif_Radif_Darsad_Kala", i].Value = "0";
+                if (i >= 0 && i < DG.Rows.Count)
+                {
+                    DG["Takhfif_Radif_Megdar_Kala", i].Value = "0";
+                    DG["Takhfif_Radif_Darsad_Kala", i].Value = "0";
+                }
                 Calculate_Factor();
                 FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف",
                 System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
