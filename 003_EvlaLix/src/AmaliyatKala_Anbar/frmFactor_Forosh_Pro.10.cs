@@ -1469,8 +1469,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // This is the update path: while the list grid is disabled and holds rows, the
                     // entry form is written back into the grid's current row instead of adding
                     // one. CurrentRow must point at the row being edited. Cells are addressed by
-                    // column name, so assignment order does not matter here.
-                    dgHaml_Barname["Nm_Khod", dgHaml_Barname.CurrentRow.Index].Value = cmbtbl_Comp_Barbari.Text;
+                    // column name or, for the carrier name in the first column, by position, so
+                    // assignment order does not matter here.
+                    dgHaml_Barname[0, dgHaml_Barname.CurrentRow.Index].Value = cmbtbl_Comp_Barbari.Text;
                     dgHaml_Barname["Nm_Khod", dgHaml_Barname.CurrentRow.Index].Value = cmbtbl_Khod.Text;
                     // The selected values are stored as the objects the combo boxes return, not as
                     // their text.
