@@ -58,9 +58,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         {
                             DGDarAmad["Name_tbl_Hesab_DarAmad_Bed", i].Value = "tbl_Sarfasl";
                             DGDarAmad["ID_tbl_Hesab_DarAmad_Bed", i].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
-                            // Control goes straight to the next loop pass, skipping the remaining
-                            // debit checks and the whole credit block for this row.
-                            continue;
+                            // The remaining debit checks are skipped and the credit block runs next.
                         }
                         else if ((DGDarAmad["Cd_Tafsl_DarAmad_Bed", i].Value.ToString().Trim() != "" && DGDarAmad["Nam_Tafsl_DarAmad_Bed", i].Value.ToString().Trim() == "") ||
                                 (DGDarAmad["Cd_Tafsl_DarAmad_Bed", i].Value.ToString().Trim() == "" && DGDarAmad["Nam_Tafsl_DarAmad_Bed", i].Value.ToString().Trim() != ""))
@@ -72,7 +70,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // Which table the sub-account is checked against comes from the hidden
                         // Name_tbl_Hesab column set when the sub-account was picked, not from the
                         // code itself.
-                        if (DGDarAmad["Name_tbl_Hesab_DarAmad_Bed", i].Value.ToString().Trim() == "tbl_Sarfasl")
+                        else if (DGDarAmad["Name_tbl_Hesab_DarAmad_Bed", i].Value.ToString().Trim() == "tbl_Sarfasl")
                         {
                             dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" +
                                                       Sql_Text(DGDarAmad["Cd_Tafsl_DarAmad_Bed", i].Value.ToString().Trim()) + "'");
