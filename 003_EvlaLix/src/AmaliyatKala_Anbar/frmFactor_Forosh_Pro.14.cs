@@ -231,6 +231,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 }
                                 else
                                 {
+                                    dtSearch = dtSearch.Clone();
                                     if (!(dtSearch.Rows.Count > 0))
                                     {
                                         FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای بدهکار هزینه در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -397,6 +398,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 }
                                 else
                                 {
+                                    dtSearch = dtSearch.Clone();
                                     if (!(dtSearch.Rows.Count > 0))
                                     {
                                         FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای بستانکار هزینه در ردیف " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
