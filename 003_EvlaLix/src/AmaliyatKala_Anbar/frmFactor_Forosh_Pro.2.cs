@@ -378,6 +378,7 @@
              try
              {
                  txtPorsant_Bzy.Text = "0";
+                 factor_Forosh_class._Pdsh_Bzy = 0;
                  if (txtID_tbl_TarafHesab_Bzy.Text.Trim() == "" || txtID_tbl_TarafHesab_Bzy.Text.Trim() == "0" || long.Parse(txtID_tbl_TarafHesab_Bzy.Text.Trim()) == 0)
                      return;
                  bool FlagSagf = false;
