@@ -399,11 +399,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             // For a creditor or zero balance, the exposure is the distance between
                             // this invoice's remaining amount and the balance Mnd. For example,
                             // remaining 5,000,000 and Mnd 2,000,000 give 3,000,000, which is then
-                            // compared with the limit. A negative result is flipped to positive by
+                            // compared with the limit. A negative result is treated as zero by
                             // the next lines.
                             Mablagh = double.Parse(TBagimande.Text.Trim().Replace(",", ""));
                             Mablagh -= double.Parse(dtSearch.Rows[0]["Mnd"].ToString());
-                            if (Mablagh < 0) Mablagh *= -1;
+                            if (Mablagh < 0) Mablagh = 0;
                             if (Mablagh > double.Parse(dtSearch.Rows[0]["Sagf_Eteb_Ngd_TarafHesab"].ToString()))
                             {
                                 // With this prompt a No result lets the save proceed unless the
