@@ -158,7 +158,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 Tedad_Factor += Tedad_Radif_Str[k];
                                 // A comma goes in only when the list already holds an ID, so the
                                 // first ID never gets a leading comma.
-                                if (k > 0 && List_ID_Ezafat_Kosoorat.Length > 0)
+                                if (k > 0 && List_ID_Ezafat_Kosoorat.Length > 0 && long.Parse(DG["ID_tbl_F_Aglm", k].Value.ToString().Trim()) > 0)
                                     List_ID_Ezafat_Kosoorat += ",";
                                 if (long.Parse(DG["ID_tbl_F_Aglm", k].Value.ToString().Trim()) > 0)
                                     List_ID_Ezafat_Kosoorat += DG["ID_tbl_F_Aglm", k].Value.ToString();

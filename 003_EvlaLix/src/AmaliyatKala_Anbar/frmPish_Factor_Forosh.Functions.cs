@@ -544,7 +544,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 // non-empty. A row whose id is skipped therefore never leaves a
                                 // leading or doubled comma. For example, ids 12 and 15 give
                                 // "12,15".
-                                if (index > 0 && editedRowIds.Length > 0)
+                                if (index > 0 && editedRowIds.Length > 0 && long.Parse(this.DG["ID_tbl_F_Aglm", index].Value.ToString().Trim()) > 0L && this.Save_Factor_For_Suspending == "no")
                                     editedRowIds += ",";
                                 if (long.Parse(this.DG["ID_tbl_F_Aglm", index].Value.ToString().Trim()) > 0L && this.Save_Factor_For_Suspending == "no")
                                     editedRowIds += this.DG["ID_tbl_F_Aglm", index].Value.ToString();
