@@ -229,9 +229,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         DgFactor["Mablagh_Bah_Radif", i].Value = Math.Round(Tedad_Radif_Str[i] * double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")));
 
-                        // In this branch the row's profit is minus quantity × Fi_Ba_Haz. For 2 at
-                        // 500 it adds -1000 to Profit_Factor.
-                        Profit_Factor = Profit_Factor + ((double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", ""))) * (Tedad_Radif_Str[i] * (-1)));
+                        // In this branch the row's profit is the net sale amount minus quantity ×
+                        // Fi_Ba_Haz. For 2 at 500 with a net of 1,000 it adds 0 to Profit_Factor.
+                        Profit_Factor = Profit_Factor + (double.Parse(DgFactor["M_P_AZ_TK_Haz", i].Value.ToString().Trim().Replace(",", "")) - ((double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", ""))) * Tedad_Radif_Str[i]));
                     }
                     else
                     {
@@ -1422,8 +1422,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             {
 
 
-                                // In the domestic branch the tax ledger is credited. In the
-                                // foreign branch it is debited.
+                                // In both the domestic and the foreign branch the tax ledger is
+                                // credited.
                                 if (rdoForosh_Dakheli.Checked == true)
                                 {
                                     s2_class._Name_Hst_S2 = dtSetting_Hesab.Rows[0]["Nam_Tafsl_Mal_F_D"].ToString();
@@ -1454,8 +1454,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     s2_class._Name_tbl_Self_Hesab_S2 = dtSetting_Hesab.Rows[0]["Name_tbl_Hesab_Mal_F_V"].ToString();
                                     s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_Mal_F_V"].ToString());
                                     s2_class._Desc_S2 = @" مالیات هزینه (" + Name_Moen_Hesab + ") فاکتور فروش خارجی به شماره " + cmbNumber_Factor.Text;
-                                    s2_class._Bedehkar_S2 = double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim().Replace(",", ""));
-                                    s2_class._Bestankar_S2 = 0;
+                                    s2_class._Bedehkar_S2 = 0;
+                                    s2_class._Bestankar_S2 = double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim().Replace(",", ""));
                                     s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
                                     s2_class._Create_By_Frm_P_s2 = "فرم فاکتور فروش";
                                     s2_class._Created_By_Tb_N_S2 = "tbl_FF";
@@ -2098,7 +2098,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                     //S2 Post Mablagh nakhales daryafti az Barname Bartare tbl_S2
 
-                    if (double.Parse(txtMbg_Maliyat_DarAmad_Barname.Text.Replace(",", "")) > 0)
+                    if (i == 0 && double.Parse(txtMbg_Maliyat_DarAmad_Barname.Text.Replace(",", "")) > 0)
                     {// Bestankar
 
                         if (rdoForosh_Dakheli.Checked == true)
@@ -2146,7 +2146,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                     //S2 Post Mablagh Maliyat Hazine Bahaye_Barname Bartare tbl_S2
 
-                    if (double.Parse(txtMbg_Maliyat_Bahaye_DarAmad_Barname.Text.Replace(",", "")) > 0)
+                    if (i == 0 && double.Parse(txtMbg_Maliyat_Bahaye_DarAmad_Barname.Text.Replace(",", "")) > 0)
                     {// Bestankar
 
                         if (rdoForosh_Dakheli.Checked == true)

@@ -257,11 +257,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             if (Aglam_Factor_class._jj == false)
                                 Mablagh_Bahaye_Tamam_Shode = Mablagh_Bahaye_Tamam_Shode + Math.Round(Tedad_Radif_Str[i] * (double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))));
                             DgFactor["Mablagh_Bah_Radif", i].Value = Math.Round(Tedad_Radif_Str[i] * (double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))));
-                            // In this fallback, profit is decreased by the full line cost, because
-                            // cost is multiplied by the negative quantity and no selling amount is
-                            // added back. Example: 3 units at 420000 lower Profit_Factor by
-                            // 1,260,000.
-                            Profit_Factor = Profit_Factor + ((double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")))) * ((Tedad_Radif_Str[i]) * (-1));
+                            // In this fallback, profit is the line's net amount converted to rial
+                            // minus the line cost. Example: M_P_AZ_TK_Haz 30 at rate 42000 less 3 units
+                            // at 420000 adds 0 to Profit_Factor.
+                            Profit_Factor = Profit_Factor + (double.Parse(DgFactor["M_P_AZ_TK_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))) - (double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))) * Tedad_Radif_Str[i];
                         }
                         else
                         {

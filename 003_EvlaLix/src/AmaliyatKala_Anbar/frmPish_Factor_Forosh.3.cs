@@ -535,7 +535,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                     // No cost history: the sale price is used as the unit cost and the balance
                     // goes negative by the quantity. Example: qty 3 at 1000 gives a balance of -3
-                    // and -3000, a cost of 3000 and a profit of -3000 (price times -qty).
+                    // and -3000, a cost of 3000 and a profit of the net amount less 3000.
                     if (dtSearch.Rows.Count <= 0 && dtSearch1.Rows.Count <= 0)
                     {
                         if (chkArz.Checked == false)
@@ -547,7 +547,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             Mablagh_Bahaye_Tamam_Shode = Mablagh_Bahaye_Tamam_Shode + (Tedad_Radif_Str[i] * double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")));
 
                             DG["Mablagh_Bah_Radif", i].Value = Tedad_Radif_Str[i] * double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", ""));
-                            Profit_Factor = Profit_Factor + ((double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) - 0) * (Tedad_Radif_Str[i] * -1));
+                            Profit_Factor = Profit_Factor + (double.Parse(DG["M_P_AZ_TK_Haz", i].Value.ToString().Trim().Replace(",", "")) - double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * Tedad_Radif_Str[i]);
                         }
                         else
                         {
@@ -566,7 +566,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 Mablagh_Bahaye_Tamam_Shode = Mablagh_Bahaye_Tamam_Shode + Tedad_Radif_Str[i] * (double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")));
 
                             DG["Mablagh_Bah_Radif", i].Value = Tedad_Radif_Str[i] * (double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")));
-                            Profit_Factor = Profit_Factor + ((double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")) - 0) * (Tedad_Radif_Str[i] * -1));
+                            Profit_Factor = Profit_Factor + (double.Parse(DG["M_P_AZ_TK_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")) - double.Parse(DG["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")) * Tedad_Radif_Str[i]);
                         }
                     }
                     else
