@@ -127,7 +127,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // in the _Az field. Example: a discount of 12.5 at rate 4200 gives 52500.
                 factor_Forosh_class._Tkh_N_F = Math.Round(double.Parse(txtTakhfif_Nagdi_Megdar_Factor.Text.Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")));
                 factor_Forosh_class._Tkh_N_F_Az = double.Parse(txtTakhfif_Nagdi_Megdar_Factor.Text.Trim().Replace(",", ""));
-                factor_Forosh_class._Tkh_A_F = Math.Round(double.Parse(TMablagh_Takhfif_RadifHaye_KalaHa.Text.Trim().Replace(",", "")) + (double.Parse(txtTakhfif_Nagdi_Megdar_Factor.Text.Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))));
+                factor_Forosh_class._Tkh_A_F = Math.Round((double.Parse(TMablagh_Takhfif_RadifHaye_KalaHa.Text.Trim().Replace(",", "")) + double.Parse(txtTakhfif_Nagdi_Megdar_Factor.Text.Trim().Replace(",", ""))) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")));
                 factor_Forosh_class._Tkh_A_F_Az = double.Parse(TMablagh_Takhfif_RadifHaye_KalaHa.Text.Trim().Replace(",", "")) + (double.Parse(txtTakhfif_Nagdi_Megdar_Factor.Text.Trim().Replace(",", "")));
                 // Tax, duties, cost and total all follow the same rule: the rial value is the
                 // foreign amount × rate, rounded, and the _Az field keeps the foreign amount.
@@ -432,9 +432,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 s1_class._Type_S1 = "سایر سیستم ها";
                 s1_class._Type_ES1 = "Sayer";
                 s1_class._Vazyat_S1 = "موقت";
-                // The voucher total is the invoice total in the invoice currency, not converted to
-                // rial.
-                s1_class._J_S1 = double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", ""));
+                // The voucher total is the invoice total converted to rial, like its lines.
+                s1_class._J_S1 = Math.Round(double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", "")));
                 s1_class._Date_C_S1 = Tarikh_Shamsi.miladi_to_shamsi(System.DateTime.Now);
                 s1_class._Time_C_S1 = System.DateTime.Now.ToString("HH:mm:ss");
                 s1_class._ID_tbl_Users = int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
