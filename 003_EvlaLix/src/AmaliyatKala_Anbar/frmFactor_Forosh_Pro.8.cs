@@ -193,10 +193,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
         {
             try
             {
-                // The next number is the N_Barname of the first row returned for this fiscal year
-                // plus one; for example, 41 gives 42. With no rows or an empty value the numbering
+                // The next number is the largest N_Barname for this fiscal year plus one; for
+                // example, 41 gives 42. With no rows or an empty value the numbering
                 // starts at 1.
-                dtSearch = s1_class.select("select N_Barname from tbl_Barname where ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString());
+                dtSearch = s1_class.select("select max(N_Barname) as N_Barname from tbl_Barname where ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString());
                 if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["N_Barname"].ToString() != "")
                     txtN_Barname.Text = (long.Parse(dtSearch.Rows[0]["N_Barname"].ToString()) + 1).ToString();
                 else
@@ -269,7 +269,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         {
             // Same numbering rule as loadBarname_PayeInfo. That method is called again at the end
             // and sets the number once more.
-            dtSearch = s1_class.select("select N_Barname from tbl_Barname where ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString());
+            dtSearch = s1_class.select("select max(N_Barname) as N_Barname from tbl_Barname where ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString());
             if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["N_Barname"].ToString() != "")
                 txtN_Barname.Text = (long.Parse(dtSearch.Rows[0]["N_Barname"].ToString()) + 1).ToString();
             else
