@@ -301,6 +301,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ درآمد کرایه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
@@ -476,6 +477,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 }
                                 else
                                 {
+                                    dtSearch = dtSearch.Clone();
                                     if (dtSearch.Rows.Count <= 0)
                                     {
                                         FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
@@ -634,6 +636,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ درآمد بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
@@ -797,6 +800,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 }
                                 else
                                 {
+                                    dtSearch = dtSearch.Clone();
                                     if (dtSearch.Rows.Count <= 0)
                                     {
                                         FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
@@ -952,6 +956,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ درآمد باسکول نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
@@ -1113,6 +1118,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 }
                                 else
                                 {
+                                    dtSearch = dtSearch.Clone();
                                     if (dtSearch.Rows.Count <= 0)
                                     {
                                         FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
@@ -1268,6 +1274,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ درآمد سایر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
@@ -1428,6 +1435,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 }
                                 else
                                 {
+                                    dtSearch = dtSearch.Clone();
                                     if (dtSearch.Rows.Count <= 0)
                                     {
                                         FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);

@@ -181,7 +181,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
-                            // dtSearch here still holds the main account lookup, which had rows.
+                            dtSearch = dtSearch.Clone();
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای بدهکاری اضافات و درآمد نامعتبر می باشد ",
@@ -333,6 +333,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای بستانکار اضافات و درآمد نامعتبر می باشد ",

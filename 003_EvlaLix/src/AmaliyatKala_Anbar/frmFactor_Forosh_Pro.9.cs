@@ -329,6 +329,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (!(dtSearch.Rows.Count > 0))
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ درآمد کرایه در ردیف " + (i + 1) + " نامعتبر می باشد "
@@ -502,6 +503,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (!(dtSearch.Rows.Count > 0))
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) کرایه در ردیف " + (i + 1) + " نامعتبر می باشد "
@@ -687,6 +689,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (!(dtSearch.Rows.Count > 0))
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ درآمد بیمه در ردیف " + (i + 1) + " نامعتبر می باشد "
@@ -844,6 +847,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (!(dtSearch.Rows.Count > 0))
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) بیمه در ردیف " + (i + 1) + " نامعتبر می باشد "
@@ -1021,6 +1025,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (!(dtSearch.Rows.Count > 0))
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ درآمد باسکول در ردیف " + (i + 1) + " نامعتبر می باشد "
@@ -1179,6 +1184,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (!(dtSearch.Rows.Count > 0))
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) باسکول در ردیف " + (i + 1) + " نامعتبر می باشد "
@@ -1357,6 +1363,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (!(dtSearch.Rows.Count > 0))
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ درآمد سایر در ردیف " + (i + 1) + " نامعتبر می باشد "
@@ -1520,6 +1527,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
+                            dtSearch = dtSearch.Clone();
                             if (!(dtSearch.Rows.Count > 0))
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, " تفصیل وارد شده برای مبلغ هزینه(بهای تمام شده) سایر در ردیف " + (i + 1) + " نامعتبر می باشد "
