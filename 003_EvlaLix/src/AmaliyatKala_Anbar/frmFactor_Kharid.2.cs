@@ -125,24 +125,24 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     DgFactor_CellEndEdit(null, null);
                 }
 
+                // Once a payment (ID_tbl_PA) or an installment (ID_tbl_G1) is tied to this
+                // invoice, the supplier must stay the one stored in the first row of
+                // dtOld_Factor.
+                if (ID_tbl_PA != 0 || ID_tbl_G1 != 0)
+                {
+                    if (txtID_tbl_TarafHesab.Text.Trim() == "" || !(long.Parse(txtID_tbl_TarafHesab.Text.Trim()) == long.Parse(dtOld_Factor.Rows[0]["ID_tbl_TarafHesab"].ToString())))
+                    {
+                        MsgBox.ShowMessage(0, "پرداختی و یا قسطی برای فاکتور جاری صورت گرفته است، امکان تغییر طرفحساب وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        cmbTarafHesab_Factor.Focus();
+                        cmbTarafHesab_Factor.SelectAll();
+                        return false;
+                    }
+                }
+
                 // An empty or zero supplier ID means the typed name is not an existing supplier,
                 // so a new one is saved below.
                 if (txtID_tbl_TarafHesab.Text.Trim() == "" || txtID_tbl_TarafHesab.Text.Trim() == "0")
                 {
-                    // Once a payment (ID_tbl_PA) or an installment (ID_tbl_G1) is tied to this
-                    // invoice, the supplier must stay the one stored in the first row of
-                    // dtOld_Factor.
-                    if (ID_tbl_PA != 0 || ID_tbl_G1 != 0)
-                    {
-                        if (!(long.Parse(txtID_tbl_TarafHesab.Text.Trim()) == long.Parse(dtOld_Factor.Rows[0]["ID_tbl_TarafHesab"].ToString())))
-                        {
-                            MsgBox.ShowMessage(0, "پرداختی و یا قسطی برای فاکتور جاری صورت گرفته است، امکان تغییر طرفحساب وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                            cmbTarafHesab_Factor.Focus();
-                            cmbTarafHesab_Factor.SelectAll();
-                            return false;
-                        }
-                    }
-
                     // The ID is set to "0" before Save_TarafHesab runs. If that save fails, the
                     // whole check fails.
                     txtID_tbl_TarafHesab.Text = "0";
