@@ -68,13 +68,13 @@ public partial class frmBargasht_AZ_Forosh : Form
             }
 
 
-            // A linked payment (PA) or instalment (G1) record caps the invoice total. The check
+            // A linked payment (PA) or instalment (G1) record is a floor for the invoice total. The check
             // compares the stored amount against the grand total with its thousands separators
             // removed. These two early returns leave Save_Final_Factor unchanged.
             if (ID_tbl_PA != 0L)
             {
                 dtSearch = kala_class.select("select J_PA from tbl_PA where ID_tbl_PA=" + ID_tbl_PA + " AND ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly);
-                if (double.Parse(dtSearch.Rows[0]["J_PA"].ToString()) <
+                if (double.Parse(dtSearch.Rows[0]["J_PA"].ToString()) >
                     double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", "")))
                 {
                     MsgBox.ShowMessage(0,
@@ -88,7 +88,7 @@ public partial class frmBargasht_AZ_Forosh : Form
             if (ID_tbl_G1 != 0L)
             {
                 dtSearch = kala_class.select("select J_G1 from tbl_G1 where ID_tbl_G1=" + ID_tbl_G1);
-                if (double.Parse(dtSearch.Rows[0]["J_G1"].ToString()) <
+                if (double.Parse(dtSearch.Rows[0]["J_G1"].ToString()) >
                     double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", "")))
                 {
                     MsgBox.ShowMessage(0,

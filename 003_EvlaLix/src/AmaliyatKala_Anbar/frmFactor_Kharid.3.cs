@@ -72,10 +72,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 {
                     dtSearch = kala_class.select("select J_PA from tbl_PA where ID_tbl_PA=" + ID_tbl_PA.ToString() + " AND ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly);
 
-                    // The save stops when the total stored for ID_tbl_PA is smaller than the
+                    // The save stops when the total stored for ID_tbl_PA is larger than the
                     // invoice total. A zero ID_tbl_PA skips this check. A non-zero id with no row
                     // makes Rows[0] throw, and the error is shown by the catch block.
-                    if (double.Parse(dtSearch.Rows[0]["J_PA"].ToString()) < double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", "")))
+                    if (double.Parse(dtSearch.Rows[0]["J_PA"].ToString()) > double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", "")))
                     {
                         ShowMessage(0, @".مبلغ فاکتور نمی تواند کمتر از مبلغ پرداخت تعیین شده برای فاکتور باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
@@ -88,7 +88,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     dtSearch = kala_class.select("select J_G1 from tbl_G1 where ID_tbl_G1=" + ID_tbl_G1.ToString());
 
                     // The same comparison applies to the total stored for ID_tbl_G1.
-                    if (double.Parse(dtSearch.Rows[0]["J_G1"].ToString()) < double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", "")))
+                    if (double.Parse(dtSearch.Rows[0]["J_G1"].ToString()) > double.Parse(TCount_Kol_Mablagh2.Text.Trim().Replace(",", "")))
                     {
                         ShowMessage(0, @".مبلغ فاکتور نمی تواند کمتر از مبلغ اقساط تعیین شده برای فاکتور باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return false;
@@ -324,8 +324,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 }
 
                 // A suspended invoice stops here with the invoice, its items and attachments
-                // saved. No voucher, costs, freight bills or log entry are written, and the commit
-                // below is not reached.
+                // saved. No voucher, costs, freight bills or log entry are written, and the
+                // transaction is committed here.
                 if (Save_Factor_For_Suspending == "yes")
                 {
                     Save_Final_Factor = "Is_Saved";
@@ -717,8 +717,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // above zero are stored. Other rows are skipped silently.
                     if (DGHazine["Name_tbl_Hesab_Bed_Haz_Fact", i].Value.ToString().Trim() != "" &&
                         DGHazine["ID_tbl_Hesab_Bed_Haz_Fact", i].Value.ToString().Trim() != "0" &&
-                        (DGHazine["P_Sh_Haz_Fact", i].Value != null || Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value.ToString())) &&
-                        (DGHazine["P_User_Haz_Fact", i].Value != null || Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value.ToString())) &&
+                        (DGHazine["P_Sh_Haz_Fact", i].Value != null || Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value)) &&
+                        (DGHazine["P_User_Haz_Fact", i].Value != null || Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value)) &&
                         double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", "")) > 0)
                     {
                         hazine_Fact_class._Cd_Moen_Bed_Haz_Fact = DGHazine["Cd_Moen_Bed_Haz_Fact", i].Value.ToString();

@@ -793,8 +793,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // out.
                     if (DGHazine["Name_tbl_Hesab_Bed_Haz_Fact", i].Value.ToString().Trim() != "" &&
                         DGHazine["ID_tbl_Hesab_Bed_Haz_Fact", i].Value.ToString().Trim() != "0" &&
-                        (DGHazine["P_Sh_Haz_Fact", i].Value != null || Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value.ToString())) &&
-                        (DGHazine["P_User_Haz_Fact", i].Value != null || Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value.ToString())) &&
+                        (DGHazine["P_Sh_Haz_Fact", i].Value != null || Convert.ToBoolean(DGHazine["P_Sh_Haz_Fact", i].Value)) &&
+                        (DGHazine["P_User_Haz_Fact", i].Value != null || Convert.ToBoolean(DGHazine["P_User_Haz_Fact", i].Value)) &&
                         double.Parse(DGHazine["M_Haz_Fact", i].Value.ToString().Trim().Replace(",", "")) > 0
                         )
                     {
