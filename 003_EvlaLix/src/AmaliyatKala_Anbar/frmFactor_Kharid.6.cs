@@ -266,10 +266,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         else
                         {
                             // Reached when the table type is none of the known values. No new
-                            // query is made, so dtSearch still holds the main-account result from
-                            // above. That result always has at least one row at this point, so
-                            // this branch never shows its "invalid" message. The detail name is
-                            // left as typed.
+                            // query is made, so the main-account rows left in dtSearch are
+                            // cleared first, and this branch always shows its "invalid" message.
+                            // The detail name is left as typed.
+                            dtSearch.Rows.Clear();
                             if (dtSearch.Rows.Count > 0)
                             { }
                             else
@@ -418,8 +418,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
-                            // Unknown table type. dtSearch still holds the insurance main-account
-                            // row, so this branch never fails.
+                            // Unknown table type. The insurance main-account row left in dtSearch
+                            // is cleared first, so this branch always fails.
+                            dtSearch.Rows.Clear();
                             if (dtSearch.Rows.Count > 0)
                             { }
                             else
@@ -564,8 +565,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
-                            // Unknown table type. dtSearch still holds the weighbridge
-                            // main-account row, so this branch never fails.
+                            // Unknown table type. The weighbridge main-account row left in
+                            // dtSearch is cleared first, so this branch always fails.
+                            dtSearch.Rows.Clear();
                             if (dtSearch.Rows.Count > 0)
                             { }
                             else
@@ -710,8 +712,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         }
                         else
                         {
-                            // Unknown table type. dtSearch still holds the "other costs"
-                            // main-account row, so this branch never fails.
+                            // Unknown table type. The "other costs" main-account row left in
+                            // dtSearch is cleared first, so this branch always fails.
+                            dtSearch.Rows.Clear();
                             if (dtSearch.Rows.Count > 0)
                             { }
                             else
