@@ -231,12 +231,12 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Hesab", "Select1", 0, Global_ID_tbl_SalMaly, Where_String_Bank, "tbl_Hesab_Class");
 
-                        if (double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[0]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()) == false)
+                        if (double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[Index_Row]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()) == false)
                         {
                             MsgBox.ShowMessage(0, "امکان حذف چک در برگه دریافت مربوط به فاکتور برگشت از خرید، وجود ندارد زیرا چک در وضعیت پاس شده به یک حساب بانکی می باشد، و با این کار موجودی حساب بانکی منفی می شود. و حساب بانکی اجازه موجودی منفی را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
-                        else if (double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[0]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()) == true)
+                        else if (double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[Index_Row]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()) == true)
                         {
                             DialogResult Result = MsgBox.ShowMessage(0, "با حذف چک  در برگه دریافت مربوط به فاکتور برگشت از خرید، که در وضعیت پاس شده می باشد، موجودی حساب بانکی منفی می شود، و حساب بانکی اجازه موجودی منفی را دارد. آیا مایل به ادامه عملیات می باشید", "پرســــــش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                             if (Result == DialogResult.Yes)
@@ -250,12 +250,12 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Sandog", "Select1", 0, Global_ID_tbl_SalMaly, Where_String_Sandog, "frmDaryaft");
 
-                        if (double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[0]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()) == false)
+                        if (double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[Index_Row]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()) == false)
                         {
                             MsgBox.ShowMessage(0, "امکان حذف چک در برگه دریافت مربوط به فاکتور برگشت از خرید، وجود ندارد زیرا چک در وضعیت نقدی به یک صندوق می باشد، و با این کار موجودی صندوق منفی می شود. و صندوق اجازه موجودی منفی را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
-                        else if (double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[0]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()) == true)
+                        else if (double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dt_Old_Chek.Rows[Index_Row]["Mablagh_Chek"].ToString()) < 0 && Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()) == true)
                         {
                             DialogResult Result = MsgBox.ShowMessage(0, "با حذف چک در برگه دریافت مربوط به فاکتور برگشت از خرید، که در وضعیت نقدی می باشد، موجودی صندوق منفی می شود، و صندوق اجازه موجودی منفی را دارد. آیا مایل به ادامه عملیات می باشید", "پرســــــش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                             if (Result == DialogResult.Yes)
