@@ -184,15 +184,15 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     return;
                                 }
                             }
-                            // These are the voucher lines generated from this invoice
-                            // (Created_By_Tb_N_S2 = 'tbl_BB'), in line order. Vazyat_S1 is read
+                            // These are all lines of this invoice's voucher, whichever table
+                            // created them, in line order. Vazyat_S1 is read
                             // from the first line, since all lines share one voucher.
                             dtSearch = s1_class.select(@"select tbl_S1.ID_tbl_S1,tbl_S2.ID_tbl_S2,Bedehkar_S2,
                                                         Code_Hsmt_S2,Created_By_Tb_N_S2, 
                                                         Vazyat_S1 
                                                         from tbl_S2
                                                         INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1=tbl_S2.ID_tbl_S1
-                                                        where Created_By_Tb_N_S2=N'tbl_BB' and Created_By_Tb_I_S2=" + ID_tbl_BB_Delete +
+                                                        where tbl_S2.ID_tbl_S1=" + ID_tbl_S1_Delete +
                                                         " AND tbl_S1.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly +
                                                         " AND tbl_S2.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly + " order by ID_tbl_S2 asc");
                             if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
