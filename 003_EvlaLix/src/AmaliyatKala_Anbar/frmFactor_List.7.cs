@@ -288,7 +288,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         // iif turns a null sum (no matching rows) into 0 so the parse below does
                         // not fail.
-                        dtSearch = factor_Kharid_class.select(@"select count(ID_tbl_F_Kh) as Count_Factor,iif(sum(J_F_Kh) is null ,0,sum(J_F_Kh)) as jam from tbl_F_Kh where (Is_Suspend_F_Kh='False')");
+                        dtSearch = factor_Kharid_class.select(@"select count(ID_tbl_F_Kh) as Count_Factor,iif(sum(J_F_Kh) is null ,0,sum(J_F_Kh)) as jam from tbl_F_Kh where (Is_Suspend_F_Kh='False') AND tbl_F_Kh.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                         lblTotal_Kharid.Text = dtSearch.Rows[0]["Count_Factor"].ToString();
                         lblTotal_Search_Kharid.Text = "0";
                         lblMablagh_Kharid.Text = double.Parse(dtSearch.Rows[0]["jam"].ToString()).ToString("N0");
