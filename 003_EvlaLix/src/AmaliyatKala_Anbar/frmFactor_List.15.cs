@@ -274,7 +274,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         if ((bool)dtSearch.Rows[0]["Is_Suspend_F_Kh"] == false)
                         {
                             dtSearch = factor_Kharid_class.select("select count(ID_tbl_F_Kh) as Count_Factor,iif(sum(J_F_Kh) " +
-                                "is null ,0,sum(J_F_Kh)) as jam from tbl_F_Kh where (Is_Suspend_F_Kh='True')");
+                                "is null ,0,sum(J_F_Kh)) as jam from tbl_F_Kh where (Is_Suspend_F_Kh='True') AND ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly.ToString());
                             lblTotal_TKharid.Text = dtSearch.Rows[0]["Count_Factor"].ToString();
                             lblTotal_Search_TKharid.Text = "0";
                             lblMablagh_TKharid.Text = double.Parse(dtSearch.Rows[0]["jam"].ToString()).ToString("N0");
@@ -345,7 +345,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         if ((bool)dtSearch.Rows[0]["Is_Suspend_F_Kh"] == false)
                         {
                             dtSearch = factor_Kharid_class.select("select count(ID_tbl_F_Kh) as Count_Factor,iif(sum(J_F_Kh) " +
-                                "is null ,0,sum(J_F_Kh)) as jam from tbl_F_Kh where (Is_Suspend_F_Kh='True')");
+                                "is null ,0,sum(J_F_Kh)) as jam from tbl_F_Kh where (Is_Suspend_F_Kh='True') AND ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly.ToString());
                             lblTotal_TKharid.Text = dtSearch.Rows[0]["Count_Factor"].ToString();
                             lblTotal_Search_TKharid.Text = "0";
                             lblMablagh_TKharid.Text = double.Parse(dtSearch.Rows[0]["jam"].ToString()).ToString("N0");

@@ -77,7 +77,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
 							// A null sum is turned into 0 so the parse below does not fail when no
 							// rows match.
 							dtSearch = factor_Kharid_class.select(
-								"select count(ID_tbl_F_Kh) as Count_Factor,iif(sum(J_F_Kh) is null ,0,sum(J_F_Kh)) as jam from tbl_F_Kh where (Is_Suspend_F_Kh='False')");
+								"select count(ID_tbl_F_Kh) as Count_Factor,iif(sum(J_F_Kh) is null ,0,sum(J_F_Kh)) as jam from tbl_F_Kh where (Is_Suspend_F_Kh='False')" +
+								" and ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString() + "");
 
 							lblTotal_Kharid.Text = dtSearch.Rows[0]["Count_Factor"].ToString();
 							lblTotal_Search_Kharid.Text = "0";
