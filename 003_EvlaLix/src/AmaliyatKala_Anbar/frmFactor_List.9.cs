@@ -205,8 +205,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                         from tbl_S2
                                                         INNER JOIN tbl_S1 ON
                                                         tbl_S1.ID_tbl_S1=tbl_S2.ID_tbl_S1
-                                                        where Created_By_Tb_N_S2=N'tbl_F_Kh' 
-                                                        AND Created_By_Tb_I_S2=" + ID_tbl_F_Kh.ToString() + " AND tbl_S1.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " AND tbl_S2.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " order by ID_tbl_S2 asc");
+                                                        where tbl_S2.ID_tbl_S1=" + ID_tbl_S1_Factor_Kharid.ToString() + " AND tbl_S1.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " AND tbl_S2.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " order by ID_tbl_S2 asc");
                         // Only the first voucher row's Vazyat_S1 is tested; all rows here come
                         // from the same voucher join. If the query finds no rows, Rows[0] throws
                         // and the catch block shows that exception's message.
