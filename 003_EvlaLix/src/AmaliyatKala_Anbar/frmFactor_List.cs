@@ -382,9 +382,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
                     else
                     {
-                        // The search combo is filled only when neither closing entry exists. Once
-                        // either entry is found, cmbSearch keeps whatever items the designer gave
-                        // it.
+                        // The search combo was already filled for the opening tab by
+                        // tabControl2_SelectedIndexChanged above; it is filled again here only
+                        // when neither closing entry exists.
                         initialize_cmbSearch();
                     }
                }
