@@ -153,6 +153,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // After every branch the discount is held as an amount, so the next call uses
                     // it as an amount.
                     Mohasebe_TakhfifNagdi_Be_Sort_Darsad_Megdar = "Megdar";
+                    txtJam_Takhfifat.Text = (double.Parse(txtMablagh_Takhfif_RadifHaye_KalaHa.Text.Trim().Replace(",", "")) + Takhfif_Nagdi_Megdar).ToString();
                     //------------------------------------------
                     Mablagh_Kol_Khales -= Takhfif_Nagdi_Megdar;
                     txtCount_Kol_Mablagh2.Text = Mablagh_Kol_Khales.ToString();
@@ -256,21 +257,20 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
                 }
                 //--------------------
+                if (ID_tbl_DA != 0)
+                {
+                    // Once a receipt exists for this invoice, the counterparty may not change
+                    // from the one stored on the old invoice.
+                    if ((tID_tbl_TarafHesab.Text.Trim() == "" ? 0 : long.Parse(tID_tbl_TarafHesab.Text.Trim())) != long.Parse(dtOld_Factor_Khedmat.Rows[0]["ID_tbl_TarafHesab"].ToString()))
+                    {
+                        MsgBox.ShowMessage(0, "دریافتی برای فاکتور جاری صورت گرفته است، امکان تغییر طرفحساب وجود ندارد", "خطا", "تایید", "بله", "انصراف",
+                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        cmbTarafHesab_Factor.Focus(); cmbTarafHesab_Factor.SelectAll();
+                        return false;
+                    }
+                }
                 if (tID_tbl_TarafHesab.Text.Trim() == "" || tID_tbl_TarafHesab.Text.Trim() == "0")
                 {
-                    //---------------------
-                    if (ID_tbl_DA != 0)
-                    {
-                        // Once a receipt exists for this invoice, the counterparty may not change
-                        // from the one stored on the old invoice.
-                        if (long.Parse(tID_tbl_TarafHesab.Text.Trim()) != long.Parse(dtOld_Factor_Khedmat.Rows[0]["ID_tbl_TarafHesab"].ToString()))
-                        {
-                            MsgBox.ShowMessage(0, "دریافتی برای فاکتور جاری صورت گرفته است، امکان تغییر طرفحساب وجود ندارد", "خطا", "تایید", "بله", "انصراف",
-                                MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                            cmbTarafHesab_Factor.Focus(); cmbTarafHesab_Factor.SelectAll();
-                            return false;
-                        }
-                    }
                     //-----------------------
                     tID_tbl_TarafHesab.Text = "0";
                     if (Save_TarafHesab() == false) return false;
