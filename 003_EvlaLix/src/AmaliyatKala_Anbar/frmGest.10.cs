@@ -216,12 +216,16 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         /// <summary>
         /// The keyboard counterpart of dg1_CellDoubleClick, with the same steps and rules. Any key
-        /// pressed on one of the account cells opens the search dialog. Unlike the double-click
-        /// handler, it has no row-count guard, so with no current row the CurrentRow access throws
-        /// and the catch reports it.
+        /// other than an arrow key or Tab pressed on one of the account cells opens the search
+        /// dialog. Unlike the double-click handler, it has no row-count guard, so with no current
+        /// row the CurrentRow access throws and the catch reports it.
         /// </summary>
         private void dg1_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+            {
+                return;
+            }
             try
             {
                 // Keep this logic in step with the double-click handler. The two copies must apply

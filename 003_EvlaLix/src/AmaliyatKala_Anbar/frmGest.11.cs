@@ -202,13 +202,17 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
         }
         /// <summary>
-        /// Runs the same account picking as the double-click handler, on every key press and for
-        /// any key, whenever one of the account cells is selected. There is no empty-grid check
+        /// Runs the same account picking as the double-click handler, on any key press other than
+        /// an arrow key or Tab, whenever one of the account cells is selected. There is no empty-grid check
         /// here, so with no current row the CurrentRow access throws and the catch shows the
         /// message.
         /// </summary>
         private void dg2_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+            {
+                return;
+            }
             try
             {
                 #region moen
