@@ -125,10 +125,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                 //============================بررسی صحت قیمت اقساط با قیمت فاکتور
 
-                if (Math.Round(M_Gest) < double.Parse(txtMablagh.Text.Trim().Replace(",", "")))
+                if (Math.Round(M_Gest) != double.Parse(txtMablagh.Text.Trim().Replace(",", "")))
                 {
-                    // If the rounded rows still add up to less than the entered amount, the
-                    // shortfall goes onto row 0. The payable column is updated to match.
+                    // If the rounded rows still add up to more or less than the entered amount, the
+                    // difference goes onto row 0. The payable column is updated to match.
                     dgGest["M_G2", 0].Value = (double.Parse(txtMablagh.Text.Trim().Replace(",", "")) - M_Gest + double.Parse(dgGest["M_G2", 0].Value.ToString().Trim().Replace(",", ""))).ToString();
                     dgGest["M_GT_G2", 0].Value = dgGest["M_G2", 0].Value;
                 }
