@@ -2,6 +2,7 @@ using ClassLayer;
 using ClassLayer.Amaliyat_Paye;
 using DataLayer;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -17,6 +18,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
         /// </summary>
         void btnSave_Click(object sender, EventArgs e)
         {
+            var oldBagimande = Mablagh_Bagimande_Factor;
+            var oldIds = new Dictionary<int, object>();
             try
             {
 
@@ -137,6 +140,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             // into the grid so the next save of this row takes the update branch
                             // instead of inserting it again.
                             dtSearch = gest1_class.select_Taransaction("select ID_tbl_G2 from tbl_G2 where ID_tbl_G1=" + ID_tbl_G11 + " order by ID_tbl_G2 DESC");
+                            oldIds[i] = dgGest["ID_tbl_G2", i].Value;
                             dgGest["ID_tbl_G2", i].Value = dtSearch.Rows[0]["ID_tbl_G2"].ToString();
                         }
                         else
@@ -512,6 +516,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 LState.Text = "ثبت با خطا مواجه گردید.";
                 Save_Gest = "Not_Saved";
+                Mablagh_Bagimande_Factor = oldBagimande;
+                foreach (var kv in oldIds) dgGest["ID_tbl_G2", kv.Key].Value = kv.Value;
                 btnijad_Gest.Enabled = true;
                 btnDel_Gests.Enabled = true;
                 btnSave.Enabled = true;
