@@ -413,6 +413,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     gest2_class._State_Farsi_T_G2 = dtOld_Gest.Rows[i]["State_Farsi_T_G2"].ToString();
                                     gest2_class._State_T_G2 = Convert.ToBoolean(dtOld_Gest.Rows[i]["State_T_G2"].ToString());
                                     gest2_class._ID_tbl_D_P_A = long.Parse(dtOld_Gest.Rows[i]["ID_tbl_D_P_A"].ToString());
+                                    gest2_class._ID_tbl_G2 = long.Parse(dtOld_Gest.Rows[i]["ID_tbl_G2"].ToString());
 
                                     if (!gest2_class.Update_Taransaction())
                                         throw new Exception();
