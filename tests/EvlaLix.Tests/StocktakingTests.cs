@@ -39,9 +39,12 @@ namespace EvlaLix.Tests
                 Assert.Equal("عدد", grid.Rows[0].Cells["Vahede_Name"].Value.ToString());
                 Assert.Equal(7m, decimal.Parse(grid.Rows[0].Cells["Mnd_Kala"].Value.ToString()));
 
-                form.Type("txtDt", "1405/02/10");
                 form.Type("cmbTaraf_Hesab", "انباردار");
                 form.Type("txtID_tbl_TarafHesab", "2");
+                // a date typed without its month gets the date warning
+                form.Type("txtDt", "1405/  /10");
+                Assert.Equal(new[] { ".تاریخ وارد شده نامعتبر می باشد" }, form.Press("btnTag"));
+                form.Type("txtDt", "1405/02/10");
                 Assert.Empty(form.Press("btnTag"));
                 grid.Rows[0].Cells["Sh1"].Value = "6";
                 Assert.Empty(form.Press("btnSave"));
