@@ -135,6 +135,30 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_sales_pro_forma_over_the_customers_credit_limit_is_converted_from_its_list_only_when_the_user_agrees()
+        {
+            using (var form = new frmPish_Factor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "2");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            // a cash credit limit of 1,000,000, not blocking, and no balance: the 2,180,000 of the pro-forma is over it
+            Company.Exec("update tbl_TarafHesab set Sagf_Eteb_Ngd_TarafHesab=1000000,Jelogiri_Had_Etebar_TarafHesab=0");
+            string question = " مبلغ فاکتور از سقف اعتبار نقدی طرفحساب  بازرگانی نوین بیشتر می باشد در ردیف شماره 1 آیا مایل به ثبت فاکتور می باشید ";
+            using (var list = new Factor_Forosh_List("Pish_Factor_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                list.Control<DataGridView>("dgPForosh")["Selectt", 0].Value = true;
+                Assert.Equal(new[] { question }, list.Press("btnConvert_To_Forosh", "خیر"));
+                Assert.Equal(0d, Number("select count(*) from tbl_FF"));
+                Assert.Equal(new[] { question, ".پیش فاکتورهای انتخاب شده با موفقیت به فاکتور فروش تبدیل شدند" }, list.Press("btnConvert_To_Forosh", "بله"));
+            }
+            Assert.Equal(2180000d, Number("select J_F from tbl_FF where N_PF=1 and ID_tbl_S1>0"));
+        }
+
+        [Fact]
         public void A_purchase_pro_forma_is_saved_listed_reopened_edited_converted_and_deleted()
         {
             using (var form = new frmPish_Factor_Kharid(0L))
