@@ -179,6 +179,35 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_sale_whose_voucher_has_a_line_added_by_hand_is_not_deleted_from_its_list()
+        {
+            Sell();
+            // a line added by hand to the sale's voucher (as frmSanad adds one)
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Created_By_Tb_I_S2,Code_HsMt_S2,Bedehkar_S2,Bestankar_S2,Created_By_Tb_N_S2,ID_tbl_SalMaly)
+                select ID_tbl_S1,0,N'110301',1000,0,N'tbl_S1',1 from tbl_FF");
+            using (var list = new Factor_Forosh_List("Factor_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal(new[] { "فاکتور فروش مورد نظر حذف می شود آیا مطمئن هستید", "امکان حذف سند فاکتور فروش وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است" },
+                    list.Press("btnDel_Forosh", "بله"));
+            }
+            Assert.Equal(1d, Number("select count(*) from tbl_FF"));
+            // the sale's five lines (customer, sales, tax, cost of goods, warehouse) and the one added by hand
+            Assert.Equal(6d, Number("select count(*) from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_FF)"));
+            // with the hand line taken out again the sale goes, its voucher with it
+            Company.Exec("delete from tbl_S2 where Created_By_Tb_N_S2=N'tbl_S1'");
+            using (var list = new Factor_Forosh_List("Factor_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(list.Press("btnSearch"));
+                Assert.Equal(new[] { "فاکتور فروش مورد نظر حذف می شود آیا مطمئن هستید" }, list.Press("btnDel_Forosh", "بله"));
+            }
+            Assert.Equal(0d, Number("select count(*) from tbl_FF"));
+            Assert.Equal(0d, Number("select count(*) from tbl_S2 where Created_By_Tb_N_S2=N'tbl_FF'"));
+        }
+
+        [Fact]
         public void The_sales_list_reads_its_dates_through_the_mask_and_lists_the_sales_between_them()
         {
             Buy("1405/02/01");
