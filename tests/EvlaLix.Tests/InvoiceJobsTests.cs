@@ -685,7 +685,13 @@ namespace EvlaLix.Tests
                 Assert.Empty(list.Press("btnSearch"));
                 Assert.Equal("1", list.Control<Label>("lblTotal_Search_BForosh").Text);
                 Assert.Equal(1090000d.ToString("N0"), list.Control<Label>("lblTotal_Mablagh_Search_BForosh").Text);
+                // a line added by hand to the return's voucher (as frmSanad adds one) keeps the return from being deleted
+                Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Created_By_Tb_I_S2,Code_HsMt_S2,Bedehkar_S2,Bestankar_S2,Created_By_Tb_N_S2,ID_tbl_SalMaly)
+                    select ID_tbl_S1,0,N'110301',0,1000,N'tbl_S1',1 from tbl_FBB");
+                Assert.Equal(new[] { "ردیف مورد نظر حذف می شود آیا مطمئن هستید", "امکان حذف سند فاکتور برگشت از فروش وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است" },
+                    list.Press("btnDel_BForosh", "بله"));
             }
+            Assert.Equal(1d, Number("select count(*) from tbl_FBB"));
         }
 
         [Fact]
