@@ -695,6 +695,23 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_sales_return_of_goods_held_only_from_the_opening_balance_takes_them_back_at_their_opening_cost()
+        {
+            Account("BF_D", "610104", "برگشت از فروش داخلی");
+            Company.Exec("update tbl_Settings set chkMnd_Kala_From_Rasid_Havale=0");
+            GlobalVars.dtSettings = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett", 1, 1, "", "frmSplash");
+            using (var form = new frmBargasht_AZ_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DgFactor", "1");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            // 1 returned at 1,000,000 with 9% tax; the goods have moved nowhere this year, so they come back at the
+            // opening balance's cost, 3 at 600,000: (3 x 600,000 + 1 x 600,000) / (3 + 1) = 600,000 each
+            Assert.Equal(new object[] { "610104 1000000 0", "210201 90000 0", "710101 0 600000", "110501 600000 0", "110301 0 1090000" }, Voucher("tbl_FBB", "N_FBB", 1));
+        }
+
+        [Fact]
         public void A_suspended_sale_is_kept_without_a_voucher_or_stock_until_reopened_from_its_list()
         {
             // bought 5 + 5 and 3 more at 1,100,000 suspended; on one screen a sale of 1 suspended (and saved
