@@ -294,6 +294,29 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void An_instalment_plan_whose_rounded_shares_come_to_more_than_the_sale_takes_the_excess_off_the_first_instalment()
+        {
+            Account(null, "410206", "درآمد بهره اقساط");
+            Account(null, "410207", "درآمد دیرکرد اقساط");
+            Sell();
+            using (var plan = new frmGest(0L, "tbl_FF", 1L, "frmFactor_Forosh"))
+            {
+                Assert.Empty(Company.Show(plan));
+                plan.Type("txtTedad_Gest", "11");
+                plan.Type("txtModat_Gest", "30");
+                plan.Type("txtDate_Start_Gest", "1405/03/01");
+                Assert.Empty(plan.Press("btnijad_Gest"));
+                // 2,180,000 in 11: 198,181.8 rounds to 198,182, and 11 of them are not the sale, so the first takes
+                // 198,183 and the other 10 share 1,981,817 at 198,181.7, rounded 198,182 each: 2,180,003 in all, and
+                // the 3 over come off the first, 198,180
+                Assert.Equal(new[] { 2180000d, 198180d, 198182d }, new[] { plan.Control<Control>("txtJam_Malagh_Gest").Text, plan.Control<DataGridView>("dgGest")["M_G2", 0].Value.ToString(),
+                    plan.Control<DataGridView>("dgGest")["M_G2", 10].Value.ToString() }.Select(double.Parse).ToArray());
+                Assert.Empty(plan.Press("btnSave"));
+            }
+            Assert.Equal("11 2180000 198180", Row("select count(*),sum(M_G2),min(M_G2) from tbl_G2"));
+        }
+
+        [Fact]
         public void A_service_pro_forma_takes_the_picked_service_and_is_saved_reopened_and_edited()
         {
             Company.Exec("insert into tbl_Khedmat(Name_Khedmat,Cde_Khedmat,ID_tblVahede_Kala,P_F_Khedmat,M_Khedmat,A_Khedmat,IS_A_M_Khedmat) values(N'نصب',1,1,500000,10,0,0)");
