@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ClassLayer;
@@ -54,10 +55,10 @@ namespace EvlaLix.Tests
         }
 
         /// <summary>The user picks the item in the search list, adds it, types the main-unit quantity and leaves the cell.</summary>
-        private static void Add_Item(Form form, string grid, string quantity)
+        private static void Add_Item(Form form, string grid, string quantity, int item = 0)
         {
             var search = form.Control<DataGridView>("DGSearch");
-            search.CurrentCell = search.Rows[0].Cells["Name_Kala_DGSearch"];
+            search.CurrentCell = search.Rows[item].Cells["Name_Kala_DGSearch"];
             Assert.Empty(form.Press("btnAdd"));
             var lines = form.Control<DataGridView>(grid);
             lines.CurrentCell = lines.Rows[0].Cells["V_Asl"];
@@ -80,7 +81,7 @@ namespace EvlaLix.Tests
         }
 
         /// <summary>The customer as the account picker (frmSearch_Select_Tafsil1) hands it back, the date, a domestic sale, and one line.</summary>
-        private static void Fill(frmFactor_Forosh form, string quantity)
+        private static void Fill(frmFactor_Forosh form, string quantity, int item = 0)
         {
             GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
             GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
@@ -88,7 +89,7 @@ namespace EvlaLix.Tests
             form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
             form.Type("txtDate_Factor", "1405/02/12");
             form.Control<RadioButton>("rdoForosh_Dakheli").Checked = true;
-            Add_Item(form, "DG", quantity);
+            Add_Item(form, "DG", quantity, item);
         }
 
         private static object[] Plain(DataRow row) => Array.ConvertAll(row.ItemArray, value =>
@@ -142,6 +143,26 @@ namespace EvlaLix.Tests
             Assert.Equal(0, Company.Read("select * from tbl_FF").Rows.Count);
             Assert.Equal(0, Company.Read("select * from tbl_F_Aglm").Rows.Count);
             Assert.Equal(0, Company.Read("select * from tbl_S1").Rows.Count);
+        }
+
+        [Fact]
+        public void A_sale_of_goods_with_no_cost_on_record_is_saved_with_the_profit_of_its_line()
+        {
+            // goods that may go negative, never bought nor carried over: the line's own price stands in as its cost
+            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_FO_Kala,Fo_Payn_Kh_No,Alw_To_Mnus)
+                values(N'مهره',102,N'1',1,500000,0,0,0,0,0,0,1)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(2,1,2,12)");
+            using (var form = new frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                var search = form.Control<DataGridView>("DGSearch");
+                Fill(form, "2", search.Rows.Cast<DataGridViewRow>().First(row => row.Cells["Name_Kala_DGSearch"].Value.ToString() == "مهره").Index);
+                // asked whether to sell below the stock, the user goes on
+                Assert.Single(form.Press("btnSave_Nesye", "بله"));
+                Assert.Equal("فاکتور فروش ثبت گردید.", form.Control<Label>("LState").Text);
+            }
+            // 2 at 500,000 sell for 1,000,000 and cost 2 x 500,000: no profit (not minus the 1,000,000 sold)
+            Assert.Equal(new object[] { 1000000d, 0d }, Plain(Company.Read("select J_F,Pf_F from tbl_FF").Rows[0]));
         }
     }
 }
