@@ -164,5 +164,29 @@ namespace EvlaLix.Tests
             // 2 at 500,000 sell for 1,000,000 and cost 2 x 500,000: no profit (not minus the 1,000,000 sold)
             Assert.Equal(new object[] { 1000000d, 0d }, Plain(Company.Read("select J_F,Pf_F from tbl_FF").Rows[0]));
         }
+
+        [Fact]
+        public void A_gift_line_below_a_sold_line_bears_no_tax()
+        {
+            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_FO_Kala,Fo_Payn_Kh_No,Alw_To_Mnus)
+                values(N'مهره',102,N'1',1,500000,0,0,9,0,0,0,0)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(2,1,2,12)");
+            using (var form = new frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                var search = form.Control<DataGridView>("DGSearch");
+                Fill(form, "1", search.Rows.Cast<DataGridViewRow>().First(row => row.Cells["Name_Kala_DGSearch"].Value.ToString() == "پیچ").Index);
+                // the second goods added below the first and ticked as a gift
+                search.CurrentCell = search.Rows.Cast<DataGridViewRow>().First(row => row.Cells["Name_Kala_DGSearch"].Value.ToString() == "مهره").Cells["Name_Kala_DGSearch"];
+                Assert.Empty(form.Press("btnAdd"));
+                var lines = form.Control<DataGridView>("DG");
+                lines["jj", 1].Value = true;
+                Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(lines, new object[] { new DataGridViewCellEventArgs(lines.Columns["jj"].Index, 1) })));
+                // 9% of the 1,000,000 sold is 90,000; the gift of 500,000 adds none (not 45,000 more)
+                Assert.Equal(90000d, double.Parse(form.Control<Control>("TMablagh_Maliyat").Text.Replace(",", "")));
+                Assert.Equal("0", lines["M_AV_Radf_K", 1].Value.ToString());
+            }
+        }
     }
 }
