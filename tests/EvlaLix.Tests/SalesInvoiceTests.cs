@@ -188,5 +188,24 @@ namespace EvlaLix.Tests
                 Assert.Equal("0", lines["M_AV_Radf_K", 1].Value.ToString());
             }
         }
+
+        [Fact]
+        public void A_sale_to_a_customer_in_credit_is_measured_against_the_credit_limit_net_of_that_credit()
+        {
+            // the customer paid 3,000,000 in advance and may owe up to 500,000
+            Company.Exec("update tbl_TarafHesab set Sagf_Eteb_Ngd_TarafHesab=500000,Jelogiri_Had_Etebar_TarafHesab=1 where Name_TarafHesab=N'بازرگانی نوین'");
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Desc_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,N'1405/02/01',N'پیش دریافت',N'Sayer',N'موقت',3000000,1,1)");
+            Company.Exec("insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly) values(1,N'110301',N'tbl_TarafHesab',2,0,3000000,1)");
+            Receive();
+            using (var form = new frmFactor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "2");
+                // 2,180,000 less the 3,000,000 in credit leaves nothing owed: saved without asking (not 820,000 over the 500,000)
+                Assert.Empty(form.Press("btnSave_Nesye"));
+                Assert.Equal("فاکتور فروش ثبت گردید.", form.Control<Label>("LState").Text);
+            }
+            Assert.Single(Company.Read("select * from tbl_FF").Rows);
+        }
     }
 }
