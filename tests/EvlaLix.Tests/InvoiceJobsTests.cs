@@ -524,7 +524,7 @@ namespace EvlaLix.Tests
         /// times (the advanced screen has the full one too) and the weights (the truck 3,000 empty) typed;
         /// added without a number (refused), then under its number.
         /// </summary>
-        private static void Waybill(Form form, string number, string date, string from, string to, int net)
+        private static void Waybill(Form form, string number, string date, string from, string to, int net, int freight = 0)
         {
             if (form is frmFactor_Forosh_Pro)
                 Assert.Empty(Dialogs.Answer(() => form.Control<DevComponents.DotNetBar.TabControl>("tabControl2").SelectedTabIndex = 2));
@@ -550,6 +550,15 @@ namespace EvlaLix.Tests
                     form.Control<DataGridView>(grid + kind)["Cd_Moen_" + grid + kind, 0].Value = grid == "dgBah" ? "520207" : "410208";
                     form.Control<DataGridView>(grid + kind)["Nam_Moen_" + grid + kind, 0].Value = grid == "dgBah" ? "هزینه های پرداختی فاکتور فروش" : "درآمد حمل";
                 }
+            // on the advanced screen a freight income charged to the customer with 9% tax, its ledger 410208 as the picker hands it back
+            if (freight > 0)
+            {
+                var income = form.Control<DataGridView>("dgDarAmadKeraye");
+                income["Name_tbl_Hesab_dgDarAmadKeraye", 0].Value = "tbl_Sarfasl";
+                income["ID_tbl_Hesab_dgDarAmadKeraye", 0].Value = Number("select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'410208'").ToString();
+                income["Darsad_Maliyat_dgDarAmadKeraye", 0].Value = "9";
+                Type_Cell(form, "dgDarAmadKeraye", "Mbg_dgDarAmadKeraye", freight.ToString());
+            }
             Assert.Equal(new[] { ".موارد ستاره دار را تکمیل نمایید" }, form.Press("btnAdd_Haml_Barname"));
             form.Type("txtN_Barname", number);
             Assert.Empty(form.Press("btnAdd_Haml_Barname"));
@@ -563,8 +572,7 @@ namespace EvlaLix.Tests
                 .Select(column => double.TryParse(row.Cells[column].Value.ToString(), out double number) ? number.ToString() : row.Cells[column].Value.ToString()))));
         }
 
-        [Fact]
-        public void A_waybill_is_added_saved_with_the_purchase_the_advanced_sale_and_the_sales_return_and_comes_back_on_reopening()
+        static void Carrier_And_Truck()
         {
             using (var form = new EvlaLix.Etelaate_Paye.frm_Comp_Barbari())
             {
@@ -574,6 +582,12 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnSave"));
             }
             Company.Exec("insert into tbl_Khod(Cod_Khod,Nm_Khod,SH_P_Khod,Vz_Khod,Name_Ranande,Control_VKodro,State_Khod) values(1,N'کامیون',N'45ع678',3000,N'رضایی',0,1)");
+        }
+
+        [Fact]
+        public void A_waybill_is_added_saved_with_the_purchase_the_advanced_sale_and_the_sales_return_and_comes_back_on_reopening()
+        {
+            Carrier_And_Truck();
             Account("BF_D", "610104", "برگشت از فروش داخلی");
             Account(null, "410208", "درآمد حمل");
             Company.Exec("update tbl_Settings set chkMnd_Kala_From_Rasid_Havale=0");
@@ -604,6 +618,28 @@ namespace EvlaLix.Tests
                 Assert.Equal(3d, Number("select count(*) from tbl_Barname where Type_tbl_F=N'" + screen + "'"));
             }
             Assert.Equal("09:45 17:10", Row("select (select Tm_Barname1 from tbl_Barname where Type_tbl_F=N'tbl_FF' and N_Barname=N'8101'),(select Tm_Barname1 from tbl_Barname where Type_tbl_F=N'tbl_FF' and N_Barname=N'8102')"));
+        }
+
+        [Fact]
+        public void An_advanced_sale_with_two_waybills_charging_freight_posts_their_tax_once_in_a_balanced_voucher()
+        {
+            Carrier_And_Truck();
+            Account(null, "410208", "درآمد حمل");
+            Buy();
+            using (var form = new frmFactor_Forosh_Pro(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DgFactor", "2");
+                Waybill(form, "8101", "1405/02/12", "09:15", "09:45", 5000, 100000);
+                Waybill(form, "8102", "1405/02/12", "16:40", "17:10", 3500, 100000);
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            // each waybill credits its 100,000 of freight to 410208, and the waybills' tax, 9% of 100,000 twice, is
+            // credited to 210201 once as 18,000; the voucher balances
+            var lines = Voucher("tbl_FF", "N_F", 1).Select(line => line.ToString().Split(' ')).ToArray();
+            Assert.Equal(new[] { "100000", "100000" }, lines.Where(line => line[0] == "410208").Select(line => line[2]));
+            Assert.Single(lines, line => line[0] == "210201" && line[2] == "18000");
+            Assert.Equal(lines.Sum(line => double.Parse(line[1])), lines.Sum(line => double.Parse(line[2])));
         }
 
         /// <summary>
