@@ -648,7 +648,7 @@ namespace EvlaLix.Tests
         /// the pickers hand them back (a new company links no details to 210101 for the detail picker to list), the
         /// company's box ticked and the amount typed.
         /// </summary>
-        private static void Freight(Form form)
+        private static void Freight(Form form, bool customer = false)
         {
             var grid = form.Control<DataGridView>("DGHazine");
             var tabs = form.Control<DevComponents.DotNetBar.TabControl>("tabControl2");
@@ -676,8 +676,34 @@ namespace EvlaLix.Tests
             foreach (var cell in new[] { new[] { "Cd_Moen", "210101" }, new[] { "Nam_Moen", "بستانکاران تجاری" }, new[] { "Cd_Tafsl", "1002" },
                 new[] { "Nam_Tafsl", "پخش آهن" }, new[] { "Name_tbl_Hesab", "tbl_TarafHesab" }, new[] { "ID_tbl_Hesab", "3" } })
                 grid[cell[0] + "_Bes_Haz_Fact", 0].Value = cell[1];
-            grid["P_Sh_Haz_Fact", 0].Value = true;
+            // or, paid by the customer, with 9% tax
+            grid[customer ? "P_User_Haz_Fact" : "P_Sh_Haz_Fact", 0].Value = true;
+            if (customer)
+                grid["D_Maliyat_Radif", 0].Value = "9";
             Type_Cell(form, "DGHazine", "M_Haz_Fact", "50000");
+        }
+
+        [Fact]
+        public void A_foreign_advanced_sale_with_freight_paid_by_the_customer_credits_its_tax_in_a_balanced_voucher()
+        {
+            foreach (var account in new[] { new[] { "F_V", "610102", "فروش خارجی" }, new[] { "Mal_F_V", "210203", "مالیات فروش خارجی" }, new[] { "AV_F_V", "210204", "عوارض فروش خارجی" },
+                new[] { "Tkh_F_V", "610202", "تخفیفات فروش خارجی" }, new[] { "Bah_F_V", "710102", "بهای تمام شده فروش خارجی" }, new[] { "Jayeze_F_V", "710202", "جوایز فروش خارجی" } })
+                Account(account[0], account[1], account[2]);
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'پخش آهن',1002)");
+            Buy();
+            using (var form = new frmFactor_Forosh_Pro(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DgFactor", "2");
+                form.Control<RadioButton>("rdoForosh_Khareji").Checked = true;
+                Freight(form, true);
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            // the freight's tax, 9% of 50,000, is credited to the foreign sales tax 210203 as 4,500, and
+            // the voucher balances
+            var lines = Voucher("tbl_FF", "N_F", 1).Select(line => line.ToString().Split(' ')).ToArray();
+            Assert.Single(lines, line => line[0] == "210203" && line[1] == "0" && line[2] == "4500");
+            Assert.Equal(lines.Sum(line => double.Parse(line[1])), lines.Sum(line => double.Parse(line[2])));
         }
 
         [Fact]
