@@ -519,6 +519,25 @@ namespace EvlaLix.Tests
             Assert.Equal(5d, Stock());
         }
 
+        [Fact]
+        public void An_advanced_sale_within_the_credit_of_a_customer_in_credit_is_saved_without_the_limit_question()
+        {
+            // the customer, with a cash credit limit of 500,000, has paid 10,000,000 in advance (a voucher crediting him)
+            Buy();
+            Company.Exec("update tbl_TarafHesab set Sagf_Eteb_Ngd_TarafHesab=500000 where ID_tbl_TarafHesab=2");
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,ID_tbl_SalMaly,Number_S1,Date_S1) values(900,1,900,N'1405/02/01')");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,ID_tbl_SalMaly,Code_HsMt_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2)
+                values(900,1,N'110301',N'tbl_TarafHesab',2,0,10000000)");
+            // 2 at 1,000,000 with 9% tax owed on credit, 2,180,000, leave him 7,820,000 in credit: nothing over the limit
+            using (var form = new frmFactor_Forosh_Pro(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "DgFactor", "2");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            Assert.Equal(2180000d, Number("select J_F from tbl_FF where N_F=1 and ID_tbl_S1>0"));
+        }
+
         /// <summary>
         /// The waybill tab as a user fills it: the carrier and the vehicle picked, the date, the weighing
         /// times (the advanced screen has the full one too) and the weights (the truck 3,000 empty) typed;
