@@ -91,6 +91,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             {
                 if (First_Load_CmbUser == true) return;
 
+                Report_Query_Persian_Conditions = "";
                 dtGest = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_G1", "List", 0, GlobalVars.Global_ID_tbl_SalMaly, "", this.Name);
                 if (dtGest.Rows.Count > 0)
                 {
@@ -106,6 +107,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     btnExport_Excel.Enabled = false;
                     btnPrint_List.Enabled = false;
                 }
+                if (GlobalVars.userr_class.GetUserPermission("itmTagsit_Save_Edit") == null) btnEdit.Enabled = false;
+                if (GlobalVars.userr_class.GetUserPermission("itmTagsit_List_Print") == null) { btnExport_Excel.Enabled = false; btnPrint_List.Enabled = false; }
                 lblTotal_Search.Text = "0";
             }
             catch (Exception ex)

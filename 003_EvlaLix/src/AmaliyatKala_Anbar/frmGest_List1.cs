@@ -158,9 +158,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 // With no filter, the list is the newest 1000 rows. This also overwrites
                 // Where_Querey, so a failed or empty search leaves no filter text behind.
                 Where_Querey = "top(1000)@";
+                Report_Query_Persian_Conditions = "";
                 dtGest = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_G11", "ListDetails", 0L, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, Where_Querey, "frmGest_List1");
                 // Edit, Excel and Print are enabled only when the list has rows.
                 Set_List_Buttons(dtGest.Rows.Count > 0);
+                Apply_User_Permissions();
             }
             catch (Exception ex)
             {
@@ -376,6 +378,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 }
                 if (!Selected_Gest_Exists())
                     return;
+                if (ClassLayer.GlobalVars.Global_ID_tbl_SalMaly != int.Parse(Current_Cell_Value("ID_tbl_SalMaly")))
+                {
+                    Show_Error(".برای ویرایش قسط به سال مالی مربوط به خود وارد شوید");
+                    return;
+                }
                 frmGest gestForm = Create_Gest_Form();
                 gestForm.Owner = (Form)Class1.main_frm;
                 gestForm.Show();
@@ -424,7 +431,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 if (!Selected_Gest_Exists())
                     return;
                 // Editing is allowed only from the fiscal year the instalment belongs to. The
-                // double-click path opens the form without this year check.
+                // double-click path applies the same year check.
                 if (ClassLayer.GlobalVars.Global_ID_tbl_SalMaly != int.Parse(Current_Cell_Value("ID_tbl_SalMaly")))
                 {
                     Show_Error(".برای ویرایش قسط به سال مالی مربوط به خود وارد شوید");
@@ -482,8 +489,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         private void btnPrint_List_Click(object sender, EventArgs e)
         {
-            // Printing uses the caption from the last successful search together with whatever
-            // rows dtGest currently holds.
+            // Printing uses the caption of the filter that produced the rows dtGest currently
+            // holds.
             if (dtGest.Rows.Count > 0)
                 new EvlaLix.Reports.frmReport_Factor(dtGest, "چاپ لیست تقسیط ها", "0", Report_Query_Persian_Conditions, "Gest_List").ShowDialog();
         }

@@ -347,6 +347,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     this.btnExport_Riz_Excel_BForosh.Enabled = false;
                     this.btnPrint_List_BForosh.Enabled = false;
                 }
+                if (GlobalVars.userr_class.GetUserPermission("itmBargashtAz_Forosh_Khedmat_Edit") == null)
+                    this.btnEdit_BForosh.Enabled = false;
+                if (GlobalVars.userr_class.GetUserPermission("itmBargashtAz_Forosh_Khedmat_List") == null)
+                {
+                    this.btnPrint_List_BForosh.Enabled = false;
+                    this.btnExport_Excel_BForosh.Enabled = false;
+                }
             }
             catch (Exception ex)
             {

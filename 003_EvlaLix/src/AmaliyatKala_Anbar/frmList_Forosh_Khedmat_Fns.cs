@@ -183,6 +183,11 @@ namespace EvlaLix.AmaliyatKala_Anbar	{
 					btnExport_Riz_Excel_Forosh.Enabled = false;
 					btnPrint_List_Forosh.Enabled = false;
 				}
+				if(ClassLayer.GlobalVars.userr_class.GetUserPermission("itmForosh_Khedmat_Edit") == null) btnEdit_Forosh.Enabled = false;
+				if(ClassLayer.GlobalVars.userr_class.GetUserPermission("itmForosh_Khedmat_List_Print") == null) {
+					btnPrint_List_Forosh.Enabled = false;
+					btnExport_Excel_Forosh.Enabled = false;
+				}
 			} catch(Exception ex) {
 				MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف",
 					MessageBoxButtons.OK,
