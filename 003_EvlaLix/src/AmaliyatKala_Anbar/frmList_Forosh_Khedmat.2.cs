@@ -203,7 +203,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     //بروزرسانی اطلاعات مجموع فاکتور ها
                     lblTotal_Search_PForosh.Text = "0";
                     lblTotal_Mablagh_Search_PForosh.Text = "0";
-                    lblPorsant_PForosh.Text = "0";
+                    lblPorsant_Search_PForosh.Text = "0";
 
 
                     dtPForosh_Khedmat = Exec_Proc_Func_Sql_class.Factors("Proc_tbl_FF_KHed_To_Print", "List_PF", 0,
@@ -243,7 +243,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 {
                     lblTotal_Search_PForosh.Text = "0";
                     lblTotal_Mablagh_Search_PForosh.Text = "0";
-                    lblPorsant_PForosh.Text = "0";
+                    lblPorsant_Search_PForosh.Text = "0";
 
                     btnEdit_PForosh.Enabled = false;
                     btnDel_PForosh.Enabled = false;
@@ -275,7 +275,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 dgPForosh.DataSource = dtPForosh_Khedmat;
                 lblTotal_Search_PForosh.Text = "0";
                 lblTotal_Mablagh_Search_PForosh.Text = "0";
-                lblPorsant_PForosh.Text = "0";
+                lblPorsant_Search_PForosh.Text = "0";
                 FarsiMessageBox.MsgBox.ShowMessage(0, b_Exception.Message, "خطا", "تایید", "بله", "انصراف");
             }
         }
