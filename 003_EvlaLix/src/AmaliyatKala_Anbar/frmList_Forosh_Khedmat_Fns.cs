@@ -327,13 +327,13 @@ namespace EvlaLix.AmaliyatKala_Anbar	{
 				DataRow DrP = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmForosh_Khedmat_Save");
 				if(DrP == null) btnNew_PForosh.Enabled = false;
 				DrP = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmForosh_Khedmat_Edit");
-				if(DrP == null) btnEdit_PForosh.Enabled = false;
+				if(DrP == null) btnEdit_Forosh.Enabled = false;
 				DrP = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmForosh_Khedmat_Print");
 				if(DrP == null) mnuPrint_PF.Enabled = false;
 				DrP = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmForosh_Khedmat_List_Print");
 				if(DrP == null) {
-					btnPrint_List_PForosh.Enabled = false;
-					btnExport_Excel_PForosh.Enabled = false;
+					btnPrint_List_Forosh.Enabled = false;
+					btnExport_Excel_Forosh.Enabled = false;
 				}
 			} catch(Exception ex) {
 				Where_Querey_IN_FF_KHmat = "";
