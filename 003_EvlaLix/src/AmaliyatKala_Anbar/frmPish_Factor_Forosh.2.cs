@@ -206,6 +206,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     if (GlobalVars.Global_ID_tbl_Kala == 0) return;
 
                     bool Repeat_ID_tbl_KID = false;
+                    int Row_Pricing = DG.CurrentRow.Index;
                     // When repeating an item in one invoice is disallowed, choosing an item
                     // already in the grid raises that row's quantity by one instead of filling the
                     // clicked row; every matching row is incremented and totals recomputed each
@@ -220,6 +221,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     GlobalVars.Global_ID_tbl_Kala)
                                 {
                                     Repeat_ID_tbl_KID = true;
+                                    Row_Pricing = i;
                                     DG["V_Asl", i].Value = long.Parse(DG["V_Asl", i].Value.ToString()) + 1;
                                     Up_DG();
                                 }
@@ -268,11 +270,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         Load_cmbAnbar_DG(DG["ID_tbl_Kala", DG.CurrentRow.Index].Value.ToString(), DG.CurrentRow.Index, "0");
                     }
 
-                    // The price rule is looked up for the item in the last grid row, not
-                    // necessarily the row just filled; the two match only when the edited row is
-                    // the last one. The item id is parsed as int before widening to long, so ids
-                    // above int range throw here.
-                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Price_IN_FF", long.Parse(txtID_tbl_TarafHesab.Text), (long)int.Parse(DG["ID_tbl_Kala", DG.Rows.Count - 1].Value.ToString()), txtDate_Factor.Text, GlobalVars.Global_ID_tbl_SalMaly, "frmFactor_Forosh");
+                    // The price rule is looked up for the item in the row just filled, or in the
+                    // row whose quantity was raised when the item repeats. The item id is parsed
+                    // as int before widening to long, so ids above int range throw here.
+                    dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing", "Select_Price_IN_FF", long.Parse(txtID_tbl_TarafHesab.Text), (long)int.Parse(DG["ID_tbl_Kala", Row_Pricing].Value.ToString()), txtDate_Factor.Text, GlobalVars.Global_ID_tbl_SalMaly, "frmFactor_Forosh");
                     if (dtSearch.Rows.Count > 0 && double.Parse(dtSearch.Rows[0]["Price"].ToString()) > 0 && dtSearch.Rows[0]["Type_Price"].ToString() != "")
                     {
                         // Type_Price chooses the base for a percentage markup: 0 uses Price as the
@@ -282,14 +283,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         switch (int.Parse(dtSearch.Rows[0]["Type_Price"].ToString()))
                         {
                             case 0:
-                                DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = dtSearch.Rows[0]["Price"].ToString();
+                                DG["Fi_Bed_Haz", Row_Pricing].Value = dtSearch.Rows[0]["Price"].ToString();
                                 break;
                             case 1:
                                 // Example: Fi_Bed_Haz 120000 with Price 10 gives Mablagh 12000 and
                                 // a unit price of 132000 after rounding.
                                 Mablagh = (double.Parse(dtSearch.Rows[0]["Fi_Bed_Haz"].ToString()) *
                                            double.Parse(dtSearch.Rows[0]["Price"].ToString())) / 100;
-                                DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = Math.Round(
+                                DG["Fi_Bed_Haz", Row_Pricing].Value = Math.Round(
                                     double.Parse(dtSearch.Rows[0]["Fi_Bed_Haz"].ToString()) + Mablagh).ToString();
                                 break;
                             case 2:
@@ -298,13 +299,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 // is empty too the catalogue price stays.
                                 dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Pricing("Proc_tbl_Pricing",
                                     "Select_Last_Bah_Kala_to_next_year", long.Parse(txtID_tbl_TarafHesab.Text),
-                                    (long)int.Parse(DG["ID_tbl_Kala", DG.Rows.Count - 1].Value.ToString()),
+                                    (long)int.Parse(DG["ID_tbl_Kala", Row_Pricing].Value.ToString()),
                                     txtDate_Factor.Text, GlobalVars.Global_ID_tbl_SalMaly, "frmFactor_Forosh");
                                 if (dtSearch1.Rows.Count > 0)
                                 {
                                     Mablagh = (double.Parse(dtSearch1.Rows[0]["Mnd_Fi"].ToString()) *
                                                double.Parse(dtSearch.Rows[0]["Price"].ToString())) / 100;
-                                    DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = Math.Round(
+                                    DG["Fi_Bed_Haz", Row_Pricing].Value = Math.Round(
                                         double.Parse(dtSearch1.Rows[0]["Mnd_Fi"].ToString()) + Mablagh).ToString();
                                 }
                                 else
@@ -312,14 +313,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                     dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.BahKala("Proc_Kala",
                                         "Select_Last_Bah_Kala_From_Eftetahye",
                                         GlobalVars.Global_ID_tbl_SalMaly,
-                                        long.Parse(DG["ID_tbl_Kala", DG.Rows.Count - 1].Value.ToString().Trim()), 0, 0,
+                                        long.Parse(DG["ID_tbl_Kala", Row_Pricing].Value.ToString().Trim()), 0, 0,
                                         "", "frmFactor_Forosh");
                                     if (dtSearch1.Rows.Count > 0)
                                     {
                                         Mablagh =
                                             (double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()) *
                                              double.Parse(dtSearch.Rows[0]["Price"].ToString())) / 100;
-                                        DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value =
+                                        DG["Fi_Bed_Haz", Row_Pricing].Value =
                                             Math.Round(
                                                     double.Parse(dtSearch1.Rows[0]["Last_Bah_Tam_Kala"].ToString()) +
                                                     Mablagh)
@@ -335,7 +336,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             case 3:
                                 Mablagh = (double.Parse(dtSearch.Rows[0]["Fi_Ba_Haz"].ToString()) *
                                            double.Parse(dtSearch.Rows[0]["Price"].ToString())) / 100;
-                                DG["Fi_Bed_Haz", DG.Rows.Count - 1].Value = Math.Round(
+                                DG["Fi_Bed_Haz", Row_Pricing].Value = Math.Round(
                                     double.Parse(dtSearch.Rows[0]["Fi_Ba_Haz"].ToString()) + Mablagh).ToString();
                                 break;
                         }
