@@ -345,6 +345,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             DG["Takhfif_Radif_Megdar_Kala2", Rcount].Value = "0";
                             DG["Takhfif_Radif_Darsad_Kala2", Rcount].Value = "0";
                             DG["Mablagh_PasAz_Takhfif_Radif", Rcount].Value = DG["Mablagh_Kol_Radif", Rcount].Value.ToString();
+                            DG["M_P_AZ_TK_Haz", Rcount].Value = DG["Mablagh_Kol_Radif", Rcount].Value;
                             continue;
                         }
                         // For example, a discount of 150 on a total of 1000 gives 15 percent.
@@ -560,11 +561,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         // Equal share per row: for example, 300 over 3 rows gives 100 per row,
                         // which is then divided by that row's quantity to get the per-unit amount.
-                        Mablagh = double.Parse(THazine_Factor.Text.Trim().Replace(",", "")) / DG.Rows.Count;
+                        Mablagh = double.Parse(THazine_Factor.Text.Trim().Replace(",", "")) / Tedad_Radif_Str.Count(t => t > 0);
                         double Sahm_Radif = Mablagh;
                         for (Rcount = 0; Rcount < DG.Rows.Count; Rcount++)
                         {
-                            Mablagh = Sahm_Radif / Tedad_Radif_Str[Rcount];
+                            Mablagh = Tedad_Radif_Str[Rcount] > 0 ? Sahm_Radif / Tedad_Radif_Str[Rcount] : 0;
                             DG["Fi_Ba_Haz", Rcount].Value = (Mablagh + double.Parse(DG["Fi_Ba_Takh", Rcount].Value.ToString().Trim().Replace(",", ""))).ToString();
                             DG["Mablagh_Kol_Radif", Rcount].Value = (Tedad_Radif_Str[Rcount] * double.Parse(DG["Fi_Ba_Haz", Rcount].Value.ToString().Trim().Replace(",", ""))).ToString();
 
@@ -585,7 +586,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             // get a per-unit cost. For example, 40% of a 500 cost over 4 units
                             // adds 50 per unit.
                             Ftk_Haz = (double.Parse(DG["Mablagh_Kol_Radif", Rcount].Value.ToString().Trim().Replace(",", "")) * 100 / Mablagh);
-                            Ftk_Haz = Ftk_Haz / Tedad_Radif_Str[Rcount];
+                            Ftk_Haz = Tedad_Radif_Str[Rcount] > 0 ? Ftk_Haz / Tedad_Radif_Str[Rcount] : 0;
                             Ftk_Haz = double.Parse(THazine_Factor.Text.Trim().Replace(",", "")) * Ftk_Haz / 100;
                             DG["Fi_Ba_Haz", Rcount].Value = (Ftk_Haz + double.Parse(DG["Fi_Ba_Takh", Rcount].Value.ToString().Trim().Replace(",", ""))).ToString();
                             DG["Mablagh_Kol_Radif", Rcount].Value = (Tedad_Radif_Str[Rcount] * double.Parse(DG["Fi_Ba_Haz", Rcount].Value.ToString().Trim().Replace(",", ""))).ToString();
