@@ -829,9 +829,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         s2_class._Create_By_Frm_P_s2 = "فرم فاکتور خرید";
                         s2_class._Created_By_Tb_N_S2 = "tbl_F_Kh";
                         s2_class._Created_By_Tb_I_S2 = Number_F_Kh;
-                        // This debit line goes through Insert, not Insert_Taransaction, and its
-                        // result is not checked.
-                        s2_class.Insert();
+                        // This debit line goes through Insert_Taransaction like the other lines.
+                        if (!s2_class.Insert_Taransaction()) throw new Exception();
 
                         // Account 210211 must exist. Reading row 0 of an empty result throws, and
                         // the transaction is rolled back.
