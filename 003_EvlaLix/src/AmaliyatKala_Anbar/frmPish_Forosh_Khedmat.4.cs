@@ -88,7 +88,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Pish_Forosh_Khedmat_class._IS_PR = "چاپ نشده";
                 Pish_Forosh_Khedmat_class._Number_Garardad = txtNumber_Garardad.Text.Trim();
 
-                Pish_Forosh_Khedmat_class._ID_tbl_Bzy = long.Parse(txtID_tbl_TarafHesab_Bzy.Text.Trim());
+                Pish_Forosh_Khedmat_class._ID_tbl_Bzy = txtID_tbl_TarafHesab_Bzy.Text.Trim() != "" ? long.Parse(txtID_tbl_TarafHesab_Bzy.Text.Trim()) : 0;
                 Pish_Forosh_Khedmat_class._Prsnt_Bzy = 0;
                 Pish_Forosh_Khedmat_class._Pdsh_Bzy = 0;
                 Pish_Forosh_Khedmat_class._ID_tbl_Users = int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());

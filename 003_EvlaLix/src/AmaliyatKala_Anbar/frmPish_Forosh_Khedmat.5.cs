@@ -80,7 +80,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Pish_Forosh_Khedmat_class._Dc_PFF_KHed = txtDesc_Factor.Text.Trim();
                 Pish_Forosh_Khedmat_class._Dt_PFF_KHed = txtDate_Factor.Text;
                 Pish_Forosh_Khedmat_class._Conred_PFF_KHed = chkFactor_Controled.Checked;
-                Pish_Forosh_Khedmat_class._ID_tbl_Bzy = long.Parse(txtID_tbl_TarafHesab_Bzy.Text.Trim());
+                Pish_Forosh_Khedmat_class._ID_tbl_Bzy = txtID_tbl_TarafHesab_Bzy.Text.Trim() != "" ? long.Parse(txtID_tbl_TarafHesab_Bzy.Text.Trim()) : 0;
                 Pish_Forosh_Khedmat_class._Prsnt_Bzy = 0;
                 Pish_Forosh_Khedmat_class._Pdsh_Bzy = 0;
                 Pish_Forosh_Khedmat_class._Number_Garardad = txtNumber_Garardad.Text.Trim();

@@ -169,7 +169,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 Forosh_Khedmat_class._ID_tbl_S1 = 0;
                 Forosh_Khedmat_class._IS_PR = "چاپ نشده";
                 Forosh_Khedmat_class._Number_Garardad = txtNumber_Garardad.Text.Trim();
-                Forosh_Khedmat_class._ID_tbl_Bzy = long.Parse(txtID_tbl_TarafHesab_Bzy.Text.Trim());
+                Forosh_Khedmat_class._ID_tbl_Bzy = txtID_tbl_TarafHesab_Bzy.Text.Trim() != "" ? long.Parse(txtID_tbl_TarafHesab_Bzy.Text.Trim()) : 0;
                 Forosh_Khedmat_class._Prsnt_Bzy = 0;
                 Forosh_Khedmat_class._Pdsh_Bzy = 0;
                 Forosh_Khedmat_class._ID_tbl_Users = int.Parse(dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
