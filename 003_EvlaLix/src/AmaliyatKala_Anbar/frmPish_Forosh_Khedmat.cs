@@ -316,6 +316,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
         {
             try
             {
+                // The print menu depends only on its own permission and stays available even when
+                // editing is locked by the checks below.
+                if ((ClassLayer.GlobalVars.userr_class.GetUserPermission("itmForosh_Khedmat_Print")) == null)
+                    mnuPrint.Enabled = false;
                 // dtSearch is reused here as a scratch table for the closing checks, which
                 // replaces the service list table created in Load; DGSearch keeps the DataTable it
                 // was bound to earlier, so the grid is unaffected, but later code that reads
@@ -323,8 +327,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1",
                     0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "frmPish_Forosh_Khedmat");
                 // Any matching closing document for the current fiscal year locks the whole form;
-                // the return skips the conversion and permission checks, so
-                // btnConvert_To_Factor_Forosh and mnuPrint keep whatever state they had.
+                // the return skips the conversion and save permission checks, so
+                // btnConvert_To_Factor_Forosh keeps whatever state it had.
                 if (dtSearch.Rows.Count > 0)
                 {
                     Change_Enable_tools(false);
@@ -367,10 +371,6 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     btnConvert_To_Factor_Forosh.Enabled = false;
                     LState.Text = "کاربر مجوز ثبت و ویرایش فاکتور را ندارد.";
                 }
-                // The print menu depends only on its own permission and stays available even when
-                // editing is locked by the save-permission check above.
-                if ((ClassLayer.GlobalVars.userr_class.GetUserPermission("itmForosh_Khedmat_Print")) == null)
-                    mnuPrint.Enabled = false;
 
             }
             catch (Exception ex)
