@@ -362,7 +362,6 @@ namespace EvlaLix.Amaliyat_Maly
                         }
                         else
                         {
-                            if (dtSearch.Rows.Count == 0)
                             {
                                 MsgBox.ShowMessage(0, ".تفصیل وارد شده برای حساب بستن سود و زیانی نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
@@ -566,7 +565,6 @@ namespace EvlaLix.Amaliyat_Maly
                         }
                         else
                         {
-                            if (dtSearch.Rows.Count == 0)
                             {
                                 MsgBox.ShowMessage(0, ".تفصیل وارد شده برای بستانکاری مالیات عملکرد نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
