@@ -145,9 +145,9 @@ namespace EvlaLix.Amaliyat_Maly
                 s1_class._Type_S1 = "بستن حساب های سود و زیانی";
                 s1_class._Type_ES1 = "Bastan_HesabHaye_Sod_Zyany";
                 s1_class._Vazyat_S1 = "موقت";
-                // The voucher total is the sum of both sides of the selected balances. For
-                // example, debits of 700 and credits of 1,000 give a total of 1,700.
-                s1_class._J_S1 = SumWithBd + SumWithBs;
+                // The voucher total is the larger side of the selected balances. For
+                // example, debits of 700 and credits of 1,000 give a total of 1,000.
+                s1_class._J_S1 = Math.Max(SumWithBd, SumWithBs);
 
                 string[] Splited_Date_Time;
 

@@ -132,9 +132,9 @@ namespace EvlaLix.Amaliyat_Maly
                 s1_class._Type_S1 = "سند اختتامیه";
                 s1_class._Type_ES1 = "Ekhtetamye";
                 s1_class._Vazyat_S1 = "دائم";
-                // The voucher total is both sides added together. For example, debits of 500 and
-                // credits of 300 give 800.
-                s1_class._J_S1 = J_Mnd_Bedehkar + J_Mnd_Bestankar;
+                // The voucher total is the larger side. For example, debits of 500 and credits of
+                // 300 give 500.
+                s1_class._J_S1 = Math.Max(J_Mnd_Bedehkar, J_Mnd_Bestankar);
                 s1_class._Date_C_S1 = txtDate_Ekhtetamye.Text;
                 s1_class._Time_C_S1 = DateTime.Now.ToString("HH:mm:ss"); ;
                 // This assumes dtPermissionUser holds the logged-in user in row 0.
