@@ -159,8 +159,11 @@ namespace EvlaLix.Amaliyat_Maly
                         // unchanged.
                         if (this.dtSearch.Rows.Count > 0)
                         {
-                            this.dg2["Name_tbl_Self_Hesab_Sod", this.dg2.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            this.dg2["ID_tbl_Self_Hesab_Sod", this.dg2.CurrentRow.Index].Value = this.dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (this.dg2["Code_Tafsil_Hesab_Sod", this.dg2.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                this.dg2["Name_tbl_Self_Hesab_Sod", this.dg2.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                this.dg2["ID_tbl_Self_Hesab_Sod", this.dg2.CurrentRow.Index].Value = this.dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {
@@ -184,7 +187,7 @@ namespace EvlaLix.Amaliyat_Maly
                     }
                     // Tafsir_Pazir says whether the ledger accepts sub-ledgers. It is read fresh
                     // here because the ledger in the row may have changed since the form loaded.
-                    this.dtSearch = this.s1_class.select("select Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + this.dg2["Code_Moein_Hesab_Sod", this.dg2.CurrentRow.Index].Value.ToString().Trim().Replace("'", "''") + "'");
+                    this.dtSearch = this.s1_class.select("select Tafsir_Pazir,ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + this.dg2["Code_Moein_Hesab_Sod", this.dg2.CurrentRow.Index].Value.ToString().Trim().Replace("'", "''") + "'");
                     // No match means the ledger was deleted. Every account cell is cleared so that
                     // a stale code cannot be saved.
                     if (this.dtSearch.Rows.Count <= 0)
@@ -207,7 +210,7 @@ namespace EvlaLix.Amaliyat_Maly
                             this.dg2["Code_Tafsil_Hesab_Sod", this.dg2.CurrentRow.Index].Value = "";
                             this.dg2["Name_Tafsil_Hesab_Sod", this.dg2.CurrentRow.Index].Value = "";
                             this.dg2["Name_tbl_Self_Hesab_Sod", this.dg2.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            this.dg2["ID_tbl_Self_Hesab_Sod", this.dg2.CurrentRow.Index].Value = "0";
+                            this.dg2["ID_tbl_Self_Hesab_Sod", this.dg2.CurrentRow.Index].Value = this.dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                         }
                         else
                         {
