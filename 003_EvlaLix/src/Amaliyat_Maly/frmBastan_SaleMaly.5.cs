@@ -36,6 +36,8 @@ namespace EvlaLix.Amaliyat_Maly
                 // Id of the cheque row just inserted. The copied status rows are linked to it.
                 Int64 ID_tbl_Daryaft_Chek = 0;
                 Int64 ID_tbl_DA = 0;
+                // Source ID_tbl_DA of the receipt last opened, or null before any is opened.
+                Int64? Src_ID_tbl_DA = null;
                 Int64 ID_tbl_S1 = 0;
                 // Holds the Number_S1 of the voucher being created.
                 Int64 Number_ID_tbl_Daryaft_Chek = 0;
@@ -54,7 +56,7 @@ namespace EvlaLix.Amaliyat_Maly
                     Old_End_Date_SalMaly, 0,
                     Old_ID_tbl_SalMaly, "frmBastan_SaleMaly");
                 // Each row does one of three things. It opens a receipt (row 0, or an ID_tbl_DA
-                // different from the previous row). It adds another cheque to the open receipt. Or
+                // different from the receipt last opened). It adds another cheque to the open receipt. Or
                 // it repeats the previous cheque and is skipped. ID_tbl_DA, ID_tbl_S1,
                 // ID_tbl_Daryaft_Chek, NameCode_D_P_MoeinKol, dtNameTaraf2 and J_DA carry state
                 // from one iteration to the next, so the iterations cannot be reordered or run
@@ -122,6 +124,7 @@ namespace EvlaLix.Amaliyat_Maly
                             // Called before the fields below are set. Any field it assigns that is
                             // also assigned below ends up with the value set below.
                             da_class.Set_Arz_Fields();
+                            Src_ID_tbl_DA = Int64.Parse(dtRaD.Rows[rsd_d]["ID_tbl_DA"].ToString());
                             da_class._ID_tbl_DA = ID_tbl_DA;
                             // Int64.Parse of ToString: a DBNull column becomes "" and throws
                             // FormatException, which ends the whole method in the catch. The same
@@ -804,23 +807,23 @@ namespace EvlaLix.Amaliyat_Maly
                                         // description.
                                         switch (dtVCh.Rows[rdc_vc]["rdoEnglish_V_Ch"].ToString())
                                         {
-                                            // Cleared: the account names come from the previous
-                                            // row's detail code, while the codes and their
-                                            // prefixes are cut from the current row.
+                                            // Cleared: the account names, codes and their
+                                            // prefixes all come from the previous row's detail
+                                            // code.
                                             case "rdoPas_Shode":
                                                 {
                                                     s2_class._Desc_S2 = " بابت پاس شدن چک به شماره " + dtRaD.Rows[rsd_d]["Shomare_Chek"].ToString()
                                                            + " و به تاریخ " + dtRaD.Rows[rsd_d]["Dt_S_Chek"].ToString();
-                                                    // Only the chart lookup uses rdc_vc - 1 in this
-                                                    // case.
+                                                    // The chart lookup and the codes use rdc_vc - 1 in
+                                                    // this case.
                                                     dtSearch = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Factors("Proc_tbl_S1", "select_Code_Name_Sarfasl",
                                                         0, GlobalVars.Global_ID_tbl_SalMaly, dtVCh.Rows[rdc_vc - 1]["Code_Hesab_Sarfasl_Tafsil_Daryaft_Chek"].ToString(), "frmBastan_SaleMaly");
                                                     s2_class._Name_Hst_S2 = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
                                                     s2_class._Name_HsMt_S2 = dtSearch.Rows[0]["Name_Hesab_Sarfasl_Moein"].ToString();
-                                                    s2_class._Code_Hst_S2 = dtVCh.Rows[rdc_vc]["Code_Hesab_Sarfasl_Tafsil_Daryaft_Chek"].ToString();
-                                                    s2_class._Code_HsMt_S2 = dtVCh.Rows[rdc_vc]["Code_Hesab_Sarfasl_Tafsil_Daryaft_Chek"].ToString().Substring(0, 6);
-                                                    s2_class._Code_HsKt_S2 = dtVCh.Rows[rdc_vc]["Code_Hesab_Sarfasl_Tafsil_Daryaft_Chek"].ToString().Substring(0, 4);
-                                                    s2_class._Code_HsGt_S2 = dtVCh.Rows[rdc_vc]["Code_Hesab_Sarfasl_Tafsil_Daryaft_Chek"].ToString().Substring(0, 2);
+                                                    s2_class._Code_Hst_S2 = dtVCh.Rows[rdc_vc - 1]["Code_Hesab_Sarfasl_Tafsil_Daryaft_Chek"].ToString();
+                                                    s2_class._Code_HsMt_S2 = dtVCh.Rows[rdc_vc - 1]["Code_Hesab_Sarfasl_Tafsil_Daryaft_Chek"].ToString().Substring(0, 6);
+                                                    s2_class._Code_HsKt_S2 = dtVCh.Rows[rdc_vc - 1]["Code_Hesab_Sarfasl_Tafsil_Daryaft_Chek"].ToString().Substring(0, 4);
+                                                    s2_class._Code_HsGt_S2 = dtVCh.Rows[rdc_vc - 1]["Code_Hesab_Sarfasl_Tafsil_Daryaft_Chek"].ToString().Substring(0, 2);
                                                     s2_class._Name_tbl_Self_Hesab_S2 = "tbl_Sarfasl";
                                                     s2_class._ID_tbl_Self_Hesab_S2 = Int64.Parse(dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString());
                                                     break;
@@ -1045,10 +1048,10 @@ namespace EvlaLix.Amaliyat_Maly
                     }
                     else if (rsd_d >= 1)
                     {
-                        // A different ID_tbl_DA from the previous row marks the first row of
+                        // An ID_tbl_DA different from the receipt last opened marks a row of
                         // another receipt. The receipt built so far is closed only when this row's
                         // status qualifies.
-                        if (long.Parse(dtRaD.Rows[rsd_d]["ID_tbl_DA"].ToString()) != long.Parse(dtRaD.Rows[rsd_d - 1]["ID_tbl_DA"].ToString()))
+                        if (long.Parse(dtRaD.Rows[rsd_d]["ID_tbl_DA"].ToString()) != Src_ID_tbl_DA)
                         {
                             // Same six-status list as for row 0. When this row does not qualify,
                             // the receipt built so far stays open: ID_tbl_DA, ID_tbl_S1, J_DA,
@@ -1109,6 +1112,7 @@ namespace EvlaLix.Amaliyat_Maly
                                 // receipt, resolve the payer account, insert the cheque, create
                                 // and link the voucher, copy the status rows.
                                 da_class.Set_Arz_Fields();
+                                Src_ID_tbl_DA = Int64.Parse(dtRaD.Rows[rsd_d]["ID_tbl_DA"].ToString());
                                 da_class._ID_tbl_DA = ID_tbl_DA;
                                 da_class._ID_tbl_TarafHesab = Int64.Parse(dtRaD.Rows[rsd_d]["ID_tbl_TarafHesab"].ToString());
                                 da_class._Typ_DA = dtRaD.Rows[rsd_d]["Typ_DA"].ToString();
@@ -1832,9 +1836,9 @@ namespace EvlaLix.Amaliyat_Maly
                                 }
                             }
                         }
-                        else if (long.Parse(dtRaD.Rows[rsd_d]["ID_tbl_DA"].ToString()) == long.Parse(dtRaD.Rows[rsd_d - 1]["ID_tbl_DA"].ToString()))
+                        else if (long.Parse(dtRaD.Rows[rsd_d]["ID_tbl_DA"].ToString()) == Src_ID_tbl_DA)
                         {
-                            // Same receipt as the previous row. A new ID_tbl_Daryaft_Chek adds
+                            // Same receipt as the one last opened. A new ID_tbl_Daryaft_Chek adds
                             // another cheque under the ID_tbl_DA and ID_tbl_S1 already current.
                             // Consecutive rows with the same cheque id are handled once, at the
                             // first of them, so a cheque spread over several rows is never
