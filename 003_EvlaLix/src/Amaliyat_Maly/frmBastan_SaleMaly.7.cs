@@ -149,14 +149,14 @@ namespace EvlaLix.Amaliyat_Maly
                             // are built.
                             V_Arz_New_Code_Hesab_Sarfasl_Tafsil = "110105";
                         }
-                        if (dt.Rows[i]["Typ_PA"].ToString() == "Typ_PA_Bank")
+                        else if (dt.Rows[i]["Typ_PA"].ToString() == "Typ_PA_Bank")
                         {
                             // Bank rows are mapped onto the same three column names; the account
                             // number stands in for the name.
                             dtNameTarafhesab = sarfasl_class.select_Taransaction("select Code_Hesab_Sarfasl_Tafsil_Hesab as Code_TarafHesab,\r\n                                                  ID_tbl_Hesab as ID_tbl_TarafHesab,Number_Hesab as Name_TarafHesab\r\n                                                  from tbl_Hesab where ID_tbl_Hesab=" + long.Parse(dt.Rows[i]["ID_tbl_TarafHesab"].ToString()));
                             V_Arz_New_Code_Hesab_Sarfasl_Tafsil = "110101";
                         }
-                        if (dt.Rows[i]["Typ_PA"].ToString() == "Typ_PA_Sarfasl")
+                        else if (dt.Rows[i]["Typ_PA"].ToString() == "Typ_PA_Sarfasl")
                         {
                             // Other-account slips read their party data through the stored
                             // procedure, using the old slip ID. That result also carries
@@ -860,12 +860,12 @@ namespace EvlaLix.Amaliyat_Maly
                                     dtNameTarafhesab = sarfasl_class.select_Taransaction("select tbl_Tankhah.Code_Hesab_Sarfasl_Tafsil_Tankhah as Code_TarafHesab,\r\n                                                  tbl_Tankhah.ID_tbl_Tankhah as ID_tbl_TarafHesab,\r\n                                                  tbl_TarafHesab.Name_TarafHesab\r\n                                                  from tbl_Tankhah \r\n                                                  INNER JOIN tbl_TarafHesab ON tbl_Tankhah.ID_tbl_TarafHesab=tbl_TarafHesab.ID_tbl_TarafHesab \r\n                                                  where ID_tbl_Tankhah=" + long.Parse(dt.Rows[i]["ID_tbl_TarafHesab"].ToString()));
                                     V_Arz_New_Code_Hesab_Sarfasl_Tafsil = "110105";
                                 }
-                                if (dt.Rows[i]["Typ_PA"].ToString() == "Typ_PA_Bank")
+                                else if (dt.Rows[i]["Typ_PA"].ToString() == "Typ_PA_Bank")
                                 {
                                     dtNameTarafhesab = sarfasl_class.select_Taransaction("select Code_Hesab_Sarfasl_Tafsil_Hesab as Code_TarafHesab,\r\n                                                  ID_tbl_Hesab as ID_tbl_TarafHesab,Number_Hesab as Name_TarafHesab\r\n                                                  from tbl_Hesab where ID_tbl_Hesab=" + long.Parse(dt.Rows[i]["ID_tbl_TarafHesab"].ToString()));
                                     V_Arz_New_Code_Hesab_Sarfasl_Tafsil = "110101";
                                 }
-                                if (dt.Rows[i]["Typ_PA"].ToString() == "Typ_PA_Sarfasl")
+                                else if (dt.Rows[i]["Typ_PA"].ToString() == "Typ_PA_Sarfasl")
                                 {
                                     // Uses the old slip ID of this row, so the party data belongs
                                     // to the slip being opened.
@@ -1461,7 +1461,7 @@ namespace EvlaLix.Amaliyat_Maly
                                                 s2_class._Created_By_Tb_N_S2 = "tbl_PA";
                                                 s2_class._Created_By_Tb_I_S2 = V_Arz_NewID_tbl_PA;
                                                 s2_class._Trans_Frm_Old_V_Ch = true;
-                                                s2_class.Insert();
+                                                if (!s2_class.Insert_Taransaction()) throw new Exception();
                                                 if (dt1.Rows[j]["Code_Hesab_Sarfasl_Tafsil_V_P_Ch"].ToString() == "210102001")
                                                     s2_class._Desc_S2 = " بابت اسناد پرداختنی تجاری به شماره چک " + dtChk.Rows[0]["N_Ch"].ToString() + " و به تاریخ " + dt.Rows[i]["Dt_S_P_Ch"].ToString();
                                                 if (dt1.Rows[j]["Code_Hesab_Sarfasl_Tafsil_V_P_Ch"].ToString() == "710102001")
@@ -1509,8 +1509,9 @@ namespace EvlaLix.Amaliyat_Maly
                                                 }
                                                 // Debit side for this cheque. Cleared follows the
                                                 // previous status as above. Uncleared debits the
-                                                // slip's account. Returned and cashed debit the
-                                                // current status account. Voided and guarantee debit
+                                                // slip's account. Returned after guarantee debits the
+                                                // guarantee account; otherwise returned and cashed
+                                                // debit the current status account. Voided and guarantee debit
                                                 // the account of the status before.
                                                 switch (dt1.Rows[j]["rdoEnglish_V_P_Ch"].ToString())
                                                 {
@@ -1592,7 +1593,7 @@ namespace EvlaLix.Amaliyat_Maly
                                                     case "rdoBargashti":
                                                         if (dt1.Rows[j - 1]["rdoEnglish_V_P_Ch"].ToString() == "rdoTazmini")
                                                         {
-                                                            dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Factors("Proc_tbl_S1", "select_Code_Name_Sarfasl", 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, dt1.Rows[j]["Code_Hesab_Sarfasl_Tafsil_V_P_Ch"].ToString(), "frmBastan_SaleMaly");
+                                                            dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Factors("Proc_tbl_S1", "select_Code_Name_Sarfasl", 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, dt1.Rows[j - 1]["Code_Hesab_Sarfasl_Tafsil_V_P_Ch"].ToString(), "frmBastan_SaleMaly");
                                                             s2_class._Name_Hst_S2 = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
                                                             s2_class._Name_HsMt_S2 = dtSearch.Rows[0]["Name_Hesab_Sarfasl_Moein"].ToString();
                                                             s2_class._Code_Hst_S2 = dtSearch.Rows[0]["Code_Hesab_Sarfasl"].ToString();
