@@ -319,6 +319,7 @@ namespace EvlaLix.Amaliyat_Maly
                                 PA_class._J_PA = TotalCheck;
                                 PA_class._ID_tbl_PA = Last_ID_tbl_PA;
                                 if ((!PA_class.Update_J_PA_Chek_Taransaction())) throw new Exception();
+                                TotalCheck = 0;
 
                                 int resw = 1;
                                 while (resw == 1)
@@ -552,24 +553,25 @@ namespace EvlaLix.Amaliyat_Maly
             try
             {
 
-                // Only receipts flagged as carried over in the current year are taken, together
-                // with their spent cheques in the same year.
-                dtSearch = s1_class.select_Taransaction(@"select tbl_PA.ID_tbl_PA,ID_tbl_Khrj_Ch from tbl_PA
+                // Only receipts flagged as carried over in the current year that have spent
+                // cheques in the same year are taken, each receipt once.
+                dtSearch = s1_class.select_Taransaction(@"select distinct tbl_PA.ID_tbl_PA from tbl_PA
                                                         inner join tbl_Khrj_Ch on tbl_PA.ID_tbl_PA=tbl_Khrj_Ch.ID_tbl_PA
                                                         where tbl_PA.Trans_Frm_Old_PA=1 and tbl_PA.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString()
                                                         + " and tbl_Khrj_Ch.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                 for (int j = 0; j < dtSearch.Rows.Count; j++)
                 {
-                    dtSearch1 = s1_class.select_Taransaction("select ID_tbl_V_Khrj_Ch from tbl_V_Khrj_Ch where ID_tbl_Khrj_Ch="
-                                                            + dtSearch.Rows[j]["ID_tbl_Khrj_Ch"].ToString() + " order by ID_tbl_V_Khrj_Ch desc");
+                    dtSearch1 = s1_class.select_Taransaction("select ID_tbl_V_Khrj_Ch from tbl_V_Khrj_Ch where ID_tbl_Khrj_Ch in (select ID_tbl_Khrj_Ch from tbl_Khrj_Ch where ID_tbl_PA="
+                                                            + dtSearch.Rows[j]["ID_tbl_PA"].ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString()
+                                                            + ") order by ID_tbl_V_Khrj_Ch desc");
                     for (int i = 0; i < dtSearch1.Rows.Count; i++)
                     {
                         V_Khrj_Ch_class._ID_tbl_V_Khrj_Ch = long.Parse(dtSearch1.Rows[i]["ID_tbl_V_Khrj_Ch"].ToString());
                         if ((!V_Khrj_Ch_class.Delete_Taransaction())) throw new Exception();
                     }
 
-                    // Every spent cheque linked to the receipt is removed, not only the one on
-                    // this joined row, so the receipt header can be deleted next.
+                    // Every spent cheque linked to the receipt is removed, so the receipt header
+                    // can be deleted next.
                     dtSearch1 = s1_class.select_Taransaction("select ID_tbl_Khrj_Ch from tbl_Khrj_Ch where ID_tbl_PA="
                                                             + dtSearch.Rows[j]["ID_tbl_PA"].ToString());
                     for (int i = 0; i < dtSearch1.Rows.Count; i++)
