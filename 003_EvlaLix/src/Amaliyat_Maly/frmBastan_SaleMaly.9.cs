@@ -86,10 +86,9 @@ namespace EvlaLix.Amaliyat_Maly
 
 
                     #region آغاز کالاهای ارسال به تولید سفارشی
-                    // When the dispatch has no goods lines, ID_tbl_F_Aglm is DBNull and its string
-                    // is empty, so long.Parse throws. The method then reports the error and
-                    // returns false.
-                    if (long.Parse(dtInsert.Rows[0]["ID_tbl_F_Aglm"].ToString()) > 0)
+                    // When the dispatch has no goods lines, ID_tbl_F_Aglm is DBNull, so copying
+                    // goods lines is skipped.
+                    if (dtInsert.Rows[0]["ID_tbl_F_Aglm"] != DBNull.Value && long.Parse(dtInsert.Rows[0]["ID_tbl_F_Aglm"].ToString()) > 0)
                     {
 
                         for (int i = 0; i < dtInsert.Rows.Count; i++)
@@ -166,11 +165,10 @@ namespace EvlaLix.Amaliyat_Maly
                             aglam_Hazine_Class._Code_HsMt_S2_Bes = "";
                             aglam_Hazine_Class._Name_tbl_Self_Hesab_S2_Bes = "";
                             aglam_Hazine_Class._ID_tbl_Self_Hesab_S2_Bes = 0;
-                            // Every copied line gets the dispatch's whole cost amount on the
-                            // credit side, not that line's own debit amount. For example, two
-                            // lines with debits of 300 and 700 under a cost of 1000 each get a
-                            // credit of 1000.
-                            aglam_Hazine_Class._Mblg_Bes = Convert.ToDouble(dtInsert.Rows[0]["Mblg_Haz"].ToString());
+                            // Every copied line gets its own debit amount on the credit side.
+                            // For example, two lines with debits of 300 and 700 under a cost of
+                            // 1000 get credits of 300 and 700.
+                            aglam_Hazine_Class._Mblg_Bes = Convert.ToDouble(dtSearch.Rows[i]["Mblg_Bed"].ToString());
                             aglam_Hazine_Class._ID_tbl_Haz_STld_Sofaresh = tmpID_tbl_Haz_STld_Sofaresh;
                             aglam_Hazine_Class._ID_tbl_Send_Tld_Sofaresh = ID_tbl_Send_Tld_Sofaresh;
                             aglam_Hazine_Class._Trns_F_Old = true;
