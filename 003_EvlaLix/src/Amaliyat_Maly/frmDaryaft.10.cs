@@ -1936,9 +1936,10 @@ namespace EvlaLix.Amaliyat_Maly
                             if (txtDesc_DA.Text.Trim() != "")
                                 s2_class._Desc_S2 = txtDesc_DA.Text.Trim();
 
-                            // On edit, the card-reader debit is converted from the raw grid text,
-                            // without removing thousands separators.
-                            s2_class._Bedehkar_S2 = Convert.ToDouble(DGKartkhan["Mablag_DA_K_DGKartkhan", i].Value.ToString());
+                            s2_class.Set_Arz_Fields();
+                            // On edit, the card-reader debit is converted from the grid text,
+                            // with thousands separators removed.
+                            s2_class._Bedehkar_S2 = Convert.ToDouble(DGKartkhan["Mablag_DA_K_DGKartkhan", i].Value.ToString().Trim().Replace(",", ""));
                             s2_class._Bestankar_S2 = 0;
                             s2_class._ID_tbl_S1 = ID_tbl_S1_Str;
                             s2_class._Create_By_Frm_P_s2 = "فرم دریافت وجه";
