@@ -206,6 +206,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
+                Change_Enable_tools(false);
                 MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }

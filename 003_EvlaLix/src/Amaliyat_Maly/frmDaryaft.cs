@@ -90,8 +90,8 @@ namespace EvlaLix.Amaliyat_Maly
 
 
                 // Every prefill branch reads Rows[0] from its query. If the id is not found in the
-                // current fiscal year, the catch block shows the error and the rest of the load
-                // does not run.
+                // current fiscal year, the catch block locks the form and shows the error, and the
+                // rest of the load does not run.
                 if (Call_This_Page_For1 == "Called_For_Daryaft_Factor_Forosh")
                 {
                     // Sales-type sources use receipt type 0, purchase returns use type 1, and
@@ -404,6 +404,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
+                Change_Enable_tools(false);
                 FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
