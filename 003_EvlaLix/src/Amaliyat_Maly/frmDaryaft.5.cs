@@ -235,6 +235,15 @@ namespace EvlaLix.Amaliyat_Maly
                         // The grid row is removed only after the database deletes, so the grid
                         // keeps the row if a delete throws.
                         DataGridViewRow Selected = ((DataGridView)DGChek).Rows[((DataGridView)DGChek).CurrentRow.Index];
+                        // The cached row and history of the deleted cheque go with its grid row,
+                        // so the later cheques keep their positions.
+                        if (dt_Old_V_ch != null && Selected.Index < dt_Old_V_ch.Length)
+                        {
+                            List<DataTable> Old_V_ch = new List<DataTable>(dt_Old_V_ch);
+                            Old_V_ch.RemoveAt(Selected.Index);
+                            dt_Old_V_ch = Old_V_ch.ToArray();
+                            dt_Old_Chek.Rows.RemoveAt(Selected.Index);
+                        }
                     ((DataGridView)DGChek).Rows.Remove(Selected);
 
                     // With no cheques left, the receipt type can be changed again and the cached
@@ -539,7 +548,7 @@ namespace EvlaLix.Amaliyat_Maly
 	        // The flag is reset first, so only an "ok" set after the new cash-box form opens can
 	        // trigger the reload.
 	        ClassLayer.GlobalVars.Update_Action = "cancel";
-	        new EvlaLix.Etelaate_Paye.frmSandog(0).Show();
+	        new EvlaLix.Etelaate_Paye.frmSandog(0).ShowDialog();
 	        if (ClassLayer.GlobalVars.Update_Action == "ok") Load_cmb_Sandog();
         }
         /// <summary>
