@@ -267,9 +267,10 @@ namespace EvlaLix.Amaliyat_Maly
                 int rowIndex = DGKartkhan.CurrentCell.RowIndex;
                 if (columnIndex == DGKartkhan.Columns.Count - 1)
                 {
-                    // From the last column this opens the account form; it does not add a row.
-                    // Moving to rowIndex + 1 throws on the last row.
-                    btnAddHesab_Click(null, null);
+                    // From the last column of the last row this adds a new row before moving
+                    // to rowIndex + 1.
+                    if (rowIndex == DGKartkhan.Rows.Count - 1)
+                        btnAdd_Kartkhan_Click(null, null);
                     DGKartkhan.CurrentCell = DGKartkhan[0, rowIndex + 1];
                 }
                 else
@@ -293,7 +294,7 @@ namespace EvlaLix.Amaliyat_Maly
                     if (!flag)
                     {
                         if (DGKartkhan.CurrentRow.Index == DGKartkhan.Rows.Count - 1)
-                            btnAddHesab_Click(null, null);
+                            btnAdd_Kartkhan_Click(null, null);
                         DGKartkhan.CurrentCell = DGKartkhan[0, DGKartkhan.CurrentRow.Index];
                     }
                 }
@@ -337,7 +338,7 @@ namespace EvlaLix.Amaliyat_Maly
                 // This gets the saved total per account across both tbl_DA_K and tbl_DA_H for this
                 // receipt and fiscal year. These totals are compared against the totals now in the
                 // grids.
-                dtSearch = da_class.select("select sum(sumAmount) as SumMablagh_Daryaft_Hesab_By_KartakhanHavale, tbl.ID_tbl_Hesab from\r\n\t\t                                      (\r\n\t\t                                      select sum(tbl_DA_K.Mablag_DA_K) as sumAmount,ID_tbl_Hesab from tbl_DA_K \r\n                                              where ID_tbl_DA=" + ID_tbl_DA1 + " and ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly + "group by tbl_DA_K.ID_tbl_Hesab\r\n\t\t                                      union\r\n\t\t                                      select sum(tbl_DA_H.Mablag_DA_H) as sumAmount,ID_tbl_Hesab from tbl_DA_H \r\n                                              where ID_tbl_DA=" + ID_tbl_DA1 + " and ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly + "group by tbl_DA_H.ID_tbl_Hesab\r\n\t\t                                      ) as tbl\r\n\t\t                                      group by tbl.ID_tbl_Hesab");
+                dtSearch = da_class.select("select sum(sumAmount) as SumMablagh_Daryaft_Hesab_By_KartakhanHavale, tbl.ID_tbl_Hesab from\r\n\t\t                                      (\r\n\t\t                                      select sum(tbl_DA_K.Mablag_DA_K) as sumAmount,ID_tbl_Hesab from tbl_DA_K \r\n                                              where ID_tbl_DA=" + ID_tbl_DA1 + " and ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly + "group by tbl_DA_K.ID_tbl_Hesab\r\n\t\t                                      union all\r\n\t\t                                      select sum(tbl_DA_H.Mablag_DA_H) as sumAmount,ID_tbl_Hesab from tbl_DA_H \r\n                                              where ID_tbl_DA=" + ID_tbl_DA1 + " and ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly + "group by tbl_DA_H.ID_tbl_Hesab\r\n\t\t                                      ) as tbl\r\n\t\t                                      group by tbl.ID_tbl_Hesab");
                 // There is one slot per grid row. Slots left as "" are skipped in the final pass.
                 array = new string[DGKartkhan.Rows.Count + DGHavale.Rows.Count, 2];
                 for (int i = 0; i < DGKartkhan.Rows.Count + DGHavale.Rows.Count; i++)
