@@ -408,8 +408,9 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception Ex)
             {
-                // Unlike the transfer grid, a format error here leaves the cell value unchanged
-                // and only shows the message.
+                // As in the transfer grid, an amount that does not parse is reset to "0", so later
+                // formatting passes do not fail again, and the message is shown.
+                dgS["Mblg_S2_DA_Sayer", e.RowIndex].Value = "0";
                 Calculate_J_DA();
 
                 FarsiMessageBox.MsgBox.ShowMessage(0, Ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
