@@ -244,16 +244,15 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
+                DGKartkhan["Mablag_DA_K_DGKartkhan", DGKartkhan.CurrentRow.Index].Value = "0";
                 Calculate_J_DA();
                 if (Error_From_Here == "From_Convert")
                 {
                     FarsiMessageBox.MsgBox.ShowMessage(0, ".مقدار وارد شده در قسمت مبلغ کارتخوان نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                    DGKartkhan["Mablag_DA_K_DGKartkhan", DGKartkhan.CurrentRow.Index].Value = "0";
                 }
                 else
                 {
                     FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                    DGKartkhan["Mablag_DA_K_DGKartkhan", DGKartkhan.CurrentRow.Index].Value = "0";
                 }
             }
         }

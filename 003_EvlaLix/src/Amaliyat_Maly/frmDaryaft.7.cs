@@ -154,7 +154,7 @@ namespace EvlaLix.Amaliyat_Maly
                 #region    مبلغ حواله
 
                 // An empty amount is stored as "0", so the total always has a number to add.
-                if (DGHavale["Mablag_DA_H_DGHavale", DGHavale.CurrentRow.Index].Value.ToString() != null && DGHavale["Mablag_DA_H_DGHavale", DGHavale.CurrentRow.Index].Value.ToString().Trim() != string.Empty)
+                if (DGHavale["Mablag_DA_H_DGHavale", DGHavale.CurrentRow.Index].Value != null && DGHavale["Mablag_DA_H_DGHavale", DGHavale.CurrentRow.Index].Value.ToString().Trim() != string.Empty)
                 {
                     // This marker lets the catch block tell an amount parse failure apart from any
                     // other error.
@@ -212,12 +212,14 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch(Exception Ex)
             {
+                if (Error_From_Here == "From_Convert")
+                    DGHavale["Mablag_DA_H_DGHavale", DGHavale.CurrentRow.Index].Value = "0";
+
                 Calculate_J_DA();
 
                 if (Error_From_Here == "From_Convert")
                 {
                     FarsiMessageBox.MsgBox.ShowMessage(0, ".مقدار وارد شده در قسمت مبلغ حواله نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                    DGHavale["Mablag_DA_H_DGHavale", DGHavale.CurrentRow.Index].Value = "0";
 
                 }
                 else

@@ -192,9 +192,8 @@ namespace EvlaLix.Amaliyat_Maly
         {
             try
             {
-                // Value.ToString() throws on a null cell, so a never-filled amount goes to the
-                // catch with Error_From_Here still set to whatever it held before.
-                if (dgS["Mblg_S2_DA_Sayer", dgS.CurrentRow.Index].Value.ToString() != null &&
+                // A never-filled (null) amount goes to the else branch and is set to zero.
+                if (dgS["Mblg_S2_DA_Sayer", dgS.CurrentRow.Index].Value != null &&
                     dgS["Mblg_S2_DA_Sayer", dgS.CurrentRow.Index].Value.ToString().Trim() != string.Empty)
                 {
                     // Marker read by the catch: if double.Parse throws, the invalid-amount message
@@ -222,14 +221,16 @@ namespace EvlaLix.Amaliyat_Maly
             catch (Exception ex)
             {
                 // Totals are recalculated before the message appears; with an invalid amount the
-                // cell is only reset to "0" after that, so the totals may not include the reset.
+                // cell is reset to "0" first, so the totals include the reset.
+                if (Error_From_Here == "From_Convert")
+                    dgS["Mblg_S2_DA_Sayer", dgS.CurrentRow.Index].Value = "0";
+
                 Calculate_J_DA();
 
                 if (Error_From_Here == "From_Convert")
                 {
                     FarsiMessageBox.MsgBox.ShowMessage(0, ".مقدار وارد شده در قسمت مبلغ سایر نامعتبر می باشد", "خطا", "تایید", "بله", "انصراف",
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                    dgS["Mblg_S2_DA_Sayer", dgS.CurrentRow.Index].Value = "0";
                 }
                 else
                 {
