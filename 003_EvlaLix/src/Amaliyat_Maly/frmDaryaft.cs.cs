@@ -37,13 +37,14 @@ namespace EvlaLix.Amaliyat_Maly
                             if (!(dgS.CurrentRow.Index > 0)) break;
                             nmbr_cnt = dgS.Rows.Count;
                             // A row counts as empty only when all four account cells are blank and
-                            // the amount, with its thousands separators removed, is zero or less.
+                            // the amount is blank or, with its thousands separators removed, zero or less.
                             // Only such a row is removed on Up.
-                            if (dgS[Code_HsMt_S2_DA_Sayer.Name, dgS.CurrentRow.Index].Value.ToString().Trim() == "" &&
-                                dgS[Name_Hesab_Sarfasl_Moein.Name, dgS.CurrentRow.Index].Value.ToString().Trim() == "" &&
-                                dgS[Code_Hst_S2_DA_Sayer.Name, dgS.CurrentRow.Index].Value.ToString().Trim() == "" &&
-                                dgS[Name_Hesab_Sarfasl.Name, dgS.CurrentRow.Index].Value.ToString().Trim() == "" &&
-                                double.Parse(dgS[Mblg_S2_DA_Sayer.Name, dgS.CurrentRow.Index].Value.ToString().Replace(",","").Trim()) <= 0)
+                            if (Convert.ToString(dgS[Code_HsMt_S2_DA_Sayer.Name, dgS.CurrentRow.Index].Value).Trim() == "" &&
+                                Convert.ToString(dgS[Name_Hesab_Sarfasl_Moein.Name, dgS.CurrentRow.Index].Value).Trim() == "" &&
+                                Convert.ToString(dgS[Code_Hst_S2_DA_Sayer.Name, dgS.CurrentRow.Index].Value).Trim() == "" &&
+                                Convert.ToString(dgS[Name_Hesab_Sarfasl.Name, dgS.CurrentRow.Index].Value).Trim() == "" &&
+                                (Convert.ToString(dgS[Mblg_S2_DA_Sayer.Name, dgS.CurrentRow.Index].Value).Replace(",","").Trim() == "" ||
+                                 double.Parse(Convert.ToString(dgS[Mblg_S2_DA_Sayer.Name, dgS.CurrentRow.Index].Value).Replace(",","").Trim()) <= 0))
                             {
                                 DataGridViewRow Drv = dgS.Rows[dgS.CurrentRow.Index];
                                 dgS.Rows.Remove(Drv);
