@@ -241,9 +241,9 @@ namespace EvlaLix.Amaliyat_Maly
                 if (int.Parse(dt.Rows[0]["Olgo"].ToString()) == 5) cmbOlgo.SelectedIndex = 4;
                 if (int.Parse(dt.Rows[0]["Olgo"].ToString()) == 6) cmbOlgo.SelectedIndex = 5;
                 if (int.Parse(dt.Rows[0]["Olgo"].ToString()) == 7) cmbOlgo.SelectedIndex = 6;
-                // The old tax ID is pre-filled so the user only edits it. txtinno is not
-                // pre-filled.
+                // The old tax ID and inno are pre-filled so the user only edits them.
                 txtSstid.Text =dt.Rows[0]["Sstid"].ToString();
+                txtinno.Text = dt.Rows[0]["inno"].ToString();
 
             }
             catch (Exception X)
@@ -315,7 +315,7 @@ namespace EvlaLix.Amaliyat_Maly
                 if (cmbState_Sorathesab.SelectedIndex == 1) Samane._Subject_Sorathesab = 2;//اصلاحی
                 if (cmbState_Sorathesab.SelectedIndex == 2) Samane._Subject_Sorathesab = 3;//ابطالی
 
-                // Both values are trimmed. An untouched txtinno saves empty text.
+                // Both values are trimmed. An untouched txtinno saves the stored inno.
                 Samane._inno = txtinno.Text.Trim();
                 Samane._Sstid = txtSstid.Text.Trim();
                 // Update1 acts on this record ID, not on the invoice ID.
