@@ -56,8 +56,7 @@ namespace EvlaLix.Amaliyat_Maly
                     Where_Querey1 += "AND(tbl_S1.Date_S1 BETWEEN N'"+ TDate1.Text.Trim().Replace("'", "''") + "' AND N'" + TDate2.Text.Trim().Replace("'", "''") + "')";
 
                     // This text is used only as the date line of the emailed report. Without
-                    // chkDate it is not reset here, so it keeps the value from the last dated
-                    // search.
+                    // chkDate it is set to the fiscal-year bounds in the else branch below.
                     Persian_Date_In_Where_Query = "از تاریخ : " + TDate1.Text.Trim() + "   تا تاریخ : " + TDate2.Text.Trim();
                     FullNameHesab_To_Send_SmsEmail_Boss += cmbName_TarafHesab.Text + Environment.NewLine;
                     FullNameHesab_To_Send_SmsEmail_Boss += " از تاریخ: " + TDate1.Text + Environment.NewLine;
@@ -69,6 +68,7 @@ namespace EvlaLix.Amaliyat_Maly
                 {
                     // Without a date filter, the summary shows the fiscal-year bounds, but no date
                     // clause is added to the query.
+                    Persian_Date_In_Where_Query = "از تاریخ : " + GlobalVars.Global_BeginDate_SalMaly + "   تا تاریخ : " + GlobalVars.Global_EndDate_SalMaly;
                     FullNameHesab_To_Send_SmsEmail_Boss += cmbName_TarafHesab.Text + Environment.NewLine;
                     FullNameHesab_To_Send_SmsEmail_Boss += " از تاریخ: " + GlobalVars.Global_BeginDate_SalMaly + Environment.NewLine;
                     FullNameHesab_To_Send_SmsEmail_Boss += " تا تاریخ: " + GlobalVars.Global_EndDate_SalMaly + Environment.NewLine;
