@@ -237,9 +237,9 @@ namespace EvlaLix.Amaliyat_Maly
                 {
                     case Keys.Down:
                         // Pressing Down on the last row appends a new row through
-                        // btnAdd_Row1_Click.
+                        // btnAdd_Row2_Click.
                         if (dg2.CurrentRow.Index == dg2.Rows.Count - 1)
-                            btnAdd_Row1_Click(null, null);
+                            btnAdd_Row2_Click(null, null);
                         if (!(dg2.Rows.Count > 0 && dg2.Rows.Count >= dg2.CurrentRow.Index + 1))
                             return;
                         break;
@@ -250,7 +250,7 @@ namespace EvlaLix.Amaliyat_Maly
                         // below the current one.
                         if (indx1 == dg2.Columns.Count - 1)
                         {
-                            btnAdd_Row1_Click(null, null);
+                            btnAdd_Row2_Click(null, null);
                             dg2.CurrentCell = dg2[0, indx2 + 1];
                         }
                         else
@@ -273,14 +273,14 @@ namespace EvlaLix.Amaliyat_Maly
                             // cursor goes to column 1 of the current row.
                             if (!vorud)
                             {
-                                btnAdd_Row1_Click(null, null);
+                                btnAdd_Row2_Click(null, null);
                                 dg2.CurrentCell = dg2[1, dg2.CurrentRow.Index];
                             }
                         }
                         break;
                     case Keys.Delete:
-                        // The Delete key is routed to btnDel_Row1_Click.
-                        btnDel_Row1_Click(null, null);
+                        // The Delete key is routed to btnDel_Row2_Click.
+                        btnDel_Row2_Click(null, null);
                         break;
                 }
             }
