@@ -419,8 +419,8 @@ namespace EvlaLix.Amaliyat_Maly
                     // dg2 rows get their ids only in the loop above.
                     for (i = 0; i < dg1.Rows.Count; i++)
                     {
-                        // A dg1 row whose Link1 is blank gets no link update, so any link it had
-                        // stored before is left as it was. Only dg1 rows carry links. Link2 is
+                        // A dg1 row whose Link1 is blank has any link it had stored before
+                        // cleared. Only dg1 rows carry links. Link2 is
                         // saved as text but never resolved here.
                         if (dg1["Link1", i].Value.ToString().Trim() != "")
                         {
@@ -444,6 +444,12 @@ namespace EvlaLix.Amaliyat_Maly
                                 Aglm_Conflict_Class._ID_tbl_Aglm_Conflict = Int64.Parse(dg1["ID_tbl_Aglm_Conflict1", i].Value.ToString());
                                 Aglm_Conflict_Class.Update_ID_tbl_Aglm_Conflict_Linked();
                             }
+                        }
+                        else
+                        {
+                            Aglm_Conflict_Class._ID_tbl_Aglm_Conflict_Linked = "";
+                            Aglm_Conflict_Class._ID_tbl_Aglm_Conflict = Int64.Parse(dg1["ID_tbl_Aglm_Conflict1", i].Value.ToString());
+                            Aglm_Conflict_Class.Update_ID_tbl_Aglm_Conflict_Linked();
                         }
                     }
 
