@@ -195,7 +195,7 @@ namespace EvlaLix.Amaliyat_Maly
                         // compared as exact doubles after the thousands commas are removed.
                         if (double.Parse(dg1["Bed1", i].Value.ToString().Replace(",", "")) > 0)
                         {
-                            if (double.Parse(dg1["Bed1", i].Value.ToString().Replace(",", "")) == double.Parse(dg2["Bes2", i].Value.ToString().Replace(",", "")))
+                            if (double.Parse(dg1["Bed1", i].Value.ToString().Replace(",", "")) == double.Parse(dg2["Bes2", i].Value.ToString().Replace(",", "")) && dg2["Link2", i].Value.ToString().Trim() == "")
                             {
                                 dg1["Link1", i].Value = i + 1;
                                 dg2["Link2", i].Value = i + 1;
@@ -204,7 +204,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                         if (double.Parse(dg1["Bes1", i].Value.ToString().Replace(",", "")) > 0)
                         {
-                            if (double.Parse(dg1["Bes1", i].Value.ToString().Replace(",", "")) == double.Parse(dg2["Bed2", i].Value.ToString().Replace(",", "")))
+                            if (double.Parse(dg1["Bes1", i].Value.ToString().Replace(",", "")) == double.Parse(dg2["Bed2", i].Value.ToString().Replace(",", "")) && dg2["Link2", i].Value.ToString().Trim() == "")
                             {
                                 dg1["Link1", i].Value = i + 1;
                                 dg2["Link2", i].Value = i + 1;
@@ -516,7 +516,7 @@ namespace EvlaLix.Amaliyat_Maly
                     for (counter = 0; counter < arr2.Length; counter++)
                     {
                         if (counter > 0) dg1["Link1", arr[i]].Value = dg1["Link1", arr[i]].Value.ToString() + "," + (arr2[counter] + 1).ToString();
-                        else dg1["Link1", arr[i]].Value = dg1["Link1", arr[i]].Value.ToString() + (arr2[counter] + 1).ToString();
+                        else dg1["Link1", arr[i]].Value = dg1["Link1", arr[i]].Value.ToString() + (dg1["Link1", arr[i]].Value.ToString().Trim() != "" ? "," : "") + (arr2[counter] + 1).ToString();
                     }
                 }
 
@@ -529,7 +529,7 @@ namespace EvlaLix.Amaliyat_Maly
                     for (counter = 0; counter < arr.Length; counter++)
                     {
                         if (counter > 0) dg2["Link2", arr2[i]].Value = dg2["Link2", arr2[i]].Value.ToString() + "," + (arr[counter] + 1).ToString();
-                        else dg2["Link2", arr2[i]].Value = dg2["Link2", arr2[i]].Value.ToString() + (arr[counter] + 1).ToString();
+                        else dg2["Link2", arr2[i]].Value = dg2["Link2", arr2[i]].Value.ToString() + (dg2["Link2", arr2[i]].Value.ToString().Trim() != "" ? "," : "") + (arr[counter] + 1).ToString();
                     }
                 }
 
