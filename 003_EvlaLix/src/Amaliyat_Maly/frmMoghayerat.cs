@@ -185,15 +185,18 @@ namespace EvlaLix.Amaliyat_Maly
 
                 // The header fields are read from a single row of the result. Every row of the
                 // result carries the same header columns next to its line data.
-                CmbN_Conflict.Text = dt.Rows[i]["N_Conflict"].ToString();
-                cmbNumber_Hesab.Text = dt.Rows[i]["Number_Hesab1"].ToString();
-                txtID_tbl_Hesab.Text = dt.Rows[i]["ID_tbl_Hesab1"].ToString();
-                cmbNumber_Hesab2.Text = dt.Rows[i]["Number_Hesab2"].ToString();
-                txtID_tbl_Hesab2.Text = dt.Rows[i]["ID_tbl_Hesab2"].ToString();
-                txtDt_Conflict.Text = dt.Rows[i]["Dt_Conflict"].ToString();
-                txtDt1_Conflict.Text = dt.Rows[i]["Dt1_Conflict"].ToString();
-                txtDt2_Conflict.Text = dt.Rows[i]["Dt2_Conflict"].ToString();
-                txtDC_Conflict.Text = dt.Rows[i]["DC_Conflict"].ToString();
+                if (dt.Rows.Count > 0)
+                {
+                    CmbN_Conflict.Text = dt.Rows[0]["N_Conflict"].ToString();
+                    cmbNumber_Hesab.Text = dt.Rows[0]["Number_Hesab1"].ToString();
+                    txtID_tbl_Hesab.Text = dt.Rows[0]["ID_tbl_Hesab1"].ToString();
+                    cmbNumber_Hesab2.Text = dt.Rows[0]["Number_Hesab2"].ToString();
+                    txtID_tbl_Hesab2.Text = dt.Rows[0]["ID_tbl_Hesab2"].ToString();
+                    txtDt_Conflict.Text = dt.Rows[0]["Dt_Conflict"].ToString();
+                    txtDt1_Conflict.Text = dt.Rows[0]["Dt1_Conflict"].ToString();
+                    txtDt2_Conflict.Text = dt.Rows[0]["Dt2_Conflict"].ToString();
+                    txtDC_Conflict.Text = dt.Rows[0]["DC_Conflict"].ToString();
+                }
 
                 for (i = 0; i < dt.Rows.Count; i++)
                 {
