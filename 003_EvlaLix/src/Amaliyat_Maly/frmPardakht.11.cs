@@ -130,7 +130,7 @@ namespace EvlaLix.Amaliyat_Maly
                         {
                             V_Khrj_Ch_class._ID_tbl_Khrj_Ch = long.Parse(dtSearch.Rows[l]["ID_tbl_Khrj_Ch"].ToString());
                             V_Khrj_Ch_class.Delete_By_ID_tbl_Khrj_Ch();
-                            Khrj_Ch_class._ID_tbl_Daryaft_Chek = long.Parse(dtSearch.Rows[l]["ID_tbl_Daryaft_Chek"].ToString());
+                            Khrj_Ch_class._ID_tbl_Khrj_Ch = long.Parse(dtSearch.Rows[l]["ID_tbl_Khrj_Ch"].ToString());
                             Khrj_Ch_class.Delete();
                             daryaft_Chek_class._ID_tbl_Daryaft_Chek = long.Parse(dtSearch.Rows[l]["ID_tbl_Daryaft_Chek"].ToString());
                             daryaft_Chek_class._Is_Khrj_Ch = false;
