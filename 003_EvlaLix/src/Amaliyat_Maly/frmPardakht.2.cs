@@ -171,10 +171,9 @@ namespace EvlaLix.Amaliyat_Maly
                         txtID_tbl_TarafHesab.Text = txtID_Moein.Text;
                         txtType_Tafsir_In_Sayer.Text = "";
                     }
-                    // Assumes the code came from the lookup and therefore exists; an empty result
-                    // would throw on Rows[0].
+                    // The code may no longer exist in tbl_Sarfasl, so an empty result is skipped.
                     dtSearch = PA_class.select("select Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + (GlobalVars.Global_Code_Hesab_Sarfasl ?? "").Replace("'", "''") + "'");
-                    if (!Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()))
+                    if (dtSearch.Rows.Count > 0 && !Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()))
                     {
                         cmbTaraf_Hesab.Text = "";
                         txtCode_TarafHesab.Text = "";
@@ -231,7 +230,7 @@ namespace EvlaLix.Amaliyat_Maly
                     txtType_Tafsir_In_Sayer.Text = "";
                 }
                 dtSearch = PA_class.select("select Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + (GlobalVars.Global_Code_Hesab_Sarfasl ?? "").Replace("'", "''") + "'");
-                if (!Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()))
+                if (dtSearch.Rows.Count > 0 && !Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()))
                 {
                     cmbTaraf_Hesab.Text = "";
                     txtCode_TarafHesab.Text = "";
@@ -407,8 +406,8 @@ namespace EvlaLix.Amaliyat_Maly
                     J_PA_Chek = 0;
                     for (int i = 0; i < DGChek.Rows.Count; i++) J_PA_Chek += double.Parse(DGChek["M_P_Ch", i].Value.ToString().Replace(",", "").Trim());
                     T_J_PA_Chek.Text = J_PA_Chek.ToString();
-                    // When the flag is off, J_Khrj_Ch keeps whatever an earlier call left in it
-                    // and is still added to J_PA below.
+                    // When the flag is off, J_Khrj_Ch is reset so no cheque fees are added to
+                    // J_PA below.
                     if (Convert.ToBoolean(dt_Old_PA.Rows[0]["Trans_Frm_Old_PA"].ToString()))
                     {
                         J_Khrj_Ch = 0;
@@ -418,6 +417,7 @@ namespace EvlaLix.Amaliyat_Maly
                         }
                         txtKharj_Chek.Text = J_Khrj_Ch.ToString();
                     }
+                    else J_Khrj_Ch = 0;
                     J_PA = 0;
                     J_PA += J_PA_Chek;
                     J_PA += J_Khrj_Ch;
