@@ -507,6 +507,8 @@ namespace EvlaLix.Amaliyat_Maly
                             // succeed. If a delete throws, the row stays and the error is shown.
                             DataGridViewRow row2 = DGChek.Rows[DGChek.CurrentRow.Index];
                             DGChek.Rows.Remove(row2);
+                            Calculate_J_PA();
+                            Calculate_Ras_Check();
 
                             // Stamps the payment's last-update date (Shamsi) and time, then
                             // reloads the snapshot. This keeps this form's own change from
