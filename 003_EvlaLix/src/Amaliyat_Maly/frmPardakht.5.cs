@@ -263,9 +263,9 @@ namespace EvlaLix.Amaliyat_Maly
             try
             {
                 // Sums this payment's saved withdrawals per account for the current fiscal year.
-                // If nothing was saved before, the check passes.
+                // An empty grid passes.
                 dtSearch = PA_class.select("select sum(Mablag_PA_H) as sumAmount,ID_tbl_Hesab from tbl_PA_H where ID_tbl_PA=" + ID_tbl_PA1 + " and ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly + " group by ID_tbl_Hesab");
-                if (dtSearch.Rows.Count <= 0) return true;
+                if (DGBardasht_Az_Hesab.Rows.Count <= 0) return true;
 
                 str = new string[DGBardasht_Az_Hesab.Rows.Count, 2];
                 for (i = 0; i < DGBardasht_Az_Hesab.Rows.Count; i++)
