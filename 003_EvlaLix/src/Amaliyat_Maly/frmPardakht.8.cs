@@ -44,14 +44,11 @@ namespace EvlaLix.Amaliyat_Maly
                     {
                         // Both detail fields empty means the ledger account itself serves as the
                         // detail: the row is pointed at its own tbl_Sarfasl ID, and the amount
-                        // check below is skipped by the continue.
+                        // check below still applies.
                         if (dgS["Code_Hst_S2_PA_Sayer", i].Value.ToString().Trim() == "" && dgS["Name_Hesab_Sarfasl", i].Value.ToString().Trim() == "")
                         {
                             dgS["Name_tbl_Self_Hesab_S2_PA_Sayer", i].Value = "tbl_Sarfasl";
                             dgS["ID_tbl_Self_Hesab_S2_PA_Sayer", i].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
-                            // Skips the amount check and the addition to J_PA_Sayer, so this row's
-                            // amount is not counted in the total.
-                            continue;
                         }
                         else if (dgS["Code_Hst_S2_PA_Sayer", i].Value.ToString().Trim() != "" && dgS["Name_Hesab_Sarfasl", i].Value.ToString().Trim() == ""
                             || dgS["Code_Hst_S2_PA_Sayer", i].Value.ToString().Trim() == "" && dgS["Name_Hesab_Sarfasl", i].Value.ToString().Trim() != "")
@@ -168,7 +165,7 @@ namespace EvlaLix.Amaliyat_Maly
                             }
                             dgS["Name_Hesab_Sarfasl", i].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
                         }
-                        else if (dtSearch.Rows.Count <= 0)
+                        else
                         {
                             FarsiMessageBox.MsgBox.ShowMessage(0, @".تفصیل وارد شده برای قسمت سایر در دریف شماره " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                                                MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
