@@ -617,14 +617,13 @@ namespace EvlaLix.Amaliyat_Maly
                                         {
                                             // When the user declines, the payee's blocking flag
                                             // decides the outcome. If set, saving is refused. If
-                                            // not set, true is returned here and validation ends
-                                            // immediately, so no later check in this method runs.
+                                            // not set, validation goes on with the remaining
+                                            // checks in this method.
                                             if (Convert.ToBoolean(dtSearch.Rows[0]["Jelogiri_Had_Etebar_TarafHesab"].ToString()))
                                             {
                                                 FarsiMessageBox.MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTaraf_Hesab.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                                 return false;
                                             }
-                                            else return true;
                                         }
                                         else if (Result1 == DialogResult.Yes) return false;
                                     }
@@ -655,7 +654,6 @@ namespace EvlaLix.Amaliyat_Maly
                                                     FarsiMessageBox.MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTaraf_Hesab.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                                     return false;
                                                 }
-                                                else return true;
                                             }
                                             else if (Result1 == DialogResult.Yes) return false;
                                         }
@@ -690,7 +688,6 @@ namespace EvlaLix.Amaliyat_Maly
                                                 FarsiMessageBox.MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTaraf_Hesab.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                                 return false;
                                             }
-                                            else return true;
                                         }
                                         else if (Result1 == DialogResult.Yes) return false;
                                     }
@@ -714,7 +711,6 @@ namespace EvlaLix.Amaliyat_Maly
                                                     FarsiMessageBox.MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTaraf_Hesab.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                                     return false;
                                                 }
-                                                else return true;
                                             }
                                             else if (Result1 == DialogResult.Yes) return false;
                                         }
@@ -725,7 +721,7 @@ namespace EvlaLix.Amaliyat_Maly
                     }
                     // Edit path for payment types 0, 1 and 2. Unlike the new-voucher path above,
                     // each branch first compares the new amount with the amount of the voucher as
-                    // it was loaded. If the new amount is not larger, it returns true at once, so
+                    // it was loaded. If the new amount is not larger, its limit check is skipped, so
                     // only increases are measured against the credit limit. Example: old J_PA
                     // 1,000 with old J_PA_Chek 400 gives an old cash part of 600. A new cash part
                     // of 500 is accepted without any limit check.
@@ -757,7 +753,7 @@ namespace EvlaLix.Amaliyat_Maly
                                     if (double.Parse(dt_Old_PA.Rows[0]["J_PA"].ToString()) - double.Parse(dt_Old_PA.Rows[0]["J_PA_Chek"].ToString())
                                         >= Tempp)//اگر مبلغ جدید کمتر یا مساوی مجموع بانک و صندوق قبل از ویرایش باشد ادامه می دهیم
                                     {
-                                        return true;
+                                        Tempp = 0;
                                     }
 
                                     if (Tempp > 0)
@@ -774,7 +770,6 @@ namespace EvlaLix.Amaliyat_Maly
                                                     FarsiMessageBox.MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTaraf_Hesab.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                                     return false;
                                                 }
-                                                else return true;
                                             }
                                             else if (Result1 == DialogResult.Yes) return false;
                                         }
@@ -786,12 +781,12 @@ namespace EvlaLix.Amaliyat_Maly
 
                                     Tempp = double.Parse(T_J_PA.Text.Replace(",", "")) - double.Parse(T_J_PA_Chek.Text.Replace(",", ""));//جمع مبلغ پرداخت وجه مربوط به بانک و صندوق
 
-                                    // Same early acceptance as in the creditor branch. A decrease
-                                    // or no change in the cash part ends validation with true.
+                                    // Same early skip as in the creditor branch. A decrease
+                                    // or no change in the cash part skips the limit check.
                                     if (double.Parse(dt_Old_PA.Rows[0]["J_PA"].ToString()) - double.Parse(dt_Old_PA.Rows[0]["J_PA_Chek"].ToString())
                                         >= Tempp)//اگر مبلغ جدید کمتر یا مساوی مجموع بانک و صندوق قبل از ویرایش باشد ادامه می دهیم
                                     {
-                                        return true;
+                                        Tempp = 0;
                                     }
 
                                     if (Tempp > 0)
@@ -810,7 +805,6 @@ namespace EvlaLix.Amaliyat_Maly
                                                         FarsiMessageBox.MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTaraf_Hesab.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                                         return false;
                                                     }
-                                                    else return true;
                                                 }
                                                 else if (Result1 == DialogResult.Yes) return false;
                                             }
@@ -829,11 +823,11 @@ namespace EvlaLix.Amaliyat_Maly
                                         // The old document part is taken from stored columns,
                                         // using M_Frm_S for the cash-box amount. Example: old J_PA
                                         // 1,000, J_PA_H 300 and M_Frm_S 200 give 500; a new
-                                        // document part of 500 or less returns true.
+                                        // document part of 500 or less skips the limit check.
                                         if (double.Parse(dt_Old_PA.Rows[0]["J_PA"].ToString()) - (double.Parse(dt_Old_PA.Rows[0]["J_PA_H"].ToString()) + double.Parse(dt_Old_PA.Rows[0]["M_Frm_S"].ToString()))
                                             >= Tempp)//اگر مبلغ جدید کمتر یا مساوی مجموع چک و حواله قبل از ویرایش باشد ادامه می دهیم
                                         {
-                                            return true;
+                                            Tempp = 0;
                                         }
 
                                         if (Tempp > 0)
@@ -851,7 +845,6 @@ namespace EvlaLix.Amaliyat_Maly
                                                         FarsiMessageBox.MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTaraf_Hesab.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                                         return false;
                                                     }
-                                                    else return true;
                                                 }
                                                 else if (Result1 == DialogResult.Yes) return false;
                                             }
@@ -863,7 +856,7 @@ namespace EvlaLix.Amaliyat_Maly
                                         if (double.Parse(dt_Old_PA.Rows[0]["J_PA"].ToString()) - (double.Parse(dt_Old_PA.Rows[0]["J_PA_H"].ToString()) + double.Parse(dt_Old_PA.Rows[0]["M_Frm_S"].ToString()))
                                             >= Tempp)//اگر مبلغ جدید کمتر یا مساوی مجموع چک و حواله قبل از ویرایش باشد ادامه می دهیم
                                         {
-                                            return true;
+                                            Tempp = 0;
                                         }
                                         if (Tempp > 0)
                                         {
@@ -880,7 +873,6 @@ namespace EvlaLix.Amaliyat_Maly
                                                             FarsiMessageBox.MsgBox.ShowMessage(0, " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب " + cmbTaraf_Hesab.Text + " وجود ندارد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                                             return false;
                                                         }
-                                                        else return true;
                                                     }
                                                     else if (Result1 == DialogResult.Yes) return false;
                                                 }
