@@ -321,6 +321,7 @@ namespace EvlaLix.Amaliyat_Maly
                             }
 
                             if (!s2_class.Insert_Taransaction()) throw new Exception();
+                            s2_class._Trans_Frm_Old_V_Ch = false;
 
                         }
 
@@ -512,8 +513,6 @@ namespace EvlaLix.Amaliyat_Maly
                             pa_Sayer_class._Name_tbl_Self_Hesab_S2_PA_Sayer = dgS["Name_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString().Trim();
                             pa_Sayer_class._ID_tbl_Self_Hesab_S2_PA_Sayer = long.Parse(dgS["ID_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString().Trim());
                         }
-                        pa_Sayer_class._Name_tbl_Self_Hesab_S2_PA_Sayer = dgS["Name_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString();
-                        pa_Sayer_class._ID_tbl_Self_Hesab_S2_PA_Sayer = long.Parse(dgS["ID_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString());
                         pa_Sayer_class._Desc_S2_PA_Sayer = dgS["Desc_S2_PA_Sayer", i].Value.ToString();
                         pa_Sayer_class._Mblg_S2_PA_Sayer = Convert.ToDouble(dgS["Mblg_S2_PA_Sayer", i].Value.ToString().Replace(",", "").Trim());
                         pa_Sayer_class._ID_tbl_PA1 = ID_tbl_PA11;
@@ -931,6 +930,7 @@ namespace EvlaLix.Amaliyat_Maly
                             }
 
                             if (!s2_class.Insert_Taransaction()) throw new Exception();
+                            s2_class._Trans_Frm_Old_V_Ch = false;
                         }
 
                         P_Ch_class._ID_tbl_PA1 = ID_tbl_PA11;
@@ -1137,8 +1137,6 @@ namespace EvlaLix.Amaliyat_Maly
                                 pa_Sayer_class._Name_tbl_Self_Hesab_S2_PA_Sayer = dgS["Name_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString().Trim();
                                 pa_Sayer_class._ID_tbl_Self_Hesab_S2_PA_Sayer = long.Parse(dgS["ID_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString().Trim());
                             }
-                            pa_Sayer_class._Name_tbl_Self_Hesab_S2_PA_Sayer = dgS["Name_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString();
-                            pa_Sayer_class._ID_tbl_Self_Hesab_S2_PA_Sayer = long.Parse(dgS["ID_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString());
                             pa_Sayer_class._Desc_S2_PA_Sayer = dgS["Desc_S2_PA_Sayer", i].Value.ToString();
                             pa_Sayer_class._Mblg_S2_PA_Sayer = Convert.ToDouble(dgS["Mblg_S2_PA_Sayer", i].Value.ToString().Replace(",", "").Trim());
                             pa_Sayer_class._ID_tbl_PA1 = ID_tbl_PA11;
@@ -1159,8 +1157,6 @@ namespace EvlaLix.Amaliyat_Maly
                                 pa_Sayer_class._Name_tbl_Self_Hesab_S2_PA_Sayer = dgS["Name_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString().Trim();
                                 pa_Sayer_class._ID_tbl_Self_Hesab_S2_PA_Sayer = long.Parse(dgS["ID_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString().Trim());
                             }
-                            pa_Sayer_class._Name_tbl_Self_Hesab_S2_PA_Sayer = dgS["Name_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString();
-                            pa_Sayer_class._ID_tbl_Self_Hesab_S2_PA_Sayer = long.Parse(dgS["ID_tbl_Self_Hesab_S2_PA_Sayer", i].Value.ToString());
                             pa_Sayer_class._Desc_S2_PA_Sayer = dgS["Desc_S2_PA_Sayer", i].Value.ToString();
                             pa_Sayer_class._Mblg_S2_PA_Sayer = Convert.ToDouble(dgS["Mblg_S2_PA_Sayer", i].Value.ToString().Replace(",", "").Trim());
                             pa_Sayer_class._ID_tbl_PA1 = ID_tbl_PA11;
