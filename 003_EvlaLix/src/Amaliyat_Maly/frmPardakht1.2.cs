@@ -236,6 +236,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception ex)
             {
+                Change_Enable_tools(false);
                 FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
