@@ -66,8 +66,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                 // The union brings back two sets: this user's cheques in this fiscal year that are
                 // not yet attached to a payment (ID_tbl_PA1=0), and the cheques already attached
-                // to this payment. For a new payment ID_tbl_PA11 is 0, so both halves pick the
-                // unattached rows, and the union drops the duplicates.
+                // to this payment. For a new payment ID_tbl_PA11 is 0, so the second half is empty.
                 dtSearch = P_Ch_class.select(@"select tbl_P_Ch1.ID_tbl_P_Ch1,
                                                     tbl_P_Ch1.Dt_S_P_Ch,
                                                     tbl_P_Ch1.M_P_Ch,
@@ -93,7 +92,7 @@ namespace EvlaLix.Amaliyat_Maly
 											tbl_P_Ch1.ID_tbl_D_Ch=tbl_D_Ch.ID_tbl_D_Ch
                                                     INNER JOIN tbl_Hesab ON
                                                     tbl_D_Ch.ID_tbl_Hesab=tbl_Hesab.ID_tbl_Hesab
-                                                    where  tbl_P_Ch1.ID_tbl_PA1=" + ID_tbl_PA11.ToString() + " AND tbl_P_Ch1.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + @"");
+                                                    where  tbl_P_Ch1.ID_tbl_PA1=" + ID_tbl_PA11.ToString() + " AND tbl_P_Ch1.ID_tbl_PA1<>0 AND tbl_P_Ch1.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + @"");
 
                 for (int rows = 0; rows < dtSearch.Rows.Count; rows++)
                 {
@@ -305,7 +304,9 @@ namespace EvlaLix.Amaliyat_Maly
                             dt_Old_Update = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Public", "Select_Last_Up", ID_tbl_PA11, GlobalVars.Global_ID_tbl_SalMaly, "tbl_PA1", "frmPardakht1");
                         }
 
-                        // This returns without working out the totals again.
+                        // The totals are worked out again before returning.
+                        Calculate_J_PA();
+                        Calculate_Ras_Check();
                         return;
                     }
                     else
