@@ -37,9 +37,9 @@ namespace EvlaLix.Amaliyat_Maly
                 // Only the increase over these saved sums is checked against the balance, so the
                 // amount the voucher already withdrew is not counted twice.
                 dtSearch = PA_class.select("select sum(Mablag_PA_H) as sumAmount,ID_tbl_Hesab from tbl_PA_H1 where ID_tbl_PA1=" + ID_tbl_PA11.ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " group by ID_tbl_Hesab");
-                // If the voucher has no saved withdrawal rows, the check passes at once and no
-                // balance is checked.
-                if (dtSearch.Rows.Count <= 0) return true;
+                // If the voucher has no saved withdrawal rows and no new ones, the check passes at
+                // once and no balance is checked.
+                if (dtSearch.Rows.Count <= 0 && DGBardasht_Az_Hesab.Rows.Count <= 0) return true;
 
                 // Holds one slot per grid row, which is the most distinct accounts there can be.
                 // Slots are filled from index 0 by d. An empty string marks a slot that is not
