@@ -27,7 +27,7 @@ namespace EvlaLix.Amaliyat_Maly
                     long ID_tbl_P_Ch;
                     if ((rdoEnglish_Chek_Text == "rdoPas_Shode" || rdoEnglish_Chek_Text == "rdoNagdi"))
                     {
-                        string whr1 = "where ID_tbl_Hesab=" + long.Parse(DGBlank_Chek["ID_tbl_Hesab", 0].Value.ToString());
+                        string whr1 = "where ID_tbl_Hesab=" + long.Parse(DGBlank_Chek["ID_tbl_Hesab", DGBlank_Chek.CurrentRow.Index].Value.ToString());
                         dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Hesab", "Select1", 0, Global_ID_tbl_SalMaly, whr1, "frmPardakht_Chek");
                         // The projected balance is the account balance minus the typed amount,
                         // with thousands separators removed first. For example, a balance of
@@ -66,9 +66,10 @@ namespace EvlaLix.Amaliyat_Maly
                     if (!P_Ch_class.Insert_Taransaction())
                         throw new Exception();
 
-                    // The new cheque key is taken as the highest key in the table. The read runs
+                    // The new cheque key is taken as the highest key for the chosen blank cheque. The read runs
                     // inside the same transaction, so the row just inserted is visible to it.
-                    dtSearch = P_Ch_class.select_Taransaction("select ID_tbl_P_Ch1 from tbl_P_Ch1 order by ID_tbl_P_Ch1 desc");
+                    P_Ch_class.cmd1.Parameters.AddWithValue("@ID_tbl_D_Ch", P_Ch_class._ID_tbl_D_Ch);
+                    dtSearch = P_Ch_class.select_Taransaction("select ID_tbl_P_Ch1 from tbl_P_Ch1 where ID_tbl_D_Ch=@ID_tbl_D_Ch order by ID_tbl_P_Ch1 desc");
                     ID_tbl_P_Ch = long.Parse(dtSearch.Rows[0]["ID_tbl_P_Ch1"].ToString());
 
                     chek_class._ID_tbl_D_Ch = int.Parse(DGBlank_Chek["ID_tbl_D_Ch_DGBlank_Chek", DGBlank_Chek.CurrentRow.Index].Value.ToString());
@@ -110,14 +111,14 @@ namespace EvlaLix.Amaliyat_Maly
 
                     P_Ch_class._Dt_Up = tarikh_shamsi.miladi_to_shamsi(DateTime.Now);
                     P_Ch_class._Tm_Up = DateTime.Now.ToString("HH:mm:ss");
-                    P_Ch_class._ID_tbl_P_Ch1 = ID_tbl_P_Ch11;
+                    P_Ch_class._ID_tbl_P_Ch1 = ID_tbl_P_Ch;
 
                     if (!P_Ch_class.Update_LastUp_Taransaction())
                         throw new Exception();
 
                     // The last-update stamps are read back inside the transaction, so the form
                     // fields match what is about to be committed.
-                    dt_Old_Update_Check = s1_class.select_Taransaction("select Dt_Up,Tm_Up,ID_tbl_Users_Up from tbl_P_Ch1 where ID_tbl_P_Ch1=" + ID_tbl_P_Ch11);
+                    dt_Old_Update_Check = s1_class.select_Taransaction("select Dt_Up,Tm_Up,ID_tbl_Users_Up from tbl_P_Ch1 where ID_tbl_P_Ch1=" + ID_tbl_P_Ch);
                     dt_Old_Update_PA = Exec_Proc_Func_Sql_Taransaction_class.Factors("Proc_Public", "Select_Last_Up", ID_tbl_PA11, Global_ID_tbl_SalMaly, "tbl_PA1", "frmPardakht_Chek");
 
                     dtOld_V_P_ch = sarfasl_class.select_Taransaction(@"select tbl_V_P_Ch1.*,tbl_Sarfasl.Name_Hesab_Sarfasl,tbl_Users.Username
@@ -125,7 +126,7 @@ namespace EvlaLix.Amaliyat_Maly
                                                         INNER JOIN  tbl_V_P_Ch1 ON tbl_P_Ch1.ID_tbl_P_Ch1 = tbl_V_P_Ch1.ID_tbl_P_Ch1 
                                                         INNER JOIN tbl_Sarfasl ON tbl_V_P_Ch1.Code_Hesab_Sarfasl_Tafsil_V_P_Ch = tbl_Sarfasl.Code_Hesab_Sarfasl 
                                                         INNER JOIN  tbl_Users ON tbl_V_P_Ch1.ID_tbl_Users = tbl_Users.ID_tbl_Users  
-                                                        where tbl_V_P_Ch1.ID_tbl_P_Ch1=" + ID_tbl_P_Ch11 + " order by ID_tbl_V_P_Ch1 asc");
+                                                        where tbl_V_P_Ch1.ID_tbl_P_Ch1=" + ID_tbl_P_Ch + " order by ID_tbl_V_P_Ch1 asc");
 
                     // After the commit, the transaction is disposed and set to null. The catch
                     // block checks for null, so a later failure such as an error in Close cannot
@@ -146,7 +147,7 @@ namespace EvlaLix.Amaliyat_Maly
                     }
 
                     // The balance is checked only when the status moves into rdoPas_Shode or
-                    // rdoNagdi from a different latest status. In that case the full stored amount
+                    // rdoNagdi from a different latest status. In that case the full typed amount
                     // counts against the balance. When the status stays the same, the check below
                     // applies instead.
                     if (dtOld_V_P_ch.Rows.Count > 0
@@ -157,7 +158,7 @@ namespace EvlaLix.Amaliyat_Maly
                         // literal.
                         string whr1 = "where  Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + dtPardakht_Chek.Rows[0]["Code_Hesab_Sarfasl_Tafsil_Hesab"].ToString().Replace("'", "''") + "'";
                         dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Hesab", "Select1", 0, Global_ID_tbl_SalMaly, whr1, "frmPardakht_Chek");
-                        Tempp = double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dtPardakht_Chek.Rows[0]["M_P_Ch"].ToString());
+                        Tempp = double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(TMablagh_Chek.Text.Trim().Replace(",", ""));
                         if (Tempp < 0 && !Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))
                         {
                             MsgBox.ShowMessage(0, "باانتخاب حالت پاس شده یا نقدی، موجودی حساب بانکی منفی می شود، و حساب بانکی اجازه موجودی منفی را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -203,7 +204,7 @@ namespace EvlaLix.Amaliyat_Maly
                         {
                             string whr1 = "where  Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + DGBlank_Chek["Code_Hesab_Sarfasl_Tafsil_Hesab", DGBlank_Chek.CurrentRow.Index].Value.ToString().Replace("'", "''") + "'";
                             dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Hesab", "Select1", 0, Global_ID_tbl_SalMaly, whr1, "frmPardakht_Chek");
-                            Tempp = double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(dtPardakht_Chek.Rows[0]["M_P_Ch"].ToString());
+                            Tempp = double.Parse(dtSearch.Rows[0]["Mnd"].ToString()) - double.Parse(TMablagh_Chek.Text.Trim().Replace(",", ""));
                             if (Tempp < 0 && !Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))
                             {
                                 MsgBox.ShowMessage(0, "باانتخاب حالت پاس شده یا نقدی، موجودی حساب بانکی منفی می شود، و حساب بانکی اجازه موجودی منفی را ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
