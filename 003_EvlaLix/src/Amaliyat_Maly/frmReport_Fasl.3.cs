@@ -402,7 +402,7 @@ namespace EvlaLix.Amaliyat_Maly
                             }
                         }
                         else if (int.Parse(dtSearch.Rows[0]["Darayi_Kharidar"].ToString()) == 2 &&
-                            !(dgDForosh["Select_dgDForosh", i].Value != null && dgDForosh["Select_dgDForosh", i].Value.ToString().Trim() != string.Empty && Convert.ToBoolean(dgDForosh["Select_dgDForosh", i].Value.ToString())))
+                            !(dgDForosh["PanjDarsad_dgDForosh", i].Value != null && dgDForosh["PanjDarsad_dgDForosh", i].Value.ToString().Trim() != string.Empty && Convert.ToBoolean(dgDForosh["PanjDarsad_dgDForosh", i].Value.ToString())))
                         {
                             str = "طرفحساب " + dgDForosh["Name_TarafHesab_dgDForosh", i].Value.ToString() + "  در ردیف شماره" + (i + 1).ToString() + "  در لیست فاکتور های فروش" + Environment.NewLine;
                             str = str + ":نوع دسته بندی وزارت دارایی 'مشمولین حقیقی ماده 81' است" + Environment.NewLine;
@@ -433,7 +433,7 @@ namespace EvlaLix.Amaliyat_Maly
                             }
                         }
                         else if (int.Parse(dtSearch.Rows[0]["Darayi_Kharidar"].ToString()) == 3 &&
-                                 !(dgDForosh["Select_dgDForosh", i].Value != null && dgDForosh["Select_dgDForosh", i].Value.ToString().Trim() != string.Empty && Convert.ToBoolean(dgDForosh["Select_dgDForosh", i].Value.ToString())))
+                                 !(dgDForosh["PanjDarsad_dgDForosh", i].Value != null && dgDForosh["PanjDarsad_dgDForosh", i].Value.ToString().Trim() != string.Empty && Convert.ToBoolean(dgDForosh["PanjDarsad_dgDForosh", i].Value.ToString())))
                         {
                             str = "طرفحساب " + dgDForosh["Name_TarafHesab_dgDForosh", i].Value.ToString() + "  در ردیف شماره" + (i + 1).ToString() + "  در لیست فاکتور های فروش" + Environment.NewLine;
                             str = str + ":نوع دسته بندی وزارت دارایی 'اشخاصی که مشمول ثبت نام در نظام مالیاتی نیستند' است" + Environment.NewLine;
@@ -464,7 +464,7 @@ namespace EvlaLix.Amaliyat_Maly
                             }
                         }
                         else if (int.Parse(dtSearch.Rows[0]["Darayi_Kharidar"].ToString()) == 4 &&
-                                 !(dgDForosh["Select_dgDForosh", i].Value != null && dgDForosh["Select_dgDForosh", i].Value.ToString().Trim() != string.Empty && Convert.ToBoolean(dgDForosh["Select_dgDForosh", i].Value.ToString())))
+                                 !(dgDForosh["PanjDarsad_dgDForosh", i].Value != null && dgDForosh["PanjDarsad_dgDForosh", i].Value.ToString().Trim() != string.Empty && Convert.ToBoolean(dgDForosh["PanjDarsad_dgDForosh", i].Value.ToString())))
                         {
                             // Category 4 uses the same optional-address and code-length rules as
                             // categories 2 and 3.
