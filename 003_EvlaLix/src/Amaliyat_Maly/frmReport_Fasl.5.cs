@@ -518,7 +518,7 @@ namespace EvlaLix.Amaliyat_Maly
                 {
                     send_Info_To_Darayi_Class._Code = 1;
                     send_Info_To_Darayi_Class._HCFaslTypeCode = cmbFasl.SelectedIndex + 1;
-                    send_Info_To_Darayi_Class._HCYearCode = 1400;
+                    send_Info_To_Darayi_Class._HCYearCode = int.Parse(txtYear.Text.Trim());
                     send_Info_To_Darayi_Class.Insert_Varedat(lblAccess_File.Text.Trim());
 
                     // The same shared i field is reset here for the import grid.
@@ -544,6 +544,12 @@ namespace EvlaLix.Amaliyat_Maly
                                                     where tbl_F_Aglm.Type_tbl_F=N'tbl_F_Kh' and ID_tbl_F=" + Convert.ToInt64(dgVKharid["ID_tbl_F_Kh_dgVKharid", i].Value).ToString() + " and tbl_F_Kh.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                                 for (int k = 0; k < dtSearch.Rows.Count; k++)
                                 {
+                                    send_Info_To_Darayi_Class._Sarjam = false;
+                                    if (dgVKharid["PanjDarsad_dgVKharid", i].Value != null && dgVKharid["PanjDarsad_dgVKharid", i].Value.ToString().Trim() != string.Empty && Convert.ToBoolean(dgVKharid["PanjDarsad_dgVKharid", i].Value.ToString()) == true)
+                                    {
+                                        send_Info_To_Darayi_Class._Sarjam = true;
+                                    }
+
                                     send_Info_To_Darayi_Class._IsHagholAmalKari = false;
                                     // The +1 shift on Darayi_Kala applies to imported goods too.
                                     send_Info_To_Darayi_Class._KalaType = int.Parse(dtSearch.Rows[k]["Darayi_Kala"].ToString()) + 1;
@@ -874,7 +880,7 @@ namespace EvlaLix.Amaliyat_Maly
                     send_Info_To_Darayi_Class._Code = 1;
                     // Zero-based index plus one, so the second season is sent as 2.
                     send_Info_To_Darayi_Class._HCFaslTypeCode = cmbFasl.SelectedIndex + 1;
-                    send_Info_To_Darayi_Class._HCYearCode = 1400;
+                    send_Info_To_Darayi_Class._HCYearCode = int.Parse(txtYear.Text.Trim());
                     send_Info_To_Darayi_Class._IsSent = false;
                     // The sales header is written once, before any sales line, even when no sales
                     // row is ticked.
@@ -1661,7 +1667,7 @@ namespace EvlaLix.Amaliyat_Maly
                                     send_Info_To_Darayi_Class._KalaType = int.Parse(dtSearch.Rows[k]["Darayi_Khedmat"].ToString()) + 1;
                                     send_Info_To_Darayi_Class._KalaKhadamatName = dtSearch.Rows[k]["Name_Khedmat"].ToString();
                                     send_Info_To_Darayi_Class._KalaCode = int.Parse(dtSearch.Rows[k]["Cde_Khedmat"].ToString());
-                                    send_Info_To_Darayi_Class._BargashtType = false;
+                                    send_Info_To_Darayi_Class._BargashtType = true;
                                     send_Info_To_Darayi_Class._Price = (double.Parse(dtSearch.Rows[k]["Fi_Bed_Haz"].ToString()) * double.Parse(dtSearch.Rows[k]["Tedad"].ToString())).ToString();
                                     // The tax is the sum of its two parts, as for services. For
                                     // example, 45000 + 15000 is sent as "60000".
