@@ -46,6 +46,7 @@ namespace EvlaLix.Amaliyat_Maly
                     FarsiMessageBox.MsgBox.ShowMessage
               (0, ".کد اقتصادی برای شرکت وارد نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    return false;
                 }
 
                 if (dtompany.Rows[0]["NSabt_Comp"].ToString() == "1" && dtompany.Rows[0]["Shenase_Comp"].ToString() == "")
