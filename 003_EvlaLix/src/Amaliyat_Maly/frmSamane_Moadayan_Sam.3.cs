@@ -49,6 +49,7 @@ from tbl_Comp where ID_tbl_Comp=1");
                   "تایید", "بله", "انصراف",
                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                   MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    return false;
                 }
                 if (dtompany.Rows[0]["NSabt_Comp"].ToString() == "1" && dtompany.Rows[0]["Shenase_Comp"].ToString() == "")
                 {
