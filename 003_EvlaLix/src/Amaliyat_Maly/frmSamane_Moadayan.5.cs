@@ -244,7 +244,7 @@ namespace EvlaLix.Amaliyat_Maly
                         // The lookup goes by the source invoice id and type, not by
                         // ID_tbl_Samane_Moadayan, so every record ever made for this invoice is
                         // returned.
-                        dtSearch = Samane.select("select Subject_Sorathesab,Type_Sorathesab,TypeSend_MySelf_Sam from tbl_Samane_Moadayan where Type_tbl_F=N'tbl_FF' and ID_tbl_F=" + long.Parse(dgForosh["ID_tbl_FF", i].Value.ToString()).ToString());
+                        dtSearch = Samane.select("select Subject_Sorathesab,Type_Sorathesab,TypeSend_MySelf_Sam from tbl_Samane_Moadayan where Type_tbl_F=N'tbl_FF' and ID_tbl_F=" + long.Parse(dgForosh["ID_tbl_FF", i].Value.ToString()).ToString() + " order by ID_tbl_Samane_Moadayan");
                         if (dtSearch.Rows.Count > 0)
                         {
                             // The checks read the last row returned, so with several rows for one

@@ -322,9 +322,9 @@ namespace EvlaLix.Amaliyat_Maly
                     {
                         #region شرایط برای ثبت و اصلاح و ابطال
 
-                        // This query has no ORDER BY, so the "last row" used below is whichever
-                        // row the database returns last.
-                        dtSearch = Samane.select("select Subject_Sorathesab,Type_Sorathesab,TypeSend_MySelf_Sam from tbl_Samane_Moadayan where Type_tbl_F=N'tbl_FF' and ID_tbl_F=" + long.Parse(dgForosh["ID_tbl_FF", i].Value.ToString()).ToString()); //tbl_Samane_Moadayan
+                        // The rows are ordered by record ID, so the "last row" used below is the
+                        // newest record for the invoice.
+                        dtSearch = Samane.select("select Subject_Sorathesab,Type_Sorathesab,TypeSend_MySelf_Sam from tbl_Samane_Moadayan where Type_tbl_F=N'tbl_FF' and ID_tbl_F=" + long.Parse(dgForosh["ID_tbl_FF", i].Value.ToString()).ToString() + " order by ID_tbl_Samane_Moadayan"); //tbl_Samane_Moadayan
 
                         if (dtSearch.Rows.Count > 0)
                         {
