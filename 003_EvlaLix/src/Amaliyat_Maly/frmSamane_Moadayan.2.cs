@@ -149,27 +149,26 @@ namespace EvlaLix.Amaliyat_Maly
                 // --- فیلتر بر اساس وضعیت فاکتور ---
                 if (rdoNot_Send.Checked)
                 {
-                    // The send-status branches replace the whole report description with
-                    // cmbSearch.Text plus the status. Any field, user or date text built above is
-                    // discarded.
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای ارسال نشده";
+                    // The send-status branches append the status to the report description built
+                    // above.
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای ارسال نشده";
                 }
                 else if (rdoSend.Checked)
                 {
                     // States 0 through 3 all count as sent. State 4 is edited and state 5 is
                     // cancelled.
                     Where_Querey_In_tbl_Samane += " AND(State_Sorathesab=0 OR State_Sorathesab=1 OR State_Sorathesab=2 OR State_Sorathesab=3)";
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای ارسال شده";
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای ارسال شده";
                 }
                 else if (rdoEdit.Checked)
                 {
                     Where_Querey_In_tbl_Samane += " AND(State_Sorathesab=4)";
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای اصلاح شده";
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای اصلاح شده";
                 }
                 else if (rdoDown.Checked)
                 {
                     Where_Querey_In_tbl_Samane += " AND(State_Sorathesab=5)";
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای ابطال شده";
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای ابطال شده";
                 }
 
                 // --- فقط فاکتورهای فروش (Spnd_F = False) با تفکیک ارسال نشده / ارسال شده ---

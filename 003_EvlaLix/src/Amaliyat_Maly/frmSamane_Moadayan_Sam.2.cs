@@ -131,25 +131,25 @@ namespace EvlaLix.Amaliyat_Maly
 
                 if (rdoNot_Send.Checked)
                 {
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای ارسال نشده";
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای ارسال نشده";
 
                 }
                 else if (rdoSend.Checked)
                 {
                     Where_Querey_In_tbl_Samane += " AND(State_Sorathesab=0 OR State_Sorathesab=1 OR State_Sorathesab=2 OR State_Sorathesab=3)";
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای ارسال شده";
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای ارسال شده";
 
                 }
                 else if (rdoEdit.Checked)
                 {
                     Where_Querey_In_tbl_Samane += " AND(State_Sorathesab=4)";
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای اصلاح شده";
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای اصلاح شده";
 
                 }
                 else if (rdoDown.Checked)
                 {
                     Where_Querey_In_tbl_Samane += " AND(State_Sorathesab=5)";
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای ابطال شده";
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای ابطال شده";
 
                 }
                 Where_Querey_In_Forosh += " AND(Spnd_F='False') ";

@@ -150,10 +150,9 @@ namespace EvlaLix.Amaliyat_Maly
                 if(rdoNot_Send.Checked)
                 {
                     
-                    // This assignment replaces the text built so far, so the report caption loses
-                    // the entered value, user and date conditions and keeps only the field name
-                    // and the state.
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای ارسال نشده";
+                    // The state is appended to the text built so far, so the report caption keeps
+                    // the field name, the entered value, user and date conditions.
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای ارسال نشده";
                 }
                 else if(rdoSend.Checked)
                 {
@@ -162,21 +161,21 @@ namespace EvlaLix.Amaliyat_Maly
                     // and 5 as cancelled, so the three choices never overlap.
                     Where_Querey_In_tbl_Samane_Khed = Where_Querey_In_tbl_Samane_Khed + " AND(State_Sorathesab=0 OR State_Sorathesab=1 OR State_Sorathesab=2 OR State_Sorathesab=3)";
                     
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای ارسال شده";
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای ارسال شده";
                 }
                 else if(rdoEdit.Checked)
                 {
                     
                     Where_Querey_In_tbl_Samane_Khed = Where_Querey_In_tbl_Samane_Khed + " AND(State_Sorathesab=4)";
                     
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای اصلاح شده";
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای اصلاح شده";
                 }
                 else if(rdoDown.Checked)
                 {
                     
                     Where_Querey_In_tbl_Samane_Khed = Where_Querey_In_tbl_Samane_Khed + " AND(State_Sorathesab=5)";
                    
-                    Report_Query_Persian_Conditions = cmbSearch.Text + " : فاکتورهای ابطال شده";
+                    Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " : فاکتورهای ابطال شده";
                 }
                 //----------------------------------------
 
