@@ -47,6 +47,7 @@ namespace EvlaLix.Amaliyat_Maly
                 if (dtompany.Rows[0]["Code_E_Comp"].ToString() == "")
                 {
                     MsgBox.ShowMessage(0, ".کد اقتصادی برای شرکت وارد نشده است", "خطا");
+                    return false;
                 }
                 if (dtompany.Rows[0]["NSabt_Comp"].ToString() == "1" && dtompany.Rows[0]["Shenase_Comp"].ToString() == "")
                 {
