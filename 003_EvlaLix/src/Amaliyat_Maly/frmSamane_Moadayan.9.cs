@@ -347,7 +347,7 @@ namespace EvlaLix.Amaliyat_Maly
                                 }
                     }
                     // The refresh runs after the dialog closes, and also when no row was checked.
-                    Search_Forosh();
+                    Search_Khed();
                 }
             }
             catch (Exception ss)

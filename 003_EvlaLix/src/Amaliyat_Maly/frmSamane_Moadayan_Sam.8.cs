@@ -74,7 +74,7 @@ namespace EvlaLix.Amaliyat_Maly
                                     this.Cursor = Cursors.Default;
                                     return;
                                 }
-                                else if (dtSearch.Rows[0]["TypeSend_MySelf_Sam"].ToString() == "Sam")
+                                else if (dtSearch.Rows[0]["TypeSend_MySelf_Sam"].ToString() == "MySelf")
                                 {
                                     MsgBox.ShowMessage(0, "فاکتور خدمت انتخاب شده توسط خود مودی ارسال شده است. برای انجام تغییرات به صفحه مربوطه مراجعه نمایید", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                                     MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -161,7 +161,7 @@ namespace EvlaLix.Amaliyat_Maly
                         }
                     }
                     // This refresh also runs when no row was checked or the editor was cancelled.
-                    Search_Forosh();
+                    Search_Khed();
                 }
             }
             catch (Exception Err)
