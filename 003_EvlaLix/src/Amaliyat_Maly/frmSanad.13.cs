@@ -502,6 +502,8 @@ namespace EvlaLix.Amaliyat_Maly
                         GlobalVars.Global_ID_tbl_S1 = long.Parse(dtSearch.Rows[0]["ID_tbl_S1"].ToString());
                         Load_Dt_Information();
                         btnImport_Excel.Enabled = false;
+                        GlobalVars.Update_Action = "cancel";
+                        Call_From_Page = "";
                     }
                     else
                     {
