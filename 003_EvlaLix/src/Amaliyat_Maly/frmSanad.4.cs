@@ -84,9 +84,9 @@ namespace EvlaLix.Amaliyat_Maly
                         {
                             DGS2.Rows[DGS2.CurrentRow.Index].Cells["Name_HsMt_S2"].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
 
-                            // Code_Hst_S2 is assumed non-null here. Blanking it elsewhere in this
-                            // method always writes "" rather than null.
-                            if (DGS2.Rows[DGS2.CurrentRow.Index].Cells["Code_Hst_S2"].Value.ToString() == "")
+                            // A null Code_Hst_S2, as on a new row, counts as empty here. Blanking it
+                            // elsewhere in this method always writes "" rather than null.
+                            if (DGS2.Rows[DGS2.CurrentRow.Index].Cells["Code_Hst_S2"].Value == null || DGS2.Rows[DGS2.CurrentRow.Index].Cells["Code_Hst_S2"].Value.ToString() == "")
                             {
                                 #region اگر هیچ کد حساب تفصیل شخص و یا پرسنل و یا یکی از صنوف ایجاد شده باشد به معنی عدم انتخاب و رنگ قرمز نشان داده می شود
                                 TCell = DGS2.Rows[DGS2.CurrentRow.Index].Cells["Code_Hst_S2"];
@@ -170,15 +170,15 @@ namespace EvlaLix.Amaliyat_Maly
 
                 #region اگر ارزی بودم مبالغ مرتبط با تعداد جایگذاری شود
                 // Either currency id being null or "0" zeroes Mbg_Arz1. The conversion below then
-                // yields a zero base amount and a zero line amount.
+                // does not run, so the line amount is kept.
                 if (DGS2.Rows[DGS2.CurrentRow.Index].Cells["ID_tbl_Arz1"].Value == null || DGS2.Rows[DGS2.CurrentRow.Index].Cells["ID_tbl_Arz1"].Value.ToString() == "0") DGS2.Rows[DGS2.CurrentRow.Index].Cells["Mbg_Arz1"].Value = "0";
                 if (DGS2.Rows[DGS2.CurrentRow.Index].Cells["ID_tbl_Arz_Mabna"].Value == null || DGS2.Rows[DGS2.CurrentRow.Index].Cells["ID_tbl_Arz_Mabna"].Value.ToString() == "0") DGS2.Rows[DGS2.CurrentRow.Index].Cells["Mbg_Arz1"].Value = "0";
                 
-                // The grouping is !(A) || (B && C). The conversion runs when Arz1 is set, or when
-                // Arz_Mabna is set, so one currency id is enough. A null ID_tbl_Arz1 or
+                // The grouping is !(A) && B && C. The conversion runs only when Arz1 and
+                // Arz_Mabna are both set. A null ID_tbl_Arz1 or
                 // ID_tbl_Arz_Mabna makes the ToString call throw into the catch block.
                 if (!(DGS2.Rows[DGS2.CurrentRow.Index].Cells["ID_tbl_Arz1"].Value.ToString() == "0" || DGS2.Rows[DGS2.CurrentRow.Index].Cells["ID_tbl_Arz1"].Value.ToString() == "")
-                    || DGS2.Rows[DGS2.CurrentRow.Index].Cells["ID_tbl_Arz_Mabna"].Value.ToString() != "0" && DGS2.Rows[DGS2.CurrentRow.Index].Cells["ID_tbl_Arz_Mabna"].Value.ToString() != "")
+                    && DGS2.Rows[DGS2.CurrentRow.Index].Cells["ID_tbl_Arz_Mabna"].Value.ToString() != "0" && DGS2.Rows[DGS2.CurrentRow.Index].Cells["ID_tbl_Arz_Mabna"].Value.ToString() != "")
                 {
                     // The base amount is Mbg_Arz1 times Tmbg. For example, 3 × 2 = 6. That result
                     // times Mbg_Arz_Riyal, rounded, replaces the amount. For example, 6 × 50000 =
