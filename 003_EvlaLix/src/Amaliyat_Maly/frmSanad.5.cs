@@ -47,7 +47,7 @@ namespace EvlaLix.Amaliyat_Maly
                             // tell whether the current line was deleted.
                             var Row_Count = DGS2.Rows.Count;
                             // A line counts as blank when all four account code and name cells are
-                            // empty and the debit or the credit is zero or less. The amounts are
+                            // empty and both the debit and the credit are zero or less. The amounts are
                             // read with thousands commas removed, so "1,500" is read as 1500. A
                             // non-numeric amount makes double.Parse throw, and the catch block
                             // below reports it.
@@ -61,7 +61,7 @@ namespace EvlaLix.Amaliyat_Maly
                                     .Trim() == "" &&
                                 (double
                                     .Parse(DGS2.Rows[DGS2.CurrentRow.Index].Cells["Bedehkar_S2"].Value.ToString()
-                                        .Replace(",", "").Trim()) <= 0 ||
+                                        .Replace(",", "").Trim()) <= 0 &&
                                  double.Parse(DGS2.Rows[DGS2.CurrentRow.Index].Cells["Bestankar_S2"].Value
                                      .ToString().Replace(",", "").Trim()) <= 0))
                             {
