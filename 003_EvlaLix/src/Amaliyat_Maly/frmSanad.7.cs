@@ -329,23 +329,24 @@ namespace EvlaLix.Amaliyat_Maly
                             if (int.Parse(arr1[i, 0, 0]) == int.Parse(dtSearch.Rows[r1]["ID_tbl_Self_Hesab_S2"].ToString()) &&
                                 dtSearch.Rows[r1]["Name_tbl_Self_Hesab_S2"].ToString() == "tbl_Hesab")
                             {
-                                // The matched stored row is not read again below. The check uses
-                                // only the grid sums and the current "Mnd", so the matched and
-                                // unmatched paths give the same result.
+                                // The matched stored row's sums are taken back out of the current
+                                // "Mnd" before the grid sums are applied, so the voucher's old
+                                // lines are not counted twice.
                                 f = true;
                                 #region بررسی مغایرت حالت کنونی با حالت قبل از ویرایش که در دیتا بیس ذخیره شده اند
                                 #region بررسی در حالت حساب بانکی
                                 dtProc = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Hesab", "Select2", int.Parse(arr1[i, 0, 0]), GlobalVars.Global_ID_tbl_SalMaly, "", "tbl_Hesab_Class");
-                                // The net is debit minus credit from the grid totals.
-                                Tempp = double.Parse(arr1[i, 0, 1]) - double.Parse(arr1[i, 1, 0]);
+                                // The net is debit minus credit from the grid totals, less the
+                                // stored net of this voucher's old lines.
+                                Tempp = double.Parse(arr1[i, 0, 1]) - double.Parse(arr1[i, 1, 0]) - (double.Parse(dtSearch.Rows[r1]["Sum_Bedehkar_S2"].ToString()) - double.Parse(dtSearch.Rows[r1]["Sum_Bestankar_S2"].ToString()));
                                 if (Tempp < 0)
                                 {
                                     Tempp = Math.Abs(Tempp);
                                     // Worked examples for a net of -50. With a balance of 100 the
-                                    // result is 100 - 50 = 50. With a balance of -20 it is -20 +
-                                    // 50 = 30. A net of +40 on a balance of 100 gives 140.
+                                    // result is 100 - 50 = 50. With a balance of -20 it is -20 -
+                                    // 50 = -70. A net of +40 on a balance of 100 gives 140.
                                     if (double.Parse(dtProc.Rows[0]["Mnd"].ToString()) < 0)
-                                        Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) + Tempp;
+                                        Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) - Tempp;
                                     else
                                         Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) - Tempp;
                                 }
@@ -390,7 +391,7 @@ namespace EvlaLix.Amaliyat_Maly
                             {
                                 Tempp = Math.Abs(Tempp);
                                 if (double.Parse(dtProc.Rows[0]["Mnd"].ToString()) < 0)
-                                    Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) + Tempp;
+                                    Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) - Tempp;
                                 else
                                     Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) - Tempp;
                             }
@@ -438,12 +439,13 @@ namespace EvlaLix.Amaliyat_Maly
                                 // "Proc_tbl_Sandog". Rows[0] is read without a count check, so an
                                 // empty result ends up in the catch.
                                 dtProc = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Sandog", "Select2", int.Parse(arr2[i, 0, 0]), GlobalVars.Global_ID_tbl_SalMaly, "", "frmSanad");
-                                Tempp = double.Parse(arr2[i, 0, 1]) - double.Parse(arr2[i, 1, 0]);
+                                // As for bank accounts, the stored net of this voucher's old lines is taken out.
+                                Tempp = double.Parse(arr2[i, 0, 1]) - double.Parse(arr2[i, 1, 0]) - (double.Parse(dtSearch.Rows[r2]["Sum_Bedehkar_S2"].ToString()) - double.Parse(dtSearch.Rows[r2]["Sum_Bestankar_S2"].ToString()));
                                 if (Tempp < 0)
                                 {
                                     Tempp = Math.Abs(Tempp);
                                     if (double.Parse(dtProc.Rows[0]["Mnd"].ToString()) < 0)
-                                        Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) + Tempp;
+                                        Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) - Tempp;
                                     else
                                         Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) - Tempp;
                                 }
@@ -483,7 +485,7 @@ namespace EvlaLix.Amaliyat_Maly
                             {
                                 Tempp = Math.Abs(Tempp);
                                 if (double.Parse(dtProc.Rows[0]["Mnd"].ToString()) < 0)
-                                    Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) + Tempp;
+                                    Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) - Tempp;
                                 else
                                     Tempp = double.Parse(dtProc.Rows[0]["Mnd"].ToString()) - Tempp;
                             }
