@@ -143,6 +143,7 @@ namespace EvlaLix.Amaliyat_Maly
                 }
                 else if (f == DialogResult.Yes)
                 {
+                    return;
                 }
             }
             // From here on the form becomes a blank new voucher. The date is in Shamsi form, and
