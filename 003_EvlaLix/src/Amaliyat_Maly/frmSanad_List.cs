@@ -155,7 +155,7 @@ namespace EvlaLix.Amaliyat_Maly
                 // once Sortt is set.
                 if (This_Page_Load_First) return;
                 // top(600) caps the default list at 600 rows. This string also serves as the "no
-                // filter" state that btnPrint_List_Click tests by length.
+                // filter" state that btnPrint_List_Click tells apart by its first character.
                 Where_Querey_In_Sanad = "top(600)@@" + Sortt;
                 dtS1 = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_S1", "List_S1", 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, Where_Querey_In_Sanad, "frmSanad_List");
                 if (dtS1.Rows.Count > 0)
@@ -344,14 +344,14 @@ namespace EvlaLix.Amaliyat_Maly
                 {
                     if (Where_Querey_In_Sanad == "")
                     {
-                        Where_Querey_In_Sanad = "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim() + "'" + " AND " + "N'" + txtDate2.Text.Trim() + "'" + ")";
-                        Where_Querey_In_Sanad_ExportExcell = "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim() + "'" + " AND " + "N'" + txtDate2.Text.Trim() + "'" + ")";
+                        Where_Querey_In_Sanad = "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim().Replace("'", "''") + "'" + " AND " + "N'" + txtDate2.Text.Trim().Replace("'", "''") + "'" + ")";
+                        Where_Querey_In_Sanad_ExportExcell = "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim().Replace("'", "''") + "'" + " AND " + "N'" + txtDate2.Text.Trim().Replace("'", "''") + "'" + ")";
                         Report_Query_Persian_Conditions = "تاریخ سند از : " + txtDate1.Text + "تا : " + txtDate2.Text;
                     }
                     else if (Where_Querey_In_Sanad != "")
                     {
-                        Where_Querey_In_Sanad = Where_Querey_In_Sanad + "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim() + "'" + " AND " + "N'" + txtDate2.Text.Trim() + "'" + ")";
-                        Where_Querey_In_Sanad_ExportExcell = Where_Querey_In_Sanad_ExportExcell + "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim() + "'" + " AND " + "N'" + txtDate2.Text.Trim() + "'" + ")";
+                        Where_Querey_In_Sanad = Where_Querey_In_Sanad + "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim().Replace("'", "''") + "'" + " AND " + "N'" + txtDate2.Text.Trim().Replace("'", "''") + "'" + ")";
+                        Where_Querey_In_Sanad_ExportExcell = Where_Querey_In_Sanad_ExportExcell + "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim().Replace("'", "''") + "'" + " AND " + "N'" + txtDate2.Text.Trim().Replace("'", "''") + "'" + ")";
                         Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + "  -  " + "تاریخ سند از : " + txtDate1.Text + "تا : " + txtDate2.Text;
                     }
                 }
@@ -491,6 +491,12 @@ namespace EvlaLix.Amaliyat_Maly
             {
                 if (DGS1.Rows.Count > 0)
                 {
+                    DataRow DrRights = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmSanad_Save_Edit");
+                    if (DrRights == null)
+                    {
+                        FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش سند را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        return;
+                    }
                     // The row is checked again against the database within the current fiscal
                     // year, because the grid may be stale.
                     dtSearch = s1_class.select("select ID_tbl_S1 from tbl_S1 where ID_tbl_S1=" + DGS1["ID_tbl_S1", DGS1.CurrentRow.Index].Value.ToString() +
@@ -773,6 +779,8 @@ namespace EvlaLix.Amaliyat_Maly
                 for (countt = 0; countt < dtOld_S1.Rows.Count; countt++)
                 {
                     Tempp = 0;
+                    bestankar = 0;
+                    bedehkar = 0;
                     // If a line's Created_By_Tb_I_S2 is not an integer, int.Parse throws and the
                     // catch returns false, so the voucher is kept.
                     id_sandog_hesab = int.Parse(dtOld_S1.Rows[countt]["Created_By_Tb_I_S2"].ToString());
@@ -1045,6 +1053,18 @@ namespace EvlaLix.Amaliyat_Maly
         {
             try
             {
+                DataRow DrRights = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmSanad_Save_Edit");
+                if (DrRights == null)
+                {
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش سند را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    return;
+                }
+                dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "frmSanad_List");
+                if (dtSearch.Rows.Count > 0)
+                {
+                    FarsiMessageBox.MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    return;
+                }
                 DialogResult dialog = FarsiMessageBox.MsgBox.ShowMessage(0, "شماره گذاری مجدد اسناد صورت می گیرد، آیا ادامه می دهید؟", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 if (dialog == DialogResult.No)
                 {
@@ -1094,11 +1114,11 @@ namespace EvlaLix.Amaliyat_Maly
             try
             {
                 string Where_search_Report = "";
-                // The longest unfiltered string is "top(600)@@ORDER BY Number_S1,Date_S1 DESC" at
-                // exactly 41 characters, and the others are 33, 31 or 10. So every unfiltered
+                // A filtered string always begins with '@', while an unfiltered one begins with
+                // "top(600)@@". So every unfiltered
                 // state falls to "@@", which has no top, no filter and no sort, and the printed
                 // list then covers every voucher of the year rather than the 600 on screen.
-                if (Where_Querey_In_Sanad.Length > 41)
+                if (Where_Querey_In_Sanad.StartsWith("@"))
                     Where_search_Report = Where_Querey_In_Sanad;
                 else
                     Where_search_Report = "@@";
