@@ -793,11 +793,13 @@ namespace EvlaLix.Amaliyat_Maly
             "پرســـش؟", "انصراف", "خیر", "بله", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3,
              MessageBoxOptions.RightAlign);
 
-            // A Cancel result saves, and e.Cancel stays unset, so the form closes after the save
-            // attempt. Yes cancels the close. No closes without saving.
+            // A Cancel result saves, and the form closes only if the save completes. Yes cancels
+            // the close. No closes without saving.
             if (Result == DialogResult.Cancel)
             {
                 btnSave_Click(null, null);
+                if (Save_Final == false)
+                    e.Cancel = true;
             }
             else if (Result == DialogResult.Yes)
             {
