@@ -114,7 +114,7 @@ namespace EvlaLix.Amaliyat_Maly
                     dgSanad.Rows.Clear();
                     // Description matching is a plain substring test and is case-sensitive.
                     var result = (from x in dtSanad.AsEnumerable()
-                                  where x.Field<string>("Desc_S1").ToString().Contains(txtSearchDesc_S1.Text.Trim())
+                                  where (x.Field<string>("Desc_S1") ?? String.Empty).Contains(txtSearchDesc_S1.Text.Trim())
                                   select x).ToList();
                     if (result.Count > 0)
                         dgSanad.DataSource = result.CopyToDataTable();
@@ -141,7 +141,7 @@ namespace EvlaLix.Amaliyat_Maly
                     dgSanad.DataSource = null;
                     dgSanad.Rows.Clear();
                     var result = (from x in dtSanad.AsEnumerable()
-                                  where x.Field<string>("Desc_S2").ToString().Contains(txtSearchDesc_S2.Text.Trim())
+                                  where (x.Field<string>("Desc_S2") ?? String.Empty).Contains(txtSearchDesc_S2.Text.Trim())
                                   select x).ToList();
                     if (result.Count > 0)
                         dgSanad.DataSource = result.CopyToDataTable();
