@@ -175,16 +175,19 @@ public partial class frmSoldalin : Form
                     }
 
                     // Highlighting uses the stored index, but the index is then re-derived by
-                    // matching Selected_Code_Hesab_Koll against the code column. First() throws if
-                    // no row matches, and the empty catch below then swallows it, so the caption
-                    // stops at the group part.
-                    DataGridViewRow r = dgKoll.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Code_Hesab_Sarfasl_dgKoll"].Value.ToString().Equals(Selected_Code_Hesab_Koll)).First();
-                    dgKoll_Index = r.Index;
+                    // matching Selected_Code_Hesab_Koll against the code column. If no row
+                    // matches, the koll part is left out of the caption and the lower levels
+                    // are still processed.
+                    DataGridViewRow r = dgKoll.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Code_Hesab_Sarfasl_dgKoll"].Value.ToString().Equals(Selected_Code_Hesab_Koll)).FirstOrDefault();
+                    if (r != null)
+                    {
+                        dgKoll_Index = r.Index;
 
-                    if (lblFilter.Text.Trim() == "")
-                        lblFilter.Text = dgKoll["Name_Hesab_Sarfasl_dgKoll", dgKoll_Index].Value.ToString() + "::" + Selected_Code_Hesab_Koll;
-                    else
-                        lblFilter.Text += " // " + dgKoll["Name_Hesab_Sarfasl_dgKoll", dgKoll_Index].Value.ToString() + "::" + Selected_Code_Hesab_Koll;
+                        if (lblFilter.Text.Trim() == "")
+                            lblFilter.Text = dgKoll["Name_Hesab_Sarfasl_dgKoll", dgKoll_Index].Value.ToString() + "::" + Selected_Code_Hesab_Koll;
+                        else
+                            lblFilter.Text += " // " + dgKoll["Name_Hesab_Sarfasl_dgKoll", dgKoll_Index].Value.ToString() + "::" + Selected_Code_Hesab_Koll;
+                    }
                 }
             }
 
