@@ -70,7 +70,7 @@ namespace EvlaLix.Amaliyat_Maly
                 dtSearch = s1_class.select("select End_Date from tbl_ReC_Bah where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " order by ID_tbl_ReC_Bah desc");
                 if (dtSearch.Rows.Count > 0)
                 {
-                    if (Shamsi_Date.Check_Date_IS_Lower_Or_No(TDate1_Moein.Text, dtSearch.Rows[0]["End_Date"].ToString()) == false)
+                    if (chkDate_Moein.Checked == false || Shamsi_Date.Check_Date_IS_Lower_Or_No(TDate1_Moein.Text, dtSearch.Rows[0]["End_Date"].ToString()) == false)
                     {
                         FarsiMessageBox.MsgBox.ShowMessage(0, "تاریخ انتقال معین قبل از محاسبه بهای تمام شده می باشد، امکان انتقال وجود ندارد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); TDate1_Moein.Focus(); TDate1_Moein.SelectAll();
                         return false;

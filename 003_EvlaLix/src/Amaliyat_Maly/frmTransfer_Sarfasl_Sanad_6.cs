@@ -97,11 +97,10 @@ namespace EvlaLix.Amaliyat_Maly
                 dtSearch = s1_class.select("select End_Date from tbl_ReC_Bah where ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly + " order by ID_tbl_ReC_Bah desc");
                 if (dtSearch.Rows.Count > 0)
                 {
-                    // This check runs even when chkDate_Tafsil is unchecked, so the text in
-                    // TDate1_Tafsil is compared whether or not the date filter is in use. It calls
-                    // the same helper as the range check, with the start date first and the latest
-                    // cost-calculation end date second.
-                    if (Shamsi_Date.Check_Date_IS_Lower_Or_No(TDate1_Tafsil.Text, dtSearch.Rows[0]["End_Date"].ToString()) == false)
+                    // With chkDate_Tafsil unchecked every date of the year is moved, so the
+                    // transfer is refused. Otherwise the start date is compared with the latest
+                    // cost-calculation end date.
+                    if (chkDate_Tafsil.Checked == false || Shamsi_Date.Check_Date_IS_Lower_Or_No(TDate1_Tafsil.Text, dtSearch.Rows[0]["End_Date"].ToString()) == false)
                     {
                         FarsiMessageBox.MsgBox.ShowMessage(0, "تاریخ انتقال معین قبل از محاسبه بهای تمام شده می باشد، امکان انتقال وجود ندارد", "خطا");
                         TDate1_Tafsil.Focus();
