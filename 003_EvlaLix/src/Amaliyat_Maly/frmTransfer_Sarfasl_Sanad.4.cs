@@ -18,6 +18,8 @@ namespace EvlaLix.Amaliyat_Maly
             // account (Moen) and the source detail account (Tafsl). Any exception, such as a null
             // cell value or no current row, ends in a message box rather than escaping the
             // handler.
+            if (e.KeyCode != Keys.Enter)
+                return;
             try
             {
                 if (dg1["Nam_Moen_Az_Tafsil", dg1.CurrentRow.Index].Selected || dg1["Cd_Moen_Az_Tafsil", dg1.CurrentRow.Index].Selected)

@@ -10,12 +10,14 @@ namespace EvlaLix.Amaliyat_Maly
     public partial class frmTransfer_Sarfasl_Sanad : Form
     {
         /// <summary>
-        /// Every key press in dg2 runs this handler, so a selected account cell opens the matching
-        /// search dialog on any key. The general-account block runs first, so its result is already
-        /// in the row when the detail block below reads it.
+        /// Enter in dg2 on a selected account cell opens the matching search dialog. The
+        /// general-account block runs first, so its result is already in the row when the detail
+        /// block below reads it.
         /// </summary>
         void dg2_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+                return;
             try
             {
                 if (dg2["Nam_Moen_To_Tafsil", dg2.CurrentRow.Index].Selected || dg2["Cd_Moen_To_Tafsil", dg2.CurrentRow.Index].Selected)
