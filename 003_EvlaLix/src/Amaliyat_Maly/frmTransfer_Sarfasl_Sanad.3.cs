@@ -71,7 +71,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                         // Quotes are doubled so a code containing ' stays inside the N'...'
                         // literal. If no ledger row matches, the code and name stay in the grid
-                        // but the table name and id are left as they were.
+                        // and the table name and id are cleared.
                         dtSearch = s1_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
@@ -80,6 +80,8 @@ namespace EvlaLix.Amaliyat_Maly
                         }
                         else
                         {
+                            dg1["Name_tbl_Hesab_Az_Tafsil", dg1.CurrentRow.Index].Value = "";
+                            dg1["ID_tbl_Hesab_Az_Tafsil", dg1.CurrentRow.Index].Value = "0";
                             MsgBox.ShowMessage(0, "حساب معین از، 'در قسمت انتقال حساب تفصیل' در سیستم موجود نمی باشد", "خطا", "تایید");
                         }
                     }

@@ -72,8 +72,8 @@ namespace EvlaLix.Amaliyat_Maly
                         dg1["Nam_Moen_Az_Tafsil", dg1.CurrentRow.Index].Value = GlobalVars.Global_Name_Hesab_Sarfasl;
 
                         // Quotes are doubled so the code can sit inside the N'...' literal. An
-                        // unknown code keeps the code and name in the cells but leaves the table
-                        // name and id as they were, and only shows a warning.
+                        // unknown code keeps the code and name in the cells, clears the table
+                        // name and id, and shows a warning.
                         dtSearch = s1_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
@@ -82,6 +82,8 @@ namespace EvlaLix.Amaliyat_Maly
                         }
                         else
                         {
+                            dg1["Name_tbl_Hesab_Az_Tafsil", dg1.CurrentRow.Index].Value = "";
+                            dg1["ID_tbl_Hesab_Az_Tafsil", dg1.CurrentRow.Index].Value = "0";
                             MsgBox.ShowMessage(0, "حساب معین از، 'در قسمت انتقال حساب تفصیل' در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }
                     }

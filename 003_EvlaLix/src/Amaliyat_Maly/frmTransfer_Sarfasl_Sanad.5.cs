@@ -70,8 +70,10 @@ namespace EvlaLix.Amaliyat_Maly
 						}
 						else
 						{
-							// The row keeps the code and name from the dialog, but Name_tbl and ID
-							// stay as they were.
+							// The row keeps the code and name from the dialog, and Name_tbl and ID
+							// are cleared.
+							dg2["Name_tbl_Hesab_To_Tafsil", dg2.CurrentRow.Index].Value = "";
+							dg2["ID_tbl_Hesab_To_Tafsil", dg2.CurrentRow.Index].Value = "0";
 							MsgBox.ShowMessage(0, "حساب معین به، 'در قسمت انتقال حساب تفصیل' در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 						}
 					}

@@ -78,7 +78,11 @@ namespace EvlaLix.Amaliyat_Maly
                             dg2["ID_tbl_Hesab_To_Tafsil", dg2.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
                         }
                         else
+                        {
+                            dg2["Name_tbl_Hesab_To_Tafsil", dg2.CurrentRow.Index].Value = "";
+                            dg2["ID_tbl_Hesab_To_Tafsil", dg2.CurrentRow.Index].Value = "0";
                             FarsiMessageBox.MsgBox.ShowMessage(0, "حساب معین به، 'در قسمت انتقال حساب تفصیل' در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        }
                     }
 
                 }
