@@ -106,7 +106,7 @@ namespace EvlaLix.Amaliyat_Maly
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".دریافت کننده(حساب سرفصل) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                this.Close_This_Page_Without_Update = "Close_With_Update";
+                                this.Close_This_Page_Without_Update = "Close_Without_Update";
                                 this.Close();
                                 return;
                             }
@@ -118,7 +118,7 @@ namespace EvlaLix.Amaliyat_Maly
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".دریافت کننده(صندوق) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                this.Close_This_Page_Without_Update = "Close_With_Update";
+                                this.Close_This_Page_Without_Update = "Close_Without_Update";
                                 this.Close();
                                 return;
                             }
@@ -130,7 +130,7 @@ namespace EvlaLix.Amaliyat_Maly
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".دریافت کننده(حساب بانکی) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                this.Close_This_Page_Without_Update = "Close_With_Update";
+                                this.Close_This_Page_Without_Update = "Close_Without_Update";
                                 this.Close();
                                 return;
                             }
@@ -140,7 +140,7 @@ namespace EvlaLix.Amaliyat_Maly
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".دریافت کننده(حساب صاحبان سرمایه) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                this.Close_This_Page_Without_Update = "Close_With_Update";
+                                this.Close_This_Page_Without_Update = "Close_Without_Update";
                                 this.Close();
                                 return;
                             }
@@ -155,7 +155,7 @@ namespace EvlaLix.Amaliyat_Maly
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".دریافت کننده(تنخواه گردان ریالی) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                this.Close_This_Page_Without_Update = "Close_With_Update";
+                                this.Close_This_Page_Without_Update = "Close_Without_Update";
                                 this.Close();
                                 return;
                             }
@@ -165,7 +165,7 @@ namespace EvlaLix.Amaliyat_Maly
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".دریافت کننده(طرفحساب) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                this.Close_This_Page_Without_Update = "Close_With_Update";
+                                this.Close_This_Page_Without_Update = "Close_Without_Update";
                                 this.Close();
                                 return;
                             }
@@ -175,7 +175,7 @@ namespace EvlaLix.Amaliyat_Maly
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".دریافت کننده(انبار) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                this.Close_This_Page_Without_Update = "Close_With_Update";
+                                this.Close_This_Page_Without_Update = "Close_Without_Update";
                                 this.Close();
                                 return;
                             }
@@ -185,7 +185,7 @@ namespace EvlaLix.Amaliyat_Maly
                             if (dtSearch.Rows.Count <= 0)
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".دریافت کننده(پروژه ارسال به تولید) انتخاب شده در سیستم موجود نمی باشد", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                this.Close_This_Page_Without_Update = "Close_With_Update";
+                                this.Close_This_Page_Without_Update = "Close_Without_Update";
                                 this.Close();
                                 return;
                             }
@@ -215,9 +215,9 @@ namespace EvlaLix.Amaliyat_Maly
                 if (ID_tbl_PA > 0)
                     dt_Old_PA_Updated = Khrj_Ch_class.select("select Dt_Up,Tm_Up,ID_tbl_Users_Up from tbl_PA where ID_tbl_PA=" + ID_tbl_PA + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly);
 
-                // Maturity date, number and amount are looked up with ID_tbl_Khrj_Ch1 as the
-                // tbl_Daryaft_Chek key, and the tbl_Khrj_Ch lookup below filters on it too.
-                dtSearch = Khrj_Ch_class.select("select Dt_S_Chek,Shomare_Chek,Mablagh_Chek from tbl_Daryaft_Chek where ID_tbl_Daryaft_Chek=" + ID_tbl_Khrj_Ch1);
+                // Maturity date, number and amount are looked up with ID_tbl_Daryaft_Chek as the
+                // tbl_Daryaft_Chek key. The tbl_Khrj_Ch lookup below filters on ID_tbl_Khrj_Ch1.
+                dtSearch = Khrj_Ch_class.select("select Dt_S_Chek,Shomare_Chek,Mablagh_Chek from tbl_Daryaft_Chek where ID_tbl_Daryaft_Chek=" + ID_tbl_Daryaft_Chek);
                 TDate_Saresid_Chek.Text = dtSearch.Rows[0]["Dt_S_Chek"].ToString();
                 TDate_Pardakht_Chek.Text = Date_PA_Str;
                 TN_Chek.Text = dtSearch.Rows[0]["Shomare_Chek"].ToString();
@@ -307,6 +307,7 @@ namespace EvlaLix.Amaliyat_Maly
             }
             catch (Exception Error_)
             {
+                this.Close_This_Page_Without_Update = "Close_Without_Update";
                 FarsiMessageBox.MsgBox.ShowMessage(0, Error_.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
         }
