@@ -1,6 +1,7 @@
 using ClassLayer;
 using DataLayer;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -255,6 +256,7 @@ namespace EvlaLix.Anbar_Gardany
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            Dictionary<int, object> insertedLineIds = new Dictionary<int, object>();
             try
             {
                 if (Check_TextBoxe() == false)
@@ -463,6 +465,7 @@ namespace EvlaLix.Anbar_Gardany
 
                             dtSearch = Aglam_AnbarGardany_class.select_Taransaction("select ID_tbl_F_Aglm_Anb_G from tbl_F_Aglm_Anb_G where ID_tbl_Anb_G=" + ID_tbl_Anb_G.ToString() + " order by ID_tbl_F_Aglm_Anb_G desc");
 
+                            insertedLineIds[i] = dg["ID_tbl_F_Aglm_Anb_G", i].Value;
                             dg["ID_tbl_F_Aglm_Anb_G", i].Value = dtSearch.Rows[0]["ID_tbl_F_Aglm_Anb_G"].ToString();
                         }
                         else if (long.Parse(dg["ID_tbl_F_Aglm_Anb_G", i].Value.ToString().Trim()) != 0)
@@ -553,6 +556,8 @@ namespace EvlaLix.Anbar_Gardany
                 // to null.
                 if (DataAccessLayer.objTrans != null)
                 {
+                    foreach (KeyValuePair<int, object> kv in insertedLineIds)
+                        dg["ID_tbl_F_Aglm_Anb_G", kv.Key].Value = kv.Value;
                     DataAccessLayer.objTrans.Rollback();
                     DataAccessLayer.objTrans.Dispose();
                     DataAccessLayer.objTrans = null;
