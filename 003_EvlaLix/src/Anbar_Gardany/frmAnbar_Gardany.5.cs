@@ -156,6 +156,12 @@ namespace EvlaLix.Anbar_Gardany
                                     MsgBox.ShowMessage(0, " برای کالای " + dg["Name_Kala", x].Value.ToString() + " در ردیف " + (x + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار",
                                      "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                                      MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    if (DataAccessLayer.objTrans != null)
+                                    {
+                                        DataAccessLayer.objTrans.Rollback();
+                                        DataAccessLayer.objTrans.Dispose();
+                                        DataAccessLayer.objTrans = null;
+                                    }
                                     return;
                                 }
                                 if (dtSearch.Rows.Count > 0)
@@ -227,6 +233,12 @@ namespace EvlaLix.Anbar_Gardany
                                         MsgBox.ShowMessage(0, " برای کالای " + dg["Name_Kala", x].Value.ToString() + " در ردیف " + (x + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار",
                                    "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                                    MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                        if (DataAccessLayer.objTrans != null)
+                                        {
+                                            DataAccessLayer.objTrans.Rollback();
+                                            DataAccessLayer.objTrans.Dispose();
+                                            DataAccessLayer.objTrans = null;
+                                        }
                                         return;
                                     }
                                     if (dtSearch.Rows.Count > 0)
@@ -288,6 +300,12 @@ namespace EvlaLix.Anbar_Gardany
                                         MsgBox.ShowMessage(0, " برای کالای " + dg["Name_Kala", x].Value.ToString() + " در ردیف " + (x + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار",
                                      "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                                      MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                        if (DataAccessLayer.objTrans != null)
+                                        {
+                                            DataAccessLayer.objTrans.Rollback();
+                                            DataAccessLayer.objTrans.Dispose();
+                                            DataAccessLayer.objTrans = null;
+                                        }
                                         return;
                                     }
                                     if (dtSearch.Rows.Count > 0)
@@ -626,6 +644,12 @@ namespace EvlaLix.Anbar_Gardany
                         MsgBox.ShowMessage(0, " برای کالای " + dg["Name_Kala", x].Value.ToString() + " در ردیف " + (x + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار",
                          "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                          MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        if (DataAccessLayer.objTrans != null)
+                        {
+                            DataAccessLayer.objTrans.Rollback();
+                            DataAccessLayer.objTrans.Dispose();
+                            DataAccessLayer.objTrans = null;
+                        }
                         return;
                     }
                     // The shortfall leaves at the last unit cost, which stays the cost after it:
