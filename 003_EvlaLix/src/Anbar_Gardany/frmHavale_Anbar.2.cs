@@ -25,7 +25,7 @@ namespace EvlaLix.Anbar_Gardany
                 dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Ekhtetamye')", "frmHavale_Anbar");
                 if (dtSearch.Rows.Count > 0)
                 {
-                    Clear_Values();
+                    MsgBox.ShowMessage(0, ".سال مالی بسته شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
 
