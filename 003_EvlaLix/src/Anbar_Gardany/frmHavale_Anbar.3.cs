@@ -348,10 +348,10 @@ namespace EvlaLix.Anbar_Gardany
 
                 //ReCalculate
                 dtSearch = HavaleAnbar_class.select("select top(1) End_Date from tbl_ReC_Bah where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " order by ID_tbl_ReC_Bah desc");
-                // Only new issues (ID_tbl_HV1 <= 0) are compared with the latest cost
-                // recalculation. Edits skip this check, so the inner ID_tbl_HV1 > 0 branch is
-                // never taken from here.
-                if (ID_tbl_HV1 <= 0 && dtSearch.Rows.Count > 0)
+                // Both new and edited issues are compared with the latest cost
+                // recalculation. An edit that fails this check is handled by the inner
+                // ID_tbl_HV1 > 0 branch.
+                if (dtSearch.Rows.Count > 0)
                 {
                     // Uses the End_Date of the most recent recalculation row in this fiscal year
                     // (highest id). The comparison helper decides how a date equal to End_Date is
