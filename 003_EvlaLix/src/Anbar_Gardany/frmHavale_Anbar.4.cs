@@ -244,6 +244,7 @@ namespace EvlaLix.Anbar_Gardany
             }
             catch (Exception ER)
             {
+                Save_Final_Factor = "Not_Saved";
                 FarsiMessageBox.MsgBox.ShowMessage(0, ER.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
 
