@@ -129,11 +129,11 @@ namespace EvlaLix.Anbar_Gardany {
                 Tedad_Radif_Str = new double[Dt.Rows.Count];
                 for (int i = 0; i < Dt.Rows.Count; i++) {
                     Tedad_Radif_Str[i] = double.Parse(Dt.Rows[i]["Tedad"].ToString());
-                    dg.Rows.Add("", Dt.Rows[i]["Name_Kala"].ToString(), Dt.Rows[i]["Code_Kala"].ToString(), null,
+                    int Row_Index = dg.Rows.Add("", Dt.Rows[i]["Name_Kala"].ToString(), Dt.Rows[i]["Code_Kala"].ToString(), null,
                                   Dt.Rows[i]["V_Asl"].ToString(), Dt.Rows[i]["V_Fare"].ToString(), Dt.Rows[i]["Tedad"].ToString(), pictureDel.Image, Dt.Rows[i]["ID_tbl_Kala"].ToString(), Dt.Rows[i]["ID_tblVahede_Kala"].ToString(), "0");
-                    // The grid is indexed by i, which assumes it was empty before loading, so row
-                    // i is the one just added.
-                    Load_cmbVahed_DG(dg["ID_tbl_Kala", i].Value.ToString(), i, Dt.Rows[i]["ID_tblVahede_Kala"].ToString());
+                    // The grid is indexed by the row index returned from Rows.Add, so the row used
+                    // is the one just added.
+                    Load_cmbVahed_DG(dg["ID_tbl_Kala", Row_Index].Value.ToString(), Row_Index, Dt.Rows[i]["ID_tblVahede_Kala"].ToString());
                 }
                 // The totals are recalculated once, after all rows are in place.
                 dg_CellEndEdit(null, null);
@@ -168,9 +168,9 @@ namespace EvlaLix.Anbar_Gardany {
                 Tedad_Radif_Str = new double[Dt.Rows.Count];
                 for (int i = 0; i < Dt.Rows.Count; i++) {
                     Tedad_Radif_Str[i] = double.Parse(Dt.Rows[i]["Tedad"].ToString());
-                    dg.Rows.Add("", Dt.Rows[i]["Name_Kala"].ToString(), Dt.Rows[i]["Code_Kala"].ToString(), null,
+                    int Row_Index = dg.Rows.Add("", Dt.Rows[i]["Name_Kala"].ToString(), Dt.Rows[i]["Code_Kala"].ToString(), null,
                                   Dt.Rows[i]["V_Asl"].ToString(), Dt.Rows[i]["V_Fare"].ToString(), Dt.Rows[i]["Tedad"].ToString(), pictureDel.Image, Dt.Rows[i]["ID_tbl_Kala"].ToString(), Dt.Rows[i]["ID_tblVahede_Kala"].ToString(), "0");
-                    Load_cmbVahed_DG(dg["ID_tbl_Kala", i].Value.ToString(), i, Dt.Rows[i]["ID_tblVahede_Kala"].ToString());
+                    Load_cmbVahed_DG(dg["ID_tbl_Kala", Row_Index].Value.ToString(), Row_Index, Dt.Rows[i]["ID_tblVahede_Kala"].ToString());
                 }
                 dg_CellEndEdit(null, null);
                 Call_Search_TarafHesab_Khodro_Page = false;
@@ -201,9 +201,9 @@ namespace EvlaLix.Anbar_Gardany {
                 Tedad_Radif_Str = new double[Dt.Rows.Count];
                 for (int i = 0; i < Dt.Rows.Count; i++) {
                     Tedad_Radif_Str[i] = double.Parse(Dt.Rows[i]["Tedad"].ToString());
-                    dg.Rows.Add("", Dt.Rows[i]["Name_Kala"].ToString(), Dt.Rows[i]["Code_Kala"].ToString(), null,
+                    int Row_Index = dg.Rows.Add("", Dt.Rows[i]["Name_Kala"].ToString(), Dt.Rows[i]["Code_Kala"].ToString(), null,
                                   Dt.Rows[i]["V_Asl"].ToString(), Dt.Rows[i]["V_Fare"].ToString(), Dt.Rows[i]["Tedad"].ToString(), pictureDel.Image, Dt.Rows[i]["ID_tbl_Kala"].ToString(), Dt.Rows[i]["ID_tblVahede_Kala"].ToString(), "0");
-                    Load_cmbVahed_DG(dg["ID_tbl_Kala", i].Value.ToString(), i, Dt.Rows[i]["ID_tblVahede_Kala"].ToString());
+                    Load_cmbVahed_DG(dg["ID_tbl_Kala", Row_Index].Value.ToString(), Row_Index, Dt.Rows[i]["ID_tblVahede_Kala"].ToString());
                 }
                 dg_CellEndEdit(null, null);
                 Call_Search_TarafHesab_Khodro_Page = false;
