@@ -329,9 +329,9 @@ namespace EvlaLix.Anbar_Gardany
 
                     if (Tedad > double.Parse(dtSearch.Rows[0]["Mnd_Kala"].ToString()))
                     {
-                        if (!Convert.ToBoolean(dtSearch.Rows[r]["Alw_To_Mnus"].ToString()))
+                        if (!Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))
                         {
-                            string Msg = " موجودی کالای " + dtSearch.Rows[r]["Name_Kala"].ToString() + Environment.NewLine;
+                            string Msg = " موجودی کالای " + dtSearch.Rows[0]["Name_Kala"].ToString() + Environment.NewLine;
                             Msg += " تا تاریخ : " + dg["Dt_EAnb", dg.CurrentRow.Index].Value.ToString() + Environment.NewLine;
                             Msg += " با حذف انتقال بین انبار انتخاب شده منفی میشود " + Environment.NewLine;
                             Msg += ".و کالا مجوز موجودی منفی را ندارد " + Environment.NewLine;
@@ -345,7 +345,7 @@ namespace EvlaLix.Anbar_Gardany
                             return false;
                         }
 
-                        string mmsg = " موجودی کالای " + dtSearch.Rows[r]["Name_Kala"].ToString() + Environment.NewLine;
+                        string mmsg = " موجودی کالای " + dtSearch.Rows[0]["Name_Kala"].ToString() + Environment.NewLine;
                         mmsg += " تا تاریخ : " + dg["Dt_EAnb", dg.CurrentRow.Index].Value.ToString() + Environment.NewLine;
                         mmsg += " با حذف انتقال بین انبار انتخاب شده منفی میشود " + Environment.NewLine;
                         mmsg += ".و کالا مجوز موجودی منفی را دارد " + Environment.NewLine;
@@ -375,9 +375,9 @@ namespace EvlaLix.Anbar_Gardany
 
                     if (Tedad > double.Parse(dtSearch.Rows[0]["Mnd_Kala"].ToString()))
                     {
-                        if (!Convert.ToBoolean(dtSearch.Rows[r]["Alw_To_Mnus"].ToString()))
+                        if (!Convert.ToBoolean(dtSearch.Rows[0]["Alw_To_Mnus"].ToString()))
                         {
-                            string Msg = " موجودی کالای " + dtSearch.Rows[r]["Name_Kala"].ToString() + Environment.NewLine;
+                            string Msg = " موجودی کالای " + dtSearch.Rows[0]["Name_Kala"].ToString() + Environment.NewLine;
                             Msg += " در حالت کلی " + Environment.NewLine;
                             Msg += " با حذف انتقال بین انبار انتخاب شده منفی میشود " + Environment.NewLine;
                             Msg += ".و کالا مجوز موجودی منفی را ندارد " + Environment.NewLine;
@@ -392,7 +392,7 @@ namespace EvlaLix.Anbar_Gardany
                             return false;
                         }
 
-                        string mmsg = " موجودی کالای " + dtSearch.Rows[r]["Name_Kala"].ToString() + Environment.NewLine;
+                        string mmsg = " موجودی کالای " + dtSearch.Rows[0]["Name_Kala"].ToString() + Environment.NewLine;
                         mmsg += " در حالت کلی " + Environment.NewLine;
                         mmsg += " با حذف انتقال بین انبار انتخاب شده منفی میشود " + Environment.NewLine;
                         mmsg += ".و کالا مجوز موجودی منفی را دارد " + Environment.NewLine;
@@ -831,8 +831,10 @@ namespace EvlaLix.Anbar_Gardany
 
                                             INNER JOIN tbl_Anbar AS tbl_Anbar1 ON tbl_EAnb.ID_tbl_Anbar_Mgsd=tbl_Anbar1.ID_tbl_Anbar
                                             INNER JOIN tbl_TarafHesab AS tbl_TarafHesab1 ON tbl_Anbar1.ID_tbl_TarafHesab=tbl_TarafHesab1.ID_tbl_TarafHesab
-                                            INNER JOIN tbl_Users ON tbl_EAnb.ID_tbl_Users=tbl_Users.ID_tbl_Users " + Where_Querey_In_Rasid;
+                                            INNER JOIN tbl_Users ON tbl_EAnb.ID_tbl_Users=tbl_Users.ID_tbl_Users " + Where_Querey_In_Rasid +
+                                            " AND tbl_EAnb.ID_tbl_SalMaly=@ID_tbl_SalMaly";
 
+                    EntegalAnbar_class.cmd.Parameters.AddWithValue("@ID_tbl_SalMaly", GlobalVars.Global_ID_tbl_SalMaly);
                     dtSearch = EntegalAnbar_class.select(Qurey);
                 }
 
