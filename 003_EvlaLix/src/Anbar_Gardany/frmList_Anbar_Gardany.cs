@@ -144,9 +144,9 @@ namespace EvlaLix.Anbar_Gardany
 
             if (dtAnbar_Gardany.Rows.Count > 0)
             {
-                btnEdit.Enabled = true;
-                btnPrint_List.Enabled = true;
-                btnExport_Excel.Enabled = true;
+                btnEdit.Enabled = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmAnbar_Gardany_Save_Edit") != null;
+                btnPrint_List.Enabled = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmListAnbar_Gardany_Print") != null;
+                btnExport_Excel.Enabled = btnPrint_List.Enabled;
             }
             else
             {
@@ -582,7 +582,7 @@ namespace EvlaLix.Anbar_Gardany
                             DataGridViewRow rowDelete = dg.Rows[e.RowIndex];
                             dg.Rows.Remove(rowDelete);
 
-                            Check_Buttons_Enable();
+                            Search_Anbar_Gardany();
                         }
                     }
                     #endregion

@@ -81,10 +81,10 @@ namespace EvlaLix.Anbar_Gardany
 
             if (dtRasid.Rows.Count > 0)
             {
-                btnEdit.Enabled = true;
+                btnEdit.Enabled = GlobalVars.userr_class.GetUserPermission("itmEntegal_Beyn_Anbar_Save_Edit") != null;
                 btnView_Sanad_Zayeat.Enabled = true;
-                btnPrint_List.Enabled = true;
-                btnExport_Excel.Enabled = true;
+                btnPrint_List.Enabled = GlobalVars.userr_class.GetUserPermission("itmListEntegal_Beyn_Anbar_Print") != null;
+                btnExport_Excel.Enabled = btnPrint_List.Enabled;
             }
             else
             {

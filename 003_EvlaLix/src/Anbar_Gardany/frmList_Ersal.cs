@@ -104,11 +104,11 @@ namespace EvlaLix.Anbar_Gardany
 
             if (dtErsal.Rows.Count > 0)
             {
-                btnEdit.Enabled = true;
-                btnDel.Enabled = true;
-                btnPrint_List.Enabled = true;
-                btnExport_Excel.Enabled = true;
-                btnImport_Excel_Riz_Asnad.Enabled = true;
+                btnEdit.Enabled = GlobalVars.userr_class.GetUserPermission("itmErsal_Factor_Save_Edit") != null;
+                btnDel.Enabled = btnEdit.Enabled;
+                btnPrint_List.Enabled = GlobalVars.userr_class.GetUserPermission("itmListErsal_Factor_Print") != null;
+                btnExport_Excel.Enabled = btnPrint_List.Enabled;
+                btnImport_Excel_Riz_Asnad.Enabled = btnPrint_List.Enabled;
             }
             else
             {
@@ -534,7 +534,7 @@ namespace EvlaLix.Anbar_Gardany
                     DataGridViewRow rowToDelete = dg.Rows[dg.CurrentRow.Index];
                     dg.Rows.Remove(rowToDelete);
 
-                    Check_Buttons_Enable();
+                    Search_Ersal_Factor();
                 }
             }
             catch (Exception exp)

@@ -117,10 +117,10 @@ namespace EvlaLix.Anbar_Gardany
 
             if (dtHavale.Rows.Count > 0)
             {
-                btnEdit.Enabled = true;
+                btnEdit.Enabled = GlobalVars.userr_class.GetUserPermission("itmHavale_Anbar_Save_Edit") != null;
 
-                btnPrint_List.Enabled = true;
-                btnExport_Excel.Enabled = true;
+                btnPrint_List.Enabled = GlobalVars.userr_class.GetUserPermission("itmListHavale_Anbar_Print") != null;
+                btnExport_Excel.Enabled = btnPrint_List.Enabled;
             }
             else
             {
@@ -491,7 +491,7 @@ namespace EvlaLix.Anbar_Gardany
                             DataGridViewRow row = dg.Rows[e.RowIndex];
                             dg.Rows.Remove(row);
 
-                            Check_Buttons_Enable();
+                            Search_Havale();
 
                         }
                     }

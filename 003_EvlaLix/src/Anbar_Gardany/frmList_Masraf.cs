@@ -126,9 +126,9 @@ namespace EvlaLix.Anbar_Gardany
 
             if (dtMasraf.Rows.Count > 0)
             {
-                btnEdit.Enabled = true;
-                btnExport_Excel.Enabled = true;
-                btnExport_Excel_Riz.Enabled = true;
+                btnEdit.Enabled = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmMasraf_Save_Edit") != null;
+                btnExport_Excel.Enabled = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmMasraf_Print") != null;
+                btnExport_Excel_Riz.Enabled = btnExport_Excel.Enabled;
             }
             else
             {

@@ -94,9 +94,9 @@ namespace EvlaLix.Anbar_Gardany
                                                                                  GlobalVars.Global_ID_tbl_SalMaly, Where_Querey_In_Rasid, "frmList_Rasid_Anbar");
             if (dtRasid.Rows.Count > 0)
             {
-                btnEdit.Enabled = true;
-                btnPrint_List.Enabled = true;
-                btnExport_Excel.Enabled = true;
+                btnEdit.Enabled = GlobalVars.userr_class.GetUserPermission("itmRasid_Anbar_Save_Edit") != null;
+                btnPrint_List.Enabled = GlobalVars.userr_class.GetUserPermission("itmListRasid_Anbar_Print") != null;
+                btnExport_Excel.Enabled = btnPrint_List.Enabled;
             }
             else
             {
@@ -549,7 +549,7 @@ namespace EvlaLix.Anbar_Gardany
                             dg.Rows.Remove(row);
 
 
-                            Check_Buttons_Enable();
+                            Search_Rasid();
                         }
 
                     }
