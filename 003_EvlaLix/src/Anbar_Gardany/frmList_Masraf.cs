@@ -396,7 +396,7 @@ namespace EvlaLix.Anbar_Gardany
                             dtSearch = s1_class.select(@"select Vazyat_S1,Created_By_Tb_N_S2 from tbl_S1 
                                                            inner join tbl_S2 on tbl_S1.ID_tbl_S1=tbl_S2.ID_tbl_S1
                                                            where tbl_S1.ID_tbl_S1=" + dg["ID_tbl_S1", dg.CurrentRow.Index].Value.ToString() + " AND tbl_S1.ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString() + " AND tbl_S2.ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString());
-                            if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
+                            if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                             {
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".سند برگه مصرف انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
