@@ -130,12 +130,19 @@ namespace EvlaLix.Anbar_Gardany
                         dtSearch1 = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Kala("Proc_Kala", "Select_Last_Bah_Kala_From_Eftetahye", GlobalVars.Global_ID_tbl_SalMaly,
                             long.Parse(dg["ID_tbl_Kala", i].Value.ToString().Trim()), 0, "", "frmMasraf");
                         // An item can be costed only if it has a last price or an opening balance.
-                        // With neither, the form shows a warning and returns from inside the
-                        // transaction without committing.
+                        // With neither, the form shows a warning, rolls back the transaction and
+                        // returns.
                         if (dtSearch.Rows.Count <= 0 && dtSearch1.Rows.Count <= 0)
                         {
                             MsgBox.ShowMessage(0, " برای کالای " + dg["Name_Kala", i].Value.ToString()
                                 + " در ردیف " + (i + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            if (DataAccessLayer.objTrans != null)
+                            {
+                                DataAccessLayer.objTrans.Rollback();
+                                DataAccessLayer.objTrans.Dispose();
+                                DataAccessLayer.objTrans = null;
+                            }
+                            ID_tbl_Masraf1 = 0;
                             return;
                         }
                         // A last-price row from Select_Last_Bah_Kala takes priority. The
@@ -502,6 +509,12 @@ namespace EvlaLix.Anbar_Gardany
                         {
                             MsgBox.ShowMessage(0, " برای کالای " + dg["Name_Kala", i].Value.ToString()
                                 + " در ردیف " + (i + 1).ToString() + " هیچ فاکتوری و یا سندی ثبت نشده است ", "هشدار", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            if (DataAccessLayer.objTrans != null)
+                            {
+                                DataAccessLayer.objTrans.Rollback();
+                                DataAccessLayer.objTrans.Dispose();
+                                DataAccessLayer.objTrans = null;
+                            }
                             return;
                         }
                         if (dtSearch.Rows.Count > 0)
