@@ -1071,14 +1071,14 @@ namespace EvlaLix.Anbar_Gardany
                                                         where Type_tbl_F=N'tbl_Send_Tld' AND ID_tbl_F=" + dtSearch.Rows[0]["ID_tbl_Send_Tld"].ToString() + @" group by Type_tbl_F,ID_tbl_F");
                                     z = z + double.Parse(dtSearch.Rows[0]["Mablagh_Sadere"].ToString());
 
-                                    // Here the unit costs divide by shoad alone. The branch below
-                                    // divides by the remaining quantity plus shoad.
+                                    // Both branches divide by the remaining quantity plus
+                                    // shoad.
                                     if (dt.Rows[y - 1]["ID_tbl_F_Aglm"].ToString() == "0" && dt.Rows[y - 1]["Type_tbl_F"].ToString() == "Eftetahye")
                                     {
-                                        Aglam_Factor_class._Fi_Bed_Haz = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / shoad);
-                                        Aglam_Factor_class._Fi_Ba_Haz = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / shoad);
+                                        Aglam_Factor_class._Fi_Bed_Haz = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / (double.Parse(dt.Rows[y - 1]["Mnd_Megdar"].ToString()) + shoad));
+                                        Aglam_Factor_class._Fi_Ba_Haz = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / (double.Parse(dt.Rows[y - 1]["Mnd_Megdar"].ToString()) + shoad));
                                         Aglam_Factor_class._Mnd_Megdar = double.Parse(dt.Rows[y - 1]["Mnd_Megdar"].ToString()) + shoad;
-                                        Aglam_Factor_class._Mnd_Fi = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / shoad);
+                                        Aglam_Factor_class._Mnd_Fi = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / (double.Parse(dt.Rows[y - 1]["Mnd_Megdar"].ToString()) + shoad));
                                         Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z);
                                         Aglam_Factor_class._ID_tbl_F_Aglm = long.Parse(dt.Rows[y]["ID_tbl_F_Aglm"].ToString());
                                         Aglam_Factor_class.Update7();
@@ -1122,10 +1122,10 @@ namespace EvlaLix.Anbar_Gardany
 
                                     if (dt.Rows[y - 1]["ID_tbl_F_Aglm"].ToString() == "0" && dt.Rows[y - 1]["Type_tbl_F"].ToString() == "Eftetahye")
                                     {
-                                        Aglam_Factor_class._Fi_Bed_Haz = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / shoad);
-                                        Aglam_Factor_class._Fi_Ba_Haz = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / shoad);
+                                        Aglam_Factor_class._Fi_Bed_Haz = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / (double.Parse(dt.Rows[y - 1]["Mnd_Megdar"].ToString()) + shoad));
+                                        Aglam_Factor_class._Fi_Ba_Haz = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / (double.Parse(dt.Rows[y - 1]["Mnd_Megdar"].ToString()) + shoad));
                                         Aglam_Factor_class._Mnd_Megdar = double.Parse(dt.Rows[y - 1]["Mnd_Megdar"].ToString()) + shoad;
-                                        Aglam_Factor_class._Mnd_Fi = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / shoad);
+                                        Aglam_Factor_class._Mnd_Fi = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z) / (double.Parse(dt.Rows[y - 1]["Mnd_Megdar"].ToString()) + shoad));
                                         Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) + z);
                                         Aglam_Factor_class._ID_tbl_F_Aglm = long.Parse(dt.Rows[y]["ID_tbl_F_Aglm"].ToString());
                                         Aglam_Factor_class.Update7();
@@ -1164,11 +1164,11 @@ namespace EvlaLix.Anbar_Gardany
                                         Aglam_Factor_class._Mnd_Fi = Math.Round((double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) - (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y]["Fi_Sadere"].ToString()))) / (double.Parse(dt.Rows[y - 1]["Mnd_Megdar"].ToString()) - double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString())));
                                         Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) - (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y]["Fi_Sadere"].ToString())));
                                         Aglam_Factor_class._ID_tbl_F_Aglm = long.Parse(dt.Rows[y]["ID_tbl_F_Aglm"].ToString());
-                                        // The issued unit cost and value are set to the new
-                                        // remainder figures, not to the quantity leaving times a
+                                        // The issued unit cost is the row's own Fi_Sadere and the
+                                        // issued value is the quantity leaving times that
                                         // price.
-                                        Aglam_Factor_class._Fi_Sadere = Aglam_Factor_class._Mnd_Fi;
-                                        Aglam_Factor_class._Mablagh_Sadere = Aglam_Factor_class._Mnd_Mablagh;
+                                        Aglam_Factor_class._Fi_Sadere = double.Parse(dt.Rows[y]["Fi_Sadere"].ToString());
+                                        Aglam_Factor_class._Mablagh_Sadere = double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y]["Fi_Sadere"].ToString());
                                         Aglam_Factor_class.Update2();
                                     }
                                     else
@@ -1186,8 +1186,8 @@ namespace EvlaLix.Anbar_Gardany
                                         Aglam_Factor_class._Mnd_Fi = Math.Round((double.Parse(dtSearch.Rows[0]["Mnd_Mablagh"].ToString()) - (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y]["Fi_Sadere"].ToString()))) / (double.Parse(dtSearch.Rows[0]["Mnd_Megdar"].ToString()) - double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString())));
                                         Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dtSearch.Rows[0]["Mnd_Mablagh"].ToString()) - (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y]["Fi_Sadere"].ToString())));
                                         Aglam_Factor_class._ID_tbl_F_Aglm = long.Parse(dt.Rows[y]["ID_tbl_F_Aglm"].ToString());
-                                        Aglam_Factor_class._Fi_Sadere = Aglam_Factor_class._Mnd_Fi;
-                                        Aglam_Factor_class._Mablagh_Sadere = Aglam_Factor_class._Mnd_Mablagh;
+                                        Aglam_Factor_class._Fi_Sadere = double.Parse(dt.Rows[y]["Fi_Sadere"].ToString());
+                                        Aglam_Factor_class._Mablagh_Sadere = double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y]["Fi_Sadere"].ToString());
                                         Aglam_Factor_class.Update2();
                                     }
                                     #endregion avalin factor
@@ -1210,12 +1210,12 @@ namespace EvlaLix.Anbar_Gardany
                                         if ((dt.Rows.Count - 1) == y && double.Parse(dt.Rows[y - 1]["Mnd_Megdar"].ToString()) - double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) == 0)
                                         {
                                             // Example: remainder 1000 for 3 units at 333 gives z =
-                                            // 1000 − 999 = 1. Both branches below reduce the
-                                            // issued amount by the size of z, giving 998.
+                                            // 1000 − 999 = 1. The issued amount absorbs z,
+                                            // giving 1000.
                                             z = Math.Round(double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) - (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y - 1]["Mnd_Fi"].ToString())));
                                             if (z > 0)
-                                                Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y - 1]["Mnd_Fi"].ToString())) - z;
-                                            if (z < 0)
+                                                Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y - 1]["Mnd_Fi"].ToString())) + z;
+                                            if (z <= 0)
                                                 Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y - 1]["Mnd_Fi"].ToString())) + z;
                                             Aglam_Factor_class._Mnd_Mablagh = 0;
                                             Aglam_Factor_class._Mnd_Megdar = 0;
@@ -1251,8 +1251,8 @@ namespace EvlaLix.Anbar_Gardany
                                             z = Math.Round(double.Parse(dtSearch.Rows[0]["Mnd_Mablagh"].ToString()) - (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString())));
                                             Aglam_Factor_class._Mnd_Mablagh = 0;
                                             if (z > 0)
-                                                Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString())) - z;
-                                            if (z < 0)
+                                                Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString())) + z;
+                                            if (z <= 0)
                                                 Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString())) + z;
                                             Aglam_Factor_class._Mnd_Mablagh = 0;
                                             Aglam_Factor_class._Mnd_Megdar = 0;
@@ -1281,8 +1281,8 @@ namespace EvlaLix.Anbar_Gardany
                                         {
                                             z = double.Parse(dt.Rows[y - 1]["Mnd_Mablagh"].ToString()) - (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y - 1]["Mnd_Fi"].ToString()));
                                             if (z > 0)
-                                                Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y - 1]["Mnd_Fi"].ToString())) - z;
-                                            if (z < 0)
+                                                Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y - 1]["Mnd_Fi"].ToString())) + z;
+                                            if (z <= 0)
                                                 Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dt.Rows[y - 1]["Mnd_Fi"].ToString())) + z;
                                             Aglam_Factor_class._Mnd_Mablagh = 0;
                                             Aglam_Factor_class._Mnd_Megdar = 0;
@@ -1313,8 +1313,8 @@ namespace EvlaLix.Anbar_Gardany
                                             z = double.Parse(dtSearch.Rows[0]["Mnd_Mablagh"].ToString()) - (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString()));
                                             Aglam_Factor_class._Mnd_Mablagh = 0;
                                             if (z > 0)
-                                                Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString())) - z;
-                                            if (z < 0)
+                                                Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString())) + z;
+                                            if (z <= 0)
                                                 Aglam_Factor_class._Mablagh_Sadere = (double.Parse(dt.Rows[y]["Tedad_Sadere"].ToString()) * double.Parse(dtSearch.Rows[0]["Mnd_Fi"].ToString())) + z;
                                             Aglam_Factor_class._Mnd_Mablagh = 0;
                                             Aglam_Factor_class._Mnd_Megdar = 0;
