@@ -60,9 +60,9 @@ namespace EvlaLix.Etelaate_Paye
             {
                 #region Namayandegi_Fi_Forosh_Kol
 
-                // The current row's cell is read only for its ColumnIndex. The parsed value is
-                // discarded; long.Parse serves as a check that the cell holds a whole number.
-                if (e.ColumnIndex == DGJayeze["T_KH_K_DGJayeze", DGJayeze.CurrentRow.Index].ColumnIndex && e.RowIndex != DGJayeze.NewRowIndex)
+                // The parsed value is discarded; long.Parse serves as a check that the cell holds
+                // a whole number.
+                if (e.ColumnIndex == DGJayeze.Columns["T_KH_K_DGJayeze"].Index && e.RowIndex != DGJayeze.NewRowIndex)
                 {
                     if (e.Value != null)
                     {
@@ -77,7 +77,7 @@ namespace EvlaLix.Etelaate_Paye
 
                 #region Soldalin_Paye_Engheza
 
-                if (e.ColumnIndex == DGJayeze["T_K_ToJ_DGJayeze", DGJayeze.CurrentRow.Index].ColumnIndex && e.RowIndex != DGJayeze.NewRowIndex)
+                if (e.ColumnIndex == DGJayeze.Columns["T_K_ToJ_DGJayeze"].Index && e.RowIndex != DGJayeze.NewRowIndex)
                 {
                     if (e.Value != null)
                     {
@@ -95,12 +95,12 @@ namespace EvlaLix.Etelaate_Paye
             {
                 // Each flag turns to "1" only after its parse succeeds. A flag still at "0" here
                 // has its column overwritten with "0". A failure in the first column leaves both
-                // flags at "0", so both columns of the current row are reset.
+                // flags at "0", so both columns of the formatted row are reset.
                 if (Error_Namayandegi_Fi_Forosh_Kol == "0")
-                    DGJayeze["T_KH_K_DGJayeze", DGJayeze.CurrentRow.Index].Value = "0";
+                    DGJayeze["T_KH_K_DGJayeze", e.RowIndex].Value = "0";
 
                 if (Error_Soldalin_Paye_Engheza == "0")
-                    DGJayeze["T_K_ToJ_DGJayeze", DGJayeze.CurrentRow.Index].Value = "0";
+                    DGJayeze["T_K_ToJ_DGJayeze", e.RowIndex].Value = "0";
             }
 
 
@@ -689,10 +689,10 @@ namespace EvlaLix.Etelaate_Paye
 
                 else if (e.KeyCode == Keys.F2)
                 {
-                    // On this tab F2 only closes the form, and only while btnSave_Group is
+                    // On this tab F2 saves the group, and only while btnSave_Group is
                     // enabled.
                     if (btnSave_Group.Enabled)
-                        this.Close();
+                        btnSave_Group.PerformClick();
                 }
                 #endregion
             }
