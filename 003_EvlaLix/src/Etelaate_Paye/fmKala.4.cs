@@ -253,7 +253,7 @@ namespace EvlaLix.Etelaate_Paye
             TGimat_Fi_Aval_Dore.Text = "0";
             TGimat_Kol_Aval_Dore.Text = "0";
 
-            btnSave_Kala.Enabled = true;
+            btnSave_Kala.Enabled = GlobalVars.userr_class.GetUserPermission("itmKala_Save_Edit") != null;
             btnDel_Kala.Enabled = false;
             btnCancel_Kala.Enabled = true;
             DGKala.Enabled = true;
