@@ -284,10 +284,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             {
                                 DialogResult dr = MsgBox.ShowMessage(0, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
 
-                                // Answering No always cancels, whether or not the hard-limit flag
-                                // is set. The flag only adds an extra message. Answering Yes goes
-                                // ahead past the limit.
-                                if (dr == DialogResult.No)
+                                // The buttons are passed as ("خیر", "بله"), so "بله" answers No. With
+                                // the hard-limit flag set the save is refused with a message whatever
+                                // the answer; otherwise "بله" goes ahead past the limit and "خیر" cancels.
+                                if (dr == DialogResult.Yes || Convert.ToBoolean(dtSearch.Rows[0]["Jelogiri_Had_Etebar_TarafHesab"].ToString()) == true)
                                 {
                                     if (Convert.ToBoolean(dtSearch.Rows[0]["Jelogiri_Had_Etebar_TarafHesab"].ToString()) == true)
                                     {
@@ -310,7 +310,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                 {
                                     DialogResult dr = MsgBox.ShowMessage(0, "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید", "پرســـش؟", "خیر", "بله", "انصراف", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
 
-                                    if (dr == DialogResult.No)
+                                    if (dr == DialogResult.Yes || Convert.ToBoolean(dtSearch.Rows[0]["Jelogiri_Had_Etebar_TarafHesab"].ToString()) == true)
                                     {
                                         if (Convert.ToBoolean(dtSearch.Rows[0]["Jelogiri_Had_Etebar_TarafHesab"].ToString()) == true)
                                         {
@@ -722,10 +722,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
                     else
                     {
-                        // This return runs inside the open transaction, after the invoice and its
-                        // lines were inserted, and the catch block is not reached.
+                        // This runs inside the open transaction, after the invoice and its lines
+                        // were inserted, so it throws and the catch block rolls it back.
                         MsgBox.ShowMessage(0, ".خطا در تولید شماره عطف سند", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                        return;
+                        throw new Exception();
                     }
                 }
 
@@ -1799,8 +1799,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                 LState.Text = "تبديل پيش فاکتور به فاکتور فروش انجام گرديد.";
 
-                // Runs after the commit, outside the transaction, so a failure here throws into
-                // the catch with nothing to roll back while the invoice stays saved.
+                // Runs after the commit, outside the transaction; it shows its own errors and
+                // throws none, so the saved invoice is kept.
                 Update_Last_Price_Forosh_Kala();
 
                 Change_Enable_tools(false);
