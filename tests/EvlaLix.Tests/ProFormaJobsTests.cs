@@ -159,6 +159,35 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_sales_pro_forma_over_the_customers_credit_limit_is_converted_from_its_form_only_when_the_user_agrees_and_the_limit_allows()
+        {
+            using (var form = new frmPish_Factor_Forosh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Fill(form, "2");
+                Assert.Empty(form.Press("btnSave_Nesye"));
+            }
+            // a blocking cash credit limit of 1,000,000 and no balance: the 2,180,000 of the pro-forma is over it
+            Company.Exec("update tbl_TarafHesab set Sagf_Eteb_Ngd_TarafHesab=1000000,Jelogiri_Had_Etebar_TarafHesab=1");
+            string question = "مبلغ فاکتور از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت فاکتور می باشید";
+            using (var form = new frmPish_Factor_Forosh(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                // refused whatever the answer, "خیر" or "بله"
+                string refused = " امکان ثبت عملیات در صورت بیشتر شدن مانده از اعتبار برای طرفحساب بازرگانی نوین وجود ندارد ";
+                Assert.Equal(new[] { question, refused }, form.Press("btnConvert_To_Factor_Forosh", "خیر"));
+                Assert.Equal(new[] { question, refused }, form.Press("btnConvert_To_Factor_Forosh", "بله"));
+                Assert.Equal(0d, Number("select count(*) from tbl_FF"));
+                // the same limit, not blocking: "خیر" keeps it a pro-forma, "بله" converts it
+                Company.Exec("update tbl_TarafHesab set Jelogiri_Had_Etebar_TarafHesab=0");
+                Assert.Equal(new[] { question }, form.Press("btnConvert_To_Factor_Forosh", "خیر"));
+                Assert.Equal(0d, Number("select count(*) from tbl_FF"));
+                Assert.Equal(new[] { question }, form.Press("btnConvert_To_Factor_Forosh", "بله"));
+            }
+            Assert.Equal(2180000d, Number("select J_F from tbl_FF where N_PF=1 and ID_tbl_S1>0"));
+        }
+
+        [Fact]
         public void A_purchase_pro_forma_is_saved_listed_reopened_edited_converted_and_deleted()
         {
             using (var form = new frmPish_Factor_Kharid(0L))
