@@ -213,6 +213,8 @@ namespace EvlaLix.Tests
             Assert.Equal(new object[] { "310302", "310302001", 0d, 1000000d }, Plain(lines.Rows[0]));
             Assert.Equal(new object[] { "410206", "", 1400000d, 0d }, Plain(lines.Rows[1]));
             Assert.Equal(new object[] { "510201", "", 0d, 400000d }, Plain(lines.Rows[2]));
+            // the voucher's total is one side of it: 1,400,000 debit against 400,000 + 1,000,000 credit
+            Assert.Equal(1400000d, Convert.ToDouble(Company.Read("select J_S1 from tbl_S1 where Type_ES1=N'Bastan_HesabHaye_Sod_Zyany'").Rows[0][0]));
             using (var form = new frmBastan_Hesab_Sod_Zyan())
             {
                 Assert.Empty(Company.Show(form));
