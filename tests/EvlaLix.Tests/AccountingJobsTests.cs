@@ -225,6 +225,24 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_profit_account_keeps_its_detail_account_when_its_ledger_picker_is_closed_unchanged()
+        {
+            EnterVoucher("1405/02/10", "کارمزد اردیبهشت", "510201", "210224", "400000");
+            using (var form = new frmBastan_Hesab_Sod_Zyan())
+            {
+                Assert.Empty(Company.Show(form));
+                // the ledger cell of the proposed row (310302 with its detail 310302001) double-clicked and its picker closed unchanged
+                Assert.Empty(InDialog<EvlaLix.Search_Select.frmSearch_Select_Moein>(() => DoubleClick(form.Control<DataGridView>("dg2"), "Code_Moein_Hesab_Sod", 0),
+                    picker => picker.Press("btnBack")));
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal("سند ثبت گردید.", form.Control<Control>("LState").Text);
+            }
+            // the profit line stays on the detail account 310302001 (400,000 debit), by its code and by its row
+            Assert.Equal(new object[] { "310302001", "tbl_Sarfasl", Id("310302001"), 400000d }, Plain(Company.Read(@"select Code_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2
+                from tbl_S2 where Created_By_Tb_N_S2=N'Bastan_HesabHaye_Sod_Zyany' and Code_HsMt_S2=N'310302'").Rows[0]));
+        }
+
+        [Fact]
         public void The_opening_voucher_is_deleted_with_its_lines()
         {
             Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Desc_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,N'1405/01/01',N'ثبت از بابت سند افتتاحیه',N'Eftetahye',N'موقت',900000,1,1)");
