@@ -334,6 +334,8 @@ namespace EvlaLix.Tests
             // the closing voucher's lines the other way round, numbered 1 in 1406 (voucher 2 of its own sequence, as 1405's closing voucher is)
             Assert.Equal(new[] { "2 1 2 210101 0 1000", "2 1 2 110501 1000 0" }, Lines(@"select tbl_S1.ID_tbl_S1,Number_S1,tbl_S1.ID_tbl_SalMaly,Code_HsMt_S2,Bedehkar_S2,Bestankar_S2
                 from tbl_S1 inner join tbl_S2 on tbl_S2.ID_tbl_S1=tbl_S1.ID_tbl_S1 and tbl_S2.ID_tbl_SalMaly=tbl_S1.ID_tbl_SalMaly where Type_ES1=N'Eftetahye' order by ID_tbl_S2"));
+            // the closing voucher's total is one side of it (1,000 debit against 1,000 credit), and the opening voucher takes it over
+            Assert.Equal(new[] { "1 Ekhtetamye 1000", "2 Eftetahye 1000" }, Lines("select ID_tbl_SalMaly,Type_ES1,J_S1 from tbl_S1 where Type_ES1 in (N'Ekhtetamye',N'Eftetahye') order by ID_tbl_SalMaly"));
             // each warehouse carried at the goods' last running cost over both: 10 at 150 and 10 at 150, 3,000 in all
             Assert.Equal(new[] { "1 1 10 150 2", "1 2 10 150 2" }, Lines("select ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,ID_tbl_SalMaly from tbl_TF_Kala order by ID_tbl_Anbar"));
             Assert.Equal(10d, Convert.ToDouble(ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", 1, 1, 2, "One_To_Date", "@frmFactor_Forosh").Rows[0]["Mnd_Kala"]));
