@@ -715,6 +715,22 @@ namespace EvlaLix.Tests
             DataTable saved = Company.Read("select Desc_P_Ch,Dt_S_P_Ch,M_P_Ch,L_rdoPersian_V_P_Ch from tbl_P_Ch1");
             Assert.Equal(new object[] { "وصول در سررسید", "1405/10/30", 3000000d, "پاس نشده" }, Plain(saved.Rows[0]));
             Assert.Equal(1, Company.Read("select * from tbl_V_P_Ch1").Rows.Count);
+
+            // raised to 5,000,000 and marked paid while the bank account holds 4,000,000 and may not go negative:
+            // 4,000,000 - 5,000,000 < 0, so the typed amount is refused and nothing changes
+            Company.Exec("update tbl_Hesab set Alw_To_Mnus=0");
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly) values(9,9,N'1405/09/01',N'Sayer',N'موقت',4000000,1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Code_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
+                values(9,N'110101',N'110101001',N'tbl_Hesab',1,4000000,0,1)");
+            using (var cheque = new frmPardakht_Chek1(1, 1, "1405/09/20", 1, false, "frmPardakht1"))
+            {
+                Assert.Empty(Company.Show(cheque));
+                cheque.Type("TMablagh_Chek", "5000000");
+                Assert.Empty(Dialogs.Answer(() => cheque.Control<RadioButton>("rdoPas_Shode").Checked = true));
+                Assert.Equal(new[] { "باانتخاب حالت پاس شده یا نقدی، موجودی حساب بانکی منفی می شود، و حساب بانکی اجازه موجودی منفی را ندارد" }, cheque.Press("btnSave"));
+            }
+            Assert.Equal(new object[] { "وصول در سررسید", "1405/10/30", 3000000d, "پاس نشده" }, Plain(Company.Read("select Desc_P_Ch,Dt_S_P_Ch,M_P_Ch,L_rdoPersian_V_P_Ch from tbl_P_Ch1").Rows[0]));
+            Assert.Equal(1, Company.Read("select * from tbl_V_P_Ch1").Rows.Count);
         }
     }
 }
