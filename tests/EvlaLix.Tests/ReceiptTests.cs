@@ -120,5 +120,31 @@ namespace EvlaLix.Tests
             Assert.Equal(new object[] { "210101", "1001", "tbl_TarafHesab", 2L, 2000000d, 0d }, Plain(entries.Rows[0]));
             Assert.Equal(new object[] { "110103", "110103001", "tbl_Sandog", 1L, 0d, 2000000d }, Plain(entries.Rows[1]));
         }
+
+        [Fact]
+        public void A_payment_over_the_supplier_cash_credit_limit_is_refused_when_the_year_is_closed_meanwhile()
+        {
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,ID_tbl_SalMaly) values(1,1,N'1405/01/01',N'Eftetahye',N'موقت',1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
+                values(1,N'110103',N'tbl_Sandog',1,5000000,0,1)");
+            // the supplier, with no balance, may be paid 1,000,000 in cash, not blocking: 2,000,000 is over it
+            Company.Exec("update tbl_TarafHesab set Sagf_Eteb_Ngd_TarafHesab=1000000,Jelogiri_Had_Etebar_TarafHesab=0 where ID_tbl_TarafHesab=2");
+            using (var form = new frmPardakht(0, 0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(Dialogs.Answer(() => form.Control<ComboBox>("cmbType_Pardakht").SelectedIndex = 1));
+                form.Type("cmbTaraf_Hesab", "بازرگانی نوین");
+                form.Type("txtCode_TarafHesab", "1001");
+                form.Type("txtID_tbl_TarafHesab", "2");
+                form.Type("txtDate_PA", "1405/02/20");
+                form.Type("TDate_Pardakht_Be_Sandog", "1405/02/20");
+                Assert.Empty(Dialogs.Answer(() => form.Type("T_Mablag_From_S", "2000000")));
+                // the year's closing voucher is issued in another window while the payment is typed
+                Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,ID_tbl_SalMaly) values(2,2,N'1405/12/29',N'Ekhtetamye',N'موقت',1)");
+                Assert.Equal(new[] { "مبلغ پرداخت از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت برگه پرداخت می باشید", ".سال مالی بسته شده است" },
+                    form.Press("btnSave", "بله"));
+            }
+            Assert.Equal(0, Company.Read("select * from tbl_PA").Rows.Count);
+        }
     }
 }
