@@ -656,6 +656,41 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_new_group_payment_lists_only_its_own_cheques_and_leaves_another_user_s_unsaved_cheque_alone()
+        {
+            // leaf 5001 taken by user 2 for a group payment he has not saved yet; leaf 5002 still blank
+            Company.Exec("insert into tbl_D_Ch(S_Shoro,S_Payan,N_Ch,Used_N_Ch,ID_tbl_Hesab) values(5001,5005,5001,1,1),(5001,5005,5002,0,1)");
+            Company.Exec(@"insert into tbl_P_Ch1(M_P_Ch,Dt_P_P_Ch,Dt_S_P_Ch,Desc_P_Ch,ID_tbl_D_Ch,ID_tbl_PA1,L_rdoPersian_V_P_Ch,Is_Final_Reg,Trans_Frm_Old_PCh,ID_tbl_SalMaly,ID_tbl_Users)
+                values(7000000,N'1405/09/20',N'1405/10/30',N'',1,0,N'پاس نشده',0,0,1,2)");
+            Company.Exec(@"insert into tbl_V_P_Ch1(ID_tbl_P_Ch1,Code_Hesab_Sarfasl_Tafsil_V_P_Ch,Code_Hesab_Sarfasl_Moein_V_P_Ch,rdoEnglish_V_P_Ch,rdoPersian_V_P_Ch,Dat_V_P_Ch,Tim_V_P_Ch,ID_tbl_Users,Use_AvalD_V_P_Ch,Trans_Frm_Old,ID_tbl_S1)
+                values(1,N'210102001',N'210102',N'rdoPas_Nashode',N'پاس نشده',N'1405/09/20',N'10:00:00',2,0,0,0)");
+
+            // user 1 pays 2,000,000 to the party by one cheque: only his own cheque 5002 is listed and paid
+            using (var payment = new frmPardakht1(0, 0, ""))
+            {
+                Assert.Empty(Company.Show(payment));
+                payment.Type("txtDate_PA", "1405/09/20");
+                Assert.Empty(payment.Press("btnAdd_Daryaft_Konandegan"));
+                var payees = payment.Control<DataGridView>("dgDaryaft_Konandegan");
+                payees["Code_HsMt_Riz_PA1", 0].Value = "210101";
+                payees["Name_HsMt_Riz_PA1", 0].Value = "بستانکاران تجاری";
+                payees["Code_Hst_Riz_PA1", 0].Value = "1001";
+                payees["Name_Hst_Riz_PA1", 0].Value = "بازرگانی نوین";
+                payees["Name_tbl_Self_Hesab_Riz_PA1", 0].Value = "tbl_TarafHesab";
+                payees["ID_tbl_Self_Hesab_Riz_PA1", 0].Value = Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where Code_TarafHesab=1001").Rows[0][0].ToString();
+                Assert.Empty(TypeCell(payees, 0, "Mbg", "2000000"));
+                Assert.Empty(AddCheque(payment, "2000000", "1405/11/30"));
+                var cheques = payment.Control<DataGridView>("DGChek");
+                Assert.Equal(new[] { "5002" }, cheques.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToString(row.Cells["N_Ch"].Value)));
+                Assert.Equal("2,000,000", payment.Control<Control>("T_J_PA_Chek").Text);
+                Assert.Empty(payment.Press("btnSave"));
+            }
+            // user 2's cheque is still his, not attached to user 1's payment 1
+            Assert.Equal(new object[] { 7000000d, 0L, 2L, 2000000d, 1L, 1L },
+                Company.Read("select M_P_Ch,ID_tbl_PA1,ID_tbl_Users from tbl_P_Ch1 order by ID_tbl_P_Ch1").Rows.Cast<DataRow>().SelectMany(Plain).ToArray());
+        }
+
+        [Fact]
         public void A_cheque_of_a_saved_group_payment_is_edited_from_the_payment_and_from_the_cheque_list()
         {
             // a saved group payment of 3,000,000 to the party by cheque 5001, with its voucher
