@@ -691,6 +691,40 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_withdrawal_added_to_a_saved_group_payment_may_not_overdraw_a_bank_account_that_allows_no_negative_balance()
+        {
+            // a saved group payment of 3,000,000 to the party by cheque 5001, with no withdrawal; the bank account has no balance and allows none below zero
+            Company.Exec("update tbl_Hesab set Alw_To_Mnus=0");
+            Company.Exec("insert into tbl_D_Ch(S_Shoro,S_Payan,N_Ch,Used_N_Ch,ID_tbl_Hesab) values(5001,5005,5001,1,1)");
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly) values(1,2,N'1405/09/20',N'Sayer',N'موقت',3000000,1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Code_Hst_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
+                values(1,N'210101',N'1001',3000000,0,1),(1,N'210102',N'210102001',0,3000000,1)");
+            Company.Exec(@"insert into tbl_PA1(N_PA1,Date_PA,ID_tbl_Sandog,M_Frm_S,J_PA_Chek,J_PA_H,J_PA,Use_AvalD,C_B_frm,ID_tbl_S1,Trans_Frm_Old_PA,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,N'1405/09/20',0,0,3000000,0,3000000,0,N'BG_P',1,0,1,1)");
+            Company.Exec(@"insert into tbl_Riz_PA1(Code_HsMt_Riz_PA1,Code_Hst_Riz_PA1,Name_tbl_Self_Hesab_Riz_PA1,ID_tbl_Self_Hesab_Riz_PA1,Mbg,ID_tbl_PA1)
+                select N'210101',N'1001',N'tbl_TarafHesab',ID_tbl_TarafHesab,3000000,1 from tbl_TarafHesab where Code_TarafHesab=1001");
+            Company.Exec(@"insert into tbl_P_Ch1(M_P_Ch,Dt_P_P_Ch,Dt_S_P_Ch,Desc_P_Ch,ID_tbl_D_Ch,ID_tbl_PA1,L_rdoPersian_V_P_Ch,Is_Final_Reg,Trans_Frm_Old_PCh,ID_tbl_SalMaly,ID_tbl_Users)
+                values(3000000,N'1405/09/20',N'1405/10/30',N'',1,1,N'پاس نشده',1,0,1,1)");
+            Company.Exec(@"insert into tbl_V_P_Ch1(ID_tbl_P_Ch1,Code_Hesab_Sarfasl_Tafsil_V_P_Ch,Code_Hesab_Sarfasl_Moein_V_P_Ch,rdoEnglish_V_P_Ch,rdoPersian_V_P_Ch,Dat_V_P_Ch,Tim_V_P_Ch,ID_tbl_Users,Use_AvalD_V_P_Ch,Trans_Frm_Old,ID_tbl_S1)
+                values(1,N'210102001',N'210102',N'rdoPas_Nashode',N'پاس نشده',N'1405/09/20',N'10:00:00',1,0,0,1)");
+
+            // reopened, the party now paid 4,000,000: the extra 1,000,000 withdrawn from the account would leave it at 0 - 1,000,000
+            using (var payment = new frmPardakht1(1, 0, ""))
+            {
+                Assert.Empty(Company.Show(payment));
+                Assert.Empty(TypeCell(payment.Control<DataGridView>("dgDaryaft_Konandegan"), 0, "Mbg", "4000000"));
+                payment.Control<TabControl>("tabControl2").SelectedTab = payment.Control<TabPage>("tabPage7");
+                Assert.Empty(payment.Press("btnAdd_Bardasht_Az_Hesab"));
+                var withdrawals = payment.Control<DataGridView>("DGBardasht_Az_Hesab");
+                withdrawals["cmbHesab_DGBardasht_Az_Hesab", 0].Value = "ملی-7788";
+                Assert.Empty(TypeCell(withdrawals, 0, "Mablag_PA_H_DGBardasht_Az_Hesab", "1000000"));
+                Assert.Equal(new[] { " با برداشت مبلغ از حساب ملی-7788  موجودی این حساب منفی می شود، و حساب بانکی اجازه موجودی منفی را ندارد" }, payment.Press("btnSave"));
+            }
+            Assert.Equal(0, Company.Read("select * from tbl_PA_H1").Rows.Count);
+            Assert.Equal(3000000d, Convert.ToDouble(Company.Read("select J_PA from tbl_PA1").Rows[0][0]));
+        }
+
+        [Fact]
         public void A_cheque_of_a_saved_group_payment_is_edited_from_the_payment_and_from_the_cheque_list()
         {
             // a saved group payment of 3,000,000 to the party by cheque 5001, with its voucher
