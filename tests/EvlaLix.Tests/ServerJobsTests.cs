@@ -271,6 +271,23 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_direct_send_without_the_companys_economic_code_is_refused_with_its_warning()
+        {
+            Setting("Tax_Gateway", url + "/tax");
+            Tax_Setup();
+            Company.Exec("update tbl_Comp set Code_E_Comp=N''");
+            Sales_Invoice();
+            using (var form = new frmSamane_Moadayan())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<DataGridView>("dgForosh")["Select_Forosh", 0].Value = true;
+                Assert.Equal(new[] { ".کد اقتصادی برای شرکت وارد نشده است" }, form.Press("btnSend"));
+            }
+            Assert.Empty(Received("tax/upload-tax"));
+            Assert.Empty(Company.Read("select * from tbl_Samane_Moadayan").Rows);
+        }
+
+        [Fact]
         public void A_send_through_Sam_stores_its_answer()
         {
             Tax_Setup();
