@@ -309,6 +309,31 @@ namespace EvlaLix.Tests
             Assert.Equal("1", stored["inno"].ToString());
         }
 
+        [Fact]
+        public void An_edit_of_a_sent_invoices_pattern_keeps_its_inno()
+        {
+            Tax_Setup();
+            Company.Exec("update tbl_Comp set Sam_Api=@p0,Sam_UserName=N'evlalix',Sam_Password=N'sam-pass'", url + "/sam/");
+            Sales_Invoice();
+            using (var form = new frmSamane_Moadayan_Sam())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<DataGridView>("dgForosh")["Select_Forosh", 0].Value = true;
+                Assert.Empty(form.Press("btnSend"));
+            }
+            DataRow sent = Company.Read("select * from tbl_Samane_Moadayan").Rows[0];
+            // the record as the list's edit button opens it: marked sent, the second pattern chosen, inno left as shown
+            using (var edit = new frmEdit_Samane_Moadayan("tbl_FF", 1, Convert.ToInt64(sent["ID_tbl_Samane_Moadayan"])))
+            {
+                Assert.Empty(Company.Show(edit));
+                edit.Control<ComboBox>("cmbOlgo").SelectedIndex = 1;
+                Assert.Equal(new[] { ".اطلاعات ثبت شد" }, edit.Press("btnSave"));
+            }
+            DataRow stored = Company.Read("select * from tbl_Samane_Moadayan").Rows[0];
+            Assert.Equal(new[] { "0", "2", "1", sent["Sstid"].ToString() },
+                new[] { "State_Sorathesab", "Olgo", "inno", "Sstid" }.Select(c => stored[c].ToString()));
+        }
+
         /// <summary>The newest build of a stand-in's program under stubs/&lt;name&gt;/bin.</summary>
         private static string Stand_In(string name, string file) =>
             new DirectoryInfo(SqlServerFixture.RepoFile(Path.Combine("stubs", name, "bin"))).GetFiles(file, SearchOption.AllDirectories)
