@@ -140,6 +140,59 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_voucher_that_drew_on_the_bank_is_edited_from_the_list_without_its_old_lines_counted_twice()
+        {
+            // the bank account allows no negative balance: 1,000,000 paid in, 600,000 drawn, 400,000 left
+            Company.Exec("update tbl_Hesab set Alw_To_Mnus=0");
+            void Enter(string date, string description, string debitCode, string creditCode, string amount)
+            {
+                using (var form = new frmSanad(0, "", ""))
+                {
+                    Assert.Empty(Company.Show(form));
+                    form.Type("TDate_S1", date);
+                    form.Type("txtDesc_S1", description);
+                    var grid = (DataGridView)form.Control<Control>("DGS2").Controls[0];
+                    PickAccount(grid, 0, debitCode);
+                    if (debitCode == "110101") PickBank(grid, 0);
+                    Assert.Empty(TypeCell(grid, 0, "Bedehkar_S2", amount));
+                    Assert.Empty(form.Press("btnAdd_Row"));
+                    PickAccount(grid, 1, creditCode);
+                    if (creditCode == "110101") PickBank(grid, 1);
+                    Assert.Equal(new[] { ".سند ثبت گردید" }, form.Press("btnSave"));
+                }
+            }
+            Enter("1405/02/10", "واریز به بانک", "110101", "410206", "1000000");
+            Enter("1405/02/20", "برداشت از بانک", "510201", "110101", "600000");
+
+            using (var list = new frmSanad_List())
+            {
+                Assert.Empty(Company.Show(list));
+                var grid = list.Control<DataGridView>("DGS1");
+                int withdrawal = grid.Rows.Cast<DataGridViewRow>().Single(row => row.Cells["Desc_S1"].Value.ToString() == "برداشت از بانک").Index;
+                Assert.Empty(Dialogs.Answer(() => DoubleClick(grid, "Desc_S1", withdrawal)));
+                using (var voucher = Application.OpenForms.OfType<frmSanad>().Single())
+                {
+                    voucher.Type("txtDesc_S1", "برداشت از بانک ملی");
+                    // the new net on the bank (-600,000) less the stored net of the same lines (-600,000) leaves 400,000
+                    Assert.Equal(new[] { ".سند ویرایش گردید" }, voucher.Press("btnSave"));
+                }
+            }
+            Assert.Equal("برداشت از بانک ملی", Company.Read("select Desc_S1 from tbl_S1 where Date_S1=N'1405/02/20'").Rows[0][0]);
+            DataTable bank = Company.Read("select Bedehkar_S2,Bestankar_S2 from tbl_S2 where Name_tbl_Self_Hesab_S2=N'tbl_Hesab' order by ID_tbl_S2");
+            Assert.Equal(new object[] { 1000000d, 0d }, Plain(bank.Rows[0]));
+            Assert.Equal(new object[] { 0d, 600000d }, Plain(bank.Rows[1]));
+        }
+
+        /// <summary>The bank account as the detail picker hands it back into the line's detail cells.</summary>
+        private static void PickBank(DataGridView grid, int row)
+        {
+            grid.Rows[row].Cells["Code_Hst_S2"].Value = "110101001";
+            grid.Rows[row].Cells["Name_Hst_S2"].Value = "ملی-7788";
+            grid.Rows[row].Cells["Name_tbl_Self_Hesab_S2"].Value = "tbl_Hesab";
+            grid.Rows[row].Cells["ID_tbl_Self_Hesab_S2"].Value = "1";
+        }
+
+        [Fact]
         public void The_account_transfer_opens_with_a_valid_end_date_and_moves_the_lines_to_the_other_account()
         {
             EnterVoucher("1405/02/10", "کارمزد اردیبهشت", "510201", "210224", "400000");
