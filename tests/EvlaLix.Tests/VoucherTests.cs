@@ -66,6 +66,25 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void Going_up_from_a_line_that_holds_an_amount_but_no_account_yet_keeps_the_line()
+        {
+            using (var form = new frmSanad(0, "", ""))
+            {
+                Company.Show(form);
+                Assert.Empty(TypeCell(form, 0, "Bedehkar_S2", "2500000"));
+                // the added line takes the balancing credit of 2,500,000; no account is picked yet
+                Assert.Empty(form.Press("btnAdd_Row"));
+                Assert.Equal(1, Lines(form).CurrentCell.RowIndex);
+                Control grid = form.Control<Control>("DGS2");
+                Assert.Empty(Dialogs.Answer(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new KeyEventArgs(Keys.Up) })));
+                Assert.Equal(2, Lines(form).Rows.Count);
+                Assert.Equal(2500000d, double.Parse(Lines(form).Rows[1].Cells["Bestankar_S2"].Value.ToString().Replace(",", "")));
+                Assert.Equal("0", form.Control<Control>("LDiffrence").Text);
+            }
+        }
+
+        [Fact]
         public void A_voucher_whose_debits_and_credits_differ_is_refused_and_nothing_is_written()
         {
             using (var form = new frmSanad(0, "", ""))
