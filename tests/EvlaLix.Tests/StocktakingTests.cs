@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -104,6 +105,43 @@ namespace EvlaLix.Tests
                     .Select(column => decimal.TryParse(grid.Rows[0].Cells[column].Value.ToString(), out decimal number) ? number.ToString("0") : grid.Rows[0].Cells[column].Value.ToString()).ToArray());
                 Assert.Equal("هزینه مصرف", form.Control<DataGridView>("dg1").Rows[0].Cells["Nam_Moen_Masraf"].Value.ToString());
             }
+        }
+
+        [Fact]
+        public void A_consumption_slip_refused_for_goods_without_a_cost_is_saved_once_its_line_is_corrected()
+        {
+            Company.Exec(@"insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Code_Parent_Sarfasl,Tafsir_Pazir,Mahiyat_Hesab_Sarfasl) values
+                (N'موجودی کالا',N'1105',2,N'11',0,N'بدهکار'),(N'هزینه مصرف',N'8101',2,N'81',0,N'بدهکار')");
+            Company.Exec("update tbl_Anbar set Code_Hesab_Sarfasl_Moein_Anbar=N'1105'");
+            Company.Exec("update tbl_F_Aglm set Mnd_Megdar=10,Mnd_Fi=100,Mnd_Mablagh=1000 where ID_tbl_F_Aglm=1");
+            Company.Exec("update tbl_Kala set Alw_To_Mnus=1 where ID_tbl_Kala=2");
+            using (var form = new frmMasraf(0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtDt_Masraf", "1405/02/10");
+                var grid = form.Control<DataGridView>("dg");
+                grid.Rows.Add();
+                // the nuts, allowed below zero, have neither a purchase nor an opening stock, so they have no cost
+                foreach (var cell in new[] { ("ID_tbl_Kala", "2"), ("Name_Kala", "مهره"), ("ID_tbl_Anbar", "1"), ("ID_tblVahede_Kala", "1"),
+                    ("V_Asl", "4"), ("V_Fare", "0"), ("Tedad", "4"), ("ID_tbl_F_Aglm", "0") })
+                    grid.Rows[0].Cells[cell.Item1].Value = cell.Item2;
+                var account = form.Control<DataGridView>("dg1");
+                account.Rows[0].Cells["Cd_Moen_Masraf"].Value = "8101";
+                account.Rows[0].Cells["Nam_Moen_Masraf"].Value = "هزینه مصرف";
+                // asked whether to go below zero, then warned that the nuts cannot be costed
+                var texts = form.Press("btnSave", "بله", "تایید");
+                Assert.Equal(2, texts.Count);
+                Assert.Equal("برای کالای مهره در ردیف 1 هیچ فاکتوری و یا سندی ثبت نشده است", texts[1].Trim());
+                Assert.Equal(0d, Convert.ToDouble(Company.Read("select count(*) from tbl_Masraf").Rows[0][0]));
+
+                // the line corrected to the screws (cost 100): the slip is saved as a new one, 4 x 100 = 400
+                grid.Rows[0].Cells["ID_tbl_Kala"].Value = "1";
+                grid.Rows[0].Cells["Name_Kala"].Value = "پیچ";
+                Assert.Equal(new[] { ".برگه مصرف ثبت گردید" }, form.Press("btnSave", "تایید"));
+            }
+            var slip = (DataRow)Assert.Single(Company.Read("select ID_tbl_Masraf from tbl_Masraf").Rows);
+            DataTable line = Company.Read("select ID_tbl_Kala,Tedad,Fi_Sadere,Mablagh_Sadere,ID_tbl_F from tbl_F_Aglm where Type_tbl_F=N'tbl_Masraf'");
+            Assert.Equal(new object[] { 1L, 4m, 100m, 400m, Convert.ToInt64(slip[0]) }, ((DataRow)Assert.Single(line.Rows)).ItemArray);
         }
     }
 }
