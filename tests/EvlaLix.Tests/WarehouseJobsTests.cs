@@ -218,6 +218,32 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_cost_price_rebuild_costs_a_sale_of_the_whole_opening_stock_at_its_whole_value()
+        {
+            Invoices();
+            // 5 nuts in warehouse 2 at 200 as the opening stock (1,000), all 5 sold on 1405/02/06 on a voucher of their own
+            Company.Exec("insert into tbl_TF_Kala(ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,ID_tbl_SalMaly) values(2,2,5,200,1)");
+            Company.Exec(@"insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,ID_tbl_SalMaly) values
+                (2,1,N'1405/01/01',N'Eftetahye',N'موقت',1),(3,3,N'1405/02/06',N'',N'موقت',1)");
+            Company.Exec("insert into tbl_FF(N_F,Dt_F,ID_tbl_TarafHesab,Type_Forosh,ID_tbl_S1,ID_tbl_SalMaly) values(2,N'1405/02/06',2,N'Forosh_Dakheli',3,1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly) values
+                (3,N'610101001',N'',0,0,0,1),(3,N'1',N'tbl_Anbar',2,0,0,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,ID_tbl_F,Type_tbl_F,Tedad_Sadere,Fi_Sadere,Mablagh_Sadere,ID_tbl_SalMaly)
+                values(2,2,1,5,5,0,2,N'tbl_FF',5,0,0,1)");
+            using (var form = new frmReCreate_Bah_Kala())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtBegin_Date", "1405/01/01");
+                Assert.Single(form.Press("btnSave", "بله"));
+            }
+            // the sale takes the stock to zero: 5 x 200 = 1,000 leaves, nothing is left
+            DataTable sale = Company.Read("select Fi_Sadere,Mablagh_Sadere,Mnd_Megdar,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF' and ID_tbl_Kala=2");
+            Assert.Equal("200 1000 0 0", string.Join(" ", sale.Rows[0].ItemArray.Select(v => decimal.Parse(v.ToString()).ToString("0"))));
+            DataTable voucher = Company.Read("select Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=3 order by ID_tbl_S2");
+            Assert.Equal(new[] { "1000 0", "0 1000" }, voucher.Rows.Cast<DataRow>().Select(r => decimal.Parse(r[0].ToString()).ToString("0") + " " + decimal.Parse(r[1].ToString()).ToString("0")).ToArray());
+        }
+
+        [Fact]
         public void The_cost_table_shows_the_cost_of_goods_sold_and_the_closing_stock()
         {
             Invoices();
