@@ -619,6 +619,36 @@ namespace EvlaLix.Tests
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
         }
 
+        /// <summary>A saved group payment of 3,000,000 to the party by cheque 5001, with its voucher.</summary>
+        private static void SavedChequePayment()
+        {
+            Company.Exec("insert into tbl_D_Ch(S_Shoro,S_Payan,N_Ch,Used_N_Ch,ID_tbl_Hesab) values(5001,5005,5001,1,1)");
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly) values(1,2,N'1405/09/20',N'Sayer',N'موقت',3000000,1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Code_Hst_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
+                values(1,N'210101',N'1001',3000000,0,1),(1,N'210102',N'210102001',0,3000000,1)");
+            Company.Exec(@"insert into tbl_PA1(N_PA1,Date_PA,ID_tbl_Sandog,M_Frm_S,J_PA_Chek,J_PA_H,J_PA,Use_AvalD,C_B_frm,ID_tbl_S1,Trans_Frm_Old_PA,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,N'1405/09/20',0,0,3000000,0,3000000,0,N'BG_P',1,0,1,1)");
+            Company.Exec(@"insert into tbl_Riz_PA1(Code_HsMt_Riz_PA1,Code_Hst_Riz_PA1,Name_tbl_Self_Hesab_Riz_PA1,ID_tbl_Self_Hesab_Riz_PA1,Mbg,ID_tbl_PA1)
+                select N'210101',N'1001',N'tbl_TarafHesab',ID_tbl_TarafHesab,3000000,1 from tbl_TarafHesab where Code_TarafHesab=1001");
+            Company.Exec(@"insert into tbl_P_Ch1(M_P_Ch,Dt_P_P_Ch,Dt_S_P_Ch,Desc_P_Ch,ID_tbl_D_Ch,ID_tbl_PA1,L_rdoPersian_V_P_Ch,Is_Final_Reg,Trans_Frm_Old_PCh,ID_tbl_SalMaly,ID_tbl_Users)
+                values(3000000,N'1405/09/20',N'1405/10/30',N'',1,1,N'پاس نشده',1,0,1,1)");
+            Company.Exec(@"insert into tbl_V_P_Ch1(ID_tbl_P_Ch1,Code_Hesab_Sarfasl_Tafsil_V_P_Ch,Code_Hesab_Sarfasl_Moein_V_P_Ch,rdoEnglish_V_P_Ch,rdoPersian_V_P_Ch,Dat_V_P_Ch,Tim_V_P_Ch,ID_tbl_Users,Use_AvalD_V_P_Ch,Trans_Frm_Old,ID_tbl_S1)
+                values(1,N'210102001',N'210102',N'rdoPas_Nashode',N'پاس نشده',N'1405/09/20',N'10:00:00',1,0,0,1)");
+        }
+
+        /// <summary>The party on the payee row (its creditor account 210101 and the party as the pickers hand them back) and the amount typed.</summary>
+        private static List<string> PayParty(frmPardakht1 payment, string amount)
+        {
+            var payees = payment.Control<DataGridView>("dgDaryaft_Konandegan");
+            payees["Code_HsMt_Riz_PA1", 0].Value = "210101";
+            payees["Name_HsMt_Riz_PA1", 0].Value = "بستانکاران تجاری";
+            payees["Code_Hst_Riz_PA1", 0].Value = "1001";
+            payees["Name_Hst_Riz_PA1", 0].Value = "بازرگانی نوین";
+            payees["Name_tbl_Self_Hesab_Riz_PA1", 0].Value = "tbl_TarafHesab";
+            payees["ID_tbl_Self_Hesab_Riz_PA1", 0].Value = Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where Code_TarafHesab=1001").Rows[0][0].ToString();
+            return TypeCell(payees, 0, "Mbg", amount);
+        }
+
         /// <summary>A cheque added to the group payment (btnAdd_Pardakht_Chek): the first blank leaf picked, its amount and due date typed and saved.</summary>
         private static List<string> AddCheque(frmPardakht1 payment, string amount, string due) =>
             InDialog<frmPardakht_Chek1>(() => payment.Control<Button>("btnAdd_Pardakht_Chek").PerformClick(), cheque =>
@@ -662,14 +692,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(payment));
                 payment.Type("txtDate_PA", "1405/09/20");
                 Assert.Empty(payment.Press("btnAdd_Daryaft_Konandegan"));
-                var payees = payment.Control<DataGridView>("dgDaryaft_Konandegan");
-                payees["Code_HsMt_Riz_PA1", 0].Value = "210101";
-                payees["Name_HsMt_Riz_PA1", 0].Value = "بستانکاران تجاری";
-                payees["Code_Hst_Riz_PA1", 0].Value = "1001";
-                payees["Name_Hst_Riz_PA1", 0].Value = "بازرگانی نوین";
-                payees["Name_tbl_Self_Hesab_Riz_PA1", 0].Value = "tbl_TarafHesab";
-                payees["ID_tbl_Self_Hesab_Riz_PA1", 0].Value = Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where Code_TarafHesab=1001").Rows[0][0].ToString();
-                Assert.Empty(TypeCell(payees, 0, "Mbg", "5000000"));
+                Assert.Empty(PayParty(payment, "5000000"));
                 Assert.Empty(AddCheque(payment, "3000000", "1405/10/30"));
                 Assert.Empty(AddCheque(payment, "2000000", "1405/11/30"));
                 Assert.Equal(2, payment.Control<DataGridView>("DGChek").Rows.Count);
@@ -724,14 +747,7 @@ namespace EvlaLix.Tests
                 Assert.Empty(Company.Show(payment));
                 payment.Type("txtDate_PA", "1405/09/20");
                 Assert.Empty(payment.Press("btnAdd_Daryaft_Konandegan"));
-                var payees = payment.Control<DataGridView>("dgDaryaft_Konandegan");
-                payees["Code_HsMt_Riz_PA1", 0].Value = "210101";
-                payees["Name_HsMt_Riz_PA1", 0].Value = "بستانکاران تجاری";
-                payees["Code_Hst_Riz_PA1", 0].Value = "1001";
-                payees["Name_Hst_Riz_PA1", 0].Value = "بازرگانی نوین";
-                payees["Name_tbl_Self_Hesab_Riz_PA1", 0].Value = "tbl_TarafHesab";
-                payees["ID_tbl_Self_Hesab_Riz_PA1", 0].Value = Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where Code_TarafHesab=1001").Rows[0][0].ToString();
-                Assert.Empty(TypeCell(payees, 0, "Mbg", "2000000"));
+                Assert.Empty(PayParty(payment, "2000000"));
                 Assert.Empty(AddCheque(payment, "2000000", "1405/11/30"));
                 var cheques = payment.Control<DataGridView>("DGChek");
                 Assert.Equal(new[] { "5002" }, cheques.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToString(row.Cells["N_Ch"].Value)));
@@ -748,18 +764,7 @@ namespace EvlaLix.Tests
         {
             // a saved group payment of 3,000,000 to the party by cheque 5001, with no withdrawal; the bank account has no balance and allows none below zero
             Company.Exec("update tbl_Hesab set Alw_To_Mnus=0");
-            Company.Exec("insert into tbl_D_Ch(S_Shoro,S_Payan,N_Ch,Used_N_Ch,ID_tbl_Hesab) values(5001,5005,5001,1,1)");
-            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly) values(1,2,N'1405/09/20',N'Sayer',N'موقت',3000000,1)");
-            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Code_Hst_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
-                values(1,N'210101',N'1001',3000000,0,1),(1,N'210102',N'210102001',0,3000000,1)");
-            Company.Exec(@"insert into tbl_PA1(N_PA1,Date_PA,ID_tbl_Sandog,M_Frm_S,J_PA_Chek,J_PA_H,J_PA,Use_AvalD,C_B_frm,ID_tbl_S1,Trans_Frm_Old_PA,ID_tbl_SalMaly,ID_tbl_Users)
-                values(1,N'1405/09/20',0,0,3000000,0,3000000,0,N'BG_P',1,0,1,1)");
-            Company.Exec(@"insert into tbl_Riz_PA1(Code_HsMt_Riz_PA1,Code_Hst_Riz_PA1,Name_tbl_Self_Hesab_Riz_PA1,ID_tbl_Self_Hesab_Riz_PA1,Mbg,ID_tbl_PA1)
-                select N'210101',N'1001',N'tbl_TarafHesab',ID_tbl_TarafHesab,3000000,1 from tbl_TarafHesab where Code_TarafHesab=1001");
-            Company.Exec(@"insert into tbl_P_Ch1(M_P_Ch,Dt_P_P_Ch,Dt_S_P_Ch,Desc_P_Ch,ID_tbl_D_Ch,ID_tbl_PA1,L_rdoPersian_V_P_Ch,Is_Final_Reg,Trans_Frm_Old_PCh,ID_tbl_SalMaly,ID_tbl_Users)
-                values(3000000,N'1405/09/20',N'1405/10/30',N'',1,1,N'پاس نشده',1,0,1,1)");
-            Company.Exec(@"insert into tbl_V_P_Ch1(ID_tbl_P_Ch1,Code_Hesab_Sarfasl_Tafsil_V_P_Ch,Code_Hesab_Sarfasl_Moein_V_P_Ch,rdoEnglish_V_P_Ch,rdoPersian_V_P_Ch,Dat_V_P_Ch,Tim_V_P_Ch,ID_tbl_Users,Use_AvalD_V_P_Ch,Trans_Frm_Old,ID_tbl_S1)
-                values(1,N'210102001',N'210102',N'rdoPas_Nashode',N'پاس نشده',N'1405/09/20',N'10:00:00',1,0,0,1)");
+            SavedChequePayment();
 
             // reopened, the party now paid 4,000,000: the extra 1,000,000 withdrawn from the account would leave it at 0 - 1,000,000
             using (var payment = new frmPardakht1(1, 0, ""))
@@ -781,18 +786,7 @@ namespace EvlaLix.Tests
         public void A_cheque_of_a_saved_group_payment_is_edited_from_the_payment_and_from_the_cheque_list()
         {
             // a saved group payment of 3,000,000 to the party by cheque 5001, with its voucher
-            Company.Exec("insert into tbl_D_Ch(S_Shoro,S_Payan,N_Ch,Used_N_Ch,ID_tbl_Hesab) values(5001,5005,5001,1,1)");
-            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly) values(1,2,N'1405/09/20',N'Sayer',N'موقت',3000000,1)");
-            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Code_Hst_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
-                values(1,N'210101',N'1001',3000000,0,1),(1,N'210102',N'210102001',0,3000000,1)");
-            Company.Exec(@"insert into tbl_PA1(N_PA1,Date_PA,ID_tbl_Sandog,M_Frm_S,J_PA_Chek,J_PA_H,J_PA,Use_AvalD,C_B_frm,ID_tbl_S1,Trans_Frm_Old_PA,ID_tbl_SalMaly,ID_tbl_Users)
-                values(1,N'1405/09/20',0,0,3000000,0,3000000,0,N'BG_P',1,0,1,1)");
-            Company.Exec(@"insert into tbl_Riz_PA1(Code_HsMt_Riz_PA1,Code_Hst_Riz_PA1,Name_tbl_Self_Hesab_Riz_PA1,ID_tbl_Self_Hesab_Riz_PA1,Mbg,ID_tbl_PA1)
-                select N'210101',N'1001',N'tbl_TarafHesab',ID_tbl_TarafHesab,3000000,1 from tbl_TarafHesab where Code_TarafHesab=1001");
-            Company.Exec(@"insert into tbl_P_Ch1(M_P_Ch,Dt_P_P_Ch,Dt_S_P_Ch,Desc_P_Ch,ID_tbl_D_Ch,ID_tbl_PA1,L_rdoPersian_V_P_Ch,Is_Final_Reg,Trans_Frm_Old_PCh,ID_tbl_SalMaly,ID_tbl_Users)
-                values(3000000,N'1405/09/20',N'1405/10/30',N'',1,1,N'پاس نشده',1,0,1,1)");
-            Company.Exec(@"insert into tbl_V_P_Ch1(ID_tbl_P_Ch1,Code_Hesab_Sarfasl_Tafsil_V_P_Ch,Code_Hesab_Sarfasl_Moein_V_P_Ch,rdoEnglish_V_P_Ch,rdoPersian_V_P_Ch,Dat_V_P_Ch,Tim_V_P_Ch,ID_tbl_Users,Use_AvalD_V_P_Ch,Trans_Frm_Old,ID_tbl_S1)
-                values(1,N'210102001',N'210102',N'rdoPas_Nashode',N'پاس نشده',N'1405/09/20',N'10:00:00',1,0,0,1)");
+            SavedChequePayment();
 
             // the cheque as the payment opens it for editing: its fields, its payee and its status history, each once
             using (var cheque = new frmPardakht_Chek1(1, 1, "1405/09/20", 1, false, "frmPardakht1"))

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using EvlaLix.Amaliyat_Maly;
@@ -35,6 +36,19 @@ namespace EvlaLix.Tests
             form.Type("cmbTarafHesab", "بازرگانی نوین");
             form.Type("txtCode_TarafHesab", "1001");
             form.Type("txtID_tbl_TarafHesab", "2");
+        }
+
+        /// <summary>2,000,000 to the supplier from the cash box, typed on the payment screen on 1405/02/20.</summary>
+        private static List<string> CashToSupplier(frmPardakht form)
+        {
+            var texts = Dialogs.Answer(() => form.Control<ComboBox>("cmbType_Pardakht").SelectedIndex = 1);
+            form.Type("cmbTaraf_Hesab", "بازرگانی نوین");
+            form.Type("txtCode_TarafHesab", "1001");
+            form.Type("txtID_tbl_TarafHesab", "2");
+            form.Type("txtDate_PA", "1405/02/20");
+            form.Type("TDate_Pardakht_Be_Sandog", "1405/02/20");
+            texts.AddRange(Dialogs.Answer(() => form.Type("T_Mablag_From_S", "2000000")));
+            return texts;
         }
 
         private static object[] Plain(DataRow row) => Array.ConvertAll(row.ItemArray, value =>
@@ -96,13 +110,7 @@ namespace EvlaLix.Tests
             using (var form = new frmPardakht(0, 0, "", ""))
             {
                 Assert.Empty(Company.Show(form));
-                Assert.Empty(Dialogs.Answer(() => form.Control<ComboBox>("cmbType_Pardakht").SelectedIndex = 1));
-                form.Type("cmbTaraf_Hesab", "بازرگانی نوین");
-                form.Type("txtCode_TarafHesab", "1001");
-                form.Type("txtID_tbl_TarafHesab", "2");
-                form.Type("txtDate_PA", "1405/02/20");
-                form.Type("TDate_Pardakht_Be_Sandog", "1405/02/20");
-                Assert.Empty(Dialogs.Answer(() => form.Type("T_Mablag_From_S", "2000000")));
+                Assert.Empty(CashToSupplier(form));
                 Assert.Empty(form.Press("btnSave"));
                 Assert.Equal(" برگه پرداخت به شماره 1 ذخیره گردید.", form.Control<Label>("LState").Text);
             }
@@ -132,13 +140,7 @@ namespace EvlaLix.Tests
             using (var form = new frmPardakht(0, 0, "", ""))
             {
                 Assert.Empty(Company.Show(form));
-                Assert.Empty(Dialogs.Answer(() => form.Control<ComboBox>("cmbType_Pardakht").SelectedIndex = 1));
-                form.Type("cmbTaraf_Hesab", "بازرگانی نوین");
-                form.Type("txtCode_TarafHesab", "1001");
-                form.Type("txtID_tbl_TarafHesab", "2");
-                form.Type("txtDate_PA", "1405/02/20");
-                form.Type("TDate_Pardakht_Be_Sandog", "1405/02/20");
-                Assert.Empty(Dialogs.Answer(() => form.Type("T_Mablag_From_S", "2000000")));
+                Assert.Empty(CashToSupplier(form));
                 // the year's closing voucher is issued in another window while the payment is typed
                 Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,ID_tbl_SalMaly) values(2,2,N'1405/12/29',N'Ekhtetamye',N'موقت',1)");
                 Assert.Equal(new[] { "مبلغ پرداخت از سقف اعتبار نقدی طرفحساب بیشتر می باشد، آیا مایل به ثبت برگه پرداخت می باشید", ".سال مالی بسته شده است" },
