@@ -155,11 +155,11 @@ namespace EvlaLix.Amaliyat_Maly
                 {
                     if (Where_Querey_In_Sanad == "")
                     {
-                        Where_Querey_In_Sanad = "AND(" + "Date_S1" + " BETWEEN N'" + txtDate1.Text.Trim().Replace("'", "''") + "' AND N'" + txtDate2.Text.Trim().Replace("'", "''") + "')";
+                        Where_Querey_In_Sanad = "AND(" + "Date_S1" + " BETWEEN N'" + txtDate1.Text.Trim() + "' AND N'" + txtDate2.Text.Trim() + "')";
                     }
                     else if (Where_Querey_In_Sanad != "")
                     {
-                        Where_Querey_In_Sanad = Where_Querey_In_Sanad + "AND(" + "Date_S1" + " BETWEEN N'" + txtDate1.Text.Trim().Replace("'", "''") + "' AND N'" + txtDate2.Text.Trim().Replace("'", "''") + "')";
+                        Where_Querey_In_Sanad = Where_Querey_In_Sanad + "AND(" + "Date_S1" + " BETWEEN N'" + txtDate1.Text.Trim() + "' AND N'" + txtDate2.Text.Trim() + "')";
                     }
                 }
                

@@ -344,14 +344,14 @@ namespace EvlaLix.Amaliyat_Maly
                 {
                     if (Where_Querey_In_Sanad == "")
                     {
-                        Where_Querey_In_Sanad = "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim().Replace("'", "''") + "'" + " AND " + "N'" + txtDate2.Text.Trim().Replace("'", "''") + "'" + ")";
-                        Where_Querey_In_Sanad_ExportExcell = "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim().Replace("'", "''") + "'" + " AND " + "N'" + txtDate2.Text.Trim().Replace("'", "''") + "'" + ")";
+                        Where_Querey_In_Sanad = "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim() + "'" + " AND " + "N'" + txtDate2.Text.Trim() + "'" + ")";
+                        Where_Querey_In_Sanad_ExportExcell = "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim() + "'" + " AND " + "N'" + txtDate2.Text.Trim() + "'" + ")";
                         Report_Query_Persian_Conditions = "تاریخ سند از : " + txtDate1.Text + "تا : " + txtDate2.Text;
                     }
                     else if (Where_Querey_In_Sanad != "")
                     {
-                        Where_Querey_In_Sanad = Where_Querey_In_Sanad + "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim().Replace("'", "''") + "'" + " AND " + "N'" + txtDate2.Text.Trim().Replace("'", "''") + "'" + ")";
-                        Where_Querey_In_Sanad_ExportExcell = Where_Querey_In_Sanad_ExportExcell + "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim().Replace("'", "''") + "'" + " AND " + "N'" + txtDate2.Text.Trim().Replace("'", "''") + "'" + ")";
+                        Where_Querey_In_Sanad = Where_Querey_In_Sanad + "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim() + "'" + " AND " + "N'" + txtDate2.Text.Trim() + "'" + ")";
+                        Where_Querey_In_Sanad_ExportExcell = Where_Querey_In_Sanad_ExportExcell + "AND(" + "Date_S1" + " BETWEEN " + "N'" + txtDate1.Text.Trim() + "'" + " AND " + "N'" + txtDate2.Text.Trim() + "'" + ")";
                         Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + "  -  " + "تاریخ سند از : " + txtDate1.Text + "تا : " + txtDate2.Text;
                     }
                 }
