@@ -36,7 +36,7 @@ namespace EvlaLix.Etelaate_Paye {
                 // dash-joined form, so both sides are compared as text tokens. dtOld_Kala must
                 // already hold the item's saved row at index 0, or the indexer throws and the
                 // catch refuses the edit.
-                string[] str_ID_Anbar_Old_Kala = dtOld_Kala.Rows[0]["ID_tbl_AnbarHa"].ToString().Split('-');
+                string[] str_ID_Anbar_Old_Kala = dtOld_Kala.Rows[0]["ID_tbl_AnbarHa"].ToString().Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
                 string[] str_ID_Anbar_New_Kala = str_ID_Selected_Anbar.Split('-');
 
 
