@@ -258,6 +258,13 @@ namespace EvlaLix.Etelaate_Paye
         {
             try
             {
+                DataRow permissionSave = userr_class.GetUserPermission("itmGroup_Save_Edit");
+                if (permissionSave == null)
+                {
+                    MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ثبت و ویرایش گروه کالا را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    return;
+                }
+
                 // A parent must be selected first, because its id and path become the new group's
                 // parent code and path prefix.
                 if (TGroupName_Selected.Text.Trim() == "")
@@ -351,22 +358,24 @@ namespace EvlaLix.Etelaate_Paye
                         group_tree_class.update();
 
                         // After a level 1 rename, the stored paths of its children and
-                        // grandchildren are rewritten through update_Parent. The text is built by
-                        // appending onto TGroupName_Selected.
+                        // grandchildren are rewritten through update_Parent. Each path is built on
+                        // its parent's new path, not on the sibling written before it.
                         dtSearch = group_tree_class.select("select ID_tbl_G_Tee,G_Nam from tbl_G_Tee where G_Parnt_Cod=" + int.Parse(TID_tbl_G_Tee_Selected.Text.Trim()));
+                        string strBase = TGroupName_Selected.Text.Trim();
 
                         for (int i = 0; i < dtSearch.Rows.Count; i++)
                         {
-                            TGroupName_Selected.Text = TGroupName_Selected.Text + ">" + dtSearch.Rows[i]["G_Nam"].ToString().Trim();
+                            TGroupName_Selected.Text = strBase + ">" + dtSearch.Rows[i]["G_Nam"].ToString().Trim();
 
                             group_tree_class._Ful_Bach_Nam = TGroupName_Selected.Text.Trim();
                             group_tree_class._ID_tbl_G_Tee = int.Parse(dtSearch.Rows[i]["ID_tbl_G_Tee"].ToString().Trim());
                             group_tree_class.update_Parent();
 
                             dtGroup_Tree_Sub1 = group_tree_class.select("select ID_tbl_G_Tee,G_Nam from tbl_G_Tee where G_Parnt_Cod=" + int.Parse(dtSearch.Rows[i]["ID_tbl_G_Tee"].ToString().Trim()));
+                            string strChild = TGroupName_Selected.Text.Trim();
                             for (int k = 0; k < dtGroup_Tree_Sub1.Rows.Count; k++)
                             {
-                                TGroupName_Selected.Text = TGroupName_Selected.Text + ">" + dtGroup_Tree_Sub1.Rows[k]["G_Nam"].ToString().Trim();
+                                TGroupName_Selected.Text = strChild + ">" + dtGroup_Tree_Sub1.Rows[k]["G_Nam"].ToString().Trim();
 
                                 group_tree_class._Ful_Bach_Nam = TGroupName_Selected.Text.Trim();
                                 group_tree_class._ID_tbl_G_Tee = int.Parse(dtGroup_Tree_Sub1.Rows[k]["ID_tbl_G_Tee"].ToString().Trim());
@@ -388,10 +397,11 @@ namespace EvlaLix.Etelaate_Paye
                         // A level 2 node can have only level 3 children below it, so one loop
                         // covers all its descendants.
                         dtSearch = group_tree_class.select("select ID_tbl_G_Tee,G_Nam from tbl_G_Tee where G_Parnt_Cod=" + int.Parse(TID_tbl_G_Tee_Selected.Text.Trim()));
+                        string strBase = TGroupName_Selected.Text.Trim();
 
                         for (int i = 0; i < dtSearch.Rows.Count; i++)
                         {
-                            TGroupName_Selected.Text = TGroupName_Selected.Text + ">" + dtSearch.Rows[i]["G_Nam"].ToString().Trim();
+                            TGroupName_Selected.Text = strBase + ">" + dtSearch.Rows[i]["G_Nam"].ToString().Trim();
 
                             group_tree_class._Ful_Bach_Nam = TGroupName_Selected.Text.Trim();
                             group_tree_class._ID_tbl_G_Tee = int.Parse(dtSearch.Rows[i]["ID_tbl_G_Tee"].ToString().Trim());
