@@ -412,12 +412,13 @@ namespace EvlaLix.Etelaate_Paye
                 }
                 else if (Action_BanchBank == "Edit")
                 {
-                    dtSearch = bank_class.select("select ID_tbl_BanchBank from tbl_BanchBank where ID_tbl_BanchBank=" + DGBanch["ID_tbl_BanchBank", RowIndex_DGBanch_Bank].Value.ToString());
+                    dtSearch = bank_class.select("select ID_tbl_BanchBank,ID_tbl_Bank from tbl_BanchBank where ID_tbl_BanchBank=" + DGBanch["ID_tbl_BanchBank", RowIndex_DGBanch_Bank].Value.ToString());
                     if (!(dtSearch.Rows.Count > 0))
                     {
                         FarsiMessageBox.MsgBox.ShowMessage(0, @".شعبه بانک توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
+                    string Old_ID_tbl_Bank = dtSearch.Rows[0]["ID_tbl_Bank"].ToString();
 
                     dtSearch = banchBank_class.select("select * from tbl_BanchBank where Name_BanchBank=N'" + TName_Banch_Bank.Text.Trim().Replace("'", "''") + "' AND ID_tbl_Bank=" + cmbBank.SelectedValue);
                     if (dtSearch.Rows.Count > 0)
@@ -451,25 +452,30 @@ namespace EvlaLix.Etelaate_Paye
                     // The new parent bank from cmbBank is saved along with the other fields.
                     if (!banchBank_class.Update_Taransaction()) throw new Exception();
 
-                    // Accounts are rebuilt only when the branch name changed. Old_Name_BanchBank
+                    // Accounts are rebuilt only when the branch name or its parent bank changed. Old_Name_BanchBank
                     // is cleared on reset and is expected to be set when a branch row is chosen.
-                    if (Old_Name_BanchBank != TName_Banch_Bank.Text.Trim())
+                    if (Old_Name_BanchBank != TName_Banch_Bank.Text.Trim() || Old_ID_tbl_Bank != cmbBank.SelectedValue.ToString())
                     {
                         dtSearch = hesab_class.select_Taransaction("select ID_tbl_Hesab,Code_Hesab_Sarfasl_Tafsil_Hesab,Number_Hesab from tbl_Hesab where ID_tbl_BanchBank=" + int.Parse(DGBanch["ID_tbl_BanchBank", RowIndex_DGBanch_Bank].Value.ToString()));
                         for (int i = 0; i < dtSearch.Rows.Count; i++)
                         {
 
                             string[] ff = dtSearch.Rows[i]["Number_Hesab"].ToString().Split('-');
-                            // The branch name is part 1 of the '-'-joined account number, and the
-                            // other parts are kept. "Melli-Old-123-A" with branch "Central"
+                            // The branch name is part 1 of the '-'-joined account number, part 0
+                            // takes the selected bank's name, and parts 2 and 3 are kept. "Melli-Old-123-A" with branch "Central"
                             // becomes "Melli-Central-123-A".
-                            Full_Name_Hesab = ff[0] + "-" + TName_Banch_Bank.Text.Trim() + "-" + ff[2] + "-" + ff[3];
+                            Full_Name_Hesab = ((DataRowView)cmbBank.SelectedItem)["Name_Bank"].ToString().Trim() + "-" + TName_Banch_Bank.Text.Trim() + "-" + ff[2] + "-" + ff[3];
 
                             hesab_class._Number_Hesab = Full_Name_Hesab;
                             hesab_class._ID_tbl_Hesab = int.Parse(dtSearch.Rows[i]["ID_tbl_Hesab"].ToString());
                             hesab_class._ID_tbl_BanchBank = int.Parse(DGBanch["ID_tbl_BanchBank", RowIndex_DGBanch_Bank].Value.ToString());
 
                             if (!hesab_class.Update_By_ID_tbl_BanchBank_Taransaction()) throw new Exception();
+                            hesab_class.cmd1.Parameters.AddWithValue("_ID_tbl_Bank", SqlDbType.Int).Value = int.Parse(cmbBank.SelectedValue.ToString());
+                            hesab_class.cmd1.Parameters.AddWithValue("_ID_tbl_Hesab", SqlDbType.Int).Value = int.Parse(dtSearch.Rows[i]["ID_tbl_Hesab"].ToString());
+                            bool Moved_Hesab = hesab_class.docommand1("update tbl_Hesab set ID_tbl_Bank=@_ID_tbl_Bank where ID_tbl_Hesab=@_ID_tbl_Hesab");
+                            hesab_class.cmd1.Parameters.Clear();
+                            if (!Moved_Hesab) throw new Exception();
                             s2_class._Name_Hst_S2 = Full_Name_Hesab;
                             s2_class._Name_tbl_Self_Hesab_S2 = "tbl_Hesab";
                             s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[i]["ID_tbl_Hesab"].ToString());
