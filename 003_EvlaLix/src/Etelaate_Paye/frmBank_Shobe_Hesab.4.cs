@@ -49,7 +49,7 @@ namespace EvlaLix.Etelaate_Paye
                     }
                     else
                     {
-                        Self_Hesab_Sarfasl_Str = (int.Parse(dtSearch.Rows[dtSearch.Rows.Count - 1]["Code_Hesab_Sarfasl_Tafsil_Hesab"].ToString().Substring(7, 3)) + 1).ToString();
+                        Self_Hesab_Sarfasl_Str = (int.Parse(dtSearch.Rows[0]["Code_Hesab_Sarfasl_Tafsil_Hesab"].ToString().Substring(6, 3)) + 1).ToString();
                         TCode_Hesab_Sarfasl_Tafsil_Hesab.Text = txtCode_Hesab_Moein.Text.Trim() + Self_Hesab_Sarfasl_Str;
                     }                        
                 }
