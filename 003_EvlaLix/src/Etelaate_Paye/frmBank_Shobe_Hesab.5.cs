@@ -17,6 +17,7 @@ namespace EvlaLix.Etelaate_Paye
             // Any failed write throws into the catch below, which rolls back the shared
             // transaction. The finally block always closes the shared connection, whichever path
             // is taken.
+            bool isNewHesab = _ID_tbl_Hesab == 0;
             try
             {
                 //تاریخ ایجاد حساب بانکی نامعتبر می باشد
@@ -363,8 +364,8 @@ namespace EvlaLix.Etelaate_Paye
                     hesab_class._Port_Kartkhan_Hesab = TPort_Kartkhan_Hesab.Text.Trim();
                     hesab_class._Aval_Mnd = Convert.ToDouble(txtMojodi_AvalDore_Hesab.Text.Trim().Replace(",", ""));
                     if (rdoActive.Checked) hesab_class._State = true; else hesab_class._State = false;
-                    // The update records user id 1, whereas an insert records the logged-in user.
-                    hesab_class._ID_tbl_Users = 1;
+                    // The update records the logged-in user, as an insert does.
+                    hesab_class._ID_tbl_Users = int.Parse(ClassLayer.GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
                     if (!hesab_class.Update_Taransaction()) throw new Exception();
 
                     // A rename is carried into the journal rows linked to this account and into
@@ -540,6 +541,7 @@ namespace EvlaLix.Etelaate_Paye
                     DataLayer.DataAccessLayer.objTrans.Rollback();
                     DataLayer.DataAccessLayer.objTrans.Dispose();
                     DataLayer.DataAccessLayer.objTrans = null;
+                    if (isNewHesab) _ID_tbl_Hesab = 0;
                 }
             }
 
