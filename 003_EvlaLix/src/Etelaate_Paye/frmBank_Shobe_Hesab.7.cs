@@ -304,7 +304,7 @@ namespace EvlaLix.Etelaate_Paye
                         // The text of this query decides which settings slot is tested, so when
                         // editing it keep the name column and the id column paired exactly as
                         // intended.
-                        dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Mal_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Hesab' AND ID_tbl_Hesab_Mal_Khed="
+                        dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Mal_Khed from tbl_Settings where Name_tbl_Hesab_Mal_Khed=N'tbl_Hesab' AND ID_tbl_Hesab_Mal_Khed="
                                                      + fkid.ToString());
                         if (dtSearch.Rows.Count > 0)
                         {
@@ -316,7 +316,7 @@ namespace EvlaLix.Etelaate_Paye
                                 MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
-                        dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Av_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Hesab' AND ID_tbl_Hesab_Av_Khed="
+                        dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Av_Khed from tbl_Settings where Name_tbl_Hesab_Av_Khed=N'tbl_Hesab' AND ID_tbl_Hesab_Av_Khed="
                                                      + fkid.ToString());
                         if (dtSearch.Rows.Count > 0)
                         {
@@ -328,7 +328,7 @@ namespace EvlaLix.Etelaate_Paye
                                 MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
-                        dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Tkhf_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Hesab' AND ID_tbl_Hesab_Tkhf_Khed="
+                        dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Tkhf_Khed from tbl_Settings where Name_tbl_Hesab_Tkhf_Khed=N'tbl_Hesab' AND ID_tbl_Hesab_Tkhf_Khed="
                                                      + fkid.ToString());
                         if (dtSearch.Rows.Count > 0)
                         {
@@ -340,7 +340,7 @@ namespace EvlaLix.Etelaate_Paye
                                 MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
-                        dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_PorsMoj_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Hesab' AND ID_tbl_Hesab_PorsMoj_Khed="
+                        dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_PorsMoj_Khed from tbl_Settings where Name_tbl_Hesab_PorsMoj_Khed=N'tbl_Hesab' AND ID_tbl_Hesab_PorsMoj_Khed="
                                                      + fkid.ToString());
                         if (dtSearch.Rows.Count > 0)
                         {
@@ -352,7 +352,7 @@ namespace EvlaLix.Etelaate_Paye
                                 MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
-                        dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Bargasht_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Hesab' AND ID_tbl_Hesab_Bargasht_Khed="
+                        dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Bargasht_Khed from tbl_Settings where Name_tbl_Hesab_Bargasht_Khed=N'tbl_Hesab' AND ID_tbl_Hesab_Bargasht_Khed="
                                                      + fkid.ToString());
                         if (dtSearch.Rows.Count > 0)
                         {

@@ -973,7 +973,7 @@ namespace EvlaLix.Etelaate_Paye
                                   MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
-                            dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Mal_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Sandog' AND ID_tbl_Hesab_Mal_Khed=" + ID_tbl_Sandog2.ToString());
+                            dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Mal_Khed from tbl_Settings where Name_tbl_Hesab_Mal_Khed=N'tbl_Sandog' AND ID_tbl_Hesab_Mal_Khed=" + ID_tbl_Sandog2.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
                                 message += "از این در جدول تنظیمات به عنوان " + " حساب مالیات فاکتور های خدمت" + Environment.NewLine;
@@ -983,7 +983,7 @@ namespace EvlaLix.Etelaate_Paye
                                   MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
-                            dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Av_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Sandog' AND ID_tbl_Hesab_Av_Khed=" + ID_tbl_Sandog2.ToString());
+                            dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Av_Khed from tbl_Settings where Name_tbl_Hesab_Av_Khed=N'tbl_Sandog' AND ID_tbl_Hesab_Av_Khed=" + ID_tbl_Sandog2.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
                                 message += "از این در جدول تنظیمات به عنوان " + " حساب عوارض فاکتور های خدمت" + Environment.NewLine;
@@ -993,7 +993,7 @@ namespace EvlaLix.Etelaate_Paye
                                   MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
-                            dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Tkhf_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Sandog' AND ID_tbl_Hesab_Tkhf_Khed=" + ID_tbl_Sandog2.ToString());
+                            dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Tkhf_Khed from tbl_Settings where Name_tbl_Hesab_Tkhf_Khed=N'tbl_Sandog' AND ID_tbl_Hesab_Tkhf_Khed=" + ID_tbl_Sandog2.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
                                 message += "از این در جدول تنظیمات به عنوان " + " حساب تخفیفات فاکتور های خدمت" + Environment.NewLine;
@@ -1003,7 +1003,7 @@ namespace EvlaLix.Etelaate_Paye
                                   MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
-                            dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_PorsMoj_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Sandog' AND ID_tbl_Hesab_PorsMoj_Khed=" + ID_tbl_Sandog2.ToString());
+                            dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_PorsMoj_Khed from tbl_Settings where Name_tbl_Hesab_PorsMoj_Khed=N'tbl_Sandog' AND ID_tbl_Hesab_PorsMoj_Khed=" + ID_tbl_Sandog2.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
                                 message += "از این در جدول تنظیمات به عنوان " + " حساب پورسانت مجری فاکتور های خدمت" + Environment.NewLine;
@@ -1013,7 +1013,7 @@ namespace EvlaLix.Etelaate_Paye
                                   MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
-                            dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Bargasht_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Sandog' AND ID_tbl_Hesab_Bargasht_Khed=" + ID_tbl_Sandog2.ToString());
+                            dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Bargasht_Khed from tbl_Settings where Name_tbl_Hesab_Bargasht_Khed=N'tbl_Sandog' AND ID_tbl_Hesab_Bargasht_Khed=" + ID_tbl_Sandog2.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
                                 message += "از این در جدول تنظیمات به عنوان " + " حساب برگشت از فروش خدمت" + Environment.NewLine;
