@@ -202,10 +202,13 @@ namespace EvlaLix.Etelaate_Paye
             txtCode_Hesab_Moein.Text = "110101";//Self Hesab For Hesabe Bank
             //Load Hesab Moein In TextBox
             dtSearch = sarfasl_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + txtCode_Hesab_Moein.Text.Trim() + "'");
-            // Row zero is read without a count check, so the form fails to load when no
-            // chart-of-accounts row has this code.
-            cmbName_Hesab_Moein.Text = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
-            txtID_tbl_Sarfasl.Text = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+            // Row zero is read only when a chart-of-accounts row has this code; otherwise the
+            // ledger fields stay empty.
+            if (dtSearch.Rows.Count > 0)
+            {
+                cmbName_Hesab_Moein.Text = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
+                txtID_tbl_Sarfasl.Text = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+            }
 
             DGBank.AutoGenerateColumns = false;
             DGBanch.AutoGenerateColumns = false;
