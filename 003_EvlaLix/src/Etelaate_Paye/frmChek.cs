@@ -117,7 +117,7 @@ namespace EvlaLix.Etelaate_Paye
                 {
                     Load_cmbHesab_DasteChek();
                     // Must run before the permission checks below. Clear_TextBoxes_DasteChek turns
-                    // print and export back on whenever the grid has rows, and the checks that
+                    // print and export back on whenever the grid has rows and the user may print, and the checks that
                     // follow then switch them off for users without the print permission.
                     Clear_TextBoxes_DasteChek();
                     // A null row means the user lacks the permission. This code only ever disables
@@ -233,7 +233,7 @@ namespace EvlaLix.Etelaate_Paye
 
             // Print and export are only usable when there are rows to output. With an empty result
             // both buttons are disabled.
-            if (dgChek.Rows.Count > 0)
+            if (dgChek.Rows.Count > 0 && ClassLayer.GlobalVars.userr_class.GetUserPermission("itmDaste_Chek_Print") != null)
             {
                 btnPrint_List.Enabled = true;
                 btnExport_Excel_DasteChek.Enabled = true;
