@@ -426,7 +426,7 @@ namespace EvlaLix.Etelaate_Paye
                         // on-screen amount regardless of whether the cheque is new.
                         if (ID_tbl_Daryaft_Chek1 == 0)
                         {
-                            if ((rdoEnglish_Chek_Text != "rdoPas_Nashode") | (rdoEnglish_Chek_Text != "rdoDar_Jarayan") | (rdoEnglish_Chek_Text != "rdoBargashti") | (rdoEnglish_Chek_Text != "rdoEntegali") | (rdoEnglish_Chek_Text != "rdoTazmini"))
+                            if ((rdoEnglish_Chek_Text == "rdoPas_Nashode") | (rdoEnglish_Chek_Text == "rdoDar_Jarayan") | (rdoEnglish_Chek_Text == "rdoBargashti") | (rdoEnglish_Chek_Text == "rdoEntegali") | (rdoEnglish_Chek_Text == "rdoTazmini"))
                             {
                                 // Thousands separators are removed before parsing. double.Parse
                                 // would otherwise read the separators using the current culture.
@@ -439,7 +439,7 @@ namespace EvlaLix.Etelaate_Paye
                     }
                     else
                     {
-                        if ((rdoEnglish_Chek_Text != "rdoPas_Nashode") | (rdoEnglish_Chek_Text != "rdoDar_Jarayan") | (rdoEnglish_Chek_Text != "rdoBargashti") | (rdoEnglish_Chek_Text != "rdoEntegali") | (rdoEnglish_Chek_Text != "rdoTazmini"))
+                        if ((rdoEnglish_Chek_Text == "rdoPas_Nashode") | (rdoEnglish_Chek_Text == "rdoDar_Jarayan") | (rdoEnglish_Chek_Text == "rdoBargashti") | (rdoEnglish_Chek_Text == "rdoEntegali") | (rdoEnglish_Chek_Text == "rdoTazmini"))
                         {
                             if (TNumber_Hesab_Chek.Text.Trim() == "")
                                 Jam_Ghable_Vosol = Jam_Ghable_Vosol + double.Parse(TMablagh_Chek.Text.Trim().Replace(",", ""));
@@ -459,7 +459,7 @@ namespace EvlaLix.Etelaate_Paye
                             dt_V_Ch = daryaft_Chek_class.select("select rdoEnglish_V_Ch from tbl_V_Ch \r\n                                                                               where ID_tbl_Daryaft_Chek=" + long.Parse(dtView.Rows[j]["ID_tbl_Daryaft_Chek"].ToString()).ToString() + " order by ID_tbl_V_Ch desc");
                             if (dt_V_Ch.Rows.Count > 0)
                             {
-                                if ((dt_V_Ch.Rows[0]["rdoEnglish_V_Ch"].ToString() != "rdoPas_Nashode") | (dt_V_Ch.Rows[0]["rdoEnglish_V_Ch"].ToString() != "rdoDar_Jarayan") | (dt_V_Ch.Rows[0]["rdoEnglish_V_Ch"].ToString() != "rdoBargashti") | (dt_V_Ch.Rows[0]["rdoEnglish_V_Ch"].ToString() != "rdoEntegali") | (dt_V_Ch.Rows[0]["rdoEnglish_V_Ch"].ToString() != "rdoTazmini"))
+                                if ((dt_V_Ch.Rows[0]["rdoEnglish_V_Ch"].ToString() == "rdoPas_Nashode") | (dt_V_Ch.Rows[0]["rdoEnglish_V_Ch"].ToString() == "rdoDar_Jarayan") | (dt_V_Ch.Rows[0]["rdoEnglish_V_Ch"].ToString() == "rdoBargashti") | (dt_V_Ch.Rows[0]["rdoEnglish_V_Ch"].ToString() == "rdoEntegali") | (dt_V_Ch.Rows[0]["rdoEnglish_V_Ch"].ToString() == "rdoTazmini"))
                                 {
                                     // Cheques are split by whether Number_Hesab_Chek is empty.
                                     // Mablagh_Chek comes from the database, so it is parsed
