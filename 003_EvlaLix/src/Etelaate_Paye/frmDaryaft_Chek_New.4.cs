@@ -98,11 +98,12 @@ namespace EvlaLix.Etelaate_Paye
                     v_ch_class._Shomare_Vagozari_Kh_Chek = Shomare_Vagozari.Text.Trim();
                     v_ch_class._ID_tbl_Users = ID_tbl_Users1;
                     // This lookup happens only in fiscal year 1 when the opening-balance option is
-                    // on. The flag is set only when an opening voucher already exists.
+                    // on. The flag is set only when no opening voucher exists yet.
+                    v_ch_class._Use_AvalD_V_Ch = false;
                     if (chkUse_AvalD && GlobalVars.Global_ID_tbl_SalMaly == 1)
                     {
                         dtSearch = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Factors("Proc_Asnad", "Call_Sanad_By_Type1", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(Type_ES1=N'Eftetahye')", "frmDaryaft_Chek_New");
-                        if (dtSearch.Rows.Count > 0)
+                        if (dtSearch.Rows.Count == 0)
                             v_ch_class._Use_AvalD_V_Ch = true;
 
                     }
@@ -234,10 +235,10 @@ namespace EvlaLix.Etelaate_Paye
                             }
                         }
 
-                        // The loop starts at 1, and both checks act only when i is the last row.
-                        // So only the current status is checked, and a history with a single row
-                        // skips these checks.
-                        for (int i = 1; i < dtOld_V_ch.Rows.Count; i++)
+                        // The loop starts at 0, and both checks act only when i is the last row.
+                        // So only the current status is checked, including a history with a
+                        // single row.
+                        for (int i = 0; i < dtOld_V_ch.Rows.Count; i++)
                         {
                             if (dtOld_V_ch.Rows[i]["rdoEnglish_V_Ch"].ToString() == "rdoPas_Shode"
                                 && dtOld_V_ch.Rows.Count - 1 == i)
