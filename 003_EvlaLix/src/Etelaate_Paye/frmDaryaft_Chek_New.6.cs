@@ -26,6 +26,7 @@ namespace EvlaLix.Etelaate_Paye
             rdoPersian_Chek_Text = "پاس شده";
             if (rdoPas_Shode.Checked)
             {
+                cmbName_Hesab_Daryaft_Konande.Enabled = true;
                 TCode_Hesab_Sarfasl_Tafsil_Daryaft_Chek.Text = "110701001";
                 // Assumes the account code exists in tbl_Sarfasl. If the query returns no rows,
                 // Rows[0] throws, and nothing in this handler catches it.
