@@ -317,7 +317,7 @@ namespace EvlaLix.Etelaate_Paye
             // KeyPreview lets the form see keys first. Equality with Keys.Control means Ctrl must
             // be the only modifier held. The handlers receive null sender and args, so they must
             // not rely on them.
-            if (Control.ModifierKeys == Keys.Control && e.KeyCode == Keys.S) btnSave_Click(null, null);
+            if (Control.ModifierKeys == Keys.Control && e.KeyCode == Keys.S && btnSave.Enabled == true) btnSave_Click(null, null);
             if (Control.ModifierKeys == Keys.Control && e.KeyCode == Keys.N) btnNew_Click(null, null);
             // Print and export run only while their buttons are enabled, so the same row-count and
             // permission rules apply.
