@@ -307,7 +307,7 @@ namespace EvlaLix.Etelaate_Paye
 
                                 dtSearch = khedmat_class.select("select top(1)Cde_Khedmat as Last_Cde_Khedmat from tbl_Khedmat order by ID_tbl_Khedmat desc");
                                 if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Last_Cde_Khedmat"].ToString() != "")
-                                    TCode_Khedmat.Text = (long.Parse(dtSearch.Rows[0]["Last_Cde_Khedmat"].ToString()) + 1).ToString();
+                                    TCode_Khedmat.Text = Math.Max(long.Parse(dtSearch.Rows[0]["Last_Cde_Khedmat"].ToString()) + 1, long.Parse(TCode_Khedmat.Text.Trim()) + 1).ToString();
                                 else
                                     TCode_Khedmat.Text = "1";
                             }
