@@ -166,7 +166,7 @@ namespace EvlaLix.Etelaate_Paye
 	                                "                                                IIF(Karmand_TarafHesab=1,N'_ کارمند','')  + \r\n" +
 	                                "                                                IIF(Bzy_TarafHesab=1,N'_ بازاریاب','') as Type_TarafHesab1,\r\n" +
 	                            "\r\n" +
-                                    "                                                     tbl_Group_TF.Name_Group,tbl_Job.Title_Job \r\n" +
+                                    "                                                     tbl_Group_TF.Name_Group,tbl_Job.Title_Job,tbl_Ostan.Name_Ostan,tbl_SharOstan.Name_SharOstan \r\n" +
                                     "                                                     FROM  tbl_TarafHesab \r\n" +
                                     "                                                     INNER JOIN tbl_Job ON tbl_TarafHesab.ID_tbl_Job = tbl_Job.ID_tbl_Job \r\n" +
                                     "                                                     INNER JOIN tbl_Group_TF ON tbl_TarafHesab.ID_tbl_Group_TF = tbl_Group_TF.ID_tbl_Group_TF\r\n" +
@@ -1064,7 +1064,7 @@ namespace EvlaLix.Etelaate_Paye
                                 return;
                             }
 
-                            dtSearch = sarfasl_class.select("select Cd_Tafsl_Hesab_Mal_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_TarafHesab' AND ID_tbl_Hesab_Mal_Khed=" + ID.ToString());
+                            dtSearch = sarfasl_class.select("select Cd_Tafsl_Hesab_Mal_Khed from tbl_Settings where Name_tbl_Hesab_Mal_Khed=N'tbl_TarafHesab' AND ID_tbl_Hesab_Mal_Khed=" + ID.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
                                 Message += "از این طرفحساب در جدول تنظیمات به عنوان  حساب مالیات فاکتور های خدمت" + Environment.NewLine;
@@ -1074,7 +1074,7 @@ namespace EvlaLix.Etelaate_Paye
                                 return;
                             }
 
-                            dtSearch = sarfasl_class.select("select Cd_Tafsl_Hesab_Av_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_TarafHesab' AND ID_tbl_Hesab_Av_Khed=" + ID.ToString());
+                            dtSearch = sarfasl_class.select("select Cd_Tafsl_Hesab_Av_Khed from tbl_Settings where Name_tbl_Hesab_Av_Khed=N'tbl_TarafHesab' AND ID_tbl_Hesab_Av_Khed=" + ID.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
                                 Message += "از این طرفحساب در جدول تنظیمات به عنوان  حساب عوارض فاکتور های خدمت" + Environment.NewLine;
@@ -1083,7 +1083,7 @@ namespace EvlaLix.Etelaate_Paye
                                 FarsiMessageBox.MsgBox.ShowMessage(0, Message, "!خطا", "تایید", "بله", "انصراف");
                                 return;
                             }
-                            dtSearch = sarfasl_class.select("select Cd_Tafsl_Hesab_Tkhf_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_TarafHesab' AND ID_tbl_Hesab_Tkhf_Khed=" + ID.ToString());
+                            dtSearch = sarfasl_class.select("select Cd_Tafsl_Hesab_Tkhf_Khed from tbl_Settings where Name_tbl_Hesab_Tkhf_Khed=N'tbl_TarafHesab' AND ID_tbl_Hesab_Tkhf_Khed=" + ID.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
                                 Message += "از این طرفحساب در جدول تنظیمات به عنوان  حساب تخفیفات فاکتور های خدمت" + Environment.NewLine;
@@ -1092,7 +1092,7 @@ namespace EvlaLix.Etelaate_Paye
                                 FarsiMessageBox.MsgBox.ShowMessage(0, Message, "!خطا", "تایید", "بله", "انصراف");
                                 return;
                             }
-                            dtSearch = sarfasl_class.select("select Cd_Tafsl_Hesab_PorsMoj_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_TarafHesab' AND ID_tbl_Hesab_PorsMoj_Khed=" + ID.ToString());
+                            dtSearch = sarfasl_class.select("select Cd_Tafsl_Hesab_PorsMoj_Khed from tbl_Settings where Name_tbl_Hesab_PorsMoj_Khed=N'tbl_TarafHesab' AND ID_tbl_Hesab_PorsMoj_Khed=" + ID.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
                                 Message += "از این طرفحساب در جدول تنظیمات به عنوان  حساب پورسانت مجری فاکتور های خدمت" + Environment.NewLine;
@@ -1102,7 +1102,7 @@ namespace EvlaLix.Etelaate_Paye
                                 return;
                             }
                             //Bargasht_Khed
-                            dtSearch = sarfasl_class.select("select Cd_Tafsl_Hesab_Bargasht_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_TarafHesab' AND ID_tbl_Hesab_Bargasht_Khed=" + ID.ToString());
+                            dtSearch = sarfasl_class.select("select Cd_Tafsl_Hesab_Bargasht_Khed from tbl_Settings where Name_tbl_Hesab_Bargasht_Khed=N'tbl_TarafHesab' AND ID_tbl_Hesab_Bargasht_Khed=" + ID.ToString());
                             if (dtSearch.Rows.Count > 0)
                             {
                                 Message += "از این طرفحساب در جدول تنظیمات به عنوان  حساب برگشت از فروش خدمت" + Environment.NewLine;
@@ -1545,6 +1545,12 @@ namespace EvlaLix.Etelaate_Paye
                             // catch and finally still run afterwards only for errors raised
                             // outside this block.
                             FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "!خطا", "تایید", "بله", "انصراف");
+                            if (DataLayer.DataAccessLayer.objTrans != null)
+                            {
+                                DataLayer.DataAccessLayer.objTrans.Rollback();
+                                DataLayer.DataAccessLayer.objTrans.Dispose();
+                                DataLayer.DataAccessLayer.objTrans = null;
+                            }
                         }
                     }
                 }
@@ -1632,7 +1638,7 @@ namespace EvlaLix.Etelaate_Paye
                 else
                 {
                     dtSearch = Tarafhesab_class.select("\r\n" +
-                                                     "select * from\r\n" +
+                                                     "select Name_TarafHesab,Type_TarafHesab,State_TarafHesab,CodeMelli_TarafHesab,CodeEgtesad_TarafHesab,ChelPhone_TarafHesab,Tell_MahaleKar_TarafHesab,Type_TarafHesab1,Name_Group from\r\n" +
                                                      "(\r\n" +
                                                      "SELECT \r\n" +
                                                      "Name_TarafHesab,Type_TarafHesab,State_TarafHesab,\r\n" +
@@ -1645,10 +1651,12 @@ namespace EvlaLix.Etelaate_Paye
 	                                                "IIF(Bzy_TarafHesab=1,N'_ بازاریاب','') as Type_TarafHesab1,\r\n" +
 	                                "\r\n" +
 
-                                                     "tbl_Group_TF.Name_Group\r\n" +
+                                                     "tbl_Group_TF.Name_Group,tbl_Job.Title_Job,tbl_Ostan.Name_Ostan,tbl_SharOstan.Name_SharOstan\r\n" +
                                                      "FROM  tbl_TarafHesab \r\n" +
                                                      "INNER JOIN tbl_Job ON tbl_TarafHesab.ID_tbl_Job = tbl_Job.ID_tbl_Job \r\n" +
                                                      "INNER JOIN tbl_Group_TF ON tbl_TarafHesab.ID_tbl_Group_TF = tbl_Group_TF.ID_tbl_Group_TF\r\n" +
+                                                     "INNER JOIN tbl_Ostan ON tbl_TarafHesab.ID_tbl_Ostan = tbl_Ostan.ID_tbl_Ostan\r\n" +
+                                                     "INNER JOIN tbl_SharOstan ON tbl_TarafHesab.ID_tbl_SharOstan = tbl_SharOstan.ID_tbl_SharOstan\r\n" +
                                                      ")as tt" + Where_Querey);
                 }
                 // The report opens only when there is at least one row. Otherwise nothing happens
