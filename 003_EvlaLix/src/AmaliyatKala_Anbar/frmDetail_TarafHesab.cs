@@ -167,9 +167,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 if (DG_TarafHesab_Files["clmShow", DG_TarafHesab_Files.CurrentRow.Index].Selected == true)
                 {
                     byte[] Byte_Show = null;
-                    // The stored extension is compared case-sensitively. Anything other than
-                    // exactly ".pdf", including ".PDF", takes the image branch.
-                    if (Path.GetExtension(DG_TarafHesab_Files["Extention_Files_TarafHesab", DG_TarafHesab_Files.CurrentRow.Index].Value.ToString()) == ".pdf")
+                    // The stored extension is compared ignoring case, so ".PDF" also takes the
+                    // PDF branch; anything else takes the image branch.
+                    if (Path.GetExtension(DG_TarafHesab_Files["Extention_Files_TarafHesab", DG_TarafHesab_Files.CurrentRow.Index].Value.ToString()).ToLower() == ".pdf")
                     {
                         string ss = DateTime.Now.ToString("HHmmss");
                         Byte_Show = (byte[])DG_TarafHesab_Files["Byte_Files_TarafHesab", DG_TarafHesab_Files.CurrentRow.Index].Value;

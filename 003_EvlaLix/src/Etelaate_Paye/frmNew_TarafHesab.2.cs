@@ -272,9 +272,9 @@ namespace EvlaLix.Etelaate_Paye
                         else
                         {
                             // The cell already holds an extension, and GetExtension(".pdf")
-                            // returns ".pdf". The match is case-sensitive, so ".PDF" takes the
-                            // image branch.
-                            if (Path.GetExtension(DG_TarafHesab_Files["Extention_Files_TarafHesab", DG_TarafHesab_Files.CurrentRow.Index].Value.ToString()) == ".pdf")
+                            // returns ".pdf". The match ignores case, so ".PDF" also takes the
+                            // PDF branch.
+                            if (string.Equals(Path.GetExtension(DG_TarafHesab_Files["Extention_Files_TarafHesab", DG_TarafHesab_Files.CurrentRow.Index].Value.ToString()), ".pdf", StringComparison.OrdinalIgnoreCase))
                             {
                                 string sh = DateTime.Now.ToString("HHmmss");
 
