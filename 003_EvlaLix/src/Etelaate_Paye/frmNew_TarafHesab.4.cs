@@ -125,14 +125,14 @@ namespace EvlaLix.Etelaate_Paye
                 //دریافت تامین کننده
                 //دریافت کارمندی
                 dtSearch = Tarafhesab_class.select("select ID_tbl_TarafHesab,Typ_DA from tbl_DA where ID_tbl_TarafHesab=" + ID_tbl_TarafHesab1);
-                // Only the first matching row's Typ_DA is compared below. The three tests are
-                // separate ifs on that one value. A Typ_DA other than the three listed codes lets
-                // this step pass.
-                if (dtSearch.Rows.Count > 0)
+                // Every matching row's Typ_DA is compared below. The three tests are separate ifs
+                // on each row's value. A Typ_DA other than the three listed codes lets this step
+                // pass.
+                foreach (System.Data.DataRow row in dtSearch.Rows)
                 {
                     // String == here is an exact, case-sensitive comparison against the stored
                     // type code.
-                    if (dtSearch.Rows[0]["Typ_DA"].ToString() == "Typ_DA_MSH")
+                    if (row["Typ_DA"].ToString() == "Typ_DA_MSH")
                     {
                         if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Kharidar_TarafHesab"].ToString())))//دریافت مشتری
                         {
@@ -143,7 +143,7 @@ namespace EvlaLix.Etelaate_Paye
                             }
                         }
                     }
-                    if (dtSearch.Rows[0]["Typ_DA"].ToString() == "Typ_DA_TA")
+                    if (row["Typ_DA"].ToString() == "Typ_DA_TA")
                     {
                         if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Tamin_Konande_TarafHesab"].ToString())))//دریافت تامین کننده
                         {
@@ -154,7 +154,7 @@ namespace EvlaLix.Etelaate_Paye
                             }
                         }
                     }
-                    if (dtSearch.Rows[0]["Typ_DA"].ToString() == "Typ_DA_KA")
+                    if (row["Typ_DA"].ToString() == "Typ_DA_KA")
                     {
                         if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Karmand_TarafHesab"].ToString())))//دریافت کارمندی
                         {
@@ -172,10 +172,10 @@ namespace EvlaLix.Etelaate_Paye
                 //پرداخت کارمندی
                 dtSearch = Tarafhesab_class.select("select ID_tbl_TarafHesab,Typ_PA from tbl_PA where ID_tbl_TarafHesab=" + ID_tbl_TarafHesab1);
                 // Same layout as the tbl_DA step, for payments, with Typ_PA codes and the same
-                // first-row rule.
-                if (dtSearch.Rows.Count > 0)
+                // every-row rule.
+                foreach (System.Data.DataRow row in dtSearch.Rows)
                 {
-                    if (dtSearch.Rows[0]["Typ_PA"].ToString() == "Typ_PA_MSH")
+                    if (row["Typ_PA"].ToString() == "Typ_PA_MSH")
                     {
                         if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Kharidar_TarafHesab"].ToString())))//دریافت مشتری
                         {
@@ -186,7 +186,7 @@ namespace EvlaLix.Etelaate_Paye
                             }
                         }
                     }
-                    if (dtSearch.Rows[0]["Typ_PA"].ToString() == "Typ_PA_TA")
+                    if (row["Typ_PA"].ToString() == "Typ_PA_TA")
                     {
                         if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Tamin_Konande_TarafHesab"].ToString())))//دریافت تامین کننده
                         {
@@ -197,7 +197,7 @@ namespace EvlaLix.Etelaate_Paye
                             }
                         }
                     }
-                    if (dtSearch.Rows[0]["Typ_PA"].ToString() == "Typ_PA_KA")
+                    if (row["Typ_PA"].ToString() == "Typ_PA_KA")
                     {
                         if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Karmand_TarafHesab"].ToString())))//دریافت کارمندی
                         {
@@ -327,9 +327,9 @@ namespace EvlaLix.Etelaate_Paye
                 {
                     if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Karmand_TarafHesab"].ToString())))//دریافت کارمندی
                     {
-                        if (!chkKharidar_TarafHesab.Checked)
+                        if (!chk_Karmand_TarafHesab.Checked)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(0, "مجاز به برداشتن تیک مشتری این طرفحساب نمی باشید، از این طرفحساب در فاکتور پیش فروش خدمت به عنوان مجری(اجرا کننده)خدمت استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, "مجاز به برداشتن تیک کارمندی این طرفحساب نمی باشید، از این طرفحساب در فاکتور پیش فروش خدمت به عنوان مجری(اجرا کننده)خدمت استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -353,9 +353,9 @@ namespace EvlaLix.Etelaate_Paye
                 {
                     if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Karmand_TarafHesab"].ToString())))//دریافت کارمندی
                     {
-                        if (!chkKharidar_TarafHesab.Checked)
+                        if (!chk_Karmand_TarafHesab.Checked)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(0, "مجاز به برداشتن تیک مشتری این طرفحساب نمی باشید، از این طرفحساب در فاکتور فروش خدمت به عنوان مجری(اجرا کننده)خدمت استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, "مجاز به برداشتن تیک کارمندی این طرفحساب نمی باشید، از این طرفحساب در فاکتور فروش خدمت به عنوان مجری(اجرا کننده)خدمت استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -379,9 +379,9 @@ namespace EvlaLix.Etelaate_Paye
                 {
                     if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Karmand_TarafHesab"].ToString())))//دریافت کارمندی
                     {
-                        if (!chkKharidar_TarafHesab.Checked)
+                        if (!chk_Karmand_TarafHesab.Checked)
                         {
-                            FarsiMessageBox.MsgBox.ShowMessage(0, "مجاز به برداشتن تیک مشتری این طرفحساب نمی باشید، از این طرفحساب در فاکتور برگشت از فروش خدمت به عنوان مجری(اجرا کننده)خدمت استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            FarsiMessageBox.MsgBox.ShowMessage(0, "مجاز به برداشتن تیک کارمندی این طرفحساب نمی باشید، از این طرفحساب در فاکتور برگشت از فروش خدمت به عنوان مجری(اجرا کننده)خدمت استفاده شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
@@ -507,53 +507,53 @@ from tbl_Haz_F  where ID_tbl_TarafHesab_Haz=" + ID_tbl_TarafHesab1);
                 // (Type_tbl_F) and that invoice's number (N_F), fetched from the table named in
                 // Type_tbl_F. A Type_tbl_F outside the ten listed values yields NULL in both
                 // columns, which prints as empty text in the message below.
-                if (dtSearch.Rows.Count > 0)
+                foreach (System.Data.DataRow row in dtSearch.Rows)
                 {
                     // Unlike the earlier steps, a role is blocked here only when
-                    // Type_TarafHesab_Haz_E on the first row names that same role. A party
+                    // Type_TarafHesab_Haz_E on some row names that same role. A party
                     // recorded in invoice extras under one role can still lose a different tick.
                     if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Kharidar_TarafHesab"].ToString())))//خریدار
                     {
                         // Type_TarafHesab_Haz_E is compared with these literals exactly and
                         // case-sensitively, so the stored role text must match them character for
                         // character.
-                        if (!chkKharidar_TarafHesab.Checked && dtSearch.Rows[0]["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_Moshtary")
+                        if (!chkKharidar_TarafHesab.Checked && row["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_Moshtary")
                         {
                             // The local named Text hides the form's own Text property inside this
                             // block, so the window title is not touched. Each part ends with
                             // Environment.NewLine so the invoice kind and number sit on their own
                             // lines in the right-aligned box.
                             string Text = " ،مجاز به برداشتن تیک خریدار این طرفحساب نمی باشید " + Environment.NewLine;
-                            Text = Text + " از این طرفحساب در اضافات فاکتور " + dtSearch.Rows[0]["Type_tbl_F"].ToString() + Environment.NewLine;
-                            Text = Text + " به شماره فاکتور " + dtSearch.Rows[0]["N_F"].ToString() + Environment.NewLine;
+                            Text = Text + " از این طرفحساب در اضافات فاکتور " + row["Type_tbl_F"].ToString() + Environment.NewLine;
+                            Text = Text + " به شماره فاکتور " + row["N_F"].ToString() + Environment.NewLine;
                             Text = Text + " به عنوان طرف حساب هزینه در نقش خریدار استفاده شده است " + Environment.NewLine;
                             FarsiMessageBox.MsgBox.ShowMessage(0, Text, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
                     // The three role tests in this step are independent. Each needs its own stored
-                    // flag, its own cleared tick, and a matching role text on the first row.
+                    // flag, its own cleared tick, and a matching role text on the row.
                     if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Tamin_Konande_TarafHesab"].ToString())))//دریافت تامین کننده
                     {
-                        if (!chkTamin_Konande_TarafHesab.Checked && dtSearch.Rows[0]["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_TaminKonande")
+                        if (!chkTamin_Konande_TarafHesab.Checked && row["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_TaminKonande")
                         {
                             string Text = " ،مجاز به برداشتن تیک تامین کننده این طرفحساب نمی باشید " + Environment.NewLine;
-                            Text = Text + " از این طرفحساب در اضافات فاکتور " + dtSearch.Rows[0]["Type_tbl_F"].ToString() + Environment.NewLine;
-                            Text = Text + " به شماره فاکتور " + dtSearch.Rows[0]["N_F"].ToString() + Environment.NewLine;
+                            Text = Text + " از این طرفحساب در اضافات فاکتور " + row["Type_tbl_F"].ToString() + Environment.NewLine;
+                            Text = Text + " به شماره فاکتور " + row["N_F"].ToString() + Environment.NewLine;
                             Text = Text + " به عنوان طرف حساب هزینه در نقش تامین کننده استفاده شده است " + Environment.NewLine;
                             FarsiMessageBox.MsgBox.ShowMessage(0, Text, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
                         }
                     }
-                    // Employee counterpart of the two tests above. It follows the same first-row
+                    // Employee counterpart of the two tests above. It follows the same every-row
                     // rule.
                     if ((Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Karmand_TarafHesab"].ToString())))//دریافت کارمندی
                     {
-                        if (!chk_Karmand_TarafHesab.Checked && dtSearch.Rows[0]["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_Karmand")
+                        if (!chk_Karmand_TarafHesab.Checked && row["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_Karmand")
                         {
                             string Text = " ،مجاز به برداشتن تیک کارمند این طرفحساب نمی باشید " + Environment.NewLine;
-                            Text = Text + " از این طرفحساب در اضافات فاکتور " + dtSearch.Rows[0]["Type_tbl_F"].ToString() + Environment.NewLine;
-                            Text = Text + " به شماره فاکتور " + dtSearch.Rows[0]["N_F"].ToString() + Environment.NewLine;
+                            Text = Text + " از این طرفحساب در اضافات فاکتور " + row["Type_tbl_F"].ToString() + Environment.NewLine;
+                            Text = Text + " به شماره فاکتور " + row["N_F"].ToString() + Environment.NewLine;
                             Text = Text + " به عنوان طرف حساب هزینه در نقش کارمند استفاده شده است " + Environment.NewLine;
                             FarsiMessageBox.MsgBox.ShowMessage(0, Text, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return false;
