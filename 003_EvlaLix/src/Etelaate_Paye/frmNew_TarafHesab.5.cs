@@ -38,9 +38,9 @@ namespace EvlaLix.Etelaate_Paye
                     // before it becomes part of the SQL text.
                     dtSearch = Tarafhesab_class.select(@"select ID_tbl_TarafHesab,Typ_DA from tbl_DA 
                                                    where tbl_DA.ID_tbl_SalMaly=" + int.Parse(dtSaleMaly.Rows[i]["ID_tbl_SalMaly"].ToString()).ToString() + " AND ID_tbl_TarafHesab=" + ID_tbl_TarafHesab1.ToString());
-                    if (dtSearch.Rows.Count > 0)
+                    for (int r = 0; r < dtSearch.Rows.Count; r++)
                     {
-                        if (dtSearch.Rows[0]["Typ_DA"].ToString() == "Typ_DA_MSH")
+                        if (dtSearch.Rows[r]["Typ_DA"].ToString() == "Typ_DA_MSH")
                         {
                             // Convert.ToBoolean on the column text expects "True" or "False". A
                             // NULL flag becomes empty text, which throws FormatException and ends
@@ -54,7 +54,7 @@ namespace EvlaLix.Etelaate_Paye
                                 return false;
                             }
                         }
-                        if (dtSearch.Rows[0]["Typ_DA"].ToString() == "Typ_DA_TA")
+                        if (dtSearch.Rows[r]["Typ_DA"].ToString() == "Typ_DA_TA")
                         {
                             if (Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Tamin_Konande_TarafHesab"].ToString()))
                             {
@@ -68,7 +68,7 @@ namespace EvlaLix.Etelaate_Paye
                                 }
                             }
                         }
-                        if (dtSearch.Rows[0]["Typ_DA"].ToString() == "Typ_DA_KA")
+                        if (dtSearch.Rows[r]["Typ_DA"].ToString() == "Typ_DA_KA")
                         {
                             if (Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Karmand_TarafHesab"].ToString()))
                             {
@@ -87,9 +87,9 @@ namespace EvlaLix.Etelaate_Paye
                     // payment, and only that role's box is guarded.
                     dtSearch = Tarafhesab_class.select(@"select ID_tbl_TarafHesab,Typ_PA from tbl_PA 
                                                         where tbl_PA.ID_tbl_SalMaly=" + int.Parse(dtSaleMaly.Rows[i]["ID_tbl_SalMaly"].ToString()).ToString() + " AND ID_tbl_TarafHesab=" + ID_tbl_TarafHesab1.ToString());
-                    if (dtSearch.Rows.Count > 0)
+                    for (int r = 0; r < dtSearch.Rows.Count; r++)
                     {
-                        if (dtSearch.Rows[0]["Typ_PA"].ToString() == "Typ_PA_MSH")
+                        if (dtSearch.Rows[r]["Typ_PA"].ToString() == "Typ_PA_MSH")
                         {
                             if (Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Kharidar_TarafHesab"].ToString()))
                             {
@@ -103,7 +103,7 @@ namespace EvlaLix.Etelaate_Paye
                                 }
                             }
                         }
-                        if (dtSearch.Rows[0]["Typ_PA"].ToString() == "Typ_PA_TA")
+                        if (dtSearch.Rows[r]["Typ_PA"].ToString() == "Typ_PA_TA")
                         {
                             if (Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Tamin_Konande_TarafHesab"].ToString()))
                             {
@@ -117,7 +117,7 @@ namespace EvlaLix.Etelaate_Paye
                                 }
                             }
                         }
-                        if (dtSearch.Rows[0]["Typ_PA"].ToString() == "Typ_PA_KA")
+                        if (dtSearch.Rows[r]["Typ_PA"].ToString() == "Typ_PA_KA")
                         {
                             if (Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Karmand_TarafHesab"].ToString()))
                             {
@@ -499,7 +499,7 @@ select case when Type_tbl_F=N'tbl_P_Kh'
 	   end N_F,
 	   Type_TarafHesab_Haz_E
 from tbl_Haz_F where ID_tbl_TarafHesab_Haz=" + ID_tbl_TarafHesab1.ToString() + " AND ID_tbl_SalMaly=" + dtSaleMaly.Rows[i]["ID_tbl_SalMaly"].ToString());
-                    if (dtSearch.Rows.Count > 0)
+                    for (int r = 0; r < dtSearch.Rows.Count; r++)
                     {
                         if (Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Kharidar_TarafHesab"].ToString()))
                         {
@@ -507,27 +507,27 @@ from tbl_Haz_F where ID_tbl_TarafHesab_Haz=" + ID_tbl_TarafHesab1.ToString() + "
                             // Type_TarafHesab_Haz_E must also say the party was used in this very
                             // role. So a party recorded in expenses only as a supplier can still
                             // lose its customer box.
-                            if (chkKharidar_TarafHesab.Checked == false && dtSearch.Rows[0]["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_Moshtary")
+                            if (chkKharidar_TarafHesab.Checked == false && dtSearch.Rows[r]["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_Moshtary")
                             {
                                 Msg = " مجاز به برداشتن تیک خریدار این طرفحساب نمی باشید " + Environment.NewLine;
-                                Msg += " از این طرفحساب در اضافات " + dtSearch.Rows[0]["Type_tbl_F"].ToString() + Environment.NewLine;
-                                Msg += " به شماره " + dtSearch.Rows[0]["N_F"].ToString() + Environment.NewLine;
+                                Msg += " از این طرفحساب در اضافات " + dtSearch.Rows[r]["Type_tbl_F"].ToString() + Environment.NewLine;
+                                Msg += " به شماره " + dtSearch.Rows[r]["N_F"].ToString() + Environment.NewLine;
                                 Msg += " در سال مالی " + dtSaleMaly.Rows[i]["Title_SalMaly"].ToString() + Environment.NewLine;
                                 Msg += " به عنوان طرف حساب هزینه در نقش خریدار استفاده شده است " + Environment.NewLine;
                                 MsgBox.ShowMessage(0, Msg, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return false;
                             }
                         }
-                        // The three role tests run in turn on the same expense row. Each one
+                        // The three role tests run in turn on each expense row. Each one
                         // refuses only when its box was ticked before, is now cleared, and matches
                         // the role recorded on the row.
                         if (Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Tamin_Konande_TarafHesab"].ToString()))
                         {
-                            if (chkTamin_Konande_TarafHesab.Checked == false && dtSearch.Rows[0]["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_TaminKonande")
+                            if (chkTamin_Konande_TarafHesab.Checked == false && dtSearch.Rows[r]["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_TaminKonande")
                             {
                                 Msg = " مجاز به برداشتن تیک تامین کننده این طرفحساب نمی باشید " + Environment.NewLine;
-                                Msg += " از این طرفحساب در اضافات " + dtSearch.Rows[0]["Type_tbl_F"].ToString() + Environment.NewLine;
-                                Msg += " به شماره " + dtSearch.Rows[0]["N_F"].ToString() + Environment.NewLine;
+                                Msg += " از این طرفحساب در اضافات " + dtSearch.Rows[r]["Type_tbl_F"].ToString() + Environment.NewLine;
+                                Msg += " به شماره " + dtSearch.Rows[r]["N_F"].ToString() + Environment.NewLine;
                                 Msg += " در سال مالی " + dtSaleMaly.Rows[i]["Title_SalMaly"].ToString() + Environment.NewLine;
                                 Msg += " به عنوان طرف حساب هزینه در نقش تامین کننده استفاده شده است " + Environment.NewLine;
                                 MsgBox.ShowMessage(0, Msg, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -536,11 +536,11 @@ from tbl_Haz_F where ID_tbl_TarafHesab_Haz=" + ID_tbl_TarafHesab1.ToString() + "
                         }
                         if (Convert.ToBoolean(dtOld_TarafHesab.Rows[0]["Karmand_TarafHesab"].ToString()))
                         {
-                            if (chk_Karmand_TarafHesab.Checked == false && dtSearch.Rows[0]["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_Karmand")
+                            if (chk_Karmand_TarafHesab.Checked == false && dtSearch.Rows[r]["Type_TarafHesab_Haz_E"].ToString() == "tbl_TarafHesab_Karmand")
                             {
                                 Msg = " مجاز به برداشتن تیک کارمند این طرفحساب نمی باشید " + Environment.NewLine;
-                                Msg += " از این طرفحساب در اضافات " + dtSearch.Rows[0]["Type_tbl_F"].ToString() + Environment.NewLine;
-                                Msg += " به شماره " + dtSearch.Rows[0]["N_F"].ToString() + Environment.NewLine;
+                                Msg += " از این طرفحساب در اضافات " + dtSearch.Rows[r]["Type_tbl_F"].ToString() + Environment.NewLine;
+                                Msg += " به شماره " + dtSearch.Rows[r]["N_F"].ToString() + Environment.NewLine;
                                 Msg += " در سال مالی " + dtSaleMaly.Rows[i]["Title_SalMaly"].ToString() + Environment.NewLine;
                                 Msg += " به عنوان طرف حساب هزینه در نقش کارمند استفاده شده است " + Environment.NewLine;
                                 MsgBox.ShowMessage(0, Msg, "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
