@@ -843,6 +843,12 @@ namespace EvlaLix.Etelaate_Paye
                                 if (dtSearch.Rows.Count > 0)
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, " مجاز به حذف شعبه  " + dgBranch["Name_Branch", i].Value.ToString() + "  نمی باشید در مسیرهای ویزیت به تاریخ " + dtSearch.Rows[0]["Date_Defenition"].ToString() + " برای بازاریاب "+ dtSearch.Rows[0]["Name_TarafHesab"].ToString()+" استفاده شده است ", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    if (DataAccessLayer.objTrans != null)
+                                    {
+                                        DataAccessLayer.objTrans.Rollback();
+                                        DataAccessLayer.objTrans.Dispose();
+                                        DataAccessLayer.objTrans = null;
+                                    }
                                     return;
 
                                 }
