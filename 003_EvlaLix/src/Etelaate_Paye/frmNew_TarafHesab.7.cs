@@ -265,9 +265,10 @@ namespace EvlaLix.Etelaate_Paye
                         return false;
                     }
 
-                        // The day count comes from DateTime.Parse on both cell strings under the
-                        // current culture, after the Shamsi checks above have passed.
-                        double dateDiff = (DateTime.Parse(DG_SavabegKary_TarafHesab["SavabegKary_End_Date_TarafHesab", i].Value.ToString()) - DateTime.Parse(DG_SavabegKary_TarafHesab["SavabegKary_Begin_Date_TarafHesab", i].Value.ToString().Trim())).TotalDays;
+                        // The day count comes from converting both split Shamsi dates through the
+                        // Persian calendar, after the Shamsi checks above have passed.
+                        System.Globalization.PersianCalendar pc = new System.Globalization.PersianCalendar();
+                        double dateDiff = (pc.ToDateTime(int.Parse(Savabegh_End_Date[0]), int.Parse(Savabegh_End_Date[1]), int.Parse(Savabegh_End_Date[2]), 0, 0, 0, 0) - pc.ToDateTime(int.Parse(Savabegh_Begin_Date[0]), int.Parse(Savabegh_Begin_Date[1]), int.Parse(Savabegh_Begin_Date[2]), 0, 0, 0, 0)).TotalDays;
                     DG_SavabegKary_TarafHesab["SavabegKary_Totall_Days_TarafHesab", i].Value = dateDiff.ToString();
                 }
                 return true;
