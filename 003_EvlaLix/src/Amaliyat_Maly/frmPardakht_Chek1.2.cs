@@ -133,6 +133,29 @@ namespace EvlaLix.Amaliyat_Maly
                         // depends on it. When a check fails, nothing has been removed yet.
                         if (ID_tbl_PA11 > 0 && !(Chek_Values_To_Save())) return;
 
+                        // The voucher of the selected status is checked before anything is removed
+                        // from the screen.
+                        if (DGSabege_Chek.CurrentRow.Index > 0)
+                        {
+                            dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Select_S11", long.Parse(DGSabege_Chek["ID_tbl_S1", DGSabege_Chek.CurrentRow.Index].Value.ToString()), ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "", "frmPardakht_Chek");
+                            if (dtSearch.Rows.Count > 0)
+                            {
+                                if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
+                                {
+                                    MsgBox.ShowMessage(0, ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    return;
+                                }
+                                for (int i = 0; i < dtSearch.Rows.Count; i++)
+                                {
+                                    if (dtSearch.Rows[i]["Created_By_Tb_N_S2"].ToString() != "tbl_V_P_Ch1")
+                                    {
+                                        MsgBox.ShowMessage(0, "امکان حذف سند وضعیت چک وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                        return;
+                                    }
+                                }
+                            }
+                        }
+
                         // The in-memory history loses the row first, so the status to restore is
                         // read from the row that is now last.
                         dtOld_V_P_ch.Rows.RemoveAt(DGSabege_Chek.CurrentRow.Index);
@@ -233,8 +256,7 @@ namespace EvlaLix.Amaliyat_Maly
                             if (dtSearch.Rows.Count > 0)
                             {
                                 // A voucher whose state is "دائم" has been finalized and blocks
-                                // the delete. Since dtOld_V_P_ch has already lost the row, it and
-                                // the grid now disagree until the form is reloaded.
+                                // the delete.
                                 if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                                 {
                                     MsgBox.ShowMessage(0, ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -178,6 +178,36 @@ namespace EvlaLix.Etelaate_Paye
                             return;
                     }
 
+                    // The voucher of the selected status is checked before anything is removed
+                    // from the screen.
+                    if ((DGSabege_Chek).CurrentRow.Index > 0)
+                    {
+                        dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Select_S11", long.Parse((DGSabege_Chek)["ID_tbl_S1", (DGSabege_Chek).CurrentRow.Index].Value.ToString())
+                            , GlobalVars.Global_ID_tbl_SalMaly, "", "frmDaryaft");
+                        if (dtSearch.Rows.Count > 0)
+                        {
+                            if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
+                            {
+                                MsgBox.ShowMessage(0, ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد",
+                                   "!خطا", "تایید", "بله", "انصراف",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+                                    MessageBoxDefaultButton.Button1);
+                                return;
+                            }
+                            for (int ss = 0; ss < dtSearch.Rows.Count; ss++)
+                            {
+                                if (dtSearch.Rows[ss]["Created_By_Tb_N_S2"].ToString() != "tbl_V_Ch")
+                                {
+                                    MsgBox.ShowMessage(0, "امکان حذف سند وضعیت چک وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است",
+                                       "!خطا", "تایید", "بله", "انصراف",
+                                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
+                                        MessageBoxDefaultButton.Button1);
+                                    return;
+                                }
+                            }
+                        }
+                    }
+
                     // The row is removed from the in-memory history first. The radio buttons and
                     // the fields that follow are set from whatever state is now last.
                     dtOld_V_ch.Rows.RemoveAt((DGSabege_Chek).CurrentRow.Index);

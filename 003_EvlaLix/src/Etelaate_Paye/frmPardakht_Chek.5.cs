@@ -325,6 +325,39 @@ namespace EvlaLix.Etelaate_Paye
                                 return;
                         }
 
+                        // The voucher of the selected status is checked before anything is
+                        // removed from the screen.
+                        if (DGSabege_Chek.CurrentRow.Index > 0)
+                        {
+                            dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Select_S11",
+                                long.Parse(DGSabege_Chek["ID_tbl_S1",
+                                DGSabege_Chek.CurrentRow.Index].Value.ToString()),
+                                GlobalVars.Global_ID_tbl_SalMaly, "", "frmPardakht_Chek");
+
+                            if (dtSearch.Rows.Count > 0)
+                            {
+                                if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
+                                {
+                                    MsgBox.ShowMessage(0,
+                                        ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد",
+                                        "!خطا", "تایید");
+                                    return;
+                                }
+
+                                for (int i = 0; i < dtSearch.Rows.Count; i++)
+                                {
+                                    if (dtSearch.Rows[i]["Created_By_Tb_N_S2"].ToString() !=
+                                        "tbl_V_P_Ch")
+                                    {
+                                        MsgBox.ShowMessage(0,
+                                            "امکان حذف سند وضعیت چک وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است",
+                                            "!خطا", "تایید");
+                                        return;
+                                    }
+                                }
+                            }
+                        }
+
                         // The row is removed from the in-memory history first, so every following
                         // step sees the history without it. DGSabege_Chek.CurrentRow.Index is
                         // still read after this and is taken to point at the deleted position.
