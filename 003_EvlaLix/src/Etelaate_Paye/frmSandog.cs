@@ -72,7 +72,9 @@ namespace EvlaLix.Etelaate_Paye
                 txtID_tbl_Sarfasl.Text = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
 
                 dgSandog.AutoGenerateColumns = false;
+                int ID_tbl_Sandog_Load = ID_tbl_Sandog1;
                 Clear_TextBoxes();
+                ID_tbl_Sandog1 = ID_tbl_Sandog_Load;
 
                 if (ID_tbl_Sandog1 != 0)
                 {
