@@ -77,7 +77,9 @@ namespace EvlaLix.Etelaate_Paye
             try
             {
                 this.dgSA.AutoGenerateColumns = false;
+                int ID_tbl_SA_Load = ID_tbl_SA1;
                 Clear_TextBoxes();
+                ID_tbl_SA1 = ID_tbl_SA_Load;
 
                 this.TCode_Hesab_Sarfasl_Moein_SA.Text = "310103";
                 this.dtSearch = sarfasl_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + this.TCode_Hesab_Sarfasl_Moein_SA.Text.Trim() + "'");
@@ -99,6 +101,7 @@ Global_ID_tbl_SalMaly, "" +
 "frmSarmaye_Avalye");//نام فرم
                     if (dtSearch.Rows.Count > 0)
                     {
+                        dtOld_SA = dtSearch;
                         TCode_Hesab_Sarfasl_Tafsil_SA.Text = dtSearch.Rows[0]["Code_Hesab_Sarfasl_Tafsil_SA"].ToString();
                         this.txtMojodi_SA.Text = dtSearch.Rows[0]["Aval_Mnd"].ToString();
                         this.cmbTaraf_Hesab.Text = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
@@ -873,7 +876,7 @@ Global_ID_tbl_SalMaly, "" +
                         return;
                     }
 
-                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Mal_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_SA' AND ID_tbl_Hesab_Mal_Khed=" + dgSA["ID_tbl_SA", dgSA.CurrentRow.Index].Value.ToString());
+                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Mal_Khed from tbl_Settings where Name_tbl_Hesab_Mal_Khed=N'tbl_SA' AND ID_tbl_Hesab_Mal_Khed=" + dgSA["ID_tbl_SA", dgSA.CurrentRow.Index].Value.ToString());
                     if (dtSearch.Rows.Count > 0)
                     {
                         str += "از این در جدول تنظیمات به عنوان  حساب مالیات فاکتور های خدمت" + Environment.NewLine;
@@ -882,7 +885,7 @@ Global_ID_tbl_SalMaly, "" +
                         return;
                     }
 
-                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Av_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_SA' AND ID_tbl_Hesab_Av_Khed=" + dgSA["ID_tbl_SA", dgSA.CurrentRow.Index].Value.ToString());
+                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Av_Khed from tbl_Settings where Name_tbl_Hesab_Av_Khed=N'tbl_SA' AND ID_tbl_Hesab_Av_Khed=" + dgSA["ID_tbl_SA", dgSA.CurrentRow.Index].Value.ToString());
                     if (dtSearch.Rows.Count > 0)
                     {
                         str += "از این در جدول تنظیمات به عنوان  حساب عوارض فاکتور های خدمت" + Environment.NewLine;
@@ -891,7 +894,7 @@ Global_ID_tbl_SalMaly, "" +
                         return;
                     }
 
-                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Tkhf_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_SA' AND ID_tbl_Hesab_Tkhf_Khed=" + dgSA["ID_tbl_SA", dgSA.CurrentRow.Index].Value.ToString());
+                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Tkhf_Khed from tbl_Settings where Name_tbl_Hesab_Tkhf_Khed=N'tbl_SA' AND ID_tbl_Hesab_Tkhf_Khed=" + dgSA["ID_tbl_SA", dgSA.CurrentRow.Index].Value.ToString());
                     if (dtSearch.Rows.Count > 0)
                     {
                         str += "از این در جدول تنظیمات به عنوان  حساب تخفیفات فاکتور های خدمت" + Environment.NewLine;
@@ -900,7 +903,7 @@ Global_ID_tbl_SalMaly, "" +
                         return;
                     }
 
-                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_PorsMoj_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_SA' AND ID_tbl_Hesab_PorsMoj_Khed=" + dgSA["ID_tbl_SA", dgSA.CurrentRow.Index].Value.ToString());
+                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_PorsMoj_Khed from tbl_Settings where Name_tbl_Hesab_PorsMoj_Khed=N'tbl_SA' AND ID_tbl_Hesab_PorsMoj_Khed=" + dgSA["ID_tbl_SA", dgSA.CurrentRow.Index].Value.ToString());
                     if (dtSearch.Rows.Count > 0)
                     {
                         str += "از این در جدول تنظیمات به عنوان  حساب پورسانت مجری فاکتور های خدمت" + Environment.NewLine;
@@ -909,7 +912,7 @@ Global_ID_tbl_SalMaly, "" +
                         return;
                     }
 
-                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Bargasht_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_SA' AND ID_tbl_Hesab_Bargasht_Khed=" + dgSA["ID_tbl_SA", dgSA.CurrentRow.Index].Value.ToString());
+                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Bargasht_Khed from tbl_Settings where Name_tbl_Hesab_Bargasht_Khed=N'tbl_SA' AND ID_tbl_Hesab_Bargasht_Khed=" + dgSA["ID_tbl_SA", dgSA.CurrentRow.Index].Value.ToString());
                     if (dtSearch.Rows.Count > 0)
                     {
                         str += "از این در جدول تنظیمات به عنوان  حساب برگشت از فروش خدمت" + Environment.NewLine;
