@@ -265,9 +265,9 @@ namespace EvlaLix.Etelaate_Paye
             this.txtDC.MaxLength = 400;
             this.txtDC.Name = "txtDC";
             this.txtDC.Cyvivan_TexBoxs_FocusColor = System.Drawing.Color.LightYellow;
-            this.txtDC.Cyvivan_TexBoxs_IsDigit = true;
+            this.txtDC.Cyvivan_TexBoxs_IsDigit = false;
             this.txtDC.Cyvivan_TexBoxs_IsDigit_Float = false;
-            this.txtDC.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = true;
+            this.txtDC.Cyvivan_TexBoxs_IsTextChange_To_ThreePart = false;
             this.txtDC.Size = new System.Drawing.Size(0x2d8, 0x16);
             this.txtDC.TabIndex = 4;
             this.txtDC.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDC_KeyDown);
