@@ -341,7 +341,7 @@ namespace EvlaLix.Etelaate_Paye
                     }
                     #endregion
                     //02
-                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Mal_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Tankhah' AND ID_tbl_Hesab_Mal_Khed=" + dgTankhah["ID_tbl_Tankhah", dgTankhah.CurrentRow.Index].Value.ToString());
+                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Mal_Khed from tbl_Settings where Name_tbl_Hesab_Mal_Khed=N'tbl_Tankhah' AND ID_tbl_Hesab_Mal_Khed=" + dgTankhah["ID_tbl_Tankhah", dgTankhah.CurrentRow.Index].Value.ToString());
                     #region... Show Msg
                     if (dtSearch.Rows.Count > 0)
                     {
@@ -351,7 +351,7 @@ namespace EvlaLix.Etelaate_Paye
                     }
                     #endregion
                     //03
-                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Av_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Tankhah' AND ID_tbl_Hesab_Av_Khed=" + dgTankhah["ID_tbl_Tankhah", dgTankhah.CurrentRow.Index].Value.ToString());
+                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Av_Khed from tbl_Settings where Name_tbl_Hesab_Av_Khed=N'tbl_Tankhah' AND ID_tbl_Hesab_Av_Khed=" + dgTankhah["ID_tbl_Tankhah", dgTankhah.CurrentRow.Index].Value.ToString());
                     #region... Show Msg
                     if (dtSearch.Rows.Count > 0)
                     {
@@ -361,7 +361,7 @@ namespace EvlaLix.Etelaate_Paye
                     }
                     #endregion
                     //04
-                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Tkhf_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Tankhah' AND ID_tbl_Hesab_Tkhf_Khed=" + dgTankhah["ID_tbl_Tankhah", dgTankhah.CurrentRow.Index].Value.ToString());
+                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Tkhf_Khed from tbl_Settings where Name_tbl_Hesab_Tkhf_Khed=N'tbl_Tankhah' AND ID_tbl_Hesab_Tkhf_Khed=" + dgTankhah["ID_tbl_Tankhah", dgTankhah.CurrentRow.Index].Value.ToString());
                     #region... Show Msg
                     if (dtSearch.Rows.Count > 0)
                     {
@@ -371,7 +371,7 @@ namespace EvlaLix.Etelaate_Paye
                     }
                     #endregion
                     //05
-                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_PorsMoj_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Tankhah' AND ID_tbl_Hesab_PorsMoj_Khed=" + dgTankhah["ID_tbl_Tankhah", dgTankhah.CurrentRow.Index].Value.ToString());
+                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_PorsMoj_Khed from tbl_Settings where Name_tbl_Hesab_PorsMoj_Khed=N'tbl_Tankhah' AND ID_tbl_Hesab_PorsMoj_Khed=" + dgTankhah["ID_tbl_Tankhah", dgTankhah.CurrentRow.Index].Value.ToString());
                     #region... Show Msg
                     if (dtSearch.Rows.Count > 0)
                     {
@@ -381,7 +381,7 @@ namespace EvlaLix.Etelaate_Paye
                     }
                     #endregion
                     //06
-                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Bargasht_Khed from tbl_Settings where Name_tbl_Hesab_DrAmad_Khed=N'tbl_Tankhah' AND ID_tbl_Hesab_Bargasht_Khed=" + dgTankhah["ID_tbl_Tankhah", dgTankhah.CurrentRow.Index].Value.ToString());
+                    dtSearch = sarfasl_class.select(@"select Cd_Tafsl_Hesab_Bargasht_Khed from tbl_Settings where Name_tbl_Hesab_Bargasht_Khed=N'tbl_Tankhah' AND ID_tbl_Hesab_Bargasht_Khed=" + dgTankhah["ID_tbl_Tankhah", dgTankhah.CurrentRow.Index].Value.ToString());
                     #region... Show Msg
                     if (dtSearch.Rows.Count > 0)
                     {
@@ -1001,6 +1001,7 @@ namespace EvlaLix.Etelaate_Paye
 
             cmbTaraf_Hesab.Text = ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl;
             txtID_tbl_TarafHesab.Text = ClassLayer.GlobalVars.Global_ID_tbl;
+            Call_Search_TarafHesab_Page = true;
         }
 
         private void cmbTaraf_Hesab_KeyDown(object sender, KeyEventArgs e)
