@@ -249,7 +249,7 @@ namespace EvlaLix.Etelaate_Paye
         }
         private void dgKhodro_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            this.dgKhodro.Rows[dgKhodro.CurrentRow.Index].Cells[0].Value = this.dgKhodro.CurrentRow.Index + 1;
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0) e.Value = e.RowIndex + 1;
         }
         #endregion
 

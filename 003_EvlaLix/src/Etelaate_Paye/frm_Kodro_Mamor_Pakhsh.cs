@@ -345,7 +345,7 @@ namespace EvlaLix.Etelaate_Paye
 
         private void dgKhodro_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            dgKhodro.Rows[dgKhodro.CurrentRow.Index].Cells[0].Value = dgKhodro.CurrentRow.Index + 1;
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0) e.Value = e.RowIndex + 1;
         }
 
         private void txtSearch_TextChanged(object sender, EventArgs e)
