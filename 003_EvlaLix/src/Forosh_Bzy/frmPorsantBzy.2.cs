@@ -162,9 +162,10 @@ namespace EvlaLix.Forosh_Bzy
         private void txtDarsad_Forosh1_Leave(object sender, EventArgs e)
         {
             // Any rate above 99 is reset to 0, which the save check then refuses because rates
-            // must be above zero. An empty or non-numeric box throws here, since this handler has
-            // no try block.
-            if (double.Parse(txtDarsad_Forosh1.Text.Trim()) > 99)
+            // must be above zero. An empty or non-numeric box is left as it is here and is refused
+            // by the save check.
+            double darsad1;
+            if (double.TryParse(txtDarsad_Forosh1.Text.Trim(), out darsad1) && darsad1 > 99)
             {
                 FarsiMessageBox.MsgBox.ShowMessage(0, ".درصد فروش نوع1 بیشتر از حد مجاز می باشد", "خطا", "تایید", "بله", "انصراف",
                 MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
@@ -176,7 +177,8 @@ namespace EvlaLix.Forosh_Bzy
         private void txtDarsad_Forosh2_Leave(object sender, EventArgs e)
         {
             // Same 99 limit as tier 1, with the same reset to 0.
-            if (double.Parse(txtDarsad_Forosh2.Text.Trim()) > 99)
+            double darsad2;
+            if (double.TryParse(txtDarsad_Forosh2.Text.Trim(), out darsad2) && darsad2 > 99)
             {
                 FarsiMessageBox.MsgBox.ShowMessage(0, ".درصد فروش نوع2 بیشتر از حد مجاز می باشد", "خطا", "تایید", "بله", "انصراف",
                   MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
@@ -373,12 +375,12 @@ namespace EvlaLix.Forosh_Bzy
                         bazaryab_class._D_F1_Bzy = double.Parse(txtDarsad_Forosh1.Text.Trim());
 
                         bazaryab_class._chk_SGF2 = chkDefine_Sagf_Forosh2.Checked;
-                        bazaryab_class._A2_MB_S_Bzy = double.Parse(txtAZ_Sagf_Frosh2.Text.Trim().Replace(",", ""));
-                        bazaryab_class._T2_MB_S_Bzy = double.Parse(txtTA_Sagf_Frosh2.Text.Trim().Replace(",", ""));
-                        bazaryab_class._D_F2_Bzy = double.Parse(txtDarsad_Forosh2.Text.Trim());
+                        double.TryParse(txtAZ_Sagf_Frosh2.Text.Trim().Replace(",", ""), out bazaryab_class._A2_MB_S_Bzy);
+                        double.TryParse(txtTA_Sagf_Frosh2.Text.Trim().Replace(",", ""), out bazaryab_class._T2_MB_S_Bzy);
+                        double.TryParse(txtDarsad_Forosh2.Text.Trim(), out bazaryab_class._D_F2_Bzy);
 
                         bazaryab_class._chk_PAD = chkDefine_Padash_Forosh.Checked;
-                        bazaryab_class._Mblgh_PAD_Bzy = double.Parse(txtDarsad_Padash.Text.Trim().Replace(",", ""));
+                        double.TryParse(txtDarsad_Padash.Text.Trim().Replace(",", ""), out bazaryab_class._Mblgh_PAD_Bzy);
                     }
                     bazaryab_class._Type_Mohasebe_Porsant_Bzy = cmbType_Mohasebe_Porsant_Bzy.SelectedIndex;
                     bazaryab_class._State = rdoActive.Checked;
@@ -475,12 +477,12 @@ namespace EvlaLix.Forosh_Bzy
                         bazaryab_class._D_F1_Bzy = double.Parse(txtDarsad_Forosh1.Text.Trim());
 
                         bazaryab_class._chk_SGF2 = chkDefine_Sagf_Forosh2.Checked;
-                        bazaryab_class._A2_MB_S_Bzy = double.Parse(txtAZ_Sagf_Frosh2.Text.Trim().Replace(",", ""));
-                        bazaryab_class._T2_MB_S_Bzy = double.Parse(txtTA_Sagf_Frosh2.Text.Trim().Replace(",", ""));
-                        bazaryab_class._D_F2_Bzy = double.Parse(txtDarsad_Forosh2.Text.Trim());
+                        double.TryParse(txtAZ_Sagf_Frosh2.Text.Trim().Replace(",", ""), out bazaryab_class._A2_MB_S_Bzy);
+                        double.TryParse(txtTA_Sagf_Frosh2.Text.Trim().Replace(",", ""), out bazaryab_class._T2_MB_S_Bzy);
+                        double.TryParse(txtDarsad_Forosh2.Text.Trim(), out bazaryab_class._D_F2_Bzy);
 
                         bazaryab_class._chk_PAD = chkDefine_Padash_Forosh.Checked;
-                        bazaryab_class._Mblgh_PAD_Bzy = double.Parse(txtDarsad_Padash.Text.Trim().Replace(",", ""));
+                        double.TryParse(txtDarsad_Padash.Text.Trim().Replace(",", ""), out bazaryab_class._Mblgh_PAD_Bzy);
                     }
                     bazaryab_class._Type_Mohasebe_Porsant_Bzy = cmbType_Mohasebe_Porsant_Bzy.SelectedIndex;
                     bazaryab_class._State = rdoActive.Checked;
