@@ -72,9 +72,9 @@ namespace EvlaLix.Forosh_Bzy
                     // Reset for every row of dt so a match from the previous row is not ticked
                     // again.
                     _ID_Row = -1;
-                    // The search runs only while i is below the grid's row count, so rows of dt
-                    // beyond that count are never matched, even when a matching grid row exists.
-                    if (dgKalaPorsant.Rows.Count > i)
+                    // The search runs over every grid row whenever the grid has rows, so each
+                    // row of dt is matched wherever its grid row sits.
+                    if (dgKalaPorsant.Rows.Count > 0)
                     {
                         var rowIndex = dgKalaPorsant.Rows
                         .Cast<DataGridViewRow>()
