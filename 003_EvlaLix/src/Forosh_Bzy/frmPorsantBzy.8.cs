@@ -33,9 +33,9 @@ namespace EvlaLix.Forosh_Bzy
                 cmbOld_Moh_Porsant.DataSource = dt_cmbOld_Moh_Porsant;
                 cmbOld_Moh_Porsant.DisplayMember = "Number_MohPorsant";
                 cmbOld_Moh_Porsant.ValueMember = "ID_tbl_Moh_Porsant";
-                // Selecting the first row here does not load it, since the flag is still false.
-                // Loading waits for the user to pick a period.
-                if (dt_cmbOld_Moh_Porsant.Rows.Count > 0) cmbOld_Moh_Porsant.SelectedIndex = 0;
+                // No row is left selected here, so picking any period, the first included, changes
+                // the index. Loading waits for the user to pick a period.
+                if (dt_cmbOld_Moh_Porsant.Rows.Count > 0) cmbOld_Moh_Porsant.SelectedIndex = -1;
                 Load_Moh_Porsant_Flag = true;
             }
             catch (Exception ex)
