@@ -73,8 +73,9 @@ namespace EvlaLix.Forosh_Bzy
                     // and colon at 0 and 1, the name at 2, six empties from the seven-space run (3
                     // to 8), three label tokens (9 to 11), Date1 at 12, five empties from the
                     // six-space run (13 to 17), three label tokens (18 to 20), and Date2 at 21.
-                    // These indices hold only for a one-word marketer name. Each extra space in
-                    // the name moves both dates one index to the right. Any change to the spacing
+                    // These indices are for a one-word marketer name. Each extra space in the name
+                    // moves both dates one index to the right, so they are counted from the end:
+                    // Date2 is the last token and Date1 is nine before it. Any change to the spacing
                     // or labels in that query must be mirrored here.
                     string[] eee = cmbOld_ToVisit_Branch.Text.Split(' ');
                     // Main-address stops are stored with ID_tbl_Partner_Branch 0 and take their
@@ -103,7 +104,7 @@ namespace EvlaLix.Forosh_Bzy
                                 inner join tbl_TarafHesab as tbl_TarafHesab1 on tbl_Bzy.ID_tbl_TarafHesab=tbl_TarafHesab1.ID_tbl_TarafHesab
                                 inner join tbl_Users on tbl_ToVisit_Branch_Per_Partner_Daily.ID_tbl_Users=tbl_Users.ID_tbl_Users
                                 where tbl_ToVisit_Branch_Per_Partner_Daily.ID_tbl_Partner_Branch=0
-                                AND   tbl_ToVisit_Branch_Per_Partner_Daily.ID_tbl_Bzy=" + int.Parse(cmbOld_ToVisit_Branch.SelectedValue.ToString()) + @" and Date1_Defenition>=N'" + eee[12].Replace("'", "''") + @"' and Date2_Defenition<=N'" + eee[21].Replace("'", "''") + @"'union
+                                AND   tbl_ToVisit_Branch_Per_Partner_Daily.ID_tbl_Bzy=" + int.Parse(cmbOld_ToVisit_Branch.SelectedValue.ToString()) + @" and Date1_Defenition>=N'" + eee[eee.Length - 10].Replace("'", "''") + @"' and Date2_Defenition<=N'" + eee[eee.Length - 1].Replace("'", "''") + @"'union
 								select tbl_TarafHesab.Name_TarafHesab,Name_Branch,
                                        N'شعبه فرعی' as Brnach_Asli_Farei,Name_responsible,
                                        Name_Ostan+'- '+Name_SharOstan+'- '+Address as [Address],
@@ -122,7 +123,7 @@ namespace EvlaLix.Forosh_Bzy
                                 inner join tbl_TarafHesab as tbl_TarafHesab1 on tbl_Bzy.ID_tbl_TarafHesab=tbl_TarafHesab1.ID_tbl_TarafHesab
                                 inner join tbl_Users on tbl_ToVisit_Branch_Per_Partner_Daily.ID_tbl_Users=tbl_Users.ID_tbl_Users
                                 where tbl_ToVisit_Branch_Per_Partner_Daily.ID_tbl_Partner_Branch!=0
-                                AND   tbl_ToVisit_Branch_Per_Partner_Daily.ID_tbl_Bzy=" + int.Parse(cmbOld_ToVisit_Branch.SelectedValue.ToString()) + @" and Date1_Defenition>=N'" + eee[12].Replace("'", "''") + @"' and Date2_Defenition<=N'" + eee[21].Replace("'", "''") + @"'order by ID_tbl_TarafHesab,ID_tbl_Partner_Branch");
+                                AND   tbl_ToVisit_Branch_Per_Partner_Daily.ID_tbl_Bzy=" + int.Parse(cmbOld_ToVisit_Branch.SelectedValue.ToString()) + @" and Date1_Defenition>=N'" + eee[eee.Length - 10].Replace("'", "''") + @"' and Date2_Defenition<=N'" + eee[eee.Length - 1].Replace("'", "''") + @"'order by ID_tbl_TarafHesab,ID_tbl_Partner_Branch");
                     txtDate1_Defenition.Text = "";
                     txtDate2_Defenition.Text = "";
                     // The grid must be unbound before Rows.Clear, which throws on a data-bound
