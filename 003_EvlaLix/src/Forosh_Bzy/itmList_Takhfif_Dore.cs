@@ -406,7 +406,7 @@ namespace EvlaLix.Forosh_Bzy
             {
                 if (dg.Rows.Count > 0)
                 {
-                    DataRow dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmSend_Tld_Save_Edit");
+                    DataRow dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmTakhfif_Dore_Save_Edit");
                     if (dr == null)
                     {
                         FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش تخفیف دوره ای را ندارد", "!خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -470,7 +470,7 @@ namespace EvlaLix.Forosh_Bzy
             {
                 if (dg.Rows.Count > 0)
                 {
-                    DataRow dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmSend_Tld_Save_Edit");
+                    DataRow dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmTakhfif_Dore_Save_Edit");
                     if (dr == null)
                     {
                         FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش تخفیف دوره ای را ندارد", "!خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
