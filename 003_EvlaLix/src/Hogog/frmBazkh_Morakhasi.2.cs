@@ -25,8 +25,6 @@ namespace EvlaLix.Hogog
             try
             {
                 if (ID_tbl_Bazkh_Morkhs1 > 0) return;
-                this.dg.Rows.Clear();
-                this.dg.DataSource = null;
                 this.Cursor = Cursors.WaitCursor;
 
                 dtKarmand = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Bazkh_Morkhs", "load_list_TarafHesab", long.Parse(Current_Index_Mah.ToString()),

@@ -27,10 +27,6 @@ namespace EvlaLix.Hogog
                 {
                     return;
                 }
-                // Rows are cleared just before this check, so the update branch below is reached
-                // only if Clear leaves rows behind.
-                dg.Rows.Clear();
-                dg.DataSource = null;
                 this.Cursor = Cursors.WaitCursor;
                 dtKarmand = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Zkh_Morkhs", "load_list_TarafHesab", long.Parse(Current_Index_Mah.ToString()), GlobalVars.Global_ID_tbl_SalMaly, "", "frmZakhire_Morakhasi");
                 int index = 0;
