@@ -21,9 +21,8 @@ namespace EvlaLix.Hogog
 
         private void dg_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // Any parse failure, such as a non-numeric cell or a value shorter than five
-            // characters at the Substring call, lands in the catch. There the cursor is restored
-            // and the exception text is shown.
+            // Any parse failure, such as a non-numeric cell, lands in the catch. There the cursor
+            // is restored and the exception text is shown.
             try
             {
                 Cursor = Cursors.WaitCursor;
@@ -31,8 +30,8 @@ namespace EvlaLix.Hogog
                 for (i = 0; i < dg.Rows.Count; i++)
                 {
                     // If any key or divisor column of a row is zero, that row's entered leave,
-                    // days, hours and amount are reset to zero. The row still goes through the
-                    // remaining-leave display below.
+                    // days, hours and amount are reset to zero. Unless the hours per day is zero,
+                    // the row still goes through the remaining-leave display below.
                     if ((dg["ID_tbl_Sdr_Hkm", i].Value.ToString() == "0") ||
                         (dg["ID_tbl_Hkm", i].Value.ToString() == "0") ||
                         (dg["ID_tbl_VSzman", i].Value.ToString() == "0") || (dg["Sat_Kar_Yek_Rz_Kaml", i].Value.ToString() == "0") ||
@@ -42,6 +41,11 @@ namespace EvlaLix.Hogog
                         dg["Ted_Morks_Rz", i].Value = "0";
                         dg["Ted_Morks_Sat", i].Value = "0";
                         dg["Mbg", i].Value = "0";
+                        if (dg["Sat_Kar_Yek_Rz_Kaml", i].Value.ToString() == "0")
+                        {
+                            dg["Ted_Mande_Morks_Str", i].Value = "000:00:00";
+                            continue;
+                        }
                     }
 
                     // The remaining leave is stored in hours and may use '/' as its decimal mark,
@@ -177,8 +181,8 @@ namespace EvlaLix.Hogog
                         // below reads arr from whichever split ran last.
                         arr = dg["Ted_Morks_Str", i].Value.ToString().Split(':');
 
-                        if (arr.Length > 2 && arr[1].Trim() != "" && int.Parse(arr[0]) > 30 && int.Parse(arr[1]) > 59 &&
-                            int.Parse(arr[2]) > 59)
+                        if (arr.Length > 2 && arr[1].Trim() != "" && (int.Parse(arr[0]) > 30 || int.Parse(arr[1]) > 59 ||
+                            int.Parse(arr[2]) > 59))
                         {
                             dg["Ted_Morks_Str", i].Value = "000:00:00";
                             dg["Ted_Morks_Rz", i].Value = "0";
@@ -207,8 +211,8 @@ namespace EvlaLix.Hogog
                     dg["Ted_Morks_Sat", i].Value = Tempp;
 
                     //#حساب کردن مبلغ مرخصی
-                    if (double.Parse(Tempp.ToString().Substring(0, 5)) <=
-                        double.Parse(dg["Ted_Mande_Morks_Sat", i].Value.ToString().Substring(0, 5)))
+                    if (double.Parse(Tempp.ToString().Substring(0, Math.Min(5, Tempp.ToString().Length))) <=
+                        double.Parse(dg["Ted_Mande_Morks_Sat", i].Value.ToString().Substring(0, Math.Min(5, dg["Ted_Mande_Morks_Sat", i].Value.ToString().Length))))
                         dg["Mbg", i].Value = Math.Round(Tempp * double.Parse(dg["Hog_P_Sat", i].Value.ToString()));
                     else
                         dg["Mbg", i].Value =
