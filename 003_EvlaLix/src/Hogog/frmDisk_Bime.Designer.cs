@@ -1045,6 +1045,8 @@ namespace EvlaLix.Hogog
                 Disket_Is_Sent = false;
 
                 string connectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + txtPath.Text.Trim() + @";Extended Properties=dBase IV";
+                File.Delete(Path.Combine(txtPath.Text.Trim(), "DSKKAR.DBF"));
+                File.Delete(Path.Combine(txtPath.Text.Trim(), "DSKWOR.DBF"));
                 using (System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(connectionString))
                 using (System.Data.OleDb.OleDbCommand cmd = conn.CreateCommand()) {
                     conn.Open();

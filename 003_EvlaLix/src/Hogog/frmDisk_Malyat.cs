@@ -440,14 +440,14 @@ namespace EvlaLix.Hogog
                 //*************  Make_WP
                 Str9 = txtPath.Text.Trim() + "WP.txt";
 
-                // FileMode.CreateNew throws if WP.txt already exists in the folder, so running
-                // twice into the same folder fails here and the outer catch shows the message. The
+                // FileMode.Create replaces a WP.txt already in the folder, so the disk can be made
+                // again into the same folder; the outer catch shows any other failure. The
                 // files are written in order WP, WH, WK. A failure on a later file leaves the
                 // earlier ones on disk, and no log row is inserted. Encoding.GetEncoding("utf-8")
                 // makes the writer put a UTF-8 byte order mark at the start of each file. Str9
                 // holds the path only until File.Open has it; after that the loop reuses it for
                 // each output line.
-                using (StreamWriter outputFile = new StreamWriter(File.Open(Str9, FileMode.CreateNew), System.Text.Encoding.GetEncoding("utf-8")))
+                using (StreamWriter outputFile = new StreamWriter(File.Open(Str9, FileMode.Create), System.Text.Encoding.GetEncoding("utf-8")))
                 {
                     // dtSearch now holds the second Factors result, limited to the selected IDs.
                     // Each of its rows becomes one line in WP.txt and one line in the WH file.
@@ -663,7 +663,7 @@ namespace EvlaLix.Hogog
                 // The file name is the first four characters of the fiscal year's begin date
                 // followed by the month number without zero padding. With a begin date of
                 // "1402/01/01", month 3 gives "WH14023.txt" and month 11 gives "WH140211.txt".
-                using (StreamWriter outputFile = new StreamWriter(File.Open(Str9, FileMode.CreateNew), System.Text.Encoding.GetEncoding("utf-8")))
+                using (StreamWriter outputFile = new StreamWriter(File.Open(Str9, FileMode.Create), System.Text.Encoding.GetEncoding("utf-8")))
                 {
                     for (i = 0; i <= dtSearch.Rows.Count - 1; i++)
                     {
@@ -770,7 +770,7 @@ namespace EvlaLix.Hogog
                 //**************************  Make_WK
                 Str9 = txtPath.Text.Trim() + "WK" + GlobalVars.Global_BeginDate_SalMaly.Substring(0, 4) + Current_Index_Mah.ToString() + ".txt";
 
-                using (StreamWriter outputFile = new StreamWriter(File.Open(Str9, FileMode.CreateNew), System.Text.Encoding.GetEncoding("utf-8")))
+                using (StreamWriter outputFile = new StreamWriter(File.Open(Str9, FileMode.Create), System.Text.Encoding.GetEncoding("utf-8")))
                 {
                     // The WK file holds a single summary line: year, month, two empty fields, then
                     // the journal registration date.
