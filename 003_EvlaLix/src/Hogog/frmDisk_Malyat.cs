@@ -387,7 +387,7 @@ namespace EvlaLix.Hogog
 
                
                 //...................... فقط در حالت پرداخت چک چک شود مشخصات چک وارد و صحت سنجی میشود
-                if (cmbType_Pardakht.SelectedIndex == 2)
+                if (cmbType_Pardakht.SelectedIndex == 0)
                 {
                     //.................. ایا تاریخ چک صحیح وارد شده است
                     if (!Tarikh_Shamsi.Check_Date(txtDt_Check.Text))
@@ -1048,7 +1048,7 @@ namespace EvlaLix.Hogog
 
                
                 //...................... فقط در حالت پرداخت چک چک شود مشخصات چک وارد و صحت سنجی میشود
-                if (cmbType_Pardakht.SelectedIndex == 2)
+                if (cmbType_Pardakht.SelectedIndex == 0)
                 {
                     //.................. ایا تاریخ چک صحیح وارد شده است
                     if (!Tarikh_Shamsi.Check_Date(txtDt_Check.Text))
@@ -1125,7 +1125,13 @@ namespace EvlaLix.Hogog
                     if (cmbType_Pardakht.SelectedIndex == 0)
                     {
                         Arr[15] = "1";  // چک
-
+                        // Slots 16 to 20 are filled only for this payment index, the one whose
+                        // cheque inputs are enabled; for every other index they stay empty.
+                        Arr[16] = txtSerial_Check.Text;
+                        Arr[17] = txtDt_Check.Text;
+                        Arr[18] = txtShomare_Hesab_Check.Text;
+                        Arr[19] = cmbBank.Text;
+                        Arr[20] = txtBanch_Bank.Text;
                     }
                     if (cmbType_Pardakht.SelectedIndex == 1)
                     {
@@ -1137,13 +1143,6 @@ namespace EvlaLix.Hogog
                     {
                         //......................
                         Arr[15] = "2";  // سفته
-                        // Slots 16 to 20 are filled only for this payment index; for every other
-                        // index they keep their empty initial values.
-                        Arr[16] = txtSerial_Check.Text;
-                        Arr[17] = txtDt_Check.Text;
-                        Arr[18] = txtShomare_Hesab_Check.Text;
-                        Arr[19] = cmbBank.Text;
-                        Arr[20] = txtBanch_Bank.Text;
                     }
 
 
