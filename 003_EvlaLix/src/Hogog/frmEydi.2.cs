@@ -493,9 +493,9 @@ namespace EvlaLix.Hogog
                                     int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat_Bedon_Tamas"].ToString());
                                 d_Sat_Kas1 = int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat1"].ToString()) +
                                              int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat_Bedon_Tamas1"].ToString());
-                                // Deduction minutes above 60 are turned into hours, so 90 becomes
-                                // 1.5. A value of 60 or less is added as it is, so 45 stays 45.
-                                if (d_Sat_Kas1 > 60) d_Sat_Kas1 = d_Sat_Kas1 / 60;
+                                // Deduction minutes are turned into hours, so 90 becomes 1.5 and
+                                // 45 becomes 0.75.
+                                if (d_Sat_Kas1 > 0) d_Sat_Kas1 = d_Sat_Kas1 / 60;
                                 Td_Rz_Kas += d_Sat_Kas + d_Sat_Kas1;
 
                                 // The yearly bonus days are spread evenly over 12 months. For
@@ -529,7 +529,7 @@ namespace EvlaLix.Hogog
                                                  where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly +
                                                                                   "  and ID_tbl_Hkm="
                                                                                   + dtHokm.Rows[0]["ID_tbl_Hkm"] +
-                                                                                  " and Mh=" + Current_Index_Mah);
+                                                                                  " and Mh=" + i);
                                 // Worked hours start at 0 each month. Each deduction flag that is
                                 // ticked either starts from Karkard, when nothing has been
                                 // subtracted yet, or subtracts from the running value.
@@ -571,7 +571,7 @@ namespace EvlaLix.Hogog
 
                                     Td_Sat_Kr_Shgl = double.Parse(dtSabt_Karkard.Rows[0]["Karkard"].ToString());
                                 }
-                                // This assumes a working-hours table row exists for the current
+                                // This assumes a working-hours table row exists for the summed
                                 // month. When fewer hours were worked than the table requires, the
                                 // month is prorated. Example: 132 of 176 hours gives 0.75 ×
                                 // 5,500,000 = 4,125,000. When the hours are equal or more, the

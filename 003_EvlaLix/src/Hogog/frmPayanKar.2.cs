@@ -423,7 +423,7 @@ namespace EvlaLix.Hogog
                                 // 2,500,000 for a month with full hours.
                                 mblgdrmh = mblgdrmh_tamin * mblgdrmh;
 
-                               dtJadval_Sat_Kari_Hokm = S1_Class.select("select tbl_Aglm_JD_St_Kr_Hkm.* from tbl_JD_Sat_Kr_Hkm\r\n                                                 inner join tbl_Aglm_JD_St_Kr_Hkm on tbl_JD_Sat_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm=tbl_Aglm_JD_St_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm\r\n                                                 where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly + "  and ID_tbl_Hkm=" + long.Parse(dtHokm.Rows[0]["ID_tbl_Hkm"].ToString()) + " and Mh=" + Current_Index_Mah);
+                               dtJadval_Sat_Kari_Hokm = S1_Class.select("select tbl_Aglm_JD_St_Kr_Hkm.* from tbl_JD_Sat_Kr_Hkm\r\n                                                 inner join tbl_Aglm_JD_St_Kr_Hkm on tbl_JD_Sat_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm=tbl_Aglm_JD_St_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm\r\n                                                 where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly + "  and ID_tbl_Hkm=" + long.Parse(dtHokm.Rows[0]["ID_tbl_Hkm"].ToString()) + " and Mh=" + Mh);
                                  double KarHaySati = 0;
 
                                 // Each ticked deduction (absence, unpaid leave, short hours)
