@@ -268,8 +268,8 @@ namespace EvlaLix.Hogog
 
         #region Refresh
         /// <summary>
-        /// Recomputes each grid row's bonus by adding up the monthly share from the first recorded
-        /// bonus month up to Current_Index_Mah. All totals are reset for each row.
+        /// Recomputes each grid row's bonus by adding up the monthly share from the month after the
+        /// latest other recorded bonus month up to Current_Index_Mah. All totals are reset for each row.
         /// </summary>
         void Re_Mohasebe()
         {
@@ -325,24 +325,26 @@ namespace EvlaLix.Hogog
 
                     mh_Kar = 0;
 
-                    // The starting month comes from the first earlier bonus row for this employee
+                    // The starting month follows the latest other bonus row for this employee
                     // in the year. If there is none, mh_Kar stays 0 and the loop starts at month
-                    // 0.
+                    // 1.
+                    S1_Class.cmd.Parameters.AddWithValue("ID_tbl_Eyd1", ID_tbl_Eyd1);
                     dtSearch = S1_Class.select(@"select mh from tbl_Eyd 
                                         inner join tbl_Aglm_Eyd on tbl_Eyd.ID_tbl_Eyd=tbl_Aglm_Eyd.ID_tbl_Eyd
                                         where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly
                                                                + " and Mh<=" + Current_Index_Mah
+                                                               + " and tbl_Eyd.ID_tbl_Eyd<>@ID_tbl_Eyd1"
                                                                + " and tbl_Aglm_Eyd.ID_tbl_TarafHesab="
-                                                               + long.Parse(dg["ID_tbl_TarafHesab", ii].Value.ToString()));
+                                                               + long.Parse(dg["ID_tbl_TarafHesab", ii].Value.ToString()) + " order by Mh desc");
 
                     if (dtSearch.Rows.Count > 0)
                     {
                         mh_Kar = int.Parse(dtSearch.Rows[0]["mh"].ToString());
                     }
 
-                    // The month range is inclusive at both ends. Months with no work record add
+                    // The month range ends at the current month. Months with no work record add
                     // nothing.
-                    for (int i = mh_Kar; i <= Current_Index_Mah; i++)
+                    for (int i = mh_Kar + 1; i <= Current_Index_Mah; i++)
                     {
                         dtSabt_Karkard = Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Sabt_Karkard", "Call_In_Pyk", 0,
                                                                          Global_ID_tbl_SalMaly,

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using FarsiMessageBox;
 using ClassLayer;
@@ -59,6 +60,7 @@ namespace EvlaLix.Hogog
                         cmbName_TarafHesab.SelectAll();
                         return;
                     }
+                    dtKarmand = dtKarmand.Select("ID_tbl_TarafHesab=" + tmp_id).CopyToDataTable();
                 }
                 #endregion
                 // These checkboxes are cleared before the grid is rebuilt with fresh values.
@@ -109,7 +111,7 @@ namespace EvlaLix.Hogog
                     // none.
                     dtSearch = S1_Class.select(@"select mh from tbl_Eyd 
                                         inner join tbl_Aglm_Eyd on tbl_Eyd.ID_tbl_Eyd=tbl_Aglm_Eyd.ID_tbl_Eyd
-                                        where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly + " and Mh<=" + Current_Index_Mah + " and tbl_Aglm_Eyd.ID_tbl_TarafHesab=" + dtKarmand.Rows[j]["ID_tbl_TarafHesab"]);
+                                        where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly + " and Mh<=" + Current_Index_Mah + " and tbl_Aglm_Eyd.ID_tbl_TarafHesab=" + dtKarmand.Rows[j]["ID_tbl_TarafHesab"] + " order by Mh desc");
                     if (dtSearch.Rows.Count > 0)
                     {
                         tmp_mh = int.Parse(dtSearch.Rows[0]["mh"].ToString());
@@ -217,7 +219,7 @@ namespace EvlaLix.Hogog
                             // running total is kept in Kasr_Kar_Sat_Bedon_Tamas below.
                             Kasr_Kar_Sat = int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat"].ToString()) + int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat_Bedon_Tamas"].ToString());
                             Kasr_Kar_Sat1 = int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat1"].ToString()) + int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat_Bedon_Tamas1"].ToString());
-                            if (Kasr_Kar_Sat1 > 60)
+                            if (Kasr_Kar_Sat1 > 0)
                                 Kasr_Kar_Sat1 /= 60;
                             Kasr_Kar_Sat_Bedon_Tamas += Kasr_Kar_Sat + Kasr_Kar_Sat1;
                             // The decree's yearly bonus days are spread evenly over twelve months.
@@ -240,7 +242,7 @@ namespace EvlaLix.Hogog
                             Td_Rz_Eyd = mblg_Mzyt_Mstmr * Td_Rz_Eyd;
                             dtJadval_Sat_Kari_Hokm = S1_Class.select(@"select tbl_Aglm_JD_St_Kr_Hkm.* from tbl_JD_Sat_Kr_Hkm
                                                  inner join tbl_Aglm_JD_St_Kr_Hkm on tbl_JD_Sat_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm=tbl_Aglm_JD_St_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm
-                                                 where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly + "  and ID_tbl_Hkm=" + dtHokm.Rows[0]["ID_tbl_Hkm"] + " and Mh=" + Current_Index_Mah);
+                                                 where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly + "  and ID_tbl_Hkm=" + dtHokm.Rows[0]["ID_tbl_Hkm"] + " and Mh=" + i);
                             if (!(dtJadval_Sat_Kari_Hokm.Rows.Count > 0))
                             {
                                 MsgBox.ShowMessage(0, @"!جدول ساعات کاری تکمیل نشده است. امکان محاسبه عیدی وجود ندارد", @"خطا", @"تایید", @"بله", @"انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -231,7 +231,7 @@ namespace EvlaLix.Hogog
                             // gives 1,100,000. Multiplied by 2.5 days, that is 2,750,000.
                             _Mbg_Kamal = _Mblg_Pyankar_Rozmarh * _Mbg_Kamal;
 
-                            dtJadval_Sat_Kari_Hokm = S1_Class.select("select tbl_Aglm_JD_St_Kr_Hkm.* from tbl_JD_Sat_Kr_Hkm\r\n                                                 inner join tbl_Aglm_JD_St_Kr_Hkm on tbl_JD_Sat_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm=tbl_Aglm_JD_St_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm\r\n                                                 where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + "  and ID_tbl_Hkm=" + dtHokm.Rows[0]["ID_tbl_Hkm"].ToString() + " and Mh=" + Current_Index_Mah.ToString());
+                            dtJadval_Sat_Kari_Hokm = S1_Class.select("select tbl_Aglm_JD_St_Kr_Hkm.* from tbl_JD_Sat_Kr_Hkm\r\n                                                 inner join tbl_Aglm_JD_St_Kr_Hkm on tbl_JD_Sat_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm=tbl_Aglm_JD_St_Kr_Hkm.ID_tbl_JD_Sat_Kr_Hkm\r\n                                                 where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + "  and ID_tbl_Hkm=" + dtHokm.Rows[0]["ID_tbl_Hkm"].ToString() + " and Mh=" + _Month_Index.ToString());
                             if (!(dtJadval_Sat_Kari_Hokm.Rows.Count > 0))
                             {
                                 MsgBox.ShowMessage(0, "!جدول ساعات کاری تکمیل نشده است. امکان محاسبه پایانکار وجود ندارد", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
