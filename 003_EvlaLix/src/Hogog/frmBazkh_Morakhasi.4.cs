@@ -14,6 +14,7 @@ namespace EvlaLix.Hogog
     {
         private void btnSave_Click(object sender, EventArgs e)
         {
+            bool is_Insert_Path = ID_tbl_Bazkh_Morkhs1 == 0;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -397,6 +398,7 @@ namespace EvlaLix.Hogog
                 FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // Rolls back only when a transaction is still open. After a commit it has already
                 // been set to null.
+                if (is_Insert_Path) ID_tbl_Bazkh_Morkhs1 = 0;
                 if (DataLayer.DataAccessLayer.objTrans != null)
                 {
                     DataLayer.DataAccessLayer.objTrans.Rollback();

@@ -17,6 +17,7 @@ namespace EvlaLix.Hogog
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            bool is_Insert_Path = this.ID_tbl_Eyd1 == 0;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -277,10 +278,10 @@ namespace EvlaLix.Hogog
                     {
                         s2_class._Name_Hst_S2 = dtSearch.Rows[i]["Name_TarafHesab"].ToString();
                         s2_class._Code_Hst_S2 = dtSearch.Rows[i]["Code_TarafHesab"].ToString();
-                        s2_class._Name_HsMt_S2 = dtSearch.Rows[i]["Nam_Moen_Dastm_PA"].ToString();
-                        s2_class._Code_HsMt_S2 = dtSearch.Rows[i]["Cd_Moen_Dastm_PA"].ToString();
-                        s2_class._Code_HsKt_S2 = dtSearch.Rows[i]["Cd_Moen_Dastm_PA"].ToString().Substring(0, 4);//کد گروه کل
-                        s2_class._Code_HsGt_S2 = dtSearch.Rows[i]["Cd_Moen_Dastm_PA"].ToString().Substring(0, 2);//سر فصل سرجمع
+                        s2_class._Name_HsMt_S2 = dtSearch.Rows[i]["Nam_Moen_Eydi_Pardakhtani"].ToString();
+                        s2_class._Code_HsMt_S2 = dtSearch.Rows[i]["Cd_Moen_Eydi_Pardakhtani"].ToString();
+                        s2_class._Code_HsKt_S2 = dtSearch.Rows[i]["Cd_Moen_Eydi_Pardakhtani"].ToString().Substring(0, 4);//کد گروه کل
+                        s2_class._Code_HsGt_S2 = dtSearch.Rows[i]["Cd_Moen_Eydi_Pardakhtani"].ToString().Substring(0, 2);//سر فصل سرجمع
                         s2_class._Name_tbl_Self_Hesab_S2 = "tbl_TarafHesab";
                         s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[i]["ID_tbl_TarafHesab"].ToString());
                         s2_class._Desc_S2 = " از بابت عیدی به شماره " + txtN_Eyd.Text.Trim();
@@ -547,6 +548,7 @@ namespace EvlaLix.Hogog
                 FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // Rolls back only when a transaction is still open. A successful commit has
                 // already set it to null.
+                if (is_Insert_Path) this.ID_tbl_Eyd1 = 0;
                 if (DataLayer.DataAccessLayer.objTrans != null)
                 {
                     DataLayer.DataAccessLayer.objTrans.Rollback();

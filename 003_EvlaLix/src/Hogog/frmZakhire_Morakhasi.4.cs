@@ -21,6 +21,7 @@ namespace EvlaLix.Hogog
         /// </summary>
         private void btnSave_Click(object sender, System.EventArgs e)
         {
+            bool is_Insert_Path = ID_tbl_Zkh_Morkhs1 == 0;
             try
             {
                 try
@@ -487,6 +488,7 @@ namespace EvlaLix.Hogog
 
                     // Rollback runs only while a transaction is still open. After a successful
                     // commit it is null, so nothing is undone.
+                    if (is_Insert_Path) ID_tbl_Zkh_Morkhs1 = 0;
                     if (DataLayer.DataAccessLayer.objTrans != null)
                     {
                         DataLayer.DataAccessLayer.objTrans.Rollback();
