@@ -105,11 +105,12 @@ namespace EvlaLix.Hogog
                                             //چک کردن وضعیت سند پرداخت گروهی
                                             dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Select_S11", ID_tbl_S1_PA1, GlobalVars.Global_ID_tbl_SalMaly, "", "frmEydi");
                                             // A finalized group payment voucher blocks the whole
-                                            // delete, and execution falls through with no rows
+                                            // delete, and the handler returns with no rows
                                             // removed.
                                             if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                                             {
                                                 MsgBox.ShowMessage(0, ".سند پرداخت گروهی، برای عیدی انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                return;
                                             }
                                             else
                                             {
