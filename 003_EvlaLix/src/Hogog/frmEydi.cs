@@ -341,6 +341,7 @@ namespace EvlaLix.Hogog
                     }
 
                     txtDt.Text = dtOld.Rows[0]["Dt"].ToString();
+                    txtN_Eyd.Text = dtOld.Rows[0]["N_Eyd"].ToString();
                     chkTarafHesab.Checked = Convert.ToBoolean(dtOld.Rows[0]["chkTarafHesab"].ToString());
                     // The counterparty fields are filled only when the record was saved with the
                     // counterparty filter on. Otherwise the checkbox is also disabled, so that
