@@ -200,7 +200,7 @@ namespace EvlaLix.Hogog
                     Where_Querey_In_Sabt_Karkard += " BETWEEN N" + "'" + txtBozorgtar.Text.Trim().Replace("'", "''") + "'" + " AND " + "N" + "'" + txtKochektar.Text.Trim().Replace("'", "''") + "'" + ")";
                     Report_Query_Persian_Conditions += " از: " + txtBozorgtar.Text + "تا : " + txtKochektar.Text;
                 }
-                else if (rdoBozorgtar_Kochektar.Checked && txtBozorgtar.Text.Trim() == "" && txtKochektar.Text.Trim() == "")
+                else if (rdoBozorgtar_Kochektar.Checked)
                 {
                     Where_Querey_In_Sabt_Karkard = "";
                     Report_Query_Persian_Conditions = "";
