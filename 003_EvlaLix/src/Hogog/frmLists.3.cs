@@ -8,6 +8,7 @@ namespace EvlaLix.Hogog
     using EvlaLix;
     using EvlaLix.Reports;
     using System;
+    using System.Linq;
     using System.Data.SqlClient;
     using System.Net.Mail;
     using System.Timers;
@@ -381,7 +382,7 @@ namespace EvlaLix.Hogog
                     dtPayankar = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Pyk", "List1", 0, GlobalVars.Global_ID_tbl_SalMaly, Where_Querey_In_Payankar, "frmLists");
                     lblTotal_Search_Payankar.Text = dtPayankar.Rows.Count.ToString();
                     if (dtPayankar.Rows.Count > 0)
-                        lblTotal_Mablagh_Search_Payankar.Text = dtPayankar.Rows[0]["Mbg"].ToString();
+                        lblTotal_Mablagh_Search_Payankar.Text = dtPayankar.Rows.Cast<System.Data.DataRow>().Sum(r => r["Mbg"] == DBNull.Value ? 0m : Convert.ToDecimal(r["Mbg"])).ToString();
                 }
                 dgPayankar.DataSource = dtPayankar;
                 if (dtPayankar.Rows.Count > 0)

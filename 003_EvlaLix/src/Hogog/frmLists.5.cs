@@ -151,7 +151,7 @@ namespace EvlaLix.Hogog
 
                     lblTotal_Search_Eydi.Text = dtEydi.Rows.Count.ToString();
                     if (dtEydi.Rows.Count > 0)
-                        lblTotal_Mablagh_Search_Eydi.Text = dtEydi.Rows[0]["Mbg"].ToString();
+                        lblTotal_Mablagh_Search_Eydi.Text = dtEydi.Rows.Cast<System.Data.DataRow>().Sum(r => r["Mbg"] == DBNull.Value ? 0m : Convert.ToDecimal(r["Mbg"])).ToString();
                 }
 
                 dgEydi.DataSource = dtEydi;

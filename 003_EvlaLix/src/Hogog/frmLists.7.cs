@@ -140,7 +140,7 @@ namespace EvlaLix.Hogog
                     lblTotal_Search_Mos.Text = dtMos.Rows.Count.ToString();
                     //جمع مبالغ ليست در حالت فيلتري جستجو قرار داريم
                     if (dtMos.Rows.Count > 0)
-                        lblTotal_Mablagh_Search_Mos.Text = dtMos.Rows[0]["Mbg"].ToString();//جمع مبالغ نمايان شده در ليست
+                        lblTotal_Mablagh_Search_Mos.Text = dtMos.Rows.Cast<System.Data.DataRow>().Sum(r => r["Mbg"] == DBNull.Value ? 0m : Convert.ToDecimal(r["Mbg"])).ToString();//جمع مبالغ نمايان شده در ليست
                 }
                 dgMos.DataSource = dtMos;
                 if (dtMos.Rows.Count > 0)

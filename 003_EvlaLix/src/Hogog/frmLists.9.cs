@@ -227,10 +227,9 @@ namespace EvlaLix.Hogog
                     dtPardakht_Hog = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Pardakht_Hog", "List1", 0
                         , ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, Where_Querey_In_Pardakht_Hog, "frmLists");
                     this.lblTotal_Search_Pardakht_Hog.Text = dtPardakht_Hog.Rows.Count.ToString();
-                    // The total amount is read from the Mbg column of the first returned row, not
-                    // summed here.
+                    // The total amount is the sum of the Mbg column of the returned rows.
                     if (dtPardakht_Hog.Rows.Count > 0)
-                        this.lblTotal_Mablagh_Search_Pardakht_Hog.Text = dtPardakht_Hog.Rows[0]["Mbg"].ToString();
+                        this.lblTotal_Mablagh_Search_Pardakht_Hog.Text = dtPardakht_Hog.Rows.Cast<System.Data.DataRow>().Sum(r => r["Mbg"] == DBNull.Value ? 0m : Convert.ToDecimal(r["Mbg"])).ToString();
                 }
 
 
