@@ -338,7 +338,7 @@ namespace EvlaLix.Hogog
                     Where_Querey_In_Payankar = Where_Querey_In_Payankar + " BETWEEN N'" + txtBozorgtar.Text.Trim().Replace("'", "''") + "' AND N'" + txtKochektar.Text.Trim().Replace("'", "''") + "')";
                     Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " از: " + txtBozorgtar.Text + "تا : " + txtKochektar.Text;
                 }
-                else if (rdoBozorgtar_Kochektar.Checked == true && txtBozorgtar.Text.Trim() == "" && txtKochektar.Text.Trim() == "")
+                else if (rdoBozorgtar_Kochektar.Checked == true && (txtBozorgtar.Text.Trim() == "" || txtKochektar.Text.Trim() == ""))
                 {
                     Where_Querey_In_Payankar = "";
                     Report_Query_Persian_Conditions = "";

@@ -85,14 +85,13 @@ namespace EvlaLix.Hogog
                 }
 
                 // BETWEEN compares as N'' strings, so for amounts the order is textual, not
-                // numeric. If only one of the two boxes is filled, neither branch runs and the
-                // unclosed "AND(column " is left in place.
+                // numeric. If either box is empty, the condition is cleared.
                 if (rdoBozorgtar_Kochektar.Checked && txtBozorgtar.Text.Trim() != "" && txtKochektar.Text.Trim() != "")
                 {
                     Where_Querey_In_Eydi = Where_Querey_In_Eydi + " BETWEEN N'" + txtBozorgtar.Text.Trim().Replace("'", "''") + "' AND N'" + txtKochektar.Text.Trim().Replace("'", "''") + "')";
                     Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " از: " + txtBozorgtar.Text + "تا : " + txtKochektar.Text;
                 }
-                else if (rdoBozorgtar_Kochektar.Checked && txtBozorgtar.Text.Trim() == "" && txtKochektar.Text.Trim() == "")
+                else if (rdoBozorgtar_Kochektar.Checked && (txtBozorgtar.Text.Trim() == "" || txtKochektar.Text.Trim() == ""))
                 {
                     Where_Querey_In_Eydi = "";
                     Report_Query_Persian_Conditions = "";

@@ -79,7 +79,7 @@ namespace EvlaLix.Hogog
                     Where_Querey_In_Mos = Where_Querey_In_Mos + " BETWEEN N'" + txtBozorgtar.Text.Trim().Replace("'", "''") + "' AND N'" + txtKochektar.Text.Trim().Replace("'", "''") + "')";
                     Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " از: " + txtBozorgtar.Text + "تا : " + txtKochektar.Text;
                 }
-                else if (rdoBozorgtar_Kochektar.Checked && txtBozorgtar.Text.Trim() == "" && txtKochektar.Text.Trim() == "")
+                else if (rdoBozorgtar_Kochektar.Checked && (txtBozorgtar.Text.Trim() == "" || txtKochektar.Text.Trim() == ""))
                 {
                     Where_Querey_In_Mos = "";
                     Report_Query_Persian_Conditions = "";

@@ -408,7 +408,7 @@ namespace EvlaLix.Hogog
                     Where_Querey_In_Moh += " BETWEEN N'" + txtBozorgtar.Text.Trim().Replace("'", "''") + "' AND N'" + txtKochektar.Text.Trim().Replace("'", "''") + "')";
                     Report_Query_Persian_Conditions += " از: " + txtBozorgtar.Text + "تا : " + txtKochektar.Text;
                 }
-                else if (rdoBozorgtar_Kochektar.Checked == true && txtBozorgtar.Text.Trim() == "" && txtKochektar.Text.Trim() == "")
+                else if (rdoBozorgtar_Kochektar.Checked == true && (txtBozorgtar.Text.Trim() == "" || txtKochektar.Text.Trim() == ""))
                 {
                     Where_Querey_In_Moh = "";
                     Report_Query_Persian_Conditions = "";

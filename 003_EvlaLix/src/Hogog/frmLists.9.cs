@@ -152,7 +152,7 @@ namespace EvlaLix.Hogog
                     Report_Query_Persian_Conditions = "";
                 }
 
-                // The range needs both boxes filled. The condition is cleared only when both are
+                // The range needs both boxes filled. The condition is cleared when either is
                 // empty.
                 if (rdoBozorgtar_Kochektar.Checked == true && txtBozorgtar.Text.Trim() != "" && txtKochektar.Text.Trim() != "")
                 {
@@ -161,7 +161,7 @@ namespace EvlaLix.Hogog
                     // value.
                     Report_Query_Persian_Conditions = Report_Query_Persian_Conditions + " از: " + txtBozorgtar.Text + "تا : " + txtKochektar.Text;
                 }
-                else if (rdoBozorgtar_Kochektar.Checked == true && txtBozorgtar.Text.Trim() == "" && txtKochektar.Text.Trim() == "")
+                else if (rdoBozorgtar_Kochektar.Checked == true && (txtBozorgtar.Text.Trim() == "" || txtKochektar.Text.Trim() == ""))
                 {
 
                     Where_Querey_In_Pardakht_Hog = "";
