@@ -54,8 +54,11 @@ namespace EvlaLix.Hogog
                         dtSearch = KosMostr_Class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgHaz_KosMostr["Name_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgHaz_KosMostr["ID_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dgHaz_KosMostr["Cd_Tafsl_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dgHaz_KosMostr["Name_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgHaz_KosMostr["ID_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب هزینه کسورات مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

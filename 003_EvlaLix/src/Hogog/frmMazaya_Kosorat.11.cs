@@ -72,11 +72,15 @@ namespace EvlaLix.Hogog
                         dtSearch = KosMostr_Class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            // A found ledger is recorded as a tbl_Sarfasl reference. If none is
+                            // A found ledger is recorded as a tbl_Sarfasl reference when the row
+                            // has no detail account. If none is
                             // found, only a warning is shown, and the code and name written just
                             // above stay in the row.
-                            dgHaz_KosMostr["Name_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgHaz_KosMostr["ID_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dgHaz_KosMostr["Cd_Tafsl_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dgHaz_KosMostr["Name_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgHaz_KosMostr["ID_tbl_Hesab_Haz_KosMostr", dgHaz_KosMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

@@ -234,8 +234,11 @@ namespace EvlaLix.Hogog
                         dtSearch = GKosMostr_Class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgHaz_GKosMostr["Name_tbl_Hesab_Haz_GKosMostr", dgHaz_GKosMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgHaz_GKosMostr["ID_tbl_Hesab_Haz_GKosMostr", dgHaz_GKosMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dgHaz_GKosMostr["Cd_Tafsl_Haz_GKosMostr", dgHaz_GKosMostr.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dgHaz_GKosMostr["Name_tbl_Hesab_Haz_GKosMostr", dgHaz_GKosMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgHaz_GKosMostr["ID_tbl_Hesab_Haz_GKosMostr", dgHaz_GKosMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب هزینه کسورات غیر مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,

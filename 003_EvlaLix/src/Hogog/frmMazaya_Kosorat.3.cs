@@ -75,8 +75,11 @@ namespace EvlaLix.Hogog
                         "where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgHaz_MzyMostr["Name_tbl_Hesab_Haz_MzyMostr", dgHaz_MzyMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgHaz_MzyMostr["ID_tbl_Hesab_Haz_MzyMostr", dgHaz_MzyMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dgHaz_MzyMostr["Cd_Tafsl_Haz_MzyMostr", dgHaz_MzyMostr.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dgHaz_MzyMostr["Name_tbl_Hesab_Haz_MzyMostr", dgHaz_MzyMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgHaz_MzyMostr["ID_tbl_Hesab_Haz_MzyMostr", dgHaz_MzyMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب هزینه مزایای مستمر از سیستم حذف شده است",

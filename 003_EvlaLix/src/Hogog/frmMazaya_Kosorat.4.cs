@@ -62,8 +62,11 @@ namespace EvlaLix.Hogog
                         // Otherwise a warning is shown, and the code and name just written stay in
                         // the row with the previous table columns.
                         if (dtSearch.Rows.Count > 0) {
-                            dgHaz_MzyMostr["Name_tbl_Hesab_Haz_MzyMostr", dgHaz_MzyMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgHaz_MzyMostr["ID_tbl_Hesab_Haz_MzyMostr", dgHaz_MzyMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dgHaz_MzyMostr["Cd_Tafsl_Haz_MzyMostr", dgHaz_MzyMostr.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dgHaz_MzyMostr["Name_tbl_Hesab_Haz_MzyMostr", dgHaz_MzyMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgHaz_MzyMostr["ID_tbl_Hesab_Haz_MzyMostr", dgHaz_MzyMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب هزینه مزایای مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

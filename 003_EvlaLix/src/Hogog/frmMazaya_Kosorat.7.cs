@@ -66,8 +66,11 @@ namespace EvlaLix.Hogog
                         dtSearch = GMzyMostr_Class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgHaz_GMzyMostr["Name_tbl_Hesab_Haz_GMzyMostr", dgHaz_GMzyMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgHaz_GMzyMostr["ID_tbl_Hesab_Haz_GMzyMostr", dgHaz_GMzyMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dgHaz_GMzyMostr["Cd_Tafsl_Haz_GMzyMostr", dgHaz_GMzyMostr.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dgHaz_GMzyMostr["Name_tbl_Hesab_Haz_GMzyMostr", dgHaz_GMzyMostr.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgHaz_GMzyMostr["ID_tbl_Hesab_Haz_GMzyMostr", dgHaz_GMzyMostr.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب هزینه مزایای غیر مستمر از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -84,9 +84,12 @@ namespace EvlaLix.Hogog
                             // and ID.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dg4["Name_tbl_Hesab_Dar_Bime", dg4.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                if (Convert.ToString(dg4["Cd_Tafsl_Dar_Bime", dg4.CurrentRow.Index].Value).Trim() == "")
+                                {
+                                    dg4["Name_tbl_Hesab_Dar_Bime", dg4.CurrentRow.Index].Value = "tbl_Sarfasl";
 
-                                dg4["ID_tbl_Hesab_Dar_Bime", dg4.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                    dg4["ID_tbl_Hesab_Dar_Bime", dg4.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
 
                             }
                             else

@@ -78,8 +78,11 @@ namespace EvlaLix.Hogog
                         dtSearch = s1_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dg4["Name_tbl_Hesab_Dar_Bime", dg4.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dg4["ID_tbl_Hesab_Dar_Bime", dg4.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dg4["Cd_Tafsl_Dar_Bime", dg4.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dg4["Name_tbl_Hesab_Dar_Bime", dg4.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dg4["ID_tbl_Hesab_Dar_Bime", dg4.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای مالیات از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,

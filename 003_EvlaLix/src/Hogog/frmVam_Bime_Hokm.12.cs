@@ -77,8 +77,11 @@ namespace EvlaLix.Hogog
                             dtSearch = s1_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dg5["Name_tbl_Hesab_Mash_Bime", dg5.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dg5["ID_tbl_Hesab_Mash_Bime", dg5.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (Convert.ToString(dg5["Cd_Tafsl_Mash_Bime", dg5.CurrentRow.Index].Value).Trim() == "")
+                                {
+                                    dg5["Name_tbl_Hesab_Mash_Bime", dg5.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dg5["ID_tbl_Hesab_Mash_Bime", dg5.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                             {

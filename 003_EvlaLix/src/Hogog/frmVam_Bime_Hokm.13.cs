@@ -76,15 +76,18 @@ namespace EvlaLix.Hogog {
 
                         // The picked code is checked against tbl_Sarfasl, with single quotes
                         // doubled for the SQL literal. On a match, the row's account table and ID
-                        // point at that chart entry.
+                        // point at that chart entry when the row has no detail account.
                         dtSearch = s1_class.select(
                             "select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" +
                             GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0) {
-                            dg5["Name_tbl_Hesab_Mash_Bime", dg5.CurrentRow.Index].Value =
-                                "tbl_Sarfasl";
-                            dg5["ID_tbl_Hesab_Mash_Bime", dg5.CurrentRow.Index].Value =
-                                dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dg5["Cd_Tafsl_Mash_Bime", dg5.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dg5["Name_tbl_Hesab_Mash_Bime", dg5.CurrentRow.Index].Value =
+                                    "tbl_Sarfasl";
+                                dg5["ID_tbl_Hesab_Mash_Bime", dg5.CurrentRow.Index].Value =
+                                    dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         } else {
                             // The code and name written above are kept even when the account is no
                             // longer in the chart. The user is only warned.

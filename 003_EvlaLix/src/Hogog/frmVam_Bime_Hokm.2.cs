@@ -216,9 +216,12 @@ namespace EvlaLix.Hogog
                                 GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dg1["Name_tbl_Hesab_Saz_Bime", dg1.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dg1["ID_tbl_Hesab_Saz_Bime", dg1.CurrentRow.Index].Value =
-                                dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dg1["Cd_Tafsl_Saz_Bime", dg1.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dg1["Name_tbl_Hesab_Saz_Bime", dg1.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dg1["ID_tbl_Hesab_Saz_Bime", dg1.CurrentRow.Index].Value =
+                                    dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب حساب سازمان بیمه(سهم کارفرما) از سیستم حذف شده است", "خطا",

@@ -72,8 +72,11 @@ namespace EvlaLix.Hogog
                         // is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dg1["Name_tbl_Hesab_Saz_Bime", dg1.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dg1["ID_tbl_Hesab_Saz_Bime", dg1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dg1["Cd_Tafsl_Saz_Bime", dg1.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dg1["Name_tbl_Hesab_Saz_Bime", dg1.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dg1["ID_tbl_Hesab_Saz_Bime", dg1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

@@ -75,8 +75,11 @@ namespace EvlaLix.Hogog
                                 dtSearch = s1_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                                 if (dtSearch.Rows.Count > 0)
                                 {
-                                    dg6["Name_tbl_Hesab_Saz_Bime_Karkon", dg6.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                    dg6["ID_tbl_Hesab_Saz_Bime_Karkon", dg6.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                    if (Convert.ToString(dg6["Cd_Tafsl_Saz_Bime_Karkon", dg6.CurrentRow.Index].Value).Trim() == "")
+                                    {
+                                        dg6["Name_tbl_Hesab_Saz_Bime_Karkon", dg6.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                        dg6["ID_tbl_Hesab_Saz_Bime_Karkon", dg6.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                    }
                                 }
                                 else
                                 {

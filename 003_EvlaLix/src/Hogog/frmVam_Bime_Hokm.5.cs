@@ -76,8 +76,11 @@ namespace EvlaLix.Hogog
                         // the user is warned.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dg6["Name_tbl_Hesab_Saz_Bime_Karkon", dg6.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dg6["ID_tbl_Hesab_Saz_Bime_Karkon", dg6.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dg6["Cd_Tafsl_Saz_Bime_Karkon", dg6.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dg6["Name_tbl_Hesab_Saz_Bime_Karkon", dg6.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dg6["ID_tbl_Hesab_Saz_Bime_Karkon", dg6.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب سازمان بیمه(سهم کارکنان) از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

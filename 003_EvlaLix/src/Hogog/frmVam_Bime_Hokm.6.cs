@@ -79,8 +79,11 @@ namespace EvlaLix.Hogog
                             // the row, the previous table/ID stay too, and a warning is shown.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dg2["Name_tbl_Hesab_Bim_Bime", dg2.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dg2["ID_tbl_Hesab_Bim_Bime", dg2.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (Convert.ToString(dg2["Cd_Tafsl_Bim_Bime", dg2.CurrentRow.Index].Value).Trim() == "")
+                                {
+                                    dg2["Name_tbl_Hesab_Bim_Bime", dg2.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dg2["ID_tbl_Hesab_Bim_Bime", dg2.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای بیمه از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }

@@ -84,8 +84,11 @@ namespace EvlaLix.Hogog
                             // keep their earlier values. Only a warning is shown.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dg3["Name_tbl_Hesab_Mal_Bime", dg3.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dg3["ID_tbl_Hesab_Mal_Bime", dg3.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (Convert.ToString(dg3["Cd_Tafsl_Mal_Bime", dg3.CurrentRow.Index].Value).Trim() == "")
+                                {
+                                    dg3["Name_tbl_Hesab_Mal_Bime", dg3.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dg3["ID_tbl_Hesab_Mal_Bime", dg3.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای مالیات از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
