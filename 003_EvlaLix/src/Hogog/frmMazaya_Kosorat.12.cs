@@ -154,7 +154,7 @@ namespace EvlaLix.Hogog
                                     }
                                     dgHaz_KosMostr["Nam_Tafsl_Haz_KosMostr", B].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
                                 }
-                                else if (dtSearch.Rows.Count <= 0)
+                                else
                                 {
                                     MsgBox.ShowMessage(0, ".تفصیل وارد شده برای هزینه کسورات مستمر نامعتبر می باشد ", "خطا");
                                     return false;

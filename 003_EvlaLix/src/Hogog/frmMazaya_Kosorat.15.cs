@@ -135,7 +135,6 @@ namespace EvlaLix.Hogog
                                     }
                                     else
                                     {
-                                        if (dtSearch.Rows.Count <= 0)
                                         {
                                             MsgBox.ShowMessage(0, ".تفصیل وارد شده برای هزینه کسورات غیر مستمر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                             return false;
@@ -286,7 +285,11 @@ namespace EvlaLix.Hogog
 
         private void dgKosorat_GMostr_CellFormatting(object sender,DataGridViewCellFormattingEventArgs e)
         {
-            dgKosorat_GMostr.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+            {
+                e.Value = (e.RowIndex + 1).ToString();
+                e.FormattingApplied = true;
+            }
         }
     }
 	

@@ -174,10 +174,8 @@ namespace EvlaLix.Tolid
                                 }
                                 else
                                 {
-                                    // This branch runs for a table name not listed above; it
-                                    // checks the row count left in dtSearch, which at this point
-                                    // still holds the earlier account lookup.
-                                    if (dtSearch.Rows.Count <= 0)
+                                    // This branch runs for a table name not listed above and
+                                    // rejects it.
                                     {
                                         MsgBox.ShowMessage(0, ".تفصیل وارد شده برای حساب بدهکاری هزینه دستمزد نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return false;
@@ -320,9 +318,7 @@ namespace EvlaLix.Tolid
                                 }
                                 else
                                 {
-                                    // For an unlisted table name this checks the row count left in
-                                    // dtSearch from the credit account lookup.
-                                    if (dtSearch.Rows.Count <= 0)
+                                    // An unlisted table name is rejected.
                                     {
                                         MsgBox.ShowMessage(0, ".تفصیل وارد شده برای معین بستانکاری هزینه دستمزد نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                         return false;

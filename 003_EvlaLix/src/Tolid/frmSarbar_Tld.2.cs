@@ -220,10 +220,7 @@ namespace EvlaLix.Tolid
                             }
                             else
                             {
-                                // An unknown table name ends up here. dtSearch still holds the
-                                // earlier ledger lookup, which is known to have rows, so this
-                                // check passes and the row is accepted without a detail lookup.
-                                if (dtSearch.Rows.Count <= 0)
+                                // An unknown table name ends up here and is rejected.
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای سربار نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return false;
