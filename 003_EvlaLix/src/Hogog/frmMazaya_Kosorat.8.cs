@@ -170,11 +170,8 @@ namespace EvlaLix.Hogog
                                     }
                                     else
                                     {
-                                        if (!(dtSearch.Rows.Count > 0))
-                                        {
-                                            FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای هزینه مزایای غیر مستمر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                            return false;
-                                        }
+                                        FarsiMessageBox.MsgBox.ShowMessage(0, ".تفصیل وارد شده برای هزینه مزایای غیر مستمر نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                        return false;
                                     }
 
                                 }
