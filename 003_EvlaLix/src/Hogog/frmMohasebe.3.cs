@@ -266,8 +266,15 @@ namespace EvlaLix.Hogog
                 }
 
 
-                Mohsbe_Hog_Class._ID_tbl_Moh_Hog = ID;
-                if (!Mohsbe_Hog_Class.Delete_Taransaction())
+                files_F_class._ID_tbl_F = ID;
+                files_F_class._Type_tbl_F = "tbl_Moh_Hog";
+                if (!files_F_class.delete_By_ID_And_Type_tbl_F_Taransaction())
+                {
+                    throw new Exception();
+                }
+
+                Mbg_Mzy_Kos_In_MohHog_Class._ID_tbl_Moh_Hog = ID;
+                if (!Mbg_Mzy_Kos_In_MohHog_Class.Delete_Taransaction())
                 {
                     throw new Exception();
                 }
@@ -299,6 +306,12 @@ namespace EvlaLix.Hogog
                     {
                         throw new Exception();
                     }
+                }
+
+                Mohsbe_Hog_Class._ID_tbl_Moh_Hog = ID;
+                if (!Mohsbe_Hog_Class.Delete_Taransaction())
+                {
+                    throw new Exception();
                 }
 
                 DataAccessLayer.objTrans.Commit();
