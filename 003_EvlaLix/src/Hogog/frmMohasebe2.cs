@@ -519,10 +519,11 @@ namespace EvlaLix.Hogog
                     // Only the first row of this attendance result is read below. An employee with
                     // no attendance row for Current_Index_Mah throws on the first benefit or
                     // deduction that needs it.
+                    S1_Class.cmd1.Parameters.AddWithValue("ID_tbl_SalMaly", GlobalVars.Global_ID_tbl_SalMaly);
                     dtSabt_Karkard = S1_Class.select_Taransaction(@"select Karkard_Roz,Karkard_Sat,Karkard_Sat,Karkard
                                                     from tbl_Sabt_Karkard 
                                                     inner join tbl_Aglm_Sabt_Karkard on tbl_Sabt_Karkard.ID_tbl_Sabt_Karkard=tbl_Aglm_Sabt_Karkard.ID_tbl_Sabt_Karkard
-                                                    where Mh=" + Current_Index_Mah + " and ID_tbl_TarafHesab=" + dtMohasebe_Hog.Rows[i]["ID_tbl_TarafHesab"].ToString() + "");
+                                                    where Mh=" + Current_Index_Mah + " AND tbl_Sabt_Karkard.ID_tbl_SalMaly=@ID_tbl_SalMaly and ID_tbl_TarafHesab=" + dtMohasebe_Hog.Rows[i]["ID_tbl_TarafHesab"].ToString() + "");
 
                     #region بدهکار هزینه اضافه کاری به ساعت
                     // Per-employee lines go to the unit's Moen account, with the employee's
@@ -1314,7 +1315,7 @@ namespace EvlaLix.Hogog
                     // must hold the same rows in the same order, or the Ksr_Mos flag of one
                     // employee is applied to another. A grid with fewer rows throws and the
                     // voucher is rolled back.
-                    if (dg.Rows[i].Cells["Ksr_Mos"].Value != null && dg.Rows[i].Cells["Ksr_Mos"].Value.ToString() != "" && (dg.Rows[i].Cells["Ksr_Mos"].Value.ToString() == "1" || Convert.ToBoolean(dg.Rows[i].Cells["Ksr_Mos"].Value.ToString())))
+                    if (dg.Rows[i].Cells["Ksr_Mos"].Value != null && dg.Rows[i].Cells["Ksr_Mos"].Value.ToString() != "" && dg.Rows[i].Cells["Ksr_Mos"].Value.ToString() != "0" && (dg.Rows[i].Cells["Ksr_Mos"].Value.ToString() == "1" || Convert.ToBoolean(dg.Rows[i].Cells["Ksr_Mos"].Value.ToString())))
                     {
                         {
                             // The whole Mbg_Mos is taken off the payable. Each settlement row
@@ -1390,6 +1391,8 @@ namespace EvlaLix.Hogog
                     // credit, negative as debit. Otherwise Mbg_Sahm_Bimeshode is netted first.
                     // Example: payable 12,200,000 and share 900,000 gives a credit of 11,300,000.
                     // Payable 500,000 and share 900,000 gives a debit of 400,000.
+                    s2_class._Bedehkar_S2 = 0;
+                    s2_class._Bestankar_S2 = 0;
                     if (Convert.ToBoolean(dtsodor_Hokm.Rows[0]["chkBime_Mzy"].ToString()))
                     {
                         if (Mbg_Pardakhtani > 0)
@@ -1406,7 +1409,7 @@ namespace EvlaLix.Hogog
                     else
                     {
                         // When the payable equals Mbg_Sahm_Bimeshode, neither branch assigns the
-                        // amounts.
+                        // amounts, so both stay zero and no line is written.
                         if (Mbg_Pardakhtani > double.Parse(dtMohasebe_Hog.Rows[i]["Mbg_Sahm_Bimeshode"].ToString()))
                         {
                             s2_class._Bedehkar_S2 = 0;
