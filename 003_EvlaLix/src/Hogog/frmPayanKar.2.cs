@@ -398,10 +398,9 @@ namespace EvlaLix.Hogog
                                 double KarHaySatiEzafe1 = int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat1"].ToString()) + int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat_Bedon_Tamas1"].ToString());
 
                                 // The minute parts of the short-hour counts are turned into hours
-                                // only when they exceed 60. A total of 60 or less is added to the
-                                // hour parts as it stands, so 90 minutes adds 1.5 but 45 minutes
-                                // adds 45.
-                                if (KarHaySatiEzafe1 > 60) KarHaySatiEzafe1 /= 60;
+                                // before they are added to the hour parts, so 90 minutes adds 1.5
+                                // and 45 minutes adds 0.75.
+                                KarHaySatiEzafe1 /= 60;
 
                                   kbs += KarHaySatiEzafe + KarHaySatiEzafe1;
                                  // The monthly share is the decree's base number of days divided
