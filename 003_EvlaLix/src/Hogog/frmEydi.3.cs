@@ -153,10 +153,11 @@ namespace EvlaLix.Hogog
                                 tmp_xx += @" جهت محاسبه عیدی ماه " + Current_Text_Mah + Environment.NewLine;
                                 tmp_xx += @"هیچ حکمی در این بازه وجود ندارد";
                                 MsgBox.ShowMessage(0, tmp_xx, @"خطا", @"تایید", @"بله", @"انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                // A zero row keeps the employee visible in the grid even though no
-                                // bonus could be calculated for this month.
+                                // A single zero row keeps the employee visible in the grid even though
+                                // no bonus could be calculated, and the month loop stops.
                                 dg.Rows.Add("", dtKarmand.Rows[j]["Code_TarafHesab"].ToString(), dtKarmand.Rows[j]["Name_TarafHesab"].ToString(), "0", "0", "0", "False", "0", "0", "0", "0", "0", "False", "0", "False", "0", "False", dtKarmand.Rows[j]["ID_tbl_TarafHesab"].ToString(), "0", "0", "0");
-                                continue;
+                                Calc_Done = false;
+                                break;
                             }
                             // Without a daily base salary the bonus would be zero, so the employee
                             // is reported and given a zero row.

@@ -282,16 +282,17 @@ namespace EvlaLix.Hogog
 
                      MhEjad_Pyk = 0;
 
-                    // The month in which this person's end-of-service record was created becomes
-                    // the start of the loop. If none is found the loop starts at month 0, and
-                    // every month up to the current one is added up.
-                    dtSearch = S1_Class.select("select mh from tbl_Pyk \r\n                                        inner join tbl_Aglm_Pyk on tbl_Pyk.ID_tbl_Pyk=tbl_Aglm_Pyk.ID_tbl_Pyk\r\n                                        where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly + " and Mh<=" + Current_Index_Mah + " and tbl_Aglm_Pyk.ID_tbl_TarafHesab=" + long.Parse(dg["ID_tbl_TarafHesab",hesab].Value.ToString()));
+                    // The loop starts after the latest month of this person's other end-of-service
+                    // records. If none is found the loop starts at month 1, and every month up to
+                    // the current one is added up.
+                    S1_Class.cmd.Parameters.AddWithValue("ID_tbl_Pyk1", ID_tbl_Pyk1);
+                    dtSearch = S1_Class.select("select mh from tbl_Pyk \r\n                                        inner join tbl_Aglm_Pyk on tbl_Pyk.ID_tbl_Pyk=tbl_Aglm_Pyk.ID_tbl_Pyk\r\n                                        where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly + " and Mh<=" + Current_Index_Mah + " and tbl_Pyk.ID_tbl_Pyk<>@ID_tbl_Pyk1 and tbl_Aglm_Pyk.ID_tbl_TarafHesab=" + long.Parse(dg["ID_tbl_TarafHesab",hesab].Value.ToString()) + " order by Mh desc");
 
                     if (dtSearch.Rows.Count > 0)
                     {
                          MhEjad_Pyk = int.Parse(dtSearch.Rows[0]["mh"].ToString());
                     }
-                    for (int Mh = MhEjad_Pyk; Mh <= Current_Index_Mah; Mh++)
+                    for (int Mh = MhEjad_Pyk + 1; Mh <= Current_Index_Mah; Mh++)
                     {
                         dtSabt_Karkard = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Sabt_Karkard", "Call_In_Pyk", 0, GlobalVars.Global_ID_tbl_SalMaly, "AND(tbl_TarafHesab.ID_tbl_TarafHesab=" + long.Parse(dg["ID_tbl_TarafHesab", hesab].Value.ToString()) + ")AND(tbl_Sabt_Karkard.Mh=" + Mh + ")", "frmPayanKar");
 

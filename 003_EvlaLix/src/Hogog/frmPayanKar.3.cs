@@ -25,9 +25,8 @@ namespace EvlaLix.Hogog
                     MsgBox.ShowMessage(0, "قبل از محاسبه پایانکار باید جدول ساعات کار موظفی برای تمامی حکم های تعریف شده در سیستم را تکمیل نمایید", "!خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                     return;
                 }
-                // Only staff marked as employees with State 1 are calculated. The single-person
-                // choice below only validates the selection; every listed employee is still
-                // summed.
+                // Only staff marked as employees with State 1 are calculated. When the single-person
+                // choice is ticked, only the selected employee is summed.
                 dtKarmand = S1_Class.select("select ID_tbl_TarafHesab,Code_TarafHesab,Name_TarafHesab,Karmand_TarafHesab from tbl_TarafHesab where Karmand_TarafHesab=1 and State=1");
 
                 if (chkTarafHesab.Checked)
@@ -62,6 +61,7 @@ namespace EvlaLix.Hogog
                         cmbName_TarafHesab.Focus(); cmbName_TarafHesab.SelectAll();
                         return;
                     }
+                    dtKarmand = dtKarmand.Select("ID_tbl_TarafHesab=" + long.Parse(txtID_tbl_TarafHesab.Text).ToString()).CopyToDataTable();
                 }
                 // The deduction flags are reset before new rows are written, so no earlier choice
                 // carries over to the new figures.
@@ -107,9 +107,9 @@ namespace EvlaLix.Hogog
                     _IsExist = false;
                     _BeginMonth = 0;
 
-                    // The first returned row sets _BeginMonth. Rows are limited to this fiscal
+                    // The latest month, returned first, sets _BeginMonth. Rows are limited to this fiscal
                     // year, this employee and months no later than the chosen month.
-                    dtSearch = S1_Class.select("select mh from tbl_Pyk \r\n                                        inner join tbl_Aglm_Pyk on tbl_Pyk.ID_tbl_Pyk=tbl_Aglm_Pyk.ID_tbl_Pyk\r\n                                        where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " and Mh<=" + Current_Index_Mah.ToString() + " and tbl_Aglm_Pyk.ID_tbl_TarafHesab=" + dtKarmand.Rows[_Karmand_Index]["ID_tbl_TarafHesab"].ToString());
+                    dtSearch = S1_Class.select("select mh from tbl_Pyk \r\n                                        inner join tbl_Aglm_Pyk on tbl_Pyk.ID_tbl_Pyk=tbl_Aglm_Pyk.ID_tbl_Pyk\r\n                                        where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " and Mh<=" + Current_Index_Mah.ToString() + " and tbl_Aglm_Pyk.ID_tbl_TarafHesab=" + dtKarmand.Rows[_Karmand_Index]["ID_tbl_TarafHesab"].ToString() + " order by Mh desc");
                     if (dtSearch.Rows.Count > 0)
                     {
                         _BeginMonth = int.Parse(dtSearch.Rows[0]["mh"].ToString());
@@ -146,9 +146,8 @@ namespace EvlaLix.Hogog
                                 break;
                             }
 
-                            // The continue here moves on to the next month, not the next employee.
-                            // Each month with no usable order adds its own zero row for the
-                            // employee.
+                            // The month loop stops here for this employee, who gets a single zero
+                            // row and no summed row.
                             if (!_Find || !(dtsodor_Hokm.Rows.Count > 0))
                             {
                                 string _Message = " برای پرسنل " + dtSabt_Karkard.Rows[0]["Name_TarafHesab"].ToString() + System.Environment.NewLine;
@@ -156,7 +155,8 @@ namespace EvlaLix.Hogog
                                 _Message += "هیچ حکمی در این بازه وجود ندارد";
                                 MsgBox.ShowMessage(0, _Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 dg.Rows.Add("", dtKarmand.Rows[_Karmand_Index]["Code_TarafHesab"].ToString(), dtKarmand.Rows[_Karmand_Index]["Name_TarafHesab"].ToString(), "0", "0", "0", "0", "False", "0", "False", "0", "False", dtKarmand.Rows[_Karmand_Index]["ID_tbl_TarafHesab"].ToString(), "0", "0", "0");
-                                continue;
+                                _IsExist = false;
+                                break;
                             }
                             if (double.Parse(dtsodor_Hokm.Rows[0]["MblgHog_P_Roz"].ToString()) <= 0)
                             {
@@ -203,10 +203,9 @@ namespace EvlaLix.Hogog
                             // error.
                             _Kasr_Sat_Kar = int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat"].ToString()) + int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat_Bedon_Tamas"].ToString());
                             _Kasr_Sat_Kar1 = int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat1"].ToString()) + int.Parse(dtSabt_Karkard.Rows[0]["Kasr_Kar_Sat_Bedon_Tamas1"].ToString());
-                            // Minute shortfalls are turned into hours only when they exceed 60.
-                            // For example, 90 becomes 1.5. A value of 60 or less is added
-                            // unchanged.
-                            if (_Kasr_Sat_Kar1 > 60) _Kasr_Sat_Kar1 /= 60;
+                            // Minute shortfalls are turned into hours.
+                            // For example, 90 becomes 1.5.
+                            _Kasr_Sat_Kar1 /= 60;
                             _Mbg_Rz_Morakhasi_Ezafe += (_Kasr_Sat_Kar + _Kasr_Sat_Kar1);
 
                             // This is the yearly base-day count spread over twelve months. For
