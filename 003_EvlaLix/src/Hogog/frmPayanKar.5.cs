@@ -20,6 +20,7 @@ namespace EvlaLix.Hogog
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            long Old_ID_tbl_Pyk1 = ID_tbl_Pyk1;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -574,7 +575,7 @@ namespace EvlaLix.Hogog
                 MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 // A rollback happens only while a transaction is still open. After a commit the
                 // transaction is null, so this step is skipped.
-                if (DataAccessLayer.objTrans != null) { DataAccessLayer.objTrans.Rollback(); DataAccessLayer.objTrans.Dispose(); DataAccessLayer.objTrans = null; }
+                if (DataAccessLayer.objTrans != null) { DataAccessLayer.objTrans.Rollback(); DataAccessLayer.objTrans.Dispose(); DataAccessLayer.objTrans = null; ID_tbl_Pyk1 = Old_ID_tbl_Pyk1; }
             }
             finally { DataAccessLayer.con1.Close(); }
         }
