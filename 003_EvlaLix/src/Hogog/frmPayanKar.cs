@@ -293,6 +293,7 @@ namespace EvlaLix.Hogog
                     rdoPA.Checked = Convert.ToBoolean(dtOld.Rows[0]["rdoPA"].ToString());
 
                     txtDt.Text = dtOld.Rows[0]["Dt"].ToString();
+                    txtN_Pyk.Text = dtOld.Rows[0]["N_Pyk"].ToString();
 
                     chkTarafHesab.Checked = Convert.ToBoolean(dtOld.Rows[0]["chkTarafHesab"].ToString());
                     if (chkTarafHesab.Checked == true)
