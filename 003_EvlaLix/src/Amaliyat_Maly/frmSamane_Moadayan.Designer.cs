@@ -296,7 +296,7 @@ namespace EvlaLix.Amaliyat_Maly
             // 
             // tabControl1
             // 
-            this.tabControl1.CanReorderTabs = true;
+            this.tabControl1.CanReorderTabs = false;
             this.tabControl1.Controls.Add(this.tabControlPanel3);
             this.tabControl1.Controls.Add(this.tabControlPanel1);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Bottom;

@@ -218,7 +218,7 @@ namespace EvlaLix.Amaliyat_Maly {
             toolStripComboBox1.Visible = false;
             toolStripMenuItem4.Name = "toolStripMenuItem4";
             toolStripMenuItem4.Size = new System.Drawing.Size(12, 30);
-            tabControl1.CanReorderTabs = true;
+            tabControl1.CanReorderTabs = false;
             tabControl1.Controls.Add(tabControlPanel3);
             tabControl1.Controls.Add(tabControlPanel1);
             tabControl1.Dock = System.Windows.Forms.DockStyle.Bottom;

@@ -77,7 +77,7 @@ namespace EvlaLix.Amaliyat_Maly
             // 
             // tabControl1
             // 
-            this.tabControl1.CanReorderTabs = true;
+            this.tabControl1.CanReorderTabs = false;
             this.tabControl1.Controls.Add(this.tabControlPanel1);
             this.tabControl1.Controls.Add(this.tabControlPanel2);
             this.tabControl1.Controls.Add(this.tabControlPanel3);

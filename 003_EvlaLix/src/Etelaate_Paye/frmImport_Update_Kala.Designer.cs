@@ -124,7 +124,7 @@ namespace EvlaLix.Etelaate_Paye
             // 
             // tabControl1
             // 
-            this.tabControl1.CanReorderTabs = true;
+            this.tabControl1.CanReorderTabs = false;
             this.tabControl1.Controls.Add(this.tabControlPanel1);
             this.tabControl1.Controls.Add(this.tabControlPanel3);
             this.tabControl1.Controls.Add(this.tabControlPanel2);

@@ -527,7 +527,7 @@ namespace EvlaLix.Hogog
             // 
             // tabControl1
             // 
-            this.tabControl1.CanReorderTabs = true;
+            this.tabControl1.CanReorderTabs = false;
             this.tabControl1.Controls.Add(this.tabControlPanel6);
             this.tabControl1.Controls.Add(this.tabControlPanel1);
             this.tabControl1.Controls.Add(this.tabControlPanel4);
