@@ -498,10 +498,10 @@ namespace EvlaLix.Hogog
                 {
                     where = where + " AND tbl_Aglm_Moh_Hog.ID_tbl_TarafHesab in(" + arr_TarafHesab + ")";
                     where_Gh = where_Gh + " AND tbl_Aglm_Ghyr_Mzy_Kos_Rialy.ID_tbl_TarafHesab in(" + arr_TarafHesab + ")";
-                    if (chkPrint_Eydi_Fish.Checked) where_FE = " AND tbl_Aglm_Eyd.ID_tbl_TarafHesab in(" + arr_TarafHesab + ")";
-                    else if (chkPrint_Eydi_Fish.Checked == false) where_FE = " AND tbl_Aglm_Eyd.ID_tbl_TarafHesab=0";
-                    if (chkPrint_Pyk_Fish.Checked) where_Fp = " AND tbl_Aglm_Pyk.ID_tbl_TarafHesab in(" + arr_TarafHesab + ")";
-                    else if (chkPrint_Pyk_Fish.Checked == false) where_Fp = " AND tbl_Aglm_Pyk.ID_tbl_TarafHesab=0";
+                    if (chkPrint_Eydi_Fish.Checked) where_FE = where_FE + " AND tbl_Aglm_Eyd.ID_tbl_TarafHesab in(" + arr_TarafHesab + ")";
+                    else if (chkPrint_Eydi_Fish.Checked == false) where_FE = where_FE + " AND tbl_Aglm_Eyd.ID_tbl_TarafHesab=0";
+                    if (chkPrint_Pyk_Fish.Checked) where_Fp = where_Fp + " AND tbl_Aglm_Pyk.ID_tbl_TarafHesab in(" + arr_TarafHesab + ")";
+                    else if (chkPrint_Pyk_Fish.Checked == false) where_Fp = where_Fp + " AND tbl_Aglm_Pyk.ID_tbl_TarafHesab=0";
                 }
                 
                 // Holds four fragments in a fixed order: salary, non-recurring items, bonus,
