@@ -504,7 +504,7 @@ namespace EvlaLix.Hogog
                     // The hours part and the minutes part are both added to the running total. The
                     // total uses the whole value from this field.
                     chUnds = dg["EzefKar_Tatil_Sat", i].Value.ToString().Split(':');
-                    t2 = "." + chUnds[1];
+                    t2 = chUnds[1];
                     s2 = double.Parse(t2, System.Globalization.CultureInfo.InvariantCulture);
                     karkard_sat += double.Parse(chUnds[0]) + s2 / 60;
                     #endregion
@@ -537,7 +537,7 @@ namespace EvlaLix.Hogog
                         }
                     }
                     chUnds = dg["EzefKar_Sat_Sat", i].Value.ToString().Split(':');
-                    t2 = "." + chUnds[1];
+                    t2 = chUnds[1];
                     s2 = double.Parse(t2, System.Globalization.CultureInfo.InvariantCulture);
                     karkard_sat += double.Parse(chUnds[0]) + s2 / 60;
                     #endregion
@@ -570,7 +570,7 @@ namespace EvlaLix.Hogog
                         }
                     }
                     chUnds = dg["Ezef_Tld_Sat", i].Value.ToString().Split(':');
-                    t2 = "." + chUnds[1];
+                    t2 = chUnds[1];
                     s2 = double.Parse(t2, System.Globalization.CultureInfo.InvariantCulture);
                     karkard_sat += double.Parse(chUnds[0]) + s2 / 60;
                     // At least some hours must have been counted before delays and deductions are
@@ -748,11 +748,8 @@ namespace EvlaLix.Hogog
                                             t1 = chUnds[0];
                                         f = double.Parse(t1, System.Globalization.CultureInfo.InvariantCulture);
                                     }
-                                    // Unpaid daily leave (s2_nh_b_h) is added to each hourly leave
-                                    // type before that type is turned back into hours. The hourly
-                                    // totals in s1_b_h and s1_nh_b_h therefore include those days
-                                    // as well.
-                                    f += s2_nh_b_h;
+                                    // Each hourly leave type is turned back into hours and added
+                                    // to s1_b_h or s1_nh_b_h.
                                     if (Convert.ToBoolean(dtMorakhasi.Rows[j]["Morkhs_Ba_Hog"].ToString()))
                                         s1_b_h += f * kasr_sat;
                                     if (!Convert.ToBoolean(dtMorakhasi.Rows[j]["Morkhs_Ba_Hog"].ToString()))
@@ -792,7 +789,7 @@ namespace EvlaLix.Hogog
                     }
                     // Delay hours are subtracted from the running total.
                     chUnds = dg["Takhir_Sat", i].Value.ToString().Split(':');
-                    t2 = "." + chUnds[1];
+                    t2 = chUnds[1];
                     s2 = double.Parse(t2, System.Globalization.CultureInfo.InvariantCulture);
                     karkard_sat -= double.Parse(chUnds[0]) + s2 / 60;
                     #endregion
@@ -825,7 +822,7 @@ namespace EvlaLix.Hogog
                         }
                     }
                     chUnds = dg["Kasr_Kar_Sat", i].Value.ToString().Split(':');
-                    t2 = "." + chUnds[1];
+                    t2 = chUnds[1];
                     s2 = double.Parse(t2, System.Globalization.CultureInfo.InvariantCulture);
                     karkard_sat -= double.Parse(chUnds[0]) + s2 / 60;
                     #endregion
@@ -858,7 +855,7 @@ namespace EvlaLix.Hogog
                         }
                     }
                     chUnds = dg["Kasr_Kar_Sat_Bedon_Tamas", i].Value.ToString().Split(':');
-                    t2 = "." + chUnds[1];
+                    t2 = chUnds[1];
                     s2 = double.Parse(t2, System.Globalization.CultureInfo.InvariantCulture);
                     karkard_sat -= double.Parse(chUnds[0]) + s2 / 60;
                     #endregion
@@ -1072,12 +1069,15 @@ namespace EvlaLix.Hogog
                         // Zkh_Morkhs keeps the unused part of the monthly cap, never below zero.
                         if (AGL_sat - s_mrkhs > 0)
                             dg["Zkh_Morkhs", i].Value = AGL_sat - s_mrkhs;
-                        // Sums every stored M_R_S for this employee across all saved sheets. This
-                        // is the leave already taken, in days, and it is compared with the annual
-                        // cap Sg_Mks.
+                        // Sums every stored M_R_S for this employee across the saved sheets of
+                        // this fiscal year. This is the leave already taken, in days, and it is
+                        // compared with the annual cap Sg_Mks.
+                        S1_Class.cmd.Parameters.AddWithValue("ID_tbl_SalMaly", ClassLayer.GlobalVars.Global_ID_tbl_SalMaly);
                         dtSearch =
-                            S1_Class.select(@"select iif(sum(M_R_S) is null,0,sum(M_R_S)) as M_R_S from tbl_Aglm_Sabt_Karkard where ID_tbl_TarafHesab="
-                            + long.Parse(dg["ID_tbl_TarafHesab", i].Value.ToString()));
+                            S1_Class.select(@"select iif(sum(tbl_Aglm_Sabt_Karkard.M_R_S) is null,0,sum(tbl_Aglm_Sabt_Karkard.M_R_S)) as M_R_S from tbl_Aglm_Sabt_Karkard
+                                            inner join tbl_Sabt_Karkard on tbl_Sabt_Karkard.ID_tbl_Sabt_Karkard=tbl_Aglm_Sabt_Karkard.ID_tbl_Sabt_Karkard
+                                            where ID_tbl_TarafHesab="
+                            + long.Parse(dg["ID_tbl_TarafHesab", i].Value.ToString()) + " and ID_tbl_SalMaly=@ID_tbl_SalMaly");
                         mz_s = double.Parse(dtSearch.Rows[0]["M_R_S"].ToString());
                         // A new row adds its whole leave to the stored total. An edited row is
                         // already inside that total, so only the change from its stored M_R_S is
