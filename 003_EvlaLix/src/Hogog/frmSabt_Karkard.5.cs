@@ -25,6 +25,7 @@ namespace EvlaLix.Hogog
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            bool is_Add = ID_tbl_Sabt_Karkard1 == 0;
 
             try
             {
@@ -730,6 +731,12 @@ namespace EvlaLix.Hogog
                     DataAccessLayer.objTrans.Rollback();
                     DataAccessLayer.objTrans.Dispose();
                     DataAccessLayer.objTrans = null;
+                    if (is_Add)
+                    {
+                        ID_tbl_Sabt_Karkard1 = 0;
+                        for (int r = 0; r < dg.Rows.Count; r++)
+                            dg["ID_tbl_Aglm_Sabt_Karkard", r].Value = "0";
+                    }
                 }
 
             }
