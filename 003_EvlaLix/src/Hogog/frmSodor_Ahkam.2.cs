@@ -23,11 +23,13 @@ namespace EvlaLix.Hogog
                 // Every field is read from row 0; an empty result throws IndexOutOfRange, and the
                 // catch shows the message with the form only partly filled.
                 cmbN_Sdr_Hkm.Text = dtsodor_Hokm.Rows[0]["N_Sdr_Hkm"].ToString();
+                cmbSearch_TarafHesab.SelectedIndex = 0;
                 txtSearch_TarafHesab.Text = dtsodor_Hokm.Rows[0]["Name_TarafHesab"].ToString();
                 txtCode_TarafHesab.Text = dtsodor_Hokm.Rows[0]["Code_TarafHesab"].ToString();
-                // Marks the first employee grid row as selected, which assumes the grid already
-                // lists the decree's employee in row 0.
-                dgTarafHesab["Select_TarafHesab", 0].Value = true;
+                // Marks as selected the employee grid row whose code matches the decree's employee.
+                for (int r = 0; r < dgTarafHesab.Rows.Count; r++)
+                    if (Convert.ToString(dgTarafHesab["Code_TarafHesab", r].Value) == txtCode_TarafHesab.Text)
+                        dgTarafHesab["Select_TarafHesab", r].Value = true;
                 // int.Parse on a DBNull gives an empty string and throws FormatException, which
                 // stops all loading below this point.
                 cmbHokm.SelectedValue = int.Parse(dtsodor_Hokm.Rows[0]["ID_tbl_Hkm"].ToString());
