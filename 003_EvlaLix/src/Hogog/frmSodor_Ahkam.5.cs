@@ -224,8 +224,8 @@ namespace EvlaLix.Hogog
       MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
-                    // This attendance check disables editing and records the use in LState. It has
-                    // no return, so the checks below still run.
+                    // This attendance check disables editing, records the use in LState and blocks
+                    // the delete with a message.
                     dtSearch = s1_class.select(@"select top(1) N_Sabt_Karkard,Title_SalMaly
 		                                        from tbl_Sabt_Karkard
 		                                        inner join tbl_Aglm_Sabt_Karkard on tbl_Sabt_Karkard.ID_tbl_Sabt_Karkard=tbl_Aglm_Sabt_Karkard.ID_tbl_Sabt_Karkard
@@ -237,6 +237,10 @@ namespace EvlaLix.Hogog
                         btnDel.Enabled = false;
                         cmbHokm.Enabled = false;
                         LState.Text = " از این حکم در ثبت کارکرد به شماره " + dtSearch.Rows[0]["N_Sabt_Karkard"].ToString() + " در سال مالی " + dtSearch.Rows[0]["Title_SalMaly"].ToString() + " استفاده شده است. ";
+                        MsgBox.ShowMessage(0, LState.Text,
+       "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+      MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                        return;
                     }
                     // Advances, yearly reserves, settlements and bonuses each block the delete
                     // with a message.
