@@ -206,7 +206,7 @@ namespace EvlaLix.Hogog
                             }
                             else
                             {
-                                if (dtSearch.Rows.Count <= 0)
+                                if (this.dg1["Cd_Tafsl_Saz_Bime", i].Value.ToString().Trim() != "")
                                 {
                                     MsgBox.ShowMessage(0, ".تفصیل وارد شده برای حساب سازمان بیمه(سهم کارفرما) نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return false;
@@ -355,7 +355,7 @@ namespace EvlaLix.Hogog
                             }
                             else
                             {
-                                if (dtSearch.Rows.Count <= 0)
+                                if (this.dg6["Cd_Tafsl_Saz_Bime_Karkon", i].Value.ToString().Trim() != "")
                                 {
                                     MsgBox.ShowMessage(0, ".تفصیل وارد شده برای حساب سازمان بیمه(سهم کارکنان) نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return false;
@@ -500,7 +500,7 @@ namespace EvlaLix.Hogog
                             }
                             else
                             {
-                                if (dtSearch.Rows.Count <= 0)
+                                if (this.dg2["Cd_Tafsl_Bim_Bime", i].Value.ToString().Trim() != "")
                                 {
                                     MsgBox.ShowMessage(0, ".تفصیل وارد شده برای بیمه نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return false;
@@ -644,7 +644,7 @@ namespace EvlaLix.Hogog
                             }
                             else
                             {
-                                if (dtSearch.Rows.Count <= 0)
+                                if (this.dg3["Cd_Tafsl_Mal_Bime", i].Value.ToString().Trim() != "")
                                 {
                                     MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مالیات نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return false;
@@ -788,7 +788,7 @@ namespace EvlaLix.Hogog
                             }
                             else
                             {
-                                if (dtSearch.Rows.Count <= 0)
+                                if (this.dg4["Cd_Tafsl_Dar_Bime", i].Value.ToString().Trim() != "")
                                 {
                                     MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مالیات نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return false;
@@ -931,7 +931,7 @@ namespace EvlaLix.Hogog
                             }
                             else
                             {
-                                if (dtSearch.Rows.Count <= 0)
+                                if (this.dg5["Cd_Tafsl_Mash_Bime", i].Value.ToString().Trim() != "")
                                 {
                                     MsgBox.ShowMessage(0, ".تفصیل وارد شده برای مشاغل سختی زیان آور نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return false;
