@@ -372,7 +372,8 @@ namespace EvlaLix.Hogog
         {
             // The row number is rewritten every time a cell is formatted, so column 0 always shows
             // positions starting at 1 in the current display order, even after sorting.
-            dgKosorat_Mostr.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+                e.Value = e.RowIndex + 1;
         }
 
     }

@@ -222,7 +222,8 @@ namespace EvlaLix.Hogog
         {
             // Column 0 is rewritten with a 1-based row number on every format pass, so it always
             // shows display order, not a stored value.
-            dgMazayaye_Mostar.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+                e.Value = e.RowIndex + 1;
         }
 
         private void dgMazayaye_Mostar_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -373,7 +373,8 @@ namespace EvlaLix.Hogog
         {
             // Column 0 shows a 1-based row number, so row index 0 shows 1. It is rewritten on
             // every format pass, which keeps the numbers right after sorting or reloading.
-            dgMazayaye_GMostar.Rows[e.RowIndex].Cells[0].Value = (e.RowIndex + 1);
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+                e.Value = e.RowIndex + 1;
         }
 
     }

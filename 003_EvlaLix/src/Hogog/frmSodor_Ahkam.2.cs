@@ -214,10 +214,11 @@ namespace EvlaLix.Hogog
             {
 
                 {
-                         // Writes the row number into the first column on every formatting pass,
+                         // Shows the row number in the first column on every formatting pass,
                          // so numbering follows the current row order, e.g. the third row always
                          // shows 3.
-                         dgMazayaye_Mostar.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+                         if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+                             e.Value = e.RowIndex + 1;
 
                     if (e.ColumnIndex == dgMazayaye_Mostar["Mbg_MzyMostr", e.RowIndex].ColumnIndex)
                     {
@@ -265,7 +266,8 @@ namespace EvlaLix.Hogog
         {
             try
             {
-                dgKosorat_Mostr.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+                if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+                    e.Value = e.RowIndex + 1;
 
                 // Looks up the amount column by name through the current row, so the check still
                 // holds if columns are reordered.

@@ -398,7 +398,8 @@ namespace EvlaLix.Hogog
         {
             // Column 0 shows a 1-based row number, so row index 0 displays 1. It is rewritten on
             // every formatting pass, so the numbers follow the current row order.
-            dgBime.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+                e.Value = e.RowIndex + 1;
         }
     }
 }

@@ -402,7 +402,8 @@ namespace EvlaLix.Hogog
 
         private void dgMorakhasi_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         { 
-            dgMorakhasi.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+                e.Value = e.RowIndex + 1;
         }
 
         

@@ -332,7 +332,8 @@ namespace EvlaLix.Hogog
         {
             // Column 0 holds a running row number, recomputed from display position each time a
             // row is formatted. It follows sorting and filtering rather than the ID.
-            dgNobatKary.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+                e.Value = e.RowIndex + 1;
         }
         /// <summary>
         /// Same flow as the leave grid: clmDel5 deletes, and any other cell loads the shift for

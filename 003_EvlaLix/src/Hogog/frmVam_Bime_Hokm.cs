@@ -513,9 +513,10 @@ namespace EvlaLix.Hogog
 
         private void dgVam_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Writes the 1-based row number into the first column each time a cell is formatted,
+            // Shows the 1-based row number in the first column each time a cell is formatted,
             // so the numbering always follows display order. Row index 0 shows as 1.
-            dgVam.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+                e.Value = e.RowIndex + 1;
         }
 
 
