@@ -259,6 +259,8 @@ namespace EvlaLix.Hogog
                         dg["Ted_Morks_Sat", i].Value = "0";
                         dg["Mbg", i].Value = "0";
                     }
+                    if (dg["Sat_Kar_Yek_Rz_Kaml", i].Value.ToString() == "0")
+                        continue;
 
                     // The remaining hours are divided by the hours in one full working day to get
                     // days. The decimal point is swapped for '/' so the whole days and the
