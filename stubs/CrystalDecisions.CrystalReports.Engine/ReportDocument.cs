@@ -59,5 +59,14 @@ namespace CrystalDecisions.CrystalReports.Engine
                 throw new InvalidOperationException("Load report failed: no report is loaded.");
             ReportRenderer.WritePdf(this, fileName);
         }
+
+        /// <summary>Closes the loaded report; the document can be loaded again.</summary>
+        public void Close()
+        {
+            FileName = "";
+            DataSource = null;
+        }
+
+        public void Dispose() => Close();
     }
 }

@@ -585,6 +585,11 @@ namespace EvlaLix.Reports
             }
             catch (Exception ex)
             { FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return ""; }
+            finally
+            {
+                ReportDoc.Close();
+                ReportDoc.Dispose();
+            }
         }
 
         /// <summary>
