@@ -590,12 +590,13 @@ namespace EvlaLix.Reports
 
                     }
                 }
-                // If any step above throws, the catch leaves dtSearch as it was before this call.
+                // If any step above throws, the catch leaves dtSearch empty.
                 dtSearch = GlobalVars.Exec_Proc_Func_Sql_class
                                        .Factors("Proc_tbl_DA", "Print_DA3", 0, GlobalVars.Global_ID_tbl_SalMaly, Where, "frmDA");
             }
             catch (Exception ex)
             {
+                dtSearch = new DataTable();
                 MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                     MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
