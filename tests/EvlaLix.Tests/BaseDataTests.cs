@@ -165,6 +165,25 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_renamed_group_gives_each_subgroup_its_own_path()
+        {
+            Company.Exec("insert into tbl_G_Tee(G_Nam,G_Parnt_Cod,G_Bnch_Level,Ful_Bach_Nam) values(N'الف',0,1,N'گروه ها>الف')");
+            Company.Exec("insert into tbl_G_Tee(G_Nam,G_Parnt_Cod,G_Bnch_Level,Ful_Bach_Nam) values(N'ب',1,2,N'گروه ها>الف>ب'),(N'ج',1,2,N'گروه ها>الف>ج')");
+            Company.Exec("insert into tbl_G_Tee(G_Nam,G_Parnt_Cod,G_Bnch_Level,Ful_Bach_Nam) values(N'د',2,3,N'گروه ها>الف>ب>د')");
+            using (var form = new fmKala("Group_Kala"))
+            {
+                Assert.Empty(Company.Show(form));
+                var tree = form.Control<TreeView>("treeGroup");
+                Assert.Empty(Dialogs.Answer(() => tree.SelectedNode = tree.Nodes[0].Nodes[0]));
+                Assert.Empty(form.Press("btnEdit_Group"));
+                form.Type("TName_Group", "لوازم");
+                Assert.Empty(form.Press("btnSave_Group"));
+            }
+            Assert.Equal(new object[] { "گروه ها>لوازم", "گروه ها>لوازم>ب", "گروه ها>لوازم>ج", "گروه ها>لوازم>ب>د" },
+                Company.Read("select Ful_Bach_Nam from tbl_G_Tee order by ID_tbl_G_Tee").Rows.Cast<DataRow>().Select(row => row[0]).ToArray());
+        }
+
+        [Fact]
         public void A_job_title_is_saved_and_listed_and_later_saves_go_through()
         {
             using (var form = new frmJob())
