@@ -263,5 +263,27 @@ namespace EvlaLix.Tests
             }
             Assert.Empty(Company.Read("select * from tbl_Hesab").Rows);
         }
+
+        [Fact]
+        public void A_bank_account_set_as_the_service_tax_account_is_not_deleted()
+        {
+            Chart("110101", "حساب های بانکی ریالی", 3, "2");
+            Company.Exec(@"insert into tbl_Hesab(ID_tbl_Bank,ID_tbl_BanchBank,ID_tbl_TypeHesab,Date_Hesab,Number_Hesab,NameSaheb_Hesab,Alw_To_Mnus,
+                           is_Kartkhan_Hesab,Code_Hesab_Sarfasl_Tafsil_Hesab,Aval_Mnd,State,ID_tbl_Users)
+                           values(1,1,1,N'1405/01/01',N'نامشخص-نامشخص-نامشخص-7788',N'شرکت',0,0,N'110101001',0,1,1)");
+            Company.Exec("update tbl_Settings set Cd_Tafsl_Hesab_Mal_Khed=N'110101001',Name_tbl_Hesab_Mal_Khed=N'tbl_Hesab',ID_tbl_Hesab_Mal_Khed=1");
+            using (var form = new frmBank_Shobe_Hesab("Hesab", 0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<TabControl>("tabControl2").SelectedIndex = 3;
+                Assert.Empty(Dialogs.Answer(() => typeof(frmBank_Shobe_Hesab).GetMethod("tabControl2_SelectedIndexChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, EventArgs.Empty })));
+                Assert.Equal(new[] { "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟",
+                                     "مجاز به حذف حساب بانکی نمی باشید" + Environment.NewLine + "از این در جدول تنظیمات به عنوان  حساب مالیات فاکتور های خدمت"
+                                     + Environment.NewLine + ".استفاده شده است" + Environment.NewLine },
+                    Dialogs.Answer(() => BaseTablesTests.ClickCell(form.Control<DataGridView>("DGHesab"), 0, "clmDel_Hesab"), "بله"));
+            }
+            Assert.Single(Company.Read("select * from tbl_Hesab").Rows);
+        }
     }
 }
