@@ -265,6 +265,27 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_branch_moved_to_another_bank_takes_its_accounts_along()
+        {
+            Company.Exec("insert into tbl_Bank(Name_Bank) values(N'ملت'),(N'ملی')");
+            Company.Exec("insert into tbl_BanchBank(Name_BanchBank,ID_tbl_Bank) values(N'مرکزی',2)");
+            Company.Exec(@"insert into tbl_Hesab(ID_tbl_Bank,ID_tbl_BanchBank,ID_tbl_TypeHesab,Number_Hesab,Code_Hesab_Sarfasl_Tafsil_Hesab,Aval_Mnd,State,ID_tbl_Users)
+                           values(2,2,1,N'ملت-مرکزی-نامشخص-7788',N'110101001',0,1,1)");
+            using (var form = new frmBank_Shobe_Hesab("Banch_Bank", 0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<TabControl>("tabControl2").SelectedIndex = 1;
+                Assert.Empty(Dialogs.Answer(() => typeof(frmBank_Shobe_Hesab).GetMethod("tabControl2_SelectedIndexChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, EventArgs.Empty })));
+                var branches = form.Control<DataGridView>("DGBanch");
+                Assert.Empty(Dialogs.Answer(() => BaseTablesTests.ClickCell(branches, Row(branches, "Name_BanchBank", "مرکزی").Index, "Name_BanchBank")));
+                form.Control<ComboBox>("cmbBank").SelectedValue = 3;
+                Assert.Equal(new[] { ".اطلاعات شعبه بانک با موفقیت ثبت گردید" }, form.Press("btnSave_Banch"));
+            }
+            Assert.Equal(new object[] { 3, "ملی-مرکزی-نامشخص-7788" }, Company.Read("select ID_tbl_Bank,Number_Hesab from tbl_Hesab").Rows[0].ItemArray);
+        }
+
+        [Fact]
         public void A_bank_account_set_as_the_service_tax_account_is_not_deleted()
         {
             Chart("110101", "حساب های بانکی ریالی", 3, "2");
