@@ -265,6 +265,19 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_bank_account_after_the_ninety_ninth_gets_the_next_code()
+        {
+            Chart("110101", "حساب های بانکی ریالی", 3, "2");
+            Company.Exec(@"insert into tbl_Hesab(ID_tbl_Bank,ID_tbl_BanchBank,ID_tbl_TypeHesab,Number_Hesab,Code_Hesab_Sarfasl_Tafsil_Hesab,Aval_Mnd,State,ID_tbl_Users)
+                           values(1,1,1,N'نامشخص-نامشخص-نامشخص-7788',N'110101099',0,1,1)");
+            using (var form = new frmBank_Shobe_Hesab("Hesab", 0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("110101100", form.Control<Control>("TCode_Hesab_Sarfasl_Tafsil_Hesab").Text);
+            }
+        }
+
+        [Fact]
         public void A_branch_moved_to_another_bank_takes_its_accounts_along()
         {
             Company.Exec("insert into tbl_Bank(Name_Bank) values(N'ملت'),(N'ملی')");
