@@ -611,6 +611,37 @@ namespace EvlaLix.Tests
             Assert.Equal(new object[] { "110302", "110302001", "1103", "11", 0d, 2500000d }, Plain(lines.Rows[1]));
         }
 
+        [Fact]
+        public void A_received_cheque_within_the_party_cheque_limit_is_taken_when_its_earlier_cheque_was_cleared()
+        {
+            Company.Exec("update tbl_TarafHesab set Sagf_Eteb_Snd_TarafHesab=1000000 where Code_TarafHesab=1001");
+            Company.Exec("insert into tbl_DA(ID_tbl_DA,ID_tbl_TarafHesab,Typ_DA,Code_HsMt_S2_DA,Dt_DA,J_DA_Ch,J_DA,ID_tbl_SalMaly) values(1,2,N'Typ_DA_MSH',N'110301',N'1405/02/01',1200000,1200000,1)");
+            Company.Exec(@"insert into tbl_Daryaft_Chek(ID_tbl_TarafHesab,Shomare_Chek,Mablagh_Chek,Dt_D_Chek,Dt_S_Chek,Number_Hesab_Chek,PN,ID_tbl_Bank,ID_tbl_BanchBank,ID_tbl_DA,L_rdoPersian_V_Ch,Is_Final_Reg,ID_tbl_SalMaly,ID_tbl_Users)
+                values(2,N'770001',1200000,N'1405/02/01',N'1405/03/01',N'4455',1,1,1,1,N'پاس شده',1,1,1)");
+            Company.Exec(@"insert into tbl_V_Ch(ID_tbl_Daryaft_Chek,Code_Hesab_Sarfasl_Tafsil_Daryaft_Chek,rdoEnglish_V_Ch,rdoPersian_V_Ch,Code_Hesab_Sarfasl_Tafsil_Kh_Chek,ID_tbl_Users)
+                values(1,N'110701001',N'rdoPas_Shode',N'پاس شده',N'110101001',1)");
+            using (var form = new frmDaryaft(0, 0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("cmbTarafHesab", "بازرگانی نوین");
+                form.Type("txtCode_TarafHesab", "1001");
+                form.Type("txtID_tbl_TarafHesab", "2");
+                form.Type("txtDate_DA", "1405/02/15");
+                Assert.Empty(InDialog<frmDaryaft_Chek_New>(() => form.Control<Button>("btnAdd_Daryaft_Chek").PerformClick(), cheque =>
+                {
+                    cheque.Type("TShomare_Chek", "770002");
+                    cheque.Type("TMablagh_Chek", "400000");
+                    cheque.Type("TNumber_Hesab_Chek", "4455");
+                    cheque.Type("TPN", "1");
+                    cheque.Type("TDate_Daryaft_Chek", "1405/02/15");
+                    cheque.Type("TDate_Saresid_Chek", "1405/04/01");
+                    cheque.Press("btnSave");
+                }));
+                Assert.Equal(1, form.Control<DataGridView>("DGChek").Rows.Count);
+            }
+            Assert.Equal(400000d, Convert.ToDouble(Company.Read("select Mablagh_Chek from tbl_Daryaft_Chek where Shomare_Chek=N'770002'").Rows[0][0]));
+        }
+
         /// <summary>A double click on the grid's cell, as the user gives it.</summary>
         private static void DoubleClick(DataGridView grid, string column, int row)
         {
