@@ -612,6 +612,29 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_cleared_status_with_a_final_voucher_stays_on_the_received_cheque_when_its_delete_is_refused()
+        {
+            A_received_cheque_is_saved_with_its_receipt_and_cleared_into_the_bank();
+            Company.Exec("update tbl_S1 set Vazyat_S1=N'دائم' where ID_tbl_S1 in (select ID_tbl_S1 from tbl_V_Ch where rdoEnglish_V_Ch=N'rdoPas_Shode')");
+            using (var form = new frmDaryaft_Chek_New(1, 1, "Typ_DA_MSH", "Typ_DA_MSH", "1405/02/15", 1, 1, false, "frmChek"))
+            {
+                Assert.Empty(Company.Show(form));
+                var history = form.Control<DataGridView>("DGSabege_Chek");
+                Assert.Equal(new[] { "ردیف مورد نظر به همراه سند مربوطه حذف می شود، آیا مطمئن هستید؟", ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد" },
+                    Dialogs.Answer(() =>
+                {
+                    history.CurrentCell = history["clmDel", 1];
+                    typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(history, new object[] { new DataGridViewCellEventArgs(history.Columns["clmDel"].Index, 1) });
+                }, "بله"));
+                form.Type("txtDate_Sabt_Sanad", "1405/04/01");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            Assert.Equal("پاس شده", Company.Read("select L_rdoPersian_V_Ch from tbl_Daryaft_Chek").Rows[0][0]);
+            Assert.Equal(2, Company.Read("select * from tbl_V_Ch").Rows.Count);
+        }
+
+        [Fact]
         public void A_received_cheque_within_the_party_cheque_limit_is_taken_when_its_earlier_cheque_was_cleared()
         {
             Company.Exec("update tbl_TarafHesab set Sagf_Eteb_Snd_TarafHesab=1000000 where Code_TarafHesab=1001");
