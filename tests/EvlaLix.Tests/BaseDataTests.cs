@@ -108,6 +108,24 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_party_set_as_the_service_tax_account_is_not_deleted()
+        {
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Kharidar_TarafHesab) values(N'مالیات خدمات',1002,1)");
+            long id = (long)Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where Code_TarafHesab=1002").Rows[0][0];
+            Company.Exec("update tbl_Settings set Name_tbl_Hesab_Mal_Khed=N'tbl_TarafHesab',ID_tbl_Hesab_Mal_Khed=@p0", id);
+            using (var list = new frmManage_TarafHesab())
+            {
+                Assert.Empty(Company.Show(list));
+                var grid = list.Control<DataGridView>("dgTarafHesab");
+                grid.CurrentCell = Row(grid, "Name_TarafHesab", "مالیات خدمات").Cells["Name_TarafHesab"];
+                Assert.Equal(new[] { "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟", "مجاز به حذف این طرفحساب نمی باشید" + Environment.NewLine
+                    + "از این طرفحساب در جدول تنظیمات به عنوان  حساب مالیات فاکتور های خدمت" + Environment.NewLine + ".استفاده شده است" + Environment.NewLine },
+                    list.Press("btnDel", "بله"));
+            }
+            Assert.Equal(1, Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=@p0", id).Rows.Count);
+        }
+
+        [Fact]
         public void A_warehouse_unit_group_and_good_are_saved_and_listed()
         {
             // the splash reads the version lock's sub-systems before frmMain; a new company holds none
