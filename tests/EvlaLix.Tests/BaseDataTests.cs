@@ -108,6 +108,34 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void An_employees_work_history_counts_its_days_by_the_persian_calendar()
+        {
+            Chart("110301", "بدهکاران تجاری", 3, "9");
+            Chart("210101", "بستانکاران تجاری", 3, "31");
+            Chart("210209", "حقوق پرداختنی", 3, "32");
+            First_Row("tbl_Group_TF", "Name_Group");
+            First_Row("tbl_Job", "Title_Job");
+            using (var form = new frmNew_TarafHesab(0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("TName_TarafHesab", "مریم کاری");
+                form.Control<CheckBox>("chk_Karmand_TarafHesab").Checked = true;
+                form.Type("txtDt_Es", "1401/02/01");
+                form.Control<TabControl>("tabControl1").SelectedIndex = 5;
+                form.Control<TabControl>("tabKarmand").SelectedIndex = 2;
+                Assert.Empty(form.Press("btnAdd_SavabegKary"));
+                var history = form.Control<DataGridView>("DG_SavabegKary_TarafHesab");
+                history["SavabegKary_Begin_Date_TarafHesab", 0].Value = "1400/01/01";
+                history["SavabegKary_End_Date_TarafHesab", 0].Value = "1400/07/01";
+                history["SavabegKaryk_Makan_TarafHesab", 0].Value = "شرکت نمونه";
+                history["SavabegKary_Semat_TarafHesab", 0].Value = "حسابدار";
+                Assert.Equal(new[] { ".اطلاعات طرف حساب با موفقیت ثبت گردید" }, form.Press("btnSave"));
+            }
+            Assert.Equal(186, Convert.ToInt32(Company.Read(@"select SavabegKary_Totall_Days_TarafHesab from Tbl_SavabegKary_TarafHesab
+                inner join tbl_TarafHesab on Tbl_SavabegKary_TarafHesab.ID_tbl_TarafHesab=tbl_TarafHesab.ID_tbl_TarafHesab where Name_TarafHesab=N'مریم کاری'").Rows[0][0]));
+        }
+
+        [Fact]
         public void A_party_set_as_the_service_tax_account_is_not_deleted()
         {
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Kharidar_TarafHesab) values(N'مالیات خدمات',1002,1)");
