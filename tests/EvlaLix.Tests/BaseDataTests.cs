@@ -154,6 +154,19 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_party_list_searched_by_province_prints_its_rows()
+        {
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,Kharidar_TarafHesab,ID_tbl_Ostan,ID_tbl_SharOstan,ID_tbl_Job,ID_tbl_Group_TF) values(N'علی نادری',1003,1,1,1,1,1)");
+            using (var list = new frmManage_TarafHesab())
+            {
+                Assert.Empty(Company.Show(list));
+                list.Control<ComboBox>("cmbFind").SelectedIndex = 6;
+                Assert.Empty(Dialogs.Answer(() => list.Type("TFind", "نامشخص")));
+                Assert.Equal("علی نادری", ReportTests.Print(list.Control<Button>("btnPrint_List").PerformClick).Single().Rows.Cast<DataRow>().Single()["Name_TarafHesab"]);
+            }
+        }
+
+        [Fact]
         public void A_warehouse_unit_group_and_good_are_saved_and_listed()
         {
             // the splash reads the version lock's sub-systems before frmMain; a new company holds none
