@@ -318,6 +318,24 @@ namespace EvlaLix.Tests
         }
     
         [Fact]
+        public void The_only_saved_commission_period_is_reopened_from_the_list()
+        {
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001)");
+            Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(2,1,1)");
+            Company.Exec("insert into tbl_Moh_Porsant(Nu,Dc,Dt1,Dt2,NuSetMoh_Porsant_Bazaryab,ID_tbl_S1,ID_tbl_SalMaly,ID_tbl_Users) values(7,N'',N'1405/02/01',N'1405/02/31',1,0,1,1)");
+            Company.Exec("insert into tbl_Bzy_Moh_Porsant(ID_tbl_Moh_Porsant,ID_tbl_Bzy,Mbg_Porsant_tbl_FF,Mbg_Porsant_tbl_FBB,Mbg_Porsant_tbl_FF_KHed,Mbg_Porsant_tbl_FFB_KHed) values(1,1,120000,0,0,0)");
+            using (var form = new frmPorsantBzy("Moh_Porsant"))
+            {
+                Assert.Empty(Company.Show(form));
+                var periods = form.Control<ComboBox>("cmbOld_Moh_Porsant");
+                Assert.Equal(1, periods.Items.Count);
+                Assert.Empty(Dialogs.Answer(() => periods.SelectedIndex = 0));
+                Assert.Equal("7", form.Control<Control>("txtNu_Moh_Porsant").Text);
+                Assert.Equal("120000", form.Control<Label>("Lbl_Mbg_Porsant_tbl_FF").Text);
+            }
+        }
+
+        [Fact]
         public void A_marketers_sales_target_is_saved_with_its_goods_and_reopened()
         {
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001),(N'سارا بازاریاب',1002)");
