@@ -318,6 +318,29 @@ namespace EvlaLix.Tests
         }
     
         [Fact]
+        public void A_marketer_of_the_first_sales_tier_is_saved_though_a_rate_box_was_emptied()
+        {
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001)");
+            using (var form = new frmPorsantBzy("Bzy"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("cmbTaraf_Hesab", "رضا بازاریاب");
+                form.Type("txtID_tbl_TarafHesab", "2");
+                form.Type("txtAZ_Sagf_Frosh1", "1000000");
+                form.Type("txtTA_Sagf_Frosh1", "5000000");
+                form.Type("txtDarsad_Forosh1", "");
+                Raise(form.Control<TextBox>("txtDarsad_Forosh1"), "OnLeave", EventArgs.Empty);
+                form.Type("txtDarsad_Forosh1", "2");
+                form.Control<CheckBox>("chkDefine_Sagf_Forosh2").Checked = true;
+                form.Type("txtDarsad_Forosh2", "");
+                Raise(form.Control<TextBox>("txtDarsad_Forosh2"), "OnLeave", EventArgs.Empty);
+                form.Control<CheckBox>("chkDefine_Sagf_Forosh2").Checked = false;
+                Assert.Empty(form.Press("btnSave_Bazaryab"));
+            }
+            Assert.Equal(new object[] { true, 1000000m, 5000000m, 2m, false, 0m, 0m, 0m }, Company.Read("select chk_SGF1,A1_MB_S_Bzy,T1_MB_S_Bzy,D_F1_Bzy,chk_SGF2,A2_MB_S_Bzy,T2_MB_S_Bzy,D_F2_Bzy from tbl_Bzy").Rows[0].ItemArray);
+        }
+
+        [Fact]
         public void The_only_saved_commission_period_is_reopened_from_the_list()
         {
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001)");
