@@ -95,6 +95,28 @@ namespace EvlaLix.Tests
         }
     
         [Fact]
+        public void Leave_of_an_earlier_fiscal_year_is_left_out_of_the_annual_leave_cap()
+        {
+            Employee();
+            Company.Exec("update tbl_Hkm set Sg_Mks=26,Sg_Mks_Mh_Kaml=20");
+            Company.Exec("insert into tbl_SalMaly(Title_SalMaly,BeginDate_SalMaly,EndDate_SalMaly,ID_tbl_Users) values(N'1404',N'1404/01/01',N'1404/12/29',1)");
+            Company.Exec("insert into tbl_Sabt_Karkard(N_Sabt_Karkard,Dt,Mh,ID_tbl_SalMaly,ID_tbl_Users) values(1,N'1404/12/29',12,2,1)");
+            Company.Exec("insert into tbl_Aglm_Sabt_Karkard(ID_tbl_Sabt_Karkard,ID_tbl_TarafHesab,ID_tbl_Sdr_Hkm,M_R_S) values(2,2,1,25)");
+            using (var form = new frmSabt_Karkard(0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<RadioButton>("rdo2").Checked = true;
+                var grid = form.Control<DataGridView>("dg");
+                Assert.Equal(1, grid.Rows.Count);
+                TypeCell(grid, 0, "Karkard_Roz", "31");
+                TypeCell(grid, 0, "Karkard_Roz_Bim", "31");
+                TypeCell(grid, 0, "Morkhs_Roz", "2");
+                Assert.Equal(new[] { ".کارکرد پرسنل با موفقیت ثبت شد" }, form.Press("btnSave"));
+            }
+            Assert.Equal(2m, Company.Read("select M_R_S from tbl_Aglm_Sabt_Karkard where ID_tbl_Sabt_Karkard=3").Rows[0][0]);
+        }
+
+        [Fact]
         public void The_end_of_service_of_a_month_is_computed_saved_and_listed()
         {
             Employee();
