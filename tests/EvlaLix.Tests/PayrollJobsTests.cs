@@ -160,8 +160,8 @@ namespace EvlaLix.Tests
             }
         }
     
-        [Fact]
-        public void A_computed_month_gets_its_pay_voucher_from_the_units_accounts()
+        /// <summary>The employee of Employee() insured at 5,000,000 a day and taxed by the table, every account of his unit and insurance set.</summary>
+        private static void PayAccounts()
         {
             Employee();
             Company.Exec("insert into tbl_Calc_Malyat(AzM_Calc_Malyat,TaM_Calc_Malyat,rdoMal1,Mal1,rdoMal2,Mal2) values(0,1200000000,0,0,1,0),(1200000000,3000000000,0,0,1,10)");
@@ -181,6 +181,11 @@ namespace EvlaLix.Tests
             foreach (string name in new[] { "Saz_Bime", "Saz_Bime_Karkon", "Bim_Bime", "Mal_Bime", "Dar_Bime", "Mash_Bime" })
                 Company.Exec($@"update tbl_Bime set Cd_Moen_{name}=N'210401',Cd_Tafsl_{name}=N'',Name_tbl_Hesab_{name}=N'tbl_Sarfasl',
                                ID_tbl_Hesab_{name}=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'210401')");
+        }
+
+        /// <summary>The user computes Farvardin for the employee and posts its voucher: the voucher's debit and credit by account.</summary>
+        private static System.Collections.Generic.IEnumerable<string> PayVoucher()
+        {
             using (var form = new frmMohasebe(0))
             {
                 Assert.Empty(Company.Show(form));
@@ -189,10 +194,25 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { ".محاسبه حقوق با موفقیت ثبت گردید" }, form.Press("btnMohasebe"));
                 Assert.Equal(new[] { ".سند حسابداری حقوق با موفقیت ثبت گردید" }, form.Press("btnSabt_Sanad"));
             }
-            // the pay and the employer's insurance shares as expense; the insurance, the tax and the net pay as payables
             DataTable voucher = Company.Read("select Code_HsMt_S2,sum(Bedehkar_S2),sum(Bestankar_S2) from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Moh_Hog) group by Code_HsMt_S2 order by Code_HsMt_S2");
-            Assert.Equal(new[] { "210101 0 134500000", "210401 0 45000000", "210501 0 5000000", "830201 184500000 0" },
-                voucher.Rows.Cast<DataRow>().Select(r => $"{r[0]} {System.Convert.ToDecimal(r[1]):0} {System.Convert.ToDecimal(r[2]):0}"));
+            return voucher.Rows.Cast<DataRow>().Select(r => $"{r[0]} {System.Convert.ToDecimal(r[1]):0} {System.Convert.ToDecimal(r[2]):0}");
+        }
+
+        [Fact]
+        public void A_computed_month_gets_its_pay_voucher_from_the_units_accounts()
+        {
+            PayAccounts();
+            // the pay and the employer's insurance shares as expense; the insurance, the tax and the net pay as payables
+            Assert.Equal(new[] { "210101 0 134500000", "210401 0 45000000", "210501 0 5000000", "830201 184500000 0" }, PayVoucher());
+        }
+
+        [Fact]
+        public void A_net_pay_equal_to_the_employees_insurance_share_posts_no_payable_line()
+        {
+            PayAccounts();
+            Company.Exec("update tbl_Sdr_Hkm set MblgHog_P_Roz=700000,Mblg_PGhybt_Roz=700000,Hog_PRoz_Bime=10000000");
+            Company.Exec("update tbl_Bime set Sagf_Bime=400000000");
+            Assert.Equal(new[] { "210401 0 90000000", "830201 90000000 0" }, PayVoucher());
         }
     }
 }
