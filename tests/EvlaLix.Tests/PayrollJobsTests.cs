@@ -139,6 +139,25 @@ namespace EvlaLix.Tests
         }
     
         [Fact]
+        public void The_end_of_service_of_a_month_after_a_settled_one_sums_that_month_alone()
+        {
+            Employee();
+            Company.Exec("insert into tbl_Sabt_Karkard(N_Sabt_Karkard,Dt,Mh,ID_tbl_SalMaly,ID_tbl_Users) values(2,N'1405/02/31',2,1,1)");
+            Company.Exec(@"insert into tbl_Aglm_Sabt_Karkard(ID_tbl_Sabt_Karkard,ID_tbl_TarafHesab,ID_tbl_Sdr_Hkm,ID_tbl_VSzman,Karkard_Roz,Karkard,Ghibt_Roz,Kasr_Kar_Sat,Kasr_Kar_Sat1,Kasr_Kar_Sat_Bedon_Tamas,Kasr_Kar_Sat_Bedon_Tamas1)
+                           values(2,2,1,1,30,240,0,0,0,0,0)");
+            foreach (string month in new[] { "rdo1", "rdo2" })
+                using (var form = new frmPayanKar(0))
+                {
+                    Assert.Empty(Company.Show(form));
+                    form.Control<RadioButton>(month).Checked = true;
+                    Assert.Empty(form.Press("btnMohasebe"));
+                    Assert.Equal(new[] { "پایانکار پرسنل با موفقیت ثبت شد" }, form.Press("btnSave"));
+                }
+            DataTable settled = Company.Read("select Mh,Mbg from tbl_Pyk inner join tbl_Aglm_Pyk on tbl_Pyk.ID_tbl_Pyk=tbl_Aglm_Pyk.ID_tbl_Pyk order by Mh");
+            Assert.Equal(new[] { "1 12500000", "2 12500000" }, settled.Rows.Cast<DataRow>().Select(r => $"{r[0]} {System.Convert.ToDecimal(r[1]):0}"));
+        }
+
+        [Fact]
         public void The_new_year_bonus_of_a_month_is_computed_saved_and_listed()
         {
             Employee();
