@@ -172,6 +172,9 @@ namespace EvlaLix.Tests
             }
             // 60 days a year: 5 days of Farvardin at 5,000,000, the month's 176 hours worked in full
             Assert.Equal(new object[] { 1, 2L, 25000000m }, Company.Read("select Mh,ID_tbl_TarafHesab,Mbg1 from tbl_Eyd inner join tbl_Aglm_Eyd on tbl_Eyd.ID_tbl_Eyd=tbl_Aglm_Eyd.ID_tbl_Eyd").Rows[0].ItemArray);
+            DataTable voucher = Company.Read("select Code_HsMt_S2,sum(Bedehkar_S2),sum(Bestankar_S2) from tbl_S2 where Created_By_Tb_N_S2=N'tbl_Eyd' group by Code_HsMt_S2 order by Code_HsMt_S2");
+            Assert.Equal(new[] { "210302 0 25000000", "210501 0 0", "830102 25000000 0" },
+                voucher.Rows.Cast<DataRow>().Select(r => $"{r[0]} {System.Convert.ToDecimal(r[1]):0} {System.Convert.ToDecimal(r[2]):0}"));
             using (var list = new frmLists("tbl_Eyd"))
             {
                 Assert.Empty(Company.Show(list));
