@@ -182,6 +182,26 @@ namespace EvlaLix.Tests
             }
         }
     
+        [Fact]
+        public void A_whole_day_of_reserved_leave_is_bought_back_at_the_hourly_wage()
+        {
+            Employee();
+            Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl) values(N'هزینه ذخیره مرخصی',N'510421',3)");
+            Company.Exec("insert into tbl_Zkh_Morkhs(N_Zkh_Morkhs,Mh,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,1,1)");
+            Company.Exec("insert into tbl_Aglm_Zkh_BazKh_Morkhs(ID_tbl_TarafHesab,ID_tbl_Sdr_Hkm,ID_tbl_VSzman,Ted_Morks_Sat,Mbg,ID_tbl_F,Type_tbl_F) values(2,1,1,16,0,1,N'tbl_Zkh_Morkhs')");
+            using (var form = new frmBazkh_Morakhasi(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(Dialogs.Answer(() => form.Control<RadioButton>("rdo2").Checked = true));
+                DataGridView grid = form.Control<DataGridView>("dg");
+                grid["selectt", 0].Value = true;
+                Assert.Empty(Dialogs.Answer(() => BaseTablesTests.TypeCell(grid, 0, "Ted_Morks_Str", "001:00:00")));
+                Assert.Equal(new[] { "بازخرید مرخصی پرسنل با موفقیت ثبت شد" }, form.Press("btnSave"));
+            }
+            DataTable bought = Company.Read("select Ted_Morks_Sat,Mbg from tbl_Aglm_Zkh_BazKh_Morkhs where Type_tbl_F=N'tbl_Bazkh_Morkhs'");
+            Assert.Equal(new object[] { 8m, 5000000m }, bought.Rows[0].ItemArray);
+        }
+
         /// <summary>The employee of Employee() insured at 5,000,000 a day and taxed by the table, every account of his unit and insurance set.</summary>
         private static void PayAccounts()
         {
