@@ -27,17 +27,23 @@ namespace EvlaLix.Tests
         private static void First_Row(string table, string column) =>
             Company.Exec("insert into " + table + "(" + column + ") select N'نامشخص' where not exists (select 1 from " + table + ")");
 
-        private static DataGridViewRow Row(DataGridView grid, string column, string value) =>
-            grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToString(row.Cells[column].Value) == value);
-
-        [Fact]
-        public void A_party_is_saved_listed_and_reopened_for_edit_with_its_work_history()
+        /// <summary>The ledgers a new party's accounts go under, and row 1 of its group and job lists.</summary>
+        private static void PartyAccounts()
         {
             Chart("110301", "بدهکاران تجاری", 3, "9");
             Chart("210101", "بستانکاران تجاری", 3, "31");
             Chart("210209", "حقوق پرداختنی", 3, "32");
             First_Row("tbl_Group_TF", "Name_Group");
             First_Row("tbl_Job", "Title_Job");
+        }
+
+        private static DataGridViewRow Row(DataGridView grid, string column, string value) =>
+            grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToString(row.Cells[column].Value) == value);
+
+        [Fact]
+        public void A_party_is_saved_listed_and_reopened_for_edit_with_its_work_history()
+        {
+            PartyAccounts();
             using (var form = new frmNew_TarafHesab(0))
             {
                 Assert.Empty(Company.Show(form));
@@ -110,11 +116,7 @@ namespace EvlaLix.Tests
         [Fact]
         public void An_employees_work_history_counts_its_days_by_the_persian_calendar()
         {
-            Chart("110301", "بدهکاران تجاری", 3, "9");
-            Chart("210101", "بستانکاران تجاری", 3, "31");
-            Chart("210209", "حقوق پرداختنی", 3, "32");
-            First_Row("tbl_Group_TF", "Name_Group");
-            First_Row("tbl_Job", "Title_Job");
+            PartyAccounts();
             using (var form = new frmNew_TarafHesab(0))
             {
                 Assert.Empty(Company.Show(form));
@@ -295,21 +297,32 @@ namespace EvlaLix.Tests
             }
         }
 
-        [Fact]
-        public void A_bank_account_is_deleted_once_no_reconciliation_holds_it()
+        /// <summary>The bank account 110101001 of the unnamed bank and branch, under its ledger.</summary>
+        private static void BankAccount()
         {
             Chart("110101", "حساب های بانکی ریالی", 3, "2");
             Company.Exec(@"insert into tbl_Hesab(ID_tbl_Bank,ID_tbl_BanchBank,ID_tbl_TypeHesab,Date_Hesab,Number_Hesab,NameSaheb_Hesab,Alw_To_Mnus,
                            is_Kartkhan_Hesab,Code_Hesab_Sarfasl_Tafsil_Hesab,Aval_Mnd,State,ID_tbl_Users)
                            values(1,1,1,N'1405/01/01',N'نامشخص-نامشخص-نامشخص-7788',N'شرکت',0,0,N'110101001',0,1,1)");
+        }
+
+        /// <summary>The user opens the form's tab (Mono's TabControl raises no SelectedIndexChanged before it is painted).</summary>
+        private static void OpenTab(frmBank_Shobe_Hesab form, int index)
+        {
+            form.Control<TabControl>("tabControl2").SelectedIndex = index;
+            Assert.Empty(Dialogs.Answer(() => typeof(frmBank_Shobe_Hesab).GetMethod("tabControl2_SelectedIndexChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, new object[] { null, EventArgs.Empty })));
+        }
+
+        [Fact]
+        public void A_bank_account_is_deleted_once_no_reconciliation_holds_it()
+        {
+            BankAccount();
             Company.Exec("insert into tbl_Conflict(N_Conflict,ID_tbl_Hesab1,ID_tbl_SalMaly) values(4,1,1)");
             using (var form = new frmBank_Shobe_Hesab("Hesab", 0))
             {
                 Assert.Empty(Company.Show(form));
-                // the user opens the account tab (Mono's TabControl raises no SelectedIndexChanged before it is painted)
-                form.Control<TabControl>("tabControl2").SelectedIndex = 3;
-                Assert.Empty(Dialogs.Answer(() => typeof(frmBank_Shobe_Hesab).GetMethod("tabControl2_SelectedIndexChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { null, EventArgs.Empty })));
+                OpenTab(form, 3);
                 var grid = form.Control<DataGridView>("DGHesab");
                 Assert.Equal(new[] { "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟",
                                      "مجاز به حذف حساب بانکی نمی باشید" + Environment.NewLine + " از این در مغایرت بانکی به شماره 4" + Environment.NewLine
@@ -346,9 +359,7 @@ namespace EvlaLix.Tests
             using (var form = new frmBank_Shobe_Hesab("Banch_Bank", 0))
             {
                 Assert.Empty(Company.Show(form));
-                form.Control<TabControl>("tabControl2").SelectedIndex = 1;
-                Assert.Empty(Dialogs.Answer(() => typeof(frmBank_Shobe_Hesab).GetMethod("tabControl2_SelectedIndexChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { null, EventArgs.Empty })));
+                OpenTab(form, 1);
                 var branches = form.Control<DataGridView>("DGBanch");
                 Assert.Empty(Dialogs.Answer(() => BaseTablesTests.ClickCell(branches, Row(branches, "Name_BanchBank", "مرکزی").Index, "Name_BanchBank")));
                 form.Control<ComboBox>("cmbBank").SelectedValue = 3;
@@ -360,17 +371,12 @@ namespace EvlaLix.Tests
         [Fact]
         public void A_bank_account_set_as_the_service_tax_account_is_not_deleted()
         {
-            Chart("110101", "حساب های بانکی ریالی", 3, "2");
-            Company.Exec(@"insert into tbl_Hesab(ID_tbl_Bank,ID_tbl_BanchBank,ID_tbl_TypeHesab,Date_Hesab,Number_Hesab,NameSaheb_Hesab,Alw_To_Mnus,
-                           is_Kartkhan_Hesab,Code_Hesab_Sarfasl_Tafsil_Hesab,Aval_Mnd,State,ID_tbl_Users)
-                           values(1,1,1,N'1405/01/01',N'نامشخص-نامشخص-نامشخص-7788',N'شرکت',0,0,N'110101001',0,1,1)");
+            BankAccount();
             Company.Exec("update tbl_Settings set Cd_Tafsl_Hesab_Mal_Khed=N'110101001',Name_tbl_Hesab_Mal_Khed=N'tbl_Hesab',ID_tbl_Hesab_Mal_Khed=1");
             using (var form = new frmBank_Shobe_Hesab("Hesab", 0))
             {
                 Assert.Empty(Company.Show(form));
-                form.Control<TabControl>("tabControl2").SelectedIndex = 3;
-                Assert.Empty(Dialogs.Answer(() => typeof(frmBank_Shobe_Hesab).GetMethod("tabControl2_SelectedIndexChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { null, EventArgs.Empty })));
+                OpenTab(form, 3);
                 Assert.Equal(new[] { "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟",
                                      "مجاز به حذف حساب بانکی نمی باشید" + Environment.NewLine + "از این در جدول تنظیمات به عنوان  حساب مالیات فاکتور های خدمت"
                                      + Environment.NewLine + ".استفاده شده است" + Environment.NewLine },
