@@ -140,11 +140,15 @@ namespace EvlaLix.Amaliyat_Maly
                             dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Select_S11", long.Parse(DGSabege_Chek["ID_tbl_S1", DGSabege_Chek.CurrentRow.Index].Value.ToString()), ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "", "frmPardakht_Chek");
                             if (dtSearch.Rows.Count > 0)
                             {
+                                // A voucher whose state is "دائم" has been finalized and blocks
+                                // the delete.
                                 if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                                 {
                                     MsgBox.ShowMessage(0, ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
+                                // Every voucher line must have been created by tbl_V_P_Ch1. A
+                                // single line added by hand keeps the whole voucher.
                                 for (int i = 0; i < dtSearch.Rows.Count; i++)
                                 {
                                     if (dtSearch.Rows[i]["Created_By_Tb_N_S2"].ToString() != "tbl_V_P_Ch1")
@@ -255,23 +259,6 @@ namespace EvlaLix.Amaliyat_Maly
                             dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Asnad", "Select_S11", long.Parse(DGSabege_Chek["ID_tbl_S1", DGSabege_Chek.CurrentRow.Index].Value.ToString()), ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "", "frmPardakht_Chek");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                // A voucher whose state is "دائم" has been finalized and blocks
-                                // the delete.
-                                if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
-                                {
-                                    MsgBox.ShowMessage(0, ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                    return;
-                                }
-                                // Every voucher line must have been created by tbl_V_P_Ch1. A
-                                // single line added by hand keeps the whole voucher.
-                                for (int i = 0; i < dtSearch.Rows.Count; i++)
-                                {
-                                    if (dtSearch.Rows[i]["Created_By_Tb_N_S2"].ToString() != "tbl_V_P_Ch1")
-                                    {
-                                        MsgBox.ShowMessage(0, "امکان حذف سند وضعیت چک وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                        return;
-                                    }
-                                }
                                 //------------------------Delete file in folder file
                                 files_S1_class._ID_tbl = long.Parse(dtSearch.Rows[0]["ID_tbl_S1"].ToString());
                                 files_S1_class._Typ_Tbl = "tbl_S1";

@@ -186,6 +186,7 @@ namespace EvlaLix.Etelaate_Paye
                             , GlobalVars.Global_ID_tbl_SalMaly, "", "frmDaryaft");
                         if (dtSearch.Rows.Count > 0)
                         {
+                            // A voucher marked permanent (دائم) is final and cannot be deleted.
                             if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                             {
                                 MsgBox.ShowMessage(0, ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد",
@@ -194,6 +195,9 @@ namespace EvlaLix.Etelaate_Paye
                                     MessageBoxDefaultButton.Button1);
                                 return;
                             }
+                            // Every line of the voucher must have been created by tbl_V_Ch. One
+                            // hand-added line blocks the whole delete, so manual entries are never
+                            // lost together with the generated ones.
                             for (int ss = 0; ss < dtSearch.Rows.Count; ss++)
                             {
                                 if (dtSearch.Rows[ss]["Created_By_Tb_N_S2"].ToString() != "tbl_V_Ch")
@@ -314,34 +318,6 @@ namespace EvlaLix.Etelaate_Paye
                             , GlobalVars.Global_ID_tbl_SalMaly, "", "frmDaryaft");//جستجو بر اساس فیلد رفرند
                         if (dtSearch.Rows.Count > 0)
                         {
-                            // A voucher marked permanent (دائم) is final and cannot be deleted.
-                            if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
-                            {
-                                MsgBox.ShowMessage(0, ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد",
-                                   "!خطا", "تایید", "بله", "انصراف",
-                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                                    MessageBoxDefaultButton.Button1);
-                                return;
-                            }
-
-
-
-
-                            // Every line of the voucher must have been created by tbl_V_Ch. One
-                            // hand-added line blocks the whole delete, so manual entries are never
-                            // lost together with the generated ones.
-                            for (int ss = 0; ss < dtSearch.Rows.Count; ss++)
-                            {
-                                if (dtSearch.Rows[ss]["Created_By_Tb_N_S2"].ToString() != "tbl_V_Ch")
-                                {
-                                    MsgBox.ShowMessage(0, "امکان حذف سند وضعیت چک وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است",
-                                       "!خطا", "تایید", "بله", "انصراف",
-                                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
-                                        MessageBoxDefaultButton.Button1);
-                                    return;
-                                }
-                            }
-
                             //-----شروع حذف سند حسابداری وضعیت چک مورد نظر
                             files_S1_class._ID_tbl = long.Parse(dtSearch.Rows[0]["ID_tbl_S1"].ToString());
                             files_S1_class._Typ_Tbl = "tbl_S1";

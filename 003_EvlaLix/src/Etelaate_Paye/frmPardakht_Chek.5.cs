@@ -336,6 +336,8 @@ namespace EvlaLix.Etelaate_Paye
 
                             if (dtSearch.Rows.Count > 0)
                             {
+                                // A voucher whose state is "دائم" is final and cannot be deleted
+                                // along with its status.
                                 if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                                 {
                                     MsgBox.ShowMessage(0,
@@ -344,6 +346,7 @@ namespace EvlaLix.Etelaate_Paye
                                     return;
                                 }
 
+                                // وگرنه چون ممکن است سند مرتبط با چک ردیف دستی داشته باشد باید حذف نشود
                                 for (int i = 0; i < dtSearch.Rows.Count; i++)
                                 {
                                     if (dtSearch.Rows[i]["Created_By_Tb_N_S2"].ToString() !=
@@ -481,29 +484,6 @@ namespace EvlaLix.Etelaate_Paye
 
                             if (dtSearch.Rows.Count > 0)
                             {
-                                // A voucher whose state is "دائم" is final and cannot be deleted
-                                // along with its status.
-                                if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
-                                {
-                                    MsgBox.ShowMessage(0,
-                                        ".سند وضعیت چک انتخاب شده قطعی شده است، امکان حذف وجود ندارد",
-                                        "!خطا", "تایید");
-                                    return;
-                                }
-
-                                // وگرنه چون ممکن است سند مرتبط با چک ردیف دستی داشته باشد باید حذف نشود
-                                for (int i = 0; i < dtSearch.Rows.Count; i++)
-                                {
-                                    if (dtSearch.Rows[i]["Created_By_Tb_N_S2"].ToString() !=
-                                        "tbl_V_P_Ch")
-                                    {
-                                        MsgBox.ShowMessage(0,
-                                            "امکان حذف سند وضعیت چک وجود ندارد، ردیف هایی بصورت دستی به این سند اضافه شده است",
-                                            "!خطا", "تایید");
-                                        return;
-                                    }
-                                }
-
                                 // The voucher is deleted child first: attached files, then voucher
                                 // rows (S2), then the header (S1). The *_Taransaction calls are
                                 // expected to share DataAccessLayer.objTrans. Any false result
