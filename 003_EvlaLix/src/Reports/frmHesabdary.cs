@@ -819,7 +819,7 @@ namespace EvlaLix.Reports
                         JugArr[1][2] = txtStr_Entebag_Gesmati.Text;
                         JugArr[1][3] = txtStr_Entebag_Tarkibi.Text;
                         break;
-                    case "شرح":
+                    case "شرح سند":
                         Pnl_Str.BringToFront();
                         JugArr[2][0] = txtStr_Mosavi.Text;
                         JugArr[2][1] = txtStr_Entebag_Aval.Text;
@@ -1425,7 +1425,7 @@ namespace EvlaLix.Reports
                                     Where = Where + "AND(Code_Hst_S2 LIKE N'" + Safe_Sql(JugArr[1][3]) + "')";
                             }
                             break;
-                        case "شرح":
+                        case "شرح سند":
                             if (JugArr[2][0].Trim() != "")
                                 Where = Where + "AND(Desc_S1=N'" + Safe_Sql(JugArr[2][0]) + "')";
                             else if (JugArr[2][1].Trim() != "")
@@ -1551,7 +1551,7 @@ namespace EvlaLix.Reports
                                     Where = Where + "AND(Code_Hst_S2 LIKE N'" + Safe_Sql(JugArr[1][3]) + "')";
                             }
                             break;
-                        case "شرح":
+                        case "شرح سند":
                             if (JugArr[2][0].Trim() != "")
                                 Where = Where + "AND(Desc_S1=N'" + Safe_Sql(JugArr[2][0]) + "')";
                             else if (JugArr[2][1].Trim() != "")
@@ -1664,7 +1664,7 @@ namespace EvlaLix.Reports
                                     Where = Where + "AND(Code_Hesab_Sarfasl LIKE N'" + Safe_Sql(JugArr[1][3]) + "')";
                             }
                             break;
-                        case "شرح":
+                        case "شرح سند":
                             if (JugArr[2][0].Trim() != "")
                                 Where = Where + "AND(Desc_S1=N'" + Safe_Sql(JugArr[2][0]) + "')";
                             else if (JugArr[2][1].Trim() != "")
@@ -1778,7 +1778,7 @@ namespace EvlaLix.Reports
                                     Where = Where + "AND(Code_HsKt_S2 LIKE N'" + Safe_Sql(JugArr[1][3]) + "')";
                             }
                             break;
-                        case "شرح":
+                        case "شرح سند":
                             if (JugArr[2][0].Trim() != "")
                                 Where = Where + "AND(Desc_S1=N'" + Safe_Sql(JugArr[2][0]) + "')";
                             else if (JugArr[2][1].Trim() != "")
@@ -1891,7 +1891,7 @@ namespace EvlaLix.Reports
                                     Where = Where + "AND(Code_HsMt_S2 LIKE N'" + Safe_Sql(JugArr[1][3]) + "')";
                             }
                             break;
-                        case "شرح":
+                        case "شرح سند":
                             if (JugArr[2][0].Trim() != "")
                                 Where = Where + "AND(Desc_S1=N'" + Safe_Sql(JugArr[2][0]) + "')";
                             else if (JugArr[2][1].Trim() != "")
@@ -2004,7 +2004,7 @@ namespace EvlaLix.Reports
                                     Where = Where + "AND(Code_HsMt_S2 LIKE N'" + Safe_Sql(JugArr[1][3]) + "')";
                             }
                             break;
-                        case "شرح":
+                        case "شرح سند":
                             if (JugArr[2][0].Trim() != "")
                                 Where = Where + "AND(Desc_S1=N'" + Safe_Sql(JugArr[2][0]) + "')";
                             else if (JugArr[2][1].Trim() != "")
@@ -2118,7 +2118,7 @@ namespace EvlaLix.Reports
                                     Where = Where + "AND(Code_HsMt_S2 LIKE N'" + Safe_Sql(JugArr[1][3]) + "')";
                             }
                             break;
-                        case "شرح":
+                        case "شرح سند":
                             if (JugArr[2][0].Trim() != "")
                                 Where = Where + "AND(Desc_S1=N'" + Safe_Sql(JugArr[2][0]) + "')";
                             else if (JugArr[2][1].Trim() != "")
@@ -2231,7 +2231,7 @@ namespace EvlaLix.Reports
                                     Where = Where + "AND(Code_Hst_S2 LIKE N'" + Safe_Sql(JugArr[1][3]) + "')";
                             }
                             break;
-                        case "شرح":
+                        case "شرح سند":
                             if (JugArr[2][0].Trim() != "")
                                 Where = Where + "AND(Desc_S1=N'" + Safe_Sql(JugArr[2][0]) + "')";
                             else if (JugArr[2][1].Trim() != "")
