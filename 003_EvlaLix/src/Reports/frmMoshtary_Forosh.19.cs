@@ -435,12 +435,11 @@ namespace EvlaLix.Reports
                     switch (itemName)
                     {
                         case "نام مشتری":
-                            // An exact customer name is written to ID_TarafHesab_Where, while the
-                            // other customer name modes and the other customer filters go to
+                            // Every customer name mode and the other customer filters go to
                             // ID_Tarhesab_Where_NotPay.
                             if (JugArr[0][0].Trim() != "")
                             {
-                                ID_TarafHesab_Where += "AND(tbl_TarafHesab.Name_TarafHesab=N'" + JugArr[0][0].Trim() + "')";
+                                ID_Tarhesab_Where_NotPay += "AND(tbl_TarafHesab.Name_TarafHesab=N'" + JugArr[0][0].Trim() + "')";
                             }
                             else if (JugArr[0][1].Trim() != "")
                             {
