@@ -260,9 +260,9 @@ namespace EvlaLix.Reports
                         dt_Fish_Kos = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Report_Hog", "Fish_Kos_GKos",0,GlobalVars.Global_ID_tbl_SalMaly, arr[3],"frmReport_Hog");
                         dt_Fish_Hag = salMaly_class.select("select Nam_MzyMostr,Cod_MzyMostr,100 as Mablagh,1 as Code_TarafHesab from tbl_MzyMostr");
                         ReportDoc.Load(Application.StartupPath + "\\Report\\Hogog\\Fish.rpt");
-                        ReportDoc.DataDefinition.FormulaFields["Yearr"].Text = "'" + arr[1] + "'";
                         this.ReportDoc.DataSourceConnections.Clear();
                         ReportDoc.Load(Application.StartupPath + "\\Report\\Hogog\\Fish.rpt");
+                        ReportDoc.DataDefinition.FormulaFields["Yearr"].Text = "'" + arr[1] + "'";
                         if (this.ReportDoc.Subreports.Count > 0)
                         {
                             // These names must match the subreports inside Fish.rpt. The count
