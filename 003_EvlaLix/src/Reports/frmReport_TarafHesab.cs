@@ -479,7 +479,7 @@ namespace EvlaLix.Reports
                     where_DA += "AND(tbl_DA.Dc_DA like N'%" + desc + "%')";
                     where_PA += "AND(tbl_PA.Desc_PA like N'%" + desc + "%')";
                     where_Riz_PA1 += "AND(tbl_PA1.Desc_PA like N'%" + desc + "%')";
-                    where_S1_S2 += "AND(tbl_S1.Desc_S1 like N'%" + desc + "%')OR(tbl_S2.Desc_S2 like N'%" + desc + "%')";
+                    where_S1_S2 += "AND((tbl_S1.Desc_S1 like N'%" + desc + "%')OR(tbl_S2.Desc_S2 like N'%" + desc + "%'))";
                 }
                 //////-------Search_User------/////
                 if (this.chkUser.Checked)
@@ -551,7 +551,7 @@ namespace EvlaLix.Reports
                 if (this.txtID_tbl_Kala.Text.Trim() != "" && this.txtID_tbl_Kala.Text.Trim() != "0")
                 {
                     if (this.PrintList.SelectedNode.Name == "Riz_Kharid_Ba_Tamin" || this.PrintList.SelectedNode.Name == "Tajm_Kharid_Ba_Tamin")
-                        where_BA += "AND(tbl_F_Aglm.ID_tbl_Anbar=" + int.Parse(this.cmbAnbar.SelectedValue.ToString()) + ")";
+                        where += "AND(tbl_F_Aglm.ID_tbl_Kala=" + this.txtID_tbl_Kala.Text.Trim() + ")";
                     else
                     {
                         where += "AND(tbl_F_Aglm.ID_tbl_Kala=" + this.txtID_tbl_Kala.Text.Trim() + ")";
@@ -559,7 +559,7 @@ namespace EvlaLix.Reports
                     }
                     where_BB += "AND(tbl_F_Aglm.ID_tbl_Kala=" + this.txtID_tbl_Kala.Text.Trim() + ")";
                     if (this.PrintList.SelectedNode.Name == "Riz_Forosh_Ba_Msh")
-                        where_FF += "AND(tbl_F_Aglm.ID_tbl_Anbar=" + int.Parse(this.cmbAnbar.SelectedValue.ToString()) + ")";
+                        where_FF += "AND(tbl_F_Aglm.ID_tbl_Kala=" + this.txtID_tbl_Kala.Text.Trim() + ")";
                     else
                     {
                         where_F += "AND(tbl_F_Aglm.ID_tbl_Kala=" + this.txtID_tbl_Kala.Text.Trim() + ")";
