@@ -328,7 +328,8 @@ namespace EvlaLix.Reports
                     string query = @"select top(300) tbl_Log.*,tbl_Users.Username
                                  from tbl_Log
                                  inner join tbl_Users on
-                                 tbl_Log.ID_tbl_Users=tbl_Users.ID_tbl_Users " + Where_Querey_In_Log;
+                                 tbl_Log.ID_tbl_Users=tbl_Users.ID_tbl_Users " + Where_Querey_In_Log +
+                                 " AND tbl_Log.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly + " order by ID_tbl_Log desc";
                     dt1 = log_class.select(query);
                 }
                 if (dt1.Rows.Count > 0)
