@@ -157,16 +157,16 @@ namespace EvlaLix.Reports
                         case "نام کالا":
                             {
                                 if (JugArr[6][0].Trim() != "")
-                                    Where += " where(Name_Kala=N'" + Sql_Text(JugArr[6][0]) + "')";
+                                    Where += " AND(Name_Kala=N'" + Sql_Text(JugArr[6][0]) + "')";
 
                                 else if (JugArr[6][1].Trim() != "")
-                                    Where += " where(Name_Kala LIKE N'" + Sql_Text(JugArr[6][1]) + "%')";
+                                    Where += " AND(Name_Kala LIKE N'" + Sql_Text(JugArr[6][1]) + "%')";
 
                                 else if (JugArr[6][2].Trim() != "")
-                                    Where += " where(Name_Kala LIKE N'%" + Sql_Text(JugArr[6][2]) + "%')";
+                                    Where += " AND(Name_Kala LIKE N'%" + Sql_Text(JugArr[6][2]) + "%')";
 
                                 else if (JugArr[6][3].Trim() != "")
-                                    Where += " where(Name_Kala LIKE N'" + Sql_Text(JugArr[6][3]) + "')";
+                                    Where += " AND(Name_Kala LIKE N'" + Sql_Text(JugArr[6][3]) + "')";
 
                                 break;
                             }
