@@ -322,22 +322,22 @@ namespace EvlaLix.Reports
                             // report's. The same index means a different field in each builder.
                             if (JugArr[7][0].Trim() != "")
                             {
-                                Where_Forosh += @"AND(Typee=N'" + Sql_Text(JugArr[7][0]) + "')";
+                                Where_Forosh += (Where_Forosh == "" ? " where" : "AND") + @"(Typee=N'" + Sql_Text(JugArr[7][0]) + "')";
                                 break;
                             }
                             else if (JugArr[7][1].Trim() != "")
                             {
-                                Where_Forosh += @"AND(Typee LIKE N'" + Sql_Text(JugArr[7][1]) + "%')";
+                                Where_Forosh += (Where_Forosh == "" ? " where" : "AND") + @"(Typee LIKE N'" + Sql_Text(JugArr[7][1]) + "%')";
                                 break;
                             }
                             else if (JugArr[7][2].Trim() != "")
                             {
-                                Where_Forosh += @"AND(Typee LIKE N'%" + Sql_Text(JugArr[7][2]) + "%')";
+                                Where_Forosh += (Where_Forosh == "" ? " where" : "AND") + @"(Typee LIKE N'%" + Sql_Text(JugArr[7][2]) + "%')";
                                 break;
                             }
                             else if (JugArr[7][3].Trim() != "")
                             {
-                                Where_Forosh += @"AND(Typee LIKE N'" + Sql_Text(JugArr[7][3]) + "')";
+                                Where_Forosh += (Where_Forosh == "" ? " where" : "AND") + @"(Typee LIKE N'" + Sql_Text(JugArr[7][3]) + "')";
                             }
                             break;
                         case "نام حساب هزینه":
@@ -386,8 +386,8 @@ namespace EvlaLix.Reports
                             if (JugArr[10][0].Trim() != "" && JugArr[10][0].Trim() != "/  /")
                             {
                                 // The first condition in Where_Forosh must start with "where" and
-                                // later ones with "AND". Invoice type conditions always start with
-                                // AND, so if they come first no "where" is written.
+                                // later ones with "AND". Invoice type conditions follow the same
+                                // rule.
                                 if (Where_Forosh == "") Where_Forosh += " where(Datee=N'" + Sql_Text(JugArr[10][0]) + "')";
                                 else Where_Forosh += @" AND(Datee=N'" + Sql_Text(JugArr[10][0]) + "')";
                             }
