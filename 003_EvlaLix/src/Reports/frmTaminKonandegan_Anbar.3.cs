@@ -557,6 +557,7 @@ namespace EvlaLix.Reports
                         txtStr_Entebag_Tarkibi.Text = JugArr[1][3];
                         break;
                     case "تحویل دهنده":
+                    case "تحویل گیرنده":
                         Pnl_Str.BringToFront();
                         txtStr_Mosavi.Text = JugArr[2][0];
                         txtStr_Entebag_Aval.Text = JugArr[2][1];
@@ -564,6 +565,7 @@ namespace EvlaLix.Reports
                         txtStr_Entebag_Tarkibi.Text = JugArr[2][3];
                         break;
                     case "کد تحویل دهنده":
+                    case "کد تحویل گیرنده":
                         Pnl_Str.BringToFront();
                         txtStr_Mosavi.Text = JugArr[3][0];
                         txtStr_Entebag_Aval.Text = JugArr[3][1];
@@ -650,6 +652,7 @@ namespace EvlaLix.Reports
                         JugArr[1][3] = txtStr_Entebag_Tarkibi.Text;
                         break;
                     case "تحویل دهنده":
+                    case "تحویل گیرنده":
                         Pnl_Str.BringToFront();
                         JugArr[2][0] = txtStr_Mosavi.Text;
                         JugArr[2][1] = txtStr_Entebag_Aval.Text;
@@ -657,6 +660,7 @@ namespace EvlaLix.Reports
                         JugArr[2][3] = txtStr_Entebag_Tarkibi.Text;
                         break;
                     case "کد تحویل دهنده":
+                    case "کد تحویل گیرنده":
                         Pnl_Str.BringToFront();
                         JugArr[3][0] = txtStr_Mosavi.Text;
                         JugArr[3][1] = txtStr_Entebag_Aval.Text;

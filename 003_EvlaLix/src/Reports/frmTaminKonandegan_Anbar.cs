@@ -540,10 +540,10 @@ namespace EvlaLix.Reports
                         ListReport_Anbar.BringToFront();
                         Pnl_Number.BringToFront();
 
-                        ListMogayesei_Kharid.Items[2] = "تحویل گیرنده";
-                        ListMogayesei_Kharid.Items[3] = "کد تحویل گیرنده";
-                        ListKharid.Items.Remove("انباردار");
-                        ListKharid.Items.Remove("کد انباردار");
+                        ListReport_Anbar.Items[2] = "تحویل گیرنده";
+                        ListReport_Anbar.Items[3] = "کد تحویل گیرنده";
+                        ListReport_Anbar.Items.Remove("انباردار");
+                        ListReport_Anbar.Items.Remove("کد انباردار");
 
                         JugArr[9][0] = "False";
                         JugArr[9][1] = "1";
