@@ -129,7 +129,7 @@ namespace EvlaLix.Reports
                                 // text that does not parse becomes NULL. A comparison with NULL
                                 // matches no rows.
                                 if (JugArr[4][0].Trim() != "" && JugArr[4][0].Trim() != "0")
-                                    Where = Where + "AND(ID_tbl_G_Tee=" + SqlNumber(JugArr[4][0]) + ")";
+                                    Where = Where + "AND(tbl_Kala.ID_tbl_G_Tee=" + SqlNumber(JugArr[4][0]) + ")";
                                 else { }
 
                                 break;

@@ -149,7 +149,7 @@ namespace EvlaLix.Reports
                             {
                                 //مساوی
                                 if (JugArr[4][0].Trim() != "" && JugArr[4][0].Trim() != "0" && long.TryParse(JugArr[4][0].Trim(), out long ID_G_Tee))
-                                    Where = Where + "AND(ID_tbl_G_Tee=" + ID_G_Tee.ToString() + ")";
+                                    Where = Where + "AND(tbl_Kala.ID_tbl_G_Tee=" + ID_G_Tee.ToString() + ")";
                             }
                             break;
 
