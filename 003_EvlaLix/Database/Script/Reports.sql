@@ -771,7 +771,8 @@ GO
 -- bonus (Pdsh_Bzy).
 -- All_Ch_D_P / All_Ch_D_P_N / All_Ch_D_B: the received cheques (tbl_Daryaft_Chek) of the receipts
 -- (tbl_DA) of the marketer's sales invoices that are passed / not passed / returned
--- (L_rdoPersian_V_Ch); All_Ch_D_P1: all of them, @Where_Query ('where ...' on the result t).
+-- (L_rdoPersian_V_Ch); All_Ch_D_P1 / All_Ch_D_P_N1 / All_Ch_D_B1: the same, @Where_Query ('where ...'
+-- on the result t).
 -- All_Ch_P: the cheques paid (tbl_P_Ch) on the payments (tbl_PA) of the marketer's sales returns;
 -- All_Ch_P1: the same, @Where_Query adding ' AND(...)' conditions.
 CREATE PROCEDURE [Proc_Detail_Bzy]
@@ -821,13 +822,14 @@ BEGIN
     END
     -- The received cheques of the marketer's sales invoices, by state.
     IF @Type_Call_Proc = N'All_Ch_D_P' OR @Type_Call_Proc = N'All_Ch_D_P_N' OR @Type_Call_Proc = N'All_Ch_D_B' OR @Type_Call_Proc = N'All_Ch_D_P1'
+        OR @Type_Call_Proc = N'All_Ch_D_P_N1' OR @Type_Call_Proc = N'All_Ch_D_B1'
     BEGIN
         SET @Where = N''
-        IF @Type_Call_Proc = N'All_Ch_D_P'
+        IF @Type_Call_Proc = N'All_Ch_D_P' OR @Type_Call_Proc = N'All_Ch_D_P1'
             SET @Where = N' AND tbl_Daryaft_Chek.L_rdoPersian_V_Ch = N''پاس شده'''
-        IF @Type_Call_Proc = N'All_Ch_D_P_N'
+        IF @Type_Call_Proc = N'All_Ch_D_P_N' OR @Type_Call_Proc = N'All_Ch_D_P_N1'
             SET @Where = N' AND tbl_Daryaft_Chek.L_rdoPersian_V_Ch = N''پاس نشده'''
-        IF @Type_Call_Proc = N'All_Ch_D_B'
+        IF @Type_Call_Proc = N'All_Ch_D_B' OR @Type_Call_Proc = N'All_Ch_D_B1'
             SET @Where = N' AND tbl_Daryaft_Chek.L_rdoPersian_V_Ch = N''برگشتی'''
         SET @Sql = N'SELECT * FROM (
             SELECT tbl_Daryaft_Chek.ID_tbl_Daryaft_Chek, tbl_TarafHesab.Name_TarafHesab, tbl_Daryaft_Chek.PN, tbl_Daryaft_Chek.Shomare_Chek, tbl_Daryaft_Chek.Mablagh_Chek,
@@ -839,7 +841,7 @@ BEGIN
             LEFT JOIN tbl_BanchBank ON tbl_BanchBank.ID_tbl_BanchBank = tbl_Daryaft_Chek.ID_tbl_BanchBank
             WHERE tbl_FF.ID_tbl_SalMaly = @ID_tbl_SalMaly AND tbl_FF.ID_tbl_Bzy = @ID_tbl_Bzy AND tbl_FF.Spnd_F = 0 ' + @Where + N'
             ) AS t '
-        IF @Type_Call_Proc = N'All_Ch_D_P1'
+        IF @Type_Call_Proc = N'All_Ch_D_P1' OR @Type_Call_Proc = N'All_Ch_D_P_N1' OR @Type_Call_Proc = N'All_Ch_D_B1'
             SET @Sql = @Sql + ISNULL(@Where_Query, N'')
         SET @Sql = @Sql + N' ORDER BY t.Dt_S_Chek, t.ID_tbl_Daryaft_Chek'
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int, @ID_tbl_Bzy bigint', @ID_tbl_SalMaly = @ID_tbl_SalMaly, @ID_tbl_Bzy = @ID_tbl_Bzy

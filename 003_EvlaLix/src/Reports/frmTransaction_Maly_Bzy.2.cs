@@ -578,9 +578,9 @@ namespace EvlaLix.Reports
                     else
                     if (Str_Search_Where_PNashode != "")
                     {
-                        // The filtered query for this tab uses the mode string "All_Ch_D_P1", the
-                        // same one the cleared tab uses.
-                        dtCh_PNashode = GlobalVars.Exec_Proc_Func_Sql_class.Detail_Bzy("Proc_Detail_Bzy", "All_Ch_D_P1", Str_Search_Where_PNashode, "",
+                        // The filtered query for this tab uses the mode string "All_Ch_D_P_N1",
+                        // the filtered form of the uncleared mode.
+                        dtCh_PNashode = GlobalVars.Exec_Proc_Func_Sql_class.Detail_Bzy("Proc_Detail_Bzy", "All_Ch_D_P_N1", Str_Search_Where_PNashode, "",
                             long.Parse(txtID_tbl_TarafHesab_Bzy.Text), GlobalVars.Global_ID_tbl_SalMaly, Str_Search_Where_PNashode
                             , "frmTransaction_Maly_Bzy");
                     }

@@ -172,7 +172,7 @@ namespace EvlaLix.Reports
                     }
 
                     // No filter at all means the plain full load. Otherwise the filtered
-                    // "All_Ch_D_P1" variant is run for the same agent and fiscal year.
+                    // "All_Ch_D_B1" variant is run for the same agent and fiscal year.
                     if (this.Str_Search_Where_Bargashty == "")
                     {
                         Load_Check_Pas_Bargashty();
@@ -181,7 +181,7 @@ namespace EvlaLix.Reports
                     {
                         // The agent id comes from txtID_tbl_TarafHesab_Bzy. Text that is not a
                         // valid long throws here.
-                        this.dtCh_Bargashty = GlobalVars.Exec_Proc_Func_Sql_class.Detail_Bzy("Proc_Detail_Bzy" , "All_Ch_D_P1" ,this.Str_Search_Where_Bargashty , "" ,long.Parse(this.txtID_tbl_TarafHesab_Bzy.Text) ,GlobalVars.Global_ID_tbl_SalMaly ,Str_Search_Where_Bargashty ,"frmTransaction_Maly_Bzy");
+                        this.dtCh_Bargashty = GlobalVars.Exec_Proc_Func_Sql_class.Detail_Bzy("Proc_Detail_Bzy" , "All_Ch_D_B1" ,this.Str_Search_Where_Bargashty , "" ,long.Parse(this.txtID_tbl_TarafHesab_Bzy.Text) ,GlobalVars.Global_ID_tbl_SalMaly ,Str_Search_Where_Bargashty ,"frmTransaction_Maly_Bzy");
                     }
 
                     // The grid is rebound here in both paths. For an empty filter, this rebinds
