@@ -258,9 +258,9 @@ namespace EvlaLix.Reports
             // it follows the current display order.
             dgPShode.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
 
-            // The amount column's index is found through the current row's cell, which ties this
-            // check to the designer column name.
-            if (e.ColumnIndex == dgPShode["Mablagh_Chek_dgPShode", dgPShode.CurrentRow.Index].ColumnIndex &&
+            // The amount column's index is resolved by name from the column collection, which
+            // does not depend on a current row.
+            if (e.ColumnIndex == dgPShode.Columns["Mablagh_Chek_dgPShode"].Index &&
                 e.RowIndex != dgPShode.NewRowIndex)//فرمت دهی مبالغ
             {
                 if (e.Value != null && e.Value.ToString() != string.Empty)
@@ -625,7 +625,7 @@ namespace EvlaLix.Reports
             // Row numbers are rewritten into column 0 during formatting.
             dgPNashode.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
 
-            if (e.ColumnIndex == dgPNashode["Mablagh_Chek_dgPNashode", dgPNashode.CurrentRow.Index].ColumnIndex &&
+            if (e.ColumnIndex == dgPNashode.Columns["Mablagh_Chek_dgPNashode"].Index &&
                 e.RowIndex != dgPNashode.NewRowIndex)//فرمت دهی مبالغ
             {
                 if (e.Value != null && e.Value.ToString() != string.Empty)

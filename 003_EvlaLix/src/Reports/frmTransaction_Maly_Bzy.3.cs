@@ -228,10 +228,9 @@ namespace EvlaLix.Reports
         {
             this.dgBargashty.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
 
-            // The amount column's index is found through the current row only to resolve the
-            // column by name. Cell formatting runs before any current row exists, and a null
-            // CurrentRow throws here.
-            if (e.ColumnIndex == dgBargashty["Mablagh_Chek_dgBargashty", dgBargashty.CurrentRow.Index].ColumnIndex)
+            // The amount column's index is resolved by name from the column collection, which
+            // does not depend on a current row.
+            if (e.ColumnIndex == dgBargashty.Columns["Mablagh_Chek_dgBargashty"].Index)
             {
                 if (e.RowIndex == this.dgBargashty.NewRowIndex)
                 {
@@ -586,9 +585,8 @@ namespace EvlaLix.Reports
             // Column 0 receives a 1-based row number on every format pass.
             this.dgPardakht.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
 
-            // This uses the same column lookup through the current row as the returned grid, so it
-            // throws while no current row exists.
-            if (e.ColumnIndex == dgPardakht["M_P_Ch", dgPardakht.CurrentRow.Index].ColumnIndex)
+            // This uses the same column lookup by name as the returned grid.
+            if (e.ColumnIndex == dgPardakht.Columns["M_P_Ch"].Index)
             {
                 if (e.RowIndex == this.dgPardakht.NewRowIndex)
                 {
