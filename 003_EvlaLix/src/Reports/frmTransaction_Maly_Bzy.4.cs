@@ -353,7 +353,7 @@ namespace EvlaLix.Reports
                     Con3 = Con3 + "AND(BG_FBB=0)";
                     Con4 = Con4 + "AND(BG_Z=0)";
                 }
-                if (rdo5_DetilForosh.Checked == true)
+                if (rdo6_DetilForosh.Checked == true)
                 {
                     Con2 = Con2 + "AND(BG_F!=0)";
                     Con3 = Con3 + "AND(BG_FBB!=0)";
