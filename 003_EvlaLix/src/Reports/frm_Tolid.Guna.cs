@@ -64,28 +64,28 @@ namespace EvlaLix.Reports
                     case "نام انبار دریافت محصول":
                         {
                             Pnl_Str.BringToFront();
+                            txtStr_Mosavi.Text = JugArr[5][0];
+                            txtStr_Entebag_Aval.Text = JugArr[5][1];
+                            txtStr_Entebag_Gesmati.Text = JugArr[5][2];
+                            txtStr_Entebag_Tarkibi.Text = JugArr[5][3];
+                            break;
+                        }
+                    case "نام محصول دریافتی":
+                        {
+                            Pnl_Str.BringToFront();
                             txtStr_Mosavi.Text = JugArr[3][0];
                             txtStr_Entebag_Aval.Text = JugArr[3][1];
                             txtStr_Entebag_Gesmati.Text = JugArr[3][2];
                             txtStr_Entebag_Tarkibi.Text = JugArr[3][3];
                             break;
                         }
-                    case "نام محصول دریافتی":
-                        {
-                            Pnl_Str.BringToFront();
-                            txtStr_Mosavi.Text = JugArr[4][0];
-                            txtStr_Entebag_Aval.Text = JugArr[4][1];
-                            txtStr_Entebag_Gesmati.Text = JugArr[4][2];
-                            txtStr_Entebag_Tarkibi.Text = JugArr[4][3];
-                            break;
-                        }
                     case "کد محصول دریافتی":
                         {
                             Pnl_Number.BringToFront();
                             
-                            txtNumber_Mosavi.Text = JugArr[5][0];
-                            txtNumber_Bozorgtar.Text = JugArr[5][1];
-                            txtNumber_Kochektar.Text = JugArr[5][2];
+                            txtNumber_Mosavi.Text = JugArr[4][0];
+                            txtNumber_Bozorgtar.Text = JugArr[4][1];
+                            txtNumber_Kochektar.Text = JugArr[4][2];
                             break;
                         }
                     case "نام خط تولید":
