@@ -35,17 +35,17 @@ namespace EvlaLix.SarFasl
 
                         // The parent code is read from the table loaded before this call. That is
                         // why dtSelected_Sarfasl must still hold the selected entry's row with a
-                        // Code_Parent_Sarfasl column when this query runs. The query then replaces
-                        // it, so the same read in a later call would fail.
-                        dtSelected_Sarfasl = sarfasl_class.select(@"select Name_Hesab_Sarfasl,ID_tbl_Sarfasl from tbl_Sarfasl
+                        // Code_Parent_Sarfasl column when this query runs. The query result goes
+                        // into its own table, so dtSelected_Sarfasl keeps that row for later calls.
+                        System.Data.DataTable dtName_Check = sarfasl_class.select(@"select Name_Hesab_Sarfasl,ID_tbl_Sarfasl from tbl_Sarfasl
                                                    where Name_Hesab_Sarfasl=N'" + TName_Hesab.Text.Trim().Replace("'", "''") + "' and Code_Parent_Sarfasl=N'" + dtSelected_Sarfasl.Rows[0]["Code_Parent_Sarfasl"].ToString().Replace("'", "''") + "'");
 
                         // Uniqueness is scoped to the parent. No match is a new name. A single
                         // match passes only when it is this same entry, which allows saving the
                         // name unchanged. Two or more matches, or one match with a different id,
                         // reject the save.
-                        if (dtSelected_Sarfasl.Rows.Count > 0)
-                        { if (dtSelected_Sarfasl.Rows.Count > 1) { dtSelected_Sarfasl.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } if (dtSelected_Sarfasl.Rows[0]["ID_tbl_Sarfasl"].ToString() != ID_tbl_Sarfasl1) { dtSelected_Sarfasl.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } }
+                        if (dtName_Check.Rows.Count > 0)
+                        { if (dtName_Check.Rows.Count > 1) { dtName_Check.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } if (dtName_Check.Rows[0]["ID_tbl_Sarfasl"].ToString() != ID_tbl_Sarfasl1) { dtName_Check.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } }
 
                         // A null row means the user lacks the group-level edit permission. The
                         // check runs after the existence and uniqueness checks, so a missing entry
@@ -66,11 +66,11 @@ namespace EvlaLix.SarFasl
                         dtSearch = sarfasl_class.select("select ID_tbl_Sarfasl from tbl_Sarfasl where ID_tbl_Sarfasl=" + ID_tbl_Sarfasl1);
                         if (!(dtSearch.Rows.Count > 0)) { FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرفصل توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); frmTreeView_Sarfasl_Load(null, null); return; }
 
-                        dtSelected_Sarfasl = sarfasl_class.select(@"select Name_Hesab_Sarfasl,ID_tbl_Sarfasl from tbl_Sarfasl
+                        System.Data.DataTable dtName_Check = sarfasl_class.select(@"select Name_Hesab_Sarfasl,ID_tbl_Sarfasl from tbl_Sarfasl
                                                    where Name_Hesab_Sarfasl=N'" + TName_Hesab.Text.Trim().Replace("'", "''") + "' and Code_Parent_Sarfasl=N'" + dtSelected_Sarfasl.Rows[0]["Code_Parent_Sarfasl"].ToString().Replace("'", "''") + "'");
 
-                        if (dtSelected_Sarfasl.Rows.Count > 0)
-                        { if (dtSelected_Sarfasl.Rows.Count > 1) { dtSelected_Sarfasl.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } if (dtSelected_Sarfasl.Rows[0]["ID_tbl_Sarfasl"].ToString() != ID_tbl_Sarfasl1) { dtSelected_Sarfasl.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } }
+                        if (dtName_Check.Rows.Count > 0)
+                        { if (dtName_Check.Rows.Count > 1) { dtName_Check.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } if (dtName_Check.Rows[0]["ID_tbl_Sarfasl"].ToString() != ID_tbl_Sarfasl1) { dtName_Check.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } }
 
                         System.Data.DataRow dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmSarfasl_Hesab_Kol_Manage");
                         if (dr == null) { FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش سرفصل های حسابداری سطح کل را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
@@ -85,11 +85,11 @@ namespace EvlaLix.SarFasl
                         dtSearch = sarfasl_class.select("select ID_tbl_Sarfasl from tbl_Sarfasl where ID_tbl_Sarfasl=" + ID_tbl_Sarfasl1);
                         if (!(dtSearch.Rows.Count > 0)) { FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرفصل توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); frmTreeView_Sarfasl_Load(null, null); return; }
 
-                        dtSelected_Sarfasl = sarfasl_class.select(@"select Name_Hesab_Sarfasl,ID_tbl_Sarfasl from tbl_Sarfasl
+                        System.Data.DataTable dtName_Check = sarfasl_class.select(@"select Name_Hesab_Sarfasl,ID_tbl_Sarfasl from tbl_Sarfasl
                                                    where Name_Hesab_Sarfasl=N'" + TName_Hesab.Text.Trim().Replace("'", "''") + "' and Code_Parent_Sarfasl=N'" + dtSelected_Sarfasl.Rows[0]["Code_Parent_Sarfasl"].ToString().Replace("'", "''") + "'");
 
-                        if (dtSelected_Sarfasl.Rows.Count > 0)
-                        { if (dtSelected_Sarfasl.Rows.Count > 1) { dtSelected_Sarfasl.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } if (dtSelected_Sarfasl.Rows[0]["ID_tbl_Sarfasl"].ToString() != ID_tbl_Sarfasl1) { dtSelected_Sarfasl.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } }
+                        if (dtName_Check.Rows.Count > 0)
+                        { if (dtName_Check.Rows.Count > 1) { dtName_Check.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } if (dtName_Check.Rows[0]["ID_tbl_Sarfasl"].ToString() != ID_tbl_Sarfasl1) { dtName_Check.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } }
 
                         System.Data.DataRow dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmSarfasl_Hesab_Moein_Manage");
                         if (dr == null) { FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش سرفصل های حسابداری سطح معین را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
@@ -131,11 +131,11 @@ namespace EvlaLix.SarFasl
                         dtSearch = sarfasl_class.select("select ID_tbl_Sarfasl from tbl_Sarfasl where ID_tbl_Sarfasl=" + ID_tbl_Sarfasl1);
                         if (!(dtSearch.Rows.Count > 0)) { FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرفصل توسط فرم دیگری حذف شده است", "خطا", "تاييد", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); frmTreeView_Sarfasl_Load(null, null); return; }
 
-                        dtSelected_Sarfasl = sarfasl_class.select(@"select Name_Hesab_Sarfasl,ID_tbl_Sarfasl from tbl_Sarfasl
+                        System.Data.DataTable dtName_Check = sarfasl_class.select(@"select Name_Hesab_Sarfasl,ID_tbl_Sarfasl from tbl_Sarfasl
                                                    where Name_Hesab_Sarfasl=N'" + TName_Hesab.Text.Trim().Replace("'", "''") + "' and Code_Parent_Sarfasl=N'" + dtSelected_Sarfasl.Rows[0]["Code_Parent_Sarfasl"].ToString().Replace("'", "''") + "'");
 
-                        if (dtSelected_Sarfasl.Rows.Count > 0)
-                        { if (dtSelected_Sarfasl.Rows.Count > 1) { dtSelected_Sarfasl.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } if (dtSelected_Sarfasl.Rows[0]["ID_tbl_Sarfasl"].ToString() != ID_tbl_Sarfasl1) { dtSelected_Sarfasl.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } }
+                        if (dtName_Check.Rows.Count > 0)
+                        { if (dtName_Check.Rows.Count > 1) { dtName_Check.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } if (dtName_Check.Rows[0]["ID_tbl_Sarfasl"].ToString() != ID_tbl_Sarfasl1) { dtName_Check.Dispose(); FarsiMessageBox.MsgBox.ShowMessage(0, ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; } }
 
                         System.Data.DataRow dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmSarfasl_Hesab_Tafsil_Manage");
                         if (dr == null) { FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی ویرایش سرفصل های حسابداری سطح تفصیل را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
