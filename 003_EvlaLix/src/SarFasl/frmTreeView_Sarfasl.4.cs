@@ -149,11 +149,11 @@ namespace EvlaLix.SarFasl
                                 Link_Tabage_Sarfasl_class._Tm_Up = TimeUp;
                                 Link_Tabage_Sarfasl_class._ID_tbl_Users_Up = int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
                                 Link_Tabage_Sarfasl_class.Insert();
-                                // Child rows are written whenever their depth-2 parent is ticked.
-                                // Their own Checked state is not read here, so unticking only a
-                                // child does not remove its link once the parent is ticked.
+                                // Child rows are written when their depth-2 parent is ticked and
+                                // the child itself is ticked.
                                 for (int aa = 0; aa < treeSarfasl.Nodes[i].Nodes[m].Nodes[r].Nodes.Count; aa++)
                                 {
+                                    if (!treeSarfasl.Nodes[i].Nodes[m].Nodes[r].Nodes[aa].Checked) continue;
                                     arr = treeSarfasl.Nodes[i].Nodes[m].Nodes[r].Nodes[aa].Name.Split('/');
                                     Link_Tabage_Sarfasl_class._ID_tbl_Tbg_Sarfasl = int.Parse(treeTabage.SelectedNode.Name);
                                     Link_Tabage_Sarfasl_class._ID_tbl = long.Parse(arr[1]);
