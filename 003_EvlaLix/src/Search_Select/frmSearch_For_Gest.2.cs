@@ -367,7 +367,7 @@ namespace EvlaLix.Search_Select
                     case "tbl_FBB":
                         if (Type_Page_To_Called == "Called_For_Create_Gest")
                         {
-                            // The amount is selected from BG_FBB, while the filter tests BG_F
+                            // The amount is selected from BG_FBB, and the filter tests BG_FBB
                             // together with ID_tbl_G1.
                             dt = factors_class.select(@"SELECT top(300) tbl_FBB.ID_tbl_FBB AS ID_tbl_F_Kh,
                                                     tbl_FBB.N_FBB AS N_F_Kh,
@@ -377,7 +377,7 @@ namespace EvlaLix.Search_Select
                                                     tbl_TarafHesab.Name_TarafHesab
                                                     from tbl_FBB  
                                                     INNER JOIN tbl_TarafHesab ON tbl_FBB.ID_tbl_TarafHesab=tbl_TarafHesab.ID_tbl_TarafHesab
-                                                    where BG_F!=0 AND ID_tbl_G1=0
+                                                    where BG_FBB!=0 AND ID_tbl_G1=0
                                                     AND tbl_FBB.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString() + " order by ID_tbl_FBB desc");
                         }
                         else if (Type_Page_To_Called == "Called_For_Show_And_Edit_Factor_Bargasht_AZ_Forosh")
