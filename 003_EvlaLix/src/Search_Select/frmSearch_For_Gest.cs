@@ -138,7 +138,7 @@ namespace EvlaLix.Search_Select
                     {
                         btnNew.Enabled = false;
                     }
-                    dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmPish_Factor_Forosh_Edit");
+                    dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmFactor_Forosh_Edit");
                     if (dr == null)
                     {
                         btnEdit.Enabled = false;
@@ -146,14 +146,12 @@ namespace EvlaLix.Search_Select
                 }
                 else if  (Type_Page_To_Show == "tbl_PF"   && Type_Page_To_Called == "Called_For_Convert_Pish_Factor_Forosh_TO_Forosh")
                 {
-                    // The pro-forma conversion page checks its New and Edit buttons against
-                    // different permission keys, as shown here.
                     dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmPish_Factor_Forosh_Save");
                     if (dr == null)
                     {
                         btnNew.Enabled = false;
                     }
-                    dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmFactor_Kharid_Save");
+                    dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmPish_Factor_Forosh_Edit");
                     if (dr == null)
                     {
                         btnEdit.Enabled = false;
@@ -166,7 +164,7 @@ namespace EvlaLix.Search_Select
                     {
                         btnNew.Enabled = false;
                     }
-                    dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmBargast_Az_Forosh_Save");
+                    dr = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmBargast_Az_Forosh_Edit");
                     if (dr == null)
                     {
                         btnEdit.Enabled = false;
