@@ -786,7 +786,7 @@ namespace EvlaLix.Search_Select
                         dtSarfasl = sarfasl_class.select("select Code_Hesab_Sarfasl_Tafsil_SA as Code_Hesab,N_Taraf_SA as Name_Hesab,N'صاحبان سرمایه' as Type_PHesab,N'tbl_SA' as Type_EHesab,ID_tbl_SA as ID_tbl\r\n                                                          from tbl_SA \r\n                                                          where (Code_Hesab_Sarfasl_Tafsil_SA LIKE N'%" + search + "%' OR N_Taraf_SA LIKE N'%" + search + "%')");
                         break;
                     case "tbl_SayerTafsil":
-                        dtSarfasl = sarfasl_class.select("select Code_SayerTafsil as Code_Hesab,Name_SayerTafsil as Name_Hesab,N'سایر تفصیل' as Type_PHesab,N'tbl_SayerTafsil' as Type_EHesab,ID_tbl_SayerTafsil as ID_tbl\r\n                                                          from tbl_SayerTafsil \r\n                                                          where (Code_SayerTafsil LIKE N'%" + search + "%' OR Name_SayerTafsil LIKE N'%" + search + "%')");
+                        dtSarfasl = sarfasl_class.select("select Code_SayerTafsil as Code_Hesab,Name_SayerTafsil as Name_Hesab,N'سایر تفصیل' as Type_PHesab,N'tbl_SayerTafsil' as Type_EHesab,ID_tbl_SayerTafsil as ID_tbl\r\n                                                          from tbl_SayerTafsil \r\n                                                          where State=N'True' AND (Code_SayerTafsil LIKE N'%" + search + "%' OR Name_SayerTafsil LIKE N'%" + search + "%')");
                         break;
                     case "tbl_TarafHesab":
                         // The cap applies after the text filter, so at most 400 matches are shown.
