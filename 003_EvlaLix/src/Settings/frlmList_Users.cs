@@ -41,9 +41,9 @@ namespace EvlaLix.Settings
                 TDate1.Text = Shamsi_Date.miladi_to_shamsi(DateTime.Now);
 
                 // فعال کردن یا غیرفعال کردن دکمه ها
-                Check_Buttons_Enable();
+                Search_Users();
 
-                // Binding must come after Check_Buttons_Enable, because that call replaces dtUsers
+                // Binding must come after Search_Users, because that call replaces dtUsers
                 // with a new table and an earlier binding would still point at the old one.
                 dg.DataSource = dtUsers;
 
@@ -476,7 +476,7 @@ namespace EvlaLix.Settings
                     // The export always takes the whole table in ID-descending order and ignores
                     // any search filter.
                     dtSearch = user_class.select(@"select 
-                                                    Username,Permission,Date_User,
+                                                    Username,Permission,Date_User,State_User,
                                                     Name_TarafHesab,ChelPhone_TarafHesab, 
                                                     Address_Home_TarafHesab 
                                                     from tbl_Users                                                    

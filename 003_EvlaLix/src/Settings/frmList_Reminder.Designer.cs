@@ -65,7 +65,7 @@ namespace EvlaLix.Settings
                 dg.AutoGenerateColumns = false;
                 TDate1.Text = Shamsi_Date.miladi_to_shamsi(DateTime.Now);
                 Load_Cmb_User();
-                Check_Buttons_Enable();
+                Search_Reminder();
                 dg.DataSource = dtReminder;
 
                 dtSearch = reminder_class.select("select count(ID_tbl_Reminder) as Count from tbl_Reminder");

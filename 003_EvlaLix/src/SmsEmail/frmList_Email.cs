@@ -29,7 +29,7 @@ namespace EvlaLix.SmsEmail
                 cmbSearch.SelectedIndex = 0;
                 dg.AutoGenerateColumns = false;
                 TDate1.Text = Shamsi_Date.miladi_to_shamsi(System.DateTime.Now);
-                Check_Buttons_Enable();
+                Search_Email();
                 dg.DataSource = dtEmail;
                 Load_Cmb_User();
                 dtSearch = email_class.select("select count(ID_tbl_Email) as Count_Email from tbl_Email");
