@@ -459,9 +459,8 @@ namespace EvlaLix.Settings
 
                         //^ بروزرسانی جدول تخفیف ها و مالیات ها و عوارض
                         tbl_TF_Kala_Class tf_kl = new tbl_TF_Kala_Class();
-                        // GlobalVars.Global_ID_tbl_SalMaly still holds the year that was active
-                        // before this delete, because it is reassigned further down.
-                        tf_kl._ID_tbl_SalMaly = GlobalVars.Global_ID_tbl_SalMaly;
+                        // The rows removed here belong to the year that was just deleted.
+                        tf_kl._ID_tbl_SalMaly = int.Parse(dg["ID_tbl_SalMaly", Index].Value.ToString());
                         tf_kl.Delete_By_ID_tbl_SalMaly();
 
                         //~ Create_Drop_Sequnce(صدور و حذف ازدنباله جدید در پایگاه داده
