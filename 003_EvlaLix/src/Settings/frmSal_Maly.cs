@@ -115,9 +115,9 @@ namespace EvlaLix.Settings
                         // that. Clamping to 29 turns 1403/12/30 into 1404/12/29.
                         if (FirstDate[1] == "12" && FirstDate[2] == "30")
                             FirstDate[2] = "29";
-                        // The proposed end date has the same month and day one year later, so a
-                        // start of 1402/05/10 proposes an end of 1403/05/10.
-                        dt = per.ToDateTime(Convert.ToInt32(FirstDate[0]) + 1, Convert.ToInt32(FirstDate[1]), Convert.ToInt32(FirstDate[2]), 0, 0, 0, 0);
+                        // The proposed end date is the day before the same month and day one year
+                        // later, so a start of 1402/05/10 proposes an end of 1403/05/09.
+                        dt = per.ToDateTime(Convert.ToInt32(FirstDate[0]) + 1, Convert.ToInt32(FirstDate[1]), Convert.ToInt32(FirstDate[2]), 0, 0, 0, 0).AddDays(-1);
                         act = per.GetYear(dt).ToString();
                         if (per.GetMonth(dt).ToString().Length == 1)
                             act += "/0" + per.GetMonth(dt).ToString();
