@@ -73,8 +73,11 @@ namespace EvlaLix.Settings
                         dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgE_Anb["Name_tbl_Hesab_E_Anb", dgE_Anb.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgE_Anb["ID_tbl_Hesab_E_Anb", dgE_Anb.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgE_Anb["Cd_Tafsl_E_Anb", dgE_Anb.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgE_Anb["Name_tbl_Hesab_E_Anb", dgE_Anb.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgE_Anb["ID_tbl_Hesab_E_Anb", dgE_Anb.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
 
                         }
                         else

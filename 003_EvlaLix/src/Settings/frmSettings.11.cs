@@ -124,12 +124,15 @@ namespace EvlaLix.Settings
                             // user is only warned.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgDarAmad_Khedmat["Name_tbl_Hesab_DrAmad_Khed", dgDarAmad_Khedmat.CurrentRow.Index]
-                                        .Value =
-                                    "tbl_Sarfasl";
-                                dgDarAmad_Khedmat["ID_tbl_Hesab_DrAmad_Khed", dgDarAmad_Khedmat.CurrentRow.Index]
-                                        .Value =
-                                    dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgDarAmad_Khedmat["Cd_Tafsl_Hesab_DrAmad_Khed", dgDarAmad_Khedmat.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgDarAmad_Khedmat["Name_tbl_Hesab_DrAmad_Khed", dgDarAmad_Khedmat.CurrentRow.Index]
+                                            .Value =
+                                        "tbl_Sarfasl";
+                                    dgDarAmad_Khedmat["ID_tbl_Hesab_DrAmad_Khed", dgDarAmad_Khedmat.CurrentRow.Index]
+                                            .Value =
+                                        dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                             {

@@ -103,8 +103,11 @@ namespace EvlaLix.Settings
                         // deleted.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgDarAmad_Khedmat["Name_tbl_Hesab_DrAmad_Khed", dgDarAmad_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgDarAmad_Khedmat["ID_tbl_Hesab_DrAmad_Khed", dgDarAmad_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgDarAmad_Khedmat["Cd_Tafsl_Hesab_DrAmad_Khed", dgDarAmad_Khedmat.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgDarAmad_Khedmat["Name_tbl_Hesab_DrAmad_Khed", dgDarAmad_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgDarAmad_Khedmat["ID_tbl_Hesab_DrAmad_Khed", dgDarAmad_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب حساب درآمد فاکتور های خدمت از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -75,8 +75,11 @@ namespace EvlaLix.Settings
                             // updated, and a warning is shown.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgMalyat_Khedmat["Name_tbl_Hesab_Mal_Khed", dgMalyat_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgMalyat_Khedmat["ID_tbl_Hesab_Mal_Khed", dgMalyat_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgMalyat_Khedmat["Cd_Tafsl_Hesab_Mal_Khed", dgMalyat_Khedmat.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgMalyat_Khedmat["Name_tbl_Hesab_Mal_Khed", dgMalyat_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgMalyat_Khedmat["ID_tbl_Hesab_Mal_Khed", dgMalyat_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب مالیات فاکتور های خدمت  از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -76,8 +76,11 @@ namespace EvlaLix.Settings
                             dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgAvarez_Khedmat["Name_tbl_Hesab_Av_Khed", dgAvarez_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgAvarez_Khedmat["ID_tbl_Hesab_Av_Khed", dgAvarez_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgAvarez_Khedmat["Cd_Tafsl_Hesab_Av_Khed", dgAvarez_Khedmat.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgAvarez_Khedmat["Name_tbl_Hesab_Av_Khed", dgAvarez_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgAvarez_Khedmat["ID_tbl_Hesab_Av_Khed", dgAvarez_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                             {

@@ -79,10 +79,13 @@ namespace EvlaLix.Settings
                             dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgTakhfif_Khedmat["Name_tbl_Hesab_Tkhf_Khed", dgTakhfif_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                // Only the first matching row is used; codes are taken as
-                                // identifying one row in tbl_Sarfasl.
-                                dgTakhfif_Khedmat["ID_tbl_Hesab_Tkhf_Khed", dgTakhfif_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgTakhfif_Khedmat["Cd_Tafsl_Hesab_Tkhf_Khed", dgTakhfif_Khedmat.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgTakhfif_Khedmat["Name_tbl_Hesab_Tkhf_Khed", dgTakhfif_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    // Only the first matching row is used; codes are taken as
+                                    // identifying one row in tbl_Sarfasl.
+                                    dgTakhfif_Khedmat["ID_tbl_Hesab_Tkhf_Khed", dgTakhfif_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب تخفیفات فاکتور های خدمت از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -95,8 +95,11 @@ namespace EvlaLix.Settings
                         // not refreshed, and only a warning is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgTakhfif_Khedmat.CurrentRow.Cells["Name_tbl_Hesab_Tkhf_Khed"].Value = "tbl_Sarfasl";
-                            dgTakhfif_Khedmat.CurrentRow.Cells["ID_tbl_Hesab_Tkhf_Khed"].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgTakhfif_Khedmat.CurrentRow.Cells["Cd_Tafsl_Hesab_Tkhf_Khed"].Value.ToString().Trim() == "")
+                            {
+                                dgTakhfif_Khedmat.CurrentRow.Cells["Name_tbl_Hesab_Tkhf_Khed"].Value = "tbl_Sarfasl";
+                                dgTakhfif_Khedmat.CurrentRow.Cells["ID_tbl_Hesab_Tkhf_Khed"].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب تخفیفات فاکتور های خدمت از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

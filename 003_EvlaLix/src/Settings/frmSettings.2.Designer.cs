@@ -61,8 +61,11 @@ namespace EvlaLix.Settings
                             dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgMal_BKh_D["Name_tbl_Hesab_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgMal_BKh_D["ID_tbl_Hesab_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgMal_BKh_D["Cd_Tafsl_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgMal_BKh_D["Name_tbl_Hesab_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgMal_BKh_D["ID_tbl_Hesab_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                             {

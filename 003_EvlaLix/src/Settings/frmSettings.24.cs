@@ -68,8 +68,11 @@ namespace EvlaLix.Settings
                         // shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgMal_Kh_D["Name_tbl_Hesab_Mal_Kh_D", dgMal_Kh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgMal_Kh_D["ID_tbl_Hesab_Mal_Kh_D", dgMal_Kh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgMal_Kh_D["Cd_Tafsl_Mal_Kh_D", dgMal_Kh_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgMal_Kh_D["Name_tbl_Hesab_Mal_Kh_D", dgMal_Kh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgMal_Kh_D["ID_tbl_Hesab_Mal_Kh_D", dgMal_Kh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
 
                         }
                         else

@@ -74,8 +74,11 @@ namespace EvlaLix.Settings
 							// only a warning is shown.
 							if (dtSearch.Rows.Count > 0)
 							{
-								dgTkh_Kh_D["Name_tbl_Hesab_Tkh_Kh_D", dgTkh_Kh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-								dgTkh_Kh_D["ID_tbl_Hesab_Tkh_Kh_D", dgTkh_Kh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+								if (dgTkh_Kh_D["Cd_Tafsl_Tkh_Kh_D", dgTkh_Kh_D.CurrentRow.Index].Value.ToString().Trim() == "")
+								{
+									dgTkh_Kh_D["Name_tbl_Hesab_Tkh_Kh_D", dgTkh_Kh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+									dgTkh_Kh_D["ID_tbl_Hesab_Tkh_Kh_D", dgTkh_Kh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+								}
 							}
 							else
 								FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای تخفیفات خرید داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

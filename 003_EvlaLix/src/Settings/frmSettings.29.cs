@@ -81,8 +81,11 @@ namespace EvlaLix.Settings
 
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgMal_BKh_D["Name_tbl_Hesab_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgMal_BKh_D["ID_tbl_Hesab_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgMal_BKh_D["Cd_Tafsl_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgMal_BKh_D["Name_tbl_Hesab_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgMal_BKh_D["ID_tbl_Hesab_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

@@ -76,8 +76,11 @@ namespace EvlaLix.Settings
                             dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgTkh_BKh_D["Name_tbl_Hesab_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgTkh_BKh_D["ID_tbl_Hesab_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgTkh_BKh_D["Cd_Tafsl_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgTkh_BKh_D["Name_tbl_Hesab_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgTkh_BKh_D["ID_tbl_Hesab_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                             {

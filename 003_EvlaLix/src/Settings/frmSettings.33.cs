@@ -82,8 +82,11 @@ namespace EvlaLix.Settings
                         // table and ID, and only a message is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgTkh_BKh_D["Name_tbl_Hesab_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgTkh_BKh_D["ID_tbl_Hesab_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgTkh_BKh_D["Cd_Tafsl_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgTkh_BKh_D["Name_tbl_Hesab_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgTkh_BKh_D["ID_tbl_Hesab_Tkh_BKh_D", dgTkh_BKh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
 
                         }
                         else

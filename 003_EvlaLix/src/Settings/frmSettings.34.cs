@@ -74,8 +74,11 @@ namespace EvlaLix.Settings
                         dtSearch = setting_class.select(@"select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgMal_Kh_V["Name_tbl_Hesab_Mal_Kh_V", dgMal_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgMal_Kh_V["ID_tbl_Hesab_Mal_Kh_V", dgMal_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgMal_Kh_V["Cd_Tafsl_Mal_Kh_V", dgMal_Kh_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgMal_Kh_V["Name_tbl_Hesab_Mal_Kh_V", dgMal_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgMal_Kh_V["ID_tbl_Hesab_Mal_Kh_V", dgMal_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

@@ -78,8 +78,11 @@ namespace EvlaLix.Settings
                             // only a warning is shown.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgAV_Kh_V["Name_tbl_Hesab_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgAV_Kh_V["ID_tbl_Hesab_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgAV_Kh_V["Cd_Tafsl_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgAV_Kh_V["Name_tbl_Hesab_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgAV_Kh_V["ID_tbl_Hesab_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای عوارض خرید وارداتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

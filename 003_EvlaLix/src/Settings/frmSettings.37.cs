@@ -77,8 +77,11 @@ namespace EvlaLix.Settings
                         // table reference.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgAV_Kh_V["Name_tbl_Hesab_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgAV_Kh_V["ID_tbl_Hesab_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgAV_Kh_V["Cd_Tafsl_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgAV_Kh_V["Name_tbl_Hesab_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgAV_Kh_V["ID_tbl_Hesab_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                             
                         }
                         else

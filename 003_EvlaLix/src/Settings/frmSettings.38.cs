@@ -84,8 +84,11 @@ namespace EvlaLix.Settings
                             dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgTkh_Kh_V["Name_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgTkh_Kh_V["ID_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgTkh_Kh_V["Cd_Tafsl_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgTkh_Kh_V["Name_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgTkh_Kh_V["ID_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                             {

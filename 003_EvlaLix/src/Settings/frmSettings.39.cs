@@ -82,8 +82,11 @@ namespace EvlaLix.Settings
                         if (dtSearch.Rows.Count > 0)
                         {
 
-                            dgTkh_Kh_V["Name_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgTkh_Kh_V["ID_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgTkh_Kh_V["Cd_Tafsl_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgTkh_Kh_V["Name_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgTkh_Kh_V["ID_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای تخفیفات خرید وارداتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

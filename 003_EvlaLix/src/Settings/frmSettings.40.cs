@@ -68,8 +68,11 @@ namespace EvlaLix.Settings
                         // shows.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgMMa_Kh_V["Name_tbl_Hesab_MMa_Kh_V", dgMMa_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgMMa_Kh_V["ID_tbl_Hesab_MMa_Kh_V", dgMMa_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgMMa_Kh_V["Cd_Tafsl_MMa_Kh_V", dgMMa_Kh_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgMMa_Kh_V["Name_tbl_Hesab_MMa_Kh_V", dgMMa_Kh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgMMa_Kh_V["ID_tbl_Hesab_MMa_Kh_V", dgMMa_Kh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب مالیات عملکردی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

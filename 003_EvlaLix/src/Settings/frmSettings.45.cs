@@ -76,8 +76,11 @@ namespace EvlaLix.Settings
                         // and ID keep their old values.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgTkh_BKh_V["Name_tbl_Hesab_Tkh_BKh_V", dgTkh_BKh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgTkh_BKh_V["ID_tbl_Hesab_Tkh_BKh_V", dgTkh_BKh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgTkh_BKh_V["Cd_Tafsl_Tkh_BKh_V", dgTkh_BKh_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgTkh_BKh_V["Name_tbl_Hesab_Tkh_BKh_V", dgTkh_BKh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgTkh_BKh_V["ID_tbl_Hesab_Tkh_BKh_V", dgTkh_BKh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای تخفیفات برگشت از خرید وارداتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

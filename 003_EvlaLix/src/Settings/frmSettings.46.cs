@@ -82,8 +82,11 @@ namespace EvlaLix.Settings
                             // ID are left as they were and only a warning is shown.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgF_D["Name_tbl_Hesab_F_D", dgF_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgF_D["ID_tbl_Hesab_F_D", dgF_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgF_D["Cd_Tafsl_F_D", dgF_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgF_D["Name_tbl_Hesab_F_D", dgF_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgF_D["ID_tbl_Hesab_F_D", dgF_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                             {

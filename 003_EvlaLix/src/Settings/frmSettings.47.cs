@@ -84,9 +84,12 @@ namespace EvlaLix.Settings
                         // their earlier values, and only a warning is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgF_D["Name_tbl_Hesab_F_D", dgF_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                            if (dgF_D["Cd_Tafsl_F_D", dgF_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgF_D["Name_tbl_Hesab_F_D", dgF_D.CurrentRow.Index].Value = "tbl_Sarfasl";
 
-                            dgF_D["ID_tbl_Hesab_F_D", dgF_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                dgF_D["ID_tbl_Hesab_F_D", dgF_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
 
                         }
                         else

@@ -90,8 +90,11 @@ namespace EvlaLix.Settings
                         // is warned.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgBF_D["Name_tbl_Hesab_BF_D", dgBF_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgBF_D["ID_tbl_Hesab_BF_D", dgBF_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgBF_D["Cd_Tafsl_BF_D", dgBF_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgBF_D["Name_tbl_Hesab_BF_D", dgBF_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgBF_D["ID_tbl_Hesab_BF_D", dgBF_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای برگشت از فروش داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -99,9 +99,12 @@ namespace EvlaLix.Settings
                         // name and id.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgBF_D["Name_tbl_Hesab_BF_D", dgBF_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgBF_D["ID_tbl_Hesab_BF_D", dgBF_D.CurrentRow.Index].Value =
-                                dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgBF_D["Cd_Tafsl_BF_D", dgBF_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgBF_D["Name_tbl_Hesab_BF_D", dgBF_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgBF_D["ID_tbl_Hesab_BF_D", dgBF_D.CurrentRow.Index].Value =
+                                    dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

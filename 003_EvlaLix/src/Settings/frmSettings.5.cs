@@ -226,8 +226,11 @@ namespace EvlaLix.Settings
                             dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgKsr_Anb["Name_tbl_Hesab_Ksr_Anb", dgKsr_Anb.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgKsr_Anb["ID_tbl_Hesab_Ksr_Anb", dgKsr_Anb.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgKsr_Anb["Cd_Tafsl_Ksr_Anb", dgKsr_Anb.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgKsr_Anb["Name_tbl_Hesab_Ksr_Anb", dgKsr_Anb.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgKsr_Anb["ID_tbl_Hesab_Ksr_Anb", dgKsr_Anb.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای کسری انبار از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

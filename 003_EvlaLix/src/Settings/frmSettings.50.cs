@@ -79,8 +79,11 @@ namespace EvlaLix.Settings
                         // their old values.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgMal_F_D["Name_tbl_Hesab_Mal_F_D", dgMal_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgMal_F_D["ID_tbl_Hesab_Mal_F_D", dgMal_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgMal_F_D["Cd_Tafsl_Mal_F_D", dgMal_F_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgMal_F_D["Name_tbl_Hesab_Mal_F_D", dgMal_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgMal_F_D["ID_tbl_Hesab_Mal_F_D", dgMal_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای برون سپاری از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     }

@@ -80,8 +80,11 @@ namespace EvlaLix.Settings
                         // values, and only a warning is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgBah_F_D["Name_tbl_Hesab_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgBah_F_D["ID_tbl_Hesab_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgBah_F_D["Cd_Tafsl_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgBah_F_D["Name_tbl_Hesab_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgBah_F_D["ID_tbl_Hesab_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

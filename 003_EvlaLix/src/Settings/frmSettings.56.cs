@@ -67,8 +67,11 @@ namespace EvlaLix.Settings
                         {
                             // Until a detail is picked, the row points at the ledger itself in
                             // tbl_Sarfasl.
-                            dgPors_F_D["Name_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgPors_F_D["ID_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgPors_F_D["Cd_Tafsl_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgPors_F_D["Name_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgPors_F_D["ID_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

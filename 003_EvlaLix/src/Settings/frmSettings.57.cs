@@ -95,8 +95,11 @@ namespace EvlaLix.Settings
                             // name and ID columns keep whatever they held before.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                ((System.Windows.Forms.DataGridView)dgJayeze_F_D)["Name_tbl_Hesab_Jayeze_F_D", ((System.Windows.Forms.DataGridView)dgJayeze_F_D).CurrentRow.Index].Value = "tbl_Sarfasl";
-                                ((System.Windows.Forms.DataGridView)dgJayeze_F_D)["ID_tbl_Hesab_Jayeze_F_D", ((System.Windows.Forms.DataGridView)dgJayeze_F_D).CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (((System.Windows.Forms.DataGridView)dgJayeze_F_D)["Cd_Tafsl_Jayeze_F_D", ((System.Windows.Forms.DataGridView)dgJayeze_F_D).CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    ((System.Windows.Forms.DataGridView)dgJayeze_F_D)["Name_tbl_Hesab_Jayeze_F_D", ((System.Windows.Forms.DataGridView)dgJayeze_F_D).CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    ((System.Windows.Forms.DataGridView)dgJayeze_F_D)["ID_tbl_Hesab_Jayeze_F_D", ((System.Windows.Forms.DataGridView)dgJayeze_F_D).CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                             {

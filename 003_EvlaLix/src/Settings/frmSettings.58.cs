@@ -95,8 +95,11 @@ namespace EvlaLix.Settings
                         // earlier values, and only a warning is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgJayeze_F_D["Name_tbl_Hesab_Jayeze_F_D", dgJayeze_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgJayeze_F_D["ID_tbl_Hesab_Jayeze_F_D", dgJayeze_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgJayeze_F_D["Cd_Tafsl_Jayeze_F_D", dgJayeze_F_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgJayeze_F_D["Name_tbl_Hesab_Jayeze_F_D", dgJayeze_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgJayeze_F_D["ID_tbl_Hesab_Jayeze_F_D", dgJayeze_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای جایزه جنسی فروش داخلی از سیستم حذف شده است", "خطا",

@@ -52,8 +52,11 @@ namespace EvlaLix.Settings
                         dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgPors_F_D["Name_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgPors_F_D["ID_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgPors_F_D["Cd_Tafsl_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgPors_F_D["Name_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgPors_F_D["ID_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای پورسانت بازاریاب فروش داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف"

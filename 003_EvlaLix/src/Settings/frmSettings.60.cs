@@ -70,8 +70,11 @@ namespace EvlaLix.Settings
                         // and a warning is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgF_V["Name_tbl_Hesab_F_V", dgF_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgF_V["ID_tbl_Hesab_F_V", dgF_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgF_V["Cd_Tafsl_F_V", dgF_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgF_V["Name_tbl_Hesab_F_V", dgF_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgF_V["ID_tbl_Hesab_F_V", dgF_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای فروش صادراتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -88,8 +88,11 @@ namespace EvlaLix.Settings
                             // table name and ID keep their earlier values.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgBF_V["Name_tbl_Hesab_BF_V", dgBF_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgBF_V["ID_tbl_Hesab_BF_V", dgBF_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgBF_V["Cd_Tafsl_BF_V", dgBF_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgBF_V["Name_tbl_Hesab_BF_V", dgBF_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgBF_V["ID_tbl_Hesab_BF_V", dgBF_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای برگشت از فروش صادراتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

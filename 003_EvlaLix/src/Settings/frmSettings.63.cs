@@ -82,8 +82,11 @@ namespace EvlaLix.Settings
                             // table name and ID are left unchanged, and the user is only warned.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgMal_F_V["Name_tbl_Hesab_Mal_F_V", dgMal_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgMal_F_V["ID_tbl_Hesab_Mal_F_V", dgMal_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgMal_F_V["Cd_Tafsl_Mal_F_V", dgMal_F_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgMal_F_V["Name_tbl_Hesab_Mal_F_V", dgMal_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgMal_F_V["ID_tbl_Hesab_Mal_F_V", dgMal_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای مالیات فروش صادراتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

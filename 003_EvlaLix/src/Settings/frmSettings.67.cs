@@ -89,8 +89,11 @@ namespace EvlaLix.Settings
                         // are left as they were, and only a warning is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgTkh_F_V["Name_tbl_Hesab_Tkh_F_V", dgTkh_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgTkh_F_V["ID_tbl_Hesab_Tkh_F_V", dgTkh_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgTkh_F_V["Cd_Tafsl_Tkh_F_V", dgTkh_F_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgTkh_F_V["Name_tbl_Hesab_Tkh_F_V", dgTkh_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgTkh_F_V["ID_tbl_Hesab_Tkh_F_V", dgTkh_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else  FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای تخفیفات فروش صادراتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);                       
                     }

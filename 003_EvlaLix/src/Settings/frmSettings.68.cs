@@ -76,8 +76,11 @@ namespace EvlaLix.Settings
                             // user only gets a warning.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgBah_F_V["Name_tbl_Hesab_Bah_F_V", dgBah_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgBah_F_V["ID_tbl_Hesab_Bah_F_V", dgBah_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgBah_F_V["Cd_Tafsl_Bah_F_V", dgBah_F_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgBah_F_V["Name_tbl_Hesab_Bah_F_V", dgBah_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgBah_F_V["ID_tbl_Hesab_Bah_F_V", dgBah_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای بهای تمام شده فروش صادراتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

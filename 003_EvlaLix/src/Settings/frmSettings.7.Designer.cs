@@ -57,8 +57,11 @@ namespace EvlaLix.Settings
 
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgTkh_F_V["Name_tbl_Hesab_Tkh_F_V", dgTkh_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgTkh_F_V["ID_tbl_Hesab_Tkh_F_V", dgTkh_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgTkh_F_V["Cd_Tafsl_Tkh_F_V", dgTkh_F_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgTkh_F_V["Name_tbl_Hesab_Tkh_F_V", dgTkh_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgTkh_F_V["ID_tbl_Hesab_Tkh_F_V", dgTkh_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                             {

@@ -96,8 +96,11 @@ namespace EvlaLix.Settings
                         // is shown, and the table name and ID cells keep their earlier values.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgEz_Anb["Name_tbl_Hesab_Ez_Anb", dgEz_Anb.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgEz_Anb["ID_tbl_Hesab_Ez_Anb", dgEz_Anb.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgEz_Anb["Cd_Tafsl_Ez_Anb", dgEz_Anb.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgEz_Anb["Name_tbl_Hesab_Ez_Anb", dgEz_Anb.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgEz_Anb["ID_tbl_Hesab_Ez_Anb", dgEz_Anb.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

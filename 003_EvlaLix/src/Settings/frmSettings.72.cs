@@ -74,8 +74,11 @@ namespace EvlaLix.Settings
                             // table name and ID cells keep their earlier values.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgJayeze_F_V["Name_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgJayeze_F_V["ID_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgJayeze_F_V["Cd_Tafsl_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgJayeze_F_V["Name_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgJayeze_F_V["ID_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                              }
                             else
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای جوایز جنسی فروش صادراتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

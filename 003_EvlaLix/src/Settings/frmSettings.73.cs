@@ -79,8 +79,11 @@ namespace EvlaLix.Settings
                         // the code and name already show the new choice.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgJayeze_F_V["Name_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgJayeze_F_V["ID_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgJayeze_F_V["Cd_Tafsl_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgJayeze_F_V["Name_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgJayeze_F_V["ID_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

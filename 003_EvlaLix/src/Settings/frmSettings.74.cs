@@ -70,11 +70,14 @@ namespace EvlaLix.Settings
                             dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgF_Am1["Name_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                // Only the first match is used. If no row matches, the Moen cells
-                                // keep the new code while the table name and id keep their earlier
-                                // values, and a warning says the account was removed.
-                                dgF_Am1["ID_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgF_Am1["Cd_Tafsl_F_Am1", dgF_Am1.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgF_Am1["Name_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    // Only the first match is used. If no row matches, the Moen cells
+                                    // keep the new code while the table name and id keep their earlier
+                                    // values, and a warning says the account was removed.
+                                    dgF_Am1["ID_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب امانی دیگران نزد ما از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -77,8 +77,11 @@ namespace EvlaLix.Settings
                                 // cells keep their earlier values.
                                 if (dtSearch.Rows.Count > 0)
                                 {
-                                    dgF_Am1["Name_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                    dgF_Am1["ID_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                    if (dgF_Am1["Cd_Tafsl_F_Am1", dgF_Am1.CurrentRow.Index].Value.ToString().Trim() == "")
+                                    {
+                                        dgF_Am1["Name_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                        dgF_Am1["ID_tbl_Hesab_F_Am1", dgF_Am1.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                    }
                                 }
                                 else
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب امانی دیگران نزد ما از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -71,8 +71,11 @@ namespace EvlaLix.Settings
                             // while the table name and ID keep their earlier values.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgF_Am2["Name_tbl_Hesab_F_Am2", dgF_Am2.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgF_Am2["ID_tbl_Hesab_F_Am2", dgF_Am2.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgF_Am2["Cd_Tafsl_F_Am2", dgF_Am2.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgF_Am2["Name_tbl_Hesab_F_Am2", dgF_Am2.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgF_Am2["ID_tbl_Hesab_F_Am2", dgF_Am2.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای امانی ما نزد دیگران از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,

@@ -94,10 +94,13 @@ namespace EvlaLix.Settings
                             int num6 = (this.dtSearch.Rows.Count > 0) ? 1 : 0;
                             if(num6 != 0) 
                             {
-                                this.dgJaryan_Tld["Name_tbl_Hesab_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                // The ID is stored as a string because the grid cells hold text;
-                                // "0" is used elsewhere in this method to mean no account.
-                                this.dgJaryan_Tld["ID_tbl_Hesab_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = this.dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if(this.dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    this.dgJaryan_Tld["Name_tbl_Hesab_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    // The ID is stored as a string because the grid cells hold text;
+                                    // "0" is used elsewhere in this method to mean no account.
+                                    this.dgJaryan_Tld["ID_tbl_Hesab_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = this.dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب کالای در جریان ساخت از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         }

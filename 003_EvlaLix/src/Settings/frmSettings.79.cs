@@ -72,8 +72,11 @@ namespace EvlaLix.Settings
                         "where Code_Hesab_Sarfasl=N'" + SqlText(GlobalVars.Global_Code_Hesab_Sarfasl) + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgJaryan_Tld["Name_tbl_Hesab_Jaryan_Tld", dgJaryan_Tld.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgJaryan_Tld["ID_tbl_Hesab_Jaryan_Tld", dgJaryan_Tld.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", dgJaryan_Tld.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgJaryan_Tld["Name_tbl_Hesab_Jaryan_Tld", dgJaryan_Tld.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgJaryan_Tld["ID_tbl_Hesab_Jaryan_Tld", dgJaryan_Tld.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

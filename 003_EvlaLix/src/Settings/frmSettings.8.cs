@@ -72,8 +72,11 @@ namespace EvlaLix.Settings
 
 						if (this.dtSearch.Rows.Count > 0)
 						{
-							this.dgEz_Anb["Name_tbl_Hesab_Ez_Anb", this.dgEz_Anb.CurrentRow.Index].Value = "tbl_Sarfasl";
-							this.dgEz_Anb["ID_tbl_Hesab_Ez_Anb", this.dgEz_Anb.CurrentRow.Index].Value = this.dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+							if (this.dgEz_Anb["Cd_Tafsl_Ez_Anb", this.dgEz_Anb.CurrentRow.Index].Value.ToString().Trim() == "")
+							{
+								this.dgEz_Anb["Name_tbl_Hesab_Ez_Anb", this.dgEz_Anb.CurrentRow.Index].Value = "tbl_Sarfasl";
+								this.dgEz_Anb["ID_tbl_Hesab_Ez_Anb", this.dgEz_Anb.CurrentRow.Index].Value = this.dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+							}
 						}
 						else
 						{

@@ -69,8 +69,11 @@ namespace EvlaLix.Settings
                             // shown.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgHog_Tld["Name_tbl_Hesab_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgHog_Tld["ID_tbl_Hesab_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgHog_Tld["Cd_Tafsl_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgHog_Tld["Name_tbl_Hesab_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgHog_Tld["ID_tbl_Hesab_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای مالیات عملکردی و دستمزد تولید از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

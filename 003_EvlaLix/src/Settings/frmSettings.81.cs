@@ -74,9 +74,12 @@ namespace EvlaLix.Settings
                         // warning is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgHog_Tld["Name_tbl_Hesab_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            // Only the first match is used if the code occurs more than once.
-                            dgHog_Tld["ID_tbl_Hesab_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgHog_Tld["Cd_Tafsl_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgHog_Tld["Name_tbl_Hesab_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                // Only the first match is used if the code occurs more than once.
+                                dgHog_Tld["ID_tbl_Hesab_Hog_Tld", dgHog_Tld.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

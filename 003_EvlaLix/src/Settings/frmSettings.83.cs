@@ -87,8 +87,11 @@ namespace EvlaLix.Settings
                         // a warning is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgBronSepari_Tld["Name_tbl_Hesab_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgBronSepari_Tld["ID_tbl_Hesab_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgBronSepari_Tld["Cd_Tafsl_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgBronSepari_Tld["Name_tbl_Hesab_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgBronSepari_Tld["ID_tbl_Hesab_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای برون سپاری از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف",

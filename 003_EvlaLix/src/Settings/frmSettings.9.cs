@@ -75,8 +75,11 @@ namespace EvlaLix.Settings
                         // updated, and the user is warned.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgE_Anb["Name_tbl_Hesab_E_Anb", dgE_Anb.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgE_Anb["ID_tbl_Hesab_E_Anb", dgE_Anb.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgE_Anb["Cd_Tafsl_E_Anb", dgE_Anb.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgE_Anb["Name_tbl_Hesab_E_Anb", dgE_Anb.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgE_Anb["ID_tbl_Hesab_E_Anb", dgE_Anb.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای انتقال بین انبار از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -82,8 +82,11 @@ namespace EvlaLix.Settings
                         dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgMalyat_Khedmat["Name_tbl_Hesab_Mal_Khed", dgMalyat_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgMalyat_Khedmat["ID_tbl_Hesab_Mal_Khed", dgMalyat_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgMalyat_Khedmat["Cd_Tafsl_Hesab_Mal_Khed", dgMalyat_Khedmat.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgMalyat_Khedmat["Name_tbl_Hesab_Mal_Khed", dgMalyat_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgMalyat_Khedmat["ID_tbl_Hesab_Mal_Khed", dgMalyat_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {

@@ -57,8 +57,11 @@ namespace EvlaLix.Settings
                             "Code_Hesab_Sarfasl=N'" + ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgTkh_F_D["Name_tbl_Hesab_Tkh_F_D", dgTkh_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgTkh_F_D["ID_tbl_Hesab_Tkh_F_D", dgTkh_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgTkh_F_D["Cd_Tafsl_Tkh_F_D", dgTkh_F_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgTkh_F_D["Name_tbl_Hesab_Tkh_F_D", dgTkh_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgTkh_F_D["ID_tbl_Hesab_Tkh_F_D", dgTkh_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای تخفیفات فروش داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف"
