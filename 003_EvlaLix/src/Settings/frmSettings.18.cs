@@ -91,10 +91,13 @@ namespace EvlaLix.Settings
                             // shown.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgPorsMojry_Khedmat["Name_tbl_Hesab_PorsMoj_Khed",
-                                dgPorsMojry_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgPorsMojry_Khedmat["ID_tbl_Hesab_PorsMoj_Khed",
-                                dgPorsMojry_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgPorsMojry_Khedmat["Cd_Tafsl_Hesab_PorsMoj_Khed", dgPorsMojry_Khedmat.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgPorsMojry_Khedmat["Name_tbl_Hesab_PorsMoj_Khed",
+                                    dgPorsMojry_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgPorsMojry_Khedmat["ID_tbl_Hesab_PorsMoj_Khed",
+                                    dgPorsMojry_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 FarsiMessageBox.MsgBox.ShowMessage(0, @".حساب معین انتخاب شده برای حساب پورسانت مجری فاکتور های خدمت از سیستم حذف شده است", "خطا", @"تایید", @"بله", @"انصراف",

@@ -80,8 +80,11 @@ namespace EvlaLix.Settings
                         // warning.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgPorsMojry_Khedmat["Name_tbl_Hesab_PorsMoj_Khed", dgPorsMojry_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgPorsMojry_Khedmat["ID_tbl_Hesab_PorsMoj_Khed", dgPorsMojry_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (Convert.ToString(dgPorsMojry_Khedmat["Cd_Tafsl_Hesab_PorsMoj_Khed", dgPorsMojry_Khedmat.CurrentRow.Index].Value).Trim() == "")
+                            {
+                                dgPorsMojry_Khedmat["Name_tbl_Hesab_PorsMoj_Khed", dgPorsMojry_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgPorsMojry_Khedmat["ID_tbl_Hesab_PorsMoj_Khed", dgPorsMojry_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
 
                         else
