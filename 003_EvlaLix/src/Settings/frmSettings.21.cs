@@ -85,8 +85,11 @@ namespace EvlaLix.Settings
                         // is shown.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgPorsBzy_Khedmat["Name_tbl_Hesab_PorsBzy_Khed", dgPorsBzy_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgPorsBzy_Khedmat["ID_tbl_Hesab_PorsBzy_Khed", dgPorsBzy_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgPorsBzy_Khedmat["Cd_Tafsl_Hesab_PorsBzy_Khed", dgPorsBzy_Khedmat.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgPorsBzy_Khedmat["Name_tbl_Hesab_PorsBzy_Khed", dgPorsBzy_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgPorsBzy_Khedmat["ID_tbl_Hesab_PorsBzy_Khed", dgPorsBzy_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای حساب پورسانت بازاریاب فاکتور های خدمت از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
