@@ -76,8 +76,11 @@ namespace EvlaLix.Settings
 
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgAV_Kh_D["Name_tbl_Hesab_AV_Kh_D", dgAV_Kh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgAV_Kh_D["ID_tbl_Hesab_AV_Kh_D", dgAV_Kh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgAV_Kh_D["Cd_Tafsl_AV_Kh_D", dgAV_Kh_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgAV_Kh_D["Name_tbl_Hesab_AV_Kh_D", dgAV_Kh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgAV_Kh_D["ID_tbl_Hesab_AV_Kh_D", dgAV_Kh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {
