@@ -394,7 +394,7 @@ namespace EvlaLix.Settings
                     // dgBah_F_V is locked together with dgF_V.
                     if (dtSearch.Rows.Count > 0)  if (dtSearch.Rows[0]["Type_Forosh"].ToString() == "Forosh_Khareji") { dgF_V.Enabled = false; dgBah_F_V.Enabled = false; }
                 }
-                if (GlobalVars.dtSettings.Rows[0]["Name_tbl_Hesab_Jaryan_Tld"].ToString() != "" || GlobalVars.dtSettings.Rows[0]["ID_tbl_Hesab_Jaryan_Tld"].ToString() != "0")
+                if (dtTolid.Rows[0]["Name_tbl_Hesab_Jaryan_Tld"].ToString() != "" || dtTolid.Rows[0]["ID_tbl_Hesab_Jaryan_Tld"].ToString() != "0")
                 {
                     // There is no join to a document table here. Any voucher row created by
                     // tbl_Send_Tld, tbl_Daryaft_Tld or tbl_TK_Tld with this account counts as a
@@ -403,13 +403,13 @@ namespace EvlaLix.Settings
                                                 from tbl_S2
                                                 inner join tbl_SalMaly on tbl_S2.ID_tbl_SalMaly=tbl_SalMaly.ID_tbl_SalMaly
                                                 where (Created_By_Tb_N_S2=N'tbl_Send_Tld' OR Created_By_Tb_N_S2=N'tbl_Daryaft_Tld' OR Created_By_Tb_N_S2=N'tbl_TK_Tld')
-                                                and Name_tbl_Self_Hesab_S2=N'" + GlobalVars.dtSettings.Rows[0]["Name_tbl_Hesab_Jaryan_Tld"].ToString().Replace("'", "''") + "' and ID_tbl_Self_Hesab_S2=" + int.Parse(GlobalVars.dtSettings.Rows[0]["ID_tbl_Hesab_Jaryan_Tld"].ToString()) + " order by tbl_SalMaly.ID_tbl_SalMaly desc");
+                                                and Name_tbl_Self_Hesab_S2=N'" + dtTolid.Rows[0]["Name_tbl_Hesab_Jaryan_Tld"].ToString().Replace("'", "''") + "' and ID_tbl_Self_Hesab_S2=" + int.Parse(dtTolid.Rows[0]["ID_tbl_Hesab_Jaryan_Tld"].ToString()) + " order by tbl_SalMaly.ID_tbl_SalMaly desc");
                     // A use of the work-in-progress account also locks the wage grid dgHog_Tld,
                     // even though the wage account itself is never queried.
                     if (dtSearch.Rows.Count > 0) { dgJaryan_Tld.Enabled = false; dgHog_Tld.Enabled = false; }
                 }
 
-                if (GlobalVars.dtSettings.Rows[0]["Name_tbl_Hesab_BS_Tld"].ToString() != "" || GlobalVars.dtSettings.Rows[0]["ID_tbl_Hesab_BS_Tld"].ToString() != "0")
+                if (dtTolid.Rows[0]["Name_tbl_Hesab_BS_Tld"].ToString() != "" || dtTolid.Rows[0]["ID_tbl_Hesab_BS_Tld"].ToString() != "0")
                 {
                     // Only vouchers created by tbl_BS_Tld count here. This lock affects
                     // dgBronSepari_Tld alone.
@@ -417,7 +417,7 @@ namespace EvlaLix.Settings
                                                 from tbl_S2
                                                 inner join tbl_SalMaly on tbl_S2.ID_tbl_SalMaly=tbl_SalMaly.ID_tbl_SalMaly
                                                 where (Created_By_Tb_N_S2=N'tbl_BS_Tld')
-                                                and Name_tbl_Self_Hesab_S2=N'" + GlobalVars.dtSettings.Rows[0]["Name_tbl_Hesab_BS_Tld"].ToString().Replace("'", "''") + "' and ID_tbl_Self_Hesab_S2=" + int.Parse(GlobalVars.dtSettings.Rows[0]["ID_tbl_Hesab_BS_Tld"].ToString()) + " order by tbl_SalMaly.ID_tbl_SalMaly desc");
+                                                and Name_tbl_Self_Hesab_S2=N'" + dtTolid.Rows[0]["Name_tbl_Hesab_BS_Tld"].ToString().Replace("'", "''") + "' and ID_tbl_Self_Hesab_S2=" + int.Parse(dtTolid.Rows[0]["ID_tbl_Hesab_BS_Tld"].ToString()) + " order by tbl_SalMaly.ID_tbl_SalMaly desc");
                     if (dtSearch.Rows.Count > 0) { dgBronSepari_Tld.Enabled = false; }
                 }
 
