@@ -80,8 +80,12 @@ namespace EvlaLix.Settings
                         // the user.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgAV_BKh_D["Name_tbl_Hesab_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgAV_BKh_D["ID_tbl_Hesab_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            // A kept detail account keeps its own table name and ID.
+                            if (dgAV_BKh_D["Cd_Tafsl_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgAV_BKh_D["Name_tbl_Hesab_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgAV_BKh_D["ID_tbl_Hesab_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                             MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای عوارض برگشت از خرید داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
