@@ -13,12 +13,14 @@ namespace EvlaLix.Settings
         #region Sel Detail
 
         /// <summary>
-        /// Runs on every key press in the grid. The cells selected in the current row decide the
+        /// Runs on a key press in the grid other than an arrow key or Tab. The cells selected in the current row decide the
         /// action: the ledger (Moen) cells open the ledger search, and the detail (Tafsl) cells
         /// open the detail search.
         /// </summary>
         private void dgAV_Kh_V_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgAV_Kh_V["Nam_Moen_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Selected ||
