@@ -28,11 +28,13 @@ namespace EvlaLix.Settings
         /// <summary>
         /// Handles a key press in the service-invoice revenue grid. It opens the search dialog for
         /// the ledger account or its sub-account, depending on which cell of the current row is
-        /// selected, and writes the result back into that row. Any key triggers it, because the key
-        /// code is never checked.
+        /// selected, and writes the result back into that row. Any key but an arrow key or Tab
+        /// triggers it.
         /// </summary>
         private void dgDarAmad_Khedmat_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 #region Hesab

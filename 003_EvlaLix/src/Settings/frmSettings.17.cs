@@ -19,12 +19,14 @@ namespace EvlaLix.Settings
 
 
         /// <summary>
-        /// Handles any key pressed in the discount grid. Which cells are selected decides which
+        /// Handles any key but an arrow key or Tab pressed in the discount grid. Which cells are selected decides which
         /// lookup runs: the detail-account (moen) pair first, then the sub-account (tafsil) pair.
         /// The dialogs return their pick through ClassLayer.GlobalVars rather than a return value.
         /// </summary>
         private void dgTakhfif_Khedmat_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgTakhfif_Khedmat["Nam_Moen_Hesab_Tkhf_Khed", dgTakhfif_Khedmat.CurrentRow.Index].Selected ||

@@ -16,6 +16,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgPorsMojry_Khedmat_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgPorsMojry_Khedmat["Nam_Moen_Hesab_PorsMoj_Khed", dgPorsMojry_Khedmat.CurrentRow.Index].Selected || dgPorsMojry_Khedmat["Cd_Moen_Hesab_PorsMoj_Khed", dgPorsMojry_Khedmat.CurrentRow.Index].Selected)

@@ -21,6 +21,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgBargasht_Khedmat_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgBargasht_Khedmat["Nam_Moen_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Selected == true || dgBargasht_Khedmat["Cd_Moen_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Selected == true)

@@ -12,6 +12,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgMal_Kh_D_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 // This block and the detail block below are checked separately, so both run in

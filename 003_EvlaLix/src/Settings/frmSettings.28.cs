@@ -33,6 +33,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgTkh_Kh_D_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if ((dgTkh_Kh_D["Nam_Moen_Tkh_Kh_D", dgTkh_Kh_D.CurrentRow.Index].Selected) || (dgTkh_Kh_D["Cd_Moen_Tkh_Kh_D", dgTkh_Kh_D.CurrentRow.Index].Selected))

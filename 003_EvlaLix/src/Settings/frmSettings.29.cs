@@ -25,6 +25,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgMal_BKh_D_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgMal_BKh_D["Nam_Moen_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Selected == true || dgMal_BKh_D["Cd_Moen_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Selected == true)

@@ -18,11 +18,13 @@ namespace EvlaLix.Settings
 
         /// <summary>
         /// Handles a key press on the grid of accounts for duties on returned domestic purchases.
-        /// Any key on a general-ledger or detail cell opens a lookup dialog, then checks the result
+        /// Any key but an arrow key or Tab on a general-ledger or detail cell opens a lookup dialog, then checks the result
         /// against tbl_Sarfasl and clears the dependent cells of the current row.
         /// </summary>
         private void dgAV_BKh_D_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgAV_BKh_D["Nam_Moen_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Selected || dgAV_BKh_D["Cd_Moen_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Selected)

@@ -20,6 +20,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgTkh_Kh_V_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgTkh_Kh_V["Nam_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Selected ||

@@ -14,6 +14,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgMMa_Kh_V_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgMMa_Kh_V["Nam_Moen_MMa_Kh_V", dgMMa_Kh_V.CurrentRow.Index].Selected | dgMMa_Kh_V["Cd_Moen_MMa_Kh_V", dgMMa_Kh_V.CurrentRow.Index].Selected)

@@ -18,6 +18,8 @@ namespace EvlaLix.Settings
 
         private void dgMal_BKh_V_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if ((bool)(dgMal_BKh_V["Nam_Moen_Mal_BKh_V", dgMal_BKh_V.CurrentRow.Index].Selected) ||

@@ -17,6 +17,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgAV_BKh_V_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 // Code and name cells are handled alike; the current values are copied to the

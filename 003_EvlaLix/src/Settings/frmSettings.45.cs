@@ -22,6 +22,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgTkh_BKh_V_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgTkh_BKh_V["Nam_Moen_Tkh_BKh_V", dgTkh_BKh_V.CurrentRow.Index].Selected == true || dgTkh_BKh_V["Cd_Moen_Tkh_BKh_V", dgTkh_BKh_V.CurrentRow.Index].Selected == true)

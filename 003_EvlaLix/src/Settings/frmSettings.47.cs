@@ -15,6 +15,8 @@ namespace EvlaLix.Settings
 
         private void dgF_D_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgF_D["Nam_Moen_F_D", dgF_D.CurrentRow.Index].Selected == true || dgF_D["Cd_Moen_F_D", dgF_D.CurrentRow.Index].Selected == true)

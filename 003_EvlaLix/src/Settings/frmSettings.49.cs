@@ -13,12 +13,14 @@ namespace EvlaLix.Settings
     {
 
         /// <summary>
-        /// Any key press over a Moen or Tafsl cell opens the matching search dialog. Results come
+        /// Any key press but an arrow key or Tab over a Moen or Tafsl cell opens the matching search dialog. Results come
         /// back through the ClassLayer.GlobalVars fields, not through a return value, so every read
         /// of those fields must come after ShowDialog returns.
         /// </summary>
         private void dgBF_D_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 #region کد و نام حساب معین

@@ -16,6 +16,8 @@ namespace EvlaLix.Settings
     {
         private void dgMal_F_D_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 // Runs only when a ledger-account cell (code or name) of the current row is

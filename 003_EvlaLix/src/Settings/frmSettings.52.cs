@@ -12,11 +12,13 @@ namespace EvlaLix.Settings
 
 
         /// <summary>
-        /// Any key pressed on a ledger or detail cell opens the matching search dialog; the dialogs
+        /// Any key but an arrow key or Tab pressed on a ledger or detail cell opens the matching search dialog; the dialogs
         /// hand their result back through the shared Global_* fields, not through a return value.
         /// </summary>
         private void dgAV_F_D_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 // select..//

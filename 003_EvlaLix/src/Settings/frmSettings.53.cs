@@ -10,6 +10,8 @@ namespace EvlaLix.Settings
     {
         private void dgTkh_F_D_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 // A key on either general-account cell opens the general-account lookup. A key on

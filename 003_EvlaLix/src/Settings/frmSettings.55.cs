@@ -26,6 +26,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgBah_F_D_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgBah_F_D["Nam_Moen_Bah_F_D", dgBah_F_D.CurrentRow.Index].Selected || dgBah_F_D["Cd_Moen_Bah_F_D", dgBah_F_D.CurrentRow.Index].Selected)

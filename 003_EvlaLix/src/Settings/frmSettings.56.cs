@@ -14,6 +14,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgPors_F_D_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgPors_F_D["Nam_Moen_Pors_F_D", dgPors_F_D.CurrentRow.Index].Selected || dgPors_F_D["Cd_Moen_Pors_F_D", dgPors_F_D.CurrentRow.Index].Selected)

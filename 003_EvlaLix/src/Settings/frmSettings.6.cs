@@ -19,6 +19,8 @@ namespace EvlaLix.Settings
 
         private void dgKsr_Anb_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 // The key press only acts when a ledger or detail cell of the current row is

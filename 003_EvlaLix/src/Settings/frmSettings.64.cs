@@ -18,6 +18,8 @@ namespace EvlaLix.Settings
         #region Methods
         private void dgMal_F_V_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgMal_F_V[Nam_Moen_Mal_F_V.Name, dgMal_F_V.CurrentRow.Index].Selected || dgMal_F_V[Cd_Moen_Mal_F_V.Name, dgMal_F_V.CurrentRow.Index].Selected)

@@ -21,6 +21,8 @@ namespace EvlaLix.Settings
 
         private void dgAV_F_V_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgAV_F_V["Nam_Moen_AV_F_V", dgAV_F_V.CurrentRow.Index].Selected || dgAV_F_V["Cd_Moen_AV_F_V", dgAV_F_V.CurrentRow.Index].Selected)

@@ -26,6 +26,8 @@ namespace EvlaLix.Settings
 
         private void dgTkh_F_V_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 // A single key handler serves both halves of the row: the first block picks the

@@ -11,6 +11,8 @@ namespace EvlaLix.Settings
 
         private void dgPors_F_V_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 // Handles a key press on the account cells, then the sub-account cells, of the

@@ -13,13 +13,15 @@ namespace EvlaLix.Settings
     {
 
         /// <summary>
-        /// Handles key presses on the export-sales in-kind prize grid. Any key while a main (moein)
+        /// Handles key presses on the export-sales in-kind prize grid. Any key but an arrow key or Tab while a main (moein)
         /// or detail (tafsil) cell of the current row is selected opens a lookup dialog. The
         /// dialogs hand their choice back through the ClassLayer.GlobalVars fields, not return
         /// values, so these fields are read right after ShowDialog.
         /// </summary>
         private void dgJayeze_F_V_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
 

@@ -17,10 +17,12 @@ namespace EvlaLix.Settings
 
         private void dgF_Am1_KeyDown(object sender, KeyEventArgs e)
                 {
+                    if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                        return;
                     try
                     {
-                        // Any key pressed while the ledger code or name cell is selected opens the
-                        // search dialog. No particular key is filtered.
+                        // Any key but an arrow key or Tab pressed while the ledger code or name cell
+                        // is selected opens the search dialog.
                         if (dgF_Am1["Nam_Moen_F_Am1", dgF_Am1.CurrentRow.Index].Selected == true || dgF_Am1["Cd_Moen_F_Am1", dgF_Am1.CurrentRow.Index].Selected == true)
                         {
                             // The globals are seeded with the row's current values before the

@@ -17,6 +17,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgF_Am2_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgF_Am2["Nam_Moen_F_Am2", dgF_Am2.CurrentRow.Index].Selected || dgF_Am2["Cd_Moen_F_Am2", dgF_Am2.CurrentRow.Index].Selected)

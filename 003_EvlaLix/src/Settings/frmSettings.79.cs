@@ -14,6 +14,8 @@ namespace EvlaLix.Settings
 
         private void dgJaryan_Tld_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgJaryan_Tld["Nam_Moen_Jaryan_Tld", dgJaryan_Tld.CurrentRow.Index].Selected == true ||

@@ -17,12 +17,14 @@ namespace EvlaLix.Settings
     public partial class frmSettings : Form
     {
         /// <summary>
-        /// Runs on every key press in the grid, whatever the key. Values pass to and from the
+        /// Runs on every key press in the grid but an arrow key or Tab. Values pass to and from the
         /// search dialogs only through GlobalVars, so each dialog is opened only after the globals
         /// are seeded, and read back only after ShowDialog returns.
         /// </summary>
         private void dgBronSepari_Tld_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
                 if (dgBronSepari_Tld["Nam_Moen_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Selected == true ||

@@ -19,6 +19,8 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgMalyat_Khedmat_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
 
