@@ -69,8 +69,11 @@ namespace EvlaLix.Settings
                             // shown.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgMal_BKh_V["Name_tbl_Hesab_Mal_BKh_V", dgMal_BKh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgMal_BKh_V["ID_tbl_Hesab_Mal_BKh_V", dgMal_BKh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgMal_BKh_V["Cd_Tafsl_Mal_BKh_V", dgMal_BKh_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgMal_BKh_V["Name_tbl_Hesab_Mal_BKh_V", dgMal_BKh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgMal_BKh_V["ID_tbl_Hesab_Mal_BKh_V", dgMal_BKh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای مالیات برگشت از خرید وارداتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning,
