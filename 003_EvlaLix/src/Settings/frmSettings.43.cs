@@ -91,8 +91,11 @@ namespace EvlaLix.Settings
 								dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
 								if (dtSearch.Rows.Count > 0)
 								{
-									dgAV_BKh_V["Name_tbl_Hesab_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-									dgAV_BKh_V["ID_tbl_Hesab_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+									if (Convert.ToString(dgAV_BKh_V["Cd_Tafsl_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value).Trim() == "")
+									{
+										dgAV_BKh_V["Name_tbl_Hesab_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+										dgAV_BKh_V["ID_tbl_Hesab_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+									}
 								}
 								else
 									FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای عوارض برگشت از خرید وارداتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);

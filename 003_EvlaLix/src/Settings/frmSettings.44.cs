@@ -74,8 +74,11 @@ namespace EvlaLix.Settings
                         GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgAV_BKh_V["Name_tbl_Hesab_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgAV_BKh_V["ID_tbl_Hesab_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgAV_BKh_V["Cd_Tafsl_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgAV_BKh_V["Name_tbl_Hesab_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgAV_BKh_V["ID_tbl_Hesab_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else
                         {
