@@ -105,12 +105,15 @@ namespace EvlaLix.Settings
                             dtSearch = setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
                             if (dtSearch.Rows.Count > 0)
                             {
-                                // The row now points at the subsidiary account itself. The detail
-                                // block may later replace this reference with the chosen detail
-                                // account's table and ID.
-                                dgAV_F_V["Name_tbl_Hesab_AV_F_V", dgAV_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                // When no detail account remains on the row, it now points at the
+                                // subsidiary account itself. The detail block may later replace
+                                // this reference with the chosen detail account's table and ID.
+                                if (Convert.ToString(dgAV_F_V["Cd_Tafsl_AV_F_V", dgAV_F_V.CurrentRow.Index].Value).Trim() == "")
+                                {
+                                    dgAV_F_V["Name_tbl_Hesab_AV_F_V", dgAV_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
 
-                                dgAV_F_V["ID_tbl_Hesab_AV_F_V", dgAV_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                    dgAV_F_V["ID_tbl_Hesab_AV_F_V", dgAV_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                             {
