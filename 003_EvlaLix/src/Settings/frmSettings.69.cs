@@ -23,10 +23,12 @@ namespace EvlaLix.Settings
 
         private void dgBah_F_V_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+                return;
             try
             {
-                // Any key pressed on an account code or name cell opens the lookup. The key itself
-                // is not examined.
+                // Any key other than an arrow key or Tab pressed on an account code or name cell
+                // opens the lookup.
                 if (dgBah_F_V["Nam_Moen_Bah_F_V", dgBah_F_V.CurrentRow.Index].Selected == true || dgBah_F_V["Cd_Moen_Bah_F_V", dgBah_F_V.CurrentRow.Index].Selected == true)
                 {
                     // The globals carry the lookup's input and result. They are seeded with the
