@@ -68,8 +68,11 @@ namespace EvlaLix.Settings
                         // they were.
                         if (dtSearch.Rows.Count > 0)
                         {
-                            dgPors_F_V["Name_tbl_Hesab_Pors_F_V", dgPors_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
-                            dgPors_F_V["ID_tbl_Hesab_Pors_F_V", dgPors_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            if (dgPors_F_V["Cd_Tafsl_Pors_F_V", dgPors_F_V.CurrentRow.Index].Value.ToString().Trim() == "")
+                            {
+                                dgPors_F_V["Name_tbl_Hesab_Pors_F_V", dgPors_F_V.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                dgPors_F_V["ID_tbl_Hesab_Pors_F_V", dgPors_F_V.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            }
                         }
                         else FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای پورسانت بازاریاب فروش صادراتی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     }
