@@ -79,8 +79,11 @@ namespace EvlaLix.Settings
                             // row, and the table name and ID keep their previous values.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgAV_F_D["Name_tbl_Hesab_AV_F_D", dgAV_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgAV_F_D["ID_tbl_Hesab_AV_F_D", dgAV_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgAV_F_D["Cd_Tafsl_AV_F_D", dgAV_F_D.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgAV_F_D["Name_tbl_Hesab_AV_F_D", dgAV_F_D.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgAV_F_D["ID_tbl_Hesab_AV_F_D", dgAV_F_D.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                                 MsgBox.ShowMessage(0, ".حساب معین انتخاب شده برای باز عوارض فروش داخلی از سیستم حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -73,8 +73,11 @@ namespace EvlaLix.Settings
                             // keeps the code and name just written.
                             if (dtSearch.Rows.Count > 0)
                             {
-                                dgBargasht_Khedmat["Name_tbl_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
-                                dgBargasht_Khedmat["ID_tbl_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                if (dgBargasht_Khedmat["Cd_Tafsl_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Value.ToString().Trim() == "")
+                                {
+                                    dgBargasht_Khedmat["Name_tbl_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Value = "tbl_Sarfasl";
+                                    dgBargasht_Khedmat["ID_tbl_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                                }
                             }
                             else
                             {
