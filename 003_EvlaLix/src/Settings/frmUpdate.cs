@@ -284,7 +284,7 @@ namespace EvlaLix.Settings
                     bool ExistFileToUpdate = false;
 
                     var files = Directory.GetFiles(Application.StartupPath + "\\TempFile\\ScriptFiles");
-                    var sortedDescending = files.OrderBy(f => Path.GetFileName(f)).ToArray();
+                    var sortedDescending = files.OrderBy(f => int.Parse(Path.GetFileName(f).Split('.')[2])).ThenBy(f => Path.GetFileName(f)).ToArray();
 
 
                     foreach (var item in sortedDescending)
