@@ -33,6 +33,7 @@ namespace EvlaLix.Settings
         private OpenFileDialog op = new OpenFileDialog();
         private byte[] FirstLoad_pic_array = null;
         private byte[] pic_array = null;
+        private MemoryStream Stream1 = null;
         //--------------------------------- 
         private bool First_Load_Page = true;
         private bool Call_Search_TarafHesab_Page = true;
@@ -82,9 +83,8 @@ namespace EvlaLix.Settings
                     if (dtOld_User.Rows[0]["User_Em"].ToString() != null && dtOld_User.Rows[0]["User_Em"].ToString() != "")
                     {
                         FirstLoad_pic_array = (byte[])(dtOld_User.Rows[0]["User_Em"]);
-                        MemoryStream Stream1 = new MemoryStream(FirstLoad_pic_array);
+                        Stream1 = new MemoryStream(FirstLoad_pic_array);
                         pic_Emza.Image = Image.FromStream(Stream1);
-                        Stream1.Dispose();
                     }
                     else
                     {
@@ -698,6 +698,8 @@ namespace EvlaLix.Settings
         {
             dtOld_User.Dispose();
             dtSearch.Dispose();
+            if (Stream1 != null)
+                Stream1.Dispose();
 
         }
     }
