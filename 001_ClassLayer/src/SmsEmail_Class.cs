@@ -482,10 +482,8 @@ namespace ClassLayer
                     request = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["Sms_Farazsms"] ?? "https://ippanel.com/services.jspd");
 
                     request.Method = "POST";
-                    // The form body is assembled by hand. The user name, decrypted password and
-                    // message are URL-encoded, but Phones and the sender number are inserted raw,
-                    // so the quotes, brackets and "+" in Phones travel as they are.
-                    string postData = "op=send&uname=" + WebUtility.UrlEncode(dtWebService.Rows[0]["Username_WebService"].ToString()) + "&pass=" + WebUtility.UrlEncode(AZ_Encryptor_Decryptor.Decryption_Text(dtWebService.Rows[0]["Password_WebService"].ToString(), "DECRYPTION_KEY_PLACEHOLDER")) + "&message=" + WebUtility.UrlEncode(MatnSendSms) + "&to=" + Phones + "&from=" + dtWebService.Rows[0]["Number_WebService"].ToString();
+                    // The form body is assembled by hand, each value URL-encoded.
+                    string postData = "op=send&uname=" + WebUtility.UrlEncode(dtWebService.Rows[0]["Username_WebService"].ToString()) + "&pass=" + WebUtility.UrlEncode(AZ_Encryptor_Decryptor.Decryption_Text(dtWebService.Rows[0]["Password_WebService"].ToString(), "DECRYPTION_KEY_PLACEHOLDER")) + "&message=" + WebUtility.UrlEncode(MatnSendSms) + "&to=" + WebUtility.UrlEncode(Phones) + "&from=" + WebUtility.UrlEncode(dtWebService.Rows[0]["Number_WebService"].ToString());
 
                     byte[] byteArray = Encoding.UTF8.GetBytes(postData);
                     request.ContentType = "application/x-www-form-urlencoded";

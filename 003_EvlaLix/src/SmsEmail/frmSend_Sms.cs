@@ -434,7 +434,7 @@ namespace EvlaLix.SmsEmail
 
                         req.Method = "POST";
                         string formData =
-                            "op=send&uname=" + dtSearch.Rows[0]["Username_WebService"].ToString() + "&pass=" + Encript_Decript.Decryption_Text(dtSearch.Rows[0]["Password_WebService"].ToString(), "DECRYPTION_KEY_PLACEHOLDER") + "&message=" + txtMatn.Text + "&to=" + str1 + "&from=" + dtSearch.Rows[0]["Number_WebService"].ToString();
+                            "op=send&uname=" + System.Net.WebUtility.UrlEncode(dtSearch.Rows[0]["Username_WebService"].ToString()) + "&pass=" + System.Net.WebUtility.UrlEncode(Encript_Decript.Decryption_Text(dtSearch.Rows[0]["Password_WebService"].ToString(), "DECRYPTION_KEY_PLACEHOLDER")) + "&message=" + System.Net.WebUtility.UrlEncode(txtMatn.Text) + "&to=" + System.Net.WebUtility.UrlEncode(str1) + "&from=" + System.Net.WebUtility.UrlEncode(dtSearch.Rows[0]["Number_WebService"].ToString());
                         byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(formData);
                         req.ContentType = "application/x-www-form-urlencoded";
                         req.ContentLength = byteArray.Length;
