@@ -183,22 +183,22 @@ namespace EvlaLix.Tolid
                     {
                         if (dtSearch.Rows.Count > 0)
                         {
-                            // Moving average over the last stored balance: Fi is added to the
-                            // stored amount and the row quantity to the stored quantity. Example:
-                            // a stored 100 units worth 1,000,000, plus Fi 500,000 and 50 units,
+                            // Moving average over the last stored balance: the row total is added to
+                            // the stored amount and the row quantity to the stored quantity. Example: a
+                            // stored 100 units worth 1,000,000, plus a row total of 500,000 for 50 units,
                             // gives 150 units and Mnd_Fi = 1,500,000 / 150 = 10,000.
                             Aglam_Factor_class._Mnd_Megdar = (double.Parse(dtSearch.Rows[0]["Mnd_Megdar"].ToString()) + Tedad_Radif_Nahayi[i]);
                             Aglam_Factor_class._Mnd_Fi = Math.Round((double.Parse(dtSearch.Rows[0]["Mnd_Mablagh"].ToString()) +
-                                double.Parse(dg["Fi", i].Value.ToString().Replace(",", ""))) / (double.Parse(dtSearch.Rows[0]["Mnd_Megdar"].ToString()) + Tedad_Radif_Nahayi[i]));
-                            Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dtSearch.Rows[0]["Mnd_Mablagh"].ToString()) + double.Parse(dg["Fi", i].Value.ToString().Replace(",", "")));
+                                double.Parse(dg["Mablagh_Koll", i].Value.ToString().Replace(",", ""))) / (double.Parse(dtSearch.Rows[0]["Mnd_Megdar"].ToString()) + Tedad_Radif_Nahayi[i]));
+                            Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dtSearch.Rows[0]["Mnd_Mablagh"].ToString()) + double.Parse(dg["Mablagh_Koll", i].Value.ToString().Replace(",", "")));
                         }
                         else if (dtSearch1.Rows.Count > 0)
                         {
                             // Same average, but starting from the opening-balance quantity
                             // Avl_Td_Kala. It is used only when no earlier movement row exists.
                             Aglam_Factor_class._Mnd_Megdar = (double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) + Tedad_Radif_Nahayi[i]);
-                            Aglam_Factor_class._Mnd_Fi = Math.Round((double.Parse(dtSearch1.Rows[0]["Mnd_Mablagh"].ToString()) + double.Parse(dg["Fi", i].Value.ToString().Replace(",", ""))) / (double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) + Tedad_Radif_Nahayi[i]));
-                            Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dtSearch1.Rows[0]["Mnd_Mablagh"].ToString()) + double.Parse(dg["Fi", i].Value.ToString().Replace(",", "")));
+                            Aglam_Factor_class._Mnd_Fi = Math.Round((double.Parse(dtSearch1.Rows[0]["Mnd_Mablagh"].ToString()) + double.Parse(dg["Mablagh_Koll", i].Value.ToString().Replace(",", ""))) / (double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) + Tedad_Radif_Nahayi[i]));
+                            Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dtSearch1.Rows[0]["Mnd_Mablagh"].ToString()) + double.Parse(dg["Mablagh_Koll", i].Value.ToString().Replace(",", "")));
                         }
                     }
 

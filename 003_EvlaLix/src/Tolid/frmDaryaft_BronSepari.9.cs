@@ -318,15 +318,15 @@ namespace EvlaLix.Tolid
                                 Tedad_Radif_Nahayi[i];
 
 
-                            // New average = (previous balance amount + row Fi) / (previous
+                            // New average = (previous balance amount + row total) / (previous
                             // quantity + row quantity), rounded to a whole unit. For example, a
-                            // balance of 10 units worth 1,000,000, with Fi 500,000 and quantity 5,
-                            // gives 1,500,000 / 15 = 100,000. A zero denominator yields Infinity
-                            // or NaN, not an exception.
+                            // balance of 10 units worth 1,000,000, with a row total of 500,000 and
+                            // quantity 5, gives 1,500,000 / 15 = 100,000. A zero denominator yields
+                            // Infinity or NaN, not an exception.
                             Aglam_Factor_class._Mnd_Fi =
                                 Math.Round(
                                 (double.Parse(dtSearch.Rows[0]["Mnd_Mablagh"].ToString()) +
-                                double.Parse(dg["Fi", i].Value.ToString()
+                                double.Parse(dg["Mablagh_Koll", i].Value.ToString()
                                             .Replace(",", "")))
                                 /
                                 (double.Parse(dtSearch.Rows[0]["Mnd_Megdar"].ToString()) +
@@ -336,7 +336,7 @@ namespace EvlaLix.Tolid
                                Math.Round(
                                double.Parse(dtSearch.Rows[0]["Mnd_Mablagh"]
                                .ToString()) +
-                               double.Parse(dg["Fi", i].Value.ToString()
+                               double.Parse(dg["Mablagh_Koll", i].Value.ToString()
                                             .Replace(",", "")));
                         }
 
@@ -351,7 +351,7 @@ namespace EvlaLix.Tolid
                             Aglam_Factor_class._Mnd_Fi =
                                 Math.Round(
                                 (double.Parse(dtSearch1.Rows[0]["Mnd_Mablagh"].ToString()) +
-                                double.Parse(dg["Fi", i].Value.ToString()
+                                double.Parse(dg["Mablagh_Koll", i].Value.ToString()
                                              .Replace(",", "")))
                             /
                                 (double.Parse(dtSearch1.Rows[0]["Avl_Td_Kala"].ToString()) +
@@ -361,7 +361,7 @@ namespace EvlaLix.Tolid
                                Math.Round(
                                double.Parse(dtSearch1.Rows[0]["Mnd_Mablagh"]
                                .ToString()) +
-                               double.Parse(dg["Fi", i].Value.ToString()
+                               double.Parse(dg["Mablagh_Koll", i].Value.ToString()
                                .Replace(",", "")));
 
                         }
