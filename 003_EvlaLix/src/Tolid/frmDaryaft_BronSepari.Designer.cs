@@ -228,7 +228,7 @@ namespace EvlaLix.Tolid
                 if (btnSave.Enabled == true)
                     btnSave_Click(null, null);
 
-            if (System.Windows.Forms.Control.ModifierKeys == System.Windows.Forms.Keys.Control && e.KeyCode == System.Windows.Forms.Keys.S)
+            if (System.Windows.Forms.Control.ModifierKeys == System.Windows.Forms.Keys.Control && e.KeyCode == System.Windows.Forms.Keys.D)
                 if (btnDel.Enabled == true)
                     btnDel_Click(null, null);
             if (e.KeyCode == System.Windows.Forms.Keys.F3)
