@@ -332,14 +332,14 @@ namespace EvlaLix.Tolid
                         dg["Name_Anbar_Mavad", i].ReadOnly = true;
                     }
                 }
-                // For each dispatch row j, scan grid rows from index j onward and copy that row's
+                // For each dispatch row j, scan all grid rows and copy that row's
                 // issue price (Fi_Sadere) into Fi1 wherever both goods ID and warehouse ID match.
-                // The scan starts at j, not 0, so a match is found only if the grid row sits at
-                // the same position as the dispatch row or later. When several grid rows match,
+                // The scan starts at 0, so a match is found wherever the grid row sits,
+                // whatever the order of the dispatch rows. When several grid rows match,
                 // each one gets the price.
                 for (int j = 0; j < dtOld_BS_Tolid.Rows.Count; j++)
                 {
-                    for (i = j; i < dg.Rows.Count; i++)
+                    for (i = 0; i < dg.Rows.Count; i++)
                     {
                         if ((dtOld_BS_Tolid.Rows[j]["ID_tbl_Kala"].ToString() == dg["ID_tbl_Kala_Mavad", i].Value.ToString()) && (dtOld_BS_Tolid.Rows[j]["ID_tbl_Anbar"].ToString() == dg["ID_tbl_Anbar_Mavad", i].Value.ToString()))
                         {
