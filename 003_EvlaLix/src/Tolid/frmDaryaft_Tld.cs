@@ -638,8 +638,12 @@ namespace EvlaLix.Tolid
         /// </summary>
         private void txtTedad_Daryaft_Tld_TextChanged(object sender, EventArgs e)
         {
+            double tedad;
             if (txtTedad_Daryaft_Tld.Text.Trim() != string.Empty)
-                txtTedad_Daryaft_Tld.Text = Double.Parse(txtTedad_Daryaft_Tld.Text).ToString("0.####");
+            {
+                if (!txtTedad_Daryaft_Tld.Focused && Double.TryParse(txtTedad_Daryaft_Tld.Text, out tedad))
+                    txtTedad_Daryaft_Tld.Text = tedad.ToString("0.####");
+            }
             else
                 txtTedad_Daryaft_Tld.Text = "0";
         }
@@ -843,12 +847,12 @@ namespace EvlaLix.Tolid
                     if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Tedad_Daryaft_Tld"].ToString().Trim() != "")
                         countt = Double.Parse(dtSearch.Rows[0]["Tedad_Daryaft_Tld"].ToString());
 
-                    dtSearch = Daryaft_class.select("select Tedad_Daryaft_Tld from tbl_Daryaft_Tld where ID_tbl_Send_Tld =" + Int64.Parse(txtID_tbl_Send_Tld.Text.Trim()).ToString());
+                    dtSearch = Daryaft_class.select("select Tedad_Daryaft_Tld from tbl_Daryaft_Tld where ID_tbl_Daryaft_Tld =" + ID_tbl_Daryaft_Tld1.ToString());
                     countt1 = Double.Parse(dtSearch.Rows[0]["Tedad_Daryaft_Tld"].ToString());
                     if (Double.Parse(txtTedad_Daryaft_Tld.Text) > Double.Parse(dtSearch.Rows[0]["Tedad_Daryaft_Tld"].ToString()))
                         countt1 = countt1 + (Double.Parse(txtTedad_Daryaft_Tld.Text) - Double.Parse(dtSearch.Rows[0]["Tedad_Daryaft_Tld"].ToString()));
                     if (Double.Parse(txtTedad_Daryaft_Tld.Text) < Double.Parse(dtSearch.Rows[0]["Tedad_Daryaft_Tld"].ToString()))
-                        countt1 = Double.Parse(dtSearch.Rows[0]["Tedad_Daryaft_Tld"].ToString()) - Double.Parse(txtTedad_Daryaft_Tld.Text);
+                        countt1 = Double.Parse(txtTedad_Daryaft_Tld.Text);
 
                     // Rejects when the combined quantity exceeds the sent quantity.
                     if (countt + countt1 > Double.Parse(txtTedad_Send_Tld.Text))
@@ -1733,7 +1737,10 @@ namespace EvlaLix.Tolid
         private void frmDaryaft_Tld_KeyDown(object Daryafter, KeyEventArgs e)
         {
             if (ModifierKeys == Keys.Control && e.KeyCode == Keys.S && btnSave.Enabled)
+            {
+                Calculate_Fi_Masrafy_Kala();
                 btnSave_Click(null, null);
+            }
             if (e.KeyCode == Keys.F3)
                 btnSanad_Click(null, null);
             if (e.KeyCode == Keys.F8 && btnSave.Enabled)
