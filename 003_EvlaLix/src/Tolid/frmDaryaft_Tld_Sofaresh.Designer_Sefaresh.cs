@@ -76,8 +76,9 @@ public partial class frmDaryaft_Tld_Sofaresh_Sofaresh : System.Windows.Forms.For
 								+ ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString() + @" and ID_tbl_Send_Tld_Sofaresh="
 								+ Int64.Parse(txtID_tbl_Send_Tld_Sofaresh.Text).ToString());
 
-				// Rows are appended to dgFactor without clearing it first here. The first cell is
+				// dgFactor is cleared and then rows are appended to it here. The first cell is
 				// left empty, and the ids are kept in the last columns.
+				dgFactor.Rows.Clear();
 				for (int i = 0; i < dtOld_Factors.Rows.Count; i++) {
 					dgFactor.Rows.Add(
 									"",
