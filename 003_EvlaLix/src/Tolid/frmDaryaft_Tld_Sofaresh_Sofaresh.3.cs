@@ -234,11 +234,10 @@ namespace EvlaLix.Tolid
                     s1_class._Type_S1 = "سایر سیستم ها";
                     // The voucher is created as temporary (موقت), not as final.
                     s1_class._Vazyat_S1 = "موقت";
-                    // The voucher total adds the overhead amount once more on top of
-                    // Mablagh_Bahaye_Tamam_Shode, which already includes it. With overhead
-                    // 1,200,000 and a total of 2,000,000, _J_S1 is 3,200,000. The leading 0 has no
-                    // effect.
-                    s1_class._J_S1 = 0 + double.Parse(txtMblg_Haz.Text.Trim().Replace(",", "")) + Mablagh_Bahaye_Tamam_Shode;
+                    // The voucher total is Mablagh_Bahaye_Tamam_Shode, which already includes the
+                    // overhead amount. With overhead 1,200,000 and a total of 2,000,000, _J_S1 is
+                    // 2,000,000. The leading 0 has no effect.
+                    s1_class._J_S1 = 0 + Mablagh_Bahaye_Tamam_Shode;
                     s1_class._Date_C_S1 = tarikh_shamsi.miladi_to_shamsi(DateTime.Now);
                     s1_class._Time_C_S1 = DateTime.Now.ToString("HH:mm:ss");
                     s1_class._ID_tbl_Users = int.Parse(ClassLayer.GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
