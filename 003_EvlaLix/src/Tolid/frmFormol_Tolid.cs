@@ -243,7 +243,7 @@ namespace EvlaLix.Tolid
             //در ستون ردیف، شماره هر سطر از یک به بالا درج می گردد.
             dg.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
             //در ستون تعداد، اعدادی که به صورت اعشاری می باشند در گرید دیوایوایکس به صورت اعدادصحیح نمایش داده می شوند از این رو بامتد فرمتینگ سل،سعی می شود که اعداد در سل های ستون تعداد به صورت اعشاری عمومی نمایش داده شوند.
-            if (e.ColumnIndex == dg["Tedad_Formol_Tld", dg.CurrentRow.Index].ColumnIndex)
+            if (e.ColumnIndex == dg.Columns["Tedad_Formol_Tld"].Index)
             {
                 // Empty or null cells are left as they are. For example, 2.50000 is shown as
                 // "2.5", 3 is shown as "3", and 1.234567 is shown as "1.2346". A value that is not
