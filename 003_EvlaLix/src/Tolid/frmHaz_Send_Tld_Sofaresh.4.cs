@@ -22,12 +22,13 @@ namespace EvlaLix.Tolid
                     return;
                 }
 
-                // When the ledger code or name cell is selected, the ledger account is picked. The
+                // When Space is pressed on the selected ledger code or name cell, the ledger account is picked. The
                 // current code and name are copied into the shared globals first. If the dialog
                 // leaves the globals unchanged, the values written back below equal what the row
                 // already had.
-                if (dgTarafHesab_Hazine["Name_Moein_Bes", dgTarafHesab_Hazine.CurrentRow.Index].Selected
-                    || dgTarafHesab_Hazine["Code_HsMt_S2_Bes", dgTarafHesab_Hazine.CurrentRow.Index].Selected)
+                if (e.KeyCode == Keys.Space
+                    && (dgTarafHesab_Hazine["Name_Moein_Bes", dgTarafHesab_Hazine.CurrentRow.Index].Selected
+                    || dgTarafHesab_Hazine["Code_HsMt_S2_Bes", dgTarafHesab_Hazine.CurrentRow.Index].Selected))
                 {
                     // مقادیر اولیه
                     GlobalVars.Global_Code_Hesab_Sarfasl = dgTarafHesab_Hazine["Code_HsMt_S2_Bes", dgTarafHesab_Hazine.CurrentRow.Index].Value.ToString().Trim();
@@ -101,10 +102,11 @@ namespace EvlaLix.Tolid
                     LState.Text = "";
                 }
 
-                // When the detail code or name cell is selected, the detail account is picked. The
+                // When Space is pressed on the selected detail code or name cell, the detail account is picked. The
                 // ledger is checked again against the database before any detail can be chosen.
-                if (dgTarafHesab_Hazine["Name_Tafsil_Bes", dgTarafHesab_Hazine.CurrentRow.Index].Selected
-                    || dgTarafHesab_Hazine["Code_Hst_S2_Bes", dgTarafHesab_Hazine.CurrentRow.Index].Selected)
+                if (e.KeyCode == Keys.Space
+                    && (dgTarafHesab_Hazine["Name_Tafsil_Bes", dgTarafHesab_Hazine.CurrentRow.Index].Selected
+                    || dgTarafHesab_Hazine["Code_Hst_S2_Bes", dgTarafHesab_Hazine.CurrentRow.Index].Selected))
                 {
                     // With no ledger on the row, no detail account is allowed. The row is reset to
                     // table "tbl_Sarfasl" with ID "0".
