@@ -132,7 +132,7 @@ namespace EvlaLix.Tolid
                     //------
                     dtSearch = s2_class.select_Taransaction("select sum(Mblg_Bed) as Mablag_Hazine from tbl_Aglm_Haz_STld where ID_tbl_Send_Tld_Sofaresh=" + dtOld_Haz.Rows[0]["ID_tbl_Send_Tld_Sofaresh"].ToString());
                     if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Mablag_Hazine"].ToString().Trim() != "")
-                          Send_sofaresh_class._Mblg_Haz = double.Parse(dtSearch.Rows[0]["Mablag_Hazine"].ToString()) + double.Parse(dgHaz["Mblg_Bed",dgHaz.CurrentRow.Index].Value.ToString());
+                          Send_sofaresh_class._Mblg_Haz = double.Parse(dtSearch.Rows[0]["Mablag_Hazine"].ToString());
                     else Send_sofaresh_class._Mblg_Haz = double.Parse(txtMblg_Haz.Text.Replace(",", ""));
                     Send_sofaresh_class._ID_tbl_Send_Tld_Sofaresh = long.Parse(dtOld_Haz.Rows[0]["ID_tbl_Send_Tld_Sofaresh"].ToString());
                     if (Send_sofaresh_class.Update_Mblg_Haz_Taransaction() == false)
