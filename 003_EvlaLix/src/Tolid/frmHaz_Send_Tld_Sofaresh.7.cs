@@ -419,7 +419,7 @@ namespace EvlaLix.Tolid
                         s2_class._Name_tbl_Self_Hesab_S2 = "tbl_Tld_Prj";
                         s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[0]["ID_tbl_Tld_Prj"].ToString());
                         s2_class._Desc_S2 = " حساب پروژه بنام " + dtSearch.Rows[0]["Name_Tld_Prj"].ToString() + " در ارسال به تولید سفارشی به شماره " + txtNumber_Send_Tld_Sofaresh.Text + " - به خط تولید " + dtSearch.Rows[0]["Name_Khat_Tld"].ToString();
-                        s2_class._Bedehkar_S2 = Convert.ToDouble(txtMblg_Haz.Text.Trim().Replace(",", "")) + Convert.ToDouble(txtMA.Text.Trim().Replace(",", ""));
+                        s2_class._Bedehkar_S2 = Convert.ToDouble(txtMblg_Haz.Text.Trim().Replace(",", ""));
                         s2_class._Bestankar_S2 = 0;
                         s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
                         s2_class._Create_By_Frm_P_s2 = "فرم ارسال به تولید سفارشی";
