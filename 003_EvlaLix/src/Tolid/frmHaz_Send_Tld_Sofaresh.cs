@@ -79,9 +79,9 @@ namespace EvlaLix.Tolid
                 Check_After_Load();
 
                 // Adds one blank credit row whose last cell is "0", so a new record starts with a
-                // single credit line. For an existing record this row is added after the loaded
-                // one, so the grid then holds two rows.
-                dgTarafHesab_Hazine.Rows.Add("", "", "", "", "", "0");
+                // single credit line. An existing record keeps only its loaded credit row.
+                if (ID_tbl_Haz_STld_Sofaresh1 <= 0)
+                    dgTarafHesab_Hazine.Rows.Add("", "", "", "", "", "0");
             }
             catch (Exception msg)
             {
