@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System;
+using System.Collections.Generic;
 using Microsoft.Win32;
 using Point = System.Drawing.Point;
 using DorlaRex;
@@ -12,6 +13,7 @@ namespace EvlaLix.Tolid
     {
         private void btnSave_Click(Object sender, EventArgs e)
         {
+            List<int> New_Aglm_Rows = new List<int>();
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -430,6 +432,7 @@ namespace EvlaLix.Tolid
                             dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Factors("Proc_tbl_BS_Tld", "Last_ID_tbl_F_Aglm", ID_tbl_BS_Tld1, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "", this.Name);
                             //--------------------
                             dg["ID_tbl_F_Aglm", h].Value = dtSearch.Rows[0]["ID_tbl_F_Aglm"].ToString();
+                            New_Aglm_Rows.Add(h);
                         }
                         else
                             if (long.Parse(dg["ID_tbl_F_Aglm", h].Value.ToString().Trim()) > 0)
@@ -656,6 +659,8 @@ namespace EvlaLix.Tolid
                     DataLayer.DataAccessLayer.objTrans.Rollback();
                     DataLayer.DataAccessLayer.objTrans.Dispose();
                     DataLayer.DataAccessLayer.objTrans = null;
+                    foreach (int r in New_Aglm_Rows)
+                        dg["ID_tbl_F_Aglm", r].Value = "0";
                 }
                 return;
             }
