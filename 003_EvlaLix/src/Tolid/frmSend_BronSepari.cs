@@ -74,7 +74,7 @@ namespace EvlaLix.Tolid
                         }
                     }
                     xxx_For_Update = "'" + ClassLayer.GlobalVars.Global_BeginDate_SalMaly + "' AND '" + txtDt_BS_Tld.Text + "'";
-                    dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala1", long.Parse(dg["ID_tbl_Kala_Mavad", yy].Value.ToString().Trim()), int.Parse(dg["ID_tbl_Anbar_Mavad", yy].Value.ToString()), ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "One_To_Date", xxx + "@frmSend_BronSepari");
+                    dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala1", long.Parse(dg["ID_tbl_Kala_Mavad", yy].Value.ToString().Trim()), int.Parse(dg["ID_tbl_Anbar_Mavad", yy].Value.ToString()), ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "One_To_Date", xxx_For_Update + "@frmSend_BronSepari");
                     // The first check is against the balance up to the dispatch date. A dispatch
                     // can pass the year-end balance and still draw stock that only arrives later
                     // in the year.
