@@ -224,8 +224,7 @@ namespace EvlaLix.Tolid
                             // This looks up which invoice each referenced line came from. A line
                             // whose source row no longer exists returns no rows and is kept.
                             dtSearch = s1_class.select(@"select tbl_F_Aglm.ID_tbl_F from tbl_F_Aglm
-                                                    inner join tbl_F_Aglm as tbl_F_Aglm1 on tbl_F_Aglm.ID_tbl_F_Aglm=tbl_F_Aglm1.ID_tbl_F_Aglm_Ref_Sofa_Tld
-                                                    where tbl_F_Aglm.Type_tbl_F=N'tbl_F_Kh' and tbl_F_Aglm1.ID_tbl_F_Aglm_Ref_Sofa_Tld=" + long.Parse(dgMavad["ID_tbl_F_Aglm_Ref_Sofa_Tld", i].Value.ToString().Trim()));
+                                                    where tbl_F_Aglm.Type_tbl_F=N'tbl_F_Kh' and tbl_F_Aglm.ID_tbl_F_Aglm=" + long.Parse(dgMavad["ID_tbl_F_Aglm_Ref_Sofa_Tld", i].Value.ToString().Trim()));
                             if (dtSearch.Rows.Count > 0 && long.Parse(dtSearch.Rows[0]["ID_tbl_F"].ToString()) == long.Parse(dgFactor["ID_tbl_F_Kh", dgFactor.CurrentRow.Index].Value.ToString().Trim()))
                             {
                                 // A saved line (non-zero id) is also deleted from the database. An
