@@ -275,9 +275,9 @@ namespace EvlaLix.Tolid
                             return;
                         DialogResult dt = FarsiMessageBox.MsgBox.ShowMessage(0, "آیا مایل هستید تغییرات ارسال تولید جاری ثبت گردد؟", "پرســـش؟", "انصراف", "خیر", "بله", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3, MessageBoxOptions.RightAlign);
                         // On a saved record the prompt appears only while Save_Final_Factor is
-                        // "Not_Saved". Here both the Cancel and the No results call the save
-                        // handler, and the form closes only if that leaves "Is_Saved". A Yes
-                        // result keeps the form open.
+                        // "Not_Saved". Here the Cancel result calls the save handler, and the
+                        // form closes only if that leaves "Is_Saved". A No result closes without
+                        // saving, and a Yes result keeps the form open.
                         if (dt == System.Windows.Forms.DialogResult.Cancel)
                         {
                             btnSave_Click(null, null);
@@ -297,15 +297,6 @@ namespace EvlaLix.Tolid
                         }
                         else if (dt == System.Windows.Forms.DialogResult.No)
                         {
-                            btnSave_Click(null, null);
-                            if (Save_Final_Factor == "Is_Saved")
-                            {
-                            }
-                            else if (Save_Final_Factor == "Not_Saved")
-                            {
-                                e.Cancel = true;
-                                return;
-                            }
                         }
                     }
                 }
