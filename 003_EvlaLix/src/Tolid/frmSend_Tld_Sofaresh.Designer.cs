@@ -8,6 +8,7 @@ namespace EvlaLix.Tolid
 	{
 		private void btnSave_Click(object sender, EventArgs e)
 		{
+			System.Collections.Generic.List<int> newMavadRows = new System.Collections.Generic.List<int>();
 			try
 			{
 				base.Cursor = Cursors.WaitCursor;
@@ -379,6 +380,7 @@ namespace EvlaLix.Tolid
 									}
 									this.dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Factors("Proc_tbl_Send_Tld_Sofaresh", "Last_ID_tbl_F_Aglm", this.ID_tbl_Send_Tld_Sofaresh1, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, "", "frmSend_Tld_Sofaresh");
 									this.dgMavad["ID_tbl_F_Aglm", m].Value = this.dtSearch.Rows[0]["ID_tbl_F_Aglm"].ToString();
+									newMavadRows.Add(m);
 									continue;
 								}
 								else
@@ -480,6 +482,63 @@ namespace EvlaLix.Tolid
 							double hazineDiff = double.Parse(this.txtMblg_Haz.Text.Trim().Replace(",", "")) - this.Old_Mablagh_Hazine;
 							if (this.Mablagh_Bahaye_Tamam_Shode <= 0.0 && double.Parse(this.txtMblg_Haz.Text.Trim().Replace(",", "")) - this.Old_Mablagh_Hazine <= 0.0)
 							{
+								this.Factors_send_class._ID_tbl_Send_Tld_Sofaresh = this.ID_tbl_Send_Tld_Sofaresh1;
+								if (!this.Factors_send_class.Delete_By_ID_tbl_Send_Tld_Sofaresh_Taransaction())
+								{
+									throw new Exception();
+								}
+								for (int j = 0; j < this.dgFactor.Rows.Count; j++)
+								{
+									this.dgFactor["ID_tbl_F_STld_Sofaresh", j].Value = this.ID_tbl_Send_Tld_Sofaresh1.ToString();
+									Factors_send_class._ID_tbl_Send_Tld_Sofaresh = this.ID_tbl_Send_Tld_Sofaresh1;
+									Factors_send_class._ID_tbl_F_Kh = long.Parse(this.dgFactor["ID_tbl_F_Kh", j].Value.ToString());
+									Factors_send_class._ID_tbl_SalMaly_F = int.Parse(this.dgFactor["ID_tbl_SalMaly_F", j].Value.ToString());
+									Factors_send_class._ID_tbl_SalMaly = ClassLayer.GlobalVars.Global_ID_tbl_SalMaly;
+									if (!Factors_send_class.Insert_Taransaction())
+									{
+										throw new Exception();
+									}
+								}
+								if (ClassLayer.GlobalVars.dtPeyvast_Factors != null)
+								{
+									this.files_F_class._ID_tbl_F = this.ID_tbl_Send_Tld_Sofaresh1;
+									this.files_F_class._Type_tbl_F = "tbl_Send_Tld_Sofaresh";
+									if (!this.files_F_class.delete_By_ID_And_Type_tbl_F_Taransaction())
+									{
+										throw new Exception();
+									}
+									int fileCount = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows.Count;
+									for (int k = 0; k < fileCount; k++)
+									{
+										this.files_F_class._Desc_Files_F = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Desc_Files_F"].ToString();
+										this.files_F_class._Extention_Files_F = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Extention_Files_F"].ToString();
+										this.files_F_class._Byte_Files_F = (byte[])ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Byte_Files_F"];
+										this.files_F_class._ID_tbl_F = this.ID_tbl_Send_Tld_Sofaresh1;
+										this.files_F_class._Type_tbl_F = "tbl_Send_Tld_Sofaresh";
+										if (!this.files_F_class.insert_Taransaction())
+										{
+											throw new Exception();
+										}
+									}
+								}
+								this.log_class._Log_Description = "";
+								this.log_class._Log_Description += "*ویرایش ارسال به تولید سفارشی*" + Environment.NewLine;
+								this.log_class._Log_Description = this.log_class._Log_Description + "نام خط تولید : " + this.cmbKhat_Tld.Text.Trim() + Environment.NewLine;
+								this.log_class._Log_Description = this.log_class._Log_Description + "انبار مواد : " + this.cmbAnbar_Mavad.Text.Trim() + Environment.NewLine;
+								this.log_class._Log_Description = this.log_class._Log_Description + "شماره ارسال : " + this.txtNumber_Send_Tld_Sofaresh.Text.Trim() + Environment.NewLine;
+								this.log_class._Log_Description = this.log_class._Log_Description + "مبلغ هزینه ها : " + (double.Parse(this.txtMblg_Haz.Text.Replace(",", "")) - this.Old_Mablagh_Hazine).ToString() + Environment.NewLine;
+								this.log_class._Log_Description = this.log_class._Log_Description + "تعداد ارسال : " + this.txtTedad_Send_Tld_Sofaresh.Text + Environment.NewLine;
+								string mavadLog = "";
+								for (int l = 0; l < this.dgMavad.Rows.Count; l++)
+								{
+									mavadLog = mavadLog + this.dgMavad["Name_Kala", l].Value.ToString() + " " + this.dgMavad["Tedad", l].Value.ToString() + "عدد " + this.dgMavad["Fi", l].Value.ToString() + "مبلغ _ ";
+								}
+								this.log_class._Log_Description += mavadLog;
+								this.log_class._Form_Name = "فرم ارسال به تولید سفارشی";
+								if (!this.log_class.insert1())
+								{
+									throw new Exception();
+								}
 								DataLayer.DataAccessLayer.objTrans.Commit();
 								DataLayer.DataAccessLayer.objTrans.Dispose();
 								DataLayer.DataAccessLayer.objTrans = null;
@@ -670,6 +729,12 @@ namespace EvlaLix.Tolid
 								int fileCount = 0;
 								if (ClassLayer.GlobalVars.dtPeyvast_Factors != null)
 								{
+									this.files_F_class._ID_tbl_F = this.ID_tbl_Send_Tld_Sofaresh1;
+									this.files_F_class._Type_tbl_F = "tbl_Send_Tld_Sofaresh";
+									if (!this.files_F_class.delete_By_ID_And_Type_tbl_F_Taransaction())
+									{
+										throw new Exception();
+									}
 									fileCount = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows.Count;
 									for (int k = 0; k < fileCount; k++)
 									{
@@ -736,6 +801,10 @@ namespace EvlaLix.Tolid
 				}
 				if (DataLayer.DataAccessLayer.objTrans != null)
 				{
+					foreach (int r in newMavadRows)
+					{
+						this.dgMavad["ID_tbl_F_Aglm", r].Value = "0";
+					}
 					DataLayer.DataAccessLayer.objTrans.Rollback();
 					DataLayer.DataAccessLayer.objTrans.Dispose();
 					DataLayer.DataAccessLayer.objTrans = null;
