@@ -402,7 +402,7 @@ namespace EvlaLix.Tolid
 				{
 					// The first cell is left blank. The other values must follow the dgFactor
 					// column order.
-					dgFactor.Rows.Add("", dtOld_Factors.Rows[i]["Title_SalMaly"].ToString(), dtOld_Factors.Rows[i]["N_F_Kh"].ToString(), dtOld_Factors.Rows[i]["Name_TarafHesab"].ToString(), dtOld_Factors.Rows[i]["Date_F_Kh"].ToString(), dtOld_Factors.Rows[i]["J_F_Kh"].ToString(), dtOld_Factors.Rows[i]["ID_tbl_S1"].ToString(), dtOld_Factors.Rows[i]["Desc_F_Kh"].ToString(), dtOld_Factors.Rows[i]["J_Hz_F_Kh"].ToString(), dtOld_Factors.Rows[i]["Tkh_A_F_Kh"].ToString(), dtOld_Factors.Rows[i]["Type_Kharid"].ToString(), dtOld_Factors.Rows[i]["Username"].ToString(), dtOld_Factors.Rows[i]["ID_tbl_F_Kh"].ToString(), dtOld_Factors.Rows[i]["ID_tbl_SalMaly"].ToString(), dtOld_Factors.Rows[i]["ID_tbl_F_STld_Sofaresh"].ToString());
+					dgFactor.Rows.Add("", dtOld_Factors.Rows[i]["Title_SalMaly"].ToString(), dtOld_Factors.Rows[i]["N_F_Kh"].ToString(), dtOld_Factors.Rows[i]["Name_TarafHesab"].ToString(), dtOld_Factors.Rows[i]["Date_F_Kh"].ToString(), dtOld_Factors.Rows[i]["J_F_Kh"].ToString(), dtOld_Factors.Rows[i]["ID_tbl_S1"].ToString(), dtOld_Factors.Rows[i]["Desc_F_Kh"].ToString(), dtOld_Factors.Rows[i]["J_Hz_F_Kh"].ToString(), dtOld_Factors.Rows[i]["Tkh_A_F_Kh"].ToString(), dtOld_Factors.Rows[i]["Type_Kharid"].ToString(), dtOld_Factors.Rows[i]["Username"].ToString(), dtOld_Factors.Rows[i]["ID_tbl_F_Kh"].ToString(), dtOld_Factors.Rows[i]["ID_tbl_SalMaly_F"].ToString(), dtOld_Factors.Rows[i]["ID_tbl_F_STld_Sofaresh"].ToString());
 				}
 				// Holds the saved quantity of each material line, indexed the same as the grid
 				// rows. It is sized from dtOld_Send because that query returns one row per
