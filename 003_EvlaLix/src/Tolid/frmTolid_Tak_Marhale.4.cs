@@ -43,7 +43,7 @@ namespace EvlaLix.Tolid
                                 Tedad_Radif_Nahayi1 += Tedad_Radif_Nahayi[j];
                                 // A comma is added only when ids are already collected, so the
                                 // list never starts with a separator.
-                                if (j > 0 && ID_tbl_F_Aglm1.Length > 0) ID_tbl_F_Aglm1 += ",";
+                                if (j > 0 && ID_tbl_F_Aglm1.Length > 0 && long.Parse(dg["ID_tbl_F_Aglm", j].Value.ToString().Trim()) > 0) ID_tbl_F_Aglm1 += ",";
                                 // Rows with a zero or negative line id are not saved yet and stay
                                 // out of the id list.
                                 if (long.Parse(dg["ID_tbl_F_Aglm", j].Value.ToString().Trim()) > 0) ID_tbl_F_Aglm1 += dg["ID_tbl_F_Aglm", j].Value.ToString();
