@@ -89,11 +89,11 @@ namespace EvlaLix.Tolid
                     // asking.
                     if (Close_This_Page_Without_Update == "Close_Without_Update") return;
                     DialogResult Ass = FarsiMessageBox.MsgBox.ShowMessage(0, "آیا مایل هستید تغییرات تولید تک مرحله جاری ثبت گردد؟", "پرســـش؟", "انصراف", "خیر", "بله", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3, MessageBoxOptions.RightAlign);
-                    // Both Cancel and No run the save and keep the form open if it leaves
-                    // Not_Saved; only Yes cancels the close without saving.
+                    // Cancel runs the save and keeps the form open if it leaves Not_Saved; No
+                    // closes without saving; only Yes cancels the close without saving.
                     if (Ass == DialogResult.Cancel) { btnSave_Click(null, null); if (Save_Final_Factor == "Is_Saved") { } else if (Save_Final_Factor == "Not_Saved") { e.Cancel = true; return; } }
                     else if (Ass == DialogResult.Yes) { e.Cancel = true; return; }
-                    else if (Ass == DialogResult.No) { btnSave_Click(null, null); if (Save_Final_Factor == "Is_Saved") { } else if (Save_Final_Factor == "Not_Saved") { e.Cancel = true; return; } }
+                    else if (Ass == DialogResult.No) { return; }
                 }
             }
             catch (Exception ex)
