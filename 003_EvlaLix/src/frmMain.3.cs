@@ -97,9 +97,9 @@ namespace EvlaLix
                 myrow01 = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmKala");
                 if (myrow01 == null) itmKala1.Enabled = false;
                 // Looking up the same key a second time does not change the result here. The
-                // control stays disabled as long as either lookup returns null.
+                // toolbar button follows the same key as the menu item above.
                 myrow01 = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmKala");
-                if (myrow01 == null) itmKala1.Enabled = false;
+                if (myrow01 == null) toolbtnKala.Enabled = false;
                 myrow01 = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmVahede_Save_Edit");
                 if (myrow01 == null) itmVahede_Kala.Enabled = false;
                 myrow01 = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmGroup_Save_Edit");
