@@ -123,13 +123,13 @@ namespace EvlaLix
                 {
                     dtListBahaye_Tamam_Shode = ReCreate_Bah_class.select(@"select tbl_ReC_Bah.*,tbl_Users.Username from tbl_ReC_Bah 
                                                                        inner join tbl_Users on tbl_ReC_Bah.ID_tbl_Users=tbl_Users.ID_tbl_Users
-                                                                       where tbl_ReC_Bah.ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly.ToString());
+                                                                       where tbl_ReC_Bah.ID_tbl_SalMaly=" + Global_ID_tbl_SalMaly.ToString() + " order by tbl_ReC_Bah.End_Date desc");
                     if (dtListBahaye_Tamam_Shode.Rows.Count > 0)
                     {
                         PersianCalendar Persia = new PersianCalendar();
                         // The next start date is the day after End_Date of the first returned row.
-                        // The query has no ORDER BY, so which row comes first is up to the
-                        // database. The date is split as year/month/day and read as a Persian
+                        // The query orders by End_Date descending, so the first row is the latest
+                        // calculation. The date is split as year/month/day and read as a Persian
                         // calendar date.
                         string[] Begin_Date_arr111 = dtListBahaye_Tamam_Shode.Rows[0]["End_Date"].ToString().Split('/');
                         DateTime Begin_Date_mtod111 = Persia.ToDateTime(Convert.ToInt32(Begin_Date_arr111[0]), Convert.ToInt32(Begin_Date_arr111[1]), Convert.ToInt32(Begin_Date_arr111[2]), 0, 0, 0, 0);
