@@ -72,7 +72,7 @@ namespace DorlaRex
         {
             // Ctrl+V and Ctrl+X are swallowed so pasted text cannot skip the KeyPress digit
             // filter; the context menu is not covered here.
-            if (e.Control && ((e.KeyCode == Keys.V) || (e.KeyCode == Keys.X)))
+            if (_IsDigit == true && e.Control && ((e.KeyCode == Keys.V) || (e.KeyCode == Keys.X)))
             {
                 e.SuppressKeyPress = true; // 按下Ctrl+V或Ctrl+X時，不處理該按鍵
             }
