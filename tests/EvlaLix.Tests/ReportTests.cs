@@ -111,6 +111,22 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_journal_filtered_on_a_voucher_description_prints_that_voucher_alone()
+        {
+            Company.Exec("update tbl_S1 set Desc_S1=N'فروش نسیه' where ID_tbl_S1=1");
+            using (var hub = new frmMain_Reports())
+            {
+                Assert.Empty(Company.Show(hub));
+                var journal = Open<frmHesabdary>(hub, "Daftar_Rozname");
+                Assert.Empty(Dialogs.Answer(() => journal.Control<ListBox>("ListDafater_Hesabdary").SelectedItem = "شرح سند"));
+                journal.Type("txtStr_Mosavi", "فروش نسیه");
+                DataTable rows = Print(() => Click(journal.Control<ToolStrip>("toolStrip1"))).Single();
+                Assert.Equal(new[] { "1 500000 0", "1 0 500000" },
+                    rows.Rows.Cast<DataRow>().Select(r => r["Number_S1"] + " " + Convert.ToDecimal(r["Bedehkar_S2"]).ToString("0") + " " + Convert.ToDecimal(r["Bestankar_S2"]).ToString("0")));
+            }
+        }
+
+        [Fact]
         public void The_party_statement_prints_the_partys_documents_with_its_balance()
         {
             using (var form = new frmReport_TarafHesab())
