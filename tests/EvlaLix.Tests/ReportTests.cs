@@ -142,6 +142,27 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_party_reports_keep_to_the_chosen_goods()
+        {
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa) values(N'مهره',102,N'1')");
+            Company.Exec("insert into tbl_FF(ID_tbl_FF,Type_tbl_F,N_F,ID_tbl_TarafHesab,Dt_F,ID_tbl_SalMaly,ID_tbl_Users) values(1,N'tbl_FF',1,2,N'1405/01/10',1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,M_KHLS,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly)
+                values(2,1,6,90000,1,N'tbl_FF',0,1),(2,1,7,70000,1,N'tbl_F_Kh',0,1)");
+            using (var form = new frmReport_TarafHesab())
+            {
+                Assert.Empty(Company.Show(form));
+                var list = form.Control<TreeView>("PrintList");
+                form.Type("txtID_tbl_Kala", "2");
+                list.SelectedNode = list.Nodes.Find("Riz_Forosh_Ba_Msh", true).Single();
+                DataTable rows = Print(() => form.Control<Button>("btnPrint").PerformClick()).Single();
+                Assert.Equal(new[] { "مهره 6" }, rows.Rows.Cast<DataRow>().Select(r => r["Name_Kala"] + " " + Convert.ToDecimal(r["Tedad"]).ToString("0")));
+                list.SelectedNode = list.Nodes.Find("Riz_Kharid_Ba_Tamin", true).Single();
+                rows = Print(() => form.Control<Button>("btnPrint").PerformClick()).Single();
+                Assert.Equal(new[] { "مهره 7" }, rows.Rows.Cast<DataRow>().Select(r => r["Name_Kala"] + " " + Convert.ToDecimal(r["Tedad"]).ToString("0")));
+            }
+        }
+
+        [Fact]
         public void The_warehouse_reports_print_the_stock_by_warehouse_and_the_suppliers_of_each_goods()
         {
             using (var hub = new frmMain_Reports())
