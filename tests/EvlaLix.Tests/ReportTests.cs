@@ -163,6 +163,24 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_party_statement_searched_by_description_keeps_to_the_party()
+        {
+            Voucher(3, "1405/01/25", (3, 0, 90000), (0, 90000, 0));
+            Company.Exec("update tbl_S2 set Desc_S2=N'تسویه' where ID_tbl_S1 in (2,3)");
+            using (var form = new frmReport_TarafHesab())
+            {
+                Assert.Empty(Company.Show(form));
+                var list = form.Control<TreeView>("PrintList");
+                list.SelectedNode = list.Nodes.Find("Sorathesab_TarafHesab", true).Single();
+                form.Type("txtID_tbl_TarafHesab", "2");
+                form.Type("txtDesc", "تسویه");
+                DataTable rows = Print(() => form.Control<Button>("btnPrint").PerformClick()).Single();
+                Assert.Equal(new[] { "2 علی رضایی 200000" },
+                    rows.Rows.Cast<DataRow>().Select(r => r["Number_S1"] + " " + r["Name_TarafHesab"] + " " + Convert.ToDecimal(r["Bestankar_S2"]).ToString("0")));
+            }
+        }
+
+        [Fact]
         public void The_warehouse_reports_print_the_stock_by_warehouse_and_the_suppliers_of_each_goods()
         {
             using (var hub = new frmMain_Reports())
