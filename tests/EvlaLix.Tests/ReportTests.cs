@@ -181,6 +181,22 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_issue_voucher_report_keeps_to_the_chosen_receiver()
+        {
+            Company.Exec("insert into tbl_HV(N_HV,Typ_HV,ID_tbl_Anbar,ID_tbl_Taraf_T_Girande,Dt_HV,ID_tbl_SalMaly,ID_tbl_Users) values(N'1',N'Enteghal',1,2,N'1405/01/12',1,1),(N'2',N'Enteghal',1,3,N'1405/01/14',1,1)");
+            Company.Exec("insert into tbl_F_Aglm_Rsd_HV(ID_tbl_Kala,ID_tbl_Anbar,Tedad,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values(1,1,3,1,N'tbl_HV',1),(1,1,5,2,N'tbl_HV',1)");
+            using (var hub = new frmMain_Reports())
+            {
+                Assert.Empty(Company.Show(hub));
+                var form = Open<frmTaminKonandegan_Anbar>(hub, "HAnbar_A4");
+                form.Control<ListBox>("ListReport_Anbar").SelectedItem = "تحویل گیرنده";
+                form.Type("txtStr_Mosavi", "علی رضایی");
+                DataTable rows = Print(() => Click(form.Control<ToolStrip>("toolStrip1"))).Single();
+                Assert.Equal(new[] { "1 علی رضایی 3" }, rows.Rows.Cast<DataRow>().Select(r => r["N_HV"] + " " + r["Name_TarafHesab"] + " " + Convert.ToDecimal(r["Tedad"]).ToString("0")));
+            }
+        }
+
+        [Fact]
         public void The_warehouse_reports_print_the_stock_by_warehouse_and_the_suppliers_of_each_goods()
         {
             using (var hub = new frmMain_Reports())
