@@ -197,6 +197,21 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_searched_user_log_prints_only_the_years_entries()
+        {
+            Company.Exec(@"insert into tbl_Log(ID_tbl_Log,Log_Date,Log_Description,Form_Name,ID_tbl_Users,ID_tbl_SalMaly)
+                values(1,N'1405/01/01',N'ورود',N'frmMain',1,1),(2,N'1404/01/01',N'خروج',N'frmMain',1,2),(3,N'1405/01/02',N'خروج',N'frmMain',1,1)");
+            using (var form = new frmReport_User1())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<ComboBox>("cmbSearch").SelectedIndex = 1;
+                form.Type("TSearch1", "frmMain");
+                DataTable rows = Print(() => form.Control<Button>("btnPrint_List").PerformClick()).Single();
+                Assert.Equal(new[] { "3 خروج", "1 ورود" }, rows.Rows.Cast<DataRow>().Select(r => r["ID_tbl_Log"] + " " + r["Log_Description"]));
+            }
+        }
+
+        [Fact]
         public void The_warehouse_reports_print_the_stock_by_warehouse_and_the_suppliers_of_each_goods()
         {
             using (var hub = new frmMain_Reports())
