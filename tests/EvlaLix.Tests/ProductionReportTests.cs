@@ -93,5 +93,25 @@ namespace EvlaLix.Tests
                     rows.Rows.Cast<DataRow>().Select(row => row["Number_Send_Tld"] + ":" + row["Typee"]));
             }
         }
+
+        [Fact]
+        public void The_receipt_detail_keeps_the_product_name_once_the_warehouse_field_was_opened()
+        {
+            using (var form = new frmTolid("Riz_Daryaft_Tld_Anboh_Ba_Kal", "گزارش ریز محصول دریافتی"))
+            {
+                Assert.Empty(Company.Show(form));
+                var list = form.Control<ListBox>("ListKala_Daryaft");
+                list.SelectedItem = "نام محصول دریافتی";
+                form.Type("txtStr_Mosavi", "میز");
+                list.SelectedItem = "نام انبار دریافت محصول";
+                Assert.Equal("", form.Control<TextBox>("txtStr_Mosavi").Text);
+                var toolStrip = form.Control<ToolStrip>("toolStrip1");
+                Assert.Equal(new[] { "گزارش ریز محصول دریافتی - از تولید انبوه - بر اساس محصول" }, Dialogs.Answer(toolStrip.Items["tolBtn_Report"].PerformClick));
+                DataTable rows = (DataTable)typeof(frmTolid).GetField("dtSearch", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Assert.Equal(new object[] { 1L, "میز", "انبار مواد", 2m }, new object[] { System.Convert.ToInt64(rows.Rows[0]["Number_Daryaft_Tld"]),
+                    rows.Rows[0]["Name_Kala"], rows.Rows[0]["Name_Anbar"], System.Convert.ToDecimal(rows.Rows[0]["Tedad_Daryaft_Tld"]) });
+                Assert.Single(rows.Rows);
+            }
+        }
     }
 }
