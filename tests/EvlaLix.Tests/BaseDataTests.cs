@@ -297,6 +297,23 @@ namespace EvlaLix.Tests
             }
         }
 
+        [Fact]
+        public void A_ledger_name_refused_as_taken_is_saved_once_changed()
+        {
+            using (var form = new frmTreeView_Sarfasl())
+            {
+                Assert.Empty(Company.Show(form));
+                var tree = form.Control<TreeView>("treeSarfasl");
+                TreeNode group = tree.Nodes.Cast<TreeNode>().Single(node => node.Text.StartsWith("11_"));
+                Assert.Empty(Dialogs.Answer(() => tree.SelectedNode = group.Nodes.Cast<TreeNode>().Single(node => node.Text.StartsWith("1101_"))));
+                form.Type("TName_Hesab", "حساب ها و اسناد دریافتنی تجاری");
+                Assert.Equal(new[] { ".نام وارد شده برای حساب قبلا در لیست سرفصل های حسابداری به ثبت رسیده است" }, form.Press("btnSave"));
+                form.Type("TName_Hesab", "موجودی نقد");
+                Assert.Equal(new[] { ".اطلاعات حساب با موفقیت ثبت گردید" }, form.Press("btnSave"));
+            }
+            Assert.Equal("موجودی نقد", Company.Read("select Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'1101'").Rows[0][0]);
+        }
+
         /// <summary>The bank account 110101001 of the unnamed bank and branch, under its ledger.</summary>
         private static void BankAccount()
         {
