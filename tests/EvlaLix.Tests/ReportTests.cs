@@ -253,5 +253,24 @@ namespace EvlaLix.Tests
                 viewer.Close();
             }
         }
+
+        [Fact]
+        public void The_marketers_uncleared_cheques_filtered_by_user_are_the_uncleared_ones()
+        {
+            // a sale of marketer 3 paid by receipt 1 with a passed and an unpassed cheque
+            Company.Exec(@"insert into tbl_FF(Type_tbl_F,N_F,ID_tbl_TarafHesab,ID_tbl_Bzy,J_F,BG_F,Dt_F,Spnd_F,ID_tbl_DA,ID_tbl_SalMaly,ID_tbl_Users)
+                values(N'tbl_FF',1,2,3,500000,0,N'1405/01/10',0,1,1,1)");
+            Company.Exec(@"insert into tbl_Daryaft_Chek(ID_tbl_TarafHesab,Shomare_Chek,Mablagh_Chek,Dt_S_Chek,ID_tbl_DA,L_rdoPersian_V_Ch,ID_tbl_SalMaly,ID_tbl_Users)
+                values(2,N'111',200000,N'1405/02/01',1,N'پاس شده',1,1),(2,N'222',300000,N'1405/03/01',1,N'پاس نشده',1,1)");
+            using (var form = new frmTransaction_Maly_Bzy())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtID_tbl_TarafHesab_Bzy", "3");
+                Assert.Empty(form.Press("btnRefresh"));
+                Assert.Empty(Dialogs.Answer(() => form.Control<CheckBox>("chkUser_PNashode").Checked = true));
+                Assert.Equal(new[] { "222 300000" }, form.Control<DataGridView>("dgPNashode").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Shomare_Chek_dgPNashode"].Value + " " + Convert.ToDecimal(r.Cells["Mablagh_Chek_dgPNashode"].Value).ToString("0")));
+            }
+        }
     }
 }
