@@ -294,6 +294,20 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_instalment_plans_picker_of_sales_returns_lists_the_returns_left_to_pay()
+        {
+            // two sales returns of the party, the second settled
+            Company.Exec(@"insert into tbl_FBB(ID_tbl_FBB,Type_tbl_F,N_FBB,ID_tbl_TarafHesab,J_F_FBB,BG_FBB,Dt_FBB,ID_tbl_G1,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,N'tbl_FBB',1,2,300000,300000,N'1405/02/20',0,1,1),(2,N'tbl_FBB',2,2,100000,0,N'1405/02/21',0,1,1)");
+            using (var picker = new Search_Select.frmSearch_For_Gest("tbl_FBB", "Called_For_Create_Gest"))
+            {
+                Assert.Empty(Company.Show(picker));
+                Assert.Equal(new[] { "1 300000 بازرگانی نوین" }, picker.Control<DataGridView>("DG").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["N_F_Kh"].Value + " " + Convert.ToDecimal(r.Cells["BAG_F_Kh"].Value).ToString("0") + " " + r.Cells["Name_TarafHesab"].Value));
+            }
+        }
+
+        [Fact]
         public void An_instalment_plan_whose_rounded_shares_come_to_more_than_the_sale_takes_the_excess_off_the_first_instalment()
         {
             Account(null, "410206", "درآمد بهره اقساط");
