@@ -272,5 +272,23 @@ namespace EvlaLix.Tests
                     .Select(r => r.Cells["Shomare_Chek_dgPNashode"].Value + " " + Convert.ToDecimal(r.Cells["Mablagh_Chek_dgPNashode"].Value).ToString("0")));
             }
         }
+
+        [Fact]
+        public void The_marketers_sales_detail_of_settled_invoices_lists_the_settled_ones()
+        {
+            // marketer 3's sales: invoice 1 (the 4 screws above) settled, invoice 2 of 2 screws still owed
+            Company.Exec(@"insert into tbl_FF(ID_tbl_FF,Type_tbl_F,N_F,ID_tbl_TarafHesab,ID_tbl_Bzy,J_F,BG_F,Dt_F,Conred_F,Spnd_F,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,N'tbl_FF',1,2,3,60000,0,N'1405/01/10',0,0,1,1),(2,N'tbl_FF',2,2,3,30000,30000,N'1405/01/12',0,0,1,1)");
+            Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,M_KHLS,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values(1,1,2,30000,2,N'tbl_FF',0,1)");
+            using (var form = new frmTransaction_Maly_Bzy())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtID_tbl_TarafHesab_Bzy", "3");
+                form.Control<TabControl>("tabControl1").SelectedTab = form.Control<TabPage>("tabPage4");
+                form.Control<RadioButton>("rdo5_DetilForosh").Checked = true;
+                DataTable rows = Print(() => form.Control<Button>("btnPrint_DetilForosh").PerformClick()).Single();
+                Assert.Equal(new[] { "1 4" }, rows.Rows.Cast<DataRow>().Select(r => r["N_F"] + " " + Convert.ToDecimal(r["Tedad"]).ToString("0")));
+            }
+        }
     }
 }
