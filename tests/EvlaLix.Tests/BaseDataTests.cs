@@ -332,6 +332,24 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void An_account_class_takes_a_ticked_ledger_without_its_unticked_bank_account()
+        {
+            BankAccount();
+            Company.Exec("insert into tbl_Tbg_Sarfasl(Code_Tbg_Sarfasl,Name_Tbg_Sarfasl) values(N'1',N'نقدینگی')");
+            using (var form = new frmTreeView_Sarfasl())
+            {
+                Assert.Empty(Company.Show(form));
+                var classes = form.Control<TreeView>("treeTabage");
+                Assert.Empty(Dialogs.Answer(() => classes.SelectedNode = classes.Nodes[0]));
+                TreeNode ledger = form.Control<TreeView>("treeSarfasl").Nodes.Find("tbl_Sarfasl/3", true).Single();
+                ledger.Checked = true;
+                Assert.False(ledger.Nodes.Find("tbl_Hesab/1", false).Single().Checked);
+                Assert.Equal(new[] { ".طبقه حساب ها با موفقیت ثبت گردید" }, form.Press("btnUpdate_Tabage_Hesab"));
+            }
+            Assert.Equal(new object[] { 3L, "tbl_Sarfasl" }, Company.Read("select ID_tbl,Type_tbl from tbl_Lnk_Tbg_Sarfasl").Rows.Cast<DataRow>().Single().ItemArray);
+        }
+
+        [Fact]
         public void A_bank_account_is_deleted_once_no_reconciliation_holds_it()
         {
             BankAccount();
