@@ -107,6 +107,22 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_user_list_is_exported_with_each_users_state()
+        {
+            Company.Exec("insert into tbl_Users(Username,Password,ID_tbl_TarafHesab,Permission,Date_User,State_User) values(N'maryam',N'',2,N'حسابدار',N'1405/02/01',0)");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            using (var list = new frlmList_Users())
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Equal(new[] { "فایل با موفقیت ذخیره گردید" }, list.Press("btnExport_Excel", file));
+            }
+            var cells = new Microsoft.Office.Interop.Excel.Application().Workbooks.Open(file).ActiveSheet.Cells;
+            Func<int, int, string> cell = (row, column) => ((Microsoft.Office.Interop.Excel.Range)cells[row, column]).Value2.ToString();
+            // the one listed user (admin has no party): name, type, party, date and, under "فعال", her state
+            Assert.Equal(new[] { "maryam", "حسابدار", "مریم احمدی", "1405/02/01", "False" }, new[] { cell(2, 1), cell(2, 2), cell(2, 3), cell(2, 6), cell(2, 7) });
+        }
+
+        [Fact]
         public void A_backup_is_written_to_the_chosen_folder_and_restoring_it_brings_back_a_row_deleted_since()
         {
             string folder = Path.Combine(Path.GetTempPath(), "evlalix-backup-" + Guid.NewGuid().ToString("N"));
