@@ -326,6 +326,28 @@ namespace EvlaLix.Tests
             .Select(r => string.Join(" ", r.ItemArray.Select(v => v is decimal d ? d.ToString("0") : v.ToString()))).ToArray();
 
         [Fact]
+        public void A_new_year_after_one_ending_before_a_leap_year_is_saved_with_the_dates_the_form_proposes()
+        {
+            // the years run to 1407/12/29; the next, 1408, is a leap year (its Esfand has 30 days)
+            Company.Exec(@"insert into tbl_SalMaly(Title_SalMaly,BeginDate_SalMaly,EndDate_SalMaly,ID_tbl_SalMaly_Set_To_Start_Software,ID_tbl_Users)
+                values(N'1406',N'1406/01/01',N'1406/12/29',0,1),(N'1407',N'1407/01/01',N'1407/12/29',0,1)");
+            var main = new frmMain();
+            try
+            {
+                Company.Show(main);
+                using (var form = new EvlaLix.Settings.frmSal_Maly(0))
+                {
+                    Assert.Empty(Company.Show(form));
+                    form.Type("txtTitle_SalMaly", "1408");
+                    Assert.Empty(form.Press("btnSave"));
+                }
+            }
+            finally { main.Hide(); main.Dispose(); }
+            // the day after 1407/12/29 to the day before 1409/01/01: 6 x 31 + 5 x 30 + 30 = 366 days, 365 days apart
+            Assert.Equal(new[] { "1408/01/01 1408/12/30" }, Lines("select BeginDate_SalMaly,EndDate_SalMaly from tbl_SalMaly where Title_SalMaly=N'1408'"));
+        }
+
+        [Fact]
         public void The_year_is_closed_and_the_next_year_opens_with_its_balances_and_stock_apart_from_the_old_years_vouchers()
         {
             // 1405: ten screws bought at 100 into warehouse 1 on credit (voucher 1, made permanent) and ten at 200 into warehouse 2 (invoice 2,
