@@ -348,6 +348,36 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_latest_year_deleted_from_the_list_takes_its_goods_figures_and_leaves_the_active_years()
+        {
+            var main = new frmMain();
+            try
+            {
+                Company.Show(main);
+                using (var form = new EvlaLix.Settings.frmSal_Maly(0))
+                {
+                    Assert.Empty(Company.Show(form));
+                    form.Type("txtTitle_SalMaly", "1406");
+                    form.Type("txtBeginDate_SalMaly", "1406/01/01");
+                    form.Type("txtEndDate_SalMaly", "1406/12/29");
+                    Assert.Empty(form.Press("btnSave"));
+                }
+                // back in 1405, the active year; a good's opening of 20 in each year
+                Year("1405");
+                Company.Exec("insert into tbl_TF_Kala(ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,ID_tbl_SalMaly) values(1,1,20,900,1),(1,1,20,900,2)");
+                using (var list = new EvlaLix.Settings.frmList_SalMaly())
+                {
+                    Assert.Empty(Company.Show(list));
+                    Assert.Equal(new[] { "سال مالی مورد نظر حذف می شود آیا مطمئن هستید" },
+                        Dialogs.Answer(() => BaseTablesTests.ClickCell(list.Control<DataGridView>("dg"), 1, "clmDel"), "بله"));
+                }
+            }
+            finally { main.Hide(); main.Dispose(); }
+            Assert.Equal(new[] { "1405" }, Lines("select Title_SalMaly from tbl_SalMaly"));
+            Assert.Equal(new[] { "1 20" }, Lines("select ID_tbl_SalMaly,Avl_Td_Kala from tbl_TF_Kala"));
+        }
+
+        [Fact]
         public void The_year_is_closed_and_the_next_year_opens_with_its_balances_and_stock_apart_from_the_old_years_vouchers()
         {
             // 1405: ten screws bought at 100 into warehouse 1 on credit (voucher 1, made permanent) and ten at 200 into warehouse 2 (invoice 2,
