@@ -186,6 +186,28 @@ namespace EvlaLix.Tests
             Assert.Equal(true, Company.Read("select chkPrint_Date from tbl_Settings where ID_tbl_Settings=1").Rows[0][0]);
         }
 
+        [Fact]
+        public void The_service_tax_account_keeps_its_detail_account_when_its_ledger_picker_is_closed_unchanged()
+        {
+            // the service-invoice tax account set to ledger 310302 with its detail account 310302001
+            long detail = Convert.ToInt64(Company.Read("select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'310302001'").Rows[0][0]);
+            Company.Exec(@"update tbl_Settings set Cd_Moen_Hesab_Mal_Khed=N'310302',Cd_Tafsl_Hesab_Mal_Khed=N'310302001',
+                Name_tbl_Hesab_Mal_Khed=N'tbl_Sarfasl',ID_tbl_Hesab_Mal_Khed=@p0 where ID_tbl_Settings=1", detail);
+            using (var form = new frmSettings())
+            {
+                Assert.Empty(Company.Show(form));
+                // the ledger cell double-clicked and its picker closed unchanged
+                var grid = form.Control<DataGridView>("dgMalyat_Khedmat");
+                grid.CurrentCell = grid["Cd_Moen_Hesab_Mal_Khed", 0];
+                Assert.Single(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) }), "بازگشت (Esc)"));
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ثبت گردید" }, form.Press("btnSave"));
+            }
+            // the account stays on the detail account's row, not on ledger 310302's
+            Assert.Equal(new object[] { "310302", "310302001", "tbl_Sarfasl", detail }, Company.Read(@"select Cd_Moen_Hesab_Mal_Khed,Cd_Tafsl_Hesab_Mal_Khed,
+                Name_tbl_Hesab_Mal_Khed,ID_tbl_Hesab_Mal_Khed from tbl_Settings where ID_tbl_Settings=1").Rows[0].ItemArray);
+        }
+
         /// <summary>
         /// frmDropBox (itmDropBox) sends a backup with the settings file that ships with the program
         /// (Database\CloudSpace); the Dropbox stand-in keeps it in DROPBOX_LOCAL_FOLDER.
