@@ -208,6 +208,22 @@ namespace EvlaLix.Tests
                 Name_tbl_Hesab_Mal_Khed,ID_tbl_Hesab_Mal_Khed from tbl_Settings where ID_tbl_Settings=1").Rows[0].ItemArray);
         }
 
+        [Fact]
+        public void An_arrow_key_on_an_account_cell_opens_no_picker_while_another_key_opens_it()
+        {
+            using (var form = new frmSettings())
+            {
+                Assert.Empty(Company.Show(form));
+                var grid = form.Control<DataGridView>("dgTkh_Kh_V");
+                grid.CurrentCell = grid["Cd_Moen_Tkh_Kh_V", 0];
+                Func<Keys, List<string>> press = key => Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new KeyEventArgs(key) }), "بازگشت (Esc)");
+                // Space on the ledger cell opens its picker (closed unchanged); the arrow key only moves on
+                Assert.Single(press(Keys.Space));
+                Assert.Empty(press(Keys.Right));
+            }
+        }
+
         /// <summary>
         /// frmDropBox (itmDropBox) sends a backup with the settings file that ships with the program
         /// (Database\CloudSpace); the Dropbox stand-in keeps it in DROPBOX_LOCAL_FOLDER.
