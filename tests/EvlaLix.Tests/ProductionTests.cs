@@ -201,5 +201,37 @@ namespace EvlaLix.Tests
             Assert.Equal(0, Company.Read("select * from tbl_Daryaft_Tld").Rows.Count);
             Assert.Equal(0, Company.Read("select * from tbl_F_Aglm where Type_tbl_F=N'tbl_Daryaft_Tld'").Rows.Count);
         }
+
+        /// <summary>
+        /// A send of 10 loaves received as 7 and then 2: the second receipt raised to 3 makes
+        /// 7 + 3 = 10, all that was sent, and is saved.
+        /// </summary>
+        [Fact]
+        public void A_receipt_raised_to_what_is_left_of_its_send_is_saved()
+        {
+            Company.Exec(@"insert into tbl_Send_Tld(Number_Send_Tld,ID_tbl_Formol_Tld,ID_tbl_Sarbar_Tld,Mablag_Sarbar,ID_tbl_S1,ID_tbl_Khat_Tld,Dt_Send_Tld,Tedad_Send_Tld,ID_tbl_SalMaly,ID_tbl_Users,Trns_F_Old,Mbg_Old_Bah)
+                           values(1,1,1,0,0,1,N'1405/02/10',10,1,1,0,0)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Tedad_Sadere,Fi_Sadere,Mablagh_Sadere,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
+                           values(1,1,1,20,20,0,20,1000,20000,80,1000,80000,1,N'tbl_Send_Tld',1)");
+            foreach (string loaves in new[] { "7", "2" })
+                using (var form = new frmDaryaft_Tld(0L))
+                {
+                    Assert.Empty(Company.Show(form));
+                    Assert.Single(Pick(form, "cmbNumber_Send_Tld", "انتخاب (Enter)"));
+                    form.Type("txtDt_Daryaft_Tld", "1405/02/11");
+                    form.Control<ComboBox>("cmbAnbar").SelectedValue = 2;
+                    form.Type("txtTedad_Daryaft_Tld", loaves);
+                    Leave(form, "txtTedad_Daryaft_Tld");
+                    Assert.Equal(new[] { ".دریافت از تولید ثبت گردید" }, form.Press("btnSave"));
+                }
+            using (var form = new frmDaryaft_Tld(2L))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtTedad_Daryaft_Tld", "3");
+                Leave(form, "txtTedad_Daryaft_Tld");
+                Assert.Equal(new[] { ".دریافت از تولید ویرایش گردید" }, form.Press("btnSave"));
+            }
+            Assert.Equal(new object[] { 7m, 3m }, Company.Read("select Tedad_Daryaft_Tld from tbl_Daryaft_Tld order by ID_tbl_Daryaft_Tld").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+        }
     }
 }
