@@ -126,6 +126,40 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void An_order_receipt_posts_a_voucher_of_its_cost_with_the_overhead_once()
+        {
+            // an order for 5 cakes: 10 of flour issued at 50,000 and an overhead of 20,000, so 70,000 in all
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار',N'1',N'110501')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'آرد',101),(N'کیک',102)");
+            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(2,1,1,1)");
+            Company.Exec("insert into tbl_Send_Tld_Sofaresh(Number_Send_Tld_Sofaresh,ID_tbl_Kala_Product,Dt_Begin,Tedad_Send_Tld_Sofaresh,ID_tbl_SalMaly,ID_tbl_Users) values(1,2,N'1405/02/10',5,1,1)");
+            Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,Tedad_Sadere,Mablagh_Sadere,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values(1,1,10,10,50000,1,N'tbl_Send_Tld_Sofaresh',0,1)");
+            Company.Exec("insert into tbl_Haz_STld_Sofaresh(Dt,ID_tbl_S1,ID_tbl_Send_Tld_Sofaresh,ID_tbl_SalMaly,ID_tbl_Users) values(N'1405/02/12',0,1,1,1)");
+            Company.Exec("insert into tbl_Aglm_Haz_STld(Mblg_Bed,Mblg_Bes,ID_tbl_Haz_STld_Sofaresh,ID_tbl_Send_Tld_Sofaresh) values(20000,20000,1,1)");
+            using (var form = new frmDaryaft_Tld_Sofaresh_Sofaresh(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                using (var timer = new Timer { Interval = 5 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        if (Form.ActiveForm != null && Form.ActiveForm.Modal && Form.ActiveForm.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid && grid.Rows.Count > 0 && grid.CurrentRow == null)
+                            grid.CurrentCell = grid.Rows[0].Cells["Number"];
+                    };
+                    timer.Start();
+                    Assert.Single(Dialogs.Answer(() => typeof(ComboBox).GetMethod("OnDropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form.Control<ComboBox>("cmbNumber_Send_Tld_Sofaresh"), new object[] { EventArgs.Empty }), "انتخاب (Enter)"));
+                }
+                form.Type("txtDt_Daryaft_Tld_Sofaresh", "1405/02/15");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            // the voucher's total is the 70,000 that its debit and its credit line each carry
+            Assert.Equal(70000m, Company.Read("select J_S1 from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Daryaft_Tld_Sofaresh)").Rows[0][0]);
+            Assert.Equal(new[] { "70000 0", "0 70000" }, Company.Read("select Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Daryaft_Tld_Sofaresh) order by ID_tbl_S2")
+                .Rows.Cast<DataRow>().Select(r => decimal.Parse(r[0].ToString()).ToString("0") + " " + decimal.Parse(r[1].ToString()).ToString("0")));
+        }
+
+        [Fact]
         public void The_first_party_group_of_the_user_is_edited_and_deleted_while_row_1_stays()
         {
             using (var form = new frmGroup_TarafHesab())
