@@ -218,6 +218,19 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_cost_price_rebuild_starts_the_day_after_the_latest_one()
+        {
+            // the spring run saved before the summer one: the next starts after 1405/06/31
+            Company.Exec(@"insert into tbl_ReC_Bah(Type_ReC_Bah,Begin_Date,End_Date,ID_tbl_SalMaly,ID_tbl_Users) values
+                (N' اصلاح بهای تمام شده برای همه کالاها',N'1405/01/01',N'1405/03/31',1,1),(N' اصلاح بهای تمام شده برای همه کالاها',N'1405/04/01',N'1405/06/31',1,1)");
+            using (var form = new frmReCreate_Bah_Kala())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("1405/07/01", form.Control<Control>("txtBegin_Date").Text);
+            }
+        }
+
+        [Fact]
         public void A_cost_price_rebuild_costs_a_sale_of_the_whole_opening_stock_at_its_whole_value()
         {
             Invoices();
