@@ -486,5 +486,56 @@ namespace EvlaLix.Tests
                 + " .در ردیف 1 ناقص می باشد " + Environment.NewLine + " .و مواد مجوز موجودی منفی را ندارد " + Environment.NewLine }, Send("1405/02/16"));
             Assert.Single(Company.Read("select * from tbl_Send_Tld_Sofaresh").Rows);
         }
+
+        /// <summary>
+        /// A cost sheet of 300,000 and 200,000 with 45,000 of tax, for an order send that has no voucher yet: the send's new
+        /// voucher debits the project 500,000 against the two cost lines. Reopened, its 200,000 line deleted leaves the send's
+        /// cost 300,000.
+        /// </summary>
+        [Fact]
+        public void A_cost_sheet_of_an_order_send_balances_the_sends_voucher_and_a_deleted_line_leaves_its_cost()
+        {
+            Goods();
+            Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Tafsir_Pazir) values(N'هزینه حمل',N'610110',3,0),(N'سایر بستانکاران',N'210190',3,0)");
+            Company.Exec("insert into tbl_Tld_Prj(Name_Tld_Prj,Code_Tld_Prj,State) values(N'سفارش نانوایی',N'1',1)");
+            Company.Exec(@"insert into tbl_Send_Tld_Sofaresh(Number_Send_Tld_Sofaresh,ID_tbl_Tld_Prj,ID_tbl_Kala_Product,ID_tbl_S1,ID_tbl_Khat_Tld,Dt_Begin,Tedad_Send_Tld_Sofaresh,Mblg_Haz,ID_tbl_SalMaly,ID_tbl_Users)
+                           values(1,1,2,0,1,N'1405/02/15',5,0,1,1)");
+            using (var form = new frmHaz_Send_Tld_Sofaresh(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Project"), "OnDropDown", EventArgs.Empty), "انتخاب (Enter)"));
+                form.Type("txtDt", "1405/02/20");
+                var party = form.Control<DataGridView>("dgTarafHesab_Hazine");
+                party.CurrentCell = party["Code_HsMt_S2_Bes", 0];
+                Assert.Single(Pick(form, () => Raise(party, "OnCellDoubleClick", new DataGridViewCellEventArgs(party.CurrentCell.ColumnIndex, 0)), "انتخاب (Enter)", value: "210190"));
+                var costs = form.Control<DataGridView>("dgHaz");
+                foreach (string amount in new[] { "300000", "200000" })
+                {
+                    Assert.Empty(form.Press("btnAdd_Haz"));
+                    int row = costs.Rows.Count - 1;
+                    costs.CurrentCell = costs["Code_HsMt_S2_Bed", row];
+                    Assert.Single(Pick(form, () => Raise(costs, "OnCellDoubleClick", new DataGridViewCellEventArgs(costs.CurrentCell.ColumnIndex, row)), "انتخاب (Enter)", value: "610110"));
+                    costs["Mblg_Bed", row].Value = amount;
+                    Raise(costs, "OnCellEndEdit", new DataGridViewCellEventArgs(costs.Columns["Mblg_Bed"].Index, row));
+                }
+                form.Control<CheckBox>("chkMA").Checked = true;
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Hesab_MA"), "OnDropDown", EventArgs.Empty), "انتخاب (F2)", value: "110601"));
+                form.Type("txtMA", "45000");
+                Raise(form.Control<TextBox>("txtMA"), "OnLeave", EventArgs.Empty);
+                Assert.Empty(form.Press("btnSave"));
+            }
+            // the project's debit is the costs alone; the tax stays on the cost sheet's own voucher
+            Assert.Equal(new object[] { "110801", 500000m, 0m, "610110", 0m, 300000m, "610110", 0m, 200000m },
+                Company.Read("select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Send_Tld_Sofaresh) order by ID_tbl_S2").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+            using (var form = new frmHaz_Send_Tld_Sofaresh(1))
+            {
+                Assert.Empty(Company.Show(form));
+                var costs = form.Control<DataGridView>("dgHaz");
+                costs.CurrentCell = costs["Mblg_Bed", 1];
+                Assert.Equal(new[] { "ردیف مورد نظر حذف می شود آیا مطمئن هستید" }, form.Press("btnDel_Haz", "بله"));
+                Assert.Equal(1, costs.Rows.Count);
+            }
+            Assert.Equal(300000m, Company.Read("select Mblg_Haz from tbl_Send_Tld_Sofaresh").Rows[0][0]);
+        }
     }
 }
