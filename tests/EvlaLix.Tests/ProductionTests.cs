@@ -233,5 +233,40 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(new object[] { 7m, 3m }, Company.Read("select Tedad_Daryaft_Tld from tbl_Daryaft_Tld order by ID_tbl_Daryaft_Tld").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
         }
+
+        /// <summary>5 loaves made on 1405/02/15 by the bread formula: its flour row takes 10 kilos.</summary>
+        private static void Produce()
+        {
+            using (var form = new frmTolid_Tak_Marhale(0L, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Single(Pick(form, "cmbFormol_Tld", "انتخاب (f2)"));
+                form.Control<RadioButton>("rdoHaz1").Checked = true;
+                form.Type("txtDt_TK_Tld", "1405/02/15");
+                form.Type("txtV_Asl_TK_Tld", "5");
+                Leave(form, "txtV_Asl_TK_Tld");
+                Assert.Equal(new[] { ".تولید تک مرحله ای ثبت گردید" }, form.Press("btnSave"));
+            }
+        }
+
+        /// <summary>
+        /// The saved production reopened, 1 kilo of its flour typed as waste (the row shows 10 - 1 = 9),
+        /// and the screen closed with "خیر" to saving the change: it closes, and the flour row keeps 10 kilos.
+        /// </summary>
+        [Fact]
+        public void A_production_closed_with_no_to_saving_keeps_its_stored_flour()
+        {
+            Produce();
+            using (var form = new frmTolid_Tak_Marhale(1L, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                DataGridView materials = form.Control<DataGridView>("dg");
+                Assert.Empty(Dialogs.Answer(() => BaseTablesTests.TypeCell(materials, 0, "TD_K_M", "1")));
+                Assert.Equal("9", materials["Tedad", 0].Value);
+                Assert.Equal(new[] { "آیا مایل هستید تغییرات تولید تک مرحله جاری ثبت گردد؟" }, Dialogs.Answer(form.Close, "خیر"));
+                Assert.True(form.IsDisposed);
+            }
+            Assert.Equal(10m, Company.Read("select Tedad from tbl_F_Aglm where Type_tbl_F=N'tbl_TK_Tld_snd'").Rows[0][0]);
+        }
     }
 }
