@@ -268,5 +268,34 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(10m, Company.Read("select Tedad from tbl_F_Aglm where Type_tbl_F=N'tbl_TK_Tld_snd'").Rows[0][0]);
         }
+
+        /// <summary>
+        /// The saved production moved a day earlier, to 1405/02/14, with a second flour row from the same
+        /// warehouse (1 kilo, the count a picked row starts with): its stock is checked without its own
+        /// saved flour row (100 kilos for 10 + 1), and both rows are saved, 10 and 1 kilo.
+        /// </summary>
+        [Fact]
+        public void A_production_moved_earlier_takes_a_second_row_of_the_same_flour()
+        {
+            Produce();
+            // the goods picker lists the active goods of a group
+            Company.Exec("insert into tbl_G_Tee(Ful_Bach_Nam) values(N'مواد غذایی')");
+            Company.Exec("update tbl_Kala set ID_tbl_G_Tee=1,St_Kala=1");
+            using (var form = new frmTolid_Tak_Marhale(1L, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtDt_TK_Tld", "1405/02/14");
+                Leave(form, "txtDt_TK_Tld");
+                Assert.Empty(form.Press("btnAdd_Row"));
+                DataGridView materials = form.Control<DataGridView>("dg");
+                Action open = () => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(materials, new object[] { new DataGridViewCellEventArgs(materials.Columns["Name_Kala_Mavad"].Index, 1) });
+                Assert.Single((List<string>)typeof(ProductionJobsTests).GetMethod("Pick", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { form, open, "انتخاب (f2)", 0, "آرد" }));
+                Assert.Equal(new object[] { "1", "1", "1" }, new[] { materials["ID_tbl_Kala_Mavad", 1].Value, materials["ID_tbl_Anbar_Mavad", 1].Value, materials["Tedad", 1].Value });
+                Assert.Equal(new[] { ".تولید تک مرحله ای ویرایش گردید" }, form.Press("btnSave"));
+            }
+            Assert.Equal(new[] { 10m, 1m }, Company.Read("select Tedad from tbl_F_Aglm where Type_tbl_F=N'tbl_TK_Tld_snd' order by ID_tbl_F_Aglm").Rows.Cast<DataRow>().Select(r => (decimal)r[0]));
+        }
     }
 }
