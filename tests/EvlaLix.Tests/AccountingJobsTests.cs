@@ -322,6 +322,22 @@ namespace EvlaLix.Tests
             ClassLayer.GlobalVars.Global_EndDate_SalMaly = year["EndDate_SalMaly"].ToString();
         }
 
+        /// <summary>A fiscal year saved from its screen with the title, and the dates where given (else those it proposes).</summary>
+        private static void SaveYear(string title, params string[] dates)
+        {
+            using (var form = new EvlaLix.Settings.frmSal_Maly(0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtTitle_SalMaly", title);
+                if (dates.Length > 0)
+                {
+                    form.Type("txtBeginDate_SalMaly", dates[0]);
+                    form.Type("txtEndDate_SalMaly", dates[1]);
+                }
+                Assert.Empty(form.Press("btnSave"));
+            }
+        }
+
         private static string[] Lines(string query, params object[] values) => Company.Read(query, values).Rows.Cast<DataRow>()
             .Select(r => string.Join(" ", r.ItemArray.Select(v => v is decimal d ? d.ToString("0") : v.ToString()))).ToArray();
 
@@ -335,12 +351,7 @@ namespace EvlaLix.Tests
             try
             {
                 Company.Show(main);
-                using (var form = new EvlaLix.Settings.frmSal_Maly(0))
-                {
-                    Assert.Empty(Company.Show(form));
-                    form.Type("txtTitle_SalMaly", "1408");
-                    Assert.Empty(form.Press("btnSave"));
-                }
+                SaveYear("1408");
             }
             finally { main.Hide(); main.Dispose(); }
             // the day after 1407/12/29 to the day before 1409/01/01: 6 x 31 + 5 x 30 + 30 = 366 days, 365 days apart
@@ -354,14 +365,7 @@ namespace EvlaLix.Tests
             try
             {
                 Company.Show(main);
-                using (var form = new EvlaLix.Settings.frmSal_Maly(0))
-                {
-                    Assert.Empty(Company.Show(form));
-                    form.Type("txtTitle_SalMaly", "1406");
-                    form.Type("txtBeginDate_SalMaly", "1406/01/01");
-                    form.Type("txtEndDate_SalMaly", "1406/12/29");
-                    Assert.Empty(form.Press("btnSave"));
-                }
+                SaveYear("1406", "1406/01/01", "1406/12/29");
                 // back in 1405, the active year; a good's opening of 20 in each year
                 Year("1405");
                 Company.Exec("insert into tbl_TF_Kala(ID_tbl_Kala,ID_tbl_Anbar,Avl_Td_Kala,Avl_Fi_Kala,ID_tbl_SalMaly) values(1,1,20,900,1),(1,1,20,900,2)");
@@ -405,14 +409,7 @@ namespace EvlaLix.Tests
             try
             {
                 Company.Show(main);
-                using (var form = new EvlaLix.Settings.frmSal_Maly(0))
-                {
-                    Assert.Empty(Company.Show(form));
-                    form.Type("txtTitle_SalMaly", "1406");
-                    form.Type("txtBeginDate_SalMaly", "1406/01/01");
-                    form.Type("txtEndDate_SalMaly", "1406/12/29");
-                    Assert.Empty(form.Press("btnSave"));
-                }
+                SaveYear("1406", "1406/01/01", "1406/12/29");
             }
             finally { main.Hide(); main.Dispose(); }
             Year("1405");

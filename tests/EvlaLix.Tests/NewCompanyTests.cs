@@ -88,15 +88,19 @@ namespace EvlaLix.Tests
             Assert.Equal(new[] { 20m, 120m, 18000m, 118000m }, new[] { cell(2, 3), cell(2, 5), cell(2, 6), cell(2, 8) }.Select(decimal.Parse));
         }
 
-        [Fact]
-        public void An_order_receipt_saved_again_unchanged_keeps_its_running_figures()
+        /// <summary>An order (send 1) for 5 cakes that took 10 of flour issued at 50,000.</summary>
+        private static void Order()
         {
-            // an order for 5 cakes that took 10 of flour issued at 50,000, so a cake costs 10,000
             Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار',N'1',N'110501')");
             Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'آرد',101),(N'کیک',102)");
             Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(2,1,1,1)");
             Company.Exec("insert into tbl_Send_Tld_Sofaresh(Number_Send_Tld_Sofaresh,ID_tbl_Kala_Product,Dt_Begin,Tedad_Send_Tld_Sofaresh,ID_tbl_SalMaly,ID_tbl_Users) values(1,2,N'1405/02/10',5,1,1)");
             Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,Tedad_Sadere,Mablagh_Sadere,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values(1,1,10,10,50000,1,N'tbl_Send_Tld_Sofaresh',0,1)");
+        }
+
+        /// <summary>A receipt of the order on 1405/02/15, the order picked from its list as a user does.</summary>
+        private static void ReceiveOrder()
+        {
             using (var form = new frmDaryaft_Tld_Sofaresh_Sofaresh(0L))
             {
                 Assert.Empty(Company.Show(form));
@@ -115,6 +119,14 @@ namespace EvlaLix.Tests
                 form.Type("txtDt_Daryaft_Tld_Sofaresh", "1405/02/15");
                 Assert.Empty(form.Press("btnSave"));
             }
+        }
+
+        [Fact]
+        public void An_order_receipt_saved_again_unchanged_keeps_its_running_figures()
+        {
+            // an order for 5 cakes that took 10 of flour issued at 50,000, so a cake costs 10,000
+            Order();
+            ReceiveOrder();
             // reopened as its list opens it and saved again unchanged: 5 at 10,000 = 50,000 stays
             using (var form = new frmDaryaft_Tld_Sofaresh_Sofaresh(1L))
             {
@@ -129,30 +141,10 @@ namespace EvlaLix.Tests
         public void An_order_receipt_posts_a_voucher_of_its_cost_with_the_overhead_once()
         {
             // an order for 5 cakes: 10 of flour issued at 50,000 and an overhead of 20,000, so 70,000 in all
-            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar,Code_Hesab_Sarfasl_Moein_Anbar) values(N'انبار',N'1',N'110501')");
-            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'آرد',101),(N'کیک',102)");
-            Company.Exec("insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(2,1,1,1)");
-            Company.Exec("insert into tbl_Send_Tld_Sofaresh(Number_Send_Tld_Sofaresh,ID_tbl_Kala_Product,Dt_Begin,Tedad_Send_Tld_Sofaresh,ID_tbl_SalMaly,ID_tbl_Users) values(1,2,N'1405/02/10',5,1,1)");
-            Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,Tedad_Sadere,Mablagh_Sadere,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values(1,1,10,10,50000,1,N'tbl_Send_Tld_Sofaresh',0,1)");
+            Order();
             Company.Exec("insert into tbl_Haz_STld_Sofaresh(Dt,ID_tbl_S1,ID_tbl_Send_Tld_Sofaresh,ID_tbl_SalMaly,ID_tbl_Users) values(N'1405/02/12',0,1,1,1)");
             Company.Exec("insert into tbl_Aglm_Haz_STld(Mblg_Bed,Mblg_Bes,ID_tbl_Haz_STld_Sofaresh,ID_tbl_Send_Tld_Sofaresh) values(20000,20000,1,1)");
-            using (var form = new frmDaryaft_Tld_Sofaresh_Sofaresh(0L))
-            {
-                Assert.Empty(Company.Show(form));
-                using (var timer = new Timer { Interval = 5 })
-                {
-                    timer.Tick += (sender, e) =>
-                    {
-                        if (Form.ActiveForm != null && Form.ActiveForm.Modal && Form.ActiveForm.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid && grid.Rows.Count > 0 && grid.CurrentRow == null)
-                            grid.CurrentCell = grid.Rows[0].Cells["Number"];
-                    };
-                    timer.Start();
-                    Assert.Single(Dialogs.Answer(() => typeof(ComboBox).GetMethod("OnDropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(form.Control<ComboBox>("cmbNumber_Send_Tld_Sofaresh"), new object[] { EventArgs.Empty }), "انتخاب (Enter)"));
-                }
-                form.Type("txtDt_Daryaft_Tld_Sofaresh", "1405/02/15");
-                Assert.Empty(form.Press("btnSave"));
-            }
+            ReceiveOrder();
             // the voucher's total is the 70,000 that its debit and its credit line each carry
             Assert.Equal(70000m, Company.Read("select J_S1 from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Daryaft_Tld_Sofaresh)").Rows[0][0]);
             Assert.Equal(new[] { "70000 0", "0 70000" }, Company.Read("select Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Daryaft_Tld_Sofaresh) order by ID_tbl_S2")

@@ -115,17 +115,7 @@ namespace EvlaLix.Tests
         {
             Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl) values(N'سربار تولید',N'210103')");
             Company.Exec("update tbl_Sarbar_Tld set Rate1=50,Cd_Moen_Sarbar=N'210103'");
-            using (var form = new frmTolid_Tak_Marhale(0L, ""))
-            {
-                Assert.Empty(Company.Show(form));
-                Assert.Single(Pick(form, "cmbFormol_Tld", "انتخاب (f2)"));
-                form.Control<RadioButton>("rdoHaz1").Checked = true;
-                form.Type("txtDt_TK_Tld", "1405/02/15");
-                form.Type("txtV_Asl_TK_Tld", "5");
-                Leave(form, "txtV_Asl_TK_Tld");
-                Assert.Equal(new[] { ".تولید تک مرحله ای ثبت گردید" }, form.Press("btnSave"));
-                Assert.Equal(new[] { "10,000", "2,150" }, new[] { form.Control<TextBox>("txtMablagh_Bahaye_Tamam_Shode").Text, form.Control<TextBox>("txtFi").Text });
-            }
+            Assert.Equal(new[] { "10,000", "2,150" }, Produce());
             const string Rows = "select ID_tbl_F_Aglm,Type_tbl_F,ID_tbl_Kala,Tedad,Fi_Ba_Haz,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F like N'tbl_TK_Tld%' order by ID_tbl_F_Aglm";
             DataTable rows = Company.Read(Rows);
             Assert.Equal(new object[] { 2L, "tbl_TK_Tld_snd", 1L, 10m, 0m, 90m, 1000m, 90000m }, rows.Rows[0].ItemArray);
@@ -234,8 +224,11 @@ namespace EvlaLix.Tests
             Assert.Equal(new object[] { 7m, 3m }, Company.Read("select Tedad_Daryaft_Tld from tbl_Daryaft_Tld order by ID_tbl_Daryaft_Tld").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
         }
 
-        /// <summary>5 loaves made on 1405/02/15 by the bread formula: its flour row takes 10 kilos.</summary>
-        private static void Produce()
+        /// <summary>
+        /// 5 loaves made on 1405/02/15 by the bread formula: its flour row takes 10 kilos. Gives the
+        /// cost and the loaf's price as the form shows them after the save.
+        /// </summary>
+        private static string[] Produce()
         {
             using (var form = new frmTolid_Tak_Marhale(0L, ""))
             {
@@ -246,6 +239,7 @@ namespace EvlaLix.Tests
                 form.Type("txtV_Asl_TK_Tld", "5");
                 Leave(form, "txtV_Asl_TK_Tld");
                 Assert.Equal(new[] { ".تولید تک مرحله ای ثبت گردید" }, form.Press("btnSave"));
+                return new[] { form.Control<TextBox>("txtMablagh_Bahaye_Tamam_Shode").Text, form.Control<TextBox>("txtFi").Text };
             }
         }
 
