@@ -6,6 +6,77 @@ namespace EvlaLix.Tolid
 {
 	public partial class frmSend_Tld_Sofaresh : Form
 	{
+		/// <summary>
+		/// Within the save's transaction: writes the send's invoice links and attachments again and logs the edit.
+		/// </summary>
+		private void Save_Factors_Files_Log()
+		{
+			this.Factors_send_class._ID_tbl_Send_Tld_Sofaresh = this.ID_tbl_Send_Tld_Sofaresh1;
+			if (!this.Factors_send_class.Delete_By_ID_tbl_Send_Tld_Sofaresh_Taransaction())
+			{
+				throw new Exception();
+			}
+			for (int j = 0; j < this.dgFactor.Rows.Count; j++)
+			{
+				this.dgFactor["ID_tbl_F_STld_Sofaresh", j].Value = this.ID_tbl_Send_Tld_Sofaresh1.ToString();
+				Factors_send_class._ID_tbl_Send_Tld_Sofaresh = this.ID_tbl_Send_Tld_Sofaresh1;
+				Factors_send_class._ID_tbl_F_Kh = long.Parse(this.dgFactor["ID_tbl_F_Kh", j].Value.ToString());
+				Factors_send_class._ID_tbl_SalMaly_F = int.Parse(this.dgFactor["ID_tbl_SalMaly_F", j].Value.ToString());
+				Factors_send_class._ID_tbl_SalMaly = ClassLayer.GlobalVars.Global_ID_tbl_SalMaly;
+				if (!Factors_send_class.Insert_Taransaction())
+				{
+					throw new Exception();
+				}
+			}
+			int fileCount = 0;
+			if (ClassLayer.GlobalVars.dtPeyvast_Factors != null)
+			{
+				this.files_F_class._ID_tbl_F = this.ID_tbl_Send_Tld_Sofaresh1;
+				this.files_F_class._Type_tbl_F = "tbl_Send_Tld_Sofaresh";
+				if (!this.files_F_class.delete_By_ID_And_Type_tbl_F_Taransaction())
+				{
+					throw new Exception();
+				}
+				fileCount = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows.Count;
+				for (int k = 0; k < fileCount; k++)
+				{
+					this.files_F_class._Desc_Files_F = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Desc_Files_F"].ToString();
+					this.files_F_class._Extention_Files_F = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Extention_Files_F"].ToString();
+					this.files_F_class._Byte_Files_F = (byte[])ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Byte_Files_F"];
+					this.files_F_class._ID_tbl_F = this.ID_tbl_Send_Tld_Sofaresh1;
+					this.files_F_class._Type_tbl_F = "tbl_Send_Tld_Sofaresh";
+					if (!this.files_F_class.insert_Taransaction())
+					{
+						throw new Exception();
+					}
+				}
+			}
+			this.log_class._Log_Description = "";
+			tbl_Log_Class logTitle = this.log_class;
+			logTitle._Log_Description += "*ویرایش ارسال به تولید سفارشی*" + Environment.NewLine;
+			tbl_Log_Class logKhat = this.log_class;
+			logKhat._Log_Description = logKhat._Log_Description + "نام خط تولید : " + this.cmbKhat_Tld.Text.Trim() + Environment.NewLine;
+			tbl_Log_Class logAnbar = this.log_class;
+			logAnbar._Log_Description = logAnbar._Log_Description + "انبار مواد : " + this.cmbAnbar_Mavad.Text.Trim() + Environment.NewLine;
+			tbl_Log_Class logNumber = this.log_class;
+			logNumber._Log_Description = logNumber._Log_Description + "شماره ارسال : " + this.txtNumber_Send_Tld_Sofaresh.Text.Trim() + Environment.NewLine;
+			tbl_Log_Class logHazine = this.log_class;
+			logHazine._Log_Description = logHazine._Log_Description + "مبلغ هزینه ها : " + (double.Parse(this.txtMblg_Haz.Text.Replace(",", "")) - this.Old_Mablagh_Hazine).ToString() + Environment.NewLine;
+			tbl_Log_Class logTedad = this.log_class;
+			logTedad._Log_Description = logTedad._Log_Description + "تعداد ارسال : " + this.txtTedad_Send_Tld_Sofaresh.Text + Environment.NewLine;
+			string mavadLog = "";
+			for (int l = 0; l < this.dgMavad.Rows.Count; l++)
+			{
+				mavadLog = mavadLog + this.dgMavad["Name_Kala", l].Value.ToString() + " " + this.dgMavad["Tedad", l].Value.ToString() + "عدد " + this.dgMavad["Fi", l].Value.ToString() + "مبلغ _ ";
+			}
+			this.log_class._Log_Description += mavadLog;
+			this.log_class._Form_Name = "فرم ارسال به تولید سفارشی";
+			if (!this.log_class.insert1())
+			{
+				throw new Exception();
+			}
+		}
+
 		private void btnSave_Click(object sender, EventArgs e)
 		{
 			System.Collections.Generic.List<int> newMavadRows = new System.Collections.Generic.List<int>();
@@ -482,63 +553,7 @@ namespace EvlaLix.Tolid
 							double hazineDiff = double.Parse(this.txtMblg_Haz.Text.Trim().Replace(",", "")) - this.Old_Mablagh_Hazine;
 							if (this.Mablagh_Bahaye_Tamam_Shode <= 0.0 && double.Parse(this.txtMblg_Haz.Text.Trim().Replace(",", "")) - this.Old_Mablagh_Hazine <= 0.0)
 							{
-								this.Factors_send_class._ID_tbl_Send_Tld_Sofaresh = this.ID_tbl_Send_Tld_Sofaresh1;
-								if (!this.Factors_send_class.Delete_By_ID_tbl_Send_Tld_Sofaresh_Taransaction())
-								{
-									throw new Exception();
-								}
-								for (int j = 0; j < this.dgFactor.Rows.Count; j++)
-								{
-									this.dgFactor["ID_tbl_F_STld_Sofaresh", j].Value = this.ID_tbl_Send_Tld_Sofaresh1.ToString();
-									Factors_send_class._ID_tbl_Send_Tld_Sofaresh = this.ID_tbl_Send_Tld_Sofaresh1;
-									Factors_send_class._ID_tbl_F_Kh = long.Parse(this.dgFactor["ID_tbl_F_Kh", j].Value.ToString());
-									Factors_send_class._ID_tbl_SalMaly_F = int.Parse(this.dgFactor["ID_tbl_SalMaly_F", j].Value.ToString());
-									Factors_send_class._ID_tbl_SalMaly = ClassLayer.GlobalVars.Global_ID_tbl_SalMaly;
-									if (!Factors_send_class.Insert_Taransaction())
-									{
-										throw new Exception();
-									}
-								}
-								if (ClassLayer.GlobalVars.dtPeyvast_Factors != null)
-								{
-									this.files_F_class._ID_tbl_F = this.ID_tbl_Send_Tld_Sofaresh1;
-									this.files_F_class._Type_tbl_F = "tbl_Send_Tld_Sofaresh";
-									if (!this.files_F_class.delete_By_ID_And_Type_tbl_F_Taransaction())
-									{
-										throw new Exception();
-									}
-									int fileCount = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows.Count;
-									for (int k = 0; k < fileCount; k++)
-									{
-										this.files_F_class._Desc_Files_F = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Desc_Files_F"].ToString();
-										this.files_F_class._Extention_Files_F = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Extention_Files_F"].ToString();
-										this.files_F_class._Byte_Files_F = (byte[])ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Byte_Files_F"];
-										this.files_F_class._ID_tbl_F = this.ID_tbl_Send_Tld_Sofaresh1;
-										this.files_F_class._Type_tbl_F = "tbl_Send_Tld_Sofaresh";
-										if (!this.files_F_class.insert_Taransaction())
-										{
-											throw new Exception();
-										}
-									}
-								}
-								this.log_class._Log_Description = "";
-								this.log_class._Log_Description += "*ویرایش ارسال به تولید سفارشی*" + Environment.NewLine;
-								this.log_class._Log_Description = this.log_class._Log_Description + "نام خط تولید : " + this.cmbKhat_Tld.Text.Trim() + Environment.NewLine;
-								this.log_class._Log_Description = this.log_class._Log_Description + "انبار مواد : " + this.cmbAnbar_Mavad.Text.Trim() + Environment.NewLine;
-								this.log_class._Log_Description = this.log_class._Log_Description + "شماره ارسال : " + this.txtNumber_Send_Tld_Sofaresh.Text.Trim() + Environment.NewLine;
-								this.log_class._Log_Description = this.log_class._Log_Description + "مبلغ هزینه ها : " + (double.Parse(this.txtMblg_Haz.Text.Replace(",", "")) - this.Old_Mablagh_Hazine).ToString() + Environment.NewLine;
-								this.log_class._Log_Description = this.log_class._Log_Description + "تعداد ارسال : " + this.txtTedad_Send_Tld_Sofaresh.Text + Environment.NewLine;
-								string mavadLog = "";
-								for (int l = 0; l < this.dgMavad.Rows.Count; l++)
-								{
-									mavadLog = mavadLog + this.dgMavad["Name_Kala", l].Value.ToString() + " " + this.dgMavad["Tedad", l].Value.ToString() + "عدد " + this.dgMavad["Fi", l].Value.ToString() + "مبلغ _ ";
-								}
-								this.log_class._Log_Description += mavadLog;
-								this.log_class._Form_Name = "فرم ارسال به تولید سفارشی";
-								if (!this.log_class.insert1())
-								{
-									throw new Exception();
-								}
+								this.Save_Factors_Files_Log();
 								DataLayer.DataAccessLayer.objTrans.Commit();
 								DataLayer.DataAccessLayer.objTrans.Dispose();
 								DataLayer.DataAccessLayer.objTrans = null;
@@ -708,71 +723,8 @@ namespace EvlaLix.Tolid
 										throw new Exception();
 									}
 								}
-								this.Factors_send_class._ID_tbl_Send_Tld_Sofaresh = this.ID_tbl_Send_Tld_Sofaresh1;
-								if (!this.Factors_send_class.Delete_By_ID_tbl_Send_Tld_Sofaresh_Taransaction())
-								{
-									throw new Exception();
-								}
-								for (int j = 0; j < this.dgFactor.Rows.Count; j++)
-								{
-									this.dgFactor["ID_tbl_F_STld_Sofaresh", j].Value = this.ID_tbl_Send_Tld_Sofaresh1.ToString();
-									Factors_send_class._ID_tbl_Send_Tld_Sofaresh = this.ID_tbl_Send_Tld_Sofaresh1;
-									Factors_send_class._ID_tbl_F_Kh = long.Parse(this.dgFactor["ID_tbl_F_Kh", j].Value.ToString());
-									Factors_send_class._ID_tbl_SalMaly_F = int.Parse(this.dgFactor["ID_tbl_SalMaly_F", j].Value.ToString());
-									Factors_send_class._ID_tbl_SalMaly = ClassLayer.GlobalVars.Global_ID_tbl_SalMaly;
-									if (!Factors_send_class.Insert_Taransaction())
-									{
-										throw new Exception();
-									}
-								}
 								this.txtFi.Text = ((this.Mablagh_Bahaye_Tamam_Shode + double.Parse(this.txtMblg_Haz.Text.Replace(",", ""))) / double.Parse(this.txtTedad_Send_Tld_Sofaresh.Text)).ToString();
-								int fileCount = 0;
-								if (ClassLayer.GlobalVars.dtPeyvast_Factors != null)
-								{
-									this.files_F_class._ID_tbl_F = this.ID_tbl_Send_Tld_Sofaresh1;
-									this.files_F_class._Type_tbl_F = "tbl_Send_Tld_Sofaresh";
-									if (!this.files_F_class.delete_By_ID_And_Type_tbl_F_Taransaction())
-									{
-										throw new Exception();
-									}
-									fileCount = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows.Count;
-									for (int k = 0; k < fileCount; k++)
-									{
-										this.files_F_class._Desc_Files_F = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Desc_Files_F"].ToString();
-										this.files_F_class._Extention_Files_F = ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Extention_Files_F"].ToString();
-										this.files_F_class._Byte_Files_F = (byte[])ClassLayer.GlobalVars.dtPeyvast_Factors.Rows[k]["Byte_Files_F"];
-										this.files_F_class._ID_tbl_F = this.ID_tbl_Send_Tld_Sofaresh1;
-										this.files_F_class._Type_tbl_F = "tbl_Send_Tld_Sofaresh";
-										if (!this.files_F_class.insert_Taransaction())
-										{
-											throw new Exception();
-										}
-									}
-								}
-								this.log_class._Log_Description = "";
-								tbl_Log_Class logTitle = this.log_class;
-								logTitle._Log_Description += "*ویرایش ارسال به تولید سفارشی*" + Environment.NewLine;
-								tbl_Log_Class logKhat = this.log_class;
-								logKhat._Log_Description = logKhat._Log_Description + "نام خط تولید : " + this.cmbKhat_Tld.Text.Trim() + Environment.NewLine;
-								tbl_Log_Class logAnbar = this.log_class;
-								logAnbar._Log_Description = logAnbar._Log_Description + "انبار مواد : " + this.cmbAnbar_Mavad.Text.Trim() + Environment.NewLine;
-								tbl_Log_Class logNumber = this.log_class;
-								logNumber._Log_Description = logNumber._Log_Description + "شماره ارسال : " + this.txtNumber_Send_Tld_Sofaresh.Text.Trim() + Environment.NewLine;
-								tbl_Log_Class logHazine = this.log_class;
-								logHazine._Log_Description = logHazine._Log_Description + "مبلغ هزینه ها : " + (double.Parse(this.txtMblg_Haz.Text.Replace(",", "")) - this.Old_Mablagh_Hazine).ToString() + Environment.NewLine;
-								tbl_Log_Class logTedad = this.log_class;
-								logTedad._Log_Description = logTedad._Log_Description + "تعداد ارسال : " + this.txtTedad_Send_Tld_Sofaresh.Text + Environment.NewLine;
-								string mavadLog = "";
-								for (int l = 0; l < this.dgMavad.Rows.Count; l++)
-								{
-									mavadLog = mavadLog + this.dgMavad["Name_Kala", l].Value.ToString() + " " + this.dgMavad["Tedad", l].Value.ToString() + "عدد " + this.dgMavad["Fi", l].Value.ToString() + "مبلغ _ ";
-								}
-								this.log_class._Log_Description += mavadLog;
-								this.log_class._Form_Name = "فرم ارسال به تولید سفارشی";
-								if (!this.log_class.insert1())
-								{
-									throw new Exception();
-								}
+								this.Save_Factors_Files_Log();
 								DataLayer.DataAccessLayer.objTrans.Commit();
 								DataLayer.DataAccessLayer.objTrans.Dispose();
 								DataLayer.DataAccessLayer.objTrans = null;
