@@ -447,6 +447,27 @@ namespace EvlaLix.Tests
             Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
         }
 
+        /// <summary>5 loaves of the project سفارش نانوایی sent to order production on the date, at 2 kilos of flour each.</summary>
+        private static List<string> SendOrder(string date)
+        {
+            using (var form = new frmSend_Tld_Sofaresh(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Kala_Product"), "OnDropDown", EventArgs.Empty), "انتخاب (f2)", value: "نان"));
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Tld_Prj"), "OnDropDown", EventArgs.Empty), "انتخاب (f2)"));
+                form.Type("txtDt_Begin", date);
+                form.Type("txtTedad_Send_Tld_Sofaresh", "5");
+                form.Control<TabControl>("tabControl2").SelectedIndex = 1;
+                Assert.Empty(form.Press("btnAdd_Mavad"));
+                var materials = form.Control<DataGridView>("dgMavad");
+                materials.CurrentCell = materials["Name_Kala", 0];
+                Assert.Single(Pick(form, () => Raise(materials, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))), "انتخاب (f2)", value: "آرد"));
+                materials["V_Asl", 0].Value = "2";
+                Raise(materials, "OnCellEndEdit", new DataGridViewCellEventArgs(materials.Columns["V_Asl"].Index, 0));
+                return form.Press("btnSave");
+            }
+        }
+
         /// <summary>
         /// 5 loaves at 2 kilos of flour sent to order production on 1405/02/15: 10 of the 100 kilos out at 1,000 (10,000).
         /// 85 kilos sold on 1405/02/20 leave 5, so a send of 10 back-dated 1405/02/16 (90 on hand then) is refused on the year's stock.
@@ -456,26 +477,7 @@ namespace EvlaLix.Tests
         {
             Goods();
             Company.Exec("insert into tbl_Tld_Prj(Name_Tld_Prj,Code_Tld_Prj,State) values(N'سفارش نانوایی',N'1',1)");
-            List<string> Send(string date)
-            {
-                using (var form = new frmSend_Tld_Sofaresh(0))
-                {
-                    Assert.Empty(Company.Show(form));
-                    Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Kala_Product"), "OnDropDown", EventArgs.Empty), "انتخاب (f2)", value: "نان"));
-                    Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Tld_Prj"), "OnDropDown", EventArgs.Empty), "انتخاب (f2)"));
-                    form.Type("txtDt_Begin", date);
-                    form.Type("txtTedad_Send_Tld_Sofaresh", "5");
-                    form.Control<TabControl>("tabControl2").SelectedIndex = 1;
-                    Assert.Empty(form.Press("btnAdd_Mavad"));
-                    var materials = form.Control<DataGridView>("dgMavad");
-                    materials.CurrentCell = materials["Name_Kala", 0];
-                    Assert.Single(Pick(form, () => Raise(materials, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))), "انتخاب (f2)", value: "آرد"));
-                    materials["V_Asl", 0].Value = "2";
-                    Raise(materials, "OnCellEndEdit", new DataGridViewCellEventArgs(materials.Columns["V_Asl"].Index, 0));
-                    return form.Press("btnSave");
-                }
-            }
-            Assert.Empty(Send("1405/02/15"));
+            Assert.Empty(SendOrder("1405/02/15"));
             Assert.Equal(new object[] { "1405/02/15", 5m, 1L, 1, 10m, 1000m, 10000m }, Company.Read(@"select Dt_Begin,Tedad_Send_Tld_Sofaresh,ID_tbl_Kala,ID_tbl_Anbar,Tedad,Fi_Sadere,Mablagh_Sadere
                 from tbl_Send_Tld_Sofaresh inner join tbl_F_Aglm on ID_tbl_F=ID_tbl_Send_Tld_Sofaresh and Type_tbl_F=N'tbl_Send_Tld_Sofaresh'").Rows[0].ItemArray);
             WarehouseJobsTests.Sales_Accounts();
@@ -483,8 +485,28 @@ namespace EvlaLix.Tests
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'بازرگانی نوین',1001)");
             Assert.Empty(WarehouseJobsTests.Sell("بازرگانی نوین", "1405/02/20", "آرد", "85"));
             Assert.Equal(new[] { " موجودی مواد اولیه جهت ارسال به تولید سفارشی " + Environment.NewLine + " در حالت کلی " + Environment.NewLine
-                + " .در ردیف 1 ناقص می باشد " + Environment.NewLine + " .و مواد مجوز موجودی منفی را ندارد " + Environment.NewLine }, Send("1405/02/16"));
+                + " .در ردیف 1 ناقص می باشد " + Environment.NewLine + " .و مواد مجوز موجودی منفی را ندارد " + Environment.NewLine }, SendOrder("1405/02/16"));
             Assert.Single(Company.Read("select * from tbl_Send_Tld_Sofaresh").Rows);
+        }
+
+        /// <summary>
+        /// An order send with one stored attachment, reopened and saved twice: the send keeps that one attachment.
+        /// </summary>
+        [Fact]
+        public void An_order_send_saved_twice_keeps_its_one_attachment()
+        {
+            Goods();
+            Company.Exec("insert into tbl_Tld_Prj(Name_Tld_Prj,Code_Tld_Prj,State) values(N'سفارش نانوایی',N'1',1)");
+            Assert.Empty(SendOrder("1405/02/15"));
+            Company.Exec("insert into tbl_Files_F(Desc_Files_F,Extention_Files_F,Byte_Files_F,ID_tbl_F,Type_tbl_F) values(N'رسید',N'.pdf',@p0,1,N'tbl_Send_Tld_Sofaresh')", new byte[] { 1, 2 });
+            using (var form = new frmSend_Tld_Sofaresh(1))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal("ارسال به تولید سفارشی ویرایش گردید.", form.Control<Label>("LState").Text);
+            }
+            Assert.Equal(new[] { "رسید" }, Company.Read("select Desc_Files_F from tbl_Files_F where ID_tbl_F=1 and Type_tbl_F=N'tbl_Send_Tld_Sofaresh'").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         /// <summary>

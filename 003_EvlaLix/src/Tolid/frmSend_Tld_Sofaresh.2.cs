@@ -82,7 +82,7 @@ namespace EvlaLix.Tolid
                 dtPeyvast_Factors.Columns.Add("Path_Files_F", typeof(string));
 
                 dtSearch = Exec_Proc_Func_Sql_class.Factors(
-                            "Proc_tbl_Formol_Tld",
+                            "Proc_tbl_Send_Tld_Sofaresh",
                             "Load_Files_Send_Tld",
                             ID_tbl_Send_Tld_Sofaresh1, Global_ID_tbl_SalMaly,
                             "",
