@@ -279,28 +279,28 @@ namespace EvlaLix.Amaliyat_Maly
                             // A Link1 value of "2,5" becomes two entries. A space after a comma is
                             // passed to Int32.Parse with the rest of the piece, and an empty piece
                             // such as the one from "2," fails to parse.
-                            string[] aa = dg1["Link1", i].Value.ToString().Trim().Split(',');
-                            if (aa.Length == 1)
+                            string[] Link_Rows = dg1["Link1", i].Value.ToString().Trim().Split(',');
+                            if (Link_Rows.Length == 1)
                             {
                                 // Link1 holds 1-based row numbers into dg2, so "3" points at dg2
                                 // row index 2. A number of 0 or one past the dg2 row count throws,
                                 // and the catch shows the message. By then the lines before it are
                                 // already inserted.
-                                Aglm_Conflict_Class._ID_tbl_Aglm_Conflict_Linked = dg2["ID_tbl_Aglm_Conflict2", Int32.Parse(aa[0]) - 1].Value.ToString();
+                                Aglm_Conflict_Class._ID_tbl_Aglm_Conflict_Linked = dg2["ID_tbl_Aglm_Conflict2", Int32.Parse(Link_Rows[0]) - 1].Value.ToString();
                                 Aglm_Conflict_Class._ID_tbl_Aglm_Conflict = Int64.Parse(dg1["ID_tbl_Aglm_Conflict1", i].Value.ToString());
                                 Aglm_Conflict_Class.Update_ID_tbl_Aglm_Conflict_Linked();
                             }
-                            else if (aa.Length > 1)
+                            else if (Link_Rows.Length > 1)
                             {
                                 string str1 = "";
-                                for (int k = 0; k < aa.Length; k++)
+                                for (int k = 0; k < Link_Rows.Length; k++)
                                 {
                                     // For Link1 "2,5", when dg2 rows 2 and 5 were saved with ids
                                     // 41 and 44, the stored link becomes "41,44". The order
                                     // follows the user's list, and a repeated number stays
                                     // repeated.
-                                    str1 = str1 + dg2["ID_tbl_Aglm_Conflict2", Int32.Parse(aa[k]) - 1].Value.ToString();
-                                    if (k < aa.Length - 1)
+                                    str1 = str1 + dg2["ID_tbl_Aglm_Conflict2", Int32.Parse(Link_Rows[k]) - 1].Value.ToString();
+                                    if (k < Link_Rows.Length - 1)
                                         str1 = str1 + ",";
                                 }
                                 Aglm_Conflict_Class._ID_tbl_Aglm_Conflict_Linked = str1;
@@ -424,20 +424,20 @@ namespace EvlaLix.Amaliyat_Maly
                         // saved as text but never resolved here.
                         if (dg1["Link1", i].Value.ToString().Trim() != "")
                         {
-                            string[] aa = dg1["Link1", i].Value.ToString().Trim().Split(',');
-                            if (aa.Length == 1)
+                            string[] Link_Rows = dg1["Link1", i].Value.ToString().Trim().Split(',');
+                            if (Link_Rows.Length == 1)
                             {
-                                Aglm_Conflict_Class._ID_tbl_Aglm_Conflict_Linked = dg2["ID_tbl_Aglm_Conflict2", Int32.Parse(aa[0]) - 1].Value.ToString();
+                                Aglm_Conflict_Class._ID_tbl_Aglm_Conflict_Linked = dg2["ID_tbl_Aglm_Conflict2", Int32.Parse(Link_Rows[0]) - 1].Value.ToString();
                                 Aglm_Conflict_Class._ID_tbl_Aglm_Conflict = Int64.Parse(dg1["ID_tbl_Aglm_Conflict1", i].Value.ToString());
                                 Aglm_Conflict_Class.Update_ID_tbl_Aglm_Conflict_Linked();
                             }
-                            else if (aa.Length > 1)
+                            else if (Link_Rows.Length > 1)
                             {
                                 string str1 = "";
-                                for (int k = 0; k < aa.Length; k++)
+                                for (int k = 0; k < Link_Rows.Length; k++)
                                 {
-                                    str1 = str1 + dg2["ID_tbl_Aglm_Conflict2", Int32.Parse(aa[k]) - 1].Value.ToString();
-                                    if (k < aa.Length - 1)
+                                    str1 = str1 + dg2["ID_tbl_Aglm_Conflict2", Int32.Parse(Link_Rows[k]) - 1].Value.ToString();
+                                    if (k < Link_Rows.Length - 1)
                                         str1 = str1 + ",";
                                 }
                                 Aglm_Conflict_Class._ID_tbl_Aglm_Conflict_Linked = str1;
