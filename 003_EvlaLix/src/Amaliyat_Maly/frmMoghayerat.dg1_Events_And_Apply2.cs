@@ -208,12 +208,12 @@ namespace EvlaLix.Amaliyat_Maly
                         }
                         else
                         {
-                            bool xx = false;
+                            bool Found_Visible_Column = false;
                             for (int C = CurCol; C < dg1.Columns.Count - 1; C++)
                             {
                                 if (dg1.Columns[C + 1].Visible)
                                 {
-                                    xx = true;
+                                    Found_Visible_Column = true;
                                     // The row index is stepped back by one before the move. The
                                     // grid has already advanced the current row on Enter, so this
                                     // keeps the cursor on the row being edited.
@@ -224,7 +224,7 @@ namespace EvlaLix.Amaliyat_Maly
                             }
                             // If no visible column follows, a new row is added and the cursor
                             // moves to column 1 of the current row.
-                            if (!xx)
+                            if (!Found_Visible_Column)
                             {
                                 btnAdd_Row1_Click(null, null);
                                 dg1.CurrentCell = dg1[1, dg1.CurrentRow.Index];
