@@ -303,7 +303,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         /// <summary>
         /// A double-click on an account cell of a costs grid (DGHazine), as the sales return's
-        /// handler takes it (frmBargasht_AZ_Forosh.12.cs): a ledger cell of the debit (Bed) or credit
+        /// handler takes it (frmBargasht_AZ_Forosh.DGHazine_CellDoubleClick.cs): a ledger cell of the debit (Bed) or credit
         /// (Bes) side opens the ledger picker, a detail cell the picker of that ledger's details; the
         /// choice is written back with its table and id, and a new ledger drops the old detail.
         /// </summary>
