@@ -8,7 +8,7 @@ using static ClassLayer.GlobalVars;
 namespace EvlaLix.AmaliyatKala_Anbar
 {
     /// <summary>
-    /// The event handlers the invoice designer (frmFactor_Forosh.9.cs) wires up: loading,
+    /// The event handlers the invoice designer (frmFactor_Forosh.InitializeComponent.cs) wires up: loading,
     /// saving (on credit, suspended, then taking cash, card or another receipt), the item
     /// search beside the grid, the discount and tax boxes, printing, and the small keyboard
     /// and tooltip helpers.

@@ -235,7 +235,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         /// <summary>
         /// The party group's price list and, on a new invoice, the period discount on line r, as the
-        /// sales invoice's line pick applies them (frmFactor_Forosh.2.cs): Type_Price 0 the list's
+        /// sales invoice's line pick applies them (frmFactor_Forosh.DG_CellMouseDoubleClick.cs): Type_Price 0 the list's
         /// price, 1 and 3 the goods' sale price (Fi_Bed_Haz, Fi_Ba_Haz), 2 its cost (or its opening
         /// cost) plus the list's percentage; an amount or a percentage discount of the period.
         /// </summary>
