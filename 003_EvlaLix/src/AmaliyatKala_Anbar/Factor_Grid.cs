@@ -345,7 +345,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
         /// <summary>
         /// The waybill tab's lists: the active carriers and vehicles, as the advanced sales invoice
-        /// lists them (frmFactor_Forosh_Pro.8.cs, loadBarname_PayeInfo).
+        /// lists them (frmFactor_Forosh_Pro.Arz_Combo_Barname.cs, loadBarname_PayeInfo).
         /// </summary>
         public static void Load_Comp_Barbari_Khod(ComboBox cmbtbl_Comp_Barbari, ComboBox cmbtbl_Khod)
         {
