@@ -266,8 +266,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // cash receipt all get the same number before i moves on.
                     Int64 i = 1;
                     string NumDifrent = "";
-                    int xx = 0;
-                    int yy = 0;
+                    int Dash_Index = 0;
+                    int Length_From_Dash = 0;
                     for (int x = 0; x < dtSearch.Rows.Count; x++)
                     {
                         //بروز رسانی ماژول فاکتور
@@ -275,11 +275,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         factor_Bargasht_AZ_Kharid_class._ID_tbl_BB = Int64.Parse(dtSearch.Rows[x]["ID_tbl_BB"].ToString());
                         factor_Bargasht_AZ_Kharid_class.Update_Number();
 
-                        xx = dtSearch.Rows[x]["Desc_S1"].ToString().IndexOf("-");
+                        Dash_Index = dtSearch.Rows[x]["Desc_S1"].ToString().IndexOf("-");
                         // Descriptions without a "-" are rebuilt from scratch with the new number
                         // only. Otherwise everything after the first "-" is kept as a suffix and
                         // reattached after the new number.
-                        if (dtSearch.Rows[x]["Desc_S1"].ToString().Trim() == "" || xx < 0)
+                        if (dtSearch.Rows[x]["Desc_S1"].ToString().Trim() == "" || Dash_Index < 0)
                         {
                             //S1
                             if (dtSearch.Rows[x]["Type_Bargasht_Kharid"].ToString() == "Bargasht_Kharid_Dakheli") s1_class._Desc_S1 = " از بابت فاکتور برگشت از خرید داخلی به شماره " + i.ToString();
@@ -288,11 +288,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         else
                         {
                             //S1
-                            yy = dtSearch.Rows[x]["Desc_S1"].ToString().Length - xx;
-                            // With xx the index of the first "-" and yy = Length - xx,
-                            // Substring(xx + 1, yy - 1) takes every character after that dash. For
-                            // "abc-12" xx is 3, yy is 3, and the suffix is "12".
-                            NumDifrent = dtSearch.Rows[x]["Desc_S1"].ToString().Substring(xx + 1, yy - 1);
+                            Length_From_Dash = dtSearch.Rows[x]["Desc_S1"].ToString().Length - Dash_Index;
+                            // With Dash_Index the index of the first "-" and Length_From_Dash = Length - Dash_Index,
+                            // Substring(Dash_Index + 1, Length_From_Dash - 1) takes every character after that dash. For
+                            // "abc-12" Dash_Index is 3, Length_From_Dash is 3, and the suffix is "12".
+                            NumDifrent = dtSearch.Rows[x]["Desc_S1"].ToString().Substring(Dash_Index + 1, Length_From_Dash - 1);
                             if (dtSearch.Rows[x]["Type_Bargasht_Kharid"].ToString() == "Bargasht_Kharid_Dakheli") s1_class._Desc_S1 = " از بابت فاکتور برگشت از خرید داخلی به شماره " + i.ToString() + "-" + NumDifrent;
                             else s1_class._Desc_S1 = " از بابت فاکتور برگشت از خرید خارجی به شماره " + i.ToString() + "-" + NumDifrent;
                         }
@@ -306,19 +306,19 @@ namespace EvlaLix.AmaliyatKala_Anbar
                                                     dtSearch.Rows[x]["ID_tbl_S1"].ToString());
                         for (int y = 0; y < dtSearch1.Rows.Count; y++)
                         {
-                            xx = dtSearch1.Rows[y]["Desc_S2"].ToString().IndexOf("-");
+                            Dash_Index = dtSearch1.Rows[y]["Desc_S2"].ToString().IndexOf("-");
                             // Each voucher line keeps its own suffix after the first "-". Its text
                             // still depends on the parent invoice's Type_Bargasht_Kharid, not on
                             // the line.
-                            if (dtSearch1.Rows[y]["Desc_S2"].ToString().Trim() == "" || xx < 0)
+                            if (dtSearch1.Rows[y]["Desc_S2"].ToString().Trim() == "" || Dash_Index < 0)
                             {
                                 if (dtSearch.Rows[x]["Type_Bargasht_Kharid"].ToString() == "Bargasht_Kharid_Dakheli") s2_class._Desc_S2 = " از بابت فاکتور برگشت از خرید داخلی به شماره " + i.ToString();
                                 else s2_class._Desc_S2 = " از بابت فاکتور برگشت از خرید خارجی به شماره " + i.ToString();
                             }
                             else
                             {
-                                yy = dtSearch1.Rows[y]["Desc_S2"].ToString().Length - xx;
-                                NumDifrent = dtSearch1.Rows[y]["Desc_S2"].ToString().Substring(xx + 1, yy - 1);
+                                Length_From_Dash = dtSearch1.Rows[y]["Desc_S2"].ToString().Length - Dash_Index;
+                                NumDifrent = dtSearch1.Rows[y]["Desc_S2"].ToString().Substring(Dash_Index + 1, Length_From_Dash - 1);
                                 if (dtSearch.Rows[x]["Type_Bargasht_Kharid"].ToString() == "Bargasht_Kharid_Dakheli") s2_class._Desc_S2 = " از بابت فاکتور برگشت از خرید داخلی به شماره " + i.ToString() + "-" + NumDifrent;
                                 else s2_class._Desc_S2 = " از بابت فاکتور برگشت از خرید خارجی به شماره " + i.ToString() + "-" + NumDifrent;
                             }
@@ -342,8 +342,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             da_class._ID_tbl_DA = Int64.Parse(dtSearch1.Rows[y]["ID_tbl_DA"].ToString());
                             da_class.Update_Dc_DA();
 
-                            xx = dtSearch1.Rows[y]["Desc_S1"].ToString().IndexOf("-");
-                            if (dtSearch1.Rows[y]["Desc_S1"].ToString().Trim() == "" || xx < 0)
+                            Dash_Index = dtSearch1.Rows[y]["Desc_S1"].ToString().IndexOf("-");
+                            if (dtSearch1.Rows[y]["Desc_S1"].ToString().Trim() == "" || Dash_Index < 0)
                             {
                                 if (dtSearch.Rows[x]["Type_Bargasht_Kharid"].ToString() == "Bargasht_Kharid_Dakheli")
                                     s1_class._Desc_S1 = " دریافت نقدی بابت فاکتور برگشت از خرید داخلی به شماره " + i.ToString();
@@ -351,8 +351,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             }
                             else
                             {
-                                yy = dtSearch1.Rows[y]["Desc_S1"].ToString().Length - xx;
-                                NumDifrent = dtSearch1.Rows[y]["Desc_S1"].ToString().Substring(xx + 1, yy - 1);
+                                Length_From_Dash = dtSearch1.Rows[y]["Desc_S1"].ToString().Length - Dash_Index;
+                                NumDifrent = dtSearch1.Rows[y]["Desc_S1"].ToString().Substring(Dash_Index + 1, Length_From_Dash - 1);
                                 if (dtSearch.Rows[x]["Type_Bargasht_Kharid"].ToString() == "Bargasht_Kharid_Dakheli") s1_class._Desc_S1 = " دریافت نقدی بابت فاکتور برگشت از خرید داخلی به شماره " + i.ToString() + "-" + NumDifrent;
                                 else s1_class._Desc_S1 = " دریافت نقدی بابت فاکتور برگشت از خرید خارجی به شماره " + i.ToString() + "-" + NumDifrent;
                             }
@@ -360,16 +360,16 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             s1_class.Update_Desc_S1();
 
 
-                            xx = dtSearch1.Rows[y]["Desc_S2"].ToString().IndexOf("-");
-                            if (dtSearch1.Rows[y]["Desc_S2"].ToString().Trim() == "" || xx < 0)
+                            Dash_Index = dtSearch1.Rows[y]["Desc_S2"].ToString().IndexOf("-");
+                            if (dtSearch1.Rows[y]["Desc_S2"].ToString().Trim() == "" || Dash_Index < 0)
                             {
                                 if (dtSearch.Rows[x]["Type_Bargasht_Kharid"].ToString() == "Bargasht_Kharid_Dakheli") s2_class._Desc_S2 = " دریافت نقدی بابت فاکتور برگشت از خرید داخلی به شماره " + i.ToString();
                                 else s2_class._Desc_S2 = " دریافت نقدی بابت فاکتور برگشت از خرید خارجی به شماره " + i.ToString();
                             }
                             else
                             {
-                                yy = dtSearch1.Rows[y]["Desc_S2"].ToString().Length - xx;
-                                NumDifrent = dtSearch1.Rows[y]["Desc_S2"].ToString().Substring(xx + 1, yy - 1);
+                                Length_From_Dash = dtSearch1.Rows[y]["Desc_S2"].ToString().Length - Dash_Index;
+                                NumDifrent = dtSearch1.Rows[y]["Desc_S2"].ToString().Substring(Dash_Index + 1, Length_From_Dash - 1);
                                 if (dtSearch.Rows[x]["Type_Bargasht_Kharid"].ToString() == "Bargasht_Kharid_Dakheli") s2_class._Desc_S2 = " دریافت نقدی بابت فاکتور برگشت از خرید داخلی به شماره " + i.ToString() + "-" + NumDifrent;
                                 else s2_class._Desc_S2 = " دریافت نقدی بابت فاکتور برگشت از خرید خارجی به شماره " + i.ToString() + "-" + NumDifrent;
                             }
