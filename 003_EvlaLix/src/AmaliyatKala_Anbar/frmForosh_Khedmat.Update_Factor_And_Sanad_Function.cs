@@ -730,14 +730,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 #endregion
                 return Stat;
             }
-            catch (Exception xx)
+            catch (Exception ex)
             {
                 // Every failure ends here: the cursor is reset, the state label is updated and the
                 // exception message is shown in a right-aligned box.
                 Cursor = Cursors.Default;
                 LState.Text = "خطا در ویرایش اطلاعات.";
                 this.Save_Final_Factor = "Not_Saved";
-                MsgBox.ShowMessage(0, xx.Message
+                MsgBox.ShowMessage(0, ex.Message
                   , "خطا"
                   , "تایید"
                   , "بله"
