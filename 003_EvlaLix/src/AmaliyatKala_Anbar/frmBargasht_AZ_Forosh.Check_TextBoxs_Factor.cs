@@ -231,7 +231,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                 // Account settings for fiscal settings row 1. Rows[0] is read with no count check,
                 // so an empty result throws and is reported by the catch block.
-                dtSetting_Hesab = Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett_F", (long)1, Global_ID_tbl_SalMaly, "", "frmSettings");
+                dtSetting_Hesab = Exec_Proc_Func_Sql_class.Factors("Proc_Comp", "Sett_F", 1L, Global_ID_tbl_SalMaly, "", "frmSettings");
 
                 // A domestic return needs all five _D accounts set. A blank value or "0" both
                 // count as not set.

@@ -259,7 +259,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 this.Cursor = Cursors.Default;
                 LState.Text = "خطا در ویرایش اطلاعات.";
                 Save_Final_Factor = "Not_Saved";
-                FarsiMessageBox.MsgBox.ShowMessage((int)0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 
                 // Rollback runs only while a transaction is still open, which means the failure
                 // happened before the commit.
