@@ -39,18 +39,18 @@ namespace EvlaLix.Settings
                     if (dgBronSepari_Tld["Cd_Moen_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Selected == true)
                     {
                         GlobalVars.Global_Search_Str = "";
-                        frmSearch_Select_Moein g = new frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Code");
-                        g.StartPosition = FormStartPosition.CenterParent;
+                        frmSearch_Select_Moein frm = new frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Code");
+                        frm.StartPosition = FormStartPosition.CenterParent;
 
-                        g.ShowDialog();
+                        frm.ShowDialog();
                     }
                     else if (dgBronSepari_Tld["Nam_Moen_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Selected == true)
                     {
                         GlobalVars.Global_Search_Str = "";
-                        frmSearch_Select_Moein g = new frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Name");
-                        g.StartPosition = FormStartPosition.CenterParent;
+                        frmSearch_Select_Moein frm = new frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
 
-                        g.ShowDialog();
+                        frm.ShowDialog();
                     }
 
                     // A different ledger code invalidates the detail account, so the detail
@@ -140,11 +140,11 @@ namespace EvlaLix.Settings
                                     GlobalVars.Global_Type_Hesab = dgBronSepari_Tld["Name_tbl_Hesab_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Value.ToString().Trim();
                                     GlobalVars.Global_ID_tbl = dgBronSepari_Tld["ID_tbl_Hesab_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Value.ToString().Trim();
 
-                                    frmSearch_Select_Tafsil2 g = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany",
+                                    frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany",
                                         dgBronSepari_Tld["Cd_Moen_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                                    g.StartPosition = FormStartPosition.CenterParent;
+                                    frm.StartPosition = FormStartPosition.CenterParent;
 
-                                    g.ShowDialog();
+                                    frm.ShowDialog();
                                 }
                                 else if (dgBronSepari_Tld["Nam_Tafsl_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Selected == true)
                                 {
@@ -155,11 +155,11 @@ namespace EvlaLix.Settings
                                     GlobalVars.Global_Type_Hesab = dgBronSepari_Tld["Name_tbl_Hesab_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Value.ToString().Trim();
                                     GlobalVars.Global_ID_tbl = dgBronSepari_Tld["ID_tbl_Hesab_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Value.ToString().Trim();
 
-                                    frmSearch_Select_Tafsil2 g = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany",
+                                    frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany",
                                         dgBronSepari_Tld["Cd_Moen_BS_Tld", dgBronSepari_Tld.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                                    g.StartPosition = FormStartPosition.CenterParent;
+                                    frm.StartPosition = FormStartPosition.CenterParent;
 
-                                    g.ShowDialog();
+                                    frm.ShowDialog();
                                 }
 
                                 // The write-back is unconditional. Global_Code_Hesab_Sarfasl now

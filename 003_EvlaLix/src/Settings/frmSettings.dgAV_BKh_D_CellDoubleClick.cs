@@ -31,16 +31,16 @@ namespace EvlaLix.Settings
                             // The shared search text is cleared so the picker does not open
                             // filtered by a search left from another screen.
                             Global_Search_Str = "";
-                            Search_Select.frmSearch_Select_Moein ccc =
+                            Search_Select.frmSearch_Select_Moein frm =
                                 new Search_Select.frmSearch_Select_Moein("frmSettings", "", "Focus_On_Code");
-                            ccc.StartPosition = FormStartPosition.CenterParent; ccc.ShowDialog();
+                            frm.StartPosition = FormStartPosition.CenterParent; frm.ShowDialog();
                         }
                         else if (dgAV_BKh_D["Nam_Moen_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Selected == true)
                         {
                             Global_Search_Str = "";
-                            Search_Select.frmSearch_Select_Moein ccc =
+                            Search_Select.frmSearch_Select_Moein frm =
                                 new Search_Select.frmSearch_Select_Moein("frmSettings", "", "Focus_On_Name");
-                            ccc.StartPosition = FormStartPosition.CenterParent; ccc.ShowDialog();
+                            frm.StartPosition = FormStartPosition.CenterParent; frm.ShowDialog();
                         }
 
                         // Runs after the picker closes. The picker reports its choice through
@@ -140,11 +140,11 @@ namespace EvlaLix.Settings
                                     // The subsidiary code is passed so the picker lists only
                                     // detail accounts under that account. Both the code and name
                                     // cells open it with "Focus_On_Name".
-                                    Search_Select.frmSearch_Select_Tafsil2 bsss =
+                                    Search_Select.frmSearch_Select_Tafsil2 frm =
                                         new Search_Select.frmSearch_Select_Tafsil2("frmSettings",
                                             dgAV_BKh_D["Cd_Moen_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Value
                                                 .ToString(), "Focus_On_Name");
-                                    bsss.StartPosition = FormStartPosition.CenterParent; bsss.ShowDialog();
+                                    frm.StartPosition = FormStartPosition.CenterParent; frm.ShowDialog();
                                 }
                                 else if (dgAV_BKh_D["Nam_Tafsl_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Selected ==
                                          true)
@@ -155,11 +155,11 @@ namespace EvlaLix.Settings
                                     Global_Type_Hesab = dgAV_BKh_D["Name_tbl_Hesab_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Value.ToString().Trim();
                                     Global_ID_tbl = dgAV_BKh_D["ID_tbl_Hesab_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Value.ToString().Trim();
 
-                                    Search_Select.frmSearch_Select_Tafsil2 bsss =
+                                    Search_Select.frmSearch_Select_Tafsil2 frm =
                                         new Search_Select.frmSearch_Select_Tafsil2("frmSettings",
                                             dgAV_BKh_D["Cd_Moen_AV_BKh_D", dgAV_BKh_D.CurrentRow.Index].Value
                                                 .ToString(), "Focus_On_Name");
-                                    bsss.StartPosition = FormStartPosition.CenterParent; bsss.ShowDialog();
+                                    frm.StartPosition = FormStartPosition.CenterParent; frm.ShowDialog();
                                 }
 
 

@@ -32,16 +32,16 @@ namespace EvlaLix.Settings
                         // The search text is reset so the dialog opens unfiltered rather than
                         // reusing a search from another screen.
                         GlobalVars.Global_Search_Str = "";
-                        frmSearch_Select_Moein js = new frmSearch_Select_Moein("frmSettings", "", "Focus_On_Code");
-                        js.StartPosition = FormStartPosition.CenterParent;
-                        js.ShowDialog();
+                        frmSearch_Select_Moein frm = new frmSearch_Select_Moein("frmSettings", "", "Focus_On_Code");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     else if (dgAV_BKh_V["Nam_Moen_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Selected)
                     {
                         GlobalVars.Global_Search_Str = "";
-                        frmSearch_Select_Moein js = new frmSearch_Select_Moein("frmSettings", "", "Focus_On_Name");
-                        js.StartPosition = FormStartPosition.CenterParent;
-                        js.ShowDialog();
+                        frmSearch_Select_Moein frm = new frmSearch_Select_Moein("frmSettings", "", "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     // The dialog writes the chosen ledger code back into the shared globals; a
                     // differing code means a new ledger account was picked, so the old detail
@@ -141,9 +141,9 @@ namespace EvlaLix.Settings
                         GlobalVars.Global_ID_tbl = dgAV_BKh_V["ID_tbl_Hesab_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value.ToString().Trim();
                         // Both detail cells open the dialog focused on the name field; the ledger
                         // code is passed so only detail accounts under it are offered.
-                        frmSearch_Select_Tafsil2 js = new frmSearch_Select_Tafsil2("frmSettings", dgAV_BKh_V["Cd_Moen_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                        js.StartPosition = FormStartPosition.CenterParent;
-                        js.ShowDialog();
+                        frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frmSettings", dgAV_BKh_V["Cd_Moen_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     else if (dgAV_BKh_V["Nam_Tafsl_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Selected)
                     {
@@ -152,9 +152,9 @@ namespace EvlaLix.Settings
                         GlobalVars.Global_Name_Hesab_Sarfasl = dgAV_BKh_V["Nam_Tafsl_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value.ToString().Trim();
                         GlobalVars.Global_Type_Hesab = dgAV_BKh_V["Name_tbl_Hesab_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value.ToString().Trim();
                         GlobalVars.Global_ID_tbl = dgAV_BKh_V["ID_tbl_Hesab_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value.ToString().Trim();
-                        frmSearch_Select_Tafsil2 js = new frmSearch_Select_Tafsil2("frmSettings", dgAV_BKh_V["Cd_Moen_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                        js.StartPosition = FormStartPosition.CenterParent;
-                        js.ShowDialog();
+                        frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frmSettings", dgAV_BKh_V["Cd_Moen_AV_BKh_V", dgAV_BKh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     // The globals are written back unconditionally; if neither detail cell was
                     // selected they still hold the values set here or by the earlier ledger step.

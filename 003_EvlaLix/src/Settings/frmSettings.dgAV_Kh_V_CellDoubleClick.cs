@@ -127,8 +127,8 @@ namespace EvlaLix.Settings
                                         // The ledger code is passed so the dialog lists only
                                         // detail accounts under that ledger. Both branches open it
                                         // with "Focus_On_Name".
-                                        frmSearch_Select_Tafsil2 dd = new frmSearch_Select_Tafsil2("frmSettings", dgAV_Kh_V["Cd_Moen_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                                        dd.StartPosition = FormStartPosition.CenterParent; dd.ShowDialog();
+                                        frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frmSettings", dgAV_Kh_V["Cd_Moen_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                                        frm.StartPosition = FormStartPosition.CenterParent; frm.ShowDialog();
                                     }
                                     else if (dgAV_Kh_V["Nam_Tafsl_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Selected == true)
                                     {
@@ -137,8 +137,8 @@ namespace EvlaLix.Settings
                                         GlobalVars.Global_Name_Hesab_Sarfasl = dgAV_Kh_V["Nam_Tafsl_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value.ToString().Trim();
                                         GlobalVars.Global_Type_Hesab = dgAV_Kh_V["Name_tbl_Hesab_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value.ToString().Trim();
                                         GlobalVars.Global_ID_tbl = dgAV_Kh_V["ID_tbl_Hesab_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value.ToString().Trim();
-                                        frmSearch_Select_Tafsil2 dd = new frmSearch_Select_Tafsil2("frmSettings", dgAV_Kh_V["Cd_Moen_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                                        dd.StartPosition = FormStartPosition.CenterParent; dd.ShowDialog();
+                                        frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frmSettings", dgAV_Kh_V["Cd_Moen_AV_Kh_V", dgAV_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                                        frm.StartPosition = FormStartPosition.CenterParent; frm.ShowDialog();
                                     }
                                     // The dialog's result, or the values kept from above, is
                                     // copied back into all four detail-related cells, including

@@ -43,22 +43,22 @@ namespace EvlaLix.Settings
                         // Clear the shared search text so a filter left over from an earlier
                         // search does not narrow this one.
                         ClassLayer.GlobalVars.Global_Search_Str = "";
-                        Search_Select.frmSearch_Select_Moein Sh_M_F_N_Ghat_Vahe_Sazeman_Add =
+                        Search_Select.frmSearch_Select_Moein frm =
                             new Search_Select.frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "",
                                 "Focus_On_Code");
 
-                        Sh_M_F_N_Ghat_Vahe_Sazeman_Add.StartPosition = FormStartPosition.CenterParent;
-                        Sh_M_F_N_Ghat_Vahe_Sazeman_Add.ShowDialog();
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     else if (dgBF_D["Nam_Moen_BF_D", dgBF_D.CurrentRow.Index].Selected)
                     {
                         ClassLayer.GlobalVars.Global_Search_Str = "";
-                        Search_Select.frmSearch_Select_Moein Sh_M_F_N_Ghat_Vahe_Sazeman_Add =
+                        Search_Select.frmSearch_Select_Moein frm =
                             new Search_Select.frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "",
                                 "Focus_On_Name");
 
-                        Sh_M_F_N_Ghat_Vahe_Sazeman_Add.StartPosition = FormStartPosition.CenterParent;
-                        Sh_M_F_N_Ghat_Vahe_Sazeman_Add.ShowDialog();
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
 
                     // A different Moen code now sits in the globals, so the sub-ledger chosen
@@ -202,12 +202,12 @@ namespace EvlaLix.Settings
                             // Both branches open the dialog with "Focus_On_Name", unlike the Moen
                             // search, which picks the focus by cell. The current Moen code is
                             // passed in so the search lists only that account's sub-ledgers.
-                            Search_Select.frmSearch_Select_Tafsil2 Sh_T_F_N_Ghat_Pardakht_Add =
+                            Search_Select.frmSearch_Select_Tafsil2 frm =
                                 new Search_Select.frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany",
                                     dgBF_D["Cd_Moen_BF_D", dgBF_D.CurrentRow.Index].Value.ToString(),
                                     "Focus_On_Name");
-                            Sh_T_F_N_Ghat_Pardakht_Add.StartPosition = FormStartPosition.CenterParent;
-                            Sh_T_F_N_Ghat_Pardakht_Add.ShowDialog();
+                            frm.StartPosition = FormStartPosition.CenterParent;
+                            frm.ShowDialog();
                         }
                         else if (dgBF_D["Nam_Tafsl_BF_D", dgBF_D.CurrentRow.Index].Selected)
                         {
@@ -222,12 +222,12 @@ namespace EvlaLix.Settings
                             ClassLayer.GlobalVars.Global_ID_tbl =
                                 dgBF_D["ID_tbl_Hesab_BF_D", dgBF_D.CurrentRow.Index].Value.ToString().Trim();
 
-                            Search_Select.frmSearch_Select_Tafsil2 Sh_T_F_N_Ghat_Pardakht_Add =
+                            Search_Select.frmSearch_Select_Tafsil2 frm =
                                 new Search_Select.frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany",
                                     dgBF_D["Cd_Moen_BF_D", dgBF_D.CurrentRow.Index].Value.ToString(),
                                     "Focus_On_Name");
-                            Sh_T_F_N_Ghat_Pardakht_Add.StartPosition = FormStartPosition.CenterParent;
-                            Sh_T_F_N_Ghat_Pardakht_Add.ShowDialog();
+                            frm.StartPosition = FormStartPosition.CenterParent;
+                            frm.ShowDialog();
                         }
 
 

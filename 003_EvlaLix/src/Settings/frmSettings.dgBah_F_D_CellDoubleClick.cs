@@ -147,9 +147,9 @@ namespace EvlaLix.Settings
 
                             // The current ledger code is passed so the detail lookup can be
                             // limited to that account.
-                            frmSearch_Select_Tafsil2 st2 = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgBah_F_D["Cd_Moen_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                            st2.StartPosition = FormStartPosition.CenterParent;
-                            st2.ShowDialog();
+                            frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgBah_F_D["Cd_Moen_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                            frm.StartPosition = FormStartPosition.CenterParent;
+                            frm.ShowDialog();
                         }
                         else if (dgBah_F_D["Nam_Tafsl_Bah_F_D", dgBah_F_D.CurrentRow.Index].Selected)
                         {
@@ -159,9 +159,9 @@ namespace EvlaLix.Settings
                             GlobalVars.Global_Type_Hesab = dgBah_F_D["Name_tbl_Hesab_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value.ToString().Trim();
                             GlobalVars.Global_ID_tbl = dgBah_F_D["ID_tbl_Hesab_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value.ToString().Trim();
 
-                            frmSearch_Select_Tafsil2 st2 = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgBah_F_D["Cd_Moen_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                            st2.StartPosition = FormStartPosition.CenterParent;
-                            st2.ShowDialog();
+                            frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgBah_F_D["Cd_Moen_Bah_F_D", dgBah_F_D.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                            frm.StartPosition = FormStartPosition.CenterParent;
+                            frm.ShowDialog();
                         }
 
                         // Written back unconditionally, so whatever the detail dialog left in the

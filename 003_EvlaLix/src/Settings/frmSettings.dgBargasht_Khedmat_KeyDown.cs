@@ -156,10 +156,10 @@ namespace EvlaLix.Settings
                         // Both detail columns open the dialog with "Focus_On_Name", even the code
                         // column. The ledger code is passed so the dialog can work from the
                         // selected ledger account.
-                        frmSearch_Select_Tafsil2 GRD = new frmSearch_Select_Tafsil2("frmSettings", dgBargasht_Khedmat["Cd_Moen_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                        GRD.StartPosition = FormStartPosition.CenterParent;
+                        frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frmSettings", dgBargasht_Khedmat["Cd_Moen_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
 
-                        GRD.ShowDialog();
+                        frm.ShowDialog();
                     }
                     else if (dgBargasht_Khedmat["Nam_Tafsl_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Selected == true)
                     {
@@ -171,9 +171,9 @@ namespace EvlaLix.Settings
                         GlobalVars.Global_ID_tbl = dgBargasht_Khedmat["ID_tbl_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Value.ToString().Trim();
 
 
-                        frmSearch_Select_Tafsil2 GRD = new frmSearch_Select_Tafsil2("frmSettings", dgBargasht_Khedmat["Cd_Moen_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                        GRD.StartPosition = FormStartPosition.CenterParent;
-                        GRD.ShowDialog();
+                        frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frmSettings", dgBargasht_Khedmat["Cd_Moen_Hesab_Bargasht_Khed", dgBargasht_Khedmat.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
 
                     // The detail columns are copied back from the globals whether or not a dialog

@@ -32,17 +32,17 @@ namespace EvlaLix.Settings
                     if (dgE_Anb["Cd_Moen_E_Anb", dgE_Anb.CurrentRow.Index].Selected)
                     {
                         ClassLayer.GlobalVars.Global_Search_Str = "";
-                        Search_Select.frmSearch_Select_Moein by = new Search_Select.frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Code");
-                        by.StartPosition = FormStartPosition.CenterParent;
-                        by.ShowDialog();
+                        Search_Select.frmSearch_Select_Moein frm = new Search_Select.frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Code");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
 
                     }
                     else if (dgE_Anb["Nam_Moen_E_Anb", dgE_Anb.CurrentRow.Index].Selected)
                     {
                         ClassLayer.GlobalVars.Global_Search_Str = "";
-                        Search_Select.frmSearch_Select_Moein by = new Search_Select.frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Name");
-                        by.StartPosition = FormStartPosition.CenterParent;
-                        by.ShowDialog();
+                        Search_Select.frmSearch_Select_Moein frm = new Search_Select.frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
 
                     }
                     // The dialog reports its choice through the shared globals, so they must be
@@ -139,9 +139,9 @@ namespace EvlaLix.Settings
                         ClassLayer.GlobalVars.Global_ID_tbl = dgE_Anb["ID_tbl_Hesab_E_Anb", dgE_Anb.CurrentRow.Index].Value.ToString().Trim();
                         // The main account code is passed so the search only offers sub-accounts
                         // under it.
-                        Search_Select.frmSearch_Select_Tafsil2 by = new Search_Select.frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgE_Anb["Cd_Moen_E_Anb", dgE_Anb.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                        by.StartPosition = FormStartPosition.CenterParent;
-                        by.ShowDialog();
+                        Search_Select.frmSearch_Select_Tafsil2 frm = new Search_Select.frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgE_Anb["Cd_Moen_E_Anb", dgE_Anb.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     else if (dgE_Anb["Nam_Tafsl_E_Anb", dgE_Anb.CurrentRow.Index].Selected)
                     {
@@ -150,9 +150,9 @@ namespace EvlaLix.Settings
                         ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl = dgE_Anb["Nam_Tafsl_E_Anb", dgE_Anb.CurrentRow.Index].Value.ToString().Trim();
                         ClassLayer.GlobalVars.Global_Type_Hesab = dgE_Anb["Name_tbl_Hesab_E_Anb", dgE_Anb.CurrentRow.Index].Value.ToString().Trim();
                         ClassLayer.GlobalVars.Global_ID_tbl = dgE_Anb["ID_tbl_Hesab_E_Anb", dgE_Anb.CurrentRow.Index].Value.ToString().Trim();
-                        Search_Select.frmSearch_Select_Tafsil2 by = new Search_Select.frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgE_Anb["Cd_Moen_E_Anb", dgE_Anb.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                        by.StartPosition = FormStartPosition.CenterParent;
-                        by.ShowDialog();
+                        Search_Select.frmSearch_Select_Tafsil2 frm = new Search_Select.frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgE_Anb["Cd_Moen_E_Anb", dgE_Anb.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
 
                     // The dialog's choice, or the seeded values if nothing was picked, is written

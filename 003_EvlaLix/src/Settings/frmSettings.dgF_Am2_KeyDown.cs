@@ -116,8 +116,8 @@ namespace EvlaLix.Settings
                                     GlobalVars.Global_ID_tbl = dgF_Am2["ID_tbl_Hesab_F_Am2", dgF_Am2.CurrentRow.Index].Value.ToString().Trim();
                                     // The code cell and the name cell both open the search with
                                     // focus on the name, filtered by the row's ledger code.
-                                    frmSearch_Select_Tafsil2 by = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgF_Am2["Cd_Moen_F_Am2", dgF_Am2.CurrentRow.Index].Value.ToString(), "Focus_On_Name") { StartPosition = FormStartPosition.CenterParent };
-                                    by.ShowDialog();
+                                    frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgF_Am2["Cd_Moen_F_Am2", dgF_Am2.CurrentRow.Index].Value.ToString(), "Focus_On_Name") { StartPosition = FormStartPosition.CenterParent };
+                                    frm.ShowDialog();
                                 }
                                 else if (dgF_Am2["Nam_Tafsl_F_Am2", dgF_Am2.CurrentRow.Index].Selected)
                                 {
@@ -126,8 +126,8 @@ namespace EvlaLix.Settings
                                     GlobalVars.Global_Name_Hesab_Sarfasl = dgF_Am2["Nam_Tafsl_F_Am2", dgF_Am2.CurrentRow.Index].Value.ToString().Trim();
                                     GlobalVars.Global_Type_Hesab = dgF_Am2["Name_tbl_Hesab_F_Am2", dgF_Am2.CurrentRow.Index].Value.ToString().Trim();
                                     GlobalVars.Global_ID_tbl = dgF_Am2["ID_tbl_Hesab_F_Am2", dgF_Am2.CurrentRow.Index].Value.ToString().Trim();
-                                    frmSearch_Select_Tafsil2 dg = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgF_Am2["Cd_Moen_F_Am2", dgF_Am2.CurrentRow.Index].Value.ToString(), "Focus_On_Name") { StartPosition = FormStartPosition.CenterParent };
-                                    dg.ShowDialog();
+                                    frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgF_Am2["Cd_Moen_F_Am2", dgF_Am2.CurrentRow.Index].Value.ToString(), "Focus_On_Name") { StartPosition = FormStartPosition.CenterParent };
+                                    frm.ShowDialog();
                                 }
                                 // All four globals are written back whether or not a choice was
                                 // made, so a cancelled dialog keeps the row's prior values only if

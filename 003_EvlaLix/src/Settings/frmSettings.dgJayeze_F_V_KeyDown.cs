@@ -143,9 +143,9 @@ namespace EvlaLix.Settings
                                     ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl = dgJayeze_F_V["Nam_Tafsl_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value.ToString().Trim();
                                     ClassLayer.GlobalVars.Global_Type_Hesab = dgJayeze_F_V["Name_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value.ToString().Trim();
                                     ClassLayer.GlobalVars.Global_ID_tbl = dgJayeze_F_V["ID_tbl_Hesab_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value.ToString().Trim();
-                                    frmSearch_Select_Tafsil2 dg2 = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgJayeze_F_V["Cd_Moen_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                                    dg2.StartPosition = FormStartPosition.CenterParent;
-                                    dg2.ShowDialog();
+                                    frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgJayeze_F_V["Cd_Moen_Jayeze_F_V", dgJayeze_F_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                                    frm.StartPosition = FormStartPosition.CenterParent;
+                                    frm.ShowDialog();
                                 }
                                 // This runs after either dialog branch and copies back whatever
                                 // the dialog left in the globals, including the table name and ID

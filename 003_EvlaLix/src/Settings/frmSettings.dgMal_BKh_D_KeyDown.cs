@@ -40,16 +40,16 @@ namespace EvlaLix.Settings
                     if (dgMal_BKh_D["Cd_Moen_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Selected == true)
                     {
                         GlobalVars.Global_Search_Str = "";
-                        Search_Select.frmSearch_Select_Moein asd = new Search_Select.frmSearch_Select_Moein("frmSettings", "", "Focus_On_Code");
-                        asd.StartPosition = FormStartPosition.CenterParent;
-                        asd.ShowDialog();
+                        Search_Select.frmSearch_Select_Moein frm = new Search_Select.frmSearch_Select_Moein("frmSettings", "", "Focus_On_Code");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     else if (dgMal_BKh_D["Nam_Moen_Mal_BKh_D", dgMal_BKh_D.CurrentRow.Index].Selected == true)
                     {
                         GlobalVars.Global_Search_Str = "";
-                        Search_Select.frmSearch_Select_Moein asd = new Search_Select.frmSearch_Select_Moein("frmSettings", "", "Focus_On_Name");
-                        asd.StartPosition = FormStartPosition.CenterParent;
-                        asd.ShowDialog();
+                        Search_Select.frmSearch_Select_Moein frm = new Search_Select.frmSearch_Select_Moein("frmSettings", "", "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
 
                     // Changing the general account invalidates the detail account picked under it,

@@ -20,16 +20,16 @@ namespace EvlaLix.Settings
                     if (dgPors_F_D["Cd_Moen_Pors_F_D", dgPors_F_D.CurrentRow.Index].Selected == true)
                     {
                         ClassLayer.GlobalVars.Global_Search_Str = "";
-                        Search_Select.frmSearch_Select_Moein __Form = new Search_Select.frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Code");
-                        __Form.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-                        __Form.ShowDialog();
+                        Search_Select.frmSearch_Select_Moein frm = new Search_Select.frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Code");
+                        frm.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     else if (dgPors_F_D["Nam_Moen_Pors_F_D", dgPors_F_D.CurrentRow.Index].Selected == true)
                     {
                         ClassLayer.GlobalVars.Global_Search_Str = "";
-                        Search_Select.frmSearch_Select_Moein __Form = new Search_Select.frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Name");
-                        __Form.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-                        __Form.ShowDialog();
+                        Search_Select.frmSearch_Select_Moein frm = new Search_Select.frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Name");
+                        frm.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     if (dgPors_F_D["Cd_Moen_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString() != ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl)
                     {
@@ -104,9 +104,9 @@ namespace EvlaLix.Settings
                         ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl = dgPors_F_D["Nam_Tafsl_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString().Trim();
                         ClassLayer.GlobalVars.Global_Type_Hesab = dgPors_F_D["Name_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString().Trim();
                         ClassLayer.GlobalVars.Global_ID_tbl = dgPors_F_D["ID_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString().Trim();
-                        Search_Select.frmSearch_Select_Tafsil2 __Form = new Search_Select.frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgPors_F_D["Cd_Moen_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                        __Form.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-                        __Form.ShowDialog();
+                        Search_Select.frmSearch_Select_Tafsil2 frm = new Search_Select.frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgPors_F_D["Cd_Moen_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                        frm.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     else if (dgPors_F_D["Nam_Tafsl_Pors_F_D", dgPors_F_D.CurrentRow.Index].Selected == true)
                     {
@@ -115,9 +115,9 @@ namespace EvlaLix.Settings
                         ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl = dgPors_F_D["Nam_Tafsl_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString().Trim();
                         ClassLayer.GlobalVars.Global_Type_Hesab = dgPors_F_D["Name_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString().Trim();
                         ClassLayer.GlobalVars.Global_ID_tbl = dgPors_F_D["ID_tbl_Hesab_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString().Trim();
-                        Search_Select.frmSearch_Select_Tafsil2 __Form = new Search_Select.frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgPors_F_D["Cd_Moen_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                        __Form.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-                        __Form.ShowDialog();
+                        Search_Select.frmSearch_Select_Tafsil2 frm = new Search_Select.frmSearch_Select_Tafsil2("frm_Hesab_Sarfasl_Vahed_Sazemany", dgPors_F_D["Cd_Moen_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                        frm.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     dgPors_F_D["Cd_Tafsl_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value = ClassLayer.GlobalVars.Global_Code_Hesab_Sarfasl;
                     dgPors_F_D["Nam_Tafsl_Pors_F_D", dgPors_F_D.CurrentRow.Index].Value = ClassLayer.GlobalVars.Global_Name_Hesab_Sarfasl;

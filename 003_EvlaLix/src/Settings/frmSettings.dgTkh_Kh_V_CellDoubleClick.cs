@@ -43,17 +43,17 @@ namespace EvlaLix.Settings
                         if (dgTkh_Kh_V["Cd_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Selected)
                         {
                             GlobalVars.Global_Search_Str = "";
-                            frmSearch_Select_Moein app = new frmSearch_Select_Moein("frmSettings", "", "Focus_On_Code");
-                            app.StartPosition = FormStartPosition.CenterParent;
-                            app.ShowDialog();
+                            frmSearch_Select_Moein frm = new frmSearch_Select_Moein("frmSettings", "", "Focus_On_Code");
+                            frm.StartPosition = FormStartPosition.CenterParent;
+                            frm.ShowDialog();
 
                         }
                         else if (dgTkh_Kh_V["Nam_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Selected)
                         {
                             GlobalVars.Global_Search_Str = "";
-                            frmSearch_Select_Moein app = new frmSearch_Select_Moein("frmSettings", "", "Focus_On_Name");
-                            app.StartPosition = FormStartPosition.CenterParent;
-                            app.ShowDialog();
+                            frmSearch_Select_Moein frm = new frmSearch_Select_Moein("frmSettings", "", "Focus_On_Name");
+                            frm.StartPosition = FormStartPosition.CenterParent;
+                            frm.ShowDialog();
                         }
                         // The cell value is compared untrimmed against the trimmed global, so
                         // padding alone counts as a change. A different ledger account clears the
@@ -154,9 +154,9 @@ namespace EvlaLix.Settings
                             GlobalVars.Global_Name_Hesab_Sarfasl = dgTkh_Kh_V["Nam_Tafsl_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString().Trim();
                             GlobalVars.Global_Type_Hesab = dgTkh_Kh_V["Name_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString().Trim();
                             GlobalVars.Global_ID_tbl = dgTkh_Kh_V["ID_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString().Trim();
-                            frmSearch_Select_Tafsil2 app = new frmSearch_Select_Tafsil2("frmSettings", dgTkh_Kh_V["Cd_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                            app.StartPosition = FormStartPosition.CenterParent;
-                            app.ShowDialog();
+                            frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frmSettings", dgTkh_Kh_V["Cd_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                            frm.StartPosition = FormStartPosition.CenterParent;
+                            frm.ShowDialog();
                         }
                         else if (dgTkh_Kh_V["Nam_Tafsl_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Selected)
                         {
@@ -165,9 +165,9 @@ namespace EvlaLix.Settings
                             GlobalVars.Global_Name_Hesab_Sarfasl = dgTkh_Kh_V["Nam_Tafsl_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString().Trim();
                             GlobalVars.Global_Type_Hesab = dgTkh_Kh_V["Name_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString().Trim();
                             GlobalVars.Global_ID_tbl = dgTkh_Kh_V["ID_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString().Trim();
-                            frmSearch_Select_Tafsil2 app = new frmSearch_Select_Tafsil2("frmSettings", dgTkh_Kh_V["Cd_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                            app.StartPosition = FormStartPosition.CenterParent;
-                            app.ShowDialog();
+                            frmSearch_Select_Tafsil2 frm = new frmSearch_Select_Tafsil2("frmSettings", dgTkh_Kh_V["Cd_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                            frm.StartPosition = FormStartPosition.CenterParent;
+                            frm.ShowDialog();
                         }
                         // The globals are written back without a check, so whatever the dialog
                         // left in them becomes the row's detail account, table name and ID.

@@ -37,16 +37,16 @@ namespace EvlaLix.Settings
                     if (dgTkh_Kh_V["Cd_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Selected)
                     {
                         GlobalVars.Global_Search_Str = "";
-                        EvlaLix.Search_Select.frmSearch_Select_Moein g = new EvlaLix.Search_Select.frmSearch_Select_Moein("frmSettings", "", "Focus_On_Code");
-                        g.StartPosition = FormStartPosition.CenterParent;
-                        g.ShowDialog();
+                        EvlaLix.Search_Select.frmSearch_Select_Moein frm = new EvlaLix.Search_Select.frmSearch_Select_Moein("frmSettings", "", "Focus_On_Code");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     else if (dgTkh_Kh_V["Nam_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Selected)
                     {
                         GlobalVars.Global_Search_Str = "";
-                        EvlaLix.Search_Select.frmSearch_Select_Moein g = new EvlaLix.Search_Select.frmSearch_Select_Moein("frmSettings", "", "Focus_On_Name");
-                        g.StartPosition = FormStartPosition.CenterParent;
-                        g.ShowDialog();
+                        EvlaLix.Search_Select.frmSearch_Select_Moein frm = new EvlaLix.Search_Select.frmSearch_Select_Moein("frmSettings", "", "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
 
                     // The search dialog reports its choice through GlobalVars; when the returned
@@ -145,9 +145,9 @@ namespace EvlaLix.Settings
 
                         // The dialog receives the row's ledger code, which a detail account is
                         // chosen under.
-                        EvlaLix.Search_Select.frmSearch_Select_Tafsil2 g = new EvlaLix.Search_Select.frmSearch_Select_Tafsil2("frmSettings", dgTkh_Kh_V["Cd_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                        g.StartPosition = FormStartPosition.CenterParent;
-                        g.ShowDialog();
+                        EvlaLix.Search_Select.frmSearch_Select_Tafsil2 frm = new EvlaLix.Search_Select.frmSearch_Select_Tafsil2("frmSettings", dgTkh_Kh_V["Cd_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
                     else if (dgTkh_Kh_V["Nam_Tafsl_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Selected)
                     {
@@ -157,9 +157,9 @@ namespace EvlaLix.Settings
                         GlobalVars.Global_Type_Hesab = dgTkh_Kh_V["Name_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString().Trim();
                         GlobalVars.Global_ID_tbl = dgTkh_Kh_V["ID_tbl_Hesab_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString().Trim();
                         // Both the code and the name column open the dialog focused on the name.
-                        EvlaLix.Search_Select.frmSearch_Select_Tafsil2 g = new EvlaLix.Search_Select.frmSearch_Select_Tafsil2("frmSettings", dgTkh_Kh_V["Cd_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
-                        g.StartPosition = FormStartPosition.CenterParent;
-                        g.ShowDialog();
+                        EvlaLix.Search_Select.frmSearch_Select_Tafsil2 frm = new EvlaLix.Search_Select.frmSearch_Select_Tafsil2("frmSettings", dgTkh_Kh_V["Cd_Moen_Tkh_Kh_V", dgTkh_Kh_V.CurrentRow.Index].Value.ToString(), "Focus_On_Name");
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        frm.ShowDialog();
                     }
 
                     // The four detail cells are always written together from the globals, so the
