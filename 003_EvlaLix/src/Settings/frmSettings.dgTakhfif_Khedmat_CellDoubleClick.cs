@@ -127,7 +127,7 @@ namespace EvlaLix.Settings
                         }
                         // Tafsir_Pazir is parsed from its text form; a value that
                         // Convert.ToBoolean cannot read throws and ends in the catch below.
-                        if (!(System.Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString().ToString())))
+                        if (!(System.Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString())))
                         {
                             // When the ledger account takes no detail account, any leftover detail
                             // values are dropped silently.
