@@ -83,7 +83,7 @@ namespace EvlaLix.Hogog
                 string ID_tbl_Sdr_Hkm = "0";
                 string ID_tbl_VSzman = "0";
                 bool Calc_Done = false;
-                int tmp_mh = 0;
+                int mh_Kar = 0;
                 #endregion
                 // When a saved bonus record is loaded, the calculation is not run again.
                 if (ID_tbl_Eyd1 > 0)
@@ -105,7 +105,7 @@ namespace EvlaLix.Hogog
                     ID_tbl_Sdr_Hkm = "0";
                     ID_tbl_VSzman = "0";
                     Calc_Done = false;
-                    tmp_mh = 0;
+                    mh_Kar = 0;
                     // Finds the month of the employee's saved bonus record in the current fiscal
                     // year, limited to months up to the current one. It stays 0 when there is
                     // none.
@@ -114,13 +114,13 @@ namespace EvlaLix.Hogog
                                         where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly + " and Mh<=" + Current_Index_Mah + " and tbl_Aglm_Eyd.ID_tbl_TarafHesab=" + dtKarmand.Rows[j]["ID_tbl_TarafHesab"] + " order by Mh desc");
                     if (dtSearch.Rows.Count > 0)
                     {
-                        tmp_mh = int.Parse(dtSearch.Rows[0]["mh"].ToString());
+                        mh_Kar = int.Parse(dtSearch.Rows[0]["mh"].ToString());
                     }
                     #endregion
                     #region Eydi_Badi_Monthly
                     // Months already covered by a saved bonus record are skipped, so the
                     // calculation resumes after the last recorded month up to the current one.
-                    for (int i = tmp_mh + 1; i <= Current_Index_Mah; i++)
+                    for (int i = mh_Kar + 1; i <= Current_Index_Mah; i++)
                     {
                         dtSabt_Karkard = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Sabt_Karkard", "Call_In_Pyk", 0, GlobalVars.Global_ID_tbl_SalMaly, @"AND(tbl_TarafHesab.ID_tbl_TarafHesab=" + dtKarmand.Rows[j]["ID_tbl_TarafHesab"] + ")AND(tbl_Sabt_Karkard.Mh=" + i + ")", "frmEydi");
                         // Months with no recorded work are skipped.
@@ -131,7 +131,7 @@ namespace EvlaLix.Hogog
                             #region Sodor Hokm LastFav
                             Calc_Done = true;
                             dtSearch = S1_Class.select(@"select ID_tbl_Sdr_Hkm,Dt_Sdr,Dt_RSdr,Dt_ESdr from tbl_Sdr_Hkm where ID_tbl_TarafHesab=" + dtSabt_Karkard.Rows[0]["ID_tbl_TarafHesab"] + " order by ID_tbl_Sdr_Hkm desc");
-                            bool tmp_chk = false;
+                            bool Hokm_Found = false;
                             // The loop runs over the employee's decrees newest first. The first
                             // decree that passes all three date checks against the current month
                             // is loaded and the rest are ignored.
@@ -142,17 +142,17 @@ namespace EvlaLix.Hogog
                                 if (!Tarikh_Shamsi.Check_Date_IS_Higher_Or_No1(GlobalVars.Global_BeginDate_SalMaly.Substring(0, 4) + @"/" + Current_Index_Mah, dtSearch.Rows[this.i]["Dt_ESdr"].ToString())) continue;
                                 { 
                                     dtsodor_Hokm = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Sdr_Hkm", "Load1", long.Parse(dtSearch.Rows[this.i]["ID_tbl_Sdr_Hkm"].ToString()), GlobalVars.Global_ID_tbl_SalMaly, "", "frmSodor_Ahkam");
-                                    tmp_chk = true;
+                                    Hokm_Found = true;
                                     break;
                                 }
                             }
 
-                            if (!tmp_chk || (!(dtsodor_Hokm.Rows.Count > 0)))
+                            if (!Hokm_Found || (!(dtsodor_Hokm.Rows.Count > 0)))
                             {
-                                string tmp_xx = @" برای پرسنل " + dtSabt_Karkard.Rows[0]["Name_TarafHesab"] + Environment.NewLine;
-                                tmp_xx += @" جهت محاسبه عیدی ماه " + Current_Text_Mah + Environment.NewLine;
-                                tmp_xx += @"هیچ حکمی در این بازه وجود ندارد";
-                                MsgBox.ShowMessage(0, tmp_xx, @"خطا", @"تایید", @"بله", @"انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                string str = @" برای پرسنل " + dtSabt_Karkard.Rows[0]["Name_TarafHesab"] + Environment.NewLine;
+                                str += @" جهت محاسبه عیدی ماه " + Current_Text_Mah + Environment.NewLine;
+                                str += @"هیچ حکمی در این بازه وجود ندارد";
+                                MsgBox.ShowMessage(0, str, @"خطا", @"تایید", @"بله", @"انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 // A single zero row keeps the employee visible in the grid even though
                                 // no bonus could be calculated, and the month loop stops.
                                 dg.Rows.Add("", dtKarmand.Rows[j]["Code_TarafHesab"].ToString(), dtKarmand.Rows[j]["Name_TarafHesab"].ToString(), "0", "0", "0", "False", "0", "0", "0", "0", "0", "False", "0", "False", "0", "False", dtKarmand.Rows[j]["ID_tbl_TarafHesab"].ToString(), "0", "0", "0");
