@@ -275,7 +275,7 @@ namespace EvlaLix.Hogog
 
         #endregion
 
-        #region " Ids.Of.Moon "
+        #region " Mah "
 
         /// <summary>
         /// CheckedChanged fires both for the radio button being unchecked and for the one being

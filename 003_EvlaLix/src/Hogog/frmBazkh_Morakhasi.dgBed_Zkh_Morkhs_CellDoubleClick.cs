@@ -21,7 +21,7 @@ namespace EvlaLix.Hogog
                 // An empty grid has no CurrentRow, so nothing is done.
                 if (dgBed_Zkh_Morkhs.Rows.Count > 0)
                 {
-                    #region Lormetia
+                    #region Hesab Moein va Tafsil
                     if ((dgBed_Zkh_Morkhs["Name_Moein_Zkh_Morkhs", dgBed_Zkh_Morkhs.CurrentRow.Index].Selected) ||
                           (dgBed_Zkh_Morkhs["Code_Moein_Zkh_Morkhs", dgBed_Zkh_Morkhs.CurrentRow.Index].Selected))
                     {
@@ -67,7 +67,7 @@ namespace EvlaLix.Hogog
                         {
                             dgBed_Zkh_Morkhs["Code_Moein_Zkh_Morkhs", dgBed_Zkh_Morkhs.CurrentRow.Index].Value = GlobalVars.Global_Code_Hesab_Sarfasl.ToString();
                             dgBed_Zkh_Morkhs["Name_Moein_Zkh_Morkhs", dgBed_Zkh_Morkhs.CurrentRow.Index].Value = GlobalVars.Global_Name_Hesab_Sarfasl.ToString();
-                            #region Lormetia
+                            #region Select tbl_Sarfasl
                             // The code is embedded in SQL text, and single quotes are doubled so a
                             // code containing an apostrophe stays inside the literal.
                             dtSearch = S1_Class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl " +
