@@ -180,13 +180,13 @@ namespace EvlaLix.Hogog
                         return;
                     }
 
-                    int yy = 1;
-                    while (yy == 1)
+                    int Cod_Tekrari = 1;
+                    while (Cod_Tekrari == 1)
                     {
                         dtSearch = GKosMostr_Class.select("select Cod_GKosMostr from tbl_GKosMostr where Cod_GKosMostr=N'" + txtCod_GKosMostr.Text.Trim().Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            yy = 1;
+                            Cod_Tekrari = 1;
                             dtSearch = KosMostr_Class.select("select max(Cod_GKosMostr) as Last_Cod_GKosMostr from tbl_GKosMostr");
                             if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Last_Cod_GKosMostr"].ToString() != "")
                                 txtCod_GKosMostr.Text = (Int64.Parse(txtCod_GKosMostr.Text) + 1).ToString();
@@ -194,7 +194,7 @@ namespace EvlaLix.Hogog
                                 txtCod_GKosMostr.Text = "100";
                         }
                         else
-                            yy = 0;
+                            Cod_Tekrari = 0;
                     }
                     this.Cursor = Cursors.WaitCursor;
                     GKosMostr_Class._Nam_GKosMostr = txtNam_GKosMostr.Text.Trim();

@@ -227,13 +227,13 @@ namespace EvlaLix.Hogog
                     // collision adds 1 to the current code, so a taken 105 becomes 106 and is then
                     // checked again. When the table has no rows, max returns null, and the code
                     // restarts at 100.
-                    int a = 1;
-                    while (a == 1)
+                    int Cod_Tekrari = 1;
+                    while (Cod_Tekrari == 1)
                     {
                         dtSearch = GMzyMostr_Class.select("select Cod_GMzyMostr from tbl_GMzyMostr where Cod_GMzyMostr=N'" + Sql_Text(txtCod_GMzyMostr.Text.Trim()) + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            a = 1;
+                            Cod_Tekrari = 1;
                             dtSearch = GMzyMostr_Class.select("select max(Cod_GMzyMostr) as Last_Cod_GMzyMostr from tbl_GMzyMostr");
                             if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Last_Cod_GMzyMostr"].ToString() != "")
                                 txtCod_GMzyMostr.Text = (long.Parse(txtCod_GMzyMostr.Text) + 1).ToString();
@@ -241,7 +241,7 @@ namespace EvlaLix.Hogog
                                 txtCod_GMzyMostr.Text = "100";
                         }
                         else
-                            a = 0;
+                            Cod_Tekrari = 0;
 
                     }
 

@@ -204,21 +204,21 @@ namespace EvlaLix.Hogog
                         return;
                     }
 
-                    int checkd12;
-                    checkd12 = 1;
+                    int Cod_Tekrari;
+                    Cod_Tekrari = 1;
                     // While the typed code is already taken, the code is stepped up by one and
                     // checked again until a free value is found. For example, if 105 and 106 are
                     // taken, 105 becomes 107. If the table has no max code, the text is reset to
                     // 100 and checked again. The code shown in the text box is changed in place,
                     // so the user sees the value that was actually saved.
-                    while (checkd12 == 1)
+                    while (Cod_Tekrari == 1)
                     {
                         dtSearch = KosMostr_Class.select(@"select Cod_KosMostr from tbl_KosMostr where Cod_KosMostr=N'"
                             + Sql_Safe_KosMostr(txtCod_KosMostr.Text.Trim()) + @"'");
 
                         if (dtSearch.Rows.Count > 0)
                         {
-                            checkd12 = 1;
+                            Cod_Tekrari = 1;
                             dtSearch = KosMostr_Class.select(@"select max(Cod_KosMostr) as Last_Cod_KosMostr from tbl_KosMostr");
                             if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Last_Cod_KosMostr"].ToString() != "")
                                 txtCod_KosMostr.Text = (Int64.Parse(txtCod_KosMostr.Text) + 1).ToString();
@@ -226,7 +226,7 @@ namespace EvlaLix.Hogog
                                 txtCod_KosMostr.Text = "100";
                         }
                         else
-                            checkd12 = 0;
+                            Cod_Tekrari = 0;
                     }
                     #endregion
                     KosMostr_Class._Nam_KosMostr = txtNam_KosMostr.Text.Trim();

@@ -35,11 +35,11 @@ namespace EvlaLix.Hogog
                         return;
                     }
                     // تکراری نبودن کد مزایا هنگام ذخیره
-                    int x = 1;
+                    int Cod_Tekrari = 1;
                     // The loop repeats until no row in tbl_MzyMostr carries the code in the text
                     // box; it runs only for new records, so an edit can keep or change its code
                     // without this check.
-                    while (x == 1)
+                    while (Cod_Tekrari == 1)
                     {
                         // The code is compared as a quoted string with doubled single quotes, the
                         // same escaping used for the name check above.
@@ -47,7 +47,7 @@ namespace EvlaLix.Hogog
                             + txtCod_MzyMostr.Text.Trim().Replace("'", "''") + "'");
                         if (dtSearch.Rows.Count > 0)
                         {
-                            x = 1;
+                            Cod_Tekrari = 1;
                             dtSearch = MzyMostr_Class.select("select max(Cod_MzyMostr) as Last_Cod_MzyMostr from tbl_MzyMostr");
                             // On a clash the code is bumped by one from the typed value, not from
                             // the max just read, so the loop re-queries once per taken code until
@@ -57,7 +57,7 @@ namespace EvlaLix.Hogog
                             if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Last_Cod_MzyMostr"].ToString() != "") txtCod_MzyMostr.Text = (Int64.Parse(txtCod_MzyMostr.Text) + 1).ToString(); else txtCod_MzyMostr.Text = "100";
                         }
                         else
-                            x = 0;
+                            Cod_Tekrari = 0;
                     }
                     #region save tbl_MzyMostr
 
