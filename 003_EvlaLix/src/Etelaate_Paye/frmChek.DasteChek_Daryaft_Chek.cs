@@ -127,9 +127,9 @@ namespace EvlaLix.Etelaate_Paye
                         // is refused.
                         for (int i = int.Parse(dtSearch.Rows[j]["S_Shoro"].ToString()); i <= int.Parse(dtSearch.Rows[j]["S_Payan"].ToString()); i++)
                         {
-                            for (int xx = int.Parse(TSerial_Shoro.Text.Trim()); xx <= int.Parse(TSerial_Payan.Text.Trim()); xx++)
+                            for (int newSerial = int.Parse(TSerial_Shoro.Text.Trim()); newSerial <= int.Parse(TSerial_Payan.Text.Trim()); newSerial++)
                             {
-                                if (i == xx)
+                                if (i == newSerial)
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0,
                                                                      "شماره سریال وارد شده برای دسته چک قبلا به ثبت رسیده است",
