@@ -380,7 +380,7 @@ namespace EvlaLix.Etelaate_Paye
                     log_class._Log_Description += "درصد ماليات جدید : " + TDarsad_Maliyat.Text + Environment.NewLine;
                     log_class._Log_Description += "درصد عوارض جدید : " + TDarsad_Avarez.Text + Environment.NewLine;
                     log_class._Log_Description += "گروه کالا : " + cmbKala_Selected_Group.Text.Trim() + Environment.NewLine;
-                    log_class._Log_Description += "واحد : " + cmbVahed_Kala.Text.ToString() + "";
+                    log_class._Log_Description += "واحد : " + cmbVahed_Kala.Text + "";
 
                     log_class._Log_Description += stJayeze_ID_tbl_Jayeze;
                     log_class._Form_Name = "فرم تعریف کالا";
