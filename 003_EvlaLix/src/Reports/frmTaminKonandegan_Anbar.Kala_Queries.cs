@@ -5,7 +5,7 @@ using ClassLayer;
 namespace EvlaLix.Reports
 {
     /// <summary>
-    /// The goods query builders that the report switch of frmTaminKonandegan_Anbar.2.cs calls and
+    /// The goods query builders that the report switch of frmTaminKonandegan_Anbar.ToolStrip_Clicks.cs calls and
     /// no other piece holds. They read the same procedures with the same filters as the goods form
     /// (fmKala) does for these reports, narrowed to the goods chosen in criterion row 4 when one
     /// is chosen, and leave the rows in dtSearch.
