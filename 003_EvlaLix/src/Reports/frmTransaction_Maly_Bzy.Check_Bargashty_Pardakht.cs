@@ -239,10 +239,10 @@ namespace EvlaLix.Reports
 
                 if (e.Value != null && e.Value.ToString() != string.Empty)
                 {
-                    double int64 = double.Parse(e.Value.ToString());
+                    double Mablagh = double.Parse(e.Value.ToString());
                     // Amounts are shown rounded with thousands separators. For example, 1234567.6
                     // is shown as "1,234,568".
-                    e.Value = int64.ToString("#,##0");
+                    e.Value = Mablagh.ToString("#,##0");
                 }
             }
         }
@@ -595,9 +595,9 @@ namespace EvlaLix.Reports
 
                 if (e.Value != null && e.Value.ToString() != string.Empty)
                 {
-                    double int64 = double.Parse(e.Value.ToString());
+                    double Mablagh = double.Parse(e.Value.ToString());
                     // For example, 2500000 is shown as "2,500,000".
-                    e.Value = int64.ToString("#,##0");
+                    e.Value = Mablagh.ToString("#,##0");
                 }
             }
         }
