@@ -433,10 +433,10 @@ namespace EvlaLix.Reports
 
                 }
             }
-            catch (Exception rot)
+            catch (Exception ex)
             {
 
-                FarsiMessageBox.MsgBox.ShowMessage(0, rot.Message
+                FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message
                                                             , "خطا", "تایید", "بله", "انصراف",
                                                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                                                            MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
