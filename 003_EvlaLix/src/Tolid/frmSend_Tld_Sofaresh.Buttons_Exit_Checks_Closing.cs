@@ -163,10 +163,10 @@ namespace EvlaLix.Tolid
                         // ID_tbl_AnbarHa holds warehouse IDs joined by '-'. For "3-7-12" with
                         // warehouse 7 selected, the material passes. An empty or non-numeric piece
                         // makes int.Parse throw, which fails the whole check.
-                        string[] xx = dtSearch.Rows[0]["ID_tbl_AnbarHa"].ToString().Split('-');
+                        string[] Str_ID_Anbar_Mkz = dtSearch.Rows[0]["ID_tbl_AnbarHa"].ToString().Split('-');
                         IsFind = false;
-                        for (int j = 0; j < xx.Length; j++)
-                            if (int.Parse(cmbAnbar_Mavad.SelectedValue.ToString()) == int.Parse(xx[j]))//Check inventory Products With Destination Inventory
+                        for (int j = 0; j < Str_ID_Anbar_Mkz.Length; j++)
+                            if (int.Parse(cmbAnbar_Mavad.SelectedValue.ToString()) == int.Parse(Str_ID_Anbar_Mkz[j]))//Check inventory Products With Destination Inventory
                             {
                                 IsFind = true;
                                 break;
