@@ -17,7 +17,7 @@
 					// accept nulls.
 					dgHaz.DataSource = null; dgHaz.Rows.Clear(); dgHaz_CellEndEdit(null, null);
 					// Leaves exactly one blank row, with "0" in the last column.
-					dgTarafHesab_Hazine.Rows.Clear();dgTarafHesab_Hazine.Rows.Add(Convert.ToString(""), Convert.ToString(""), Convert.ToString(""), Convert.ToString(""), Convert.ToString(""), Convert.ToString("0"));
+					dgTarafHesab_Hazine.Rows.Clear();dgTarafHesab_Hazine.Rows.Add("", "", "", "", "", "0");
 					ID_tbl_Haz_STld_Sofaresh1 = 0;
 				}
 				private void btnNew_Click(object sender, EventArgs e){
