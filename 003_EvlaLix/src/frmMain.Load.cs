@@ -7,9 +7,9 @@ namespace EvlaLix
     {
         private void frmMain_Load(object sender, EventArgs e)
         {
-            // Registered first so other code that reads Class1.main_frm finds this form even if a
+            // Registered first so other code that reads Open_Forms.main_frm finds this form even if a
             // later step throws.
-            Class1.main_frm = this;
+            Open_Forms.main_frm = this;
 
             // Any failure below stops the rest of the load and is shown only as a message box; the
             // form still opens.

@@ -362,18 +362,18 @@ namespace EvlaLix
         }
          void itmList_Kasar_Ezaf_Tolid_Click(object sender, EventArgs e)
         {
-            // These list forms are owned by Class1.main_frm rather than this. The ownership is
+            // These list forms are owned by Open_Forms.main_frm rather than this. The ownership is
             // correct only while that static holds the running main window. If it is null when the
             // menu is used, the form opens with no owner and does not close along with the main
             // window.
             frmLists1 frm = new frmLists1("tbl_Ksr_Ezf_Tld");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
         void frmList_Mazaya_Kosorat_Gheyr_Mostamar_Click(object sender, EventArgs e)
         {
             frmLists1 frm = new frmLists1("tbl_Ghyr_Mzy_Kos_Rialy");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
         void itmSabt_Karkard_Click(object sender, EventArgs e)
@@ -399,7 +399,7 @@ namespace EvlaLix
         void itmEydi_Click(object sender, EventArgs e)
         {
             frmEydi frm = new frmEydi(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
 
@@ -421,55 +421,55 @@ namespace EvlaLix
             // separate forms, each given its own table names, so a key cannot be moved from one to
             // the other without checking.
             frmLists frm = new frmLists("tbl_Sabt_Karkard");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
         void itmList_PayanKar_Click(object sender, EventArgs e)
         {
             frmLists frm = new frmLists("tbl_Pyk");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
         void itmList_Eydi_Click(object sender, EventArgs e)
         {
             frmLists frm = new frmLists("tbl_Eyd");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
         void itmList_Mosaede_Click(object sender, EventArgs e)
         {
             frmLists frm = new frmLists("tbl_Ms");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
         void itmList_Mohasebe_Click(object sender, EventArgs e)
         {
             frmLists frm = new frmLists("tbl_Moh_Hog");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
         void itmList_Pardakht_Hog_Click(object sender, EventArgs e)
         {
             frmLists frm = new frmLists("tbl_Pardakht_Hog");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
         void itmZakhire_Morakhasi_Click(object sender, EventArgs e)
         {
             frmZakhire_Morakhasi frm = new frmZakhire_Morakhasi(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
         void itmBazKharid_Morakhasi_Click(object sender, EventArgs e)
         {
             frmBazkh_Morakhasi frm = new frmBazkh_Morakhasi(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
         void itmList_Zakhire_BazKharid_Morakhasi_Click(object sender, EventArgs e)
         {
             frmList_Zakhire_BazKharid_Morakhasi frm = new frmList_Zakhire_BazKharid_Morakhasi();
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
         void itmSanavat_Salyane_Click(object sender, EventArgs e)

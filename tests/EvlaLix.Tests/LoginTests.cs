@@ -44,7 +44,7 @@ namespace EvlaLix.Tests
                 Assert.Contains("itmSanad", GlobalVars.dtPermissionUser.Rows.Cast<System.Data.DataRow>().Select(row => row["UserPermission"].ToString()));
                 frmMain main = Application.OpenForms.OfType<frmMain>().Single();
                 Assert.True(main.Visible);
-                Assert.Same(main, Class1.main_frm);
+                Assert.Same(main, Open_Forms.main_frm);
             }
             finally
             {

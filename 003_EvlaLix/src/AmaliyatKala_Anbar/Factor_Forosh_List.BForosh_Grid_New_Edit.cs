@@ -195,7 +195,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
 
                     frmBargasht_AZ_Forosh frm = new frmBargasht_AZ_Forosh(long.Parse(dgBForosh["ID_tbl_FBB", dgBForosh.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     // Show returns at once, so the row refresh below reads the database just after
                     // the editor opens, not after it is closed.
                     frm.Show();
@@ -288,7 +288,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void btnNew_BForosh_Click(object sender, EventArgs e)
         {
             frmBargasht_AZ_Forosh frmBargasht_AZ_Forosh = new frmBargasht_AZ_Forosh(0);
-            frmBargasht_AZ_Forosh.Owner = Class1.main_frm;
+            frmBargasht_AZ_Forosh.Owner = Open_Forms.main_frm;
             frmBargasht_AZ_Forosh.Show();
             CheckButton_Enabled_Tab_BForosh();
             dgBForosh.DataSource = dtFactor_BForosh;
@@ -332,7 +332,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         return;
                     }
                     frmBargasht_AZ_Forosh frm = new frmBargasht_AZ_Forosh(long.Parse(dgBForosh["ID_tbl_FBB", dgBForosh.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                    
 

@@ -135,7 +135,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     if (drAccess != null)
                     {
                         frmFactor_Forosh_Pro Frm = new frmFactor_Forosh_Pro(long.Parse(dgForosh["ID_tbl_FF", dgForosh.CurrentRow.Index].Value.ToString()));
-                        Frm.Owner = Class1.main_frm;
+                        Frm.Owner = Open_Forms.main_frm;
                         Frm.Show();
                     }
                     else
@@ -144,7 +144,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         if (drAccess != null)
                         {
                             frmFactor_Forosh Frm = new frmFactor_Forosh(long.Parse(dgForosh["ID_tbl_FF", dgForosh.CurrentRow.Index].Value.ToString()));
-                            Frm.Owner = Class1.main_frm;
+                            Frm.Owner = Open_Forms.main_frm;
                             Frm.Show();
                         }
                     }
@@ -164,7 +164,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void btnNew_Forosh_Click(object sender, EventArgs e)
         {
             frmFactor_Forosh Frm = new frmFactor_Forosh(0);
-            Frm.Owner = Class1.main_frm;
+            Frm.Owner = Open_Forms.main_frm;
             Frm.Show();
             CheckButton_Enabled_Tab_Forosh();
             dgForosh.DataSource = dtFactor_Forosh;
@@ -202,7 +202,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // Show does not wait for the form to close, so the reload below reads the
                     // invoice as it is stored at this point.
                     frmFactor_Forosh Frm = new frmFactor_Forosh(long.Parse(dgForosh["ID_tbl_FF", dgForosh.CurrentRow.Index].Value.ToString()));
-                    Frm.Owner = Class1.main_frm;
+                    Frm.Owner = Open_Forms.main_frm;
                     Frm.Show();
                     // The grid amount carries thousands separators from CellFormatting, so the
                     // commas are removed before parsing. The value is kept as the old total for
@@ -264,7 +264,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void btnNew_Forosh_Pro_Click(object sender, EventArgs e)
         {
             frmFactor_Forosh_Pro Frm = new frmFactor_Forosh_Pro(0);
-            Frm.Owner = Class1.main_frm;
+            Frm.Owner = Open_Forms.main_frm;
             Frm.Show();
             CheckButton_Enabled_Tab_Forosh();
             dgForosh.DataSource = dtFactor_Forosh;
@@ -297,7 +297,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         return;
                     }
                     frmFactor_Forosh_Pro Frm = new frmFactor_Forosh_Pro(long.Parse(dgForosh["ID_tbl_FF", dgForosh.CurrentRow.Index].Value.ToString()));
-                    Frm.Owner = Class1.main_frm;
+                    Frm.Owner = Open_Forms.main_frm;
                     Frm.Show();
                     // The commas come from CellFormatting. The value is the old total, captured
                     // before the row is refreshed.

@@ -24,7 +24,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             return;
                         }
                         frmPish_Factor_Forosh frm_FF = new frmPish_Factor_Forosh(long.Parse(dgPForosh["ID_tbl_PF", dgPForosh.CurrentRow.Index].Value.ToString()));
-                        frm_FF.Owner = Class1.main_frm;
+                        frm_FF.Owner = Open_Forms.main_frm;
                         frm_FF.Show();
 
                         Temp = double.Parse(dgPForosh["J_PF", dgPForosh.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));
@@ -62,7 +62,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void btnNew_PForosh_Click(object sender, System.EventArgs e)
         {
             frmPish_Factor_Forosh Frm_FF = new frmPish_Factor_Forosh(0);
-            Frm_FF.Owner = Class1.main_frm;
+            Frm_FF.Owner = Open_Forms.main_frm;
             Frm_FF.Show();
 
             CheckButton_Enabled_Tab_PForosh();
@@ -96,7 +96,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         return;
                     }
                     frmPish_Factor_Forosh frm_FF = new frmPish_Factor_Forosh(long.Parse(dgPForosh["ID_tbl_PF", dgPForosh.CurrentRow.Index].Value.ToString()));
-                    frm_FF.Owner = Class1.main_frm;
+                    frm_FF.Owner = Open_Forms.main_frm;
                     frm_FF.Show();
 
                     Temp = double.Parse(dgPForosh["J_PF", dgPForosh.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));

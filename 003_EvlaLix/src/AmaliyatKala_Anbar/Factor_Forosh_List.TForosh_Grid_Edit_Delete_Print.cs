@@ -46,7 +46,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // reads the invoice as stored before the user has saved anything in the
                     // editor.
                     frmFactor_Forosh frm = new frmFactor_Forosh(long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                     // Temp keeps the row's old total with thousands separators removed, so the
                     // label total can later be shifted by only the difference instead of being
@@ -154,7 +154,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         return;
                     }
                     frmFactor_Forosh frm = new frmFactor_Forosh(long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                     Temp = double.Parse(dgTForosh["J_F_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));
                     str = "@AND(ID_tbl_FF=" + long.Parse(dgTForosh["ID_tbl_FF_dgTForosh", dgTForosh.CurrentRow.Index].Value.ToString()).ToString() + ")";

@@ -50,7 +50,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // the user saves. The grid therefore shows the values as they stood when the
                     // editor opened.
                     frmFactor_Amani frm_Amani = new frmFactor_Amani(long.Parse(dg1["ID_tbl_Am_D_Nz_Ma", dg1.CurrentRow.Index].Value.ToString()), "tbl_Am_D_Nz_Ma");
-                    frm_Amani.Owner = Class1.main_frm;
+                    frm_Amani.Owner = Open_Forms.main_frm;
                     frm_Amani.Show();
                     #region View_Selected_Factor
                     // The old amount is kept before the row is reloaded, so the label total can be

@@ -229,7 +229,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     dtSearch = s1_class.select("select ID_tbl_Am_D_Nz_Ma from tbl_Am_D_Nz_Ma where ID_tbl_Am_D_Nz_Ma=" + long.Parse(dg1["ID_tbl_Am_D_Nz_Ma", dg1.CurrentRow.Index].Value.ToString()).ToString() + " and ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                     if (dtSearch.Rows.Count <= 0) { FarsiMessageBox.MsgBox.ShowMessage(0, ".فاکتور امانی دیگران نزد ما توسط فرم دیگری حذف شده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
                     frmFactor_Amani frm = new frmFactor_Amani(long.Parse(dg1["ID_tbl_Am_D_Nz_Ma", dg1.CurrentRow.Index].Value.ToString()), "tbl_Am_D_Nz_Ma");
-                    frm.Owner = Class1.main_frm; frm.Show();
+                    frm.Owner = Open_Forms.main_frm; frm.Show();
 
                     // Temp holds the amount as shown before the edit, so the overall total can be
                     // moved by the difference.
@@ -268,7 +268,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void btnNew1_Click(object sender, EventArgs e)
         {
             frmFactor_Amani frm = new frmFactor_Amani(0, "tbl_Am_D_Nz_Ma");
-            frm.Owner = Class1.main_frm; frm.Show();
+            frm.Owner = Open_Forms.main_frm; frm.Show();
             CheckButton_Enabled1();
             dg1.DataSource = dt1;
 

@@ -294,7 +294,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // The editor is opened modelessly with Show, so the re-read below runs
                         // straight away, before any edits are saved in that form.
                         frmFactor_Amani frm = new frmFactor_Amani(long.Parse(dg2["ID_tbl_BAm_D_Nz_Ma", dg2.CurrentRow.Index].Value.ToString()), "tbl_BAm_D_Nz_Ma");
-                        frm.Owner = Class1.main_frm;
+                        frm.Owner = Open_Forms.main_frm;
                         frm.Show();
 
                         // The old amount is saved before the fresh row is loaded, so the total can
@@ -341,7 +341,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         {
             // An id of 0 opens the invoice form for a new entry in tbl_BAm_D_Nz_Ma.
             frmFactor_Amani frm = new frmFactor_Amani(0,"tbl_BAm_D_Nz_Ma");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
             CheckButton_Enabled2();
             dg2.DataSource = dt2;
@@ -379,7 +379,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
 
                     frmFactor_Amani frm = new frmFactor_Amani(long.Parse(dg2["ID_tbl_BAm_D_Nz_Ma", dg2.CurrentRow.Index].Value.ToString()), "tbl_BAm_D_Nz_Ma");
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
 
                     // This uses the same delta update of the total as the double-click path, with

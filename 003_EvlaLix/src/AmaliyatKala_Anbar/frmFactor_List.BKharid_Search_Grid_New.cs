@@ -298,7 +298,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         return;
                     }
                     frmBargasht_AZ_Kharid frm = new frmBargasht_AZ_Kharid(long.Parse(dgBKharid["ID_tbl_BB", dgBKharid.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
 
 
@@ -367,7 +367,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void btnNew_BKharid_Click(object sender, EventArgs e)
         {
             frmBargasht_AZ_Kharid frm = new frmBargasht_AZ_Kharid(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
 
             CheckButton_Enabled_Tab_BKharid();

@@ -265,7 +265,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // Show is not modal, so the code after it runs at once and reads the invoice
                     // as it is stored now, not after this edit is saved.
                     frmFactor_Kharid frm = new frmFactor_Kharid(long.Parse(dgKharid["ID_tbl_F_Kh", dgKharid.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                     // Keeps the grid's old total before the row is overwritten, so the label can
                     // be moved by the difference. The group separators are stripped so the
@@ -373,7 +373,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // Show returns at once, so the totals below are computed before the new invoice is
             // saved and do not include it.
             frmFactor_Kharid frm = new frmFactor_Kharid(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
 
             CheckButton_Enabled_Tab_Kharid();

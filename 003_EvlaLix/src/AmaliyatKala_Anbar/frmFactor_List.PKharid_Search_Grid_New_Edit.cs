@@ -293,7 +293,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
 
                     frmPish_Factor_Kharid f = new frmPish_Factor_Kharid(long.Parse(dgPKharid["ID_tbl_P_Kh", dgPKharid.CurrentRow.Index].Value.ToString()));
-                    f.Owner = Class1.main_frm;
+                    f.Owner = Open_Forms.main_frm;
                     f.Show();
 
 
@@ -335,7 +335,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void btnNew_PKharid_Click(object sender, EventArgs e)
         {
             frmPish_Factor_Kharid f = new frmPish_Factor_Kharid(0);
-            f.Owner = Class1.main_frm;
+            f.Owner = Open_Forms.main_frm;
             f.Show();
 
             CheckButton_Enabled_Tab_PKharid();
@@ -379,7 +379,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
 
                     frmPish_Factor_Kharid f = new frmPish_Factor_Kharid(long.Parse(dgPKharid["ID_tbl_P_Kh", dgPKharid.CurrentRow.Index].Value.ToString()));
-                    f.Owner = Class1.main_frm;
+                    f.Owner = Open_Forms.main_frm;
                     f.Show();
 
                     Temp = double.Parse(dgPKharid["J_P_Kh", dgPKharid.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));

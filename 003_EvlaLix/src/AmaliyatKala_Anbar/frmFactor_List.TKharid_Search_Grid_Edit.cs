@@ -259,7 +259,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
 
                     frmFactor_Kharid frm = new frmFactor_Kharid(long.Parse(dgTKharid["ID_tbl_F_Kh_dgTKharid", dgTKharid.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
 
                     Temp = double.Parse(dgTKharid["J_F_Kh_dgTKharid", dgTKharid.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));
@@ -330,7 +330,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
 
                     frmFactor_Kharid frm = new frmFactor_Kharid(long.Parse(dgTKharid["ID_tbl_F_Kh_dgTKharid", dgTKharid.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
 
                     Temp = double.Parse(dgTKharid["J_F_Kh_dgTKharid", dgTKharid.CurrentRow.Index].Value.ToString().Trim().Replace(",", ""));

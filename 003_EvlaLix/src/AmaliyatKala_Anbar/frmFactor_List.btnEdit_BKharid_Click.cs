@@ -40,7 +40,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         return;
                     }
                     frmBargasht_AZ_Kharid f2 = new frmBargasht_AZ_Kharid(long.Parse(dgBKharid["ID_tbl_BB", dgBKharid.CurrentRow.Index].Value.ToString()));
-                    f2.Owner = Class1.main_frm;
+                    f2.Owner = Open_Forms.main_frm;
                     f2.Show();
                     // The old amount must be read before the row is overwritten below, since it is
                     // the base for the total adjustment. Thousands separators are stripped so

@@ -48,7 +48,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
 					frmFactor_Kharid obj = new frmFactor_Kharid(long.Parse
 						(dgKharid["ID_tbl_F_Kh", dgKharid.CurrentRow.Index].Value.ToString()));
-					obj.Owner = Class1.main_frm;
+					obj.Owner = Open_Forms.main_frm;
 					// Show is modeless, so the refresh below runs right after the editor opens,
 					// not after it closes.
 					obj.Show();

@@ -339,7 +339,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
                     frmGest frmGest_New = new frmGest(long.Parse(dgGest["ID_tbl_G1", dgGest.CurrentRow.Index].Value.ToString()),
                         dgGest["Created_By_Tb_N_G1", dgGest.CurrentRow.Index].Value.ToString(), long.Parse(dgGest["Created_By_Tb_I_G1", dgGest.CurrentRow.Index].Value.ToString()), this.Name);
-                    frmGest_New.Owner = Class1.main_frm;
+                    frmGest_New.Owner = Open_Forms.main_frm;
                     frmGest_New.Show();
                 }
             }
@@ -369,7 +369,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void btnNew_Click(object sender, EventArgs e)
         {
             frmGest frm = new frmGest(0,"" , 0, "frmFactor_List");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
             CheckButton_Enabled();
             this.dgGest.DataSource = dtGest;
@@ -397,7 +397,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
                     frmGest frmGest_New = new frmGest(long.Parse(dgGest["ID_tbl_G1", dgGest.CurrentRow.Index].Value.ToString()), 
                         dgGest["Created_By_Tb_N_G1", dgGest.CurrentRow.Index].Value.ToString(), long.Parse(dgGest["Created_By_Tb_I_G1", dgGest.CurrentRow.Index].Value.ToString()), this.Name);
-                    frmGest_New.Owner = Class1.main_frm;
+                    frmGest_New.Owner = Open_Forms.main_frm;
                     frmGest_New.Show();
                 }
             }

@@ -384,7 +384,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     return;
                 }
                 frmGest gestForm = Create_Gest_Form();
-                gestForm.Owner = (Form)Class1.main_frm;
+                gestForm.Owner = (Form)Open_Forms.main_frm;
                 gestForm.Show();
             }
             catch (Exception ex)
@@ -415,7 +415,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void btnNew_Click(object sender, EventArgs e)
         {
             frmGest gestForm = new frmGest(0L, "", 0L, "frmFactor_List");
-            gestForm.Owner = (Form)Class1.main_frm;
+            gestForm.Owner = (Form)Open_Forms.main_frm;
             gestForm.Show();
             // Show is non-modal, so this reload runs while the new instalment form is still open.
             CheckButton_Enabled();
@@ -438,7 +438,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     return;
                 }
                 frmGest gestForm = Create_Gest_Form();
-                gestForm.Owner = (Form)Class1.main_frm;
+                gestForm.Owner = (Form)Open_Forms.main_frm;
                 gestForm.Show();
             }
             catch (Exception ex)

@@ -43,7 +43,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     frmForosh_Khedmat frm1 = new frmForosh_Khedmat(long.Parse(dgBForosh["ID_tbl_FFB_KHed", dgBForosh.CurrentRow.Index].Value.ToString()), "frmBargashtAz_Forosh_Khedmat");
                     // Owned by the main form so the editor stays above it and closes along with
                     // it.
-                    frm1.Owner = Class1.main_frm;
+                    frm1.Owner = Open_Forms.main_frm;
                     frm1.Show();
                     // The editor is modeless, so this refresh runs right away and does not wait
                     // for edits to be saved.

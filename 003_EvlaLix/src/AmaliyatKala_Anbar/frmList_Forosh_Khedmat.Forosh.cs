@@ -16,7 +16,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         private void btnNew_Forosh_Click(object sender, EventArgs e)
         {
             var frm = new frmForosh_Khedmat(0, "frmForosh_Khedmat");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
             btnRefresh_Forosh_Click(null, null);
         }
@@ -39,7 +39,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     return;
                 }
                 frmForosh_Khedmat frm = new frmForosh_Khedmat(ID_FF_KHed, "frmForosh_Khedmat");
-                frm.Owner = Class1.main_frm;
+                frm.Owner = Open_Forms.main_frm;
                 frm.Show();
                 btnRefresh_Forosh_Click(null, null);
             }

@@ -645,7 +645,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             // The form opens modeless and owned by the main form, so the refresh
                             // below runs straight away and does not wait for the edit to finish.
                             var frm = new frmForosh_Khedmat(long.Parse(this.dgBForosh["ID_tbl_FFB_KHed", this.dgBForosh.CurrentRow.Index].Value.ToString()), "frmBargashtAz_Forosh_Khedmat");
-                            frm.Owner = (Form)Class1.main_frm;
+                            frm.Owner = (Form)Open_Forms.main_frm;
                             frm.Show();
                             btnRefresh_BForosh_Click(null, null);
                         }
@@ -665,7 +665,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             // An ID of 0 makes frmForosh_Khedmat start a new return, and
             // "frmBargashtAz_Forosh_Khedmat" picks return mode.
             var frm = new frmForosh_Khedmat(0, "frmBargashtAz_Forosh_Khedmat");
-            frm.Owner = (Form)Class1.main_frm;
+            frm.Owner = (Form)Open_Forms.main_frm;
             frm.Show();
             btnRefresh_BForosh_Click(null, null);
         }

@@ -306,7 +306,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     frmPish_Forosh_Khedmat frm = new frmPish_Forosh_Khedmat(long.Parse(this.dgPForosh["ID_tbl_PFF_KHed", this.dgPForosh.CurrentRow.Index].Value.ToString()));
                     // The editor is modeless, so the refresh right after Show reflects the state
                     // at opening time, not the user's later edits.
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                     btnRefresh_PForosh_Click(null, null);
                 }
@@ -348,7 +348,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
         {
             // An id of 0 opens the editor for a new pro-forma invoice.
             frmPish_Forosh_Khedmat frm = new frmPish_Forosh_Khedmat(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
             btnRefresh_PForosh_Click(null, null);
         }
@@ -373,7 +373,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
 
                     frmPish_Forosh_Khedmat frm = new frmPish_Forosh_Khedmat(long.Parse(this.dgPForosh["ID_tbl_PFF_KHed", this.dgPForosh.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                     btnRefresh_PForosh_Click(null, null);
                 }

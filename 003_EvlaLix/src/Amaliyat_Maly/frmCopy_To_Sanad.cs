@@ -446,37 +446,37 @@ namespace EvlaLix.Amaliyat_Maly
             try
             {
               
-                for (i = 0; i < EvlaLix.Class1.Sanad_frm.DGS2.Rows.Count; i++)
+                for (i = 0; i < EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows.Count; i++)
                 {
-                    if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_HsMt_S2"].Value.ToString().Trim() == "" ||
-                        EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_HsMt_S2"].Value.ToString().Trim() == "")
+                    if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_HsMt_S2"].Value.ToString().Trim() == "" ||
+                        EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_HsMt_S2"].Value.ToString().Trim() == "")
                     {
                         FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین برای اقلام سند در ردیف شماره " + (i + 1).ToString() + " انتخاب نشده است ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
-                    dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_HsMt_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
+                    dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl,Tafsir_Pazir from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_HsMt_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                     if (!(dtSearch.Rows.Count > 0))
                     {
                         FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب معین وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
                     
-                    EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_HsMt_S2"].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
+                    EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_HsMt_S2"].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
                     if (Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()))//اگر درحساب معین قابل تشخیل تفصیل وجود داشت
                     {
 
 
-                        if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim() == "" &&
-                            EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value.ToString().Trim() == "")//اگر تفصیل وارد نشده بود
+                        if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim() == "" &&
+                            EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value.ToString().Trim() == "")//اگر تفصیل وارد نشده بود
                         {
-                            EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value = "tbl_Sarfasl";
-                            EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["ID_tbl_Self_Hesab_S2"].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
+                            EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value = "tbl_Sarfasl";
+                            EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["ID_tbl_Self_Hesab_S2"].Value = dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString();
 
                         }
-                        else if ((EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim() != "" &&
-                            EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value.ToString().Trim() == "") ||
-                        (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim() == "" &&
-                            EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value.ToString().Trim() != ""))//اگر تفصیل وارد شده بدرستی وارد نشده بودند
+                        else if ((EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim() != "" &&
+                            EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value.ToString().Trim() == "") ||
+                        (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim() == "" &&
+                            EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value.ToString().Trim() != ""))//اگر تفصیل وارد شده بدرستی وارد نشده بودند
                         {
                             FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده در ردیف شماره " + (i + 1).ToString() + " نامعتبر می باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
@@ -485,101 +485,101 @@ namespace EvlaLix.Amaliyat_Maly
                         {
 
 
-                            if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Sarfasl")
+                            if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Sarfasl")
                             {
-                                dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
+                                dtSearch = s1_class.select("select ID_tbl_Sarfasl,Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                                 if (!(dtSearch.Rows.Count > 0))
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تفصیل وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
-                                EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
+                                EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Hesab_Sarfasl"].ToString();
                             }
-                            else if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Anbar")
+                            else if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Anbar")
                             {
-                                dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
+                                dtSearch = s1_class.select("select Name_Anbar from tbl_Anbar where Code_Anbar=N'" + EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                                 if (!(dtSearch.Rows.Count > 0))
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".انبار وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
-                                EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
+                                EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Anbar"].ToString();
                             }
-                            else if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Sandog")
+                            else if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Sandog")
                             {
-                                dtSearch = s1_class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
+                                dtSearch = s1_class.select("select ID_tbl_Sandog,Name_Sandog from tbl_Sandog where Code_Hesab_Sarfasl_Tafsil_Sandog=N'" + EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                                 if (!(dtSearch.Rows.Count > 0))
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب صندوق وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
-                                EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Sandog"].ToString(); ;
+                                EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Sandog"].ToString(); ;
 
                             }
-                            else if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Hesab")
+                            else if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Hesab")
                             {
-                                dtSearch = s1_class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
+                                dtSearch = s1_class.select("select ID_tbl_Hesab,Number_Hesab from tbl_Hesab where Code_Hesab_Sarfasl_Tafsil_Hesab=N'" + EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                                 if (!(dtSearch.Rows.Count > 0))
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب بانکی وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
-                                EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Number_Hesab"].ToString();
+                                EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Number_Hesab"].ToString();
                             }
-                            else if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_SA")
+                            else if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_SA")
                             {
-                                dtSearch = s1_class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
+                                dtSearch = s1_class.select("select ID_tbl_SA,N_Taraf_SA from tbl_SA where Code_Hesab_Sarfasl_Tafsil_SA=N'" + EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                                 if (!(dtSearch.Rows.Count > 0))
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب سرمایه وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
-                                EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
+                                EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["N_Taraf_SA"].ToString();
                             }
 
-                            else if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Tankhah")
+                            else if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Tankhah")
                             {
                                 dtSearch = s1_class.select("select ID_tbl_Tankhah,Name_TarafHesab from tbl_Tankhah " +
                                                               "inner join tbl_TarafHesab on tbl_Tankhah.ID_tbl_TarafHesab=tbl_TarafHesab.ID_tbl_TarafHesab" +
-                                                              " where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
+                                                              " where Code_Hesab_Sarfasl_Tafsil_Tankhah=N'" + EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                                 if (!(dtSearch.Rows.Count > 0))
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".حساب تنخواه گردان وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
-                                EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString(); ;
+                                EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString(); ;
                             }
 
 
-                            else if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Tld_Prj")
+                            else if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_Tld_Prj")
                             {
-                                dtSearch = s1_class.select("select Name_Tld_Prj from tbl_Tld_Prj where Code_Tld_Prj=N'" + EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
+                                dtSearch = s1_class.select("select Name_Tld_Prj from tbl_Tld_Prj where Code_Tld_Prj=N'" + EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Code_Hst_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                                 if (!(dtSearch.Rows.Count > 0))
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".پروژه وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
-                                EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Tld_Prj"].ToString();
+                                EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_Tld_Prj"].ToString();
                             }
-                            else if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_TarafHesab")
+                            else if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_TarafHesab")
                             {
-                                dtSearch = s1_class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + long.Parse(EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["ID_tbl_Self_Hesab_S2"].Value.ToString().Trim()).ToString());
+                                dtSearch = s1_class.select("select ID_tbl_TarafHesab,Name_TarafHesab from tbl_TarafHesab where ID_tbl_TarafHesab=" + long.Parse(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["ID_tbl_Self_Hesab_S2"].Value.ToString().Trim()).ToString());
                                 if (!(dtSearch.Rows.Count > 0))
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".طرفحساب وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
-                                EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
+                                EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_TarafHesab"].ToString();
                             }
-                            else if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_SayerTafsil")
+                            else if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString().Trim() == "tbl_SayerTafsil")
                             {
-                                dtSearch = s1_class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + long.Parse(EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["ID_tbl_Self_Hesab_S2"].Value.ToString().Trim()).ToString());
+                                dtSearch = s1_class.select("select ID_tbl_SayerTafsil,Name_SayerTafsil from tbl_SayerTafsil where ID_tbl_SayerTafsil=" + long.Parse(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["ID_tbl_Self_Hesab_S2"].Value.ToString().Trim()).ToString());
                                 if (!(dtSearch.Rows.Count > 0))
                                 {
                                     FarsiMessageBox.MsgBox.ShowMessage(0, ".سایر تفصیل وارد شده در ردیف شماره " + (i + 1).ToString() + " در سیستم موجود نمی باشد ", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                     return;
                                 }
-                                EvlaLix.Class1.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
+                                EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[i].Cells["Name_Hst_S2"].Value = dtSearch.Rows[0]["Name_SayerTafsil"].ToString();
                             }
 
                             else
@@ -603,7 +603,7 @@ namespace EvlaLix.Amaliyat_Maly
                     if (dg["Copy_Selected_Sanad", i].Value != null && dg["Copy_Selected_Sanad", i].Value.ToString() != "")
                         if (Convert.ToBoolean(dg["Copy_Selected_Sanad", i].Value.ToString()))//اگر سند مورد نظر برای کپی انتخاب شده بود
                         {
-                            if (dg["ID_tbl_S1", i].Value.ToString() == EvlaLix.Class1.Sanad_frm.DGS2.Rows[0].Cells["ID_tbl_S1"].Value.ToString())
+                            if (dg["ID_tbl_S1", i].Value.ToString() == EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[0].Cells["ID_tbl_S1"].Value.ToString())
                             {
                                 meg = " سند انتخاب شده در ردیف " + (i + 1).ToString() + Environment.NewLine;
                                 meg += " به شماره سند : " + dg["Number_S1", i].Value.ToString() + Environment.NewLine;
@@ -652,20 +652,20 @@ namespace EvlaLix.Amaliyat_Maly
                             if (dtSearch.Rows.Count > 0)
                             {
 
-                                for (int j = 0; j < EvlaLix.Class1.Sanad_frm.DGS2.Rows.Count; j++)
+                                for (int j = 0; j < EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows.Count; j++)
                                 {
-                                    if (EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Copy_Selected_Rows"].Value != null &&
-                                        EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Copy_Selected_Rows"].Value.ToString() != "")
-                                        if (Convert.ToBoolean(EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Copy_Selected_Rows"].Value.ToString()))//اگر سطر مورد نظر برای کپی انتخاب شده بود
+                                    if (EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Copy_Selected_Rows"].Value != null &&
+                                        EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Copy_Selected_Rows"].Value.ToString() != "")
+                                        if (Convert.ToBoolean(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Copy_Selected_Rows"].Value.ToString()))//اگر سطر مورد نظر برای کپی انتخاب شده بود
                                         {
-                                            s2_class._Code_Hst_S2 = EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Code_Hst_S2"].Value.ToString();
-                                            s2_class._Name_Hst_S2 = EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Name_Hst_S2"].Value.ToString();
-                                            s2_class._Code_HsMt_S2 = EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Code_HsMt_S2"].Value.ToString();
-                                            s2_class._Name_HsMt_S2 = EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Name_HsMt_S2"].Value.ToString();
-                                            s2_class._Code_HsKt_S2 = EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Code_HsMt_S2"].Value.ToString().Substring(0, 4);
-                                            s2_class._Code_HsGt_S2 = EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Code_HsMt_S2"].Value.ToString().Substring(0, 2);
+                                            s2_class._Code_Hst_S2 = EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Code_Hst_S2"].Value.ToString();
+                                            s2_class._Name_Hst_S2 = EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Name_Hst_S2"].Value.ToString();
+                                            s2_class._Code_HsMt_S2 = EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Code_HsMt_S2"].Value.ToString();
+                                            s2_class._Name_HsMt_S2 = EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Name_HsMt_S2"].Value.ToString();
+                                            s2_class._Code_HsKt_S2 = EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Code_HsMt_S2"].Value.ToString().Substring(0, 4);
+                                            s2_class._Code_HsGt_S2 = EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Code_HsMt_S2"].Value.ToString().Substring(0, 2);
                                             
-                                            dtSearch1 = s1_class.select("select Tafsir_Pazir,ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Code_HsMt_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
+                                            dtSearch1 = s1_class.select("select Tafsir_Pazir,ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Code_HsMt_S2"].Value.ToString().Trim().Replace("'", "''") + "'");
                                             
                                             if (!Convert.ToBoolean(dtSearch1.Rows[0]["Tafsir_Pazir"].ToString()))
                                             {
@@ -676,18 +676,18 @@ namespace EvlaLix.Amaliyat_Maly
                                             }
                                             else
                                             {
-                                                s2_class._Name_tbl_Self_Hesab_S2 = EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString();
-                                                s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["ID_tbl_Self_Hesab_S2"].Value.ToString());
+                                                s2_class._Name_tbl_Self_Hesab_S2 = EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Name_tbl_Self_Hesab_S2"].Value.ToString();
+                                                s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["ID_tbl_Self_Hesab_S2"].Value.ToString());
                                             }
-                                            s2_class._Desc_S2 = EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Desc_S2"].Value.ToString();
-                                            s2_class._Bedehkar_S2 = Math.Round(Convert.ToDouble(EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Bedehkar_S2"].Value.ToString().Replace(",", "").Trim()));
-                                            s2_class._Bestankar_S2 = Math.Round(Convert.ToDouble(EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Bestankar_S2"].Value.ToString().Replace(",", "").Trim()));
-                                            s2_class._ID_tbl_Arz1 = int.Parse(EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["ID_tbl_Arz1"].Value.ToString());
-                                            s2_class._Mbg_Arz1 = Convert.ToDouble(EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Mbg_Arz1"].Value.ToString().Replace(",", "").Trim());
-                                            s2_class._Tmbg = Convert.ToDouble(EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Tmbg"].Value.ToString().Replace(",", "").Trim());
-                                            s2_class._ID_tbl_Arz_Mabna = int.Parse(EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["ID_tbl_Arz_Mabna"].Value.ToString());
-                                            s2_class._Mbg_Arz_Mabna =  Convert.ToDouble(EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Mbg_Arz_Mabna"].Value.ToString().Replace(",", "").Trim());
-                                            s2_class._Mbg_Arz_Riyal = Convert.ToDouble(EvlaLix.Class1.Sanad_frm.DGS2.Rows[j].Cells["Mbg_Arz_Riyal"].Value.ToString().Replace(",", "").Trim());
+                                            s2_class._Desc_S2 = EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Desc_S2"].Value.ToString();
+                                            s2_class._Bedehkar_S2 = Math.Round(Convert.ToDouble(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Bedehkar_S2"].Value.ToString().Replace(",", "").Trim()));
+                                            s2_class._Bestankar_S2 = Math.Round(Convert.ToDouble(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Bestankar_S2"].Value.ToString().Replace(",", "").Trim()));
+                                            s2_class._ID_tbl_Arz1 = int.Parse(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["ID_tbl_Arz1"].Value.ToString());
+                                            s2_class._Mbg_Arz1 = Convert.ToDouble(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Mbg_Arz1"].Value.ToString().Replace(",", "").Trim());
+                                            s2_class._Tmbg = Convert.ToDouble(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Tmbg"].Value.ToString().Replace(",", "").Trim());
+                                            s2_class._ID_tbl_Arz_Mabna = int.Parse(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["ID_tbl_Arz_Mabna"].Value.ToString());
+                                            s2_class._Mbg_Arz_Mabna =  Convert.ToDouble(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Mbg_Arz_Mabna"].Value.ToString().Replace(",", "").Trim());
+                                            s2_class._Mbg_Arz_Riyal = Convert.ToDouble(EvlaLix.Open_Forms.Sanad_frm.DGS2.Rows[j].Cells["Mbg_Arz_Riyal"].Value.ToString().Replace(",", "").Trim());
                                             s2_class._ID_tbl_S1 = long.Parse(dg["ID_tbl_S1", i].Value.ToString());
                                             s2_class._Create_By_Frm_P_s2 = "فرم سند";
                                             s2_class._Created_By_Tb_N_S2 = "tbl_S1";

@@ -79,7 +79,7 @@ namespace EvlaLix.Amaliyat_Maly
                         dtSearch.Rows[0]["Typ_DA"].ToString());
                         // Receipts and payments open modeless and owned by the main form; every
                         // other branch blocks with ShowDialog.
-                        temp.Owner = (Form)Class1.main_frm;
+                        temp.Owner = (Form)Open_Forms.main_frm;
                         temp.Show();
                     }
                     break;
@@ -94,7 +94,7 @@ namespace EvlaLix.Amaliyat_Maly
                     {
                         frmPardakht temp = new frmPardakht(long.Parse(dg["Created_By_Tb_I_S2", dg.CurrentRow.Index].Value.ToString()), 0, "", 
                         dtSearch.Rows[0]["Typ_PA"].ToString());
-                        temp.Owner = (Form)Class1.main_frm;
+                        temp.Owner = (Form)Open_Forms.main_frm;
                         temp.Show();
                     }
                     break;

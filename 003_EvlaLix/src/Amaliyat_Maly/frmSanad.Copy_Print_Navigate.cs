@@ -296,9 +296,9 @@ namespace EvlaLix.Amaliyat_Maly
 
 
                   
-                    // The dialog reaches this form through Class1.Sanad_frm. It must be set before
+                    // The dialog reaches this form through Open_Forms.Sanad_frm. It must be set before
                     // the dialog is shown.
-                    Class1.Sanad_frm = this;
+                    Open_Forms.Sanad_frm = this;
                 
                     frmCopy_To_Sanad frm_cts = new frmCopy_To_Sanad(Arr_T1);
                     frm_cts.ShowDialog();

@@ -482,7 +482,7 @@ namespace EvlaLix.Amaliyat_Maly
         private void btnNew_Click(object sender, EventArgs e)
         {
             frmSanad frmsanad = new frmSanad(0, "", "");
-            frmsanad.Owner = Class1.main_frm;
+            frmsanad.Owner = Open_Forms.main_frm;
             frmsanad.Show();
         }
         private void btnEdit_Click(object sender, EventArgs e)
@@ -507,7 +507,7 @@ namespace EvlaLix.Amaliyat_Maly
                         return;
                     }
                     frmSanad frmsanad = new frmSanad(long.Parse(DGS1["ID_tbl_S1", DGS1.CurrentRow.Index].Value.ToString()), "frmSanad_List", "");
-                    frmsanad.Owner = Class1.main_frm;
+                    frmsanad.Owner = Open_Forms.main_frm;
                     frmsanad.Show();
                 }
             }
@@ -990,7 +990,7 @@ namespace EvlaLix.Amaliyat_Maly
                         return;
                     }
                     frmSanad frmsanad = new frmSanad(long.Parse(DGS1["ID_tbl_S1", DGS1.CurrentRow.Index].Value.ToString()), "frmSanad_List", "");
-                    frmsanad.Owner = Class1.main_frm;
+                    frmsanad.Owner = Open_Forms.main_frm;
                     frmsanad.Show();
                 }
             }

@@ -242,7 +242,7 @@ namespace EvlaLix.Amaliyat_Maly
 						// the other document forms open as dialogs.
 						var frmDaryaft = new frmDaryaft(
 							long.Parse(dgSanad["Created_By_Tb_I_S2", dgSanad.CurrentRow.Index].Value.ToString()),
-							0, "", dtSearch.Rows[0]["Typ_DA"].ToString()) {Owner = Class1.main_frm};
+							0, "", dtSearch.Rows[0]["Typ_DA"].ToString()) {Owner = Open_Forms.main_frm};
 						frmDaryaft.Show();
 					}
 					break;
@@ -255,7 +255,7 @@ namespace EvlaLix.Amaliyat_Maly
 					{
 						var Frm_Pardakht = new frmPardakht(
 							long.Parse(dgSanad["Created_By_Tb_I_S2", dgSanad.CurrentRow.Index].Value.ToString()),
-							0, "", dtSearch.Rows[0]["Typ_PA"].ToString()) {Owner = Class1.main_frm};
+							0, "", dtSearch.Rows[0]["Typ_PA"].ToString()) {Owner = Open_Forms.main_frm};
 						Frm_Pardakht.Show();
 					}
 					break;

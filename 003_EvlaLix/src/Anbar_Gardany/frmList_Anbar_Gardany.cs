@@ -634,7 +634,7 @@ namespace EvlaLix.Anbar_Gardany
                     }
 
                     frmAnbar_Gardany frm = new frmAnbar_Gardany(int.Parse(dg["ID_tbl_Anb_G", dg.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                     //------
                     dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Anb_G("Proc_tbl_Anb_G", "Load_AnabarGardany", "", long.Parse(dg["ID_tbl_Anb_G", dg.CurrentRow.Index].Value.ToString()), 0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, Name);
@@ -670,7 +670,7 @@ namespace EvlaLix.Anbar_Gardany
         {
             // An ID of 0 opens frmAnbar_Gardany for a new count; edit passes the row's ID instead.
             frmAnbar_Gardany frm = new frmAnbar_Gardany(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
 
 
@@ -715,7 +715,7 @@ namespace EvlaLix.Anbar_Gardany
                     }
 
                     frmAnbar_Gardany frm = new frmAnbar_Gardany(int.Parse(dg["ID_tbl_Anb_G", dg.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                     //------
                     dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Proc_tbl_Anb_G("Proc_tbl_Anb_G", "Load_AnabarGardany", "", long.Parse(dg["ID_tbl_Anb_G", dg.CurrentRow.Index].Value.ToString()),0, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, Name);

@@ -671,7 +671,7 @@ namespace EvlaLix.Anbar_Gardany
                     }
 
                     frmEntegal_Beyn_Anbar frm = new frmEntegal_Beyn_Anbar(long.Parse(dg["ID_tbl_EAnb", dg.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                     if (!(dtSearch.Rows.Count > 0))
                     {
@@ -718,7 +718,7 @@ namespace EvlaLix.Anbar_Gardany
         private void btnNew_Click(object sender, EventArgs e)
         {
             frmEntegal_Beyn_Anbar frm = new frmEntegal_Beyn_Anbar(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
 
             Check_Buttons_Enable();
@@ -747,7 +747,7 @@ namespace EvlaLix.Anbar_Gardany
                     }
 
                     frmEntegal_Beyn_Anbar frm = new frmEntegal_Beyn_Anbar(long.Parse(dg["ID_tbl_EAnb", dg.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                     if (!(dtSearch.Rows.Count > 0))
                     {

@@ -395,7 +395,7 @@ namespace EvlaLix.Anbar_Gardany
                     }
                     //----------------------------------------
                     frmErsal_Factor frm = new frmErsal_Factor(long.Parse(dg["ID_tbl_Ers", dg.CurrentRow.Index].Value.ToString()), 0, "", "frmList_Ersal");
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                 }
             }
@@ -408,7 +408,7 @@ namespace EvlaLix.Anbar_Gardany
         private void btnNew_Click(object sender, EventArgs e)
         {
             frmErsal_Factor frm = new frmErsal_Factor(0, 0, "", "frmList_Ersal");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
 
             Check_Buttons_Enable();
@@ -441,7 +441,7 @@ namespace EvlaLix.Anbar_Gardany
                     
                     //-----------------------------
                     frmErsal_Factor frm = new frmErsal_Factor(long.Parse(dg["ID_tbl_Ers", dg.CurrentRow.Index].Value.ToString()), 0, "", "frmList_Ersal");
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                 }
             }

@@ -537,7 +537,7 @@ namespace EvlaLix.Anbar_Gardany
                     // This uses CurrentRow, which the double-click has already moved to the
                     // clicked row.
                     frmHavale_Anbar frm = new frmHavale_Anbar(long.Parse(dg["ID_tbl_HV", dg.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                 }
             }
@@ -554,7 +554,7 @@ namespace EvlaLix.Anbar_Gardany
             // Id 0 opens an empty note. Show is modeless, so the reload below runs before anything
             // is saved there; a new note appears after a refresh (F5).
             frmHavale_Anbar frm = new frmHavale_Anbar(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
 
             Check_Buttons_Enable();
@@ -591,7 +591,7 @@ namespace EvlaLix.Anbar_Gardany
                     }
 
                     frmHavale_Anbar frm = new frmHavale_Anbar(long.Parse(dg["ID_tbl_HV", dg.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                 }
             }

@@ -513,7 +513,7 @@ namespace EvlaLix.Anbar_Gardany
                         }
 
                         frmMasraf frm = new frmMasraf(long.Parse(dg["ID_tbl_Masraf", dg.CurrentRow.Index].Value.ToString()));
-                        frm.Owner = Class1.main_frm;
+                        frm.Owner = Open_Forms.main_frm;
                         frm.Show();
 
                     }
@@ -529,7 +529,7 @@ namespace EvlaLix.Anbar_Gardany
         private void btnNew_PKharid_Click(object sender, EventArgs e)
         {
             frmMasraf frm = new frmMasraf(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
         }
 
@@ -557,7 +557,7 @@ namespace EvlaLix.Anbar_Gardany
                     }
 
                     frmMasraf frm = new frmMasraf(long.Parse(dg["ID_tbl_Masraf", dg.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
 
                 }

@@ -600,7 +600,7 @@ namespace EvlaLix.Anbar_Gardany
 
                     }
                     frmRasid_Anbar frm = new frmRasid_Anbar(long.Parse(dg["ID_tbl_Rsd", dg.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
 
 
@@ -619,7 +619,7 @@ namespace EvlaLix.Anbar_Gardany
         private void btnNew_PKharid_Click(object sender, EventArgs e)
         {
             frmRasid_Anbar frm = new frmRasid_Anbar(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
             Check_Buttons_Enable();
             dg.DataSource = dtRasid;
@@ -657,7 +657,7 @@ namespace EvlaLix.Anbar_Gardany
 
                     }
                     frmRasid_Anbar frm = new frmRasid_Anbar(long.Parse(dg["ID_tbl_Rsd", dg.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
 
 

@@ -330,7 +330,7 @@ namespace EvlaLix.Etelaate_Paye
                     frmNew_TarafHesab f = new frmNew_TarafHesab
                         (long.Parse(dgTarafHesab["ID_tbl_TarafHesab",
                         dgTarafHesab.CurrentRow.Index].Value.ToString()));
-                    f.Owner = Class1.main_frm;
+                    f.Owner = Open_Forms.main_frm;
                     // Show does not wait, so the refresh below runs as soon as the editor opens.
                     // It reads the row as it is at that moment, not after the user saves.
                     f.Show();
@@ -367,7 +367,7 @@ namespace EvlaLix.Etelaate_Paye
         {
             // ID 0 opens the editor for a new party.
             frmNew_TarafHesab f = new frmNew_TarafHesab(0);
-            f.Owner = Class1.main_frm;
+            f.Owner = Open_Forms.main_frm;
             f.Show();
             // Show does not wait, so this reload runs before the new party is saved. A party saved
             // later appears after the next refresh.
@@ -405,7 +405,7 @@ namespace EvlaLix.Etelaate_Paye
                     frmNew_TarafHesab f = new frmNew_TarafHesab
                         (long.Parse(dgTarafHesab["ID_tbl_TarafHesab",
                         dgTarafHesab.CurrentRow.Index].Value.ToString()));
-                    f.Owner = Class1.main_frm;
+                    f.Owner = Open_Forms.main_frm;
                     f.Show();
 
                     // نمایش دوباره اطلاعات طرف حساب جهت نمایش لیست رکوردها یس از مشاهده جزئیات

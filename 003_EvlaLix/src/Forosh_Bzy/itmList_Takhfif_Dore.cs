@@ -421,7 +421,7 @@ namespace EvlaLix.Forosh_Bzy
                     }
 
                     frmTakhfif_Dore frm = new frmTakhfif_Dore(long.Parse(dg["ID_tbl_Tkhfif_Dor", dg.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     // Show is modeless, so the re-read below runs as soon as the form opens, not
                     // after the user saves.
                     frm.Show();
@@ -457,7 +457,7 @@ namespace EvlaLix.Forosh_Bzy
         {
             // An ID of 0 asks frmTakhfif_Dore for a new discount.
             frmTakhfif_Dore frm = new frmTakhfif_Dore(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
 
             // Because Show does not wait, this refresh happens before the new discount is saved.
@@ -488,7 +488,7 @@ namespace EvlaLix.Forosh_Bzy
                     // Same flow as the double-click handler: check existence, open the form, then
                     // refresh or drop the current row.
                     frmTakhfif_Dore frm = new frmTakhfif_Dore(Int64.Parse(dg["ID_tbl_Tkhfif_Dor", dg.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
 
                     dtSearch = takhfif_class.select("select * from tbl_Tkhfif_Dor where ID_tbl_Tkhfif_Dor=" + dg["ID_tbl_Tkhfif_Dor", dg.CurrentRow.Index].Value.ToString());

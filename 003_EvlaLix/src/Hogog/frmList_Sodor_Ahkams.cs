@@ -402,7 +402,7 @@ namespace EvlaLix.Hogog
                     }
 
                     frmSodor_Ahkam frm = new frmSodor_Ahkam(long.Parse(dg["ID_tbl_Sdr_Hkm", dg.CurrentRow.Index].Value.ToString()), "");
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
 
                     //تغییرات در مقدار فیلد های مناسب بعد از بازگشت از فرم مقابل
@@ -440,7 +440,7 @@ namespace EvlaLix.Hogog
         private void btnNew_Click(object sender, EventArgs e)
         {
             frmSodor_Ahkam frm = new frmSodor_Ahkam(0, "");
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
 
             btnRefresh_Click(null, null);
@@ -462,7 +462,7 @@ namespace EvlaLix.Hogog
                     }
 
                     frmSodor_Ahkam frm = new frmSodor_Ahkam(long.Parse(dg["ID_tbl_Sdr_Hkm", dg.CurrentRow.Index].Value.ToString()), "");
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
 
                     //تغییرات در مقدار فیلد های مناسب بعد از بازگشت از فرم مقابل

@@ -213,7 +213,7 @@ namespace EvlaLix.Hogog
                             return;
                         }
                         frmEydi frm = new frmEydi(Int64.Parse(dgEydi["ID_tbl_Eyd", dgEydi.CurrentRow.Index].Value.ToString()));
-                        frm.Owner = Class1.main_frm;
+                        frm.Owner = Open_Forms.main_frm;
                         // The editor is shown modeless, so the refresh right after runs
                         // immediately, before any edit in it is saved.
                         frm.Show();
@@ -241,7 +241,7 @@ namespace EvlaLix.Hogog
         {
             // Id 0 opens the editor for a new record.
             frmEydi frm = new frmEydi(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
             btnRefresh_Eydi_Click(null, null);
         }
@@ -264,7 +264,7 @@ namespace EvlaLix.Hogog
                             return;
                         }
                         frmEydi frm = new frmEydi(Int64.Parse(dgEydi["ID_tbl_Eyd", dgEydi.CurrentRow.Index].Value.ToString()));
-                        frm.Owner = Class1.main_frm;
+                        frm.Owner = Open_Forms.main_frm;
                         frm.Show();
                         btnRefresh_Eydi_Click(null, null);
                     }

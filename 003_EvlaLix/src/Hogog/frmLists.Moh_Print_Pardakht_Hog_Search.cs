@@ -303,7 +303,7 @@ namespace EvlaLix.Hogog
 
                         // The grid id must parse as a long, or the catch shows the error.
                         frmPardakht_Hog Frm = new frmPardakht_Hog(long.Parse(dgPardakht_Hog["ID_tbl_Pardakht_Hog", dgPardakht_Hog.CurrentRow.Index].Value.ToString()));
-                        Frm.Owner = Class1.main_frm;
+                        Frm.Owner = Open_Forms.main_frm;
                         // Show is modeless, so the refresh on the next line runs right after the
                         // form opens, not after it is saved.
                         Frm.Show();
@@ -337,7 +337,7 @@ namespace EvlaLix.Hogog
         {
             // An id of 0 opens the payment form for a new record.
             frmPardakht_Hog Frm = new frmPardakht_Hog(0);
-            Frm.Owner = Class1.main_frm;
+            Frm.Owner = Open_Forms.main_frm;
             Frm.Show();
             btnRefresh_Pardakht_Hog_Click(null, null);
         }
@@ -362,7 +362,7 @@ namespace EvlaLix.Hogog
                     }
 
                     frmPardakht_Hog Frm = new frmPardakht_Hog(long.Parse(dgPardakht_Hog["ID_tbl_Pardakht_Hog", dgPardakht_Hog.CurrentRow.Index].Value.ToString()));
-                    Frm.Owner = Class1.main_frm;
+                    Frm.Owner = Open_Forms.main_frm;
                     Frm.Show();
                     btnRefresh_Pardakht_Hog_Click(null, null);
                 }

@@ -192,7 +192,7 @@ namespace EvlaLix.Hogog
                     else
                     {
                         frmMosaede tblMs_frm = new frmMosaede(long.Parse(dgMos["ID_tbl_Ms", dgMos.CurrentRow.Index].Value.ToString()));
-                        tblMs_frm.Owner = Class1.main_frm;
+                        tblMs_frm.Owner = Open_Forms.main_frm;
                         tblMs_frm.Show();
                         //به روز رسانی دیده نمودن با جدید فرم تغییر فرم
                         btnRefresh_Mos_Click(null, null);
@@ -219,7 +219,7 @@ namespace EvlaLix.Hogog
         private void btnNew_Mos_Click(object sender, EventArgs e)
         {
             frmMosaede newMosaede_frm = new frmMosaede(0);
-            newMosaede_frm.Owner = Class1.main_frm;
+            newMosaede_frm.Owner = Open_Forms.main_frm;
             newMosaede_frm.Show();
             //به روز رسانی دیده نمودن با جدید فرم تغییر فرم
             btnRefresh_Mos_Click(null, null);
@@ -245,7 +245,7 @@ namespace EvlaLix.Hogog
                     {
                         //فرم مساعده
                         frmMosaede tblMs_frm = new frmMosaede(long.Parse(dgMos["ID_tbl_Ms", dgMos.CurrentRow.Index].Value.ToString()));
-                        tblMs_frm.Owner = Class1.main_frm;
+                        tblMs_frm.Owner = Open_Forms.main_frm;
                         tblMs_frm.Show();
                         //به روز رسانی دیده نمودن با جدید فرم تغییر فرم
                         btnRefresh_Mos_Click(null, null);

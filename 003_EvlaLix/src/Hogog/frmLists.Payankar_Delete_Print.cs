@@ -28,7 +28,7 @@ namespace EvlaLix.Hogog
         private void btnNew_Payankar_Click(object sender, EventArgs e)
         {
             frmPayanKar frmPardakht = new frmPayanKar(0);
-            frmPardakht.Owner = Class1.main_frm;
+            frmPardakht.Owner = Open_Forms.main_frm;
             frmPardakht.Show();
             // The editor is opened modeless, so this refresh runs at once, before the user has
             // saved anything in it.
@@ -51,7 +51,7 @@ namespace EvlaLix.Hogog
                         return;
                     }
                     frmPayanKar frmPardakht = new frmPayanKar(long.Parse(dgPayankar["ID_tbl_Pyk", dgPayankar.CurrentRow.Index].Value.ToString()));
-                    frmPardakht.Owner = Class1.main_frm;
+                    frmPardakht.Owner = Open_Forms.main_frm;
                     frmPardakht.Show();
                     btnRefresh_Payankar_Click(null, null);
                 }

@@ -435,7 +435,7 @@ namespace EvlaLix.Hogog
                     }
 
                     frmPayanKar f1 = new frmPayanKar(long.Parse(dgPayankar["ID_tbl_Pyk", dgPayankar.CurrentRow.Index].Value.ToString()));
-                    f1.Owner = Class1.main_frm;
+                    f1.Owner = Open_Forms.main_frm;
                     f1.Show();
                     btnRefresh_Payankar_Click(null, null);
                 }

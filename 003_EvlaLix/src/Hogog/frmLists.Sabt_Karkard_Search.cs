@@ -313,7 +313,7 @@ namespace EvlaLix.Hogog
                     #endregion
 
                     frmSabt_Karkard frm = new frmSabt_Karkard(Int64.Parse(dgSabt_Karkard["ID_tbl_Sabt_Karkard", dgSabt_Karkard.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                     btnRefresh_Sabt_Karkard_Click(null, null);
                 }
@@ -345,7 +345,7 @@ namespace EvlaLix.Hogog
         private void btnNew_Sabt_Karkard_Click(object sender, EventArgs e)
         {
             frmSabt_Karkard frm = new frmSabt_Karkard(0);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
             btnRefresh_Sabt_Karkard_Click(null, null);
         }
@@ -371,7 +371,7 @@ namespace EvlaLix.Hogog
                     #endregion
 
                     frmSabt_Karkard frm = new frmSabt_Karkard(Int64.Parse(dgSabt_Karkard["ID_tbl_Sabt_Karkard", dgSabt_Karkard.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                     btnRefresh_Sabt_Karkard_Click(null, null);
                 }

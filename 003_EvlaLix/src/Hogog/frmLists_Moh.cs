@@ -77,7 +77,7 @@ namespace EvlaLix.Hogog
                     // The form is shown modeless, so the refresh below runs right away and not
                     // after the user finishes editing.
                     frmMohasebe frm5_1 = new frmMohasebe(long.Parse(dgMoh["ID_tbl_Moh_Hog", dgMoh.CurrentRow.Index].Value.ToString()));
-                    frm5_1.Owner = Class1.main_frm;
+                    frm5_1.Owner = Open_Forms.main_frm;
                     frm5_1.Show();
                     btnRefresh_Moh_Click(null, null);
                 }
@@ -107,7 +107,7 @@ namespace EvlaLix.Hogog
         private void btnNew_Moh_Click(object sender, EventArgs e)
         {
             frmMohasebe frm = new frmMohasebe(0);
-            frm.Owner = Class1.main_frm; frm.Show();
+            frm.Owner = Open_Forms.main_frm; frm.Show();
             btnRefresh_Moh_Click(null, null);
         }
         private void btnEdit_Moh_Click(object sender, EventArgs e)
@@ -126,7 +126,7 @@ namespace EvlaLix.Hogog
                         return;
                     }
                     frmMohasebe frm = new frmMohasebe(long.Parse(dgMoh["ID_tbl_Moh_Hog", dgMoh.CurrentRow.Index].Value.ToString()));
-                    frm.Owner = Class1.main_frm; frm.Show();
+                    frm.Owner = Open_Forms.main_frm; frm.Show();
                     btnRefresh_Moh_Click(null, null);
                 }
             }

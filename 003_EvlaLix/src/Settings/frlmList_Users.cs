@@ -390,7 +390,7 @@ namespace EvlaLix.Settings
                         // user. Show is modeless, so this list is not refreshed when that form
                         // saves.
                         frmUsers fm = new frmUsers(int.Parse(dg["ID_tbl_Users", dg.CurrentRow.Index].Value.ToString()));
-                        fm.Owner = Class1.main_frm;
+                        fm.Owner = Open_Forms.main_frm;
                         fm.Show();
                     }
                 }
@@ -404,7 +404,7 @@ namespace EvlaLix.Settings
         private void btnNew_Click(object sender, EventArgs e)
         {
             frmUsers fm = new frmUsers(0);
-            fm.Owner = Class1.main_frm;
+            fm.Owner = Open_Forms.main_frm;
             fm.Show();
             // Show returns at once, so this reload runs before anything is saved in the new form.
             frlmList_Users_Load(null, null);
@@ -433,7 +433,7 @@ namespace EvlaLix.Settings
                     }
 
                     frmUsers fm = new frmUsers(int.Parse(dg["ID_tbl_Users", dg.CurrentRow.Index].Value.ToString()));
-                    fm.Owner = Class1.main_frm;
+                    fm.Owner = Open_Forms.main_frm;
                     fm.Show();
                 }
             }

@@ -406,7 +406,7 @@ namespace EvlaLix.Settings
                     }
                     frmBackup_Restore frm = new frmBackup_Restore(
                         int.Parse(dg["ID_tbl_BK", dg.CurrentRow.Index].Value.ToString()), "Restore", main_frm);
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                 }
             }
@@ -423,7 +423,7 @@ namespace EvlaLix.Settings
             // ID 0 with "Backup" opens the form to create a new backup. Existing rows open with
             // their ID and "Restore".
             frmBackup_Restore frm = new frmBackup_Restore(0, "Backup", main_frm);
-            frm.Owner = Class1.main_frm;
+            frm.Owner = Open_Forms.main_frm;
             frm.Show();
             // Show does not wait, so the list reloads immediately, before the new backup exists.
             // The user must refresh again later to see it.
@@ -447,7 +447,7 @@ namespace EvlaLix.Settings
                     }
                     frmBackup_Restore frm = new frmBackup_Restore(
                         int.Parse(dg["ID_tbl_BK", dg.CurrentRow.Index].Value.ToString()), "Restore", main_frm);
-                    frm.Owner = Class1.main_frm;
+                    frm.Owner = Open_Forms.main_frm;
                     frm.Show();
                 }
             }

@@ -191,7 +191,7 @@ namespace EvlaLix.Settings
                     // Show returns at once, so the refresh below runs while the edit form is still
                     // open.
                     frmCompanyy f = new frmCompanyy(int.Parse(dg["ID_tbl_Comp", dg.CurrentRow.Index].Value.ToString()));
-                    f.Owner = Class1.main_frm;
+                    f.Owner = Open_Forms.main_frm;
                     f.Show();
                     btnRefresh_Click(null, null);
                 }
@@ -205,7 +205,7 @@ namespace EvlaLix.Settings
         private void btnNew_Click(object sender, EventArgs e)
         {
             frmCompanyy dialog = new frmCompanyy(0);
-            dialog.Owner = Class1.main_frm;
+            dialog.Owner = Open_Forms.main_frm;
             dialog.Show();
 
             // Reloading also re-applies the permission checks that decide which buttons stay
@@ -233,7 +233,7 @@ namespace EvlaLix.Settings
 
                     }
                     frmCompanyy dialog = new frmCompanyy(int.Parse(dg["ID_tbl_Comp", dg.CurrentRow.Index].Value.ToString()));
-                    dialog.Owner = Class1.main_frm;
+                    dialog.Owner = Open_Forms.main_frm;
                     dialog.Show();
                     btnRefresh_Click(null, null);
 

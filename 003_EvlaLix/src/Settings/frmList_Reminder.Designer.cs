@@ -371,7 +371,7 @@ namespace EvlaLix.Settings
 
                     frmReminder frm1 = new frmReminder(long.Parse(dg
                                        ["ID_tbl_Reminder", dg.CurrentRow.Index].Value.ToString()), "");
-                    frm1.Owner = Class1.main_frm;
+                    frm1.Owner = Open_Forms.main_frm;
                     frm1.Show();
 
                     dtSearch = reminder_class.select(@"SELECT ID_tbl_Reminder,R_Title, 
@@ -404,7 +404,7 @@ namespace EvlaLix.Settings
         private void btnNew_Click(object sender, System.EventArgs e)
         {
             frmReminder frm1 = new frmReminder(0, "");
-            frm1.Owner = Class1.main_frm;
+            frm1.Owner = Open_Forms.main_frm;
             frm1.Show();
 
             frmList_Reminder_Load(null, null);
@@ -427,7 +427,7 @@ namespace EvlaLix.Settings
 
                     frmReminder frm1 = new frmReminder(long.Parse(dg
                                        ["ID_tbl_Reminder", dg.CurrentRow.Index].Value.ToString()), "");
-                    frm1.Owner = Class1.main_frm;
+                    frm1.Owner = Open_Forms.main_frm;
                     frm1.Show();
 
                     dtSearch = reminder_class.select(@"SELECT ID_tbl_Reminder,R_Title, 

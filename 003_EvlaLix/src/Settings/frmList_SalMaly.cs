@@ -502,10 +502,10 @@ namespace EvlaLix.Settings
                         // The year list in the main form is rebuilt from the table so the deleted
                         // title no longer appears.
                         dtSearch = salMaly_class.select("select * from tbl_SalMaly order by ID_tbl_SalMaly");
-                        Class1.main_frm.toolcmb_SalMaly.Items.Clear();
+                        Open_Forms.main_frm.toolcmb_SalMaly.Items.Clear();
                         for (int i = 0; i < dtSearch.Rows.Count; i++)
                         {
-                            Class1.main_frm.toolcmb_SalMaly.Items.Add(dtSearch.Rows[i]["Title_SalMaly"].ToString());
+                            Open_Forms.main_frm.toolcmb_SalMaly.Items.Add(dtSearch.Rows[i]["Title_SalMaly"].ToString());
                         }
 
                         if (t == "")
@@ -522,9 +522,9 @@ namespace EvlaLix.Settings
                             // SelectedItem is set while cmb_SalMaly_Change is false, and the flag
                             // is set back to true right after. Keep the assignment between the
                             // two.
-                            Class1.main_frm.cmb_SalMaly_Change = false;
-                            Class1.main_frm.toolcmb_SalMaly.SelectedItem = dtSearch.Rows[0]["Title_SalMaly"].ToString();
-                            Class1.main_frm.cmb_SalMaly_Change = true;
+                            Open_Forms.main_frm.cmb_SalMaly_Change = false;
+                            Open_Forms.main_frm.toolcmb_SalMaly.SelectedItem = dtSearch.Rows[0]["Title_SalMaly"].ToString();
+                            Open_Forms.main_frm.cmb_SalMaly_Change = true;
 
                             // The chosen year is saved as the one the program starts with.
                             salMaly_class._ID_tbl_SalMaly_Set_To_Start_Software = int.Parse(dtSearch.Rows[0]["ID_tbl_SalMaly"].ToString());
@@ -538,9 +538,9 @@ namespace EvlaLix.Settings
                             GlobalVars.Global_BeginDate_SalMaly = dtSearch.Rows[0]["BeginDate_SalMaly"].ToString();
                             GlobalVars.Global_EndDate_SalMaly = dtSearch.Rows[0]["EndDate_SalMaly"].ToString();
 
-                            Class1.main_frm.cmb_SalMaly_Change = false;
-                            Class1.main_frm.toolcmb_SalMaly.SelectedItem = dtSearch.Rows[0]["Title_SalMaly"].ToString();
-                            Class1.main_frm.cmb_SalMaly_Change = true;
+                            Open_Forms.main_frm.cmb_SalMaly_Change = false;
+                            Open_Forms.main_frm.toolcmb_SalMaly.SelectedItem = dtSearch.Rows[0]["Title_SalMaly"].ToString();
+                            Open_Forms.main_frm.cmb_SalMaly_Change = true;
 
                             salMaly_class._ID_tbl_SalMaly_Set_To_Start_Software = int.Parse(dtSearch.Rows[0]["ID_tbl_SalMaly"].ToString());
                             salMaly_class.update_Set_To_Start_Software();

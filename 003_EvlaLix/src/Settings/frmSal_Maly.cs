@@ -830,10 +830,10 @@ namespace EvlaLix.Settings
 
                 //بازیابی سال مالی
                 dtSaleMaly = salMaly_class.select("select * from tbl_SalMaly order by ID_tbl_SalMaly");
-                Class1.main_frm.toolcmb_SalMaly.Items.Clear();
+                Open_Forms.main_frm.toolcmb_SalMaly.Items.Clear();
                 for (int i = 0; i < dtSaleMaly.Rows.Count; i++)
                 {
-                    Class1.main_frm.toolcmb_SalMaly.Items.Add(dtSaleMaly.Rows[i]["Title_SalMaly"].ToString());
+                    Open_Forms.main_frm.toolcmb_SalMaly.Items.Add(dtSaleMaly.Rows[i]["Title_SalMaly"].ToString());
                 }
                 // The year just saved becomes the current year for the whole application. It is
                 // found by the title just written.
@@ -846,9 +846,9 @@ namespace EvlaLix.Settings
                 // The selection is changed while cmb_SalMaly_Change is false, so anything reading
                 // that flag during the change sees false. The flag is set back to true right
                 // afterwards.
-                Class1.main_frm.cmb_SalMaly_Change = false;
-                Class1.main_frm.toolcmb_SalMaly.SelectedItem = dtSaleMaly.Rows[0]["Title_SalMaly"].ToString();
-                Class1.main_frm.cmb_SalMaly_Change = true;
+                Open_Forms.main_frm.cmb_SalMaly_Change = false;
+                Open_Forms.main_frm.toolcmb_SalMaly.SelectedItem = dtSaleMaly.Rows[0]["Title_SalMaly"].ToString();
+                Open_Forms.main_frm.cmb_SalMaly_Change = true;
 
                 // The saved year is also recorded as the year to open when the application starts.
                 salMaly_class._ID_tbl_SalMaly_Set_To_Start_Software = int.Parse(dtSaleMaly.Rows[0]["ID_tbl_SalMaly"].ToString());

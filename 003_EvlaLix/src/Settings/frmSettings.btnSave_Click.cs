@@ -1282,9 +1282,9 @@ namespace EvlaLix.Settings
                 // non-empty and the file is missing. When the checkbox is unchecked, the picture
                 // is left as it is.
                 if (chkChange_Background_Image.Checked && txtBackground_Image_Path.Text != "")
-                    if (File.Exists(txtBackground_Image_Path.Text)) Class1.main_frm.pic_Main.Load(txtBackground_Image_Path.Text);
+                    if (File.Exists(txtBackground_Image_Path.Text)) Open_Forms.main_frm.pic_Main.Load(txtBackground_Image_Path.Text);
 
-                    else Class1.main_frm.pic_Main.Load(Application.StartupPath + @"\Image\Background.jpg");
+                    else Open_Forms.main_frm.pic_Main.Load(Application.StartupPath + @"\Image\Background.jpg");
 
                 // The cache is reloaded only after Update, so readers of GlobalVars.dtSettings see
                 // the values just written for the current fiscal-year ID.

@@ -239,14 +239,14 @@ namespace EvlaLix.SmsEmail
                 return;
             }
             frmEmail_New fr = new frmEmail_New(long.Parse(dg["ID_tbl_Email", dg.CurrentRow.Index].Value.ToString()));
-            fr.Owner = Class1.main_frm;
+            fr.Owner = Open_Forms.main_frm;
             fr.Show();
         }
 
         private void btnNew_Click(object sender, EventArgs e)
         {
             frmEmail_New fr = new frmEmail_New(0);
-            fr.Owner = Class1.main_frm;
+            fr.Owner = Open_Forms.main_frm;
             fr.Show();
             frmList_Email_Load(null, null);
         }
@@ -262,7 +262,7 @@ namespace EvlaLix.SmsEmail
                 return;
             }
             frmEmail_New fr = new frmEmail_New(long.Parse(dg["ID_tbl_Email", dg.CurrentRow.Index].Value.ToString()));
-            fr.Owner = Class1.main_frm;
+            fr.Owner = Open_Forms.main_frm;
             fr.Show();
         }
 

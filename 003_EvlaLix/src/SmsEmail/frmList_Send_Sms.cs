@@ -61,7 +61,7 @@ namespace EvlaLix.SmsEmail
         {
             if (dg.Rows.Count <= 0 || e.RowIndex < 0) return;
             frmSend_Sms fr = new frmSend_Sms(long.Parse(dg["ID_tbl_SendSms", dg.CurrentRow.Index].Value.ToString()));
-            fr.Owner = Class1.main_frm;
+            fr.Owner = Open_Forms.main_frm;
             fr.Show();
         }
 

@@ -5,7 +5,7 @@ namespace EvlaLix
     /// them: frmMain sets main_frm when it loads, frmSanad sets Sanad_frm before it opens a helper
     /// that writes back into its grid.
     /// </summary>
-    public class Class1
+    public class Open_Forms
     {
         public static frmMain main_frm;
         public static Amaliyat_Maly.frmSanad Sanad_frm;
