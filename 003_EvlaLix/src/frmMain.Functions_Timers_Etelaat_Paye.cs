@@ -87,7 +87,7 @@ namespace EvlaLix
                     {
                         // If the pinned ID matches no row, Rows[0] throws and the error box is
                         // shown. In that case the globals keep their earlier values.
-                        dtSearch = salMaly_class.select("select * from tbl_SalMaly where ID_tbl_SalMaly=N'" + dtSearch.Rows[0]["ID_tbl_SalMaly_Set_To_Start_Software"].ToString().ToString() + "'");
+                        dtSearch = salMaly_class.select("select * from tbl_SalMaly where ID_tbl_SalMaly=N'" + dtSearch.Rows[0]["ID_tbl_SalMaly_Set_To_Start_Software"].ToString() + "'");
 
                         toolcmb_SalMaly.SelectedItem = dtSearch.Rows[0]["Title_SalMaly"].ToString();
 
@@ -118,7 +118,7 @@ namespace EvlaLix
             // works while DayOfWeek.ToString() returns the English enum names.
             toolLblDate.Text = DateTime.Now.DayOfWeek.ToString();
 
-            switch (toolLblDate.Text.ToString())
+            switch (toolLblDate.Text)
             {
                 case "Saturday":
                     // The Persian day names keep two trailing spaces for the label.
