@@ -131,7 +131,7 @@ BEGIN
     END
 END
 GO
--- Monthly pay runs (frmMohasebe, frmMohasebe2's voucher, frmLists' monthly tab).
+-- Monthly pay runs (frmMohasebe and its voucher (btnSabt_Sanad_Click), frmLists' monthly tab).
 CREATE PROCEDURE [Proc_tbl_Moh_Hog]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,

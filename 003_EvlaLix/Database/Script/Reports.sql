@@ -15,7 +15,7 @@
 -- conditions of all the '@' parts hold together; an 'order by' at the end of the conditions
 -- orders the rows (else by goods, by party, by date).
 -- Riz_Forosh_Ba_Anbar: the same rows by warehouse; Tajm_Forosh_Ba_Anbar: the sums by warehouse and
--- goods (frmMoshtary_Forosh.15 sends the page key as the branch).
+-- goods (frmMoshtary_Forosh's Create_Hajm_Forosh_Ba_Anbar_Query sends the page key as the branch).
 -- Riz_Forosh_Ba_Bzy: the same rows; @Where_Query is '<sales conditions>@<returns>@<waste>@<order by>'
 -- (the returns and waste parts are not read here).
 -- Tajm_Forosh_Ba_Kal: one row per goods, Tajm_Forosh_Ba_Msh: one row per party, with the summed
