@@ -3,7 +3,6 @@ namespace EvlaLix.Anbar_Gardany
     partial class frmErsal_Factor
     {
         #region Windows Form Designer generated code
-        // GENERATED-H12B
 
         private void InitializeComponent()
         {

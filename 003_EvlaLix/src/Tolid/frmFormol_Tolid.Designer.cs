@@ -3,7 +3,6 @@ namespace EvlaLix.Tolid
     partial class frmFormol_Tolid
     {
         #region Windows Form Designer generated code
-        // GENERATED-H12B
 
         private void InitializeComponent()
         {
