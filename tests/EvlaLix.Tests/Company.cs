@@ -20,7 +20,7 @@ namespace EvlaLix.Tests
         {
             DataAccessLayer.objTrans = null;
             string englishName = "Jobs" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            server.CreateDatabase("CyvivanT_" + englishName, SqlServerFixture.RepoFile("003_EvlaLix/Database/Script/CyvivanT_Database.sql"));
+            server.CreateDatabase("CyvivanT_" + englishName, SqlServerFixture.RepoFile("EvlaLix/Database/Script/CyvivanT_Database.sql"));
             GlobalVars.Master_ConnectionString = server.ConnectionString("master");
             Exec("update tbl_Comp set Name_EComp=@p0", englishName);
             List<string> errors = Dialogs.Answer(() =>

@@ -8,7 +8,7 @@ using Xunit;
 namespace EvlaLix.Tests
 {
     /// <summary>
-    /// A fresh company database from 003_EvlaLix/Database/Script/CyvivanT_Database.sql, and the
+    /// A fresh company database from EvlaLix/Database/Script/CyvivanT_Database.sql, and the
     /// statements that frmSplash's steps and frmMain's load send, through the classes they use.
     /// </summary>
     [Collection("SqlServer")]
@@ -18,7 +18,7 @@ namespace EvlaLix.Tests
         {
             DataAccessLayer.objTrans = null;
             server.CreateDatabase("CyvivanT_" + Guid.NewGuid().ToString("N").Substring(0, 8),
-                SqlServerFixture.RepoFile("003_EvlaLix/Database/Script/CyvivanT_Database.sql"));
+                SqlServerFixture.RepoFile("EvlaLix/Database/Script/CyvivanT_Database.sql"));
         }
 
         [Fact]

@@ -17,7 +17,7 @@ namespace EvlaLix.Tests
         {
             DataAccessLayer.objTrans = null;
             connectionString = server.CreateDatabase("CyvivanT_" + Guid.NewGuid().ToString("N").Substring(0, 8),
-                SqlServerFixture.RepoFile("003_EvlaLix/Database/Script/CyvivanT_Database.sql"));
+                SqlServerFixture.RepoFile("EvlaLix/Database/Script/CyvivanT_Database.sql"));
         }
 
         private static string NameOf(tbl_Bank_Class bank) =>
