@@ -40,8 +40,7 @@ public class TaxClient
         // Non-success HTTP status throws HttpRequestException before the body is read.
         response.EnsureSuccessStatusCode();
         var responseJson = await response.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<JObject>(responseJson);
-        return result;
+        return JsonConvert.DeserializeObject<JObject>(responseJson);
 
     }
 }

@@ -307,7 +307,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                             Aglam_Factor_class._Mnd_Fi = double.Parse(dt11.Rows[i]["Fi_Ba_Haz"].ToString());
                             Aglam_Factor_class._Mnd_Mablagh = Math.Round(double.Parse(dt11.Rows[i]["Tedad"].ToString()) * double.Parse(dt11.Rows[i]["Fi_Ba_Haz"].ToString()) * -1);
                             Calculation_Factor_Sadereh_Buy[i] = double.Parse(dt11.Rows[i]["Tedad"].ToString()) * double.Parse(dt11.Rows[i]["Fi_Ba_Haz"].ToString());
-                            mbg_sadr += double.Parse(dt11.Rows[i]["Tedad"].ToString()) * double.Parse(dt11.Rows[i]["Fi_Ba_Haz"].ToString().ToString());
+                            mbg_sadr += double.Parse(dt11.Rows[i]["Tedad"].ToString()) * double.Parse(dt11.Rows[i]["Fi_Ba_Haz"].ToString());
                             // With no cost history, the cost equals the sale amount of the line,
                             // so the line adds no margin to mbg_davr.
                             mbg_davr += double.Parse(dt11.Rows[i]["Fi_Ba_Haz"].ToString()) * double.Parse(dt11.Rows[i]["Tedad"].ToString()) - Calculation_Factor_Sadereh_Buy[i];

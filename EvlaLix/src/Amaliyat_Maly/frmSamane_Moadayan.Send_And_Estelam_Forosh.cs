@@ -328,7 +328,7 @@ namespace EvlaLix.Amaliyat_Maly
                             Samane.Insert();
 
 
-                            dgForosh["Type_Sorathesab1", i].Value = cmbType_Sorathesab.Text.ToString();
+                            dgForosh["Type_Sorathesab1", i].Value = cmbType_Sorathesab.Text;
                             dgForosh["inno", i].Value = "";
                             dgForosh["Olgo1", i].Value = cmbOlgo.SelectedText;
 

@@ -350,7 +350,7 @@ namespace EvlaLix.Amaliyat_Maly
                             Samane.Insert();
 
 
-                            dgKhed["Type_Sorathesab1_Khed", i].Value = cmbType_Sorathesab_Khed.Text.ToString();
+                            dgKhed["Type_Sorathesab1_Khed", i].Value = cmbType_Sorathesab_Khed.Text;
                             dgKhed["inno_Khed", i].Value = "";
                             dgKhed["Olgo1_Khed", i].Value = cmbOlgo_Khed.Text;
                             dgKhed["Sstid_Khed", i].Value = "";

@@ -27,7 +27,7 @@ namespace EvlaLix.Anbar_Gardany
                         // The date range is passed as text and joined to the form name with '@'.
                         // Sql_Str doubles any single quote in the typed date so the text stays one
                         // literal.
-                        string Dt_E_in_Aglam = "N'" + Global_BeginDate_SalMaly + "' AND N'" + Sql_Str(txtDt_EAnb.Text.ToString()) + "'";
+                        string Dt_E_in_Aglam = "N'" + Global_BeginDate_SalMaly + "' AND N'" + Sql_Str(txtDt_EAnb.Text) + "'";
                         dtSearch = Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", long.Parse(dg["ID_tbl_Kala", i].Value.ToString().Trim()), int.Parse(cmbAnbar_Mabda.SelectedValue.ToString()), Global_ID_tbl_SalMaly, "One_To_Date", Dt_E_in_Aglam + "@frmEntegal_Beyn_Anbar");
 
                         if (dtSearch.Rows.Count > 0)
@@ -53,7 +53,7 @@ namespace EvlaLix.Anbar_Gardany
                     else
                     {
                         // بایستی موجودی کالا به اندازه تعداد و آغام لیست شده در انبار مبداء موجود باشد
-                        string Dt_E_in_Aglam = "'" + Global_BeginDate_SalMaly + "' AND '" + Sql_Str(txtDt_EAnb.Text.ToString()) + "'";
+                        string Dt_E_in_Aglam = "'" + Global_BeginDate_SalMaly + "' AND '" + Sql_Str(txtDt_EAnb.Text) + "'";
                         dtSearch = Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", long.Parse(dg["ID_tbl_Kala", i].Value.ToString().Trim()), int.Parse(cmbAnbar_Mabda.SelectedValue.ToString()), Global_ID_tbl_SalMaly, "One_To_Date", Dt_E_in_Aglam + "@frmEntegal_Beyn_Anbar");
                         // The amount already listed for this row is read again from the database,
                         // not from the grid, because the grid holds the edited value. This method
@@ -96,7 +96,7 @@ namespace EvlaLix.Anbar_Gardany
                 {
                     if (long.Parse(dg["ID_tbl_F_Aglm", i].Value.ToString().Trim()) <= 0)
                     {
-                        string Dt_E_in_Aglam = "'" + Global_BeginDate_SalMaly + "' AND '" + Sql_Str(txtDt_EAnb.Text.ToString()) + "'";
+                        string Dt_E_in_Aglam = "'" + Global_BeginDate_SalMaly + "' AND '" + Sql_Str(txtDt_EAnb.Text) + "'";
                         dtSearch = Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala1", long.Parse(dg["ID_tbl_Kala", i].Value.ToString().Trim()), int.Parse(cmbAnbar_Mabda.SelectedValue.ToString()), Global_ID_tbl_SalMaly, "One_To_Date", Dt_E_in_Aglam + "@frmEntegal_Beyn_Anbar");
 
                         if (dtSearch.Rows.Count > 0)
@@ -116,7 +116,7 @@ namespace EvlaLix.Anbar_Gardany
                     else
                     {
                         // بایستی موجودی کالا به اندازه تعداد و آغام لیست شده در انبار مبداء موجود باشد
-                        string Dt_E_in_Aglam = "'" + Global_BeginDate_SalMaly + "' AND '" + Sql_Str(txtDt_EAnb.Text.ToString()) + "'";
+                        string Dt_E_in_Aglam = "'" + Global_BeginDate_SalMaly + "' AND '" + Sql_Str(txtDt_EAnb.Text) + "'";
                         dtSearch = Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala1", long.Parse(dg["ID_tbl_Kala", i].Value.ToString().Trim()), int.Parse(cmbAnbar_Mabda.SelectedValue.ToString()), Global_ID_tbl_SalMaly, "One_To_Date", Dt_E_in_Aglam + "@frmEntegal_Beyn_Anbar");
                         dtAglam_Search = kala_class.select("select Tedad from tbl_F_Aglm where ID_tbl_F_Aglm=" + long.Parse(dg["ID_tbl_F_Aglm", i].Value.ToString().Trim()).ToString());
                         double T_Aglam = double.Parse(dtAglam_Search.Rows[0]["Tedad"].ToString());
@@ -151,7 +151,7 @@ namespace EvlaLix.Anbar_Gardany
                     if (long.Parse(dg["ID_tbl_F_Aglm", i].Value.ToString().Trim()) > 0)
                     {
                         // باید بقیه موجودی کالا در لیست  سال تا تاریخ جاری در انبار مقصد باشد تا تعدادی که کاهش داده می شود همچنان منفی نشود
-                        string Dt_E_in_Aglam = "'" + Global_BeginDate_SalMaly + "' AND '" + Sql_Str(txtDt_EAnb.Text.ToString()) + "'";
+                        string Dt_E_in_Aglam = "'" + Global_BeginDate_SalMaly + "' AND '" + Sql_Str(txtDt_EAnb.Text) + "'";
                         dtSearch = Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala", long.Parse(dg["ID_tbl_Kala", i].Value.ToString().Trim()), int.Parse(cmbAnbar_Magsad.SelectedValue.ToString()), Global_ID_tbl_SalMaly, "One_To_Date", Dt_E_in_Aglam + "@frmEntegal_Beyn_Anbar");
 
                         // تعداد آغام لیست شده کالا در انبار مقصد را پیدا کن
@@ -207,7 +207,7 @@ namespace EvlaLix.Anbar_Gardany
                     if (long.Parse(dg["ID_tbl_F_Aglm", i].Value.ToString().Trim()) > 0)
                     {
                         // باید بقیه موجودی کالا در لیست  سال تا تاریخ جاری در انبار مقصد باشد تا تعدادی که کاهش داده می شود همچنان منفی نشود
-                        string Dt_E_in_Aglam = "'" + Global_BeginDate_SalMaly + "' AND '" + Sql_Str(txtDt_EAnb.Text.ToString()) + "'";
+                        string Dt_E_in_Aglam = "'" + Global_BeginDate_SalMaly + "' AND '" + Sql_Str(txtDt_EAnb.Text) + "'";
                         dtSearch = Exec_Proc_Func_Sql_class.Mnd_Kala("Proc_Mnd_Kala1", long.Parse(dg["ID_tbl_Kala", i].Value.ToString().Trim()), int.Parse(cmbAnbar_Magsad.SelectedValue.ToString()), Global_ID_tbl_SalMaly, "One_To_Date", Dt_E_in_Aglam + "@frmEntegal_Beyn_Anbar");
 
                         // تعداد آغام لیست شده کالا در انبار مقصد را پیدا کن
