@@ -28,17 +28,14 @@ namespace EvlaLix.Settings
                 // Only a double-click on the ledger code or name cell opens the ledger search; the
                 // current row index is used throughout, so CurrentRow must not be null once
                 // Rows.Count is above zero.
-                int num = (this.dgJaryan_Tld["Nam_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected ? true : this.dgJaryan_Tld["Cd_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected) ? 1 : 0;
-
-                if(num > 0) 
+                if(this.dgJaryan_Tld["Nam_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected || this.dgJaryan_Tld["Cd_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected) 
                     {
                         // The current ledger code and name go into the shared globals before the
                         // dialog opens; the dialog reports its choice through these same globals,
                         // and they serve as the fallback when nothing is picked.
                         GlobalVars.Global_Code_Hesab_Sarfasl = this.dgJaryan_Tld["Cd_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value.ToString().Trim();
                         GlobalVars.Global_Name_Hesab_Sarfasl = this.dgJaryan_Tld["Nam_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value.ToString().Trim();
-                        int num2 = this.dgJaryan_Tld["Cd_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected ? 1 : 0;
-                        if(num2 != 0) 
+                        if(this.dgJaryan_Tld["Cd_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected) 
                         {
                             // The search text is cleared so the dialog does not start pre-filtered
                             // by a term left over from an earlier search.
@@ -51,8 +48,7 @@ namespace EvlaLix.Settings
                         }
                         else 
                         {
-                            int num3 = this.dgJaryan_Tld["Nam_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected ? 1 : 0;
-                            if(num3 != 0) 
+                            if(this.dgJaryan_Tld["Nam_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected) 
                             {
                                 GlobalVars.Global_Search_Str = "";
                                 EvlaLix.Search_Select.frmSearch_Select_Moein frmSearch_Select_Moein = new EvlaLix.Search_Select.frmSearch_Select_Moein("frm_Hesab_Sarfasl_Vahed_Sazemany", "", "Focus_On_Name");
@@ -64,8 +60,7 @@ namespace EvlaLix.Settings
                         // dialog opened, so a difference here means the dialog picked another
                         // ledger account; the detail account picked under the old one no longer
                         // belongs and is blanked.
-                        int num4 = (this.dgJaryan_Tld["Cd_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value.ToString() != GlobalVars.Global_Code_Hesab_Sarfasl) ? 1 : 0;
-                        if(num4 != 0) 
+                        if(this.dgJaryan_Tld["Cd_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value.ToString() != GlobalVars.Global_Code_Hesab_Sarfasl) 
                         {
                             this.dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "";
                             this.dgJaryan_Tld["Nam_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "";
@@ -73,8 +68,7 @@ namespace EvlaLix.Settings
                         // An empty code after the dialog means the selection was cleared, so the
                         // whole row is reset and the table ID goes back to "0" rather than keeping
                         // a stale reference.
-                        int num5 = (GlobalVars.Global_Code_Hesab_Sarfasl == "") ? 1 : 0;
-                        if(num5 != 0) 
+                        if(GlobalVars.Global_Code_Hesab_Sarfasl == "") 
                         {
                             this.dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "";
                             this.dgJaryan_Tld["Nam_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "";
@@ -91,8 +85,7 @@ namespace EvlaLix.Settings
                             // the N'' literal, so a code containing an apostrophe still matches
                             // instead of ending the string early.
                             this.dtSearch = this.setting_class.select("select ID_tbl_Sarfasl,Mahiyat_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + GlobalVars.Global_Code_Hesab_Sarfasl.Replace("'", "''") + "'");
-                            int num6 = (this.dtSearch.Rows.Count > 0) ? 1 : 0;
-                            if(num6 != 0) 
+                            if(this.dtSearch.Rows.Count > 0) 
                             {
                                 if(this.dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value.ToString().Trim() == "")
                                 {
@@ -108,14 +101,11 @@ namespace EvlaLix.Settings
                     // This block runs after the ledger block on the same double-click but only
                     // when a detail cell is selected, so the ledger check is repeated here against
                     // the value now in the row.
-                    int num7 = this.dgJaryan_Tld["Nam_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected ? 1 : 0;
-                    if(num7 == 0) num7 = this.dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected ? 1 : 0;
-                    if(num7 != 0) 
+                    if(this.dgJaryan_Tld["Nam_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected || this.dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected) 
                     {
                         // A detail account cannot be picked without a ledger account, so the
                         // detail columns are reset and the method returns before any query runs.
-                        int num8 = (this.dgJaryan_Tld["Cd_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value.ToString().Trim() == "") ? 1 : 0;
-                        if(num8 != 0) 
+                        if(this.dgJaryan_Tld["Cd_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value.ToString().Trim() == "") 
                         {
                             this.dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "";
                             this.dgJaryan_Tld["Nam_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "";
@@ -129,8 +119,7 @@ namespace EvlaLix.Settings
                         // On a missing account the ledger and detail columns are all cleared
                         // before the warning is shown, so the row never keeps a code the database
                         // no longer has.
-                        int num9 = (this.dtSearch.Rows.Count == 0) ? 1 : 0;
-                        if(num9 != 0) 
+                        if(this.dtSearch.Rows.Count == 0) 
                         {
                             this.dgJaryan_Tld["Cd_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "";
                             this.dgJaryan_Tld["Nam_Moen_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "";
@@ -145,8 +134,7 @@ namespace EvlaLix.Settings
                         // form ("True"/"False"); anything else throws and ends up in the catch
                         // below. When false, the ledger account takes no detail account, so the
                         // detail columns are cleared and no dialog opens.
-                        int num10 = Convert.ToBoolean(this.dtSearch.Rows[0]["Tafsir_Pazir"].ToString()) ? 0 : 1;
-                        if(num10 != 0) 
+                        if(!Convert.ToBoolean(this.dtSearch.Rows[0]["Tafsir_Pazir"].ToString())) 
                         {
                             this.dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "";
                             this.dgJaryan_Tld["Nam_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "";
@@ -154,8 +142,7 @@ namespace EvlaLix.Settings
                             this.dgJaryan_Tld["ID_tbl_Hesab_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value = "0";
                             return;
                         }
-                        int num11 = this.dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected ? 1 : 0;
-                        if(num11 != 0) 
+                        if(this.dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected) 
                         {
                             GlobalVars.Global_Search_Str = "";
                             // The row's current detail values are put into the globals first, so
@@ -171,8 +158,7 @@ namespace EvlaLix.Settings
                         }
                         else 
                         {
-                            int num12 = this.dgJaryan_Tld["Nam_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected ? 1 : 0;
-                            if(num12 != 0) 
+                            if(this.dgJaryan_Tld["Nam_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Selected) 
                             {
                                 GlobalVars.Global_Search_Str = "";
                                 GlobalVars.Global_Code_Hesab_Sarfasl = this.dgJaryan_Tld["Cd_Tafsl_Jaryan_Tld", this.dgJaryan_Tld.CurrentRow.Index].Value.ToString().Trim();
