@@ -22,5 +22,14 @@ namespace EvlaLix.Settings
             // until it returns.
             InitializeComponent();
         }
+
+        /// <summary>
+        /// The arrow keys and Tab move between the account grids' cells; every other key on a ledger or
+        /// detail cell opens its picker, so each grid's KeyDown handler returns first on these keys.
+        /// </summary>
+        static bool Is_Grid_Move_Key(Keys key)
+        {
+            return key == Keys.Up || key == Keys.Down || key == Keys.Left || key == Keys.Right || key == Keys.Tab;
+        }
     }
 }

@@ -23,7 +23,7 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgAV_BKh_D_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+            if (Is_Grid_Move_Key(e.KeyCode))
                 return;
             try
             {

@@ -12,7 +12,7 @@ namespace EvlaLix.Settings
 
         private void dgAV_Kh_D_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+            if (Is_Grid_Move_Key(e.KeyCode))
                 return;
             // Any failure, such as a null cell Value or CurrentRow being null when the grid has no
             // current row, is caught here. Its message is shown in the Persian message box instead

@@ -33,7 +33,7 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgJayeze_F_D_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+            if (Is_Grid_Move_Key(e.KeyCode))
                 return;
             // Any failure, including a null cell value or no current row, is shown as a warning
             // instead of leaving the handler.

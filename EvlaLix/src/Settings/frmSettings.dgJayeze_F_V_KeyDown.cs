@@ -20,7 +20,7 @@ namespace EvlaLix.Settings
         /// </summary>
         private void dgJayeze_F_V_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+            if (Is_Grid_Move_Key(e.KeyCode))
                 return;
             try
             {

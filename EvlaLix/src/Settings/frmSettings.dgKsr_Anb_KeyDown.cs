@@ -19,7 +19,7 @@ namespace EvlaLix.Settings
 
         private void dgKsr_Anb_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Tab)
+            if (Is_Grid_Move_Key(e.KeyCode))
                 return;
             try
             {
