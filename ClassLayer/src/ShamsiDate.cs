@@ -80,8 +80,7 @@ namespace ClassLayer
             // This is a minimum length only, so "01402" still passes on to the numeric checks.
             if (Date_Str1[0].Length < 4 || Date_Str1[1].Length < 2 || Date_Str1[2].Length < 2)
             { return false; }
-            int Year_Num, Month_Num, Day_Num;
-            if (!int.TryParse(Date_Str1[0], out Year_Num) || !int.TryParse(Date_Str1[1], out Month_Num) || !int.TryParse(Date_Str1[2], out Day_Num))
+            if (!int.TryParse(Date_Str1[0], out _) || !int.TryParse(Date_Str1[1], out _) || !int.TryParse(Date_Str1[2], out _))
             { return false; }
             // Years are accepted from 1300 through 9999.
             if (int.Parse(Date_Str1[0]) < 1300 || int.Parse(Date_Str1[0]) > 9999)
