@@ -101,6 +101,31 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_receipt_in_the_issued_opening_voucher_stays_read_only_for_a_user_without_the_right_to_save()
+        {
+            using (var form = new frmDaryaft(0, 0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                PickParty(form);
+                form.Type("txtDate_DA", "1405/02/15");
+                form.Type("TDate_Daryaft_Be_Sandog", "1405/02/15");
+                Assert.Empty(Dialogs.Answer(() => form.Type("T_Mablag_to_S", "3000000")));
+                Assert.Empty(form.Press("btnSave"));
+            }
+            // the receipt is used in the opening operations, and the opening voucher is issued
+            Company.Exec("update tbl_DA set Use_AvalD=1");
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,ID_tbl_SalMaly) values(1000,1,N'1405/01/01',N'Eftetahye',N'موقت',1)");
+            DataTable permissions = ClassLayer.GlobalVars.dtPermissionUser;
+            permissions.Rows.Remove(permissions.Select("UserPermission='itmDaryaft_Save_Edit'")[0]);
+            using (var form = new frmDaryaft(1, 0, "", ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.False(form.Control<Button>("btnSave").Enabled);
+                Assert.False(form.Control<Control>("DGChek").Enabled);
+            }
+        }
+
+        [Fact]
         public void Cash_paid_to_a_supplier_from_the_cash_box_is_saved_with_its_voucher()
         {
             // the opening voucher puts the box's opening balance in it

@@ -372,15 +372,18 @@ namespace EvlaLix.Amaliyat_Maly
                 // changed.
                 if (dtSearch.Rows.Count > 0) chkUse_AvalD.Enabled = false;
                 // When this voucher belongs to an issued opening document, only the cheque grid
-                // and Save stay usable. is_Save_Final is reset to false after Change_Enable_tools
-                // set it to true.
+                // and Save stay usable, and only for a user with the save/edit right.
+                // is_Save_Final is reset to false after Change_Enable_tools set it to true.
                 if (dtSearch.Rows.Count > 0 && chkUse_AvalD.Checked)
                 {
                     Change_Enable_tools(false);
-                    DGChek.Enabled = true;
-                    btnSave.Enabled = true;
-                    is_Save_Final = false;
-                    Close_This_Page_Without_Update = "";
+                    if (ClassLayer.GlobalVars.userr_class.GetUserPermission("itmDaryaft_Save_Edit") != null)
+                    {
+                        DGChek.Enabled = true;
+                        btnSave.Enabled = true;
+                        is_Save_Final = false;
+                        Close_This_Page_Without_Update = "";
+                    }
                     LState.Text = "سند افتتاحیه صادر شده و برگه دریافت جاری در سند افتتاحیه وجود دارد."; return;
                 }
                 // When the fiscal year is closed, everything is disabled and the form is closed
