@@ -296,6 +296,29 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_profit_and_loss_close_with_its_income_tax_voucher_saves_both_vouchers()
+        {
+            EnterVoucher("1405/02/10", "کارمزد اردیبهشت", "510201", "210224", "400000");
+            EnterVoucher("1405/03/20", "فروش اقساطی خرداد", "210224", "410206", "1400000");
+            using (var form = new frmBastan_Hesab_Sod_Zyan())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<CheckBox>("chkSabat_Sanad_Malyat_Amalkardi").Checked = true;
+                form.Type("txtMbg_Sod_Zyan", "1000000");
+                form.Type("txtMablagh_Malyat_Amlakardi", "250000");
+                Assert.Empty(form.Press("btnSave"));
+                Assert.Equal("سند ثبت گردید.", form.Control<Control>("LState").Text);
+            }
+            // after the two vouchers (2 and 3) and the close (4), the tax voucher is number 5, of 250,000
+            Assert.Equal(new object[] { 5L, 250000d }, Plain(Company.Read("select Number_S1,J_S1 from tbl_S1 where Type_S1=N'مالیات بر عملکرد سود و زیان'").Rows[0]));
+            DataTable lines = Company.Read(@"select Code_HsMt_S2,Code_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2
+                inner join tbl_S1 on tbl_S1.ID_tbl_S1=tbl_S2.ID_tbl_S1 where Type_S1=N'مالیات بر عملکرد سود و زیان' order by Code_HsMt_S2");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(new object[] { "210224", "", "tbl_Sarfasl", Id("210224"), 0d, 250000d }, Plain(lines.Rows[0]));
+            Assert.Equal(new object[] { "310302", "310302001", "tbl_Sarfasl", Id("310302001"), 250000d, 0d }, Plain(lines.Rows[1]));
+        }
+
+        [Fact]
         public void The_opening_voucher_is_deleted_with_its_lines()
         {
             Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Desc_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,N'1405/01/01',N'ثبت از بابت سند افتتاحیه',N'Eftetahye',N'موقت',900000,1,1)");

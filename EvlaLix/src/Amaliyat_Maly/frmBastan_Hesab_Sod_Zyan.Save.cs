@@ -490,14 +490,14 @@ namespace EvlaLix.Amaliyat_Maly
                 if (s1_class.Insert_Taransaction() == false) throw new Exception();
 
 
-                s2_class._Name_Hst_S2 = dg2["Nam_Tafsl_Hesab_Sod", 0].Value.ToString().Trim();
-                s2_class._Code_Hst_S2 = dg2["Cd_Tafsl_Hesab_Sod", 0].Value.ToString().Trim();
-                s2_class._Name_HsMt_S2 = dg2["Nam_Moen_Hesab_Sod", 0].Value.ToString().Trim();
-                s2_class._Code_HsMt_S2 = dg2["Cd_Moen_Hesab_Sod", 0].Value.ToString().Trim();
-                s2_class._Code_HsKt_S2 = dg2["Cd_Moen_Hesab_Sod", 0].Value.ToString().Trim().Substring(0, 4);
-                s2_class._Code_HsGt_S2 = dg2["Cd_Moen_Hesab_Sod", 0].Value.ToString().Trim().Substring(0, 2);
+                s2_class._Name_Hst_S2 = dg2["Name_Tafsil_Hesab_Sod", 0].Value.ToString().Trim();
+                s2_class._Code_Hst_S2 = dg2["Code_Tafsil_Hesab_Sod", 0].Value.ToString().Trim();
+                s2_class._Name_HsMt_S2 = dg2["Name_Moein_Hesab_Sod", 0].Value.ToString().Trim();
+                s2_class._Code_HsMt_S2 = dg2["Code_Moein_Hesab_Sod", 0].Value.ToString().Trim();
+                s2_class._Code_HsKt_S2 = dg2["Code_Moein_Hesab_Sod", 0].Value.ToString().Trim().Substring(0, 4);
+                s2_class._Code_HsGt_S2 = dg2["Code_Moein_Hesab_Sod", 0].Value.ToString().Trim().Substring(0, 2);
 
-                dtSearch = s1_class.select_Taransaction("select Tafsir_Pazir,ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dg2["Cd_Moen_Hesab_Sod", 0].Value.ToString().Trim().Replace("'", "''") + "'");
+                dtSearch = s1_class.select_Taransaction("select Tafsir_Pazir,ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dg2["Code_Moein_Hesab_Sod", 0].Value.ToString().Trim().Replace("'", "''") + "'");
 
                 if (Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()) == false)
                 {
@@ -508,8 +508,8 @@ namespace EvlaLix.Amaliyat_Maly
                 }
                 else
                 {
-                    s2_class._Name_tbl_Self_Hesab_S2 = dg2["Name_tbl_Hesab_Sod", 0].Value.ToString();
-                    s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dg2["ID_tbl_Hesab_Sod", 0].Value.ToString());
+                    s2_class._Name_tbl_Self_Hesab_S2 = dg2["Name_tbl_Self_Hesab_Sod", 0].Value.ToString();
+                    s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dg2["ID_tbl_Self_Hesab_Sod", 0].Value.ToString());
                 }
 
                 s2_class._Desc_S2 = "ثبت سند مالیات بر عملکرد سود و زیان";
