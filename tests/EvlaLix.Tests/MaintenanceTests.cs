@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+using ClassLayer;
 using EvlaLix.Settings;
 using Xunit;
 
@@ -24,6 +26,19 @@ namespace EvlaLix.Tests
             // the reused log object starts its description again on each click
             Assert.StartsWith("*کاهش حجم پایگاه داده*", log.Rows[1][1].ToString());
             Assert.Equal(log.Rows[0][1].ToString().Length, log.Rows[1][1].ToString().Length);
+        }
+
+        [Fact]
+        public void Log_deletion_stays_shut_to_a_user_without_its_right_when_no_fiscal_year_is_listed()
+        {
+            Company.Exec("delete from tbl_SalMaly");
+            foreach (var row in GlobalVars.dtPermissionUser.Select("UserPermission='itmDelete_Log_Users'")) row.Delete();
+            GlobalVars.dtPermissionUser.AcceptChanges();
+            using (var form = new frmDelete_Log_Users())
+            {
+                Assert.Single(Company.Show(form));
+                Assert.False(form.Control<Button>("btnDel").Enabled);
+            }
         }
     }
 }

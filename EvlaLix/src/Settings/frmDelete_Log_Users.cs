@@ -46,6 +46,8 @@ namespace EvlaLix.Settings
         {
             try
             {
+                ///--------------------Permission User-------------
+                if (GlobalVars.userr_class.GetUserPermission("itmDelete_Log_Users") == null) btnDel.Enabled = false;
                 TDate_Now.Text = Shamsi_Date.miladi_to_shamsi(DateTime.Now);
                 txtUserName.Text = GlobalVars.dtPermissionUser.Rows[0]["Username"].ToString();
                 dtUsers = log_class.select("SELECT Username,ID_tbl_Users from tbl_Users");
@@ -60,10 +62,6 @@ namespace EvlaLix.Settings
                 cmbSalMaly.DisplayMember = "Title_SalMaly";
                 cmbSalMaly.ValueMember = "ID_tbl_SalMaly";
                 cmbSalMaly.SelectedIndex = 0;
-
-
-                ///--------------------Permission User-------------
-                if (GlobalVars.userr_class.GetUserPermission("itmDelete_Log_Users") == null) btnDel.Enabled = false;
             }
             catch (Exception Exp)
             {
