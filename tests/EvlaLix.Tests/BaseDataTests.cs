@@ -419,5 +419,23 @@ namespace EvlaLix.Tests
             }
             Assert.Single(Company.Read("select * from tbl_Hesab").Rows);
         }
+
+        [Fact]
+        public void A_petty_cash_holder_is_deleted_by_a_user_with_the_petty_cash_delete_right_alone()
+        {
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا تنخواه دار',1004)");
+            Company.Exec("insert into tbl_Tankhah(ID_tbl_TarafHesab,Code_Hesab_Sarfasl_Moein_Tankhah,Code_Hesab_Sarfasl_Tafsil_Tankhah,State,ID_tbl_Users) select ID_tbl_TarafHesab,N'110105',N'110105001',1,1 from tbl_TarafHesab where Code_TarafHesab=1004");
+            // a user who may delete petty-cash holders but not services
+            foreach (DataRow right in ClassLayer.GlobalVars.dtPermissionUser.Select("UserPermission='itmKhedmat_Del'")) right.Delete();
+            ClassLayer.GlobalVars.dtPermissionUser.AcceptChanges();
+            using (var form = new frmTankhah(0))
+            {
+                Assert.Empty(Company.Show(form));
+                var grid = form.Control<DataGridView>("dgTankhah");
+                Assert.Equal(new[] { "اطلاعات مورد نظر حذف می شود آیا مطمئن هستید؟" },
+                    Dialogs.Answer(() => BaseTablesTests.ClickCell(grid, Row(grid, "Name_TarafHesab", "رضا تنخواه دار").Index, "clmDel"), "بله"));
+            }
+            Assert.Empty(Company.Read("select * from tbl_Tankhah").Rows);
+        }
     }
 }

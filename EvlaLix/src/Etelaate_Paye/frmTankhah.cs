@@ -196,7 +196,7 @@ namespace EvlaLix.Etelaate_Paye
                 // on the delete image from a click on any other column.
                 if (dgTankhah["clmDel", dgTankhah.CurrentRow.Index].Selected)
                 {
-                    DataRow dt_row = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmKhedmat_Del");
+                    DataRow dt_row = ClassLayer.GlobalVars.userr_class.GetUserPermission("itmtankhah_Del");
                     if (dt_row == null) { FarsiMessageBox.MsgBox.ShowMessage(0, ".کاربر مجوز دسترسی حذف تنخواه گردان را ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); return; }
                     // The usage checks run in this order. The first one that matches shows its
                     // message and returns, so deletion happens only when none match. strmsg starts
