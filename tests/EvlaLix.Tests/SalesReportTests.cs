@@ -86,5 +86,23 @@ namespace EvlaLix.Tests
                     rows.Rows[0]["Name_Kala"], Convert.ToDecimal(rows.Rows[0]["Tedad"]) });
             }
         }
+
+        [Fact]
+        public void The_detail_by_warehouse_finds_a_customer_whose_name_holds_an_apostrophe()
+        {
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'O''Brien Trading',1003)");
+            Invoice(4, Convert.ToInt32(Company.Read("select ID_tbl_TarafHesab from tbl_TarafHesab where Code_TarafHesab=1003").Rows[0][0]), "1405/01/20", false, new[] { 2, 4, 500 });
+            using (var form = new frmMoshtary_Forosh("Riz_Forosh_Ba_Anbar", "ریز فروش کالا بر اساس انبار"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<ListBox>("ListForosh").SelectedItem = "نام مشتری";
+                form.Type("txtStr_Mosavi", "O'Brien Trading");
+                Report(form);
+                DataTable rows = Rows(form);
+                Assert.Single(rows.Rows);
+                Assert.Equal(new object[] { "O'Brien Trading", 4L, "مهره", "انبار مرکزی", 4m }, new object[] { rows.Rows[0]["Name_TarafHesab"], Convert.ToInt64(rows.Rows[0]["N_F"]),
+                    rows.Rows[0]["Name_Kala"], rows.Rows[0]["Name_Anbar"], Convert.ToDecimal(rows.Rows[0]["Tedad"]) });
+            }
+        }
     }
 }

@@ -22,6 +22,7 @@ namespace EvlaLix.Reports {
         /// </remarks>
         void Create_Hajm_Forosh_Ba_Anbar_Query() {
             try {
+                string[][] JugArr = Escape_Quotes(this.JugArr);
                 Where = "";
                 string Anbar, Where_N_F, Where_N_FBB, Where_N_Z;
 
