@@ -280,7 +280,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 }
             }
             else
-            if (tabControl2.SelectedIndex == 0)
+            if (tabControl2.SelectedIndex == 1)
             {
                 //فاکتور فروش خدمت
                 if (ModifierKeys == Keys.Control && e.KeyCode == Keys.N)
@@ -322,7 +322,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 }
             }
             else
-            if (tabControl2.SelectedIndex == 1)
+            if (tabControl2.SelectedIndex == 2)
             {
                 //فاکتور برگشت از فروش
                 if (ModifierKeys == Keys.Control && e.KeyCode == Keys.N)
