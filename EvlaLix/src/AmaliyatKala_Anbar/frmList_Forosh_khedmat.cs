@@ -473,7 +473,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             if (tabControl2.SelectedIndex == 0)
             {
                 if (cmbSearch.SelectedIndex == 0 || cmbSearch.SelectedIndex == 1 || cmbSearch.SelectedIndex == 2 ||
-                    cmbSearch.SelectedIndex == 3)
+                    cmbSearch.SelectedIndex == 3 || cmbSearch.SelectedIndex == 4)
                 {
                     rdo1.Visible = false;
                     rdo2.Visible = false;
@@ -490,7 +490,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     txtBozorgtar.Visible = true;
                     txtKochektar.Visible = true;
                 }
-                else if (cmbSearch.SelectedIndex == 4)
+                else if (cmbSearch.SelectedIndex == 5)
                 {
                     //لیست تبدیل شده ها/تبدیل نشده ها
                     rdo1.Visible = true;
@@ -510,7 +510,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     txtBozorgtar.Visible = false;
                     txtKochektar.Visible = false;
                 }
-                else if (cmbSearch.SelectedIndex == 5)
+                else if (cmbSearch.SelectedIndex == 6)
                 {
                     //لیست کنترل شده ها/کنترل نشده ها
                     rdo1.Visible = true;
