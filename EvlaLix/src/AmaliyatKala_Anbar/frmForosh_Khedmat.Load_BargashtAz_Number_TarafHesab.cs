@@ -32,11 +32,11 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 dtOld_Factor_Khedmat = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_FFB_KHed_To_Print", "Print_f", ID_tbl_FF_KHed1, GlobalVars.Global_ID_tbl_SalMaly, "AND tbl_F_Aglm_Khed.ID_tbl_F=" + ID_tbl_FF_KHed1.ToString(), "frmForosh_Khedmat");
                 dt_Old_Update = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Public", "Select_Last_Up", ID_tbl_FF_KHed1, GlobalVars.Global_ID_tbl_SalMaly, "tbl_FFB_KHed", "frmForosh_Khedmat");
 
+                Global_Name_Hesab_Sarfasl = dtOld_Factor_Khedmat.Rows[0]["Name_TarafHesab"].ToString();
                 cmbTarafHesab_Factor.Text = dtOld_Factor_Khedmat.Rows[0]["Name_TarafHesab"].ToString();
                 txtDev_Code_TarafHesab.Text = dtOld_Factor_Khedmat.Rows[0]["Code_TarafHesab"].ToString();
                 tID_tbl_TarafHesab.Text = dtOld_Factor_Khedmat.Rows[0]["ID_tbl_TarafHesab"].ToString();
                 txtDev_Group_TarafHesab.Text = dtOld_Factor_Khedmat.Rows[0]["Name_Group"].ToString();
-                Global_Name_Hesab_Sarfasl = dtOld_Factor_Khedmat.Rows[0]["Name_TarafHesab"].ToString();
                 txtCoeBranch_TarafHesab.Text = dtOld_Factor_Khedmat.Rows[0]["CoeBranch_TarafHesab"].ToString();
 
                 rdo1.Checked = bool.Parse(dtOld_Factor_Khedmat.Rows[0]["rdo1"].ToString());
