@@ -37,14 +37,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         return false;
                     }
                 }
-                // Only lines whose ID_tbl_F_Aglm_Khed is zero or negative are checked for a
-                // service that still exists. This check reuses dtSearch, so the expense comparison
-                // above must run first.
+                // Every saved line (a positive ID_tbl_F_Aglm_Khed) is checked for a service that
+                // still exists. This check reuses dtSearch, so the expense comparison above must
+                // run first.
                 for (int cc = 0; cc < dtOld_Factor_Khedmat.Rows.Count; cc++)
                 {
                     // long.Parse throws on an empty or non-numeric cell, and the outer catch
                     // reports that exception as an error.
-                    if (long.Parse(dtOld_Factor_Khedmat.Rows[cc]["ID_tbl_F_Aglm_Khed"].ToString()) <= 0)
+                    if (long.Parse(dtOld_Factor_Khedmat.Rows[cc]["ID_tbl_F_Aglm_Khed"].ToString()) > 0)
                     {
                         dtSearch = khedmat_class.select("select ID_tbl_Khedmat from tbl_Khedmat where ID_tbl_Khedmat=" + long.Parse(dtOld_Factor_Khedmat.Rows[cc]["ID_tbl_Khedmat"].ToString()).ToString());
                         if (dtSearch.Rows.Count == 0)

@@ -87,10 +87,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 //----------------------------------
                 for (int i = 0; i < dtOld_Factor_Khedmat.Rows.Count; i++)
                 {
-                    // Only lines with no saved line id (zero or less) are checked here. Lines that
-                    // already have an id are updated in place further down, so their service is
-                    // not looked up.
-                    if (!(long.Parse(dtOld_Factor_Khedmat.Rows[i]["ID_tbl_F_Aglm_Khed"].ToString()) > 0))
+                    // Every saved line (a positive line id) is checked here, whether it is updated
+                    // in place or inserted again further down.
+                    if (long.Parse(dtOld_Factor_Khedmat.Rows[i]["ID_tbl_F_Aglm_Khed"].ToString()) > 0)
                     {
                         // The id goes through long.Parse before it is put into the query text. A
                         // value that is not a number throws into the catch instead of reaching the
