@@ -267,6 +267,37 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_service_sales_list_lists_a_sale_saved_meanwhile_when_F5_is_pressed_on_its_sales_tab()
+        {
+            using (var form = new frmList_Forosh_Khedmat("frmForosh_Khedmat"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(1, form.Control<TabControl>("tabControl2").SelectedIndex);
+                Company.Exec("insert into tbl_FF_KHed(N_FF_KHed,Dt_FF_KHed,J_FF_KHed,ID_tbl_TarafHesab,ID_tbl_SalMaly) values(1,N'1405/02/10',1000,2,1)");
+                Assert.Empty(Dialogs.Answer(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { new KeyEventArgs(Keys.F5) })));
+                Assert.Equal(1, ((DataTable)form.Control<DataGridView>("dgForosh").DataSource).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void The_pro_forma_tab_of_the_service_sales_list_offers_the_boxes_or_options_of_each_field()
+        {
+            using (var form = new frmList_Forosh_Khedmat("frmForosh_Khedmat"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<TabControl>("tabControl2").SelectedIndex = 0;
+                var field = form.Control<ComboBox>("cmbSearch");
+                Assert.Equal(new[] { "True", "False تبدیل شده تبدیل نشده", "False کنترل شده کنترل نشده" }, new[] { 4, 5, 6 }.Select(i =>
+                {
+                    field.SelectedIndex = i;
+                    return form.Control<TextBox>("txtShamel").Visible + (form.Control<RadioButton>("rdo1").Visible
+                        ? " " + form.Control<RadioButton>("rdo1").Text + " " + form.Control<RadioButton>("rdo2").Text : "");
+                }).ToArray());
+            }
+        }
+
+        [Fact]
         public void The_card_reader_and_the_instalment_plan_open_on_the_sale_they_are_called_for()
         {
             Account(null, "410206", "درآمد بهره اقساط");
@@ -357,10 +388,9 @@ namespace EvlaLix.Tests
             Assert.Equal(2d, Number("select Tedad from tbl_F_Aglm_Khed where Type_tbl_F='tbl_PFF_KHed'"));
         }
 
-        [Fact]
-        public void A_service_invoice_takes_the_picked_service_and_is_saved_and_reopened()
+        /// <summary>The service accounts of the settings (Cd_Moen_Hesab_&lt;kind&gt;...) and the service نصب.</summary>
+        private static void Service()
         {
-            // the service accounts of the settings (Cd_Moen_Hesab_<kind>...)
             foreach (var kind in new[] { "DrAmad_Khed:610102", "Bargasht_Khed:610103", "Mal_Khed:210201", "Av_Khed:210202", "Tkhf_Khed:610201", "PorsMoj_Khed:710201" })
             {
                 string[] k = kind.Split(':');
@@ -369,7 +399,12 @@ namespace EvlaLix.Tests
                     + "=(select max(ID_tbl_Sarfasl) from tbl_Sarfasl where Code_Hesab_Sarfasl=@p0)", k[1]);
             }
             Company.Exec("insert into tbl_Khedmat(Name_Khedmat,Cde_Khedmat,ID_tblVahede_Kala,P_F_Khedmat,M_Khedmat,A_Khedmat,IS_A_M_Khedmat) values(N'نصب',1,1,500000,10,0,0)");
-            using (var form = new frmForosh_Khedmat(0L, "frmForosh_Khedmat"))
+        }
+
+        /// <summary>The service sold, or with the page's type returned, to the party through frmForosh_Khedmat.</summary>
+        private static void Service_Invoice(string page)
+        {
+            using (var form = new frmForosh_Khedmat(0L, page))
             {
                 Assert.Empty(Company.Show(form));
                 GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
@@ -380,12 +415,50 @@ namespace EvlaLix.Tests
                 Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
+        }
+
+        [Fact]
+        public void A_service_invoice_takes_the_picked_service_and_is_saved_and_reopened()
+        {
+            Service();
+            Service_Invoice("frmForosh_Khedmat");
             Assert.Equal(550000d, Number("select J_FF_KHed from tbl_FF_KHed"));
             using (var form = new frmForosh_Khedmat(1L, "frmForosh_Khedmat"))
             {
                 Assert.Empty(Company.Show(form));
                 Assert.Equal("نصب", form.Control<DataGridView>("DG_F")["Name_Khedmat", 0].Value);
             }
+        }
+
+        [Fact]
+        public void A_service_return_reopened_after_another_party_was_picked_shows_its_party_as_an_account_not_a_new_one()
+        {
+            Service();
+            Service_Invoice("frmBargashtAz_Forosh_Khedmat");
+            GlobalVars.Global_Name_Hesab_Sarfasl = "حساب های دریافتنی تجاری";
+            using (var form = new frmForosh_Khedmat(1L, "frmBargashtAz_Forosh_Khedmat"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal("بازرگانی نوین 1001", form.Control<Control>("cmbTarafHesab_Factor").Text + " " + form.Control<Control>("txtDev_Code_TarafHesab").Text);
+                Assert.False(form.Control<CheckBox>("chkSave_TarafHesab").Checked);
+            }
+        }
+
+        [Theory]
+        [InlineData("frmForosh_Khedmat")]
+        [InlineData("frmBargashtAz_Forosh_Khedmat")]
+        public void A_service_sale_or_return_left_unsaved_is_not_written_back_with_a_line_whose_service_is_gone(string page)
+        {
+            Service();
+            Service_Invoice(page);
+            using (var form = new frmForosh_Khedmat(1L, page))
+            {
+                Assert.Empty(Company.Show(form));
+                // meanwhile another user takes the line off the invoice and deletes the service
+                Company.Exec("delete from tbl_F_Aglm_Khed; delete from tbl_Khedmat");
+                Assert.Equal(new[] { "آیا مایل هستید اطلاعات ثبت گردد؟", ".خدمت قبلی وارد شده در ردیف شماره 1 در سیستم موجود نمی باشد " }, form.Press("btnNew", "خیر"));
+            }
+            Assert.Equal(0d, Number("select count(*) from tbl_F_Aglm_Khed"));
         }
 
         [Fact]
