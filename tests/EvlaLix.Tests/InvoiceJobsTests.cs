@@ -462,6 +462,19 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_service_sale_reopened_and_left_unsaved_by_New_is_written_back_as_it_was()
+        {
+            Service();
+            Service_Invoice("frmForosh_Khedmat");
+            using (var form = new frmForosh_Khedmat(1L, "frmForosh_Khedmat"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "آیا مایل هستید اطلاعات ثبت گردد؟" }, form.Press("btnNew", "خیر"));
+            }
+            Assert.Equal(550000d, Number("select J_FF_KHed from tbl_FF_KHed"));
+        }
+
+        [Fact]
         public void A_purchase_return_is_saved_with_its_voucher_edited_listed_and_deleted()
         {
             using (var form = new frmBargasht_AZ_Kharid(0L))

@@ -52,10 +52,10 @@ BEGIN
         ORDER BY tbl_S2.Code_HsMt_S2, ISNULL(tbl_S2.Code_Hst_S2, N'')
         RETURN
     END
-    -- The rows of voucher @ID_tbl with its header's state, total and creating user.
+    -- The rows of voucher @ID_tbl with its header's time, state, total and creating user.
     IF @Type_Call_Proc = N'Select_S11'
     BEGIN
-        SELECT tbl_S2.*, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Desc_S1, tbl_S1.Type_S1, tbl_S1.Type_ES1, tbl_S1.Vazyat_S1, tbl_S1.J_S1, tbl_S1.ID_tbl_Users, tbl_Users.Username
+        SELECT tbl_S2.*, tbl_S1.Number_S1, tbl_S1.Date_S1, tbl_S1.Time_S1, tbl_S1.Desc_S1, tbl_S1.Type_S1, tbl_S1.Type_ES1, tbl_S1.Vazyat_S1, tbl_S1.J_S1, tbl_S1.ID_tbl_Users, tbl_Users.Username
         FROM tbl_S2
         INNER JOIN tbl_S1 ON tbl_S1.ID_tbl_S1 = tbl_S2.ID_tbl_S1 AND tbl_S1.ID_tbl_SalMaly = tbl_S2.ID_tbl_SalMaly
         LEFT JOIN tbl_Users ON tbl_Users.ID_tbl_Users = tbl_S1.ID_tbl_Users
