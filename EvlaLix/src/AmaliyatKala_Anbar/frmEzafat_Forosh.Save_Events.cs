@@ -25,8 +25,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 hazine_class._Type_tbl_F = this.Type_tbl_f1;
                 // All stored lines of this invoice are deleted before any row is checked, so a
                 // save where no row qualifies leaves the invoice with no lines and shows no
-                // message.
-                hazine_class.Delete_BY_ID_Type_tbl_Factor();
+                // message. The delete and the inserts share one transaction, so a row that fails
+                // puts the stored lines back.
+                if (!hazine_class.Delete_BY_ID_Type_tbl_Factor_Taransaction()) { throw new Exception(); }
                 for (i = 0; i < DGHazine.Rows.Count; i++)
                 {
                     // A row is saved only if it has an income account with a non-zero id, at least
@@ -141,10 +142,13 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // every line tied to this invoice.
                         hazine_class._ID_tbl_F = this.ID_tbl_f1;
                         hazine_class._Type_tbl_F = this.Type_tbl_f1;
-                        hazine_class.Insert();
+                        if (!hazine_class.Insert_Taransaction()) { throw new Exception(); }
                         bl = true;
                     }
                 }
+                DataAccessLayer.objTrans.Commit();
+                DataAccessLayer.objTrans.Dispose();
+                DataAccessLayer.objTrans = null;
                 // The success message appears only when at least one row was inserted.
                 if (bl==true)
                 MsgBox.ShowMessage(0, ".اطلاعات با موفقیت ثبت گردید", "ثبت اطلاعات", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -153,6 +157,12 @@ namespace EvlaLix.AmaliyatKala_Anbar
             catch (Exception EX)
             {
                 MsgBox.ShowMessage(0, EX.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                if (DataAccessLayer.objTrans != null)
+                {
+                    DataAccessLayer.objTrans.Rollback();
+                    DataAccessLayer.objTrans.Dispose();
+                    DataAccessLayer.objTrans = null;
+                }
             }
         }
 
