@@ -103,6 +103,31 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_purchase_invoice_list_shows_each_search_fields_own_inputs()
+        {
+            using (var list = new frmFactor_List("Factor_Kharid"))
+            {
+                Assert.Empty(Company.Show(list));
+                var field = list.Control<ComboBox>("cmbSearch");
+                var yes = list.Control<RadioButton>("rdo1");
+                // the instalment number is typed, and searched for
+                field.SelectedIndex = 11;
+                Assert.True(list.Control<TextBox>("txtShamel").Visible);
+                Assert.False(yes.Visible);
+                list.Type("txtShamel", "1");
+                Assert.Empty(list.Press("btnSearch"));
+                // controlled and cost-spread are each a yes/no of their own
+                foreach (var (index, caption) in new[] { (12, "کنترل شده"), (13, "سرشکن شده") })
+                {
+                    field.SelectedIndex = 0;
+                    field.SelectedIndex = index;
+                    Assert.True(yes.Visible);
+                    Assert.Equal(caption, yes.Text);
+                }
+            }
+        }
+
+        [Fact]
         public void A_line_without_a_quantity_is_refused_and_nothing_is_written()
         {
             using (var form = new frmFactor_Kharid(0L))

@@ -390,7 +390,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                 if ((cmbSearch.SelectedIndex == 0) || (cmbSearch.SelectedIndex == 1) ||
                     (cmbSearch.SelectedIndex == 2) || (cmbSearch.SelectedIndex == 3)
                     || (cmbSearch.SelectedIndex == 4) || (cmbSearch.SelectedIndex == 5) ||
-                    (cmbSearch.SelectedIndex == 6))
+                    (cmbSearch.SelectedIndex == 6) || (cmbSearch.SelectedIndex == 7))
                 {
                     // In text and number mode, "contains" is checked by default so a search never
                     // starts with no match type chosen.
@@ -401,7 +401,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     txtBozorgtar.Visible = true; txtKochektar.Visible = true;
 
                 }
-                else if (cmbSearch.SelectedIndex == 7)
+                else if (cmbSearch.SelectedIndex == 8)
                 {
                     // In yes/no mode, rdo1 is checked by default and both captions are rewritten,
                     // because the same two radio buttons are reused for every yes/no field.
@@ -412,7 +412,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     txtShamel.Visible = false; txtMosavi.Visible = false; txtNaMosavi.Visible = false;
                     txtBozorgtar.Visible = false; txtKochektar.Visible = false;
                 }
-                else if (cmbSearch.SelectedIndex == 8)
+                else if (cmbSearch.SelectedIndex == 9)
                 {
                     rdo1.Visible = true; rdo2.Visible = true;
                     rdo1.Checked = true; rdo1.Text = "تبدیل شده"; rdo2.Text = "تبدیل نشده";
@@ -421,7 +421,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     txtShamel.Visible = false; txtMosavi.Visible = false; txtNaMosavi.Visible = false;
                     txtBozorgtar.Visible = false; txtKochektar.Visible = false;
                 }
-                else if (cmbSearch.SelectedIndex == 9)
+                else if (cmbSearch.SelectedIndex == 10)
                 {
                     rdo1.Visible = true; rdo2.Visible = true;
                     rdo1.Checked = true; rdo1.Text = "سرشکن شده"; rdo2.Text = "سرشکن نشده";
@@ -433,14 +433,14 @@ namespace EvlaLix.AmaliyatKala_Anbar
             }
             else if (tabControl2.SelectedIndex == 1)
             {
-                // On the purchase tab, the first eleven options use the matching inputs. Indices
-                // 11 and 12 fall to the yes/no branch below.
+                // On the purchase tab, the first twelve options use the matching inputs. Indices
+                // 12 and 13 are the yes/no choices below.
                 if ((cmbSearch.SelectedIndex == 0) || (cmbSearch.SelectedIndex == 1) ||
                     (cmbSearch.SelectedIndex == 2) || (cmbSearch.SelectedIndex == 3)
                     || (cmbSearch.SelectedIndex == 4) || (cmbSearch.SelectedIndex == 5) ||
                     (cmbSearch.SelectedIndex == 6) || (cmbSearch.SelectedIndex == 7) ||
                     (cmbSearch.SelectedIndex == 8) || (cmbSearch.SelectedIndex == 9) ||
-                    (cmbSearch.SelectedIndex == 10))
+                    (cmbSearch.SelectedIndex == 10) || (cmbSearch.SelectedIndex == 11))
                 {
                     rdo1.Visible = false; rdo2.Visible = false;
                     rdoShamel.Checked = true; rdoShamel.Visible = true;
@@ -448,7 +448,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     txtShamel.Visible = true; txtMosavi.Visible = true; txtNaMosavi.Visible = true;
                     txtBozorgtar.Visible = true; txtKochektar.Visible = true;
                 }
-                else if ((cmbSearch.SelectedIndex == 11) || (cmbSearch.SelectedIndex == 12))
+                else if (cmbSearch.SelectedIndex == 12)
                 {
                     rdo1.Visible = true; rdo2.Visible = true;
                     rdo1.Checked = true; rdo1.Text = "کنترل شده"; rdo2.Text = "کنترل نشده";
@@ -457,6 +457,15 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     txtShamel.Visible = false; txtMosavi.Visible = false; txtNaMosavi.Visible = false;
                     txtBozorgtar.Visible = false; txtKochektar.Visible = false;
 
+                }
+                else if (cmbSearch.SelectedIndex == 13)
+                {
+                    rdo1.Visible = true; rdo2.Visible = true;
+                    rdo1.Checked = true; rdo1.Text = "سرشکن شده"; rdo2.Text = "سرشکن نشده";
+                    rdoShamel.Visible = false;
+                    rdoMosavi.Visible = false; rdoNaMosavi.Visible = false; rdoBozorgtar_Kochektar.Visible = false;
+                    txtShamel.Visible = false; txtMosavi.Visible = false; txtNaMosavi.Visible = false;
+                    txtBozorgtar.Visible = false; txtKochektar.Visible = false;
                 }
 
 
