@@ -106,7 +106,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
 
                 // Nothing is posted for a zero commission, so the debit line and the credit line
-                // are either both written or both skipped.
+                // are either both written or both skipped. They share one transaction, so a failure
+                // after the debit line takes it back.
                 if (PorsantF > 0)
                 {
                     // Debit side: commission expense on account 510305001, with its names and
@@ -127,7 +128,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     s2_class._Create_By_Frm_P_s2 = "فرم فاکتور ضایعات";
                     s2_class._Created_By_Tb_N_S2 = "tbl_Z";
                     s2_class._Created_By_Tb_I_S2 = ID_tbl_Z1;
-                    s2_class.Insert();
+                    if (!s2_class.Insert_Taransaction()) throw new Exception();
 
 
                     // Credit side: the agent's own sub-ledger under payable account 210209. The
@@ -149,16 +150,24 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     s2_class._Create_By_Frm_P_s2 = "فرم فاکتور ضایعات";
                     s2_class._Created_By_Tb_N_S2 = "tbl_Z";
                     s2_class._Created_By_Tb_I_S2 = ID_tbl_Z1;
-                    s2_class.Insert();
+                    if (!s2_class.Insert_Taransaction()) throw new Exception();
+                    DataLayer.DataAccessLayer.objTrans.Commit();
+                    DataLayer.DataAccessLayer.objTrans.Dispose();
+                    DataLayer.DataAccessLayer.objTrans = null;
 
                 }
             }
             catch (Exception cc)
             {
-                // Any parse, lookup or insert failure is shown as a message only. If the debit
-                // line was already inserted when a failure occurs, it stays without its matching
-                // credit.
+                // Any parse, lookup or insert failure is shown as a message. A debit line already
+                // inserted is rolled back with its transaction.
                 FarsiMessageBox.MsgBox.ShowMessage(0, cc.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                if (DataLayer.DataAccessLayer.objTrans != null)
+                {
+                    DataLayer.DataAccessLayer.objTrans.Rollback();
+                    DataLayer.DataAccessLayer.objTrans.Dispose();
+                    DataLayer.DataAccessLayer.objTrans = null;
+                }
             }
         }
     }
