@@ -188,6 +188,50 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_sales_invoices_extra_charge_stays_when_a_second_save_fails_on_a_line()
+        {
+            // the extras of service sales invoice 1, as frmForosh_Khedmat opens them: 100,000 paid by the customer on 520207
+            using (var form = new frmEzafat_Forosh(1L, "tbl_FF_KHed", "1", 1000000))
+            {
+                // the grid's blank new row, which its designer here leaves on, has no values to check
+                var lines = form.Control<DataGridView>("DGHazine");
+                lines.AllowUserToAddRows = false;
+                Assert.Empty(Company.Show(form));
+                lines["Mbg_DarAmad", 0].Value = "100000";
+                lines["P_User", 0].Value = true;
+                Assert.Equal(new[] { ".اطلاعات با موفقیت ثبت گردید" }, form.Press("btnSave"));
+                Assert.Equal(100000d, Number("select Mbg_DarAmad from tbl_Haz_Forosh where Type_tbl_F='tbl_FF_KHed' and ID_tbl_F=1"));
+                // a cost account code mistyped, which the chart does not hold: the save fails and the saved charge stays
+                lines["Cd_Moen_Bahaye_DarAmad", 0].Value = "520299";
+                Assert.Single(form.Press("btnSave"));
+            }
+            Assert.Equal(100000d, Number("select Mbg_DarAmad from tbl_Haz_Forosh where Type_tbl_F='tbl_FF_KHed' and ID_tbl_F=1"));
+        }
+
+        [Fact]
+        public void The_purchase_pro_forma_list_shows_each_search_fields_own_inputs()
+        {
+            using (var list = new frmFactor_List("Pish_Factor_Kharid"))
+            {
+                Assert.Empty(Company.Show(list));
+                var field = list.Control<ComboBox>("cmbSearch");
+                var yes = list.Control<RadioButton>("rdo1");
+                // the description is typed
+                field.SelectedIndex = 7;
+                Assert.True(list.Control<TextBox>("txtShamel").Visible);
+                Assert.False(yes.Visible);
+                // controlled, converted and cost-spread are each a yes/no of their own
+                foreach (var (index, caption) in new[] { (8, "کنترل شده"), (9, "تبدیل شده"), (10, "سرشکن شده") })
+                {
+                    field.SelectedIndex = 0;
+                    field.SelectedIndex = index;
+                    Assert.True(yes.Visible);
+                    Assert.Equal(caption, yes.Text);
+                }
+            }
+        }
+
+        [Fact]
         public void A_purchase_pro_forma_is_saved_listed_reopened_edited_converted_and_deleted()
         {
             using (var form = new frmPish_Factor_Kharid(0L))
