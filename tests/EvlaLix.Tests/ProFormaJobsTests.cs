@@ -193,10 +193,8 @@ namespace EvlaLix.Tests
             // the extras of service sales invoice 1, as frmForosh_Khedmat opens them: 100,000 paid by the customer on 520207
             using (var form = new frmEzafat_Forosh(1L, "tbl_FF_KHed", "1", 1000000))
             {
-                // the grid's blank new row, which its designer here leaves on, has no values to check
-                var lines = form.Control<DataGridView>("DGHazine");
-                lines.AllowUserToAddRows = false;
                 Assert.Empty(Company.Show(form));
+                var lines = form.Control<DataGridView>("DGHazine");
                 lines["Mbg_DarAmad", 0].Value = "100000";
                 lines["P_User", 0].Value = true;
                 Assert.Equal(new[] { ".اطلاعات با موفقیت ثبت گردید" }, form.Press("btnSave"));

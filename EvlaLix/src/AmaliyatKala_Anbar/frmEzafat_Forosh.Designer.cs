@@ -107,6 +107,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
             this.DGHazine.Location = new System.Drawing.Point(10, 44);
             this.DGHazine.Size = new System.Drawing.Size(980, 270);
             this.DGHazine.TabIndex = 6;
+            this.DGHazine.AllowUserToAddRows = false;
             this.DGHazine.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.clmRadif,
                 this.Cd_Moen_DarAmad,
