@@ -27,7 +27,14 @@ namespace EvlaLix.Tests
             typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue")
                 ?.Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath().TrimEnd('/') });
 
-        public static List<string> Answer(Action action, params string[] answers)
+        public static List<string> Answer(Action action, params string[] answers) => Answer(form => { }, action, answers);
+
+        /// <summary>
+        /// As Answer, with <paramref name="prepare"/> run on each modal form just before it is answered,
+        /// in the same tick: a test that picks in a picker puts the picker's cursor on its row there, so
+        /// the select button is never pressed before the cursor stands on that row.
+        /// </summary>
+        public static List<string> Answer(Action<Form> prepare, Action action, params string[] answers)
         {
             var texts = new List<string>();
             var waiting = new List<string>(answers);
@@ -38,7 +45,10 @@ namespace EvlaLix.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                         if (form.Visible && form.Modal && form.IsHandleCreated && answered.Add(form))
+                        {
+                            prepare(form);
                             AnswerOne(form, texts, waiting);
+                        }
                 };
                 timer.Start();
                 action();

@@ -776,21 +776,9 @@ namespace EvlaLix.Tests
                     Assert.Empty(Dialogs.Answer(() => tabs.SelectedTabIndex = tab));
             Assert.Empty(form.Press("btnAdd_Row"));
             grid.CurrentCell = grid["Cd_Moen_Bed_Haz_Fact", 0];
-            using (var timer = new Timer { Interval = 5 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (var picker in Application.OpenForms.OfType<EvlaLix.Search_Select.frmSearch_Select_Moein>().Where(f => f.Visible).ToList())
-                    {
-                        timer.Stop();
-                        picker.Type("txtSearch", "520207");
-                        picker.Control<Button>("btnSave").PerformClick();
-                    }
-                };
-                timer.Start();
-                Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) })));
-            }
+            Assert.Equal(new[] { "انتخاب حساب معین" }, Dialogs.Answer(picker => { if (picker is EvlaLix.Search_Select.frmSearch_Select_Moein) picker.Type("txtSearch", "520207"); },
+                () => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) }), "انتخاب (Enter)"));
             Assert.Equal("هزینه های پرداختی فاکتور فروش", grid["Nam_Moen_Bed_Haz_Fact", 0].Value);
             foreach (var cell in new[] { new[] { "Cd_Moen", "210101" }, new[] { "Nam_Moen", "بستانکاران تجاری" }, new[] { "Cd_Tafsl", "1002" },
                 new[] { "Nam_Tafsl", "پخش آهن" }, new[] { "Name_tbl_Hesab", "tbl_TarafHesab" }, new[] { "ID_tbl_Hesab", "3" } })

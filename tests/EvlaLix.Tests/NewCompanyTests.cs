@@ -105,17 +105,12 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(form));
                 // the user drops the order list down, puts the cursor on its row and selects it
-                using (var timer = new Timer { Interval = 5 })
+                Assert.Equal(new[] { "انتخاب ارسال به تولید سفارشی" }, Dialogs.Answer(picker =>
                 {
-                    timer.Tick += (sender, e) =>
-                    {
-                        if (Form.ActiveForm != null && Form.ActiveForm.Modal && Form.ActiveForm.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid && grid.Rows.Count > 0 && grid.CurrentRow == null)
-                            grid.CurrentCell = grid.Rows[0].Cells["Number"];
-                    };
-                    timer.Start();
-                    Assert.Equal(new[] { "انتخاب ارسال به تولید سفارشی" }, Dialogs.Answer(() => typeof(ComboBox).GetMethod("OnDropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(form.Control<ComboBox>("cmbNumber_Send_Tld_Sofaresh"), new object[] { EventArgs.Empty }), "انتخاب (Enter)"));
-                }
+                    if (picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid && grid.Rows.Count > 0 && grid.CurrentRow == null)
+                        grid.CurrentCell = grid.Rows[0].Cells["Number"];
+                }, () => typeof(ComboBox).GetMethod("OnDropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form.Control<ComboBox>("cmbNumber_Send_Tld_Sofaresh"), new object[] { EventArgs.Empty }), "انتخاب (Enter)"));
                 form.Type("txtDt_Daryaft_Tld_Sofaresh", "1405/02/15");
                 Assert.Empty(form.Press("btnSave"));
             }
@@ -269,17 +264,11 @@ namespace EvlaLix.Tests
                 // its continuation comes back through the UI context that Application.Run would have installed
                 System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 bool boxShown = false;
-                List<string> texts;
-                using (var watch = new Timer { Interval = 5 })
+                List<string> texts = Dialogs.Answer(box => boxShown |= box.Controls.Find("lblText", true).Length > 0, () =>
                 {
-                    watch.Tick += (sender, e) => boxShown |= Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal && f.Controls.Find("lblText", true).Length > 0);
-                    watch.Start();
-                    texts = Dialogs.Answer(() =>
-                    {
-                        form.Control<Button>("btnUpload").PerformClick();
-                        for (int i = 0; i < 500 && !boxShown; i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
-                    });
-                }
+                    form.Control<Button>("btnUpload").PerformClick();
+                    for (int i = 0; i < 500 && !boxShown; i++) { System.Threading.Thread.Sleep(10); Application.DoEvents(); }
+                });
                 Assert.Equal("backup", File.ReadAllText(Path.Combine(cloud, "CyvivanFolder", Path.GetFileName(backup))));
                 Assert.All(texts, text => Assert.Equal(".فایل با موفقیت ارسال گردید", text));
             }

@@ -59,25 +59,17 @@ namespace EvlaLix.Tests
         /// The user opens a picker (a combo's drop-down, a key in a grid), puts the cursor on the
         /// picker's first row and presses its select button.
         /// </summary>
-        private static List<string> Pick(Form form, Action open, string pickButton, int row = 0, string value = null)
-        {
-            using (var timer = new Timer { Interval = 5 })
+        private static List<string> Pick(Form form, Action open, string pickButton, int row = 0, string value = null) =>
+            Dialogs.Answer(picker =>
             {
-                timer.Tick += (sender, e) =>
+                if (picker != form && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid)
                 {
-                    foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
-                        if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid)
-                        {
-                            // the row that shows the value, where one is named
-                            int at = value == null ? row : grid.Rows.Cast<DataGridViewRow>().TakeWhile(r => !r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value?.ToString(), value))).Count();
-                            if (grid.Rows.Count > at && grid.CurrentRow?.Index != at)
-                                grid.CurrentCell = grid.Rows[at].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
-                        }
-                };
-                timer.Start();
-                return Dialogs.Answer(open, pickButton);
-            }
-        }
+                    // the row that shows the value, where one is named
+                    int at = value == null ? row : grid.Rows.Cast<DataGridViewRow>().TakeWhile(r => !r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value?.ToString(), value))).Count();
+                    if (grid.Rows.Count > at)
+                        grid.CurrentCell = grid.Rows[at].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                }
+            }, open, pickButton);
 
         private static void Raise(Control control, string method, EventArgs args) =>
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });

@@ -44,22 +44,13 @@ namespace EvlaLix.Tests
         /// The user opens a combo box whose drop-down is a picker, puts the cursor on the picker's
         /// first row and presses its select button.
         /// </summary>
-        private static List<string> Pick(Form form, string combo, string pickButton)
-        {
-            using (var timer = new Timer { Interval = 5 })
+        private static List<string> Pick(Form form, string combo, string pickButton) =>
+            Dialogs.Answer(picker =>
             {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
-                        if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid
-                            && grid.Rows.Count > 0 && grid.CurrentRow == null)
-                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
-                };
-                timer.Start();
-                return Dialogs.Answer(() => typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form.Control<ComboBox>(combo), new object[] { EventArgs.Empty }), pickButton);
-            }
-        }
+                if (picker != form && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid && grid.Rows.Count > 0 && grid.CurrentRow == null)
+                    grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+            }, () => typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form.Control<ComboBox>(combo), new object[] { EventArgs.Empty }), pickButton);
 
         [Fact]
         public void Materials_sent_by_a_formula_come_back_as_the_product_at_their_cost()

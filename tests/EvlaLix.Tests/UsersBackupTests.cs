@@ -29,22 +29,13 @@ namespace EvlaLix.Tests
         }
 
         /// <summary>The user opens the employee picker of cmbTarafHesab, stands on its first row and presses its select button.</summary>
-        private static List<string> Pick_Employee(frmUsers form)
-        {
-            using (var timer = new Timer { Interval = 5 })
+        private static List<string> Pick_Employee(frmUsers form) =>
+            Dialogs.Answer(picker =>
             {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
-                        if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid
-                            && grid.Rows.Count > 0 && grid.CurrentRow == null)
-                            grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
-                };
-                timer.Start();
-                return Dialogs.Answer(() => typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form.Control<ComboBox>("cmbTarafHesab"), new object[] { EventArgs.Empty }), "انتخاب (F2)");
-            }
-        }
+                if (picker != form && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid && grid.Rows.Count > 0 && grid.CurrentRow == null)
+                    grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+            }, () => typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form.Control<ComboBox>("cmbTarafHesab"), new object[] { EventArgs.Empty }), "انتخاب (F2)");
 
         [Fact]
         public void A_user_defined_with_a_password_and_some_permissions_logs_in_with_exactly_those_permissions()

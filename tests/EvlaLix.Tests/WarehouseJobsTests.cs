@@ -51,21 +51,12 @@ namespace EvlaLix.Tests
             typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
 
         /// <summary>Runs the action that opens a picker (a modal form with grid "DG"), puts the picker on the row and presses the button.</summary>
-        private static List<string> Pick(Form form, Action open, string pickButton, int row = 0)
-        {
-            using (var timer = new Timer { Interval = 5 })
+        private static List<string> Pick(Form form, Action open, string pickButton, int row = 0) =>
+            Dialogs.Answer(picker =>
             {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form picker in Application.OpenForms.Cast<Form>().ToList())
-                        if (picker != form && picker.Visible && picker.Modal && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid
-                            && grid.Rows.Count > row && grid.CurrentRow?.Index != row)
-                            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
-                };
-                timer.Start();
-                return Dialogs.Answer(open, pickButton);
-            }
-        }
+                if (picker != form && picker.Controls.Find("DG", true).FirstOrDefault() is DataGridView grid && grid.Rows.Count > row)
+                    grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+            }, open, pickButton);
 
         [Fact]
         public void A_transfer_entered_from_scratch_is_saved_listed_reopened_and_edited()
