@@ -35,7 +35,7 @@ namespace EvlaLix.Amaliyat_Maly
                 ",Shenase_Comp" +
                 ",WebService_Moadayan" +
                 ",Shenase_Yekta_Hafeze_Malyati_Moadayan" +
-                ",Private_Key_Moadayan " +
+                ",Private_Key_Moadayan,Sam_Api,Sam_Tocken " +
                 "from tbl_Comp where ID_tbl_Comp=1");
                 #endregion
                 #region Check_Info_Company
