@@ -35,7 +35,7 @@ WebService_Moadayan,Shenase_Yekta_Hafeze_Malyati_Moadayan,Private_Key_Moadayan,
 Sam_Api,	Sam_UserName,	Sam_Password,	Sam_Tocken
 from tbl_Comp where ID_tbl_Comp=1");
 
-                if (dtompany.Rows[0]["NSabt_Comp"].ToString() == "1" && dtompany.Rows[0]["NSabt_Comp"].ToString() == "")
+                if (dtompany.Rows[0]["NSabt_Comp"].ToString() == "")
                 {
                     FarsiMessageBox.MsgBox.ShowMessage(0, ".شماره ثبتی شرکت وارد نشده است", "خطا",
                    "تایید", "بله", "انصراف",
