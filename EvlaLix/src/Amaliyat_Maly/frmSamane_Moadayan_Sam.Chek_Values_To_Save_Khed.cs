@@ -39,7 +39,7 @@ namespace EvlaLix.Amaliyat_Maly
                 "from tbl_Comp where ID_tbl_Comp=1");
                 #endregion
                 #region Check_Info_Company
-                if (dtompany.Rows[0]["NSabt_Comp"].ToString() == "1" && dtompany.Rows[0]["NSabt_Comp"].ToString() == "")
+                if (dtompany.Rows[0]["NSabt_Comp"].ToString() == "")
                 {
                     MsgBox.ShowMessage(0, ".شماره ثبتی شرکت وارد نشده است", "خطا");
                     return false;
