@@ -33,7 +33,7 @@ namespace EvlaLix.Amaliyat_Maly
                 dtompany = s1_class.select("select Name_Comp,NSabt_Comp,Code_E_Comp,Shenase_Comp,WebService_Moadayan,Shenase_Yekta_Hafeze_Malyati_Moadayan,Private_Key_Moadayan from tbl_Comp where ID_tbl_Comp=" + "1" + "");
 
 
-                if (dtompany.Rows[0]["NSabt_Comp"].ToString() == "1" && dtompany.Rows[0]["NSabt_Comp"].ToString() == "")
+                if (dtompany.Rows[0]["NSabt_Comp"].ToString() == "")
                 {
                     FarsiMessageBox.MsgBox.ShowMessage
                      (0, ".شماره ثبتی شرکت وارد نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,

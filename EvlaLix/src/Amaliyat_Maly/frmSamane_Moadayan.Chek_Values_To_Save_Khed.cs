@@ -24,9 +24,7 @@ namespace EvlaLix.Amaliyat_Maly
                 // The company settings are read from the single row with ID_tbl_Comp=1. If that
                 // row is missing, Rows[0] throws and the catch reports it.
                 dtompany = s1_class.select("select Name_Comp,NSabt_Comp,Code_E_Comp,Shenase_Comp,WebService_Moadayan,Shenase_Yekta_Hafeze_Malyati_Moadayan,Private_Key_Moadayan from tbl_Comp where ID_tbl_Comp=1");
-                // Both parts test the same column, so this condition can never be true and no row
-                // is rejected here.
-                if (dtompany.Rows[0]["NSabt_Comp"].ToString() == "1" && dtompany.Rows[0]["NSabt_Comp"].ToString() == "")
+                if (dtompany.Rows[0]["NSabt_Comp"].ToString() == "")
                 {
                     FarsiMessageBox.MsgBox.ShowMessage(0, ".شماره ثبتی شرکت وارد نشده است", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return false;
