@@ -84,7 +84,7 @@ namespace EvlaLix.Tests
         /// <summary>The company's tax-system fields, a buyer, goods and a unit mapped to the tax system's codes.</summary>
         private static void Tax_Setup()
         {
-            Company.Exec(@"update tbl_Comp set Code_E_Comp=N'411111111111',Shenase_Comp=N'10101010101',WebService_Moadayan=N'https://tp.tax.gov.ir',
+            Company.Exec(@"update tbl_Comp set NSabt_Comp=N'12345',Code_E_Comp=N'411111111111',Shenase_Comp=N'10101010101',WebService_Moadayan=N'https://tp.tax.gov.ir',
                 Shenase_Yekta_Hafeze_Malyati_Moadayan=N'A1B2C3',Private_Key_Moadayan=N'private-key',Sam_Tocken=N'sam-token'");
             Company.Exec("insert into tblVahede_Kala_Moadyan(Vahede_Code_Moadyan,Vahede_Name_Moadyan) values(N'164',N'عدد')");
             Company.Exec("insert into tblVahede_Kala(Vahede_Name,ID_tblVahede_Kala_Moadyan) values(N'عدد',2)");
@@ -376,6 +376,71 @@ namespace EvlaLix.Tests
             Assert.Contains("ارتباط با سرور به دلایل زیر ممکن است برقرار نباشد", texts[1]);
             Assert.False(Directory.Exists(Path.GetDirectoryName(setup)));
             Assert.Single(Received("home/downloadupdatefrontendfiles"));
+        }
+
+        [Fact]
+        public void A_service_invoice_sent_through_Sam_takes_the_services_tabs_type_pattern_and_subject()
+        {
+            Tax_Setup();
+            Company.Exec("update tbl_Comp set Sam_Api=@p0,Sam_UserName=N'evlalix',Sam_Password=N'sam-pass'", url + "/sam/");
+            Service_Invoice();
+            using (var form = new frmSamane_Moadayan_Sam())
+            {
+                Assert.Empty(Company.Show(form));
+                // the goods tab on cancellation; the services tab on the second type, the fifth pattern (service bills) and registration
+                form.Control<ComboBox>("cmbSubject_Sorathesab").SelectedIndex = 2;
+                form.Control<DevComponents.DotNetBar.TabControl>("tabControl1").SelectedTabIndex = 1;
+                form.Control<ComboBox>("cmbType_Sorathesab_Khed").SelectedIndex = 1;
+                form.Control<ComboBox>("cmbOlgo_Khed").SelectedIndex = 4;
+                form.Control<DataGridView>("dgKhed")["Select_Forosh_Khed", 0].Value = true;
+                Assert.Empty(form.Press("btnSend_Khed"));
+            }
+
+            JToken header = Assert.Single(Received("sam/enqueue"))["invoice"]["header"];
+            Assert.Equal(new[] { 2, 5, 1 }, new[] { "inty", "inp", "ins" }.Select(f => (int)header[f]));
+            DataRow stored = Assert.Single(Company.Read("select * from tbl_Samane_Moadayan").Rows.Cast<DataRow>());
+            Assert.Equal(new[] { "2", "5", "1", "tbl_FF_KHed" }, new[] { "Type_Sorathesab", "Olgo", "Subject_Sorathesab", "Type_tbl_F" }.Select(c => stored[c].ToString()));
+        }
+
+        [Fact]
+        public void A_send_through_Sam_without_the_companys_registration_number_is_refused_with_its_warning()
+        {
+            Tax_Setup();
+            Company.Exec("update tbl_Comp set NSabt_Comp=N'',Sam_Api=@p0,Sam_UserName=N'evlalix',Sam_Password=N'sam-pass'", url + "/sam/");
+            Sales_Invoice();
+            Service_Invoice();
+            using (var form = new frmSamane_Moadayan_Sam())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<DataGridView>("dgForosh")["Select_Forosh", 0].Value = true;
+                Assert.Equal(new[] { ".شماره ثبتی شرکت وارد نشده است" }, form.Press("btnSend"));
+                form.Control<DevComponents.DotNetBar.TabControl>("tabControl1").SelectedTabIndex = 1;
+                form.Control<DataGridView>("dgKhed")["Select_Forosh_Khed", 0].Value = true;
+                Assert.Equal(new[] { ".شماره ثبتی شرکت وارد نشده است" }, form.Press("btnSend_Khed"));
+            }
+            Assert.Empty(Received("sam/enqueue"));
+            Assert.Empty(Company.Read("select * from tbl_Samane_Moadayan").Rows);
+        }
+
+        [Fact]
+        public void A_direct_send_without_the_companys_registration_number_is_refused_with_its_warning()
+        {
+            Setting("Tax_Gateway", url + "/tax");
+            Tax_Setup();
+            Company.Exec("update tbl_Comp set NSabt_Comp=N''");
+            Sales_Invoice();
+            Service_Invoice();
+            using (var form = new frmSamane_Moadayan())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<DataGridView>("dgForosh")["Select_Forosh", 0].Value = true;
+                Assert.Equal(new[] { ".شماره ثبتی شرکت وارد نشده است" }, form.Press("btnSend"));
+                form.Control<DevComponents.DotNetBar.TabControl>("tabControl1").SelectedTabIndex = 1;
+                form.Control<DataGridView>("dgKhed")["Select_Forosh_Khed", 0].Value = true;
+                Assert.Equal(new[] { ".شماره ثبتی شرکت وارد نشده است" }, form.Press("btnSend_Khed"));
+            }
+            Assert.Empty(Received("tax/upload-tax"));
+            Assert.Empty(Company.Read("select * from tbl_Samane_Moadayan").Rows);
         }
     }
 }
