@@ -14,13 +14,15 @@ namespace EvlaLix.Settings
     {
 
         /// <summary>
-        /// Handles a key press in the levy grid and acts on the selected cell of the current row.
+        /// Handles a key press but an arrow key or Tab in the levy grid and acts on the selected cell of the current row.
         /// The ledger cells open the ledger search and validate the choice against tbl_Sarfasl. The
         /// sub-ledger cells first require a valid ledger that accepts sub-ledgers, then open the
         /// sub-ledger search limited to that ledger.
         /// </summary>
         private void dgAvarez_Khedmat_KeyDown(object sender, KeyEventArgs e)
         {
+            if (Is_Grid_Move_Key(e.KeyCode))
+                return;
             try
             {
                 //کد معین انتخاب شود
