@@ -298,5 +298,21 @@ namespace EvlaLix.Tests
                 Assert.Equal("وام کارکنان", form.Control<Control>("cmbMoein").Text);
             }
         }
+
+        [Fact]
+        public void An_arrow_key_or_Tab_on_the_service_levy_account_cell_opens_no_picker()
+        {
+            using (var form = new frmSettings())
+            {
+                Assert.Empty(Company.Show(form));
+                var grid = form.Control<DataGridView>("dgAvarez_Khedmat");
+                grid.CurrentCell = grid["Cd_Moen_Hesab_Av_Khed", 0];
+                Func<Keys, List<string>> press = key => Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new KeyEventArgs(key) }), "بازگشت (Esc)");
+                // the arrow key and Tab only move on, as in the other account grids
+                Assert.Empty(press(Keys.Right));
+                Assert.Empty(press(Keys.Tab));
+            }
+        }
     }
 }
