@@ -144,7 +144,9 @@ namespace EvlaLix.Reminders
                 this.reminder_class._ID_tbl_Reminder = long.Parse(this.TReminder_id.Text);
                 this.reminder_class._R_Hour = tarikh[0].ToString();
                 this.reminder_class._R_Minute = tarikh[1].ToString();
-                this.reminder_class.update_Time();
+                // A repeating reminder keeps its stored time, which every later repetition uses.
+                if (dtReminder1.Rows[0]["R_Repeat"].ToString() == "Once")
+                    this.reminder_class.update_Time();
 
                 this.Close();
             }
