@@ -40,5 +40,22 @@ namespace EvlaLix.Tests
                 Assert.False(form.Control<Button>("btnDel").Enabled);
             }
         }
+
+        [Fact]
+        public void Delaying_a_daily_reminder_keeps_its_daily_time()
+        {
+            // stored 12 hours away from now, so never the delayed time (now + 30 minutes)
+            string hour = System.DateTime.Now.AddHours(12).ToString("HH");
+            Company.Exec(@"insert into tbl_Reminder(R_Title,R_Descript,R_Repeat,R_Repeat_Descript,R_WeekDay,R_MonthDay,R_Date,R_Hour,R_Minute,R_State,R_Showed,ID_tbl_Users)
+                values(N'جلسه',N'',N'EveryDay',N'هر روز',N'',N'',N'',@p0,N'15',N'فعال',N'',1)", hour);
+            using (var form = new EvlaLix.Reminders.frmReminder_Show())
+            {
+                form.Control<Label>("TReminder_id").Text = "1";
+                Assert.Empty(Company.Show(form));
+                form.Control<NumericUpDown>("TR_Minute").Value = 30;
+                Assert.Empty(form.Press("btnDelay"));
+            }
+            Assert.Equal(hour + ":15", Company.Read("select R_Hour+':'+R_Minute from tbl_Reminder where ID_tbl_Reminder=1").Rows[0][0]);
+        }
     }
 }
