@@ -23,7 +23,7 @@
 -- Hajm_Forosh_Ba_Factor: one row per invoice; @Where_Query is '<invoice conditions>@<where on the
 -- result, e.g. where(Name_Bzy LIKE ...)>'.
 -- Hajm_Forosh_Kala_Ba_Mah: one row per goods and month (Mah, 1-12) of the year; @Where_Query is
--- the year's first four characters.
+-- '<the year's first four characters>@<invoice conditions>@<goods conditions, where(...)>'.
 -- Hajm_Forosh_Ba_Fasl: one row per goods and season (Fasl: 1 spring .. 4 winter, Name_Fasl);
 -- @Where_Query is '<invoice conditions>@<returns>@<goods conditions>'.
 CREATE PROCEDURE [Proc_Hajm_Forosh]
@@ -84,8 +84,12 @@ BEGIN
         SET @Cond = @Cond + N' ' + REPLACE(@Part2, N'where(', N'AND(')
         SET @Part2 = N''
     END
+    -- Hajm_Forosh_Kala_Ba_Mah: the year (first part) and the conditions.
     IF @Type_Call_Proc = N'Hajm_Forosh_Kala_Ba_Mah'
-        SET @Cond = N' AND(tbl_FF.Spnd_F=N''False'')'
+    BEGIN
+        SET @Part2 = LEFT(@Cond, CHARINDEX(N'@', @Cond + N'@') - 1)
+        SET @Cond = REPLACE(SUBSTRING(@Cond, LEN(@Part2) + 2, LEN(@Cond)), N'where(', N'AND(')
+    END
     -- The other branches: all parts hold together; a trailing order by orders the rows.
     SET @Cond = REPLACE(@Cond, N'@', N' ')
     IF CHARINDEX(N'order by', @Cond) > 0
@@ -167,7 +171,7 @@ BEGIN
             SUM(ISNULL(tbl_F_Aglm.Tedad, 0)) AS Tedad, SUM(ISNULL(tbl_F_Aglm.M_KHLS, 0)) AS M_KHLS' + @From + @Cond + N' AND(LEFT(tbl_FF.Dt_F, 4) = @Year)
             GROUP BY tbl_Kala.ID_tbl_Kala, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, CAST(SUBSTRING(tbl_FF.Dt_F, 6, 2) AS int)
             ORDER BY tbl_Kala.Code_Kala, Mah'
-        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int, @Year nvarchar(10)', @ID_tbl_SalMaly = @ID_tbl_SalMaly, @Year = @Where_Query
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int, @Year nvarchar(10)', @ID_tbl_SalMaly = @ID_tbl_SalMaly, @Year = @Part2
         RETURN
     END
     -- The sums by goods and season.

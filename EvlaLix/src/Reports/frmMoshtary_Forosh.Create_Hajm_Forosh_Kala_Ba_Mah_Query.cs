@@ -361,11 +361,10 @@ namespace EvlaLix.Reports
                 // Always appended, even when no filter is chosen. The condition then starts with "
                 // AND(", so whatever consumes it must already have a clause before it.
                 Where += " AND(tbl_FF.Spnd_F=N'False')";
-                // Neither Where nor strWhere2 is passed to this call, so any use of the built
-                // condition has to come through shared state. The year argument is the first four
+                // The year, Where and strWhere2 are passed joined by '@'. The year is the first four
                 // characters of the fiscal year's begin date, so that date string must be at least
                 // four characters long or Substring throws and the catch shows the message.
-                dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_Hajm_Forosh", "Hajm_Forosh_Kala_Ba_Mah", 0L, Global_ID_tbl_SalMaly, Global_BeginDate_SalMaly.Substring(0, 4), "frmMoshtary_Forosh");
+                dtSearch = Exec_Proc_Func_Sql_class.Factors("Proc_Hajm_Forosh", "Hajm_Forosh_Kala_Ba_Mah", 0L, Global_ID_tbl_SalMaly, Global_BeginDate_SalMaly.Substring(0, 4) + "@" + Where + "@" + strWhere2, "frmMoshtary_Forosh");
             }
             catch (Exception ex)
             {
