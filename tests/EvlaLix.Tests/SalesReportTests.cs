@@ -104,5 +104,22 @@ namespace EvlaLix.Tests
                     rows.Rows[0]["Name_Kala"], rows.Rows[0]["Name_Anbar"], Convert.ToDecimal(rows.Rows[0]["Tedad"]) });
             }
         }
+
+        [Fact]
+        public void The_monthly_sales_keep_to_the_goods_asked_for()
+        {
+            using (var form = new frmMoshtary_Forosh("Hajm_Forosh_Kala_Ba_Mah", "حجم فروش کالا به تفکیک ماه"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<ListBox>("ListForosh").SelectedItem = "نام کالا";
+                form.Type("txtStr_Mosavi", "پیچ");
+                Report(form);
+                DataTable rows = Rows(form);
+                // screws in Farvardin: 2 + 3 of invoices 1 and 2 (invoice 3 is suspended), 2000 + 3000
+                Assert.Single(rows.Rows);
+                Assert.Equal(new object[] { "پیچ", 1, 5m, 5000m }, new object[] { rows.Rows[0]["Name_Kala"], Convert.ToInt32(rows.Rows[0]["Mah"]),
+                    Convert.ToDecimal(rows.Rows[0]["Tedad"]), Convert.ToDecimal(rows.Rows[0]["M_KHLS"]) });
+            }
+        }
     }
 }
