@@ -6,7 +6,7 @@ namespace EvlaLix.Reports
         /// Builds the per-item stock report for the current fiscal year and stores it in dtSearch.
         /// Each row holds opening balances, debit (incoming) and credit (outgoing) totals in value
         /// and quantity, and the remaining balance on whichever side is larger. Filter values come
-        /// from JugArr, one row per entry of ListReport_Anbar.
+        /// from JugArr, one row per entry of ListKala.
         /// </summary>
         private void Create_Hameye_Varede_Sadere_Kala_BaMablagh_Baha_Query()
         {
@@ -53,9 +53,9 @@ namespace EvlaLix.Reports
 
                 // Clauses are appended in list order. Every item clause starts with AND so it can
                 // follow the fiscal-year condition directly.
-                for (i = 0; i < ListReport_Anbar.Items.Count; i++)
+                for (i = 0; i < ListKala.Items.Count; i++)
                 {
-                    string item = ListReport_Anbar.Items[i].ToString();
+                    string item = ListKala.Items[i].ToString();
 
                     // List texts are matched exactly as displayed. Renaming an entry in the list
                     // silently disables its filter.

@@ -54,12 +54,12 @@ namespace EvlaLix.Reports
                 // carry over into this one.
                 Where = "";
                 //--------------------------------------------
-                for (i = 0; i < ListReport_Anbar.Items.Count; i++)
+                for (i = 0; i < ListKala.Items.Count; i++)
                 {
-                    // Only the filters listed in ListReport_Anbar are applied. JugArr row N holds
+                    // Only the filters listed in ListKala are applied. JugArr row N holds
                     // the inputs for the filter with the matching caption, so the captions in
                     // these cases must match the list items exactly.
-                    switch (ListReport_Anbar.Items[i].ToString())
+                    switch (ListKala.Items[i].ToString())
                     {
                         case "نام کالا":
                             {
