@@ -290,5 +290,41 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { "1 4" }, rows.Rows.Cast<DataRow>().Select(r => r["N_F"] + " " + Convert.ToDecimal(r["Tedad"]).ToString("0")));
             }
         }
+
+        [Fact]
+        public void The_goods_in_and_out_at_net_amounts_keep_to_the_chosen_dates()
+        {
+            Company.Exec("insert into tbl_G_Tee(G_Nam,G_Parnt_Cod,G_Bnch_Level,Ful_Bach_Nam) values(N'ابزار',0,1,N'ابزار')");
+            Company.Exec("update tbl_Kala set ID_tbl_G_Tee=1");
+            Company.Exec("update tbl_F_Kh set Type_tbl_F=N'tbl_F_Kh'");
+            using (var hub = new frmMain_Reports())
+            {
+                Assert.Empty(Company.Show(hub));
+                var form = Open<frmTaminKonandegan_Anbar>(hub, "Hameye_Varede_Sadere_Kala_BaMablagh_Nakhales");
+                Assert.Empty(Dialogs.Answer(() => form.Control<ListBox>("ListKala").SelectedItem = "جستجو بر اساس بازه تاریخی"));
+                form.Type("txtDate_Bozorgtar", "1405/01/06");
+                DataTable rows = Print(() => Click(form.Control<ToolStrip>("toolStrip1"))).Single();
+                // the purchase of 1405/01/05 (10 + 10 screws, 200000) falls before the dates
+                Assert.Equal(new[] { "پیچ 0 0" }, rows.Rows.Cast<DataRow>().Select(r => r["Name_Kala"] + " " + Convert.ToDecimal(r["Bed_Tedad_Konon"]).ToString("0") + " " + Convert.ToDecimal(r["Bed_Ta_Konon"]).ToString("0")));
+            }
+        }
+
+        [Fact]
+        public void The_goods_in_and_out_at_cost_keep_to_the_chosen_dates()
+        {
+            Company.Exec("insert into tbl_G_Tee(G_Nam,G_Parnt_Cod,G_Bnch_Level,Ful_Bach_Nam) values(N'ابزار',0,1,N'ابزار')");
+            Company.Exec("update tbl_Kala set ID_tbl_G_Tee=1");
+            Company.Exec("update tbl_F_Kh set Type_tbl_F=N'tbl_F_Kh'");
+            using (var hub = new frmMain_Reports())
+            {
+                Assert.Empty(Company.Show(hub));
+                var form = Open<frmTaminKonandegan_Anbar>(hub, "Hameye_Varede_Sadere_Kala_BaMablagh_Baha");
+                Assert.Empty(Dialogs.Answer(() => form.Control<ListBox>("ListKala").SelectedItem = "جستجو بر اساس بازه تاریخی"));
+                form.Type("txtDate_Bozorgtar", "1405/01/06");
+                DataTable rows = Print(() => Click(form.Control<ToolStrip>("toolStrip1"))).Single();
+                // the 10 + 10 screws bought on 1405/01/05 fall before the dates
+                Assert.Equal(new[] { "پیچ 0" }, rows.Rows.Cast<DataRow>().Select(r => r["Name_Kala"] + " " + Convert.ToDecimal(r["Bed_Tedad_Konon"]).ToString("0")));
+            }
+        }
     }
 }
