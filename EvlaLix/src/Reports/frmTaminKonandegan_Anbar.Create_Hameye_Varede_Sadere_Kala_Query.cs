@@ -148,7 +148,7 @@ namespace EvlaLix.Reports
                         case "گروه کالا":
                             {
                                 //مساوی
-                                if (JugArr[4][0].Trim() != "" && JugArr[4][0].Trim() != "0" && long.TryParse(JugArr[4][0].Trim(), out long ID_G_Tee))
+                                if (JugArr[4][1].Trim() != "" && JugArr[4][1].Trim() != "0" && long.TryParse(JugArr[4][1].Trim(), out long ID_G_Tee))
                                     Where = Where + "AND(tbl_Kala.ID_tbl_G_Tee=" + ID_G_Tee.ToString() + ")";
                             }
                             break;

@@ -128,8 +128,8 @@ namespace EvlaLix.Reports
                                 // added. Any other non-empty text passes through SqlNumber, and
                                 // text that does not parse becomes NULL. A comparison with NULL
                                 // matches no rows.
-                                if (JugArr[4][0].Trim() != "" && JugArr[4][0].Trim() != "0")
-                                    Where = Where + "AND(tbl_Kala.ID_tbl_G_Tee=" + SqlNumber(JugArr[4][0]) + ")";
+                                if (JugArr[4][1].Trim() != "" && JugArr[4][1].Trim() != "0")
+                                    Where = Where + "AND(tbl_Kala.ID_tbl_G_Tee=" + SqlNumber(JugArr[4][1]) + ")";
                                 else { }
 
                                 break;
