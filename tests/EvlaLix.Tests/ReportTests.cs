@@ -326,5 +326,30 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { "پیچ 0" }, rows.Rows.Cast<DataRow>().Select(r => r["Name_Kala"] + " " + Convert.ToDecimal(r["Bed_Tedad_Konon"]).ToString("0")));
             }
         }
+
+        [Fact]
+        public void The_goods_in_and_out_reports_keep_to_the_picked_goods_group()
+        {
+            Company.Exec("insert into tbl_G_Tee(G_Nam,G_Parnt_Cod,G_Bnch_Level,Ful_Bach_Nam) values(N'ابزار',0,1,N'ابزار'),(N'قطعات',0,1,N'قطعات')");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_G_Tee) values(N'مهره',102,N'1',2)");
+            Company.Exec("update tbl_Kala set ID_tbl_G_Tee=1 where ID_tbl_Kala=1");
+            Company.Exec("update tbl_F_Kh set Type_tbl_F=N'tbl_F_Kh'");
+            Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,M_KHLS,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values(2,1,7,70000,1,N'tbl_F_Kh',0,1)");
+            using (var hub = new frmMain_Reports())
+            {
+                Assert.Empty(Company.Show(hub));
+                foreach (string node in new[] { "Hameye_Varede_Sadere_Kala_BaMablagh_Nakhales", "Hameye_Varede_Sadere_Kala_BaMablagh_Baha" })
+                {
+                    var form = Open<frmTaminKonandegan_Anbar>(hub, node);
+                    Assert.Empty(Dialogs.Answer(() => form.Control<ListBox>("ListKala").SelectedItem = "گروه کالا"));
+                    // the user opens the combo and picks the group in the picker
+                    Assert.Equal(new[] { "انتخاب گروه کالا" }, Dialogs.Answer(picker => { var tree = picker.Control<TreeView>("treeGroup"); tree.SelectedNode = tree.Nodes[0].Nodes[0]; },
+                        () => typeof(frmTaminKonandegan_Anbar).GetMethod("cmb_DropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }), "تایید "));
+                    DataTable rows = Print(() => Click(form.Control<ToolStrip>("toolStrip1"))).Single();
+                    // the 10 + 10 screws of the group, not the 7 nuts of the other
+                    Assert.Equal(new[] { "پیچ 20" }, rows.Rows.Cast<DataRow>().Select(r => r["Name_Kala"] + " " + Convert.ToDecimal(r["Bed_Tedad_Konon"]).ToString("0")));
+                }
+            }
+        }
     }
 }
