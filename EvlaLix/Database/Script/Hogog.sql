@@ -2049,7 +2049,7 @@ BEGIN
     IF @Type_Call_Proc = N'D_B'
     BEGIN
         SET @Sql = N'SELECT COUNT(*) AS Countt, SUM(r.Karkard_K_Rz) AS Karkard_Rozane_Bime, ISNULL(SUM(r.MblgHog_P_Roz), 0) AS Mbg_Rozane_Bime,
-                ISNULL(SUM(r.MblgHog_P_Mh), 0) AS Mbg_Mahane_Bime, ISNULL(SUM(r.Mbg_ListBim_Mazaya1), 0) AS Mbg_Dastmozd_Mahane_Mashmol_Bime,
+                ISNULL(SUM(r.MblgHog_P_Mh), 0) AS Mbg_Mahane_Bime, ISNULL(SUM(r.Mbg_ListBim_Mazaya), 0) AS Mbg_Mazaya_Mahane_Bime, ISNULL(SUM(r.Mbg_ListBim_Mazaya1), 0) AS Mbg_Dastmozd_Mahane_Mashmol_Bime,
                 ISNULL(SUM(r.Mbg_ListBim_Mazaya2), 0) AS Mbg_Dastmozd_Mahane_Mashmol_GMashmol_Bime, ISNULL(SUM(r.Mbg_Sahm_Bimeshode), 0) AS Mbg_Sahm_Bimeshode,
                 ISNULL(SUM(r.Mbg_Bime_Karfrma), 0) AS Mbg_Bime_Karfrma, ISNULL(SUM(r.Mbg_Bime_Bikary), 0) AS Mbg_Bime_Bikary, ISNULL(MAX(r.Hog_PRoz_Bime), 0) AS Max_Hog_PRoz_Bime,
                 ISNULL((SELECT Drsd_Bime_Darman FROM tbl_Bime WHERE ID_tbl_Bime = @ID_tbl), 0) AS Drsd_Bime_Darman,

@@ -1133,7 +1133,7 @@ namespace EvlaLix.Hogog
                         cmd.Parameters.AddWithValue("@_DSK_TDD", Math.Round(double.Parse(dtSearch.Rows[0]["Karkard_Rozane_Bime"].ToString())));
                         cmd.Parameters.AddWithValue("@_DSK_TROOZ", Math.Round(double.Parse(dtSearch.Rows[0]["Mbg_Rozane_Bime"].ToString())));
                         cmd.Parameters.AddWithValue("@_DSK_TMAH", Math.Round(double.Parse(dtSearch.Rows[0]["Mbg_Mahane_Bime"].ToString())));
-                        cmd.Parameters.AddWithValue("@_DSK_TMAZ", Math.Round(double.Parse(dtSearch.Rows[0]["Mbg_Dastmozd_Mahane_Mashmol_Bime"].ToString())));
+                        cmd.Parameters.AddWithValue("@_DSK_TMAZ", Math.Round(double.Parse(dtSearch.Rows[0]["Mbg_Mazaya_Mahane_Bime"].ToString())));
                         cmd.Parameters.AddWithValue("@_DSK_TMASH", Math.Round(double.Parse(dtSearch.Rows[0]["Mbg_Dastmozd_Mahane_Mashmol_Bime"].ToString())));
                         cmd.Parameters.AddWithValue("@_DSK_TTOTL", Math.Round(double.Parse(dtSearch.Rows[0]["Mbg_Dastmozd_Mahane_Mashmol_GMashmol_Bime"].ToString())));
                         cmd.Parameters.AddWithValue("@_DSK_TBIME", Math.Round(double.Parse(dtSearch.Rows[0]["Mbg_Sahm_Bimeshode"].ToString())));
