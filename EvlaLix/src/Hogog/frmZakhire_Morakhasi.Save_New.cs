@@ -324,6 +324,7 @@ namespace EvlaLix.Hogog
 
                         for (i = 0; i < dg.Rows.Count; i++)
                         {
+                            if (!(dg["selectt", i].Value != null && dg["selectt", i].Value.ToString() != "" && Convert.ToBoolean(dg["selectt", i].Value.ToString()))) continue;
                             Aglm_Zkh_Class._ID_tbl_TarafHesab = long.Parse(dg["ID_tbl_TarafHesab", i].Value.ToString());
                             Aglm_Zkh_Class._ID_tbl_Sdr_Hkm = long.Parse(dg["ID_tbl_Sdr_Hkm", i].Value.ToString());
                             Aglm_Zkh_Class._ID_tbl_VSzman = int.Parse(dg["ID_tbl_VSzman", i].Value.ToString());
