@@ -264,6 +264,7 @@ namespace EvlaLix.Hogog
                     for (i = 0; i < dg.Rows.Count; i++)
                     {
                         //ID_tbl_Aglm_Zkh_BazKh_Morkhs درصورتی که رکورد جدید باشد مقدار ندارد و ویرایش نمی گردد
+                        if (!(dg["selectt", i].Value != null && dg["selectt", i].Value.ToString() != "" && System.Convert.ToBoolean(dg["selectt", i].Value.ToString()))) continue;
 
                         Aglm_Zkh_Class._ID_tbl_TarafHesab = long.Parse(dg["ID_tbl_TarafHesab", i].Value.ToString());
                         Aglm_Zkh_Class._ID_tbl_Sdr_Hkm = long.Parse(dg["ID_tbl_Sdr_Hkm", i].Value.ToString());
