@@ -315,8 +315,8 @@ namespace EvlaLix.Forosh_Bzy
                                                                     // Each tier adds Mg percent of its own Ta, rounded
                                                                     // on its own, rather than a percentage of M_Kol.
                                                                     // With tiers (Ta 1000, Mg 2) and (Ta 5000, Mg 3),
-                                                                    // M_Kol 3000 adds 20 and then 150, 170 in all, the
-                                                                    // same result as M_Kol 5000.
+                                                                    // M_Kol 5000 adds 20 and then 150, 170 in all, and
+                                                                    // M_Kol 3000 adds 20 and then 90 (below).
                                                                     Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
@@ -327,10 +327,10 @@ namespace EvlaLix.Forosh_Bzy
                                                                 else
                                                                     if (j5 >= 0)
                                                                 {
-                                                                    // The first tier above M_Kol adds its full Round(Ta
-                                                                    // × Mg / 100), whatever part of that tier M_Kol
-                                                                    // reaches.
-                                                                    Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    // The first tier above M_Kol adds Round(M_Kol × Mg
+                                                                    // / 100), its percentage of the part of that tier
+                                                                    // M_Kol reaches.
+                                                                    Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     break;
                                                                 }
@@ -451,7 +451,7 @@ namespace EvlaLix.Forosh_Bzy
                                                             Porsant = 0;
                                                             // Progressive percentage by quantity. The walk runs
                                                             // over Tedad, but each tier's share is Round(Ta × Mg
-                                                            // / 100) on its own Ta. The result is in the units
+                                                            // / 100) on its own Ta, the last one's on Tedad. The result is in the units
                                                             // of Ta and does not involve M_Kol.
                                                             Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["Tedad"].ToString());
 
@@ -471,7 +471,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                 else
                                                                     if (j5 >= 0)
                                                                 {
-                                                                    Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     break;
                                                                 }
@@ -626,7 +626,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     else
                                                                         if (j5 >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         break;
                                                                     }
@@ -753,7 +753,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     else
                                                                         if (j5 >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         break;
                                                                     }
@@ -891,7 +891,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                         else
                                                                             if (j5 >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             break;
                                                                         }
@@ -997,7 +997,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                 case "2":
                                                                     Porsant = 0;
                                                                     // Progressive percentage over Tedad. Each share
-                                                                    // comes from the tier's own Ta, not from M_Kol.
+                                                                    // comes from the tier's own Ta (the last one's from Tedad), not from M_Kol.
                                                                     Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["Tedad"].ToString());
 
                                                                     for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
@@ -1014,7 +1014,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                         else
                                                                             if (j5 >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             break;
                                                                         }
@@ -1135,7 +1135,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     case "2":
                                                                         Porsant = 0;
                                                                         // Progressive percentage by amount. Round(Ta × Mg /
-                                                                        // 100) for each tier visited.
+                                                                        // 100) for each tier passed, Round(M_Kol × Mg / 100) for the last.
                                                                         Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["M_Kol"].ToString());
 
                                                                         for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
@@ -1152,7 +1152,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                             else
                                                                                 if (j5 >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 break;
                                                                             }
@@ -1255,7 +1255,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     case "2":
                                                                         Porsant = 0;
                                                                         // Progressive percentage over Tedad, with shares
-                                                                        // taken from each tier's own Ta.
+                                                                        // taken from each tier's own Ta, the last one's from the value reached.
                                                                         Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["Tedad"].ToString());
 
                                                                         for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
@@ -1272,7 +1272,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                             else
                                                                                 if (j5 >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 break;
                                                                             }
@@ -1409,7 +1409,7 @@ namespace EvlaLix.Forosh_Bzy
                                                             Porsant = 0;
                                                             // Progressive percentage by amount. Each tier adds
                                                             // Round(Ta × Mg / 100), and the first tier above
-                                                            // M_Kol adds its full share.
+                                                            // M_Kol adds its share of M_Kol.
                                                             Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["M_Kol"].ToString());
 
                                                             for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
@@ -1426,7 +1426,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                 else
                                                                     if (j5 >= 0)
                                                                 {
-                                                                    Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     break;
                                                                 }
@@ -1522,7 +1522,7 @@ namespace EvlaLix.Forosh_Bzy
                                                         case "2":
                                                             Porsant = 0;
                                                             // Progressive percentage over Tedad, with shares
-                                                            // taken from each tier's own Ta.
+                                                            // taken from each tier's own Ta, the last one's from the value reached.
                                                             Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["Tedad"].ToString());
 
                                                             for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
@@ -1539,7 +1539,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                 else
                                                                     if (j5 >= 0)
                                                                 {
-                                                                    Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     break;
                                                                 }
@@ -1676,7 +1676,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     else
                                                                         if (j5 >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         break;
                                                                     }
@@ -1786,7 +1786,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     else
                                                                         if (j5 >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         break;
                                                                     }
@@ -1900,7 +1900,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                 case "2":
                                                                     Porsant = 0;
                                                                     // Progressive percentage by amount, with shares
-                                                                    // taken from each tier's own Ta.
+                                                                    // taken from each tier's own Ta, the last one's from the value reached.
                                                                     Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["M_Kol"].ToString());
 
                                                                     for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
@@ -1917,7 +1917,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                         else
                                                                             if (j5 >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             break;
                                                                         }
@@ -2036,7 +2036,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                         else
                                                                             if (j5 >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             break;
                                                                         }
@@ -2166,7 +2166,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                             else
                                                                                 if (j5 >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 break;
                                                                             }
@@ -2279,7 +2279,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                             else
                                                                                 if (j5 >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 break;
                                                                             }

@@ -166,11 +166,11 @@ namespace EvlaLix.Forosh_Bzy
 
                                         d_Mbg_kol = 0;
                                         M_Kol = double.Parse(dtAll_Factor_Not_Kala_Khedmat.Rows[i]["M_Kol"].ToString());
-                                        // Tiered percentage: each bracket adds Round(Ta * Mg /
-                                        // 100), which is a percentage of the bracket's own Ta and
-                                        // not of the sale. Example: Ta 100 at 10 and Ta 200 at 5
-                                        // with M_Kol 150 gives 10 + 10 = 20. This holds for any
-                                        // M_Kol between 101 and 199.
+                                        // Tiered percentage: each bracket the sale passes adds Round(Ta * Mg /
+                                        // 100), a percentage of the bracket's own Ta, and the
+                                        // bracket it stops in adds Round(M_Kol * Mg / 100). Example: Ta 100 at 10 and Ta 200 at 5
+                                        // with M_Kol 150 gives 10 + 8 = 18 (7.5 rounds to the
+                                        // even 8).
                                         for (int x = 0; x < dt.Rows.Count; x++)
                                         {
                                             if (M_Kol - double.Parse(dt.Rows[x]["Ta"].ToString()) >= 0)
@@ -184,7 +184,7 @@ namespace EvlaLix.Forosh_Bzy
                                             }
                                             else if (x >= 0)
                                             {
-                                                m_Fazel = Math.Round(double.Parse(dt.Rows[x]["Ta"].ToString()) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round(M_Kol * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 break;
                                             }
@@ -281,7 +281,7 @@ namespace EvlaLix.Forosh_Bzy
                                             }
                                             else if (x >= 0)
                                             {
-                                                m_Fazel = Math.Round(double.Parse(dt.Rows[x]["Ta"].ToString()) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round(M_Kol * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 break;
                                             }
@@ -372,7 +372,7 @@ namespace EvlaLix.Forosh_Bzy
                                             }
                                             else if (x >= 0)
                                             {
-                                                m_Fazel = Math.Round(double.Parse(dt.Rows[x]["Ta"].ToString()) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round(M_Kol * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 break;
                                             }
@@ -462,7 +462,7 @@ namespace EvlaLix.Forosh_Bzy
                                             }
                                             else if (x >= 0)
                                             {
-                                                m_Fazel = Math.Round(double.Parse(dt.Rows[x]["Ta"].ToString()) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round(M_Kol * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 break;
                                             }

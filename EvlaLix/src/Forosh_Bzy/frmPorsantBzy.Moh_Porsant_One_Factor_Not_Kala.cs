@@ -252,7 +252,7 @@ namespace EvlaLix.Forosh_Bzy
                                         }
                                         else if (j >= 0)
                                         {
-                                            Darsad = Math.Round((Double.Parse(dtPorsantAglam.Rows[j]["Ta"].ToString()) * Double.Parse(dtPorsantAglam.Rows[j]["Mg"].ToString()) / 100));
+                                            Darsad = Math.Round((jam * Double.Parse(dtPorsantAglam.Rows[j]["Mg"].ToString()) / 100));
                                             mbgh = mbgh + Darsad;
                                             j = dtPorsantAglam.Rows.Count + 10;
                                         }

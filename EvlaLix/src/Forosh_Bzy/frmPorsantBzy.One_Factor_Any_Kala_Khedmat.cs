@@ -111,7 +111,7 @@ namespace EvlaLix.Forosh_Bzy
                                         {
                                             if (j>=0)
                                             {
-                                                Mobla_E = Math.Round(double.Parse(dt_Aglam_Porsant.Rows[j]["Ta"].ToString()) * double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
+                                                Mobla_E = Math.Round(Mablagh_M_Az1 * double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
 
                                                 Mablagh_Porsant1 = Mablagh_Porsant1 + Mobla_E;
                                                 break;
@@ -188,7 +188,7 @@ namespace EvlaLix.Forosh_Bzy
                                         {
                                             if (j>=0)
                                             {
-                                                Mobla_E = Math.Round(double.Parse(dt_Aglam_Porsant.Rows[j]["Ta"].ToString()) *
+                                                Mobla_E = Math.Round(Mablagh_M_Az1 *
                                                     double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
 
                                                 Mablagh_Porsant1 = Mablagh_Porsant1 + Mobla_E;
