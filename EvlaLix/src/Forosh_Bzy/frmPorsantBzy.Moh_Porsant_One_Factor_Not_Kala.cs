@@ -75,13 +75,13 @@ namespace EvlaLix.Forosh_Bzy
                         if (dt_KalaPorsant1.Rows[i]["Type_Kala_Khedmat"].ToString() == "tbl_Kala")
                         {
                             arr_ID_tbl_Kala_In_Moh_Porsant += dt_KalaPorsant1.Rows[i]["ID_tbl_Kala_Khedmat"].ToString();
-                            if (i + 1 < dt_KalaPorsant1.Rows.Count && dt_KalaPorsant1.Rows[i + 1]["Type_Kala_Khedmat"].ToString() == "tbl_Kala")
+                            if (dt_KalaPorsant1.Rows.Cast<DataRow>().Skip(i + 1).Any(r => r["Type_Kala_Khedmat"].ToString() == "tbl_Kala"))
                                 arr_ID_tbl_Kala_In_Moh_Porsant += ",";
                         }
                         if (dt_KalaPorsant1.Rows[i]["Type_Kala_Khedmat"].ToString() == "tbl_Khedmat")
                         {
                             arr_ID_tbl_Khadamat_In_Moh_Porsant += dt_KalaPorsant1.Rows[i]["ID_tbl_Kala_Khedmat"].ToString();
-                            if (i + 1 < dt_KalaPorsant1.Rows.Count && dt_KalaPorsant1.Rows[i + 1]["Type_Kala_Khedmat"].ToString() == "tbl_Khedmat")
+                            if (dt_KalaPorsant1.Rows.Cast<DataRow>().Skip(i + 1).Any(r => r["Type_Kala_Khedmat"].ToString() == "tbl_Khedmat"))
                                 arr_ID_tbl_Khadamat_In_Moh_Porsant += ",";
                         }
                     }
