@@ -350,6 +350,51 @@ namespace EvlaLix.Tests
             }
         }
 
+        /// <summary>
+        /// Reza, a marketer, under a percentage plan (tbl_Porsant.TypeMohasebe_SadePelekani_Porsant 1 simple, 2 staircase;
+        /// TypeMohasebe_TedMbg_FactorForosh 1 per invoice, 2 all together) with its bands, limited to the goods and services
+        /// given, and his one invoice of پیچ (good 1) and مهره (good 2) lines; the commission the screen computes.
+        /// </summary>
+        private static string Commission(int stairs, int way, string bands, string limitedTo, string lines)
+        {
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001),(N'مشتری',1002)");
+            Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(2,1,1)");
+            Company.Exec("insert into tbl_Kala(Name_Kala,Code_Kala) values(N'پیچ',101),(N'مهره',102)");
+            Company.Exec(@"insert into tbl_Porsant(NuPorsant,NaPorsant,Dt1Porsant,Dt2Porsant,TypeFactor,TypeMohasebe_TedMbg_KalaForosh,TypeMohasebe_DarsadMbg_Porsant,TypeMohasebe_SadePelekani_Porsant,TypeMohasebe_TedMbg_FactorForosh)
+                           values(1,N'درصدی',N'1405/01/01',N'1405/12/29',1,1,2,@p0,@p1)", stairs, way);
+            Company.Exec("insert into tbl_Aglm_Porsant(ID_tbl_Porsant,Az,Ta,Mg) values" + bands);
+            if (limitedTo != "") Company.Exec("insert into tbl_KalaPorsant(ID_tbl_Porsant,ID_tbl_Kala_Khedmat,Type_Kala_Khedmat) values" + limitedTo);
+            Company.Exec("insert into tbl_SetMoh_Porsant_Bazaryab(NuSetMoh_Porsant_Bazaryab,DtSetMoh_Porsant_Bazaryab,ID_tbl_Porsant,ID_tbl_Bzy) values(1,N'1405/01/01',1,1)");
+            Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,Tedad,M_T_Radf_K,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values" + lines);
+            Company.Exec("insert into tbl_FF(Type_tbl_F,N_F,ID_tbl_TarafHesab,ID_tbl_Bzy,J_F,BG_F,Dt_F,ID_tbl_SalMaly,ID_tbl_Users) select N'tbl_FF',1,3,1,sum(M_T_Radf_K),0,N'1405/02/01',1,1 from tbl_F_Aglm");
+            using (var form = new frmPorsantBzy("Moh_Porsant"))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Empty(form.Press("btnMoh_Porsant"));
+                return form.Control<Label>("Lbl_Mbg_Porsant_tbl_FF").Text;
+            }
+        }
+
+        // bands 2% to 1,000,000 and 4% to 5,000,000; a 3,000,000 invoice of پیچ: Round(1,000,000 x 2%) + Round(3,000,000 x 4%)
+        // = 20,000 + 120,000, not the 4% of the band's top 5,000,000 (200,000)
+        [Theory]
+        [InlineData(1, false)]
+        [InlineData(1, true)]
+        [InlineData(2, false)]
+        [InlineData(2, true)]
+        public void A_staircase_percentage_takes_the_band_a_sale_stops_in_on_the_sale_not_on_the_bands_top(int way, bool screws)
+        {
+            Assert.Equal("140000", Commission(2, way, "(1,0,1000000,2),(1,1000000,5000000,4)", screws ? "(1,1,N'tbl_Kala')" : "", "(1,30,3000000,1,N'tbl_FF',1)"));
+        }
+
+        // a plan on پیچ, a service and مهره, in that order: 2% of the invoice's پیچ 1,000,000 and مهره 500,000 lines
+        [Fact]
+        public void A_plan_on_goods_with_a_service_between_them_takes_each_of_its_goods()
+        {
+            Assert.Equal("30000", Commission(1, 1, "(1,0,1000000000000,2)", "(1,1,N'tbl_Kala'),(1,1,N'tbl_Khedmat'),(1,2,N'tbl_Kala')",
+                "(1,10,1000000,1,N'tbl_FF',1),(2,5,500000,1,N'tbl_FF',1)"));
+        }
+
         [Fact]
         public void A_marketers_sales_target_is_saved_with_its_goods_and_reopened()
         {
