@@ -195,10 +195,10 @@ namespace EvlaLix.Tolid
                         this.s1_class._Type_ES1 = "Sayer";
                         this.s1_class._Type_S1 = "سایر سیستم ها";
                         this.s1_class._Vazyat_S1 = "موقت";
-                        // The voucher total, like the stock debit below, is the rounded unit cost
-                        // times the quantity. The two credits carry the unrounded-per-unit parts:
-                        // the material total and the labour.
-                        this.s1_class._J_S1 = this.Mablagh_Bahaye_Tamam_Shode * double.Parse(this.txtTedad_DS_Tld.Text);
+                        // The voucher total, like the stock debit below, is the material total
+                        // plus the labour, the sum of the two credits, so the rounding of the unit
+                        // cost leaves the voucher balanced.
+                        this.s1_class._J_S1 = this.Tempp + double.Parse(this.txtMbg_Dstm.Text.Trim().Replace(",", ""));
                         this.s1_class._Date_C_S1 = this.tarikh_shamsi.miladi_to_shamsi(DateTime.Now);
                         this.s1_class._Time_C_S1 = DateTime.Now.ToString("HH:mm:ss");
                         this.s1_class._ID_tbl_Users = int.Parse(ClassLayer.GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
@@ -229,7 +229,7 @@ namespace EvlaLix.Tolid
                         this.s2_class._Desc_S2 = " دریافت برون سپاری به شماره " + this.txtNumber_DS_Tld.Text + " - طرفحساب " + this.cmbName_TarafHesab.Text;
                         // The debit goes to the warehouse's ledger account, which is read from the
                         // warehouse joined to its chart-of-accounts row.
-                        this.s2_class._Bedehkar_S2 = this.Mablagh_Bahaye_Tamam_Shode * double.Parse(this.txtTedad_DS_Tld.Text);
+                        this.s2_class._Bedehkar_S2 = this.Tempp + double.Parse(this.txtMbg_Dstm.Text.Trim().Replace(",", ""));
                         this.s2_class._Bestankar_S2 = 0.0;
                         this.s2_class._ID_tbl_S1 = this.Variable_ID_tbl_S1;
                         this.s2_class._Create_By_Frm_P_s2 = "دریافت برون سپاری";

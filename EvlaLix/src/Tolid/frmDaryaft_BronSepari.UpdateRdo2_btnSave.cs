@@ -192,9 +192,9 @@ namespace EvlaLix.Tolid
                 s1_class._Date_S1 = txtDt_DS_Tld.Text;
                 s1_class._Time_S1 = DateTime.Now.ToString("HH:mm:ss");
                 s1_class._Desc_S1 = " دریافت برون سپاری به شماره " + txtNumber_DS_Tld.Text + " - طرفحساب " + cmbName_TarafHesab.Text;
-                // The voucher header total equals the debit line below, unit cost times quantity.
-                // Because of rounding this can differ slightly from wage plus materials.
-                s1_class._J_S1 = Mablagh_Bahaye_Tamam_Shode * double.Parse(txtTedad_DS_Tld.Text);
+                // The voucher header total equals the debit line below, wage plus materials, so
+                // the rounding of the unit cost leaves the voucher balanced.
+                s1_class._J_S1 = Tempp + double.Parse(txtMbg_Dstm.Text.Trim().Replace(",", ""));
                 s1_class._ID_tbl_Users = int.Parse(ClassLayer.GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
                 s1_class._ID_tbl_S1 = Variable_ID_tbl_S1;
                 if (!s1_class.Update_Taransaction())
@@ -244,7 +244,7 @@ namespace EvlaLix.Tolid
                 s2_class._Desc_S2 = " دریافت برون سپاری به شماره " + txtNumber_DS_Tld.Text + " - طرفحساب " + cmbName_TarafHesab.Text;
                 // The debit goes to the warehouse's inventory account for the finished goods at
                 // cost.
-                s2_class._Bedehkar_S2 = Mablagh_Bahaye_Tamam_Shode * double.Parse(txtTedad_DS_Tld.Text);
+                s2_class._Bedehkar_S2 = Tempp + double.Parse(txtMbg_Dstm.Text.Trim().Replace(",", ""));
                 s2_class._Bestankar_S2 = 0;
                 s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
                 s2_class._Create_By_Frm_P_s2 = "دریافت برون سپاری";
@@ -289,7 +289,7 @@ namespace EvlaLix.Tolid
                 s2_class._Desc_S2 = " دریافت برون سپاری به شماره " + txtNumber_DS_Tld.Text + " - طرفحساب " + cmbName_TarafHesab.Text;
                 s2_class._Bedehkar_S2 = 0;
                 // The credit of the producer's wage goes to the counter-party. Together with the
-                // material credit this offsets the debit only up to the rounding of the unit cost.
+                // material credit this offsets the debit.
                 s2_class._Bestankar_S2 = double.Parse(txtMbg_Dstm.Text.Trim().Replace(",", ""));
                 s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
                 s2_class._Create_By_Frm_P_s2 = "دریافت برون سپاری";
