@@ -37,11 +37,7 @@
 								else if(Save_Final_Factor == "Not_Saved") return;
 							}
 							else if(M == DialogResult.Yes) return;
-							else if(M == DialogResult.No){
-								btnSave_Click(null, null);
-								if(Save_Final_Factor == "Is_Saved") ClearValues();
-								else if(Save_Final_Factor == "Not_Saved") return;
-							}
+							else if(M == DialogResult.No) ClearValues();
 						} else ClearValues();
 					} catch(Exception ex){
 						FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

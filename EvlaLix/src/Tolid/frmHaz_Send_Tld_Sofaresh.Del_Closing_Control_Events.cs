@@ -312,8 +312,8 @@ namespace EvlaLix.Tolid
                 {
                     if (Close_This_Page_Without_Update == "Close_Without_Update") return;
                     DialogResult result = FarsiMessageBox.MsgBox.ShowMessage(0, "آیا مایل هستید تغییرات ثبت گردد؟", "پرســـش؟", "انصراف", "خیر", "بله", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3, MessageBoxOptions.RightAlign);
-                    // Cancel and No both try to save, and the form closes only if
-                    // Save_Final_Factor became "Is_Saved". Yes keeps the form open.
+                    // Cancel tries to save, and the form closes only if Save_Final_Factor
+                    // became "Is_Saved". Yes keeps the form open, and No closes without saving.
                     if (result == DialogResult.Cancel)
                     {
                         btnSave_Click(null, null);
@@ -332,14 +332,7 @@ namespace EvlaLix.Tolid
                     }
                     else if (result == DialogResult.No)
                     {
-                        btnSave_Click(null, null);
-                        if (Save_Final_Factor == "Is_Saved")
-                            ;
-                        else if (Save_Final_Factor == "Not_Saved")
-                        {
-                            e.Cancel = true;
-                            return;
-                        }
+                        return;
                     }
                 }
             }
