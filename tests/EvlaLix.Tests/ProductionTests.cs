@@ -282,5 +282,55 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(new[] { 10m, 1m }, Company.Read("select Tedad from tbl_F_Aglm where Type_tbl_F=N'tbl_TK_Tld_snd' order by ID_tbl_F_Aglm").Rows.Cast<DataRow>().Select(r => (decimal)r[0]));
         }
+
+        /// <summary>
+        /// Ten kilos of flour at 1,000 (10,000) sent to a contractor come back as 3 loaves at a wage of 1,000 each:
+        /// (10,000 + 3,000) / 3 = 4,333.33, a loaf at 4,333, and the voucher debits the bread's warehouse 13,000 against
+        /// the 10,000 and 3,000 it credits. Reopened as 6 loaves: (10,000 + 6,000) / 6 = 2,666.67, a loaf at 2,667, and
+        /// the voucher debits 16,000 against 10,000 and 6,000.
+        /// </summary>
+        [Fact]
+        public void An_outsourced_product_at_a_rounded_cost_leaves_its_voucher_balanced()
+        {
+            Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl) values(N'کالای نزد دیگران',N'110401')");
+            Company.Exec(@"update tbl_Settings set Cd_Moen_BS_Tld=N'110401',Cd_Tafsl_BS_Tld=N'',Name_tbl_Hesab_BS_Tld=N'tbl_Sarfasl',
+                           ID_tbl_Hesab_BS_Tld=(select ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110401')");
+            Company.Exec("insert into tbl_G_Tee(Ful_Bach_Nam) values(N'مواد غذایی')");
+            Company.Exec("update tbl_Kala set ID_tbl_G_Tee=1,St_Kala=1 where ID_tbl_Kala=2");
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab,State) values(N'کارگاه نان',2001,1)");
+            Company.Exec("insert into tbl_BS_Tld(Number_BS_Tld,ID_tbl_TarafHesab,Dt_BS_Tld,ID_tbl_SalMaly,ID_tbl_Users) values(1,2,N'1405/02/01',1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Tedad_Sadere,Fi_Sadere,Mablagh_Sadere,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly)
+                           values(1,1,1,10,10,0,10,1000,10000,1,N'tbl_BS_Tld',1)");
+            using (var form = new frmDaryaft_BronSepari(0, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "انتخاب ارسال برون سپاری" }, Pick(form, "cmbtbl_BS_Tld", "انتخاب (Enter)"));
+                form.Type("txtDt_DS_Tld", "1405/02/05");
+                form.Control<RadioButton>("rdo2").Checked = true;
+                Pick(form, "cmbName_Kala_Product", "انتخاب (f2)");
+                Assert.Equal("نان", form.Control<ComboBox>("cmbName_Kala_Product").Text);
+                form.Type("txtTedad_DS_Tld", "3");
+                form.Type("txtMbg_Dstm2", "1000");
+                var wage = form.Control<DataGridView>("dgBes_Haz_Dstm");
+                wage["Cd_Moen_Bes_Haz_Dstm", 0].Value = "210101";
+                wage["Nam_Moen_Bes_Haz_Dstm", 0].Value = "حقوق تولید";
+                Assert.Equal(new[] { ".دریافت برون سپاری با موفقیت ثبت گردید" }, form.Press("btnSave"));
+            }
+            const string Voucher = "select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where Created_By_Tb_N_S2=N'tbl_DS_Tld' order by ID_tbl_S2";
+            Assert.Equal(new object[] { 3m, 4333m }, Company.Read("select Tedad,Fi_Ba_Haz from tbl_F_Aglm where Type_tbl_F=N'tbl_DS_Tld'").Rows[0].ItemArray);
+            Assert.Equal(new[] { "110201 13000 0", "110401 0 10000", "210101 0 3000" },
+                Company.Read(Voucher).Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1]) + " " + Convert.ToDouble(r[2])));
+            Assert.Equal(13000d, Convert.ToDouble(Company.Read("select J_S1 from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_DS_Tld)").Rows[0][0]));
+            using (var form = new frmDaryaft_BronSepari(1L, ""))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtTedad_DS_Tld", "6");
+                Assert.Equal(new[] { ".دریافت برون سپاری با موفقیت ویرایش گردید" }, form.Press("btnSave"));
+            }
+            Assert.Equal(new object[] { 6m, 2667m }, Company.Read("select Tedad,Fi_Ba_Haz from tbl_F_Aglm where Type_tbl_F=N'tbl_DS_Tld'").Rows[0].ItemArray);
+            Assert.Equal(new[] { "110201 16000 0", "110401 0 10000", "210101 0 6000" },
+                Company.Read(Voucher).Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1]) + " " + Convert.ToDouble(r[2])));
+            Assert.Equal(16000d, Convert.ToDouble(Company.Read("select J_S1 from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_DS_Tld)").Rows[0][0]));
+        }
     }
 }
