@@ -596,5 +596,57 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(300000m, Company.Read("select Mblg_Haz from tbl_Send_Tld_Sofaresh").Rows[0][0]);
         }
+
+        /// <summary>
+        /// A cost sheet of 300,000 for an order send, reopened, its line typed as 400,000 and the screen closed with
+        /// "خیر" to saving the change: it closes, and the send's cost stays 300,000. So does a new sheet asked for with "خیر".
+        /// </summary>
+        [Fact]
+        public void A_cost_sheet_closed_with_no_to_saving_keeps_its_stored_cost()
+        {
+            Goods();
+            Company.Exec("insert into tbl_Sarfasl(Name_Hesab_Sarfasl,Code_Hesab_Sarfasl,Code_Level_Sarfasl,Tafsir_Pazir) values(N'هزینه حمل',N'610110',3,0),(N'سایر بستانکاران',N'210190',3,0)");
+            Company.Exec("insert into tbl_Tld_Prj(Name_Tld_Prj,Code_Tld_Prj,State) values(N'سفارش نانوایی',N'1',1)");
+            Company.Exec(@"insert into tbl_Send_Tld_Sofaresh(Number_Send_Tld_Sofaresh,ID_tbl_Tld_Prj,ID_tbl_Kala_Product,ID_tbl_S1,ID_tbl_Khat_Tld,Dt_Begin,Tedad_Send_Tld_Sofaresh,Mblg_Haz,ID_tbl_SalMaly,ID_tbl_Users)
+                           values(1,1,2,0,1,N'1405/02/15',5,0,1,1)");
+            using (var form = new frmHaz_Send_Tld_Sofaresh(0))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Project"), "OnDropDown", EventArgs.Empty), "انتخاب (Enter)"));
+                form.Type("txtDt", "1405/02/20");
+                var party = form.Control<DataGridView>("dgTarafHesab_Hazine");
+                party.CurrentCell = party["Code_HsMt_S2_Bes", 0];
+                Assert.Single(Pick(form, () => Raise(party, "OnCellDoubleClick", new DataGridViewCellEventArgs(party.CurrentCell.ColumnIndex, 0)), "انتخاب (Enter)", value: "210190"));
+                var costs = form.Control<DataGridView>("dgHaz");
+                Assert.Empty(form.Press("btnAdd_Haz"));
+                costs.CurrentCell = costs["Code_HsMt_S2_Bed", 0];
+                Assert.Single(Pick(form, () => Raise(costs, "OnCellDoubleClick", new DataGridViewCellEventArgs(costs.CurrentCell.ColumnIndex, 0)), "انتخاب (Enter)", value: "610110"));
+                costs["Mblg_Bed", 0].Value = "300000";
+                Raise(costs, "OnCellEndEdit", new DataGridViewCellEventArgs(costs.Columns["Mblg_Bed"].Index, 0));
+                Assert.Empty(form.Press("btnSave"));
+            }
+            Assert.Equal(300000m, Company.Read("select Mblg_Haz from tbl_Send_Tld_Sofaresh").Rows[0][0]);
+            using (var form = new frmHaz_Send_Tld_Sofaresh(1))
+            {
+                Assert.Empty(Company.Show(form));
+                var costs = form.Control<DataGridView>("dgHaz");
+                costs["Mblg_Bed", 0].Value = "400000";
+                Raise(costs, "OnCellEndEdit", new DataGridViewCellEventArgs(costs.Columns["Mblg_Bed"].Index, 0));
+                Assert.Equal(new[] { "آیا مایل هستید تغییرات ثبت گردد؟" }, Dialogs.Answer(form.Close, "خیر"));
+                Assert.True(form.IsDisposed);
+            }
+            Assert.Equal(300000m, Company.Read("select Mblg_Haz from tbl_Send_Tld_Sofaresh").Rows[0][0]);
+            // the same change left for a new sheet with "خیر": the screen is cleared and the cost stays 300,000
+            using (var form = new frmHaz_Send_Tld_Sofaresh(1))
+            {
+                Assert.Empty(Company.Show(form));
+                var costs = form.Control<DataGridView>("dgHaz");
+                costs["Mblg_Bed", 0].Value = "400000";
+                Raise(costs, "OnCellEndEdit", new DataGridViewCellEventArgs(costs.Columns["Mblg_Bed"].Index, 0));
+                Assert.Equal(new[] { "آیا مایل هستید تغییرات ثبت گردد؟" }, form.Press("btnNew", "خیر"));
+                Assert.Equal(0, costs.Rows.Count);
+            }
+            Assert.Equal(300000m, Company.Read("select Mblg_Haz from tbl_Send_Tld_Sofaresh").Rows[0][0]);
+        }
     }
 }
