@@ -83,52 +83,52 @@ namespace EvlaLix.Etelaate_Paye
         }
         private void cmbSearch_Pardakht_Chek1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            switch (cmbSearch_Pardakht_Chek.SelectedIndex)
+            switch (cmbSearch_Pardakht_Chek1.SelectedIndex)
             {
                 case 0:
-                    TSearch1_Pardakht_Chek.Text = "";
+                    TSearch1_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Visible = false;
                     LSearch_Pardakht_Chek1.Visible = false;
                     break;
                 case 1:
-                    TSearch1_Pardakht_Chek.Text = "";
+                    TSearch1_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Visible = false;
                     LSearch_Pardakht_Chek1.Visible = false;
                     break;
                 case 2:
-                    TSearch1_Pardakht_Chek.Text = "";
+                    TSearch1_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Visible = false;
                     LSearch_Pardakht_Chek1.Visible = false;
                     break;
                 case 3:
-                    TSearch1_Pardakht_Chek.Text = "";
+                    TSearch1_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Visible = true;
                     LSearch_Pardakht_Chek1.Visible = true;
                     break;
                 case 4:
-                    TSearch1_Pardakht_Chek.Text = "";
+                    TSearch1_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Visible = true;
                     LSearch_Pardakht_Chek1.Visible = true;
                     break;
                 case 5:
-                    TSearch1_Pardakht_Chek.Text = "";
+                    TSearch1_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Visible = true;
                     LSearch_Pardakht_Chek1.Visible = true;
                     break;
                 case 6:
-                    TSearch1_Pardakht_Chek.Text = "";
+                    TSearch1_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Visible = false;
                     LSearch_Pardakht_Chek1.Visible = false;
                     break;
                 case 7:
-                    TSearch1_Pardakht_Chek.Text = "";
+                    TSearch1_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Text = "";
                     TSearch2_Pardakht_Chek1.Visible = false;
                     LSearch_Pardakht_Chek1.Visible = false;
