@@ -274,7 +274,7 @@ namespace EvlaLix.Etelaate_Paye
                     }
                     else
                     {
-                        frmReport_Factor frmReport = new frmReport_Factor(dtPardakht_Chek1, "لیست چک های پرداختنی", cmbSearch_Pardakht_Chek.Text, "", "PCh_List1");
+                        frmReport_Factor frmReport = new frmReport_Factor(dtPardakht_Chek1, "لیست چک های پرداختنی", cmbSearch_Pardakht_Chek1.Text, "", "PCh_List1");
                         frmReport.ShowDialog();
                     }
                 }
