@@ -136,6 +136,9 @@ namespace EvlaLix.Amaliyat_Maly
                 V_P_Ch_class._ID_tbl_V_P_Ch1 = Last_ID_tbl_V_P_Ch1;
                 if (V_P_Ch_class.Update_ID_tbl_S1_Taransaction() == false) throw new Exception();
 
+                // What is left of the cheque for the debit line below, and then for the credit line, once the payee rows
+                // of the group payment before the last have taken their parts in the loops over Riz_PA1.
+                double Mablagh_Baghi = Convert.ToDouble(TMablagh_Chek.Text.Trim().Replace(",", ""));
                 switch (rdoEnglish_Chek_Text)
                 {
                     #region پاس شده
@@ -173,14 +176,26 @@ namespace EvlaLix.Amaliyat_Maly
 
                             for (int i = 0; i < dtSearch.Rows.Count; i++)
                             {
-                                s2_class._Name_HsMt_S2 = dtSearch.Rows[0]["Name_HsMt_Riz_PA1"].ToString();
-                                s2_class._Name_Hst_S2 = dtSearch.Rows[0]["Name_Hst_Riz_PA1"].ToString();
-                                s2_class._Code_Hst_S2 = dtSearch.Rows[0]["Code_Hst_Riz_PA1"].ToString();
-                                s2_class._Code_HsMt_S2 = dtSearch.Rows[0]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 6);
-                                s2_class._Code_HsKt_S2 = dtSearch.Rows[0]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 4);
-                                s2_class._Code_HsGt_S2 = dtSearch.Rows[0]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 2);
-                                s2_class._Name_tbl_Self_Hesab_S2 = dtSearch.Rows[0]["Name_tbl_Self_Hesab_Riz_PA1"].ToString();
-                                s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[0]["ID_tbl_Self_Hesab_Riz_PA1"].ToString());
+                                s2_class._Name_HsMt_S2 = dtSearch.Rows[i]["Name_HsMt_Riz_PA1"].ToString();
+                                s2_class._Name_Hst_S2 = dtSearch.Rows[i]["Name_Hst_Riz_PA1"].ToString();
+                                s2_class._Code_Hst_S2 = dtSearch.Rows[i]["Code_Hst_Riz_PA1"].ToString();
+                                s2_class._Code_HsMt_S2 = dtSearch.Rows[i]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 6);
+                                s2_class._Code_HsKt_S2 = dtSearch.Rows[i]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 4);
+                                s2_class._Code_HsGt_S2 = dtSearch.Rows[i]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 2);
+                                s2_class._Name_tbl_Self_Hesab_S2 = dtSearch.Rows[i]["Name_tbl_Self_Hesab_Riz_PA1"].ToString();
+                                s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[i]["ID_tbl_Self_Hesab_Riz_PA1"].ToString());
+                                // Each payee row but the last is debited here with its part of the cheque (the cheque times the
+                                // row's share of the payment); the last row takes what is left in the debit line below.
+                                if (i == dtSearch.Rows.Count - 1) break;
+                                s2_class._Bedehkar_S2 = Math.Round(Convert.ToDouble(TMablagh_Chek.Text.Trim().Replace(",", "")) * Convert.ToDouble(dtSearch.Rows[i]["Mbg"]) / Convert.ToDouble(dtSearch.Compute("Sum(Mbg)", "")));
+                                s2_class._Bestankar_S2 = 0;
+                                s2_class._ID_tbl_S1 = Add_ID_tbl_S1;
+                                s2_class._Trans_Frm_Old_V_Ch = false;
+                                s2_class._Create_By_Frm_P_s2 = "فرم تغییر وضعیت چک";
+                                s2_class._Created_By_Tb_N_S2 = "tbl_V_P_Ch1";
+                                s2_class._Created_By_Tb_I_S2 = Last_ID_tbl_V_P_Ch1;
+                                Mablagh_Baghi -= s2_class._Bedehkar_S2;
+                                if (s2_class.Insert_Taransaction() == false) throw new Exception();
                             }
                         }
                         break;
@@ -320,7 +335,7 @@ namespace EvlaLix.Amaliyat_Maly
                 }
 
 
-                s2_class._Bedehkar_S2 = Convert.ToDouble(TMablagh_Chek.Text.Trim().Replace(",", ""));
+                s2_class._Bedehkar_S2 = Mablagh_Baghi;
                 s2_class._Bestankar_S2 = 0;
                 s2_class._ID_tbl_S1 = Add_ID_tbl_S1;
 
@@ -331,6 +346,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                 if (s2_class.Insert_Taransaction() == false) throw new Exception();
 
+                Mablagh_Baghi = Convert.ToDouble(TMablagh_Chek.Text.Trim().Replace(",", ""));
                 switch (rdoEnglish_Chek_Text)
                 {
                     #region پاس شده
@@ -389,14 +405,21 @@ namespace EvlaLix.Amaliyat_Maly
 
                         for (int i = 0; i < dtSearch.Rows.Count; i++)
                         {
-                            s2_class._Name_HsMt_S2 = dtSearch.Rows[0]["Name_HsMt_Riz_PA1"].ToString();
-                            s2_class._Name_Hst_S2 = dtSearch.Rows[0]["Name_Hst_Riz_PA1"].ToString();
-                            s2_class._Code_Hst_S2 = dtSearch.Rows[0]["Code_Hst_Riz_PA1"].ToString();
-                            s2_class._Code_HsMt_S2 = dtSearch.Rows[0]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 6);
-                            s2_class._Code_HsKt_S2 = dtSearch.Rows[0]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 4); ;
-                            s2_class._Code_HsGt_S2 = dtSearch.Rows[0]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 2); ;
-                            s2_class._Name_tbl_Self_Hesab_S2 = dtSearch.Rows[0]["Name_tbl_Self_Hesab_Riz_PA1"].ToString();
-                            s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[0]["ID_tbl_Self_Hesab_Riz_PA1"].ToString());
+                            s2_class._Name_HsMt_S2 = dtSearch.Rows[i]["Name_HsMt_Riz_PA1"].ToString();
+                            s2_class._Name_Hst_S2 = dtSearch.Rows[i]["Name_Hst_Riz_PA1"].ToString();
+                            s2_class._Code_Hst_S2 = dtSearch.Rows[i]["Code_Hst_Riz_PA1"].ToString();
+                            s2_class._Code_HsMt_S2 = dtSearch.Rows[i]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 6);
+                            s2_class._Code_HsKt_S2 = dtSearch.Rows[i]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 4); ;
+                            s2_class._Code_HsGt_S2 = dtSearch.Rows[i]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 2); ;
+                            s2_class._Name_tbl_Self_Hesab_S2 = dtSearch.Rows[i]["Name_tbl_Self_Hesab_Riz_PA1"].ToString();
+                            s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[i]["ID_tbl_Self_Hesab_Riz_PA1"].ToString());
+                            // Each payee row but the last is credited here with its part of the cheque (the cheque times the
+                            // row's share of the payment); the last row takes what is left in the credit line below.
+                            if (i == dtSearch.Rows.Count - 1) break;
+                            s2_class._Bedehkar_S2 = 0;
+                            s2_class._Bestankar_S2 = Math.Round(Convert.ToDouble(TMablagh_Chek.Text.Trim().Replace(",", "")) * Convert.ToDouble(dtSearch.Rows[i]["Mbg"]) / Convert.ToDouble(dtSearch.Compute("Sum(Mbg)", "")));
+                            Mablagh_Baghi -= s2_class._Bestankar_S2;
+                            if (s2_class.Insert_Taransaction() == false) throw new Exception();
                         }
                         break;
                     #endregion
@@ -434,15 +457,21 @@ namespace EvlaLix.Amaliyat_Maly
 
                         for (int i = 0; i < dtSearch.Rows.Count; i++)
                         {
-                            s2_class._Name_HsMt_S2 = dtSearch.Rows[0]["Name_HsMt_Riz_PA1"].ToString();
-                            s2_class._Name_Hst_S2 = dtSearch.Rows[0]["Name_Hst_Riz_PA1"].ToString();
-                            s2_class._Code_Hst_S2 = dtSearch.Rows[0]["Code_Hst_Riz_PA1"].ToString();
-                            s2_class._Code_HsMt_S2 = dtSearch.Rows[0]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 6);
-                            s2_class._Code_HsKt_S2 = dtSearch.Rows[0]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 4); ;
-                            s2_class._Code_HsGt_S2 = dtSearch.Rows[0]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 2); ;
-                            s2_class._Name_tbl_Self_Hesab_S2 = dtSearch.Rows[0]["Name_tbl_Self_Hesab_Riz_PA1"].ToString();
-                            s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[0]["ID_tbl_Self_Hesab_Riz_PA1"].ToString());
-
+                            s2_class._Name_HsMt_S2 = dtSearch.Rows[i]["Name_HsMt_Riz_PA1"].ToString();
+                            s2_class._Name_Hst_S2 = dtSearch.Rows[i]["Name_Hst_Riz_PA1"].ToString();
+                            s2_class._Code_Hst_S2 = dtSearch.Rows[i]["Code_Hst_Riz_PA1"].ToString();
+                            s2_class._Code_HsMt_S2 = dtSearch.Rows[i]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 6);
+                            s2_class._Code_HsKt_S2 = dtSearch.Rows[i]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 4); ;
+                            s2_class._Code_HsGt_S2 = dtSearch.Rows[i]["Code_HsMt_Riz_PA1"].ToString().Substring(0, 2); ;
+                            s2_class._Name_tbl_Self_Hesab_S2 = dtSearch.Rows[i]["Name_tbl_Self_Hesab_Riz_PA1"].ToString();
+                            s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[i]["ID_tbl_Self_Hesab_Riz_PA1"].ToString());
+                            // Each payee row but the last is credited here with its part of the cheque (the cheque times the
+                            // row's share of the payment); the last row takes what is left in the credit line below.
+                            if (i == dtSearch.Rows.Count - 1) break;
+                            s2_class._Bedehkar_S2 = 0;
+                            s2_class._Bestankar_S2 = Math.Round(Convert.ToDouble(TMablagh_Chek.Text.Trim().Replace(",", "")) * Convert.ToDouble(dtSearch.Rows[i]["Mbg"]) / Convert.ToDouble(dtSearch.Compute("Sum(Mbg)", "")));
+                            Mablagh_Baghi -= s2_class._Bestankar_S2;
+                            if (s2_class.Insert_Taransaction() == false) throw new Exception();
                         }
                         break;
                     #endregion
@@ -474,7 +503,7 @@ namespace EvlaLix.Amaliyat_Maly
 
                 #region آماده سازی و ثبت بستانکار
                 s2_class._Bedehkar_S2 = 0;
-                s2_class._Bestankar_S2 = Convert.ToDouble(TMablagh_Chek.Text.Trim().Replace(",", ""));
+                s2_class._Bestankar_S2 = Mablagh_Baghi;
                 s2_class._ID_tbl_S1 = Add_ID_tbl_S1;
 
                 s2_class._Trans_Frm_Old_V_Ch = false;
