@@ -974,5 +974,64 @@ namespace EvlaLix.Tests
             Assert.Equal(new object[] { "وصول در سررسید", "1405/10/30", 3000000d, "پاس نشده" }, Plain(Company.Read("select Desc_P_Ch,Dt_S_P_Ch,M_P_Ch,L_rdoPersian_V_P_Ch from tbl_P_Ch1").Rows[0]));
             Assert.Equal(1, Company.Read("select * from tbl_V_P_Ch1").Rows.Count);
         }
+
+        [Fact]
+        public void The_group_paid_cheque_list_is_searched_by_an_amount_range()
+        {
+            // a saved group payment of 3,000,000 to the party by cheque 5001
+            SavedChequePayment();
+            using (var list = new frmChek("Pardakht_Chek1"))
+            {
+                Assert.Empty(Company.Show(list));
+                // "by cheque amount" asks for a range: both its boxes show
+                Assert.Empty(Dialogs.Answer(() => list.Control<ComboBox>("cmbSearch_Pardakht_Chek1").SelectedIndex = 3));
+                Assert.True(list.Control<TextBox>("TSearch2_Pardakht_Chek1").Visible);
+                // 3,000,000 lies outside 4,000,000 - 5,000,000 and inside 2,000,000 - 4,000,000
+                list.Type("TSearch1_Pardakht_Chek1", "4000000");
+                list.Type("TSearch2_Pardakht_Chek1", "5000000");
+                Assert.Empty(list.Press("btnSearch_Pardakht_Check1"));
+                Assert.Equal(0, list.Control<DataGridView>("DGPardakht_Chek1").Rows.Count);
+                list.Type("TSearch1_Pardakht_Chek1", "2000000");
+                list.Type("TSearch2_Pardakht_Chek1", "4000000");
+                Assert.Empty(list.Press("btnSearch_Pardakht_Check1"));
+                Assert.Equal(1, list.Control<DataGridView>("DGPardakht_Chek1").Rows.Count);
+            }
+        }
+    
+
+        [Fact]
+        public void A_bounced_and_later_cashed_cheque_of_a_group_payment_to_two_payees_moves_each_payee_by_its_share()
+        {
+            // a saved group payment of 3,000,000 by cheque 5001: 2,000,000 to the party 1001 and 1,000,000 to the party 1002
+            SavedChequePayment();
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'پخش البرز',1002)");
+            Company.Exec("update tbl_Riz_PA1 set Mbg=2000000");
+            Company.Exec(@"insert into tbl_Riz_PA1(Code_HsMt_Riz_PA1,Code_Hst_Riz_PA1,Name_tbl_Self_Hesab_Riz_PA1,ID_tbl_Self_Hesab_Riz_PA1,Mbg,ID_tbl_PA1)
+                select N'210101',N'1002',N'tbl_TarafHesab',ID_tbl_TarafHesab,1000000,1 from tbl_TarafHesab where Code_TarafHesab=1002");
+            using (var cheque = new frmPardakht_Chek1(1, 1, "1405/09/20", 1, false, "frmPardakht1"))
+            {
+                Assert.Empty(Company.Show(cheque));
+                Assert.Empty(Dialogs.Answer(() => cheque.Control<RadioButton>("rdoBargashti").Checked = true));
+                cheque.Type("txtDate_Sabt_Sanad", "1405/10/30");
+                Assert.Empty(cheque.Press("btnSave"));
+            }
+            // cashed later from the bank account, which holds 4,000,000
+            Company.Exec("insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly) values(9,9,N'1405/09/01',N'Sayer',N'موقت',4000000,1)");
+            Company.Exec(@"insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Code_Hst_S2,Name_tbl_Self_Hesab_S2,ID_tbl_Self_Hesab_S2,Bedehkar_S2,Bestankar_S2,ID_tbl_SalMaly)
+                values(9,N'110101',N'110101001',N'tbl_Hesab',1,4000000,0,1)");
+            using (var cheque = new frmPardakht_Chek1(1, 1, "1405/09/20", 1, false, "frmPardakht1"))
+            {
+                Assert.Empty(Company.Show(cheque));
+                Assert.Empty(Dialogs.Answer(() => cheque.Control<RadioButton>("rdoPas_Shode").Checked = true));
+                cheque.Type("txtDate_Sabt_Sanad", "1405/11/15");
+                Assert.Empty(cheque.Press("btnSave"));
+            }
+            // the bounce: cheques payable debited with the cheque, each payee credited back with 3,000,000 x its part of 3,000,000;
+            // the cash: each payee debited again with the same part, the bank credited with the cheque
+            DataTable lines = Company.Read("select Code_HsMt_S2,Code_Hst_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where Created_By_Tb_N_S2=N'tbl_V_P_Ch1' order by ID_tbl_S2");
+            Assert.Equal(new object[] { "210102", "210102001", 3000000d, 0d, "210101", "1001", 0d, 2000000d, "210101", "1002", 0d, 1000000d,
+                    "210101", "1001", 2000000d, 0d, "210101", "1002", 1000000d, 0d, "110101", "110101001", 0d, 3000000d },
+                lines.Rows.Cast<DataRow>().SelectMany(Plain).ToArray());
+        }
     }
 }
