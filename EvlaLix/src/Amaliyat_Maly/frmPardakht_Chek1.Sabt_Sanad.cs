@@ -169,6 +169,7 @@ namespace EvlaLix.Amaliyat_Maly
                         else if (dtOld_V_P_ch.Rows[dtOld_V_P_ch.Rows.Count - 1]["rdoEnglish_V_P_Ch"].ToString() ==
                                  "rdoBargashti")
                         {
+                            s2_class._Desc_S2 = " بابت پاس شدن چک پرداختنی به شماره " + TN_Chek.Text;
                             dtSearch = GlobalVars.Exec_Proc_Func_Sql_Taransaction_class.Factors("Proc_tbl_PA1", "Riz_PA1",
                                                                        ID_tbl_PA11,
                                                                        GlobalVars.Global_ID_tbl_SalMaly, "",
