@@ -1032,6 +1032,8 @@ namespace EvlaLix.Tests
             Assert.Equal(new object[] { "210102", "210102001", 3000000d, 0d, "210101", "1001", 0d, 2000000d, "210101", "1002", 0d, 1000000d,
                     "210101", "1001", 2000000d, 0d, "210101", "1002", 1000000d, 0d, "110101", "110101001", 0d, 3000000d },
                 lines.Rows.Cast<DataRow>().SelectMany(Plain).ToArray());
+            // every line says which cheque it is for (SQL Server refuses a line whose description is left unset)
+            Assert.Equal(0, Company.Read("select ID_tbl_S2 from tbl_S2 where Created_By_Tb_N_S2=N'tbl_V_P_Ch1' and Desc_S2 is null").Rows.Count);
         }
     }
 }
