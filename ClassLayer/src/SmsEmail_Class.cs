@@ -497,8 +497,8 @@ namespace ClassLayer
                     dataStream.Close();
 
                     // GetResponse throws on HTTP error statuses, which lands in the catch block.
-                    // The response body is only written to the debug output, and nothing in it is
-                    // checked for a provider-side failure.
+                    // The response body is written to the debug output and its status checked
+                    // below for a provider-side failure.
                     WebResponse response = request.GetResponse();
 
                     string s = ((HttpWebResponse)response).StatusDescription;
@@ -515,6 +515,10 @@ namespace ClassLayer
                     Debug.WriteLine(responseFromServer);
 
                     string pp = responseFromServer;
+                    // The provider answers [status, text]: any status but 0 is its refusal (wrong
+                    // credentials, no credit), raised to the catch so nothing is logged as sent.
+                    if (pp.Split(',')[0].Trim('[', '"', ' ') != "0")
+                        throw new Exception(pp);
 
                 }
 
