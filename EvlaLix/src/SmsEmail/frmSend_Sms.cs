@@ -453,6 +453,10 @@ namespace EvlaLix.SmsEmail
                         response.Close();
 
                         System.Diagnostics.Debug.WriteLine(strRet);
+                        // The gateway answers [status, text]: any status but 0 is its refusal (wrong
+                        // credentials, no credit), raised to the catch so the message is not logged.
+                        if (strRet.Split(',')[0].Trim('[', '"', ' ') != "0")
+                            throw new Exception(strRet);
                     }
                 }
 
