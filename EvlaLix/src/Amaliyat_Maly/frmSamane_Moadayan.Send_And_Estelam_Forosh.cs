@@ -73,8 +73,9 @@ namespace EvlaLix.Amaliyat_Maly
 
                             // Settlement type comes from the grid text. Cash gives Setm 1, payment
                             // method 3 and the full bill as the paid amount. Credit gives Setm 2
-                            // and a paid amount of 0. Mixed gives Setm 3 with the full bill but
-                            // leaves Pmt untouched.
+                            // and a paid amount of 0. Mixed gives Setm 3 with the full bill. Credit
+                            // and mixed keep Pmt at 8, set again for each row.
+                            Pmt = 8;
                             switch (dgForosh["Type_Tasviye1", i].Value.ToString())
                             {
                                 case "نقدی":
