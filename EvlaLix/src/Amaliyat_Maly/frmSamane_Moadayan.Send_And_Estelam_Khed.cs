@@ -75,8 +75,9 @@ namespace EvlaLix.Amaliyat_Maly
 
                             // The settlement label in the grid sets Setm (1, 2 or 3) and the paid
                             // amount Pmt. Only the cash case sets Pmt1 to 3; otherwise it keeps
-                            // its value, which starts at 8. For credit Pmt is "0", so the
+                            // 8, set again for each row. For credit Pmt is "0", so the
                             // payment's Pv becomes 0.
+                            Pmt1 = 8;
                             switch (dgKhed["Type_Tasviye1_Khed", i].Value.ToString())
                             {
                                 case "نقدی":
