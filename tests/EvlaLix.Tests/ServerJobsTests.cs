@@ -108,14 +108,48 @@ namespace EvlaLix.Tests
         /// <summary>Today's date as the program writes it (Persian yyyy/MM/dd).</summary>
         private static string Today() => new ShamsiDate().miladi_to_shamsi(DateTime.Now);
 
-        /// <summary>A cash service invoice of today: one installation at 500,000 with 9% tax and 1% duty, as frmForosh_Khedmat saves it.</summary>
-        private static void Service_Invoice()
+        /// <summary>A cash service invoice number N (default 1) of today: one installation at 500,000 with 9% tax and 1% duty, as frmForosh_Khedmat saves it.</summary>
+        private static void Service_Invoice(int number = 1)
         {
-            Company.Exec("insert into tbl_Khedmat(Name_Khedmat,Cde_Khedmat,Shenase_Khedmat,Desc_Shenase_Khedmat,ID_tblVahede_Kala) values(N'نصب',1,N'2330000000015',N'خدمات نصب',1)");
+            if (number == 1)
+                Company.Exec("insert into tbl_Khedmat(Name_Khedmat,Cde_Khedmat,Shenase_Khedmat,Desc_Shenase_Khedmat,ID_tblVahede_Kala) values(N'نصب',1,N'2330000000015',N'خدمات نصب',1)");
             Company.Exec(@"insert into tbl_FF_KHed(Type_tbl_F,N_FF_KHed,ID_tbl_TarafHesab,Tkh_N_FF_KHed,JM_FF_KHed,JAv_FF_KHed,J_FF_KHed,Dt_FF_KHed,Dt_C_FF_KHed,Tm_C_FF_KHed,Conred_FF_KHed,ID_tbl_SalMaly,ID_tbl_Users,ID_tbl_S1,ID_tbl_DA,Prsnt_Bzy,Pdsh_Bzy)
-                values(N'tbl_FF_KHed',1,2,0,45000,5000,550000,@p0,@p0,N'11:00:00',0,1,1,0,0,0,0)", Today());
+                values(N'tbl_FF_KHed',@p1,2,0,45000,5000,550000,@p0,@p0,N'11:00:00',0,1,1,0,0,0,0)", Today(), number);
             Company.Exec(@"insert into tbl_F_Aglm_Khed(ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly,ID_tbl_Khedmat,ID_tblVahede_Kala,Tedad,Fi_Bed_Haz,Fi_Ba_Takh,Fi_Ba_Haz,M_T_Radf_K,D_T_Radf_K,MA_Radf_K,Mbg_MA_Radf_K,AV_Radf_K,Mbg_AV_Radf_K,V_Asl,V_Fare,M_KHLS,Pors_Dr_Rdf,Pors_Mbg_Rdf)
-                values(1,N'tbl_FF_KHed',1,1,1,1,500000,500000,500000,0,0,9,45000,1,5000,1,0,550000,0,0)");
+                values(@p0,N'tbl_FF_KHed',1,1,1,1,500000,500000,500000,0,0,9,45000,1,5000,1,0,550000,0,0)", number);
+        }
+
+        /// <summary>A gateway on a free loopback port that answers every request with the given text.</summary>
+        private sealed class Gateway : IDisposable
+        {
+            private readonly HttpListener listener = new HttpListener();
+            public readonly string Url;
+
+            public Gateway(string answer)
+            {
+                var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+                probe.Stop();
+                listener.Prefixes.Add(Url);
+                listener.Start();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        for (;;)
+                        {
+                            HttpListenerContext context = listener.GetContext();
+                            byte[] bytes = Encoding.UTF8.GetBytes(answer);
+                            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                            context.Response.Close();
+                        }
+                    }
+                    catch (Exception) { }
+                }) { IsBackground = true }.Start();
+            }
+
+            public void Dispose() => listener.Close();
         }
 
         [Fact]
@@ -268,6 +302,85 @@ namespace EvlaLix.Tests
                 Assert.Equal("ارسال شده | اصلی | نوع اول | الگوی اول : فروش | MySelf", string.Join(" | ",
                     new[] { "State_Sorathesab1_Khed", "Subject_Sorathesab1_Khed", "Type_Sorathesab1_Khed", "Olgo1_Khed", "TypeSend_MySelf_Sam1_Khed" }.Select(c => services[c, 0].Value)));
             }
+        }
+
+        [Fact]
+        public void An_sms_the_gateway_refuses_shows_its_answer_and_is_not_logged_as_sent()
+        {
+            const string refusal = "[2,\"اعتبار کافی نیست\"]";
+            using (var gateway = new Gateway(refusal))
+            {
+                Setting("Sms_Farazsms", gateway.Url + "services.jspd");
+                Company.Exec("insert into tbl_WebService(Default_WebService,Name_WebService,Username_WebService,Password_WebService,Number_WebService) values(1,N'farazsms',N'evlalix',@p0,N'30005006')",
+                    new Encryptor_Decryptor_Text__CS_.AZ_Encryptor_Decryptor().Encryption_Text("sms-pass", "DECRYPTION_KEY_PLACEHOLDER"));
+                using (var form = new frmSend_Sms(0))
+                {
+                    Assert.Empty(Company.Show(form));
+                    form.Control<ComboBox>("cmbWebService").Text = "farazsms";
+                    form.Type("txtMatn", "جلسه فردا ساعت ده");
+                    var grid = form.Control<DataGridView>("dg");
+                    Assert.Empty(form.Press("btnAdd_Row"));
+                    grid["Selectt", 0].Value = true;
+                    grid["NG", 0].Value = "علی رضایی";
+                    grid["TG", 0].Value = "09121234567";
+                    Assert.Equal(new[] { refusal }, form.Press("btnSave"));
+                }
+                // an invoice's SMS to its customer, through SmsEmail_Class
+                Tax_Setup();
+                Service_Invoice();
+                Company.Exec("update tbl_TarafHesab set ChelPhone_TarafHesab=N'09121112233' where ID_tbl_TarafHesab=2");
+                using (var form = new frmForosh_Khedmat(1L, "frmForosh_Khedmat"))
+                {
+                    Assert.Empty(Company.Show(form));
+                    var smsMenu = (ToolStripMenuItem)form.Control<MenuStrip>("menuSmsEmail").Items[0];
+                    Assert.Equal(new[] { refusal, ".خطا در ارسال پیامک" + Environment.NewLine }, Dialogs.Answer(smsMenu.DropDownItems["SmsCustomer"].PerformClick));
+                }
+            }
+            Assert.Empty(Company.Read("select * from tbl_SendSms").Rows);
+            Assert.Empty(Company.Read("select * from tbl_Aglm_SendSms").Rows);
+        }
+
+        [Fact]
+        public void A_credit_invoice_sent_after_a_cash_one_goes_with_the_other_payment_method()
+        {
+            Setting("Tax_Gateway", url + "/tax");
+            Tax_Setup();
+            Sales_Invoice();
+            Sales_Invoice(2);
+            using (var form = new frmSamane_Moadayan())
+            {
+                Assert.Empty(Company.Show(form));
+                var grid = form.Control<DataGridView>("dgForosh");
+                grid["Select_Forosh", 0].Value = true;
+                grid["Select_Forosh", 1].Value = true;
+                grid["Type_Tasviye1", 0].Value = "نقدی";
+                grid["Type_Tasviye1", 1].Value = "نسیه";
+                Assert.Empty(form.Press("btnSend"));
+            }
+            // cash: settlement 1, payment method 3, the whole bill paid; credit: settlement 2, payment method 8, nothing paid
+            Assert.Equal(new[] { "1 3 2090000", "2 8 0" }, Received("tax/upload-tax").Select(r => r["header"]["setm"] + " " + r["payments"][0]["pmt"] + " " + r["payments"][0]["pv"]));
+        }
+
+        [Fact]
+        public void A_credit_service_invoice_sent_after_a_cash_one_goes_with_the_other_payment_method()
+        {
+            Setting("Tax_Gateway", url + "/tax");
+            Tax_Setup();
+            Service_Invoice(1);
+            Service_Invoice(2);
+            using (var form = new frmSamane_Moadayan())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<DevComponents.DotNetBar.TabControl>("tabControl1").SelectedTabIndex = 1;
+                var grid = form.Control<DataGridView>("dgKhed");
+                grid["Select_Forosh_Khed", 0].Value = true;
+                grid["Select_Forosh_Khed", 1].Value = true;
+                grid["Type_Tasviye1_Khed", 0].Value = "نقدی";
+                grid["Type_Tasviye1_Khed", 1].Value = "نسیه";
+                Assert.Empty(form.Press("btnSend_Khed"));
+            }
+            // cash: settlement 1, payment method 3, the whole bill paid; credit: settlement 2, payment method 8, nothing paid
+            Assert.Equal(new[] { "1 3 550000", "2 8 0" }, Received("tax/upload-tax").Select(r => r["header"]["setm"] + " " + r["payments"][0]["pmt"] + " " + r["payments"][0]["pv"]));
         }
 
         [Fact]
