@@ -45,7 +45,7 @@ namespace EvlaLix.Etelaate_Paye
             dg.Enabled = true;
             Action_Save = "new";
             //---دسترسی ثبت و ویرایش
-            DataRow drUserPermission = GlobalVars.userr_class.GetUserPermission("itmGroup_Save_Edit");
+            DataRow drUserPermission = GlobalVars.userr_class.GetUserPermission("itmGroup_TarafHesab_Save_Edit");
             // This runs after the row-count check, so a user without the permission loses print
             // and export even when rows exist. Nothing in this form turns btnSave back on after a
             // check disables it.
@@ -298,7 +298,7 @@ namespace EvlaLix.Etelaate_Paye
                     btnExport_Excel.Enabled = false;
                 }
                 //---
-                DataRow drUserPermission = GlobalVars.userr_class.GetUserPermission("itmGroup_Save_Edit");
+                DataRow drUserPermission = GlobalVars.userr_class.GetUserPermission("itmGroup_TarafHesab_Save_Edit");
                 if (drUserPermission == null)
                 {
                     btnSave.Enabled = false;
