@@ -166,6 +166,21 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_user_with_the_party_group_right_but_not_the_goods_group_right_saves_a_party_group()
+        {
+            foreach (DataRow right in ClassLayer.GlobalVars.dtPermissionUser.Select("UserPermission='itmGroup_Save_Edit'")) right.Delete();
+            ClassLayer.GlobalVars.dtPermissionUser.AcceptChanges();
+            using (var form = new frmGroup_TarafHesab())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.True(form.Control<Button>("btnSave").Enabled);
+                form.Type("txtName_Group", "عمده فروشان");
+                Assert.Empty(form.Press("btnSave"));
+            }
+            Assert.Equal("عمده فروشان", Company.Read("select Name_Group from tbl_Group_TF where ID_tbl_Group_TF=2").Rows[0][0]);
+        }
+
+        [Fact]
         public void A_party_is_saved_with_the_first_job_title_and_its_accounts()
         {
             using (var form = new frmNew_TarafHesab(0))
