@@ -268,10 +268,10 @@ namespace EvlaLix.Tolid
                     if (Convert.ToBoolean(dgMavad["Spnd_tbl_F", i].Value.ToString()))
                         continue;
 
-                    // A row is checked further only when its current stock is below its own
-                    // requested quantity. The comparison further down uses Sum, the total for that
-                    // material across all rows, not the row alone.
-                    if (double.Parse(dgMavad["Mnd_Kala_Ta_Tarikh_Jary", i].Value.ToString()) < Tedad_Radif_Str[i])
+                    // A row is checked further only when its current stock is below the quantity
+                    // that all rows of its material request. The comparison further down uses Sum,
+                    // that material's net demand across all rows.
+                    if (double.Parse(dgMavad["Mnd_Kala_Ta_Tarikh_Jary", i].Value.ToString()) < dgMavad.Rows.Cast<DataGridViewRow>().Where(r => long.Parse(r.Cells["ID_tbl_Kala"].Value.ToString().Trim()) == long.Parse(dgMavad["ID_tbl_Kala", i].Value.ToString().Trim())).Sum(r => Tedad_Radif_Str[r.Index]))
                     {
                         // When the row comes from a factor line whose stored Tedad already covers
                         // the requested quantity, the row is accepted without further checks.
