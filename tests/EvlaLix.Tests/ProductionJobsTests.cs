@@ -484,8 +484,8 @@ namespace EvlaLix.Tests
             Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
         }
 
-        /// <summary>5 loaves of the project سفارش نانوایی sent to order production on the date, at 2 kilos of flour each.</summary>
-        private static List<string> SendOrder(string date)
+        /// <summary>5 loaves of the project سفارش نانوایی sent to order production on the date, at 2 kilos of flour each, or at the kilos of each flour row given.</summary>
+        private static List<string> SendOrder(string date, params string[] kilos)
         {
             using (var form = new frmSend_Tld_Sofaresh(0))
             {
@@ -495,12 +495,16 @@ namespace EvlaLix.Tests
                 form.Type("txtDt_Begin", date);
                 form.Type("txtTedad_Send_Tld_Sofaresh", "5");
                 form.Control<TabControl>("tabControl2").SelectedIndex = 1;
-                Assert.Empty(form.Press("btnAdd_Mavad"));
                 var materials = form.Control<DataGridView>("dgMavad");
-                materials.CurrentCell = materials["Name_Kala", 0];
-                Assert.Single(Pick(form, () => Raise(materials, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))), "انتخاب (f2)", value: "آرد"));
-                materials["V_Asl", 0].Value = "2";
-                Raise(materials, "OnCellEndEdit", new DataGridViewCellEventArgs(materials.Columns["V_Asl"].Index, 0));
+                foreach (var each in kilos.Length == 0 ? new[] { "2" } : kilos)
+                {
+                    Assert.Empty(form.Press("btnAdd_Mavad"));
+                    int row = materials.Rows.Count - 1;
+                    materials.CurrentCell = materials["Name_Kala", row];
+                    Assert.Single(Pick(form, () => Raise(materials, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))), "انتخاب (f2)", value: "آرد"));
+                    materials["V_Asl", row].Value = each;
+                    Raise(materials, "OnCellEndEdit", new DataGridViewCellEventArgs(materials.Columns["V_Asl"].Index, row));
+                }
                 return form.Press("btnSave");
             }
         }
@@ -524,6 +528,20 @@ namespace EvlaLix.Tests
             Assert.Equal(new[] { " موجودی مواد اولیه جهت ارسال به تولید سفارشی " + Environment.NewLine + " در حالت کلی " + Environment.NewLine
                 + " .در ردیف 1 ناقص می باشد " + Environment.NewLine + " .و مواد مجوز موجودی منفی را ندارد " + Environment.NewLine }, SendOrder("1405/02/16"));
             Assert.Single(Company.Read("select * from tbl_Send_Tld_Sofaresh").Rows);
+        }
+
+        /// <summary>
+        /// Two flour rows of 12 kilos a loaf for 5 loaves ask 60 kilos each, 120 in all, of the 100 in stock: each row alone
+        /// is within stock, together they are 20 short, so the send is refused up to its date and nothing is saved.
+        /// </summary>
+        [Fact]
+        public void An_order_send_of_two_rows_of_one_material_short_together_is_refused()
+        {
+            Goods();
+            Company.Exec("insert into tbl_Tld_Prj(Name_Tld_Prj,Code_Tld_Prj,State) values(N'سفارش نانوایی',N'1',1)");
+            Assert.Equal(new[] { " موجودی مواد اولیه جهت ارسال به تولید سفارشی " + Environment.NewLine + " تا تاریخ ارسال به تولید جاری : 1405/02/15" + Environment.NewLine
+                + " .در ردیف 1 ناقص می باشد " + Environment.NewLine + " .و مواد مجوز موجودی منفی را ندارد " + Environment.NewLine }, SendOrder("1405/02/15", "12", "12"));
+            Assert.Empty(Company.Read("select * from tbl_Send_Tld_Sofaresh").Rows);
         }
 
         /// <summary>
