@@ -160,12 +160,13 @@ namespace EvlaLix.Hogog
                                 break;
                             }
                             // Without a daily base salary the bonus would be zero, so the employee
-                            // is reported and given a zero row.
+                            // is reported and given a single zero row, and the month loop stops.
                             if (double.Parse(dtsodor_Hokm.Rows[0]["MblgHog_P_Roz"].ToString()) <= 0)
                             {
                                 MsgBox.ShowMessage(0, @" برای پرسنل " + dtsodor_Hokm.Rows[0]["Name_TarafHesab"] + @" حقوق پایه روزانه به ثبت نرسیده است ", @"خطا", @"تایید", @"بله", @"انصراف", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 dg.Rows.Add("", dtKarmand.Rows[j]["Code_TarafHesab"].ToString(), dtKarmand.Rows[j]["Name_TarafHesab"].ToString(), "0", "0", "0", "False", "0", "0", "0", "0", "0", "False", "0", "False", "0", "False", dtKarmand.Rows[j]["ID_tbl_TarafHesab"].ToString(), "0", "0", "0");
-                                continue;
+                                Calc_Done = false;
+                                break;
                             }
                             dtHokm = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Hkm", "Load", long.Parse(dtsodor_Hokm.Rows[0]["ID_tbl_Hkm"].ToString()), GlobalVars.Global_ID_tbl_SalMaly, "", "frmEydi");
                             if (double.Parse(dtHokm.Rows[0]["Td_Rz_Eyd"].ToString()) <= 0)
