@@ -162,12 +162,13 @@ namespace EvlaLix.Hogog
                             {
                                 MsgBox.ShowMessage(0, " برای پرسنل " + dtsodor_Hokm.Rows[0]["Name_TarafHesab"].ToString() + " حقوق پایه روزانه به ثبت نرسیده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                                 dg.Rows.Add("", dtKarmand.Rows[_Karmand_Index]["Code_TarafHesab"].ToString(), dtKarmand.Rows[_Karmand_Index]["Name_TarafHesab"].ToString(), "0", "0", "0", "0", "False", "0", "False", "0", "False", dtKarmand.Rows[_Karmand_Index]["ID_tbl_TarafHesab"].ToString(), "0", "0", "0");
-                                continue;
+                                _IsExist = false;
+                                break;
                             }
                             dtHokm = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Hkm", "Load", long.Parse(dtsodor_Hokm.Rows[0]["ID_tbl_Hkm"].ToString()), GlobalVars.Global_ID_tbl_SalMaly, "", "frmPayanKar");
                             // A missing base-day count on the order aborts the whole run and
                             // clears the grid. A missing order or daily wage only affects that one
-                            // employee and month.
+                            // employee, who gets a single zero row.
                             if (double.Parse(dtHokm.Rows[0]["Td_Rz_PyK"].ToString()) <= 0)
                             {
                                 MsgBox.ShowMessage(0, " برای حکم، " + dtHokm.Rows[0]["Nam_Hkm"].ToString() + " تعداد روزهای مبنای محاسبه پایانکار به ثبت نرسیده است ", "خطا", "تایید", "بله", "انصراف", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
@@ -259,7 +260,7 @@ namespace EvlaLix.Hogog
 
 
                     // A row is added only when at least one month had a work record and the loop
-                    // was not stopped by a missing hour table.
+                    // was not stopped by a missing order, daily wage or hour table.
                     if (_IsExist)
                     {
 
