@@ -199,6 +199,22 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void An_employee_whose_decree_has_no_daily_salary_is_listed_once_with_a_zero_end_of_service()
+        {
+            Employee();
+            Company.Exec("update tbl_Sdr_Hkm set MblgHog_P_Roz=0");
+            Company.Exec("insert into tbl_Sabt_Karkard(N_Sabt_Karkard,Dt,Mh,ID_tbl_SalMaly,ID_tbl_Users) values(2,N'1405/02/31',2,1,1)");
+            Company.Exec("insert into tbl_Aglm_Sabt_Karkard(ID_tbl_Sabt_Karkard,ID_tbl_TarafHesab,ID_tbl_Sdr_Hkm,ID_tbl_VSzman,Karkard_Roz,Karkard,Ghibt_Roz,Kasr_Kar_Sat,Kasr_Kar_Sat1,Kasr_Kar_Sat_Bedon_Tamas,Kasr_Kar_Sat_Bedon_Tamas1) values(2,2,1,1,30,240,0,0,0,0,0)");
+            using (var form = new frmPayanKar(0))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<RadioButton>("rdo2").Checked = true;
+                Assert.Equal(new[] { " برای پرسنل علی رضایی حقوق پایه روزانه به ثبت نرسیده است " }, form.Press("btnMohasebe").Distinct());
+                Assert.Equal(new[] { "علی رضایی 0" }, form.Control<DataGridView>("dg").Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells["Name_TarafHesab"].Value} {r.Cells["Mbg"].Value}"));
+            }
+        }
+
+        [Fact]
         public void A_whole_day_of_reserved_leave_is_bought_back_at_the_hourly_wage()
         {
             Employee();
