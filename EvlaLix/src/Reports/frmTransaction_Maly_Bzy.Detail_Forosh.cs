@@ -368,7 +368,7 @@ namespace EvlaLix.Reports
                     Con4 = Con4 + "AND(tbl_Z.ID_tbl_TarafHesab=" + long.Parse(txtID_tbl_TarafHesab_DetilForosh.Text.Trim()).ToString() + ")";
                 }
 
-                if (chkUser_DetilForosh.Checked == true)
+                if (chkGroup_DetailForosh.Checked == true)
                 {
                     Con2 = Con2 + "AND(tbl_TarafHesab.ID_tbl_Group_TF=" + int.Parse(cmbGroup_DetailForosh.SelectedValue.ToString()).ToString() + ")";
                     Con3 = Con3 + "AND(tbl_TarafHesab.ID_tbl_Group_TF=" + int.Parse(cmbGroup_DetailForosh.SelectedValue.ToString()).ToString() + ")";
