@@ -700,9 +700,9 @@ namespace EvlaLix.Reports
 
                 #region For Factor
                 // Both branches add the same marketer clause. They differ only when no marketer
-                // text is given. A non-empty Where just gets the '@' separator, while an empty
-                // Where becomes the Spnd_F condition plus '@'. The procedure therefore always gets
-                // a string containing '@'.
+                // text is given. A non-empty Where gets the Spnd_F condition and the '@' separator,
+                // while an empty Where becomes the Spnd_F condition plus '@'. The procedure
+                // therefore always gets a string containing '@'.
                 if (Where != "")
                 {
                     // Marketer slots follow the same order as the other text filters: exact,
@@ -742,7 +742,7 @@ namespace EvlaLix.Reports
                                 Safe_Text(JugArr[8][3].Trim()) + "')";
                         }
                         else
-                            Where += "@";
+                            Where += "AND(tbl_FF.Spnd_F=N'False')@";
                     }
                 }
                 else
