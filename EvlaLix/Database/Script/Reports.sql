@@ -235,8 +235,8 @@ GO
 -- Tajm_Kharid_Ba_Anbar: one row per warehouse and goods, with the summed quantities and amounts and
 -- the number of invoices (Tedad_Factor).
 -- Hajm_Kharid_Ba_Factor: one row per invoice.
--- Hajm_Kharid_Kala_Ba_Mah: one row per goods and month (Mah) of the year; @Where_Query is the
--- year's first four characters.
+-- Hajm_Kharid_Kala_Ba_Mah: one row per goods and month (Mah) of the year; @Where_Query is
+-- '<the year's first four characters>@<invoice conditions>@<goods conditions>'.
 CREATE PROCEDURE [Proc_Hajm_Kharid]
     @Type_Call_Proc nvarchar(100),
     @ID_tbl_SalMaly int = 0,
@@ -249,6 +249,7 @@ BEGIN
     DECLARE @Cond nvarchar(max)
     DECLARE @Order nvarchar(max)
     DECLARE @Sums nvarchar(max)
+    DECLARE @Year nvarchar(10)
     SET @From = N' FROM tbl_F_Aglm
         INNER JOIN tbl_F_Kh ON tbl_F_Kh.ID_tbl_F_Kh = tbl_F_Aglm.ID_tbl_F AND tbl_F_Aglm.Type_tbl_F = N''tbl_F_Kh''
         LEFT JOIN tbl_TarafHesab ON tbl_TarafHesab.ID_tbl_TarafHesab = tbl_F_Kh.ID_tbl_TarafHesab
@@ -265,8 +266,12 @@ BEGIN
         SUM(ISNULL(tbl_F_Aglm.M_AV_Radf_K, 0)) AS M_AV_Radf_K, SUM(ISNULL(tbl_F_Aglm.M_KHLS, 0)) AS M_KHLS, COUNT(DISTINCT tbl_F_Kh.ID_tbl_F_Kh) AS Tedad_Factor'
     SET @Cond = REPLACE(REPLACE(ISNULL(@Where_Query, N''), N'@', N' '), N' where(', N' AND(')
     SET @Order = N''
+    -- Hajm_Kharid_Kala_Ba_Mah: the year (first part) and the conditions.
     IF @Type_Call_Proc = N'Hajm_Kharid_Kala_Ba_Mah'
-        SET @Cond = N' AND(tbl_F_Kh.Is_Suspend_F_Kh=N''False'')'
+    BEGIN
+        SET @Year = LEFT(@Where_Query, CHARINDEX(N'@', @Where_Query + N'@') - 1)
+        SET @Cond = SUBSTRING(@Cond, LEN(@Year) + 2, LEN(@Cond))
+    END
     IF CHARINDEX(N'order by', @Cond) > 0
     BEGIN
         SET @Order = SUBSTRING(@Cond, CHARINDEX(N'order by', @Cond), LEN(@Cond))
@@ -337,7 +342,7 @@ BEGIN
             SUM(ISNULL(tbl_F_Aglm.Tedad, 0)) AS Tedad, SUM(ISNULL(tbl_F_Aglm.M_KHLS, 0)) AS M_KHLS' + @From + @Cond + N' AND(LEFT(tbl_F_Kh.Date_F_Kh, 4) = @Year)
             GROUP BY tbl_Kala.ID_tbl_Kala, tbl_Kala.Code_Kala, tbl_Kala.Name_Kala, CAST(SUBSTRING(tbl_F_Kh.Date_F_Kh, 6, 2) AS int)
             ORDER BY tbl_Kala.Code_Kala, Mah'
-        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int, @Year nvarchar(10)', @ID_tbl_SalMaly = @ID_tbl_SalMaly, @Year = @Where_Query
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int, @Year nvarchar(10)', @ID_tbl_SalMaly = @ID_tbl_SalMaly, @Year = @Year
         RETURN
     END
 END

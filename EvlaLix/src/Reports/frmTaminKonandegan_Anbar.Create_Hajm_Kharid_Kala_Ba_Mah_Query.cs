@@ -362,10 +362,11 @@ namespace EvlaLix.Reports
                 // Added after the loop so it applies to every search, whatever was chosen.
                 // Suspended invoices are never counted.
                 Where = Where + "AND(tbl_F_Kh.Is_Suspend_F_Kh=N\'" + bool.FalseString + "\')";
-                // The year argument is the first four characters of the fiscal year's begin date,
-                // e.g. a begin date of "1402/01/01" gives "1402". Global_BeginDate_SalMaly must
-                // therefore be at least four characters long, or Substring throws.
-                dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Hajm_Kharid", "Hajm_Kharid_Kala_Ba_Mah", 0L, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, ClassLayer.GlobalVars.Global_BeginDate_SalMaly.Substring(0, 4), "frmTaminKonandegan_Anbar");
+                // The year, Where and whereKalaAddition are passed joined by '@'. The year is the
+                // first four characters of the fiscal year's begin date, e.g. a begin date of
+                // "1402/01/01" gives "1402". Global_BeginDate_SalMaly must therefore be at least
+                // four characters long, or Substring throws.
+                dtSearch = ClassLayer.GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Hajm_Kharid", "Hajm_Kharid_Kala_Ba_Mah", 0L, ClassLayer.GlobalVars.Global_ID_tbl_SalMaly, ClassLayer.GlobalVars.Global_BeginDate_SalMaly.Substring(0, 4) + "@" + Where + "@" + whereKalaAddition, "frmTaminKonandegan_Anbar");
             }
             catch (Exception ex)
             {
