@@ -121,5 +121,19 @@ namespace EvlaLix.Tests
                     Convert.ToDecimal(rows.Rows[0]["Tedad"]), Convert.ToDecimal(rows.Rows[0]["M_KHLS"]) });
             }
         }
+
+        [Fact]
+        public void The_volume_by_invoice_of_a_customer_leaves_out_the_suspended_invoices()
+        {
+            using (var form = new frmMoshtary_Forosh("Hajm_Forosh_Ba_Factor", "گزارش حجم فروش بر اساس فاکتور"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<ListBox>("ListForosh").SelectedItem = "نام مشتری";
+                form.Type("txtStr_Mosavi", "علی رضایی");
+                Report(form);
+                // invoices 1 (2 x 1000 + 1 x 500 = 2500) and 3 (suspended) are the customer's
+                Assert.Equal(new[] { "1 2500" }, Rows(form).Rows.Cast<DataRow>().Select(r => r["N_F"] + " " + Convert.ToDecimal(r["J_F"]).ToString("0")));
+            }
+        }
     }
 }
