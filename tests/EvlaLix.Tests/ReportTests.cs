@@ -351,5 +351,43 @@ namespace EvlaLix.Tests
                 }
             }
         }
+
+        [Fact]
+        public void The_monthly_purchases_keep_to_the_supplier_asked_for()
+        {
+            Company.Exec("insert into tbl_F_Kh(ID_tbl_F_Kh,N_F_Kh,ID_tbl_TarafHesab,Date_F_Kh,Is_Suspend_F_Kh,ID_tbl_SalMaly,ID_tbl_Users) values(2,2,2,N'1405/02/10',0,1,1)");
+            Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,M_KHLS,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values(1,1,3,30000,2,N'tbl_F_Kh',0,1)");
+            using (var hub = new frmMain_Reports())
+            {
+                Assert.Empty(Company.Show(hub));
+                var form = Open<frmTaminKonandegan_Anbar>(hub, "Hajm_Kharid_Kala_Ba_Mah");
+                form.Control<ListBox>("ListKharid").SelectedItem = "نام تامین کننده";
+                form.Type("txtStr_Mosavi", "علی رضایی");
+                DataTable rows = Print(() => Click(form.Control<ToolStrip>("toolStrip1"))).Single();
+                // the 3 screws bought from party 2 in month 2, not the 10 + 10 from party 3 in month 1
+                Assert.Equal(new[] { "پیچ 2 3 30000" }, rows.Rows.Cast<DataRow>().Select(r => r["Name_Kala"] + " " + r["Mah"] + " " + Convert.ToDecimal(r["Tedad"]).ToString("0") + " " + Convert.ToDecimal(r["M_KHLS"]).ToString("0")));
+            }
+        }
+
+        [Fact]
+        public void The_marketers_sales_detail_keeps_to_the_picked_customer_group()
+        {
+            Company.Exec("insert into tbl_Group_TF(Name_Group) values(N'عمده')");
+            Company.Exec("update tbl_TarafHesab set ID_tbl_Group_TF=2 where ID_tbl_TarafHesab=2");
+            // marketer 3's sales: invoice 1 (the 4 screws above) to party 2 of the group, invoice 2 of 2 screws to party 3
+            Company.Exec(@"insert into tbl_FF(ID_tbl_FF,Type_tbl_F,N_F,ID_tbl_TarafHesab,ID_tbl_Bzy,J_F,BG_F,Dt_F,Conred_F,Spnd_F,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,N'tbl_FF',1,2,3,60000,0,N'1405/01/10',0,0,1,1),(2,N'tbl_FF',2,3,3,30000,0,N'1405/01/12',0,0,1,1)");
+            Company.Exec("insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,Tedad,M_KHLS,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly) values(1,1,2,30000,2,N'tbl_FF',0,1)");
+            using (var form = new frmTransaction_Maly_Bzy())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("txtID_tbl_TarafHesab_Bzy", "3");
+                form.Control<TabControl>("tabControl1").SelectedTab = form.Control<TabPage>("tabPage4");
+                form.Control<CheckBox>("chkGroup_DetailForosh").Checked = true;
+                form.Control<ComboBox>("cmbGroup_DetailForosh").SelectedIndex = 1;
+                DataTable rows = Print(() => form.Control<Button>("btnPrint_DetilForosh").PerformClick()).Single();
+                Assert.Equal(new[] { "1 4" }, rows.Rows.Cast<DataRow>().Select(r => r["N_F"] + " " + Convert.ToDecimal(r["Tedad"]).ToString("0")));
+            }
+        }
     }
 }
