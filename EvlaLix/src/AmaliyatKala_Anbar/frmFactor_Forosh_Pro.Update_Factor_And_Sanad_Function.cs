@@ -1867,9 +1867,9 @@ public partial class frmFactor_Forosh_Pro : Form
                     s2_class._Created_By_Tb_I_S2 = ID_FF1;
                     if (!s2_class.Insert_Taransaction()) throw new System.Exception();
                 }
-                // These two blocks sit inside the waybill loop but use form-level totals. With
-                // several waybill rows they post the same tax amount once per row.
-                if (double.Parse(txtMbg_Maliyat_DarAmad_Barname.Text.Replace(",", "")) > 0)
+                // These two blocks sit inside the waybill loop but use form-level totals, so they
+                // post on the first row only.
+                if (i == 0 && double.Parse(txtMbg_Maliyat_DarAmad_Barname.Text.Replace(",", "")) > 0)
                 {
                     if (rdoForosh_Dakheli.Checked)
                     {
@@ -1912,7 +1912,7 @@ public partial class frmFactor_Forosh_Pro : Form
                 }
                 // The freight cost tax is debited to an account looked up by a fixed code through
                 // the shared procedure.
-                if (double.Parse(txtMbg_Maliyat_Bahaye_DarAmad_Barname.Text.Replace(",", "")) > 0)
+                if (i == 0 && double.Parse(txtMbg_Maliyat_Bahaye_DarAmad_Barname.Text.Replace(",", "")) > 0)
                 {
                     if (rdoForosh_Dakheli.Checked)
                     {
