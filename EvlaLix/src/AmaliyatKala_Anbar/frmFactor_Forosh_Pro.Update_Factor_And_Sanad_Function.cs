@@ -1300,8 +1300,7 @@ public partial class frmFactor_Forosh_Pro : Form
                         s2_class._Created_By_Tb_I_S2 = ID_FF1;
                         if (!s2_class.Insert_Taransaction()) throw new System.Exception();
                         // The tax on a customer-paid cost posts to the sales-tax account and to
-                        // the cost's credit account. The debit and credit sides here are set
-                        // differently in the domestic and foreign branches.
+                        // the cost's credit account, both credited in either branch.
                         if (double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim().Replace(",", "")) > 0)
                         {
                             if (rdoForosh_Dakheli.Checked)
@@ -1334,8 +1333,8 @@ public partial class frmFactor_Forosh_Pro : Form
                                 s2_class._Name_tbl_Self_Hesab_S2 = dtSetting_Hesab.Rows[0]["Name_tbl_Hesab_Mal_F_V"].ToString();
                                 s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSetting_Hesab.Rows[0]["ID_tbl_Hesab_Mal_F_V"].ToString());
                                 s2_class._Desc_S2 = " مالیات هزینه (" + Sharh_Hazine + ") فاکتور فروش خارجی به شماره " + cmbNumber_Factor.Text;
-                                s2_class._Bedehkar_S2 = double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim().Replace(",", ""));
-                                s2_class._Bestankar_S2 = 0;
+                                s2_class._Bedehkar_S2 = 0;
+                                s2_class._Bestankar_S2 = double.Parse(DGHazine["M_Maliyat_Radif", i].Value.ToString().Trim().Replace(",", ""));
                                 s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
                                 s2_class._Create_By_Frm_P_s2 = "فرم فاکتور فروش";
                                 s2_class._Created_By_Tb_N_S2 = "tbl_FF";
