@@ -294,10 +294,10 @@ namespace EvlaLix.AmaliyatKala_Anbar
         }
 
         /// <summary>
-        /// This refreshes the selected tab's grid and applies the user's permissions to that tab's
-        /// buttons. Permissions are only ever used to disable buttons here, never to enable them.
-        /// Once a button is turned off it stays off for the life of the form, even when the user
-        /// switches tabs and back.
+        /// This refreshes the selected tab's grid, applies the user's permissions to that tab's
+        /// buttons and rebuilds the search field list for it. Permissions are only ever used to
+        /// disable buttons here, never to enable them. Once a button is turned off it stays off
+        /// for the life of the form, even when the user switches tabs and back.
         /// </summary>
         private void tabControl2_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -385,6 +385,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     }
                     //*****************-----------------*****************
                 }
+                // The search field list follows the tab, as the searches read its index.
+                initialize_cmbSearch();
             }
             catch (Exception ex)
             {
