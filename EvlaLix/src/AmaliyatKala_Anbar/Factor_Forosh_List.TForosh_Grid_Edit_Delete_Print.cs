@@ -64,11 +64,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // drops the row that left the suspended list.
                         if (!(bool)dtSearch.Rows[0]["Spnd_F"])
                         {
-                            // This count has no fiscal-year condition and counts Spnd_F='True',
-                            // while btnRefresh_TForosh_Click counts only within the current
-                            // year, so the label may show different figures depending on which
-                            // path set it last.
-                            dtSearch = Forosh_class.select("select count(ID_tbl_FF) as Count_Factor,iif(sum(J_F) is null ,0,sum(J_F)) as jam from tbl_FF where (Spnd_F='True')");
+                            // The suspended invoices of the current year are counted, as
+                            // btnRefresh_TForosh_Click counts them.
+                            dtSearch = Forosh_class.select("select count(ID_tbl_FF) as Count_Factor,iif(sum(J_F) is null ,0,sum(J_F)) as jam from tbl_FF where (Spnd_F='True') AND tbl_FF.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                             lblTotal_TForosh.Text = dtSearch.Rows[0]["Count_Factor"].ToString();
                             lblTotal_Search_TForosh.Text = "0";
                             lblMablagh_TForosh.Text = dtSearch.Rows[0]["jam"].ToString();
@@ -163,7 +161,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     {
                         if (!(bool)dtSearch.Rows[0]["Spnd_F"])
                         {
-                            dtSearch = Forosh_class.select("select count(ID_tbl_FF) as Count_Factor,iif(sum(J_F) is null ,0,sum(J_F)) as jam from tbl_FF where (Spnd_F='True')");
+                            dtSearch = Forosh_class.select("select count(ID_tbl_FF) as Count_Factor,iif(sum(J_F) is null ,0,sum(J_F)) as jam from tbl_FF where (Spnd_F='True') AND tbl_FF.ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
                             lblTotal_TForosh.Text = dtSearch.Rows[0]["Count_Factor"].ToString();
                             lblTotal_Search_TForosh.Text = "0";
                             lblMablagh_TForosh.Text = dtSearch.Rows[0]["jam"].ToString();
