@@ -219,9 +219,8 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // so the count and sum are recomputed in full and the grid is rebound.
                     if ((bool)dtSearch.Rows[0]["Spnd_F"])
                     {
-                        // Unlike the query in btnNew_Forosh_Click, this one has no fiscal-year
-                        // condition.
-                        dtSearch = Forosh_class.select("select count(ID_tbl_FF) as Count_Factor,iif(sum(J_F) is null ,0,sum(J_F)) as jam from tbl_FF where (Spnd_F='False')");
+                        // Counted within the current fiscal year, as in btnNew_Forosh_Click.
+                        dtSearch = Forosh_class.select("select count(ID_tbl_FF) as Count_Factor,iif(sum(J_F) is null ,0,sum(J_F)) as jam from tbl_FF where (Spnd_F='False') AND tbl_FF.ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString());
                         lblTotal_Forosh.Text = dtSearch.Rows[0]["Count_Factor"].ToString();
                         lblTotal_Search_Forosh.Text = "0";
                         lblMablagh_Forosh.Text = dtSearch.Rows[0]["jam"].ToString();
@@ -312,7 +311,7 @@ namespace EvlaLix.AmaliyatKala_Anbar
                     // than adjusted.
                     if ((bool)dtSearch.Rows[0]["Spnd_F"])
                     {
-                        dtSearch = Forosh_class.select("select count(ID_tbl_FF) as Count_Factor,iif(sum(J_F) is null ,0,sum(J_F)) as jam from tbl_FF where (Spnd_F='False')");
+                        dtSearch = Forosh_class.select("select count(ID_tbl_FF) as Count_Factor,iif(sum(J_F) is null ,0,sum(J_F)) as jam from tbl_FF where (Spnd_F='False') AND tbl_FF.ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString());
                         lblTotal_Forosh.Text = dtSearch.Rows[0]["Count_Factor"].ToString();
                         lblTotal_Search_Forosh.Text = "0";
                         lblMablagh_Forosh.Text = dtSearch.Rows[0]["jam"].ToString();
