@@ -176,6 +176,21 @@ namespace EvlaLix.Tests
             }
             Assert.Equal(1d, Number("select Tedad from tbl_F_Aglm where Type_tbl_F='tbl_FF'"));
             Assert.Equal(1090000d, Number("select J_F from tbl_FF"));
+            // with a sale of 500,000 of another fiscal year, the sale suspended in the editor the list's edit opens, then
+            // edited again before a refresh: found suspended, this year's count and total are taken again, none left
+            Company.Exec("insert into tbl_FF(N_F,Dt_F,J_F,Spnd_F,ID_tbl_TarafHesab,ID_tbl_SalMaly) values(9,N'1404/12/20',500000,0,2,2)");
+            using (var list = new Factor_Forosh_List("Factor_Forosh"))
+            {
+                Assert.Empty(Company.Show(list));
+                var grid = list.Control<DataGridView>("dgForosh");
+                grid.CurrentCell = grid.Rows[0].Cells["J_F"];
+                Assert.Empty(list.Press("btnEdit_Forosh"));
+                using (var form = Application.OpenForms.OfType<frmFactor_Forosh>().Single())
+                    Assert.Empty(form.Press("btnSuspend"));
+                Assert.Empty(list.Press("btnEdit_Forosh"));
+                Application.OpenForms.OfType<frmFactor_Forosh>().Single().Dispose();
+                Assert.Equal(new[] { "0", "0" }, new[] { list.Control<Label>("lblTotal_Forosh").Text, list.Control<Control>("lblMablagh_Forosh").Text });
+            }
         }
 
         [Fact]
@@ -286,11 +301,12 @@ namespace EvlaLix.Tests
             using (var form = new frmList_Forosh_Khedmat("frmForosh_Khedmat"))
             {
                 Assert.Empty(Company.Show(form));
+                // opened on the sales tab, then the pro-forma tab chosen: its fields picked by their names
                 form.Control<TabControl>("tabControl2").SelectedIndex = 0;
                 var field = form.Control<ComboBox>("cmbSearch");
-                Assert.Equal(new[] { "True", "False تبدیل شده تبدیل نشده", "False کنترل شده کنترل نشده" }, new[] { 4, 5, 6 }.Select(i =>
+                Assert.Equal(new[] { "True", "False تبدیل شده تبدیل نشده", "False کنترل شده کنترل نشده" }, new[] { "جستجو بر اساس شرح", "به فاکتور فروش تبدیل شده/نشده", "فاکتور های کنترل شده/نشده" }.Select(name =>
                 {
-                    field.SelectedIndex = i;
+                    field.SelectedIndex = field.Items.IndexOf(name);
                     return form.Control<TextBox>("txtShamel").Visible + (form.Control<RadioButton>("rdo1").Visible
                         ? " " + form.Control<RadioButton>("rdo1").Text + " " + form.Control<RadioButton>("rdo2").Text : "");
                 }).ToArray());
@@ -754,11 +770,20 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
             // each waybill credits its 100,000 of freight to 410208, and the waybills' tax, 9% of 100,000 twice, is
-            // credited to 210201 once as 18,000; the voucher balances
-            var lines = Voucher("tbl_FF", "N_F", 1).Select(line => line.ToString().Split(' ')).ToArray();
-            Assert.Equal(new[] { "100000", "100000" }, lines.Where(line => line[0] == "410208").Select(line => line[2]));
-            Assert.Single(lines, line => line[0] == "210201" && line[2] == "18000");
-            Assert.Equal(lines.Sum(line => double.Parse(line[1])), lines.Sum(line => double.Parse(line[2])));
+            // credited to 210201 once as 18,000; the voucher balances, when saved and when reopened and saved again
+            for (int save = 0; save < 2; save++)
+            {
+                if (save == 1)
+                    using (var form = new frmFactor_Forosh_Pro(1L))
+                    {
+                        Assert.Empty(Company.Show(form));
+                        Assert.Empty(form.Press("btnSave_Nesye"));
+                    }
+                var lines = Voucher("tbl_FF", "N_F", 1).Select(line => line.ToString().Split(' ')).ToArray();
+                Assert.Equal(new[] { "100000", "100000" }, lines.Where(line => line[0] == "410208").Select(line => line[2]));
+                Assert.Single(lines, line => line[0] == "210201" && line[2] == "18000");
+                Assert.Equal(lines.Sum(line => double.Parse(line[1])), lines.Sum(line => double.Parse(line[2])));
+            }
         }
 
         /// <summary>
@@ -807,10 +832,19 @@ namespace EvlaLix.Tests
                 Assert.Empty(form.Press("btnSave_Nesye"));
             }
             // the freight's tax, 9% of 50,000, is credited to the foreign sales tax 210203 as 4,500, and
-            // the voucher balances
-            var lines = Voucher("tbl_FF", "N_F", 1).Select(line => line.ToString().Split(' ')).ToArray();
-            Assert.Single(lines, line => line[0] == "210203" && line[1] == "0" && line[2] == "4500");
-            Assert.Equal(lines.Sum(line => double.Parse(line[1])), lines.Sum(line => double.Parse(line[2])));
+            // the voucher balances, when saved and when reopened and saved again
+            for (int save = 0; save < 2; save++)
+            {
+                if (save == 1)
+                    using (var form = new frmFactor_Forosh_Pro(1L))
+                    {
+                        Assert.Empty(Company.Show(form));
+                        Assert.Empty(form.Press("btnSave_Nesye"));
+                    }
+                var lines = Voucher("tbl_FF", "N_F", 1).Select(line => line.ToString().Split(' ')).ToArray();
+                Assert.Single(lines, line => line[0] == "210203" && line[1] == "0" && line[2] == "4500");
+                Assert.Equal(lines.Sum(line => double.Parse(line[1])), lines.Sum(line => double.Parse(line[2])));
+            }
         }
 
         [Fact]
@@ -934,6 +968,8 @@ namespace EvlaLix.Tests
             // the goods leave the warehouse at the average cost of the stock, the suspended purchase left out:
             // 3 opening at 600,000 and 10 bought at 800,000 are 13 at 9,800,000, 753,846 each (2 for 1,507,692)
             Assert.Equal(new object[] { "110301 2180000 0", "610101 0 2000000", "210201 0 180000", "710101 1507692 0", "110501 0 1507692" }, Voucher("tbl_FF", "N_F", 2));
+            // a sale of 500,000 left suspended in another fiscal year
+            Company.Exec("insert into tbl_FF(N_F,Dt_F,J_F,Spnd_F,ID_tbl_TarafHesab,ID_tbl_SalMaly) values(9,N'1404/12/20',500000,1,2,2)");
             using (var list = new Factor_Forosh_List("Factor_Talig_Forosh"))
             {
                 Assert.Empty(Company.Show(list));
@@ -945,6 +981,10 @@ namespace EvlaLix.Tests
                 // paid by cash: the invoice is saved, then its receipt screen opens (closed here unsaved)
                 using (var form = Application.OpenForms.OfType<frmFactor_Forosh>().Single())
                     Assert.Equal(new[] { " برگه دریافت" }, form.Press("btnNagd", "بازگشت (Esc)"));
+                // edited again before a refresh: found no longer suspended, this year's count and total are taken again, none left
+                Assert.Empty(list.Press("btnEdit_TForosh"));
+                Application.OpenForms.OfType<frmFactor_Forosh>().Single().Dispose();
+                Assert.Equal(new[] { "0", "0" }, new[] { list.Control<Label>("lblTotal_TForosh").Text, list.Control<Control>("lblMablagh_TForosh").Text });
                 Assert.Empty(list.Press("btnRefresh_TForosh"));
                 Assert.Equal(0, ((DataTable)grid.DataSource).Rows.Count);
                 Assert.Equal("0", list.Control<Label>("lblTotal_TForosh").Text);
