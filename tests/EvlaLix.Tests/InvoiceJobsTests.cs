@@ -478,6 +478,24 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_service_return_paid_with_opening_papers_and_so_without_a_payment_voucher_is_deleted_from_its_list()
+        {
+            Service();
+            Service_Invoice("frmBargashtAz_Forosh_Khedmat");
+            // its payment, made with the opening balance's papers (frmPardakht's chkUse_AvalD), has no voucher
+            Company.Exec(@"insert into tbl_PA(ID_tbl_PA,ID_tbl_TarafHesab,Typ_PA,Date_PA,J_PA,Use_AvalD,C_B_frm,ID_tbl_S1,ID_tbl_SalMaly,ID_tbl_Users)
+                values(1,2,N'Typ_PA_TarafHesab',N'1405/02/12',550000,1,N'P_FFB_KHed',0,1,1)");
+            Company.Exec("update tbl_FFB_KHed set ID_tbl_PA=1");
+            using (var list = new frmList_Forosh_Khedmat("frmForosh_Khedmat"))
+            {
+                Assert.Empty(Company.Show(list));
+                Assert.Empty(Dialogs.Answer(() => list.Control<TabControl>("tabControl2").SelectedIndex = 2));
+                Assert.Equal(new[] { "ردیف مورد نظر حذف می شود آیا مطمئن هستید" }, list.Press("btnDel_BForosh", "بله"));
+            }
+            Assert.Equal(0d, Number("select count(*) from tbl_FFB_KHed"));
+        }
+
+        [Fact]
         public void A_service_sale_reopened_and_left_unsaved_by_New_is_written_back_as_it_was()
         {
             Service();

@@ -164,8 +164,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
 
                         dtSearch = s1_class.select("select Vazyat_S1 from tbl_S1 where ID_tbl_S1=" + id_s1 + " AND tbl_S1.ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly + "");
                         // A receipt voucher in the permanent state must not lose its source
-                        // document, so deletion stops before anything is written.
-                        if (dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
+                        // document, so deletion stops before anything is written. A receipt
+                        // without a voucher (ID_tbl_S1 0) finds no row and goes on.
+                        if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Vazyat_S1"].ToString() == "دائم")
                         {
                             MsgBox.ShowMessage(0, ".سند رسید پرداخت فاکتور انتخاب شده قطعی شده است، امکان حذف وجود ندارد", "!خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
