@@ -865,6 +865,52 @@ namespace EvlaLix.Tests
             }
         }
 
+        /// <summary>Goods that may go negative, never bought nor carried over: a line's own price stands in as its cost.</summary>
+        private static void Unstocked_Goods() =>
+            Company.Exec(@"insert into tbl_Kala(Name_Kala,Code_Kala,ID_tbl_AnbarHa,ID_tbl_A_P,Price_Forosh_Kala,Price_Forosh_Kala_Farei,Price_Kharid_Kala_Farei,D_Ma_Kala,D_Av_Kala,MO_Az_FO_Kala,Fo_Payn_Kh_No,Alw_To_Mnus)
+                values(N'مهره',102,N'1',1,500000,0,0,0,0,0,0,1);
+                insert into tbl_Zarayeb(ID_tbl_Kala,ID_tblVahede_Asli,ID_tblVahede_Farei,Zarib) values(2,1,2,12)");
+
+        /// <summary>The goods of the name picked in the search panel and added below the lines; on a new sale, the party and date first.</summary>
+        private static void Add(Form form, string name, bool party = false)
+        {
+            if (party)
+            {
+                GlobalVars.Global_Name_Hesab_Sarfasl = "بازرگانی نوین";
+                GlobalVars.Global_Code_Hesab_Sarfasl = "1001";
+                GlobalVars.Global_ID_tbl = "2";
+                form.Type("cmbTarafHesab_Factor", "بازرگانی نوین");
+                form.Type("txtDate_Factor", "1405/02/12");
+            }
+            var search = form.Control<DataGridView>("DGSearch");
+            search.CurrentCell = search.Rows.Cast<DataGridViewRow>().First(row => row.Cells["Name_Kala_DGSearch"].Value.ToString() == name).Cells["Name_Kala_DGSearch"];
+            Assert.Empty(form.Press("btnAdd"));
+        }
+
+        [Fact]
+        public void An_advanced_sale_with_its_delivery_note_suspended_then_saved_with_a_line_of_goods_never_stocked_keeps_that_line_out_of_its_profit()
+        {
+            Unstocked_Goods();
+            Company.Exec("update tbl_Kala set Alw_To_Mnus=1");
+            using (var form = new frmFactor_Forosh_Pro(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Add(form, "پیچ", true);
+                form.Control<CheckBox>("chkIsHavale").Checked = true;
+                // the stock taken from the warehouse receipts (none): asked for each goods whether to sell below it, the user goes on
+                Assert.Single(form.Press("btnSuspend", "بله"));
+            }
+            using (var form = new frmFactor_Forosh_Pro(1L))
+            {
+                Assert.Empty(Company.Show(form));
+                Add(form, "مهره");
+                Assert.Equal(2, form.Press("btnSave_Nesye", "بله", "بله").Count);
+            }
+            // 1 at 1,000,000 less its opening cost of 600,000, and the added 1 at 500,000 at its own 500,000:
+            // 400,000 + (500,000 - 500,000), not 400,000 - 500,000
+            Assert.Equal(400000d, Number("select Pf_F from tbl_FF"));
+        }
+
         [Fact]
         public void A_freight_line_paid_by_the_company_is_saved_with_the_purchase_the_advanced_sale_and_the_sales_return_with_its_voucher_lines_and_comes_back()
         {

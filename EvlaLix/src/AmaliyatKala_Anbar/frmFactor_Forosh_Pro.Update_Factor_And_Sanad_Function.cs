@@ -248,10 +248,10 @@ public partial class frmFactor_Forosh_Pro : Form
                         if (Aglam_Factor_class._jj == false)
                             Mablagh_Bahaye_Tamam_Shode += Math.Round(Tedad_Radif_Str[i] * double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")));
                         DgFactor["Mablagh_Bah_Radif", i].Value = Math.Round(Tedad_Radif_Str[i] * double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")));
-                        // With no cost history, this adds price × (−quantity), which is negative.
-                        // For 5 units at 2,000 the profit drops by 10,000. The M_P_AZ_TK_Haz row
-                        // total is not used on this path.
-                        Profit_Factor += double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * (Tedad_Radif_Str[i] * -1);
+                        // With no cost history, the row profit is the row total after discounts
+                        // and costs minus quantity × that price. For 5 units at 2,000 with a row
+                        // total of 10,000 it adds 0.
+                        Profit_Factor += double.Parse(DgFactor["M_P_AZ_TK_Haz", i].Value.ToString().Trim().Replace(",", "")) - double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * Tedad_Radif_Str[i];
                     }
                     else
                     {
