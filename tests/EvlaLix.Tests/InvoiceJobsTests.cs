@@ -912,6 +912,29 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void A_foreign_advanced_sale_with_its_delivery_note_of_goods_never_stocked_makes_no_profit_nor_loss()
+        {
+            foreach (var account in new[] { new[] { "F_V", "610102", "فروش خارجی" }, new[] { "Mal_F_V", "210203", "مالیات فروش خارجی" }, new[] { "AV_F_V", "210204", "عوارض فروش خارجی" },
+                new[] { "Tkh_F_V", "610202", "تخفیفات فروش خارجی" }, new[] { "Bah_F_V", "710102", "بهای تمام شده فروش خارجی" }, new[] { "Jayeze_F_V", "710202", "جوایز فروش خارجی" } })
+                Account(account[0], account[1], account[2]);
+            Unstocked_Goods();
+            Company.Exec("insert into tbl_Arz(Name_Arz,Code_Arz,Ashar_Arz,Gerd_Arz) values(N'ریال',N'IRR',0,N''),(N'دلار',N'USD',2,N'')");
+            using (var form = new frmFactor_Forosh_Pro(0L))
+            {
+                Assert.Empty(Company.Show(form));
+                Add(form, "مهره", true);
+                // a sale in dollars, the currency as its picker hands it back, at 10 to the dollar
+                Assert.Single(Dialogs.Answer(() => form.Control<CheckBox>("chkArz").Checked = true, "بله"));
+                form.Type("txtID_tbl_Arz", "2");
+                form.Type("txtMbg_Arz", "10");
+                form.Control<CheckBox>("chkIsHavale").Checked = true;
+                Assert.Single(form.Press("btnSave_Nesye", "بله"));
+            }
+            // 1 at 500,000 dollars, 5,000,000 at the rate, costs its own 5,000,000: no profit, not a loss of 5,000,000
+            Assert.Equal(0d, Number("select Pf_F from tbl_FF"));
+        }
+
+        [Fact]
         public void A_freight_line_paid_by_the_company_is_saved_with_the_purchase_the_advanced_sale_and_the_sales_return_with_its_voucher_lines_and_comes_back()
         {
             Account("BF_D", "610104", "برگشت از فروش داخلی");

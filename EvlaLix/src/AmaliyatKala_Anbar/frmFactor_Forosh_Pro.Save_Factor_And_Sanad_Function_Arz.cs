@@ -272,9 +272,9 @@ namespace EvlaLix.AmaliyatKala_Anbar
                         // The row cost written back to the grid is what the per-warehouse credit
                         // lines later sum.
                         DgFactor["Mablagh_Bah_Radif", i].Value = Math.Round((double)Tedad_Radif_Str[i] * (double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))));
-                        // In this branch the profit is reduced by the full converted line value,
-                        // quantity × converted price.
-                        Profit_Factor += (double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))) * ((double)Tedad_Radif_Str[i] * -1);
+                        // In this branch the profit is the converted line amount minus quantity ×
+                        // converted price.
+                        Profit_Factor += (double.Parse(DgFactor["M_P_AZ_TK_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))) - (double.Parse(DgFactor["Fi_Ba_Haz", i].Value.ToString().Trim().Replace(",", "")) * double.Parse(txtMbg_Arz.Text.Trim().Replace(",", ""))) * (double)Tedad_Radif_Str[i];
                     }
                     else
                     {
