@@ -102,6 +102,24 @@ namespace EvlaLix.Tests
             Assert.Equal(0, Company.Read("select * from tbl_S2").Rows.Count);
         }
 
+        [Fact]
+        public void Combining_a_voucher_whose_line_fails_to_copy_leaves_no_part_of_the_combined_voucher()
+        {
+            // a voucher of user 1 whose second line holds a koll code of two characters, too short for the combined line's Substring(0, 4)
+            Company.Exec(@"insert into tbl_S1(ID_tbl_S1,Number_S1,Date_S1,Desc_S1,Type_S1,Type_ES1,Vazyat_S1,J_S1,ID_tbl_SalMaly,ID_tbl_Users) values(1,1,N'1405/02/10',N'',N'عمومی',N'Omomy',N'موقت',500,1,1);
+                           insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Name_HsMt_S2,Code_HsKt_S2,Code_HsGt_S2,Name_tbl_Self_Hesab_S2,Desc_S2,Bedehkar_S2,Bestankar_S2,Created_By_Tb_N_S2,ID_tbl_SalMaly) values(1,N'110102',N'تنخواه',N'1101',N'11',N'tbl_Sarfasl',N'',500,0,N'tbl_S1',1);
+                           insert into tbl_S2(ID_tbl_S1,Code_HsMt_S2,Name_HsMt_S2,Code_HsKt_S2,Code_HsGt_S2,Name_tbl_Self_Hesab_S2,Desc_S2,Bedehkar_S2,Bestankar_S2,Created_By_Tb_N_S2,ID_tbl_SalMaly) values(1,N'110101',N'صندوق مرکزی',N'11',N'11',N'tbl_Sarfasl',N'',0,500,N'tbl_S1',1)");
+            using (var form = new frmCombination_Sanad())
+            {
+                Assert.Empty(Company.Show(form));
+                form.Control<CheckBox>("chkUser").Checked = true;
+                Assert.DoesNotContain(".ترکیب اسناد با موفقیت انجام شد", form.Press("btnSave"));
+            }
+            // only the source voucher and its two lines: the combined header and its first line are gone with the failed line
+            Assert.Equal(1, Company.Read("select * from tbl_S1").Rows.Count);
+            Assert.Equal(2, Company.Read("select * from tbl_S2").Rows.Count);
+        }
+
         private static object Plain(object value) => value is decimal number ? (object)(double)number : value is int || value is long ? (object)Convert.ToInt64(value) : value;
     }
 }

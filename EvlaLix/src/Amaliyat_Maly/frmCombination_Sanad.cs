@@ -447,7 +447,8 @@ namespace EvlaLix.Amaliyat_Maly
 
                 s1_class._ID_tbl_Users =
                     int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
-                s1_class.Insert();
+                if (!s1_class.Insert_Taransaction())
+                    throw new Exception();
 
                 #endregion
 
@@ -477,8 +478,13 @@ namespace EvlaLix.Amaliyat_Maly
 
                     s2_class._Comb_S2 = true;
 
-                    s2_class.Insert();
+                    if (!s2_class.Insert_Taransaction())
+                        throw new Exception();
                 }
+
+                DataLayer.DataAccessLayer.objTrans.Commit();
+                DataLayer.DataAccessLayer.objTrans.Dispose();
+                DataLayer.DataAccessLayer.objTrans = null;
 
                 #endregion
 
@@ -491,6 +497,17 @@ namespace EvlaLix.Amaliyat_Maly
                 FarsiMessageBox.MsgBox.ShowMessage(0, ex.Message, "خطا",
                         "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
                         MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+
+                if (DataLayer.DataAccessLayer.objTrans != null)
+                {
+                    DataLayer.DataAccessLayer.objTrans.Rollback();
+                    DataLayer.DataAccessLayer.objTrans.Dispose();
+                    DataLayer.DataAccessLayer.objTrans = null;
+                }
+            }
+            finally
+            {
+                DataLayer.DataAccessLayer.con1.Close();
             }
         }
 
