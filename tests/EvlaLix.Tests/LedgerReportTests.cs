@@ -60,6 +60,31 @@ namespace EvlaLix.Tests
             }
         }
 
+        private static void DoubleClick(DataGridView grid, string column, string code)
+        {
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value.ToString() == code).Cells[column];
+            Assert.Empty(Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex) })));
+        }
+
+        [Fact]
+        public void Choosing_another_koll_account_after_a_moein_account_leaves_the_moein_account_out_of_the_voucher_list()
+        {
+            using (var form = new frmSoldalin())
+            {
+                Company.Show(form);
+                var tabs = form.Control<TabControl>("tabControl2");
+                Assert.Empty(Dialogs.Answer(() => tabs.SelectedIndex = 1));
+                DoubleClick(form.Control<DataGridView>("dgKoll"), "Code_Hesab_Sarfasl_dgKoll", "1101");
+                DoubleClick(form.Control<DataGridView>("dgMoein"), "Code_Hesab_Sarfasl_dgMoein", "110101");
+                Assert.Empty(Dialogs.Answer(() => tabs.SelectedIndex = 1));
+                DoubleClick(form.Control<DataGridView>("dgKoll"), "Code_Hesab_Sarfasl_dgKoll", "3101");
+                Assert.Empty(Dialogs.Answer(() => tabs.SelectedIndex = 4));
+                // koll 3101 is chosen and no moein or tafsil account: 110101's two lines (1000 debit, 300 credit) are no longer listed
+                Assert.Equal(0, form.Control<DataGridView>("dgSanad").Rows.Count);
+            }
+        }
+
         [Fact]
         public void Unticking_the_opening_voucher_leaves_its_amounts_out_of_the_balance()
         {

@@ -347,6 +347,10 @@ namespace EvlaLix.Amaliyat_Maly
                         Selected_Code_Hesab_Moein = "";
                         Selected_Code_Hesab_Tafsil = "";
 
+                        Selected_Code_Hesab_Moein11111111 = "";
+                        dgMoein_Index = -1;
+                        dgTafsil_Index = -1;
+
                         DataGridViewRow dgr1 = dgKoll.Rows[dgKoll_Index];
                         dgr1.DefaultCellStyle.BackColor = Color.Empty;
 
