@@ -737,6 +737,25 @@ namespace EvlaLix.Tests
             Assert.Equal(400000d, Convert.ToDouble(Company.Read("select Mablagh_Chek from tbl_Daryaft_Chek where Shomare_Chek=N'770002'").Rows[0][0]));
         }
 
+        [Fact]
+        public void A_received_cheque_raised_on_editing_above_the_party_cheque_limit_is_refused()
+        {
+            Company.Exec("update tbl_TarafHesab set Sagf_Eteb_Snd_TarafHesab=1000000 where Code_TarafHesab=1001");
+            Company.Exec("insert into tbl_DA(ID_tbl_DA,ID_tbl_TarafHesab,Typ_DA,Code_HsMt_S2_DA,Dt_DA,J_DA_Ch,J_DA,ID_tbl_SalMaly) values(1,2,N'Typ_DA_MSH',N'110301',N'1405/02/01',600000,600000,1)");
+            Company.Exec(@"insert into tbl_Daryaft_Chek(ID_tbl_TarafHesab,Shomare_Chek,Mablagh_Chek,Dt_D_Chek,Dt_S_Chek,Number_Hesab_Chek,PN,ID_tbl_Bank,ID_tbl_BanchBank,ID_tbl_DA,L_rdoPersian_V_Ch,Is_Final_Reg,ID_tbl_SalMaly,ID_tbl_Users)
+                values(2,N'770001',600000,N'1405/02/01',N'1405/03/01',N'4455',1,1,1,1,N'پاس نشده',1,1,1)");
+            Company.Exec(@"insert into tbl_V_Ch(ID_tbl_Daryaft_Chek,Code_Hesab_Sarfasl_Tafsil_Daryaft_Chek,rdoEnglish_V_Ch,rdoPersian_V_Ch,ID_tbl_Users)
+                values(1,N'110302001',N'rdoPas_Nashode',N'پاس نشده',1)");
+            // the 600,000 cheque raised to 1,500,000 is above the party's limit of 1,000,000
+            using (var form = new frmDaryaft_Chek_New(1, 2, "Typ_DA_MSH", "Typ_DA_MSH", "1405/02/01", 1, 1, false, "frmDaryaft"))
+            {
+                Assert.Empty(Company.Show(form));
+                form.Type("TMablagh_Chek", "1500000");
+                Assert.Equal(new[] { "مبلغ دریافتی از کاربر با چک، بیشتر از سقف تعیین شده برای اعتبار اسنادی طرف حساب می باشد" }, form.Press("btnSave"));
+            }
+            Assert.Equal(600000d, Convert.ToDouble(Company.Read("select Mablagh_Chek from tbl_Daryaft_Chek").Rows[0][0]));
+        }
+
         /// <summary>A double click on the grid's cell, as the user gives it.</summary>
         private static void DoubleClick(DataGridView grid, string column, int row)
         {

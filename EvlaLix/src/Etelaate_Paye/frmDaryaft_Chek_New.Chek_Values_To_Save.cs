@@ -421,7 +421,8 @@ namespace EvlaLix.Etelaate_Paye
                     {
                         // The on-screen amount is counted only when the cheque is new
                         // (ID_tbl_Daryaft_Chek1 == 0) and the payer already has receipts. An
-                        // edited cheque is already stored, so the loop below picks it up instead.
+                        // edited cheque is already stored, so the loop below picks it up instead,
+                        // with the amount on screen in place of the stored one.
                         // If the payer has no receipts at all, the else branch counts the
                         // on-screen amount regardless of whether the cheque is new.
                         if (ID_tbl_Daryaft_Chek1 == 0)
@@ -456,6 +457,8 @@ namespace EvlaLix.Etelaate_Paye
                         dtView = daryaft_Chek_class.select("select ID_tbl_Daryaft_Chek,Mablagh_Chek,Number_Hesab_Chek\r\n                                                                         from tbl_Daryaft_Chek \r\n                                                                         where ID_tbl_DA=" + long.Parse(dt_Daryaft.Rows[i]["ID_tbl_DA"].ToString()).ToString() + " and ID_tbl_SalMaly=" + ClassLayer.GlobalVars.Global_ID_tbl_SalMaly.ToString() + " order by ID_tbl_Daryaft_Chek asc");
                         for (int j = 0; j <= dtView.Rows.Count - 1; j++)
                         {
+                            if (long.Parse(dtView.Rows[j]["ID_tbl_Daryaft_Chek"].ToString()) == ID_tbl_Daryaft_Chek1)
+                                dtView.Rows[j]["Mablagh_Chek"] = double.Parse(TMablagh_Chek.Text.Trim().Replace(",", ""));
                             dt_V_Ch = daryaft_Chek_class.select("select rdoEnglish_V_Ch from tbl_V_Ch \r\n                                                                               where ID_tbl_Daryaft_Chek=" + long.Parse(dtView.Rows[j]["ID_tbl_Daryaft_Chek"].ToString()).ToString() + " order by ID_tbl_V_Ch desc");
                             if (dt_V_Ch.Rows.Count > 0)
                             {
