@@ -1054,5 +1054,27 @@ namespace EvlaLix.Tests
             // every line says which cheque it is for (SQL Server refuses a line whose description is left unset)
             Assert.Equal(0, Company.Read("select ID_tbl_S2 from tbl_S2 where Created_By_Tb_N_S2=N'tbl_V_P_Ch1' and Desc_S2 is null").Rows.Count);
         }
+
+        [Fact]
+        public void A_voided_cheque_of_a_group_payment_to_two_payees_credits_each_payee_with_its_share()
+        {
+            // a saved group payment of 3,000,000 by cheque 5001: 2,000,000 to the party 1001 and 1,000,000 to the party 1002
+            SavedChequePayment();
+            Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'پخش البرز',1002)");
+            Company.Exec("update tbl_Riz_PA1 set Mbg=2000000");
+            Company.Exec(@"insert into tbl_Riz_PA1(Code_HsMt_Riz_PA1,Code_Hst_Riz_PA1,Name_tbl_Self_Hesab_Riz_PA1,ID_tbl_Self_Hesab_Riz_PA1,Mbg,ID_tbl_PA1)
+                select N'210101',N'1002',N'tbl_TarafHesab',ID_tbl_TarafHesab,1000000,1 from tbl_TarafHesab where Code_TarafHesab=1002");
+            using (var cheque = new frmPardakht_Chek1(1, 1, "1405/09/20", 1, false, "frmPardakht1"))
+            {
+                Assert.Empty(Company.Show(cheque));
+                Assert.Empty(Dialogs.Answer(() => cheque.Control<RadioButton>("rdoBatel_Shode").Checked = true));
+                cheque.Type("txtDate_Sabt_Sanad", "1405/10/30");
+                Assert.Empty(cheque.Press("btnSave"));
+            }
+            // cheques payable debited with the cheque; the party 1001 credited with 3,000,000 x 2,000,000 / 3,000,000, the party 1002 with the rest
+            DataTable lines = Company.Read("select Code_HsMt_S2,Code_Hst_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where Created_By_Tb_N_S2=N'tbl_V_P_Ch1' order by ID_tbl_S2");
+            Assert.Equal(new object[] { "210102", "210102001", 3000000d, 0d, "210101", "1001", 0d, 2000000d, "210101", "1002", 0d, 1000000d },
+                lines.Rows.Cast<DataRow>().SelectMany(Plain).ToArray());
+        }
     }
 }
