@@ -375,8 +375,8 @@ namespace EvlaLix.Tests
             }
         }
 
-        // bands 2% to 1,000,000 and 4% to 5,000,000; a 3,000,000 invoice of پیچ: Round(1,000,000 x 2%) + Round(3,000,000 x 4%)
-        // = 20,000 + 120,000, not the 4% of the band's top 5,000,000 (200,000)
+        // bands 2% to 1,000,000 and 4% to 5,000,000; a 3,000,000 invoice of پیچ: Round(1,000,000 x 2%) + Round((3,000,000 - 1,000,000) x 4%)
+        // = 20,000 + 80,000, not the 4% of the band's top 5,000,000 (200,000) nor of the whole sale (120,000)
         [Theory]
         [InlineData(1, false)]
         [InlineData(1, true)]
@@ -384,7 +384,19 @@ namespace EvlaLix.Tests
         [InlineData(2, true)]
         public void A_staircase_percentage_takes_the_band_a_sale_stops_in_on_the_sale_not_on_the_bands_top(int way, bool screws)
         {
-            Assert.Equal("140000", Commission(2, way, "(1,0,1000000,2),(1,1000000,5000000,4)", screws ? "(1,1,N'tbl_Kala')" : "", "(1,30,3000000,1,N'tbl_FF',1)"));
+            Assert.Equal("100000", Commission(2, way, "(1,0,1000000,2),(1,1000000,5000000,4)", screws ? "(1,1,N'tbl_Kala')" : "", "(1,30,3000000,1,N'tbl_FF',1)"));
+        }
+
+        // the same bands and a 5,000,000 invoice of پیچ, which fills both: Round(1,000,000 x 2%) + Round((5,000,000 - 1,000,000) x 4%)
+        // = 20,000 + 160,000, not 20,000 + the 4% of the whole 5,000,000 (200,000)
+        [Theory]
+        [InlineData(1, false)]
+        [InlineData(1, true)]
+        [InlineData(2, false)]
+        [InlineData(2, true)]
+        public void A_staircase_percentage_takes_each_full_band_on_its_width_not_on_its_top(int way, bool screws)
+        {
+            Assert.Equal("180000", Commission(2, way, "(1,0,1000000,2),(1,1000000,5000000,4)", screws ? "(1,1,N'tbl_Kala')" : "", "(1,50,5000000,1,N'tbl_FF',1)"));
         }
 
         // a plan on پیچ, a service and مهره, in that order: 2% of the invoice's پیچ 1,000,000 and مهره 500,000 lines

@@ -312,12 +312,12 @@ namespace EvlaLix.Forosh_Bzy
                                                             {
                                                                 if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                 {
-                                                                    // Each tier adds Mg percent of its own Ta, rounded
-                                                                    // on its own, rather than a percentage of M_Kol.
+                                                                    // Each tier adds Mg percent of its width (its Ta
+                                                                    // less the previous tier's Ta), rounded on its own.
                                                                     // With tiers (Ta 1000, Mg 2) and (Ta 5000, Mg 3),
-                                                                    // M_Kol 5000 adds 20 and then 150, 170 in all, and
-                                                                    // M_Kol 3000 adds 20 and then 90 (below).
-                                                                    Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    // M_Kol 5000 adds 20 and then 120, 140 in all, and
+                                                                    // M_Kol 3000 adds 20 and then 60 (below).
+                                                                    Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                     {
@@ -327,10 +327,10 @@ namespace EvlaLix.Forosh_Bzy
                                                                 else
                                                                     if (j5 >= 0)
                                                                 {
-                                                                    // The first tier above M_Kol adds Round(M_Kol × Mg
-                                                                    // / 100), its percentage of the part of that tier
-                                                                    // M_Kol reaches.
-                                                                    Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    // The first tier above M_Kol adds Round((M_Kol - the
+                                                                    // previous Ta) × Mg / 100), its percentage of the part
+                                                                    // of that tier M_Kol reaches.
+                                                                    Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     break;
                                                                 }
@@ -450,8 +450,8 @@ namespace EvlaLix.Forosh_Bzy
                                                         case "2":
                                                             Porsant = 0;
                                                             // Progressive percentage by quantity. The walk runs
-                                                            // over Tedad, but each tier's share is Round(Ta × Mg
-                                                            // / 100) on its own Ta, the last one's on Tedad. The result is in the units
+                                                            // over Tedad, and each tier's share is Round(width × Mg
+                                                            // / 100) on its width above the previous Ta, the last one's on the part of Tedad above it. The result is in the units
                                                             // of Ta and does not involve M_Kol.
                                                             Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["Tedad"].ToString());
 
@@ -460,8 +460,8 @@ namespace EvlaLix.Forosh_Bzy
                                                                 if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                 {
                                                                     // With tiers (Ta 10, Mg 50) and (Ta 20, Mg 80),
-                                                                    // Tedad 15 adds Round(5) + Round(16) = 21.
-                                                                    Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    // Tedad 15 adds Round(5) + Round(4) = 9.
+                                                                    Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                     {
@@ -471,7 +471,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                 else
                                                                     if (j5 >= 0)
                                                                 {
-                                                                    Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     break;
                                                                 }
@@ -609,14 +609,14 @@ namespace EvlaLix.Forosh_Bzy
                                                                 // Progressive percentage by amount. Each tier share
                                                                 // is rounded before it is summed. With tiers (Ta
                                                                 // 500, Mg 4) and (Ta 1500, Mg 3), M_Kol 800 adds 20
-                                                                // + 45 = 65.
+                                                                // + 9 = 29.
                                                                 Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["M_Kol"].ToString());
 
                                                                 for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
                                                                 {
                                                                     if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                         {
@@ -626,7 +626,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     else
                                                                         if (j5 >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         break;
                                                                     }
@@ -735,7 +735,7 @@ namespace EvlaLix.Forosh_Bzy
                                                             case "2":
                                                                 Porsant = 0;
                                                                 // With tiers (Ta 5, Mg 10) and (Ta 10, Mg 20), Tedad
-                                                                // 7 adds Round(0.5) + Round(2) = 0 + 2 = 2, since
+                                                                // 7 adds Round(0.5) + Round(0.4) = 0 + 0 = 0, since
                                                                 // 0.5 rounds to the even 0.
                                                                 Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["Tedad"].ToString());
 
@@ -743,7 +743,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                 {
                                                                     if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                         {
@@ -753,7 +753,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     else
                                                                         if (j5 >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         break;
                                                                     }
@@ -873,7 +873,7 @@ namespace EvlaLix.Forosh_Bzy
 
                                                                 case "2":
                                                                     Porsant = 0;
-                                                                    // Per-tier rounding can drop halves. A tier (Ta
+                                                                    // Per-tier rounding can drop halves. A first tier (Ta
                                                                     // 1050, Mg 1) contributes Round(10.5) = 10.
                                                                     Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["M_Kol"].ToString());
 
@@ -881,7 +881,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     {
                                                                         if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                             {
@@ -891,7 +891,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                         else
                                                                             if (j5 >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             break;
                                                                         }
@@ -997,14 +997,14 @@ namespace EvlaLix.Forosh_Bzy
                                                                 case "2":
                                                                     Porsant = 0;
                                                                     // Progressive percentage over Tedad. Each share
-                                                                    // comes from the tier's own Ta (the last one's from Tedad), not from M_Kol.
+                                                                    // comes from the tier's width above the previous Ta (the last one's from the part of Tedad above it), not from M_Kol.
                                                                     Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["Tedad"].ToString());
 
                                                                     for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
                                                                     {
                                                                         if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                             {
@@ -1014,7 +1014,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                         else
                                                                             if (j5 >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             break;
                                                                         }
@@ -1134,15 +1134,15 @@ namespace EvlaLix.Forosh_Bzy
 
                                                                     case "2":
                                                                         Porsant = 0;
-                                                                        // Progressive percentage by amount. Round(Ta × Mg /
-                                                                        // 100) for each tier passed, Round(M_Kol × Mg / 100) for the last.
+                                                                        // Progressive percentage by amount. Round((Ta - previous Ta) × Mg /
+                                                                        // 100) for each tier passed, Round((M_Kol - previous Ta) × Mg / 100) for the last.
                                                                         Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["M_Kol"].ToString());
 
                                                                         for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
                                                                         {
                                                                             if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                                 {
@@ -1152,7 +1152,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                             else
                                                                                 if (j5 >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 break;
                                                                             }
@@ -1255,14 +1255,14 @@ namespace EvlaLix.Forosh_Bzy
                                                                     case "2":
                                                                         Porsant = 0;
                                                                         // Progressive percentage over Tedad, with shares
-                                                                        // taken from each tier's own Ta, the last one's from the value reached.
+                                                                        // taken from each tier's width above the previous Ta, the last one's from the part of the value reached above it.
                                                                         Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["Tedad"].ToString());
 
                                                                         for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
                                                                         {
                                                                             if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                                 {
@@ -1272,7 +1272,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                             else
                                                                                 if (j5 >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 break;
                                                                             }
@@ -1408,15 +1408,15 @@ namespace EvlaLix.Forosh_Bzy
                                                         case "2":
                                                             Porsant = 0;
                                                             // Progressive percentage by amount. Each tier adds
-                                                            // Round(Ta × Mg / 100), and the first tier above
-                                                            // M_Kol adds its share of M_Kol.
+                                                            // Round((Ta - previous Ta) × Mg / 100), and the first tier above
+                                                            // M_Kol adds its share of the part of M_Kol above the previous Ta.
                                                             Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["M_Kol"].ToString());
 
                                                             for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
                                                             {
                                                                 if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                 {
-                                                                    Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                     {
@@ -1426,7 +1426,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                 else
                                                                     if (j5 >= 0)
                                                                 {
-                                                                    Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     break;
                                                                 }
@@ -1522,14 +1522,14 @@ namespace EvlaLix.Forosh_Bzy
                                                         case "2":
                                                             Porsant = 0;
                                                             // Progressive percentage over Tedad, with shares
-                                                            // taken from each tier's own Ta, the last one's from the value reached.
+                                                            // taken from each tier's width above the previous Ta, the last one's from the part of the value reached above it.
                                                             Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["Tedad"].ToString());
 
                                                             for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
                                                             {
                                                                 if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                 {
-                                                                    Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                     {
@@ -1539,7 +1539,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                 else
                                                                     if (j5 >= 0)
                                                                 {
-                                                                    Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                    Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                     Porsant = Porsant + Porsant_Ta;
                                                                     break;
                                                                 }
@@ -1666,7 +1666,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                 {
                                                                     if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                         {
@@ -1676,7 +1676,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     else
                                                                         if (j5 >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         break;
                                                                     }
@@ -1776,7 +1776,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                 {
                                                                     if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                         {
@@ -1786,7 +1786,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     else
                                                                         if (j5 >= 0)
                                                                     {
-                                                                        Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                        Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                         Porsant = Porsant + Porsant_Ta;
                                                                         break;
                                                                     }
@@ -1900,14 +1900,14 @@ namespace EvlaLix.Forosh_Bzy
                                                                 case "2":
                                                                     Porsant = 0;
                                                                     // Progressive percentage by amount, with shares
-                                                                    // taken from each tier's own Ta, the last one's from the value reached.
+                                                                    // taken from each tier's width above the previous Ta, the last one's from the part of the value reached above it.
                                                                     Porsant_TaThis_jam_k = double.Parse(dtAll_Factor_Any_Kala_Khedmat.Rows[a]["M_Kol"].ToString());
 
                                                                     for (long j5 = 0; j5 <= dtAglm_Porsant.Rows.Count - 1; j5++)
                                                                     {
                                                                         if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                             {
@@ -1917,7 +1917,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                         else
                                                                             if (j5 >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             break;
                                                                         }
@@ -2026,7 +2026,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                     {
                                                                         if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                             {
@@ -2036,7 +2036,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                         else
                                                                             if (j5 >= 0)
                                                                         {
-                                                                            Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                            Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                             Porsant = Porsant + Porsant_Ta;
                                                                             break;
                                                                         }
@@ -2156,7 +2156,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                         {
                                                                             if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                                 {
@@ -2166,7 +2166,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                             else
                                                                                 if (j5 >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 break;
                                                                             }
@@ -2269,7 +2269,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                         {
                                                                             if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round((double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 if (Porsant_TaThis_jam_k - double.Parse(dtAglm_Porsant.Rows[(int)j5]["Ta"].ToString()) == 0)
                                                                                 {
@@ -2279,7 +2279,7 @@ namespace EvlaLix.Forosh_Bzy
                                                                             else
                                                                                 if (j5 >= 0)
                                                                             {
-                                                                                Porsant_Ta = Math.Round(Porsant_TaThis_jam_k * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
+                                                                                Porsant_Ta = Math.Round((Porsant_TaThis_jam_k - (j5 > 0 ? double.Parse(dtAglm_Porsant.Rows[(int)j5 - 1]["Ta"].ToString()) : 0)) * double.Parse(dtAglm_Porsant.Rows[(int)j5]["Mg"].ToString()) / 100);
                                                                                 Porsant = Porsant + Porsant_Ta;
                                                                                 break;
                                                                             }

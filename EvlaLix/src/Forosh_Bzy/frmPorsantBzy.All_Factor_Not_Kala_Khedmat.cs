@@ -166,16 +166,16 @@ namespace EvlaLix.Forosh_Bzy
 
                                         d_Mbg_kol = 0;
                                         M_Kol = double.Parse(dtAll_Factor_Not_Kala_Khedmat.Rows[i]["M_Kol"].ToString());
-                                        // Tiered percentage: each bracket the sale passes adds Round(Ta * Mg /
-                                        // 100), a percentage of the bracket's own Ta, and the
-                                        // bracket it stops in adds Round(M_Kol * Mg / 100). Example: Ta 100 at 10 and Ta 200 at 5
-                                        // with M_Kol 150 gives 10 + 8 = 18 (7.5 rounds to the
-                                        // even 8).
+                                        // Tiered percentage: each bracket the sale passes adds Round((Ta - previous Ta) * Mg /
+                                        // 100), a percentage of the bracket's own width, and the
+                                        // bracket it stops in adds Round((M_Kol - previous Ta) * Mg / 100). Example: Ta 100 at 10 and Ta 200 at 5
+                                        // with M_Kol 150 gives 10 + 2 = 12 (2.5 rounds to the
+                                        // even 2).
                                         for (int x = 0; x < dt.Rows.Count; x++)
                                         {
                                             if (M_Kol - double.Parse(dt.Rows[x]["Ta"].ToString()) >= 0)
                                             {
-                                                m_Fazel = Math.Round(double.Parse(dt.Rows[x]["Ta"].ToString()) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round((double.Parse(dt.Rows[x]["Ta"].ToString()) - (x > 0 ? double.Parse(dt.Rows[x - 1]["Ta"].ToString()) : 0)) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 if (M_Kol - double.Parse(dt.Rows[x]["Ta"].ToString()) == 0)
                                                 {
@@ -184,7 +184,7 @@ namespace EvlaLix.Forosh_Bzy
                                             }
                                             else if (x >= 0)
                                             {
-                                                m_Fazel = Math.Round(M_Kol * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round((M_Kol - (x > 0 ? double.Parse(dt.Rows[x - 1]["Ta"].ToString()) : 0)) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 break;
                                             }
@@ -272,7 +272,7 @@ namespace EvlaLix.Forosh_Bzy
                                         {
                                             if (M_Kol - double.Parse(dt.Rows[x]["Ta"].ToString()) >= 0)
                                             {
-                                                m_Fazel = Math.Round(double.Parse(dt.Rows[x]["Ta"].ToString()) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round((double.Parse(dt.Rows[x]["Ta"].ToString()) - (x > 0 ? double.Parse(dt.Rows[x - 1]["Ta"].ToString()) : 0)) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 if (M_Kol - double.Parse(dt.Rows[x]["Ta"].ToString()) == 0)
                                                 {
@@ -281,7 +281,7 @@ namespace EvlaLix.Forosh_Bzy
                                             }
                                             else if (x >= 0)
                                             {
-                                                m_Fazel = Math.Round(M_Kol * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round((M_Kol - (x > 0 ? double.Parse(dt.Rows[x - 1]["Ta"].ToString()) : 0)) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 break;
                                             }
@@ -363,7 +363,7 @@ namespace EvlaLix.Forosh_Bzy
                                         {
                                             if (M_Kol - double.Parse(dt.Rows[x]["Ta"].ToString()) >= 0)
                                             {
-                                                m_Fazel = Math.Round(double.Parse(dt.Rows[x]["Ta"].ToString()) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round((double.Parse(dt.Rows[x]["Ta"].ToString()) - (x > 0 ? double.Parse(dt.Rows[x - 1]["Ta"].ToString()) : 0)) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 if (M_Kol - double.Parse(dt.Rows[x]["Ta"].ToString()) == 0)
                                                 {
@@ -372,7 +372,7 @@ namespace EvlaLix.Forosh_Bzy
                                             }
                                             else if (x >= 0)
                                             {
-                                                m_Fazel = Math.Round(M_Kol * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round((M_Kol - (x > 0 ? double.Parse(dt.Rows[x - 1]["Ta"].ToString()) : 0)) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 break;
                                             }
@@ -453,7 +453,7 @@ namespace EvlaLix.Forosh_Bzy
                                         {
                                             if (M_Kol - double.Parse(dt.Rows[x]["Ta"].ToString()) >= 0)
                                             {
-                                                m_Fazel = Math.Round(double.Parse(dt.Rows[x]["Ta"].ToString()) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round((double.Parse(dt.Rows[x]["Ta"].ToString()) - (x > 0 ? double.Parse(dt.Rows[x - 1]["Ta"].ToString()) : 0)) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 if (M_Kol - double.Parse(dt.Rows[x]["Ta"].ToString()) == 0)
                                                 {
@@ -462,7 +462,7 @@ namespace EvlaLix.Forosh_Bzy
                                             }
                                             else if (x >= 0)
                                             {
-                                                m_Fazel = Math.Round(M_Kol * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
+                                                m_Fazel = Math.Round((M_Kol - (x > 0 ? double.Parse(dt.Rows[x - 1]["Ta"].ToString()) : 0)) * double.Parse(dt.Rows[x]["Mg"].ToString()) / 100);
                                                 d_Mbg_kol += m_Fazel;
                                                 break;
                                             }

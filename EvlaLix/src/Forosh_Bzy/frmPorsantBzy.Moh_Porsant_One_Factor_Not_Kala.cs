@@ -243,7 +243,7 @@ namespace EvlaLix.Forosh_Bzy
                                     {
                                         if (jam - Double.Parse(dtPorsantAglam.Rows[j]["Ta"].ToString()) >= 0)
                                         {
-                                            Darsad = Math.Round((Double.Parse(dtPorsantAglam.Rows[j]["Ta"].ToString()) * Double.Parse(dtPorsantAglam.Rows[j]["Mg"].ToString()) / 100));
+                                            Darsad = Math.Round(((Double.Parse(dtPorsantAglam.Rows[j]["Ta"].ToString()) - (j > 0 ? Double.Parse(dtPorsantAglam.Rows[j - 1]["Ta"].ToString()) : 0)) * Double.Parse(dtPorsantAglam.Rows[j]["Mg"].ToString()) / 100));
                                             mbgh += Darsad;
                                             if (jam - Double.Parse(dtPorsantAglam.Rows[j]["Ta"].ToString()) == 0)
                                             {
@@ -252,7 +252,7 @@ namespace EvlaLix.Forosh_Bzy
                                         }
                                         else if (j >= 0)
                                         {
-                                            Darsad = Math.Round((jam * Double.Parse(dtPorsantAglam.Rows[j]["Mg"].ToString()) / 100));
+                                            Darsad = Math.Round(((jam - (j > 0 ? Double.Parse(dtPorsantAglam.Rows[j - 1]["Ta"].ToString()) : 0)) * Double.Parse(dtPorsantAglam.Rows[j]["Mg"].ToString()) / 100));
                                             mbgh = mbgh + Darsad;
                                             j = dtPorsantAglam.Rows.Count + 10;
                                         }

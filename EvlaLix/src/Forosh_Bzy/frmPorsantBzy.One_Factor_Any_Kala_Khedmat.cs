@@ -101,7 +101,7 @@ namespace EvlaLix.Forosh_Bzy
                                             // Each band is rounded on its own before it is added,
                                             // so the total can differ from rounding the whole sum
                                             // once.
-                                            Mobla_E = Math.Round(double.Parse(dt_Aglam_Porsant.Rows[j]["Ta"].ToString()) * double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
+                                            Mobla_E = Math.Round((double.Parse(dt_Aglam_Porsant.Rows[j]["Ta"].ToString()) - (j > 0 ? double.Parse(dt_Aglam_Porsant.Rows[j - 1]["Ta"].ToString()) : 0)) * double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
 
                                             Mablagh_Porsant1 = Mablagh_Porsant1 + Mobla_E;
                                             if (Mablagh_M_Az1 - double.Parse(dt_Aglam_Porsant.Rows[j]["Ta"].ToString()) == 0)
@@ -111,7 +111,7 @@ namespace EvlaLix.Forosh_Bzy
                                         {
                                             if (j>=0)
                                             {
-                                                Mobla_E = Math.Round(Mablagh_M_Az1 * double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
+                                                Mobla_E = Math.Round((Mablagh_M_Az1 - (j > 0 ? double.Parse(dt_Aglam_Porsant.Rows[j - 1]["Ta"].ToString()) : 0)) * double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
 
                                                 Mablagh_Porsant1 = Mablagh_Porsant1 + Mobla_E;
                                                 break;
@@ -178,7 +178,7 @@ namespace EvlaLix.Forosh_Bzy
                                     for (int j = 0; j < dt_Aglam_Porsant.Rows.Count; j++)
                                         if (Mablagh_M_Az1 - double.Parse(dt_Aglam_Porsant.Rows[j]["Ta"].ToString()) >= 0)
                                         {
-                                            Mobla_E = Math.Round(double.Parse(dt_Aglam_Porsant.Rows[j]["Ta"].ToString()) * double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
+                                            Mobla_E = Math.Round((double.Parse(dt_Aglam_Porsant.Rows[j]["Ta"].ToString()) - (j > 0 ? double.Parse(dt_Aglam_Porsant.Rows[j - 1]["Ta"].ToString()) : 0)) * double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
 
                                             Mablagh_Porsant1 = Mablagh_Porsant1 + Mobla_E;
                                             if (Mablagh_M_Az1 - double.Parse(dt_Aglam_Porsant.Rows[j]["Ta"].ToString()) == 0)
@@ -188,7 +188,7 @@ namespace EvlaLix.Forosh_Bzy
                                         {
                                             if (j>=0)
                                             {
-                                                Mobla_E = Math.Round(Mablagh_M_Az1 *
+                                                Mobla_E = Math.Round((Mablagh_M_Az1 - (j > 0 ? double.Parse(dt_Aglam_Porsant.Rows[j - 1]["Ta"].ToString()) : 0)) *
                                                     double.Parse(dt_Aglam_Porsant.Rows[j]["Mg"].ToString()) / 100);
 
                                                 Mablagh_Porsant1 = Mablagh_Porsant1 + Mobla_E;
