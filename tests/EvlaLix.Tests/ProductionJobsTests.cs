@@ -355,7 +355,7 @@ namespace EvlaLix.Tests
         /// TypeMohasebe_TedMbg_FactorForosh 1 per invoice, 2 all together) with its bands, limited to the goods and services
         /// given, and his one invoice of پیچ (good 1) and مهره (good 2) lines; the commission the screen computes.
         /// </summary>
-        private static string Commission(int stairs, int way, string bands, string limitedTo, string lines)
+        private static string Commission(int stairs, int way, string bands, string limitedTo, string lines, Action<frmPorsantBzy> then = null)
         {
             Company.Exec("insert into tbl_TarafHesab(Name_TarafHesab,Code_TarafHesab) values(N'رضا بازاریاب',1001),(N'مشتری',1002)");
             Company.Exec("insert into tbl_Bzy(ID_tbl_TarafHesab,State,State_Pors) values(2,1,1)");
@@ -371,6 +371,7 @@ namespace EvlaLix.Tests
             {
                 Assert.Empty(Company.Show(form));
                 Assert.Empty(form.Press("btnMoh_Porsant"));
+                then?.Invoke(form);
                 return form.Control<Label>("Lbl_Mbg_Porsant_tbl_FF").Text;
             }
         }
@@ -397,6 +398,21 @@ namespace EvlaLix.Tests
         public void A_staircase_percentage_takes_each_full_band_on_its_width_not_on_its_top(int way, bool screws)
         {
             Assert.Equal("180000", Commission(2, way, "(1,0,1000000,2),(1,1000000,5000000,4)", screws ? "(1,1,N'tbl_Kala')" : "", "(1,50,5000000,1,N'tbl_FF',1)"));
+        }
+
+        // a plan typed by hand: Backspace in an invoice's commission amount is let through to its box
+        [Fact]
+        public void A_commission_typed_by_hand_takes_a_backspace_in_its_amount()
+        {
+            var backspace = new KeyPressEventArgs('\b');
+            Commission(1, 3, "(1,0,1000000000000,2)", "", "(1,10,1000000,1,N'tbl_FF',1)", form =>
+            {
+                var invoices = form.Control<DataGridView>("dgFactors");
+                invoices.CurrentCell = invoices["Mablagh_Porsant1", 0];
+                Assert.True(invoices.BeginEdit(true));
+                Raise(invoices.EditingControl, "OnKeyPress", backspace);
+            });
+            Assert.False(backspace.Handled);
         }
 
         // a plan on پیچ, a service and مهره, in that order: 2% of the invoice's پیچ 1,000,000 and مهره 500,000 lines

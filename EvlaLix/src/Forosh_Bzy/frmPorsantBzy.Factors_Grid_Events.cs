@@ -131,9 +131,9 @@ namespace EvlaLix.Forosh_Bzy
 
         private void Column_KeyPress1(object sender, KeyPressEventArgs e)
         {
-            // Only ASCII 0-9 pass; Backspace, separators, minus and Persian digits are all
+            // Only ASCII 0-9 and Backspace pass; separators, minus and Persian digits are all
             // blocked.
-            if (e.KeyChar >= 48 && e.KeyChar <= 57)
+            if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8)
             {
                 e.Handled = false;
             }
