@@ -439,10 +439,10 @@ namespace EvlaLix.Hogog
                                             Str = (int.Parse(str_Sat) + int.Parse(x[0])).ToString();
                                         }
                                         double Sh_Sat_Kar = double.Parse(Str, CultureInfo.InvariantCulture);
-                                        // The hours and minutes columns are joined with a dot and
-                                        // read as one invariant-culture number.
-                                        Str = dtSabt_Karkard.Rows[0]["Sat_Baz_Kh_Morkhs"].ToString() + "." + dtSabt_Karkard.Rows[0]["Sat_Baz_Kh_Morkhs1"].ToString();
-                                        Dialer = double.Parse(Str, CultureInfo.InvariantCulture);
+                                        // Bought-back hours plus minutes over 60, as the other
+                                        // minutes columns are read. Example: 2 hours and 30
+                                        // minutes are 2.5 hours.
+                                        Dialer = int.Parse(dtSabt_Karkard.Rows[0]["Sat_Baz_Kh_Morkhs"].ToString()) + int.Parse(dtSabt_Karkard.Rows[0]["Sat_Baz_Kh_Morkhs1"].ToString()) / 60.0;
                                         // Hourly buy-back value is the leave day rate divided by
                                         // hours per leave day. Example: 1,200,000 over 7.5 hours
                                         // is 160,000 per hour.
