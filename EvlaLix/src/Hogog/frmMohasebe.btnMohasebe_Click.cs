@@ -1507,9 +1507,10 @@ namespace EvlaLix.Hogog
                                                 // each of two earlier months plus 3,000,000 now
                                                 // gives 9,000,000 × 12 / 3 = 36,000,000. With
                                                 // nothing this month it gives 6,000,000 × 12 / 2,
-                                                // the same 36,000,000.
+                                                // the same 36,000,000. A non-cash benefit's stored
+                                                // rows are left to the non-cash branch below.
                                                 mbg_Mosag += double.Parse(dtSearch.Rows[0]["Mbg"].ToString());
-                                                if (mbg_Mosag > 0 && Dialer > 0)
+                                                if (int.Parse(dtMzy_Mostar.Rows[i]["Typ_MzyMostr"].ToString()) == 0 && mbg_Mosag > 0 && Dialer > 0)
                                                 {
                                                     mbg_Mosag = mbg_Mosag * 12 / Dialer;
                                                     mbg_mal += mbg_Mosag;
