@@ -2036,9 +2036,9 @@ namespace EvlaLix.Hogog
                                             // The second base leaves out the year-to-date cash
                                             // one-off items and the non-monthly non-cash benefits,
                                             // so its tax is the part that recurs every month.
-                                            // Taradod enters here as it stands, even when the
-                                            // exemption has made it negative.
-                                            Dialer = mbg_Mysh + mbg_mal + Taradod;
+                                            // Taradod enters here, as in the full base, only while
+                                            // it is still positive.
+                                            Dialer = mbg_Mysh + mbg_mal + (Taradod > 0 ? Taradod : 0);
                                             Nahayee = 0.0;
                                             Dialer1 = 0.0;
                                             // Same bracket walk as for the full base, applied to
