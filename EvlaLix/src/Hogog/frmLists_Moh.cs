@@ -390,19 +390,20 @@ namespace EvlaLix.Hogog
 
 
                 // Voucher files and voucher lines are deleted before the voucher header. The
-                // calculation is then unlinked by setting its ID_tbl_S1 to 0.
+                // calculation is then unlinked by setting its ID_tbl_S1 to 0. Every step runs in
+                // one transaction; a failed step throws, and the catch rolls back them all.
                 tbl_Files_S1_Class Files_S1_Class = new tbl_Files_S1_Class();
                 Files_S1_Class._ID_tbl = long.Parse(dtSearch.Rows[0]["ID_tbl_S1"].ToString());
                 Files_S1_Class._Typ_Tbl = "tbl_S1";
-                Files_S1_Class.delete_By_ID_Typ_tbl();
+                if (!Files_S1_Class.delete_By_ID_Typ_tbl_Taransaction()) throw new Exception();
                 s2_class._ID_tbl_S1 = long.Parse(dtSearch.Rows[0]["ID_tbl_S1"].ToString());
-                s2_class.Delete_By_ID_tbl_S1();
+                if (!s2_class.Delete_By_ID_tbl_S1_Taransaction()) throw new Exception();
                 s1_class._ID_tbl_S1 = long.Parse(dtSearch.Rows[0]["ID_tbl_S1"].ToString());
-                s1_class.Delete();
+                if (!s1_class.Delete_Taransaction()) throw new Exception();
 
                 Mohsbe_Hog_Class._ID_tbl_Moh_Hog = long.Parse(dgMoh["ID_tbl_Moh_Hog", dgMoh.CurrentRow.Index].Value.ToString());
                 Mohsbe_Hog_Class._ID_tbl_S1 = 0;
-                Mohsbe_Hog_Class.Update_ID_tbl_S1();
+                if (!Mohsbe_Hog_Class.Update_ID_tbl_S1_Taransaction()) throw new Exception();
 
 
                 log_class._Log_Description = "";
@@ -412,7 +413,8 @@ namespace EvlaLix.Hogog
                 // The log keeps the deleted voucher id as its reference.
                 log_class._Log_Description += "عطف : " + dtSearch.Rows[0]["ID_tbl_S1"].ToString() + Environment.NewLine;
                 log_class._Form_Name = "لیست محاسبه حقوق";
-                log_class.insert();
+                if (!log_class.insert1()) throw new Exception();
+                DataAccessLayer.objTrans.Commit(); DataAccessLayer.objTrans.Dispose(); DataAccessLayer.objTrans = null;
 
                 // With the link now zero, both voucher buttons are turned off for this row.
                 btnShow_Sanad_Moh.Enabled = false;
@@ -424,6 +426,17 @@ namespace EvlaLix.Hogog
                 MsgBox.ShowMessage(0, message.Message, "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK,
                     MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 this.Cursor = Cursors.Default;
+                if (DataAccessLayer.objTrans != null)
+                {
+                    DataAccessLayer.objTrans.Rollback(); DataAccessLayer.objTrans.Dispose(); DataAccessLayer.objTrans = null;
+                }
+            }
+            finally
+            {
+                if (DataAccessLayer.con1.State == ConnectionState.Open)
+                {
+                    DataAccessLayer.con1.Close();
+                }
             }
         }
 
