@@ -332,5 +332,30 @@ namespace EvlaLix.Tests
                 Company.Read(Voucher).Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1]) + " " + Convert.ToDouble(r[2])));
             Assert.Equal(16000d, Convert.ToDouble(Company.Read("select J_S1 from tbl_S1 where ID_tbl_S1=(select ID_tbl_S1 from tbl_DS_Tld)").Rows[0][0]));
         }
+
+        /// <summary>
+        /// An order send carrying last year's cost sheet of 300,000 (Trns_F_Old): its cost row stays marked transferred
+        /// after the "add cost" screen is opened from the send and left with بازگشت, so it stays closed to editing.
+        /// </summary>
+        [Fact]
+        public void A_cost_added_to_an_order_send_keeps_last_years_cost_row_transferred()
+        {
+            Company.Exec("insert into tbl_Tld_Prj(Name_Tld_Prj,Code_Tld_Prj,State) values(N'سفارش نانوایی',N'1',1)");
+            Company.Exec(@"insert into tbl_Send_Tld_Sofaresh(Number_Send_Tld_Sofaresh,ID_tbl_Tld_Prj,ID_tbl_Kala_Product,ID_tbl_S1,ID_tbl_Khat_Tld,Dt_Begin,Tedad_Send_Tld_Sofaresh,Mblg_Haz,Mbg_Old_Bah,ID_tbl_SalMaly,ID_tbl_Users)
+                           values(1,1,2,0,1,N'1405/01/01',5,300000,0,1,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,MA_Radf_K,AV_Radf_K,Tedad_Sadere,Fi_Sadere,Mablagh_Sadere,ID_tbl_F_Aglm_Ref_Sofa_Tld,ID_tbl_F,Type_tbl_F,Spnd_tbl_F,ID_tbl_SalMaly)
+                           values(1,1,1,10,2,0,0,0,10,1000,10000,0,1,N'tbl_Send_Tld_Sofaresh',0,1)");
+            Company.Exec("insert into tbl_Haz_STld_Sofaresh(Dt,ID_tbl_S1,ID_tbl_Send_Tld_Sofaresh,chkMA,Mblg_MA,ID_tbl_Sarfasl_MA,ID_tbl_SalMaly,ID_tbl_Users,Trns_F_Old) values(N'1405/01/01',0,1,0,0,0,1,1,1)");
+            Company.Exec("insert into tbl_Aglm_Haz_STld(Code_Hst_S2_Bed,Code_HsMt_S2_Bed,Dc_S2_Bed,Mblg_Bed,ID_tbl_Haz_STld_Sofaresh,ID_tbl_Send_Tld_Sofaresh,Trns_F_Old) values(N'',N'210101',N'',300000,1,1,1)");
+            using (var form = new frmSend_Tld_Sofaresh(1))
+            {
+                Assert.Empty(Company.Show(form));
+                var costs = form.Control<DataGridView>("dgHaz");
+                Assert.Equal("True", costs["Trns_F_Old", 0].Value);
+                form.Control<TabControl>("tabControl2").SelectedIndex = 2;
+                Assert.Equal(new[] { "ثبت هزینه برای ارسال به تولید سفارشی" }, form.Press("btnAdd_Haz", "بازگشت (Esc)"));
+                Assert.Equal(new object[] { "300000.0000", "True" }, new[] { costs["Mblg_Bed", 0].Value, costs["Trns_F_Old", 0].Value });
+            }
+        }
     }
 }

@@ -435,7 +435,7 @@ namespace EvlaLix.Tolid
             f.ShowDialog();
 
             // After the dialog closes, the cost rows are reloaded from the database so the grid
-            // matches what was saved. Added rows are marked as not transferred ("False").
+            // matches what was saved, each with its own transferred flag.
             dtOld_Haz = (DataTable)GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_tbl_Haz_STld_Sofaresh", "Load_Aglam_Haz",
                                          ID_tbl_Send_Tld_Sofaresh1, GlobalVars.Global_ID_tbl_SalMaly, "", "frmSend_Tld_Sofaresh");
 
@@ -448,7 +448,7 @@ namespace EvlaLix.Tolid
                                dtOld_Haz.Rows[i]["Code_Hst_S2_Bed"].ToString(),dtOld_Haz.Rows[i]["Name_Hesab_Sarfasl"].ToString(), 
                                dtOld_Haz.Rows[i]["Dc_S2_Bed"].ToString(),dtOld_Haz.Rows[i]["Mblg_Bed"].ToString(),
                                dtOld_Haz.Rows[i]["Name_tbl_Self_Hesab_S2_Bed"].ToString(),dtOld_Haz.Rows[i]["ID_tbl_Self_Hesab_S2_Bed"].ToString(),
-                               dtOld_Haz.Rows[i]["ID_tbl_Haz_STld_Sofaresh"].ToString(),"False");
+                               dtOld_Haz.Rows[i]["ID_tbl_Haz_STld_Sofaresh"].ToString(),dtOld_Haz.Rows[i]["Trns_F_Old"].ToString());
             }
 
             // The cost total is recalculated once the grid has been rebuilt.
