@@ -594,7 +594,8 @@ namespace EvlaLix.Tests
 
         /// <summary>
         /// A cost sheet of 300,000 and 200,000 with 45,000 of tax, for an order send that has no voucher yet: the send's new
-        /// voucher debits the project 500,000 against the two cost lines. Reopened, its 200,000 line deleted leaves the send's
+        /// voucher debits the project 500,000 against the two cost lines. Moved to send 2, which has no voucher yet either,
+        /// the sheet gives send 2 such a voucher and leaves send 1 no cost. Reopened, its 200,000 line deleted leaves send 2's
         /// cost 300,000.
         /// </summary>
         [Fact]
@@ -632,6 +633,19 @@ namespace EvlaLix.Tests
             // the project's debit is the costs alone; the tax stays on the cost sheet's own voucher
             Assert.Equal(new object[] { "110801", 500000m, 0m, "610110", 0m, 300000m, "610110", 0m, 200000m },
                 Company.Read("select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Send_Tld_Sofaresh) order by ID_tbl_S2").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+            // moved to send 2, which has no voucher yet: its new voucher debits the project 500,000 against the two cost lines
+            Company.Exec(@"insert into tbl_Send_Tld_Sofaresh(Number_Send_Tld_Sofaresh,ID_tbl_Tld_Prj,ID_tbl_Kala_Product,ID_tbl_S1,ID_tbl_Khat_Tld,Dt_Begin,Tedad_Send_Tld_Sofaresh,Mblg_Haz,ID_tbl_SalMaly,ID_tbl_Users)
+                           values(2,1,2,0,1,N'1405/02/16',5,0,1,1)");
+            using (var form = new frmHaz_Send_Tld_Sofaresh(1))
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Single(Pick(form, () => Raise(form.Control<ComboBox>("cmbName_Project"), "OnDropDown", EventArgs.Empty), "انتخاب (Enter)"));
+                Assert.Equal("2", form.Control<TextBox>("txtNumber_Send_Tld_Sofaresh").Text);
+                Assert.Empty(form.Press("btnSave"));
+            }
+            Assert.Equal(new object[] { 0m, 500000m }, Company.Read("select Mblg_Haz from tbl_Send_Tld_Sofaresh order by Number_Send_Tld_Sofaresh").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal(new object[] { "110801", 500000m, 0m, "610110", 0m, 300000m, "610110", 0m, 200000m },
+                Company.Read("select Code_HsMt_S2,Bedehkar_S2,Bestankar_S2 from tbl_S2 where ID_tbl_S1=(select ID_tbl_S1 from tbl_Send_Tld_Sofaresh where Number_Send_Tld_Sofaresh=2) order by ID_tbl_S2").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
             using (var form = new frmHaz_Send_Tld_Sofaresh(1))
             {
                 Assert.Empty(Company.Show(form));
@@ -640,7 +654,7 @@ namespace EvlaLix.Tests
                 Assert.Equal(new[] { "ردیف مورد نظر حذف می شود آیا مطمئن هستید" }, form.Press("btnDel_Haz", "بله"));
                 Assert.Equal(1, costs.Rows.Count);
             }
-            Assert.Equal(300000m, Company.Read("select Mblg_Haz from tbl_Send_Tld_Sofaresh").Rows[0][0]);
+            Assert.Equal(300000m, Company.Read("select Mblg_Haz from tbl_Send_Tld_Sofaresh where Number_Send_Tld_Sofaresh=2").Rows[0][0]);
         }
 
         /// <summary>

@@ -861,64 +861,207 @@ namespace EvlaLix.Tolid
                         if (!Send_sofaresh_class.Update_Mblg_Haz_Taransaction())
                             throw new Exception();
 
-                        #region "S2_Debit_From_Send_Tld"
-                        dtSearch = s1_class.select_Taransaction(@"select Bedehkar_S2,ID_tbl_S2 from tbl_Send_Tld_Sofaresh
-                                                inner join tbl_S2 on tbl_Send_Tld_Sofaresh.ID_tbl_S1=tbl_S2.ID_tbl_S1 
-                                                                  and tbl_Send_Tld_Sofaresh.ID_tbl_Send_Tld_Sofaresh=tbl_S2.Created_By_Tb_I_S2
-                                                where tbl_S2.Created_By_Tb_I_S2=tbl_Send_Tld_Sofaresh.ID_tbl_Send_Tld_Sofaresh
-                                                and tbl_S2.Name_tbl_Self_Hesab_S2=N'tbl_Tld_Prj'
-                                                and tbl_S2.ID_tbl_Self_Hesab_S2=tbl_Send_Tld_Sofaresh.ID_tbl_Tld_Prj
-                                                and tbl_Send_Tld_Sofaresh.ID_tbl_Send_Tld_Sofaresh=" + txtID_tbl_Send_Tld_Sofaresh.Text);
-                        s2_class._Bedehkar_S2 = double.Parse(dtSearch.Rows[0]["Bedehkar_S2"].ToString()) + double.Parse(txtMblg_Haz.Text.Replace(",", ""));
-                        s2_class._ID_tbl_S2 = long.Parse(dtSearch.Rows[0]["ID_tbl_S2"].ToString());
-                        if (!s2_class.Update_Bedehkar_S2_Taransaction())
-                            throw new Exception();
-                        #endregion "S2_Debit_From_Send_Tld" 
-
-                        #region "Insert_S2_Credit_From_Send_Tld"
                         dtSearch = s1_class.select_Taransaction("select ID_tbl_S1 from tbl_Send_Tld_Sofaresh where ID_tbl_Send_Tld_Sofaresh=" + txtID_tbl_Send_Tld_Sofaresh.Text);
-                        long ID_tbl_S1_GirandeSend = long.Parse(dtSearch.Rows[0]["ID_tbl_S1"].ToString());
-                        for (int i = 0; i < dgHaz.Rows.Count; i++)
+                        if (long.Parse(dtSearch.Rows[0]["ID_tbl_S1"].ToString()) <= 0)
                         {
-                            s2_class._Name_Hst_S2 = dgHaz["Name_Hesab_Sarfasl", i].Value.ToString().Trim();
-                            s2_class._Code_Hst_S2 = dgHaz["Code_Hst_S2_Bed", i].Value.ToString().Trim();
-                            s2_class._Name_HsMt_S2 = dgHaz["Name_Hesab_Sarfasl_Moein", i].Value.ToString().Trim();
-                            s2_class._Code_HsMt_S2 = dgHaz["Code_HsMt_S2_Bed", i].Value.ToString().Trim();
-                            s2_class._Code_HsKt_S2 = dgHaz["Code_HsMt_S2_Bed", i].Value.ToString().Trim().Substring(0, 4);
-                            s2_class._Code_HsGt_S2 = dgHaz["Code_HsMt_S2_Bed", i].Value.ToString().Trim().Substring(0, 2);
-
-                            dtSearch = s1_class.select_Taransaction("select Tafsir_Pazir,ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgHaz["Code_HsMt_S2_Bed", i].Value.ToString().Trim().Replace("'", "''") + "'");
-                            if (!Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()))
+                            #region "S1"
+                            long S1_Number = 0;
+                            int ok3 = 1;
+                            while (ok3 == 1)
                             {
-                                s2_class._Code_Hst_S2 = "";
-                                s2_class._Name_Hst_S2 = "";
-                                s2_class._Name_tbl_Self_Hesab_S2 = "tbl_Sarfasl";
-                                s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString());
-                            }
-                            else
-                            {
-                                s2_class._Name_tbl_Self_Hesab_S2 = dgHaz["Name_tbl_Self_Hesab_S2_Bed", i].Value.ToString();
-                                s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dgHaz["ID_tbl_Self_Hesab_S2_Bed", i].Value.ToString());
-                            }
-                            if (dgHaz["Dc_S2_Bed", i].Value.ToString().Trim() == "")
-                                s2_class._Desc_S2 = " از بابت ارسال به تولید سفارشی به شماره " + txtNumber_Send_Tld_Sofaresh.Text + " - ثبت برگه هزینه ";
-                            else
-                                s2_class._Desc_S2 = dgHaz["Dc_S2_Bed", i].Value.ToString().Trim();
+                                dtSearch = s1_class.select_Taransaction("select MAX(Number_S1) AS Last_Number_S1 from tbl_S1 where ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
+                                if (dtSearch.Rows.Count > 0 && dtSearch.Rows[0]["Last_Number_S1"].ToString() != "")
+                                    S1_Number = (long.Parse(dtSearch.Rows[0]["Last_Number_S1"].ToString())) + 1;
+                                else
+                                    S1_Number = 2;
 
+                                dtSearch = s1_class.select_Taransaction("select Number_S1 from tbl_S1 where Number_S1=" + S1_Number.ToString() + " AND ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
+                                if (dtSearch.Rows.Count > 0)
+                                    ok3 = 1;
+                                else
+                                    ok3 = 0;
+                            }
+
+                            int ok4 = 1;
+                            while (ok4 == 1)
+                            {
+                                string Query_s = "Seq_ID_tbl_S1_" + GlobalVars.Global_ID_tbl_SalMaly.ToString();
+                                dtSearch = s1_class.select_Taransaction("SELECT NEXT VALUE FOR " + Query_s + " AS Last_ID_tbl_S1");
+                                if (dtSearch.Rows.Count > 0)
+                                {
+                                    Variable_ID_tbl_S1 = long.Parse(dtSearch.Rows[0]["Last_ID_tbl_S1"].ToString());
+                                    dtSearch = s1_class.select_Taransaction("select ID_tbl_S1 from tbl_S1 where ID_tbl_S1=" + Variable_ID_tbl_S1.ToString() + " AND ID_tbl_SalMaly=" + GlobalVars.Global_ID_tbl_SalMaly.ToString());
+                                    if (dtSearch.Rows.Count > 0)
+                                    {
+                                        ok4 = 1;
+                                        Variable_ID_tbl_S1 = 0;
+                                        continue;
+                                    }
+                                    else
+                                        ok4 = 0;
+                                }
+                                else
+                                {
+                                    FarsiMessageBox.MsgBox.ShowMessage(0, ".خطا در تولید شماره عطف سند", "خطا", "تایید", "بله", "انصراف", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                                    return;
+                                }
+                            }
+
+                            txtID_tbl_S1.Text = Variable_ID_tbl_S1.ToString();
+                            s1_class._ID_tbl_S1 = Variable_ID_tbl_S1;
+                            s1_class._Number_S1 = S1_Number;
+                            s1_class._Date_S1 = txtDt.Text;
+                            s1_class._Time_S1 = DateTime.Now.ToString("HH:mm:ss");
+                            s1_class._Desc_S1 = " ارسال به تولید سفارشی به شماره " + txtNumber_Send_Tld_Sofaresh.Text;
                             if (txtDc.Text.Trim() != "")
-                                s2_class._Desc_S2 = txtDc.Text.Trim();
-                            if (txtDc.Text.Trim() != "")
-                                s2_class._Desc_S2 = txtDc.Text.Trim();
-                            s2_class._Bedehkar_S2 = 0;
-                            s2_class._Bestankar_S2 = double.Parse(dgHaz["Mblg_Bed", i].Value.ToString().Trim().Replace(",", ""));
-                            s2_class._ID_tbl_S1 = ID_tbl_S1_GirandeSend;
-                            s2_class._Create_By_Frm_P_s2 = "فرم ثبت هزینه ارسال به تولید سفارشی";
-                            s2_class._Created_By_Tb_N_S2 = "tbl_Haz_STld_Sofaresh";
-                            s2_class._Created_By_Tb_I_S2 = ID_tbl_Haz_STld_Sofaresh1;
+                                s1_class._Desc_S1 = txtDc.Text.Trim();
+                            s1_class._Type_ES1 = "Sayer";
+                            s1_class._Type_S1 = "سایر سیستم ها";
+                            s1_class._Vazyat_S1 = "موقت";
+                            s1_class._J_S1 = 0;
+                            s1_class._Date_C_S1 = tarikh_shamsi.miladi_to_shamsi(DateTime.Now);
+                            s1_class._Time_C_S1 = DateTime.Now.ToString("HH:mm:ss");
+                            s1_class._ID_tbl_Users = int.Parse(GlobalVars.dtPermissionUser.Rows[0]["ID_tbl_Users"].ToString());
+                            if (!s1_class.Insert_Taransaction())
+                                throw new Exception();
+
+                            Send_sofaresh_class._ID_tbl_Send_Tld_Sofaresh = long.Parse(txtID_tbl_Send_Tld_Sofaresh.Text);
+                            Send_sofaresh_class._ID_tbl_S1 = Variable_ID_tbl_S1;
+                            if (!Send_sofaresh_class.Update_ID_tbl_S1_Taransaction())
+                                throw new Exception();
+                            #endregion "S1"
+
+                            #region "S2_Debit_Project_From_Send_Tld"
+                            dtSearch = s1_class.select_Taransaction(@"select tbl_Tld_Prj.ID_tbl_Tld_Prj,Code_Tld_Prj,Name_Tld_Prj,Name_Khat_Tld from tbl_Send_Tld_Sofaresh 
+                                                        inner join tbl_Tld_Prj on tbl_Send_Tld_Sofaresh.ID_tbl_Tld_Prj=tbl_Tld_Prj.ID_tbl_Tld_Prj
+                                                        inner join tbl_Khat_Tld on tbl_Send_Tld_Sofaresh.ID_tbl_Khat_Tld=tbl_Khat_Tld.ID_tbl_Khat_Tld
+                                                        where ID_tbl_Send_Tld_Sofaresh=" + txtID_tbl_Send_Tld_Sofaresh.Text);
+                            s2_class._Name_Hst_S2 = dtSearch.Rows[0]["Name_Tld_Prj"].ToString();
+                            s2_class._Code_Hst_S2 = dtSearch.Rows[0]["Code_Tld_Prj"].ToString();
+
+                            dtSearch1 = s1_class.select_Taransaction("select Name_Hesab_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'110801'");
+                            s2_class._Name_HsMt_S2 = dtSearch1.Rows[0]["Name_Hesab_Sarfasl"].ToString();
+                            s2_class._Code_HsMt_S2 = "110801";
+                            s2_class._Code_HsKt_S2 = "1108";
+                            s2_class._Code_HsGt_S2 = "11";
+
+                            s2_class._Name_tbl_Self_Hesab_S2 = "tbl_Tld_Prj";
+                            s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[0]["ID_tbl_Tld_Prj"].ToString());
+                            s2_class._Desc_S2 = " حساب پروژه بنام " + dtSearch.Rows[0]["Name_Tld_Prj"].ToString() + " در ارسال به تولید سفارشی به شماره " + txtNumber_Send_Tld_Sofaresh.Text + " - به خط تولید " + dtSearch.Rows[0]["Name_Khat_Tld"].ToString();
+                            s2_class._Bedehkar_S2 = Convert.ToDouble(txtMblg_Haz.Text.Trim().Replace(",", ""));
+                            s2_class._Bestankar_S2 = 0;
+                            s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
+                            s2_class._Create_By_Frm_P_s2 = "فرم ارسال به تولید سفارشی";
+                            s2_class._Created_By_Tb_N_S2 = "tbl_Send_Tld_Sofaresh";
+                            s2_class._Created_By_Tb_I_S2 = long.Parse(txtID_tbl_Send_Tld_Sofaresh.Text);
                             if (!s2_class.Insert_Taransaction())
                                 throw new Exception();
+                            #endregion "S2_Debit_Project_From_Send_Tld"
+
+                            #region "S2-S2_MA" 
+                            for (int j = 0; j < dgHaz.Rows.Count; j++)
+                            {
+                                s2_class._Name_Hst_S2 = dgHaz["Name_Hesab_Sarfasl", j].Value.ToString().Trim();
+                                s2_class._Code_Hst_S2 = dgHaz["Code_Hst_S2_Bed", j].Value.ToString().Trim();
+                                s2_class._Name_HsMt_S2 = dgHaz["Name_Hesab_Sarfasl_Moein", j].Value.ToString().Trim();
+                                s2_class._Code_HsMt_S2 = dgHaz["Code_HsMt_S2_Bed", j].Value.ToString().Trim();
+                                s2_class._Code_HsKt_S2 = dgHaz["Code_HsMt_S2_Bed", j].Value.ToString().Trim().Substring(0, 4);
+                                s2_class._Code_HsGt_S2 = dgHaz["Code_HsMt_S2_Bed", j].Value.ToString().Trim().Substring(0, 2);
+
+                                dtSearch = s1_class.select_Taransaction("select Tafsir_Pazir,ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgHaz["Code_HsMt_S2_Bed", j].Value.ToString().Trim().Replace("'", "''") + "'");
+                                if (!Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()))
+                                {
+                                    s2_class._Code_Hst_S2 = "";
+                                    s2_class._Name_Hst_S2 = "";
+                                    s2_class._Name_tbl_Self_Hesab_S2 = "tbl_Sarfasl";
+                                    s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString());
+                                }
+                                else
+                                {
+                                    s2_class._Name_tbl_Self_Hesab_S2 = dgHaz["Name_tbl_Self_Hesab_S2_Bed", j].Value.ToString();
+                                    s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dgHaz["ID_tbl_Self_Hesab_S2_Bed", j].Value.ToString());
+                                }
+                                if (dgHaz["Dc_S2_Bed", j].Value.ToString().Trim() == "")
+                                    s2_class._Desc_S2 = " از بابت ارسال به تولید سفارشی به شماره " + txtNumber_Send_Tld_Sofaresh.Text + " - ثبت برگه هزینه ";
+                                else
+                                    s2_class._Desc_S2 = dgHaz["Dc_S2_Bed", j].Value.ToString().Trim();
+
+                                if (txtDc.Text.Trim() != "")
+                                    s2_class._Desc_S2 = txtDc.Text.Trim();
+                                if (txtDc.Text.Trim() != "")
+                                    s2_class._Desc_S2 = txtDc.Text.Trim();
+                                s2_class._Bedehkar_S2 = 0;
+                                s2_class._Bestankar_S2 = double.Parse(dgHaz["Mblg_Bed", j].Value.ToString().Trim().Replace(",", ""));
+                                s2_class._ID_tbl_S1 = Variable_ID_tbl_S1;
+                                s2_class._Create_By_Frm_P_s2 = "فرم ثبت هزینه ارسال به تولید سفارشی";
+                                s2_class._Created_By_Tb_N_S2 = "tbl_Haz_STld_Sofaresh";
+                                s2_class._Created_By_Tb_I_S2 = ID_tbl_Haz_STld_Sofaresh1;
+                                if (!s2_class.Insert_Taransaction())
+                                    throw new Exception();
+                            }
+                            #endregion "S2-S2_MA"
                         }
-                        #endregion "Insert_S2_Credit_From_Send_Tld"
+                        else
+                        {
+                            #region "S2_Debit_From_Send_Tld"
+                            dtSearch = s1_class.select_Taransaction(@"select Bedehkar_S2,ID_tbl_S2 from tbl_Send_Tld_Sofaresh
+                                                    inner join tbl_S2 on tbl_Send_Tld_Sofaresh.ID_tbl_S1=tbl_S2.ID_tbl_S1 
+                                                                      and tbl_Send_Tld_Sofaresh.ID_tbl_Send_Tld_Sofaresh=tbl_S2.Created_By_Tb_I_S2
+                                                    where tbl_S2.Created_By_Tb_I_S2=tbl_Send_Tld_Sofaresh.ID_tbl_Send_Tld_Sofaresh
+                                                    and tbl_S2.Name_tbl_Self_Hesab_S2=N'tbl_Tld_Prj'
+                                                    and tbl_S2.ID_tbl_Self_Hesab_S2=tbl_Send_Tld_Sofaresh.ID_tbl_Tld_Prj
+                                                    and tbl_Send_Tld_Sofaresh.ID_tbl_Send_Tld_Sofaresh=" + txtID_tbl_Send_Tld_Sofaresh.Text);
+                            s2_class._Bedehkar_S2 = double.Parse(dtSearch.Rows[0]["Bedehkar_S2"].ToString()) + double.Parse(txtMblg_Haz.Text.Replace(",", ""));
+                            s2_class._ID_tbl_S2 = long.Parse(dtSearch.Rows[0]["ID_tbl_S2"].ToString());
+                            if (!s2_class.Update_Bedehkar_S2_Taransaction())
+                                throw new Exception();
+                            #endregion "S2_Debit_From_Send_Tld" 
+
+                            #region "Insert_S2_Credit_From_Send_Tld"
+                            dtSearch = s1_class.select_Taransaction("select ID_tbl_S1 from tbl_Send_Tld_Sofaresh where ID_tbl_Send_Tld_Sofaresh=" + txtID_tbl_Send_Tld_Sofaresh.Text);
+                            long ID_tbl_S1_GirandeSend = long.Parse(dtSearch.Rows[0]["ID_tbl_S1"].ToString());
+                            for (int i = 0; i < dgHaz.Rows.Count; i++)
+                            {
+                                s2_class._Name_Hst_S2 = dgHaz["Name_Hesab_Sarfasl", i].Value.ToString().Trim();
+                                s2_class._Code_Hst_S2 = dgHaz["Code_Hst_S2_Bed", i].Value.ToString().Trim();
+                                s2_class._Name_HsMt_S2 = dgHaz["Name_Hesab_Sarfasl_Moein", i].Value.ToString().Trim();
+                                s2_class._Code_HsMt_S2 = dgHaz["Code_HsMt_S2_Bed", i].Value.ToString().Trim();
+                                s2_class._Code_HsKt_S2 = dgHaz["Code_HsMt_S2_Bed", i].Value.ToString().Trim().Substring(0, 4);
+                                s2_class._Code_HsGt_S2 = dgHaz["Code_HsMt_S2_Bed", i].Value.ToString().Trim().Substring(0, 2);
+
+                                dtSearch = s1_class.select_Taransaction("select Tafsir_Pazir,ID_tbl_Sarfasl from tbl_Sarfasl where Code_Hesab_Sarfasl=N'" + dgHaz["Code_HsMt_S2_Bed", i].Value.ToString().Trim().Replace("'", "''") + "'");
+                                if (!Convert.ToBoolean(dtSearch.Rows[0]["Tafsir_Pazir"].ToString()))
+                                {
+                                    s2_class._Code_Hst_S2 = "";
+                                    s2_class._Name_Hst_S2 = "";
+                                    s2_class._Name_tbl_Self_Hesab_S2 = "tbl_Sarfasl";
+                                    s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dtSearch.Rows[0]["ID_tbl_Sarfasl"].ToString());
+                                }
+                                else
+                                {
+                                    s2_class._Name_tbl_Self_Hesab_S2 = dgHaz["Name_tbl_Self_Hesab_S2_Bed", i].Value.ToString();
+                                    s2_class._ID_tbl_Self_Hesab_S2 = long.Parse(dgHaz["ID_tbl_Self_Hesab_S2_Bed", i].Value.ToString());
+                                }
+                                if (dgHaz["Dc_S2_Bed", i].Value.ToString().Trim() == "")
+                                    s2_class._Desc_S2 = " از بابت ارسال به تولید سفارشی به شماره " + txtNumber_Send_Tld_Sofaresh.Text + " - ثبت برگه هزینه ";
+                                else
+                                    s2_class._Desc_S2 = dgHaz["Dc_S2_Bed", i].Value.ToString().Trim();
+
+                                if (txtDc.Text.Trim() != "")
+                                    s2_class._Desc_S2 = txtDc.Text.Trim();
+                                if (txtDc.Text.Trim() != "")
+                                    s2_class._Desc_S2 = txtDc.Text.Trim();
+                                s2_class._Bedehkar_S2 = 0;
+                                s2_class._Bestankar_S2 = double.Parse(dgHaz["Mblg_Bed", i].Value.ToString().Trim().Replace(",", ""));
+                                s2_class._ID_tbl_S1 = ID_tbl_S1_GirandeSend;
+                                s2_class._Create_By_Frm_P_s2 = "فرم ثبت هزینه ارسال به تولید سفارشی";
+                                s2_class._Created_By_Tb_N_S2 = "tbl_Haz_STld_Sofaresh";
+                                s2_class._Created_By_Tb_I_S2 = ID_tbl_Haz_STld_Sofaresh1;
+                                if (!s2_class.Insert_Taransaction())
+                                    throw new Exception();
+                            }
+                            #endregion "Insert_S2_Credit_From_Send_Tld"
+                        }
 
                         #region "S2_Debieted_From_Daryaft_Debit_and_Credit"
                         dtSearch = s1_class.select_Taransaction(@"select Bedehkar_S2,Bestankar_S2,ID_tbl_S2,ID_tbl_Daryaft_Tld_Sofaresh
