@@ -113,5 +113,29 @@ namespace EvlaLix.Tests
                 Assert.Single(rows.Rows);
             }
         }
+
+        /// <summary>
+        /// The production cost export with a third send of 1 wood (1,000) carried over from last year: of the 1 + 4 + 6 = 11
+        /// wood (11,000) sent so far, send 2's 6 (6,000) is not received, so 11 - 6 = 5 wood (11,000 - 6,000 = 5,000) is ready
+        /// for sale, where the year's received send 1 alone is 4 (4,000).
+        /// </summary>
+        [Fact]
+        public void The_production_cost_export_writes_the_goods_ready_for_sale_apart_from_the_received_sends()
+        {
+            Company.Exec("insert into tbl_F_Aglm_Formol_Tld(ID_tbl_Kala_Mavad,ID_tblVahede_Kala,Tedad,ID_tbl_Formol_Tld,ID_tbl_SalMaly) values(2,1,2,1,1)");
+            Send(3, "1405/01/05", 1, 1);
+            Company.Exec("update tbl_Send_Tld set Trns_F_Old=1 where Number_Send_Tld=3");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".xls");
+            using (var form = new EvlaLix.Tolid.frmBaha_Kala_In_Tolid())
+            {
+                Assert.Empty(Company.Show(form));
+                Assert.Equal(new[] { "فایل با موفقیت ذخیره گردید" }, form.Press("btnExport_Excel_Sabt_Karkard", file));
+            }
+            var cells = new Microsoft.Office.Interop.Excel.Application().Workbooks.Open(file).ActiveSheet.Cells;
+            System.Func<int, int, string> cell = (row, column) => ((Microsoft.Office.Interop.Excel.Range)cells[row, column]).Value2.ToString();
+            Assert.Equal(new[] { " کالای آماده برای فروش (تعدادی) برای فرمول میز", " کالای آماده برای فروش (مبلغی) برای فرمول میز" }, new[] { cell(1, 24), cell(1, 25) });
+            // received 4 and 4,000; ready for sale 5 and 5,000
+            Assert.Equal(new[] { 4m, 4000m, 5m, 5000m }, new[] { cell(2, 22), cell(2, 23), cell(2, 24), cell(2, 25) }.Select(decimal.Parse));
+        }
     }
 }

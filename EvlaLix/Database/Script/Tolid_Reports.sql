@@ -333,8 +333,8 @@ GO
 -- The production cost export (frmBaha_Kala_In_Tolid): the materials of the formulas and what
 -- the year's sends to bulk production used of them. The send branches total the material rows
 -- of the sends (Tedad_Sadere, Mablagh_Sadere); their @Where_Query is the caller's
--- "where ID_tbl_Formol_Tld=n and ID_tbl_Kala=m" (the two "Emsal" branches: "AND ...") with an
--- optional "AND(Dt_Send_Tld BETWEEN ...)", on the send's formula, material and date; they give one
+-- "where ID_tbl_Formol_Tld=n and ID_tbl_Kala=m" (the two "Emsal" branches and Kala_Amade_Baraye_Forosh:
+-- "AND ...") with an optional "AND(Dt_Send_Tld BETWEEN ...)", on the send's formula, material and date; they give one
 -- row, 0 when no send matches.
 CREATE PROCEDURE [Proc_Bah_Mavad_In_Tolid]
     @Type_Call_Proc nvarchar(100),
@@ -427,6 +427,15 @@ BEGIN
     BEGIN
         SET @Sql = N'SELECT ISNULL(SUM(Tedad_Sadere), 0) AS Tedad_Sadere, ISNULL(SUM(Mablagh_Sadere), 0) AS Mablagh_Sadere FROM ' + @Rows + N' WHERE Trns_F_Old = 0 AND '
             + CASE WHEN @Type_Call_Proc = N'SendTolid_Ke_Emsal_Daryaft_Nashodeand' THEN N'Count_Daryaft = 0 ' ELSE N'Count_Daryaft > 0 ' END
+            + ISNULL(@Where_Query, N'')
+        EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
+        RETURN
+    END
+    -- Goods ready for sale: what went in so far (carried over and the year's sends) less the work in
+    -- process at the end (the year's sends not received).
+    IF @Type_Call_Proc = N'Kala_Amade_Baraye_Forosh'
+    BEGIN
+        SET @Sql = N'SELECT ISNULL(SUM(Tedad_Sadere), 0) AS Tedad_Sadere, ISNULL(SUM(Mablagh_Sadere), 0) AS Mablagh_Sadere FROM ' + @Rows + N' WHERE (Trns_F_Old = 1 OR Count_Daryaft > 0) '
             + ISNULL(@Where_Query, N'')
         EXEC sp_executesql @Sql, N'@ID_tbl_SalMaly int', @ID_tbl_SalMaly = @ID_tbl_SalMaly
         RETURN

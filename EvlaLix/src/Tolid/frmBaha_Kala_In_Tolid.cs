@@ -449,7 +449,7 @@ namespace EvlaLix.Tolid
                             }
                             for (int t = 0; t < dtF.Rows.Count; t++)
                             {
-                                dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Bah_Mavad_In_Tolid", "SendTolid_Ke_Emsal_Daryaft_Shodeand"
+                                dtSearch = GlobalVars.Exec_Proc_Func_Sql_class.Factors("Proc_Bah_Mavad_In_Tolid", "Kala_Amade_Baraye_Forosh"
                                     , 0, GlobalVars.Global_ID_tbl_SalMaly, "AND ID_tbl_Formol_Tld=" + dtF.Rows[t]["ID_tbl_Formol_Tld"].ToString()
                                     + " and ID_tbl_Kala=" + Dt_tbl_Print_Custom_All_KalaPorforme.Rows[x]["ID_tbl_Kala"].ToString() + S_For_Date
                                     , "frmBahaye_Tamam_Shode");
