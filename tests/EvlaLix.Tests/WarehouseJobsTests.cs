@@ -131,6 +131,43 @@ namespace EvlaLix.Tests
             Assert.Equal(new object[] { 1L, 2, 2m, 8m, 100m, 800m }, Company.Read("select ID_tbl_Kala,ID_tbl_Anbar,Tedad,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh from tbl_F_Aglm where Type_tbl_F=N'tbl_FF'").Rows[0].ItemArray);
         }
 
+        [Fact]
+        public void A_transfer_whose_save_failed_saves_its_new_lines_when_pressed_again()
+        {
+            // 10 screws at 100 and 6 nuts at 50 in warehouse 1; a third warehouse has no ledger account yet
+            Company.Exec("delete from tbl_F_Aglm");
+            Company.Exec("insert into tbl_Anbar(Name_Anbar,Code_Anbar) values(N'انبار سوم',N'3')");
+            Company.Exec("update tbl_Kala set ID_tbl_AnbarHa=N'1-2-3'");
+            Company.Exec("insert into tbl_F_Kh(N_F_Kh,Date_F_Kh,ID_tbl_TarafHesab,ID_tbl_SalMaly) values(1,N'1405/02/01',2,1)");
+            Company.Exec(@"insert into tbl_F_Aglm(ID_tbl_Kala,ID_tbl_Anbar,ID_tblVahede_Kala,Tedad,V_Asl,V_Fare,Mnd_Megdar,Mnd_Fi,Mnd_Mablagh,ID_tbl_F,Type_tbl_F,ID_tbl_SalMaly) values
+                (1,1,1,10,10,0,10,100,1000,1,N'tbl_F_Kh',1),(2,1,1,6,6,0,6,50,300,1,N'tbl_F_Kh',1)");
+            // a new transfer of 4 screws on line 0, then transfer 1 opened again and a line 1 of 2 nuts added
+            for (int row = 0; row < 2; row++)
+                using (var form = new frmEntegal_Beyn_Anbar(row))
+                {
+                    Assert.Empty(Company.Show(form));
+                    if (row == 0) form.Type("txtDt_EAnb", "1405/02/10");
+                    var grid = form.Control<DataGridView>("dg");
+                    Assert.Empty(form.Press("btnAdd_Row"));
+                    grid.CurrentCell = grid.Rows[row].Cells["Name_Kala"];
+                    Assert.Single(Pick(form, () => Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["Name_Kala"].Index, row)), "انتخاب (f2)", row));
+                    grid.Rows[row].Cells["V_Asl"].Value = row == 0 ? "4" : "2";
+                    Invoke(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["V_Asl"].Index, row));
+                    // sent to the third warehouse, the voucher finds no account there and all is undone
+                    form.Control<ComboBox>("cmbAnbar_Magsad").SelectedIndex = 2;
+                    Assert.Single(form.Press("btnSave"));
+                    Assert.Equal("خطا در ثبت اطلاعات.", form.Control<Label>("LState").Text);
+                    // sent to warehouse 2 instead, the save inserts the new line
+                    form.Control<ComboBox>("cmbAnbar_Magsad").SelectedIndex = 1;
+                    Assert.Empty(form.Press("btnSave"));
+                    Assert.Equal(row == 0 ? "انتقال بین انبار ثبت گردید." : "انتقال بین انبار ویرایش گردید.", form.Control<Label>("LState").Text);
+                }
+            // screws: 10 - 4 = 6 left in warehouse 1, 6 + 4 = 10 after the Up line; nuts: 6 - 2 = 4, 4 + 2 = 6
+            Assert.Equal(new[] { "tbl_EAnb_Down 1 4 6", "tbl_EAnb_Up 2 4 10", "tbl_EAnb_Down 1 2 4", "tbl_EAnb_Up 2 2 6" }, Lines());
+            // 4 x 100 + 2 x 50 = 500 a side
+            Assert.Equal(new[] { "500 0", "0 500" }, Voucher());
+        }
+
         /// <summary>
         /// The sales accounts set (sales 610101, the goods' cost 710101), the goods' cost posted with each sale, and the settings
         /// read again as the splash reads them.

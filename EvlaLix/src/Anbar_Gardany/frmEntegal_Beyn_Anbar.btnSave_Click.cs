@@ -31,6 +31,7 @@ namespace EvlaLix.Anbar_Gardany
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            System.Collections.Generic.List<int> New_Aglm_Rows = new System.Collections.Generic.List<int>();
             try
             {
                 // Running total of quantity times unit cost, added once for each outgoing line.
@@ -245,6 +246,7 @@ namespace EvlaLix.Anbar_Gardany
                         // inserting a new one.
                         dtSearch = EntegalAnbar_class.select_Taransaction("select ID_tbl_F_Aglm from tbl_F_Aglm where ID_tbl_F=" + ID_tbl_EAnb1.ToString() + " AND Type_tbl_F=N'tbl_EAnb_Up' order by ID_tbl_F_Aglm desc");
                         dg["ID_tbl_F_Aglm", i].Value = dtSearch.Rows[0]["ID_tbl_F_Aglm"].ToString();
+                        New_Aglm_Rows.Add(i);
                         #endregion
 
                     }
@@ -576,6 +578,7 @@ namespace EvlaLix.Anbar_Gardany
                                 // Stores the new Up line ID in the grid so that a repeated save
                                 // treats this row as existing.
                                 dg["ID_tbl_F_Aglm", i].Value = dtSearch.Rows[0]["ID_tbl_F_Aglm"].ToString();
+                                New_Aglm_Rows.Add(i);
                                 #endregion
                             }
                             else if (long.Parse(dg["ID_tbl_F_Aglm", i].Value.ToString().Trim()) != 0)
@@ -831,12 +834,14 @@ namespace EvlaLix.Anbar_Gardany
                 if (dtOld_EAnb == null || dtOld_EAnb.Rows.Count <= 0) ID_tbl_EAnb1 = 0;
 
                 // A transaction that is still open is undone here, so any partial writes are
-                // discarded.
+                // discarded, and the rows inserted by it take line ID 0 again.
                 if (DataLayer.DataAccessLayer.objTrans != null)
                 {
                     DataLayer.DataAccessLayer.objTrans.Rollback();
                     DataLayer.DataAccessLayer.objTrans.Dispose();
                     DataLayer.DataAccessLayer.objTrans = null;
+                    foreach (int r in New_Aglm_Rows)
+                        dg["ID_tbl_F_Aglm", r].Value = "0";
                 }
             }
             finally
