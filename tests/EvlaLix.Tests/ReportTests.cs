@@ -181,6 +181,26 @@ namespace EvlaLix.Tests
         }
 
         [Fact]
+        public void The_debtors_balance_keeps_to_the_picked_party_group()
+        {
+            Company.Exec("insert into tbl_Group_TF(Name_Group) values(N'عمده')");
+            Company.Exec("update tbl_TarafHesab set ID_tbl_Group_TF=2 where ID_tbl_TarafHesab=2");
+            // party 3, of no group picked, owes 90,000 as well
+            Voucher(3, "1405/01/25", (3, 90000, 0), (0, 0, 90000));
+            using (var form = new frmReport_TarafHesab())
+            {
+                Assert.Empty(Company.Show(form));
+                var list = form.Control<TreeView>("PrintList");
+                list.SelectedNode = list.Nodes.Find("Taraf_Mnd_Bed", true).Single();
+                form.Control<CheckBox>("chkGroup").Checked = true;
+                form.Control<ComboBox>("cmbGroup").SelectedIndex = 1;
+                DataTable rows = Print(() => form.Control<Button>("btnPrint").PerformClick()).Single();
+                // party 2 of the group: 500,000 - 200,000 = 300,000 owed
+                Assert.Equal(new[] { "1001 300000" }, rows.Rows.Cast<DataRow>().Select(r => r["Code_TarafHesab"] + " " + Convert.ToDecimal(r["Mande_Hesab"]).ToString("0")));
+            }
+        }
+
+        [Fact]
         public void The_issue_voucher_report_keeps_to_the_chosen_receiver()
         {
             Company.Exec("insert into tbl_HV(N_HV,Typ_HV,ID_tbl_Anbar,ID_tbl_Taraf_T_Girande,Dt_HV,ID_tbl_SalMaly,ID_tbl_Users) values(N'1',N'Enteghal',1,2,N'1405/01/12',1,1),(N'2',N'Enteghal',1,3,N'1405/01/14',1,1)");

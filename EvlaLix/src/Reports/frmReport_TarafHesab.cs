@@ -457,6 +457,7 @@ namespace EvlaLix.Reports
                         where_PA += "AND(tbl_Group_TF.ID_tbl_Group_TF=" + int.Parse(this.cmbGroup.SelectedValue.ToString()) + ")";
                         where_Riz_PA1 += "AND(tbl_Group_TF.ID_tbl_Group_TF=" + int.Parse(this.cmbGroup.SelectedValue.ToString()) + ")";
                         where_S1_S2 += "AND(tbl_Group_TF.ID_tbl_Group_TF=" + int.Parse(this.cmbGroup.SelectedValue.ToString()) + ")";
+                        where_Mande += "AND(tbl_TarafHesab.ID_tbl_Group_TF=" + int.Parse(this.cmbGroup.SelectedValue.ToString()) + ")";
                     }
                 }
                 
